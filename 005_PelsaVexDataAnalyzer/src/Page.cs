@@ -1,0 +1,4 @@
+namespace PelsaVex.DataAnalyzer {
+    public class Page : WebForm {
+    }
+}

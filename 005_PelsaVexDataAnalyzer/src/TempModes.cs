@@ -1,0 +1,7 @@
+namespace PelsaVex.DataAnalyzer
+{
+    public static class TempModes
+    {
+        public static readonly TempModeEnum Default = TempModeEnum.ReadOnlySession;
+    }
+}

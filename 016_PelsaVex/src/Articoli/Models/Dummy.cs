@@ -1,0 +1,6 @@
+namespace PelsaVex.Articoli.Models
+{
+    public class Dummy
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Tornenix.ERP.CDM.ARMarca
+{
+    public class Model : ModelBase
+    {
+        public Model() { }
+    }
+}

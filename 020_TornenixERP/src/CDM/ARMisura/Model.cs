@@ -1,0 +1,6 @@
+namespace Tornenix.ERP.CDM.ARMisura
+{
+  public class Model : ModelBase
+  {
+  }
+}

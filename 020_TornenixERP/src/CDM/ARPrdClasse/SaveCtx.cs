@@ -1,0 +1,8 @@
+using System.Web;
+
+namespace Tornenix.ERP.CDM.ARPrdClasse
+{
+	public class SaveCtx : LoadCtx
+	{
+	}
+}

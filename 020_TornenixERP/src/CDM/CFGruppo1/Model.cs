@@ -1,0 +1,6 @@
+namespace Tornenix.ERP.CDM.CFGruppo1
+{
+    public class Model : ModelBase
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Tornenix;
+using Tornenix.ERP;
+using Tornenix.Data.Linq.Where;
+using System.Data.Linq.SqlClient;
+using Newtonsoft.Json;
+
+using Tornenix.ERP.DBM;
+using Tornenix.CDM;
+
+using DC = Tornenix.ERP.DBM.DC;
+using LSArticoloEnt = Tornenix.ERP.DBM.LSArticolo;
+using LSScaglioneEnt = Tornenix.ERP.DBM.LSScaglione;
+
+namespace Tornenix.ERP.CDM.LSArticolo
+{
+	public class Model : ModelBase
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tornenix.ERP.CDM.MG
+{
+    public class Model : ModelBase
+    {
+        public Model() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Tornenix.ERP.CDM.MG
+{
+    public class SaveCtx : LoadCtx
+    {
+    }
+}

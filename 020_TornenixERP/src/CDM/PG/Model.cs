@@ -1,0 +1,8 @@
+using Tornenix.CDM;
+
+namespace Tornenix.ERP.CDM.PG
+{
+  public class Model : ModelBase
+  {
+  }
+}

@@ -1,0 +1,6 @@
+namespace Tornenix.ERP.CDM.PG
+{
+  public class SaveCtx : LoadCtx
+  {
+  }
+}

@@ -1,0 +1,13 @@
+namespace Tornenix.ERP.CDM.SL
+{
+    public class SLTesto : SLTestoBase
+    {
+        public SLTesto() : base()
+        {
+        }
+
+        public SLTesto(Tornenix.ERP.DBM.SLTesto dbmEntity) : base(dbmEntity)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tornenix.ERP.CDM.SL
+{
+    public class SaveCtx : LoadCtx
+    {
+        public SaveCtx() : base()
+        {
+        }
+    }
+}

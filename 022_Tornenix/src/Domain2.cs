@@ -1,0 +1,13 @@
+using System;
+using Tornenix.Configuration;
+
+namespace Tornenix
+{
+    public static class Domain2
+    {
+        public static Type GetDcType()
+        {
+            return Type.GetType("Tornenix.ERP.DBM.DC, Tornenix.ERP.DBM", throwOnError: true);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Tornenix.Sme.QDM.ADB {
+    public partial class Filiale {
+    }
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Tornenix.Sme.Core.Utils.Schemas;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using System.Web.UI;
+using Tornenix.Sme.Core;
+using Tornenix.Sme.Core.DataModels;
+
+namespace Tornenix.Sme.Web.Client.Screen
+{
+    /// <summary>
+    /// Frame 
+    /// </summary>
+    public class Frame : Control
+    {
+
+        #region fields
+
+        public Frame(ScreenControl screenItem)
+            : base(screenItem)
+        {
+        }
+
+        private Dictionary<String, Type> getPropList()
+        {
+            Dictionary<String, Type> _retVal = new Dictionary<String, Type>();
+
+            if (this.Name != null) _retVal.Add("Name", typeof(String));
+            if (this.Sequence != (byte)0) _retVal.Add("Sequence", typeof(byte));
+            if (this.Tag != null) _retVal.Add("Tag", typeof(String));
+            if (this.Target != null) _retVal.Add("Target", typeof(String));
+            if (this.Visible != null && this.Visible != "true") _retVal.Add("Visible", typeof(Boolean));
+            if (this.Enabled != null && this.Enabled != "true") _retVal.Add("Enabled", typeof(Boolean));
+            if (this.ReadOnly != null && this.ReadOnly != "true") _retVal.Add("ReadOnly", typeof(Boolean));
+            if (this.Top != (byte)0) _retVal.Add("Top", typeof(float));
+            if (this.Left != (byte)0) _retVal.Add("Left", typeof(float));
+            if (this.Width != (byte)0) _retVal.Add("Width", typeof(float));
+            if (this.Height != (byte)0) _retVal.Add("Height", typeof(float));
+            if (this.Anchor != (AnchorStyles)Enum.Parse(typeof(AnchorStyles), "None")) _retVal.Add("Anchor", typeof(AnchorStyles));
+            
+            return _retVal;
+        }
+
+        public override Dictionary<String, Type> GetOptionList()
+        {
+            return getPropList();
+        }
+
+        private static readonly Dictionary<String, String> codeTSTypes = new Dictionary<string, string>
+        {
+        };
+
+        public override Dictionary<String, String> GetCodeTSList()
+        {
+            return codeTSTypes;
+        }
+
+        private static readonly Dictionary<String, String> codeCSTypes = new Dictionary<string, string>
+        {
+        };
+
+        public override Dictionary<String, String> GetCodeCSList()
+        {
+            return codeCSTypes;
+        }
+
+
+        #endregion 
+        
+
+        #region gestione property/method
+
+        [Category("		Internal"), ReadOnly(true)]
+        public Guid Ud
+        {
+            get { return this.ScreenControl.Ud; }
+            set { this.ScreenControl.Ud = value; }
+        }
+
+        [Category("		Internal"), ReadOnly(true)]
+        public Guid? ParentUd
+        {
+            get { return this.ScreenControl.ParentUd; }
+            set { this.ScreenControl.ParentUd = value; }
+        }
+
+        [Category("		Internal"), ReadOnly(true)]
+        public byte Level
+        {
+            get { return this.ScreenControl.Level; }
+            set { this.ScreenControl.Level = value; }
+        }
+
+        [Category("		Internal"), ReadOnly(true), DefaultValue(typeof(byte), "0")]
+        public byte Sequence
+        {
+            get { return this.ScreenControl.Sequence; }
+            set { this.ScreenControl.Sequence = value; }
+        }
+
+        #region [Proprieta' specifiche]
+
+        [Category("Data")]
+        public String Target
+        {
+            get { return this.ScreenControl.Target; }
+            set { this.ScreenControl.Target = value; }
+        }
+
+        #endregion
+
+        #region comportamento
+
+        [DefaultValue("true"), Editor(typeof(JavaScriptExpressionTypeEditor), typeof(UITypeEditor))]
+        public String Visible
+        {
+            get { return this.ScreenControl.Visible; }
+            set { this.ScreenControl.Visible = value == "true" ? null : value; }
+        }
+        [DefaultValue("true"), Editor(typeof(JavaScriptExpressionTypeEditor), typeof(UITypeEditor))]
+        public String Enabled
+        {
+            get { return this.ScreenControl.Enabled; }
+            set { this.ScreenControl.Enabled = value == "true" ? null : value; }
+        }
+        [DefaultValue("true"), Browsable(false), Editor(typeof(JavaScriptExpressionTypeEditor), typeof(UITypeEditor))]
+        public String ReadOnly
+        {
+            get { return this.ScreenControl.ReadOnly; }
+            set { this.ScreenControl.ReadOnly = value == "true" ? null : value; }
+        }
+
+        #endregion
+
+        #region dimensioni e posizione
+
+        [Category("Pos and Dim")]
+        [DisplayName("				Top"), DefaultValue(typeof(byte), "0")]
+        public byte Top
+        {
+            get { return this.ScreenControl.Top; }
+            set { this.ScreenControl.Top = value; }
+        }
+
+        [Category("Pos and Dim")]
+        [DisplayName("			Left"), DefaultValue(typeof(byte), "0")]
+        public byte Left
+        {
+            get { return this.ScreenControl.Left; }
+            set { this.ScreenControl.Left = value; }
+        }
+
+        [Category("Pos and Dim")]
+        [DisplayName("		Width"), DefaultValue(typeof(byte), "0")]
+        public byte Width
+        {
+            get { return this.ScreenControl.Width; }
+            set { this.ScreenControl.Width = value; }
+        }
+
+        [Category("Pos and Dim")]
+        [DisplayName("	Height"), DefaultValue(typeof(byte), "0")]
+        public byte Height
+        {
+            get { return this.ScreenControl.Height; }
+            set { this.ScreenControl.Height = value; }
+        }
+
+        [Category("Pos and Dim")]
+        [DisplayName("Anchor"), DefaultValue(typeof(AnchorStyles), "None")]
+        public AnchorStyles Anchor
+        {
+            get { return this.ScreenControl.Anchor; }
+            set { this.ScreenControl.Anchor = value; }
+        }
+
+        #endregion
+
+        #region Propriteta' speciali e codice
+
+        [Category("Codice")]
+        public String CodeTS
+        {
+            get { return this.ScreenControl.CodeTS; }
+            set { this.ScreenControl.CodeTS = value; }
+        }
+        
+        #endregion
+
+        #endregion
+
+    }
+}

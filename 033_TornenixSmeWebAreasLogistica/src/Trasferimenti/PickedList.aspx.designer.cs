@@ -1,0 +1,11 @@
+namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
+
+
+    public partial class PickedList {
+
+        /// <summary>
+        /// Controllo pickedListForm.
+        /// </summary>
+        protected global::System.Web.UI.HtmlControls.HtmlForm pickedListForm;
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Linq;
+using PelsaLio.Extensions;
+
+namespace PelsaLio
+{
+    /// <summary>
+    /// Parses "key=0,key=1" flags into a case-insensitive map; entries with no '=' or values other
+    /// than "0"/"1" are dropped.
+    /// </summary>
+    public class PrintAlso : Dictionary<string, bool>
+    {
+        internal PrintAlso(string printAlsoStr) : base(System.StringComparer.InvariantCultureIgnoreCase)
+        {
+            if (printAlsoStr.IsNullOrWhiteSpace()) return;
+
+            // ToDictionary throws on a key repeated with a different case only if the same key
+            // text repeats, since it uses default comparison.
+            var pairs = printAlsoStr.Split(',')
+                .Where(e => !e.IsNullOrWhiteSpace())
+                .Select(e => new { e, ndx = e.IndexOf('=') })
+                .Select(c => new { Expr = c, left = c.ndx < 0 ? null : c.e.Left(c.ndx) })
+                .Select(c => new { Expr = c, right = c.Expr.ndx < 0 ? null : c.Expr.e.Substring(c.Expr.ndx + 1) })
+
+                .Where(c => c.Expr.left != null && c.right != null && (c.right == "0" || c.right == "1"))
+                .Select(c => new KeyValuePair<string, bool>(c.Expr.left, c.right == "1"))
+                .ToDictionary(e => e.Key, e => e.Value);
+
+            // Copied into this so lookups use the case-insensitive comparer.
+            foreach (var pair in pairs) this.Add(pair.Key, pair.Value);
+        }
+
+    }
+}
