@@ -24,7 +24,7 @@ namespace Tornenix
                 throw new FileNotFoundException("Web.Config file not found: " + configPath, configPath);
             }
             var exeMap = new ExeConfigurationFileMap { ExeConfigFilename = configPath };
-            Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(exeMap, ConfigurationUserLevel.None, /*preloadConfigOutsideCodeAccessSandbox=*/false);
+            System.Configuration.Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(exeMap, ConfigurationUserLevel.None, /*preloadConfigOutsideCodeAccessSandbox=*/false);
 
             if (configuration.GetSection("appSettings") is AppSettingsSection appSettingsSection)
             {

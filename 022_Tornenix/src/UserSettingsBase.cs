@@ -1,6 +1,5 @@
 using Tornenix.Configuration;
 using Tornenix.Serialization;
-using Tornenix.SQL;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -14,6 +14,9 @@ namespace Tornenix
 
         public DeserializedJsonIsNullException()
             : base($"{errorMessage}.") { }
+
+        public DeserializedJsonIsNullException(Type type)
+            : base($"{errorMessage}: {type.FullName}.") { }
     }
 
     /// <summary>

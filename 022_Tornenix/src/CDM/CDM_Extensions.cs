@@ -55,7 +55,7 @@ namespace Tornenix.CDM
             int nvccs = ((cnt - 1) / 1000) + 1;
             for (int nvcc = 0; cnt > 0 && nvcc < nvccs; nvcc++)
             {
-                var tableValueConstructorCode = Domain.ObjectListToSqlTableVar.GetTableValueConstructorCode(objectsAndNulls[0].GetType(), objectsAndNulls, "T2", nvcc * 1000, 1000);
+                var tableValueConstructorCode = ObjectListToSqlTableVar.GetTableValueConstructorCode(objectsAndNulls[0].GetType(), objectsAndNulls, "T2", nvcc * 1000, 1000);
                 // The first ceCols.Length ve columns are the join keys; the remaining ve columns
                 // are read back from the table.
                 var sqlQuery = @"Select

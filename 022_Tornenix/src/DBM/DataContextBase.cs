@@ -594,7 +594,7 @@ namespace Tornenix.DBM
         {
             // The resource name is looked up from T, for example "JsonEntity.TaxRegime.json" for
             // TaxRegime. A missing or blank resource throws instead of returning an empty set.
-            var json = typeof(T).GetManifestResourceAsString("JsonEntity." + typeof(T).Name + ".json");
+            var json = typeof(T).GetManifestResourceToString("JsonEntity." + typeof(T).Name + ".json", null);
             if (json.IsNullOrWhiteSpace())
                 throw new ApplicationException("Json not found: create Resource folder under JsEntity and copy json inside with the same name of class and json extension (e.g. TaxRegime.json). Set Buil Action to Embedded Resource.");
             return Json.DeserializeObject<List<T>>(json).AsQueryable();

@@ -21,6 +21,7 @@ namespace Tornenix.DBM
 
         public abstract IPK                IPK                { get; }
         public abstract object[]           PKAsObjectArray    { get; }
+        public abstract string[]           PKAsSqlLiteralArray { get; }
         /// <summary>
         /// Attached means a context was found for this entity, either stored or through its
         /// PropertyChanging subscribers.

@@ -1,4 +1,3 @@
-using Tornenix.DBLinq.CodeBuilder;
 using Tornenix.DBM.Attributes;
 using Tornenix.DBM.Extensions;
 using Tornenix.Extensions;

@@ -31,7 +31,16 @@ namespace Tornenix.Extensions {
             return dataContext.GetTable(entityType);
         }
 
-        public static Type GetEntityType(this DataContext dataContext, string entityName, bool ignoreCase = false) {
+        /// <summary>
+        /// Lets the next submit of an entity pass the row version (timestamp) check: its original
+        /// values, the row version included, are read again from the database while its current
+        /// values are kept.
+        /// </summary>
+        public static void SuspendTimestampConflictChecker<T>(this DataContext dataContext, T entity) where T : class {
+            dataContext.Refresh(RefreshMode.KeepCurrentValues, entity);
+        }
+
+        public static Type GetEntityType(this DataContext dataContext, string entityName, bool ignoreCase = false, bool throwOnError = true) {
             if (entityName == null) {
                 throw new ArgumentNullException(nameof(entityName));
             }
@@ -43,7 +52,7 @@ namespace Tornenix.Extensions {
             // The lookup is limited to the assembly that defines the context type; an entity
             // declared in another assembly is not found, and throwOnError makes a missing name
             // raise an exception instead of returning null.
-            return dc.Assembly.GetType(entityName, throwOnError: true, ignoreCase);
+            return dc.Assembly.GetType(entityName, throwOnError, ignoreCase);
         }
 
         /// <summary>Execute multiple queries within a single command and materialize their results as a tuple.

@@ -66,7 +66,7 @@ namespace Tornenix.Extensions
             else
             {
                 // Quotes, apostrophes and spaces around the tag are removed before hex parsing.
-                return HexString.ToByteArray(ifNoneMatch.Trim(new char[] { '\"', '\'', ' ' }), dontThrowException ? new byte[8] : null);
+                return HexStringHelper.ToByteArray(ifNoneMatch.Trim(new char[] { '\"', '\'', ' ' }), dontThrowException ? new byte[8] : null);
             }
         }
 

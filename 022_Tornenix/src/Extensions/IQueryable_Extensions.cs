@@ -44,15 +44,6 @@ namespace Tornenix.Extensions
         }
 
         /// <summary>
-        /// The cast runs the query as IEnumerable&lt;T&gt;. It throws InvalidCastException if the
-        /// element type does not match T.
-        /// </summary>
-        public static List<T> ToList<T>(this IQueryable iQueryable)
-        {
-            return ((IEnumerable<T>)iQueryable).ToList();
-        }
-
-        /// <summary>
         /// Lifting to T? makes Max of an empty query return null instead of throwing. An empty
         /// query therefore yields default(T), e.g. 0 for int.
         /// </summary>
@@ -108,7 +99,7 @@ namespace Tornenix.Extensions
         /// onlyOutermost removes only the ordering calls at the top of the chain. Otherwise every
         /// ordering call anywhere in the tree is dropped.
         /// </summary>
-        public static IQueryable<T> RemoveOrderBy<T>(this IQueryable<T> qry, bool onlyOutermost)
+        public static IQueryable<T> RemoveOrderBy<T>(this IQueryable<T> qry, bool onlyOutermost = true)
         {
             if (!onlyOutermost)
             {

@@ -352,33 +352,33 @@ namespace Tornenix.Extensions {
     /// Eight or more items use the nested rest element of ValueTuple. Column 7 lands in the inner
     /// ValueTuple&lt;T8&gt;.
     /// </summary>
-    public static (T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
+    public static ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>> ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult | CommandBehavior.SingleRow);
       return dr.ReadVTuple<T1, T2, T3, T4, T5, T6, T7, T8>();
     }
-    public static async Task<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>>> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
     }
     /// <summary>
     /// Columns 7 and 8 fill the nested rest tuple (T8, T9).
     /// </summary>
-    public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
+    public static ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)> ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult | CommandBehavior.SingleRow);
       return dr.ReadVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>();
     }
-    public static async Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)>> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
     }
     /// <summary>
     /// Columns 7 to 9 fill the nested rest tuple (T8, T9, TA).
     /// </summary>
-    public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
+    public static ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)> ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult | CommandBehavior.SingleRow);
       return dr.ReadVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
     }
-    public static async Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)>> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
     }
@@ -531,27 +531,27 @@ namespace Tornenix.Extensions {
     /// <summary>
     /// Eight or more items use the nested rest element, as in the single-row forms.
     /// </summary>
-    public static List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
+    public static List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>>> ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult);
       return dr.ReadVTupleList<T1, T2, T3, T4, T5, T6, T7, T8>();
     }
-    public static async Task<List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)>> ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>>>> ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
     }
-    public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
+    public static List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)>> ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult);
       return dr.ReadVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>();
     }
-    public static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)>>> ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
     }
-    public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
+    public static List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)>> ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult);
       return dr.ReadVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
     }
-    public static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)>>> ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
     }
@@ -731,27 +731,27 @@ namespace Tornenix.Extensions {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
     }
-    public static (T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>) ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
+    public static ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>> ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult | CommandBehavior.SingleRow);
       return dr.ReadVTuple<T1, T2, T3, T4, T5, T6, T7, T8>();
     }
-    public static async Task<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>>> ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
     }
-    public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
+    public static ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)> ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult | CommandBehavior.SingleRow);
       return dr.ReadVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>();
     }
-    public static async Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)>> ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
     }
-    public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
+    public static ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)> ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult | CommandBehavior.SingleRow);
       return dr.ReadVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
     }
-    public static async Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)>> ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult | CommandBehavior.SingleRow, cancellationToken: cancellationToken);
       return await dr.ReadVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
     }
@@ -890,27 +890,27 @@ namespace Tornenix.Extensions {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
     }
-    public static List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
+    public static List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>>> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult);
       return dr.ReadVTupleList<T1, T2, T3, T4, T5, T6, T7, T8>();
     }
-    public static async Task<List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>>>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
     }
-    public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
+    public static List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)>> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult);
       return dr.ReadVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>();
     }
-    public static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9)>>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
     }
-    public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
+    public static List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)>> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd) {
       using var dr = cmd.ExecReader(CommandBehavior.SingleResult);
       return dr.ReadVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
     }
-    public static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
+    public static async Task<List<ValueTuple<T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)>>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlCommand cmd, CancellationToken cancellationToken = default) {
       using var dr = await cmd.ExecReaderAsync(CommandBehavior.SingleResult, cancellationToken: cancellationToken);
       return await dr.ReadVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
     }

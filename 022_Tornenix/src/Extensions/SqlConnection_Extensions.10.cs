@@ -124,8 +124,8 @@ namespace Tornenix.Extensions {
         /// return or on any exception. The connection is neither opened nor closed here, so the
         /// caller owns its state.
         /// </summary>
-        private static (T1, T2) execSpVTuple<T1, T2>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2) execSpVTuple<T1, T2>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2>();
             }
@@ -135,8 +135,8 @@ namespace Tornenix.Extensions {
         /// disposed while the reader is still in use. Returning the task without awaiting it would
         /// dispose the command too early.
         /// </summary>
-        private static async Task<(T1, T2)> execSpVTupleAsync<T1, T2>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2)> execSpVTupleAsync<T1, T2>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 // The transaction is assigned after the command is built and before it runs.
                 // ADO.NET rejects a command on a connection with a pending transaction unless this
                 // property names that transaction. Null means the command runs outside any
@@ -153,66 +153,66 @@ namespace Tornenix.Extensions {
         /// When adding or changing one arity, keep the sync and async bodies identical apart from
         /// the awaited call.
         /// </summary>
-        private static (T1, T2, T3) execSpVTuple<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3) execSpVTuple<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3>();
             }
         }
-        private static async Task<(T1, T2, T3)> execSpVTupleAsync<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3)> execSpVTupleAsync<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3>(cancellationToken);
             }
         }
 
-        private static (T1, T2, T3, T4) execSpVTuple<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4) execSpVTuple<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4>();
             }
         }
-        private static async Task<(T1, T2, T3, T4)> execSpVTupleAsync<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4)> execSpVTupleAsync<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4>(cancellationToken);
             }
         }
 
-        private static (T1, T2, T3, T4, T5) execSpVTuple<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4, T5) execSpVTuple<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4, T5>();
             }
         }
-        private static async Task<(T1, T2, T3, T4, T5)> execSpVTupleAsync<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4, T5)> execSpVTupleAsync<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
             }
         }
 
-        private static (T1, T2, T3, T4, T5, T6) execSpVTuple<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4, T5, T6) execSpVTuple<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4, T5, T6>();
             }
         }
-        private static async Task<(T1, T2, T3, T4, T5, T6)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4, T5, T6)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
             }
         }
 
-        private static (T1, T2, T3, T4, T5, T6, T7) execSpVTuple<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4, T5, T6, T7) execSpVTuple<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7>();
             }
         }
-        private static async Task<(T1, T2, T3, T4, T5, T6, T7)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4, T5, T6, T7)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
             }
@@ -222,27 +222,27 @@ namespace Tornenix.Extensions {
         /// For eight or more elements, C# value tuples nest the extra items in a Rest field.
         /// Callers still see Item8 and later items directly.
         /// </summary>
-        private static (T1, T2, T3, T4, T5, T6, T7, T8) execSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4, T5, T6, T7, T8) execSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8>();
             }
         }
-        private static async Task<(T1, T2, T3, T4, T5, T6, T7, T8)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4, T5, T6, T7, T8)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
             }
         }
 
-        private static (T1, T2, T3, T4, T5, T6, T7, T8, T9) execSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4, T5, T6, T7, T8, T9) execSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>();
             }
         }
-        private static async Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
             }
@@ -251,14 +251,14 @@ namespace Tornenix.Extensions {
         /// <summary>
         /// This is the widest arity offered, and it matches the largest public overload set above.
         /// </summary>
-        private static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) execSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) execSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return cmd.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
             }
         }
-        private static async Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using (var cmd = CreateSpCommand(conn, procedure, commandTimeout, sqlParms)) {
+        private static async Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> execSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
+            using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) {
                 cmd.Transaction = transaction;
                 return await cmd.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
             }

@@ -382,6 +382,11 @@ namespace Tornenix.Types
             return typeName;
         }
 
+        /// <summary>
+        /// Enums travel as their numbers (their type code already maps them to "number" above).
+        /// </summary>
+        private static string GetEnum(Type type, Dictionary<string, string> relTypeDefinitions, string typeName) => "number";
+
         private static string AsUndefinedLiteral(object pVal)
         {
             return $"null /* WARNING */";

@@ -77,7 +77,7 @@ namespace Tornenix.Web
 
         private string buildUploadFolder()
         {
-            return Tornenix.Extensions.PathEx.EnsureTrailingSlash(
+            return Tornenix.PathEx.EnsureTrailingSlash(
                 DirectoryEx.CreateDirectory(UploadFolderRoot, UserBase.Current.SessionId ?? "Fake_Session").FullName);
         }
 

@@ -7,8 +7,8 @@ namespace Tornenix.Web
 {
     public abstract class ErpAppBase : BaseApp
     {
-        new public static BaseApp Current => GetTypedApplication<ErpAppBase>();
-        new public static BaseApp NullableCurrent => GetTypedApplication<ErpAppBase>();
+        new public static BaseApp Current => GetTypedApplication<ErpAppBase>(true);
+        new public static BaseApp NullableCurrent => GetTypedApplication<ErpAppBase>(false);
 
         /// <summary>
         /// Each constructor initializes the ERP configuration once, either by default or from the

@@ -22,7 +22,7 @@ namespace Tornenix.Web
         /// </summary>
         new public static ErpUser Current
         {
-            get { return getCurrent<ErpUser>(); }
+            get { return getCurrent<ErpUser>(true); }
             set { setCurrent(value ?? throw new ArgumentNullException("ErpUser.Current")); }
         }
 

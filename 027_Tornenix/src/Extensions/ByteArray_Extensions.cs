@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.IO.Compression;
@@ -70,6 +71,18 @@ namespace Tornenix.Extensions
                 return src;
 
             return src.Skip(cnt).ToArray();
+        }
+
+        /// <summary>
+        /// Check if two byte arrays are equal
+        /// </summary>
+        /// <param name="a1"></param>
+        /// <param name="a2"></param>
+        /// <returns></returns>
+        public static bool IsEqual(this byte[] a1, byte[] a2)
+        {
+            // Compares element by element; two nulls are equal, and null against an array is not.
+            return StructuralComparisons.StructuralEqualityComparer.Equals(a1, a2);
         }
     }
 }

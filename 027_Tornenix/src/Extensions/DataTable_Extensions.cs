@@ -146,7 +146,7 @@ namespace Tornenix.Extensions
             StringBuilder stringBuilder = new StringBuilder();
             // Aggregate throws on a table with no columns. Header names are not quoted or escaped.
             var cols = dataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Aggregate((a, b) => { return a + "," + b; });
-            stringBuilder.WriteLine(cols);
+            stringBuilder.AppendLine(cols);
 
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
@@ -181,23 +181,22 @@ namespace Tornenix.Extensions
                             toString = string.Format("\"{0}\"", toString);
                     }
 
-                    stringBuilder.Write(toString);
+                    stringBuilder.Append(toString);
 
                     if (j < dataTable.Columns.Count - 1)
-                        stringBuilder.Write(",");
+                        stringBuilder.Append(",");
                 }
 
                 // Each record ends with the environment newline, which is CRLF on Windows.
-                stringBuilder.WriteLine();
+                stringBuilder.AppendLine();
             }
 
             return stringBuilder.ToString();
         }
 
-        public static void ToCSV(this DataTable dataTable, Func<DataRow, bool> predicate)
+        public static string ToCSV(this DataTable dataTable, Func<DataRow, bool> predicate)
         {
-            // The built string is thrown away, so this overload returns nothing.
-            dataTable.ToCSV((dr, i) => predicate(dr));
+            return dataTable.ToCSV((dr, i) => predicate(dr));
         }
 
         public static void ToCSV(this DataTable dataTable, string filePath, Func<DataRow, int, bool>? predicate = null)
@@ -209,6 +208,17 @@ namespace Tornenix.Extensions
         public static void ToCSV(this DataTable dataTable, string filePath, Func<DataRow, bool> predicate)
         {
             dataTable.ToCSV(filePath, (dr, i) => predicate(dr));
+        }
+
+        /// <summary>   (An Extension method) is a schema DataTable, that is a <see cref="SqlDataReader.GetSchemaTable()">GetSchemaTable()</see> output.</summary>
+        ///
+        /// <param name="dataTable">    The data table to act on.</param>
+        ///
+        /// <returns>   True if it is a Schema Table, false if not.</returns>
+        public static bool IsSchemaTable(this DataTable dataTable) {
+            // The match relies on the exact column order and names produced by
+            // SqlDataReader.GetSchemaTable; any extra, missing or reordered column gives false.
+            return dataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Aggregate(',') == "ColumnName,ColumnOrdinal,ColumnSize,NumericPrecision,NumericScale,DataType,ProviderType,IsLong,AllowDBNull,IsReadOnly,IsRowVersion,IsUnique,IsKey,IsAutoIncrement,BaseCatalogName,BaseSchemaName,BaseTableName,BaseColumnName,AutoIncrementSeed,AutoIncrementStep,DefaultValue,Expression,ColumnMapping,BaseTableNamespace,BaseColumnNamespace";
         }
     }
 }

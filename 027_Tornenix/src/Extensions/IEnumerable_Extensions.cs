@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using Tornenix;
@@ -627,5 +628,36 @@ namespace Tornenix.Extensions
             return String.Empty;
         }
         #endregion
+
+        /// <summary>
+        /// Restituisce un DataReader, e quindi posso fare un BulkCopy
+        /// </summary>
+        /// <remarks>Non supporta tipi semplici</remarks>
+        /// <returns>DataReader</returns>
+        public static IDataReader ToDataReader<T>(this IEnumerable<T> list, string tableName = null)
+            where T : class
+        {
+            // The type name is used as the table name when none is given.
+            if (tableName == null)
+            {
+                tableName = typeof(T).Name;
+            };
+
+            return new ObjectListToDataReader<T>(list, tableName);
+        }
+
+        /// <summary>
+        /// Restituisce un DataReader, e quindi posso fare un BulkCopy
+        /// </summary>
+        /// <returns>DataReader</returns>
+        public static IDataReader ToDataReader(this IEnumerable list, Type type, string tableName)
+        {
+            // The reader type is built at run time from the Type argument, so a type that does not
+            // fit the generic constraints fails here instead of at compile time.
+            Type instance = typeof(ObjectListToDataReader<>).MakeGenericType(new Type[] { type });
+            // The as cast gives null, not an exception, if the created instance is not an
+            // IDataReader.
+            return Activator.CreateInstance(instance, list, tableName) as IDataReader;
+        }
     }
 }

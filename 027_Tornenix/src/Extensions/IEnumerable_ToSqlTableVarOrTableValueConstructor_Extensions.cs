@@ -17,7 +17,7 @@ namespace Tornenix.Extensions
 
         public static string ToTableVarTSqlCode<T>(this IEnumerable<T> objList, string tableName)
         {
-            return TableDdlHelper.CreateTableVarAndFillTSqlCode(objList, tableName);
+            return TSqlCodeGeneration.TableDdlHelper.CreateTableVarAndFillTSqlCode(objList, tableName);
         }
 
 
@@ -42,7 +42,7 @@ namespace Tornenix.Extensions
 
         public static string ToTableValueCtorTSqlCode<T>(this IEnumerable<T> objList, string tableName)
         {
-            return TableDdlHelper.CreateTableValueCtorTSqlCode(objList, tableName);
+            return TSqlCodeGeneration.TableDdlHelper.CreateTableValueCtorTSqlCode(objList, tableName);
         }
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using EX = Tornenix.Ensure;
-using SQ = Tornenix.Extensions.SqlClient_Extensions;
 namespace Tornenix.Extensions
 {
     public static partial class SqlConnection_Extensions_Microsoft_Data_SqlClient

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 using IO = System.IO;
 
 namespace Tornenix.Extensions

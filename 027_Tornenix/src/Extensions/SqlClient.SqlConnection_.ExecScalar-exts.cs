@@ -1,4 +1,3 @@
-using Tornenix.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

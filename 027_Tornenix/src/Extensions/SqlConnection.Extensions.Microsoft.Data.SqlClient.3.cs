@@ -15,20 +15,19 @@ namespace Tornenix.Extensions
         #region execSpVTupleList - TSP Method
 
         /// <summary>
-        /// For nine columns the element type holds seven values and then a nested pair. Column 8 is
-        /// read as row.Item8.Item1 and column 9 as row.Item8.Item2.
+        /// Column 8 is read as row.Item8 and column 9 as row.Item9.
         /// </summary>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction, null, sqlParms);
 
         /// <summary>
         /// The timeout travels on as int?. The overloads without a timeout pass null, which leaves
         /// the choice to createSpCommand.
         /// </summary>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, null, commandTimeout, sqlParms);
 
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction, commandTimeout, sqlParms);
         #endregion
 
@@ -39,36 +38,36 @@ namespace Tornenix.Extensions
         /// cancelled by a token. sqlParms keeps its own position, which lets it follow the named
         /// arguments without a name.
         /// </summary>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: null, commandTimeout: null, cancellationToken: default, sqlParms);
 
         /// <summary>
         /// A CancellationToken as the third argument selects this overload. Any SqlParameter
         /// arguments come after it.
         /// </summary>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: null, commandTimeout: null, cancellationToken: cancellationToken, sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: transaction, commandTimeout: null, cancellationToken: default, sqlParms: sqlParms);
 
         /// <summary>
         /// An int as the third argument binds here as the timeout. It is never taken as a parameter
         /// value.
         /// </summary>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: null, commandTimeout: commandTimeout, cancellationToken: default, sqlParms: sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: transaction, commandTimeout: commandTimeout, cancellationToken: default, sqlParms: sqlParms);
 
         /// <summary>
         /// This overload combines a timeout with a token. The transaction is passed as null.
         /// </summary>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: null, commandTimeout: commandTimeout, cancellationToken: cancellationToken, sqlParms: sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(conn, procedure, transaction: transaction, commandTimeout: commandTimeout, cancellationToken: cancellationToken, sqlParms: sqlParms);
 
         #endregion
@@ -76,43 +75,42 @@ namespace Tornenix.Extensions
         #region execSpVTupleList - TSP Method
 
         /// <summary>
-        /// For ten columns the eighth element is a nested triple. Column 8 is row.Item8.Item1,
-        /// column 9 is row.Item8.Item2 and column 10 is row.Item8.Item3.
+        /// Column 8 is row.Item8, column 9 is row.Item9 and column 10 is row.Item10.
         /// </summary>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, null, null, sqlParms);
 
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction, null, sqlParms);
 
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, null, commandTimeout, sqlParms);
 
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction, commandTimeout, sqlParms);
         #endregion
 
         #region execSpVTupleList - TSP Method Async
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: null, commandTimeout: null, cancellationToken: default, sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: null, commandTimeout: null, cancellationToken: cancellationToken, sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: transaction, commandTimeout: null, cancellationToken: default, sqlParms: sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: null, commandTimeout: commandTimeout, cancellationToken: default, sqlParms: sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: transaction, commandTimeout: commandTimeout, cancellationToken: default, sqlParms: sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: null, commandTimeout: commandTimeout, cancellationToken: cancellationToken, sqlParms: sqlParms);
 
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
             => execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(conn, procedure, transaction: transaction, commandTimeout: commandTimeout, cancellationToken: cancellationToken, sqlParms: sqlParms);
 
         #endregion
@@ -257,10 +255,9 @@ namespace Tornenix.Extensions
         }
 
         /// <summary>
-        /// Unlike the eight-column form, this return type spells out a nested tuple. Its eighth
-        /// element is the pair (T8, T9) as one value, not a flattened ninth item.
+        /// Each row is a flat nine-item tuple, like the rows of the reader.
         /// </summary>
-        private static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
+        private static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
@@ -268,7 +265,7 @@ namespace Tornenix.Extensions
             }
         }
 
-        private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
@@ -277,7 +274,7 @@ namespace Tornenix.Extensions
             }
         }
 
-        private static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
+        private static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
@@ -285,7 +282,7 @@ namespace Tornenix.Extensions
             }
         }
 
-        private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {

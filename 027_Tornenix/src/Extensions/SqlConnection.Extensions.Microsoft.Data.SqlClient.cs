@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Data.SqlClient;
 using System.Threading;
 using System.Threading.Tasks;

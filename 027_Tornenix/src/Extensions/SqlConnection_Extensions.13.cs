@@ -14,9 +14,9 @@ namespace Tornenix.Extensions
 	public static partial class SqlConnection_Extensions
 	{
 		/// <summary>
-		/// Items 8 and 9 are returned as a nested tuple inside the eighth slot of the outer tuple.
+		/// Each row is a flat nine-item tuple.
 		/// </summary>
-		private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+		private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		{
 			using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
@@ -26,9 +26,9 @@ namespace Tornenix.Extensions
 		}
 
 		/// <summary>
-		/// Items 8 to 10 are returned as a nested tuple inside the eighth slot of the outer tuple.
+		/// Each row is a flat ten-item tuple.
 		/// </summary>
-		private static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
+		private static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> execSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
 		{
 			using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
@@ -36,7 +36,7 @@ namespace Tornenix.Extensions
 			}
 		}
 
-		private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+		private static async Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> execSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		{
 			using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
@@ -53,7 +53,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = conn.CreateCommand(queryText))
 			{
-				return cmd.ExecDynamic();
+				return cmd.ExecuteDynamic();
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = conn.CreateCommand(queryText, sqlParms))
 			{
-				return cmd.ExecDynamic();
+				return cmd.ExecuteDynamic();
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = conn.CreateCommand(queryText, objParms))
 			{
-				return cmd.ExecDynamic();
+				return cmd.ExecuteDynamic();
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = conn.CreateSpCommand(procedure, sqlParms))
 			{
-				return cmd.ExecDynamic();
+				return cmd.ExecuteDynamic();
 			}
 		}
 
@@ -126,7 +126,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = conn.CreateCommand(queryText, sqlParms))
 			{
-				return cmd.ExecDictionary<T1, T2>(comparer);
+				return cmd.ExecuteDictionary<T1, T2>(comparer);
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = conn.CreateCommand(queryText, sqlParms))
 			{
-				return cmd.ExecListOfDictionary();
+				return cmd.ExecuteListOfDictionary();
 			}
 		}
 

@@ -227,29 +227,26 @@ public static partial class SqlConnection_Extensions
 
 	#region T1,T2,T3,T4,T5,T6,T7,T8,T9
 	/// <summary>
-	/// The nine-value overloads return the nested shape (T1..T7, (T8, T9)) rather than a flat
-	/// nine-item tuple. The four overloads differ only in which of transaction and timeout they
-	/// pass on. Null means "not given" for both.
+	/// The nine-value overloads return a flat nine-item tuple. The four overloads differ only in
+	/// which of transaction and timeout they pass on. Null means "not given" for both.
 	/// </summary>
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, null, null, sqlParms);
 
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, transaction, null, sqlParms);
 
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, null, commandTimeout, sqlParms);
 
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, transaction, commandTimeout, sqlParms);
 
 	/// <summary>
-	/// For nine values the return type nests the last two in an inner tuple: (T1..T7, (T8, T9)).
-	/// Callers reach the ninth value through Item8.Item2, or by deconstructing the nested pair.
 	/// This shape must match the command-level ExecVTuple exactly, or the call below will not
 	/// compile.
 	/// </summary>
-	static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
+	static (T1, T2, T3, T4, T5, T6, T7, T8, T9) execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
@@ -259,26 +256,25 @@ public static partial class SqlConnection_Extensions
 
 	#region T1,T2,T3,T4,T5,T6,T7,T8,T9,TA
 	/// <summary>
-	/// The ten-value overloads return (T1..T7, (T8, T9, TA)). Otherwise they forward exactly like
-	/// the smaller arities.
+	/// The ten-value overloads return (T1..TA). Otherwise they forward exactly like the smaller
+	/// arities.
 	/// </summary>
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, null, null, sqlParms);
 
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, transaction, null, sqlParms);
 
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, null, commandTimeout, sqlParms);
 
-	public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+	public static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, transaction, commandTimeout, sqlParms);
 
 	/// <summary>
-	/// For ten values the inner tuple holds three items, (T8, T9, TA). TA is the tenth type
-	/// parameter. The tenth value is therefore read through Item8.Item3.
+	/// TA is the tenth type parameter; the tenth value is read as Item10.
 	/// </summary>
-	static (T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA)) execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
+	static (T1, T2, T3, T4, T5, T6, T7, T8, T9, TA) execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
@@ -581,35 +577,35 @@ public static partial class SqlConnection_Extensions
 
 	#region T1,T2,T3,T4,T5,T6,T7,T8,T9
 	/// <summary>
-	/// The nine-value async overloads return the nested (T8, T9) shape inside the task.
+	/// The nine-value async overloads return the nine-item tuple inside the task.
 	/// </summary>
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, null, null, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, null, null, cancellationToken,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, transaction, null, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, null, commandTimeout, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, transaction, commandTimeout, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, null, commandTimeout, cancellationToken,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, transaction, commandTimeout, cancellationToken,  sqlParms);
 
 	/// <summary>
-	/// This is the nine-value async core. The result keeps the nested (T8, T9) shape of the
-	/// command-level call. The command is awaited before the method leaves, so "using" disposes it
+	/// This is the nine-value async core. The result keeps the shape of the command-level call.
+	/// The command is awaited before the method leaves, so "using" disposes it
 	/// only after the row has been read.
 	/// </summary>
-	static async Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	static async Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
@@ -620,35 +616,35 @@ public static partial class SqlConnection_Extensions
 
 	#region T1,T2,T3,T4,T5,T6,T7,T8,T9,TA
 	/// <summary>
-	/// The ten-value async overloads return the nested (T8, T9, TA) shape inside the task.
+	/// The ten-value async overloads return the ten-item tuple inside the task.
 	/// </summary>
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, null, null, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, null, null, cancellationToken,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, transaction, null, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, null, commandTimeout, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, transaction, commandTimeout, default,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, null, commandTimeout, cancellationToken,  sqlParms);
 
-	public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 		=> conn.execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, transaction, commandTimeout, cancellationToken,  sqlParms);
 
 	/// <summary>
 	/// This is the ten-value async core. It has the same lifetime rule as the two-value core: await
-	/// before returning so the command outlives the query. The last three values arrive as a nested
-	/// tuple (T8, T9, TA) in the eighth position, matching the sync ten-value form.
+	/// before returning so the command outlives the query. The shape matches the sync ten-value
+	/// form.
 	/// </summary>
-	static async Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+	static async Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;

@@ -7,13 +7,14 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 
 using System.Transactions;
 
 using System.Xml.Linq;
 
 using Newtonsoft.Json.Linq;
+using Vallarex.Dranotra.IXTEREN.Shared.Extensions;
 
 
 namespace Tornenix.Extensions

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Tornenix.CSharpPolyfill.TupleExtensions;
 
 namespace Tornenix.Extensions
 {

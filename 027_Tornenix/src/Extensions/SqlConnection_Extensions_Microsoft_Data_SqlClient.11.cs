@@ -5,7 +5,7 @@ namespace Tornenix.Extensions
     using System.Threading.Tasks;
     using Microsoft.Data.SqlClient;
 
-    using static Tornenix.Ensure_;
+    using static Tornenix.Ensure;
 
     public static partial class SqlConnection_Extensions_Microsoft_Data_SqlClient
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient.Server;
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 using Microsoft.Data.SqlClient;
 using Tornenix.Extensions;
 using System.Threading;

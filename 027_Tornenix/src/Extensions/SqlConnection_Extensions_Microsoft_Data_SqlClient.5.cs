@@ -6,14 +6,13 @@ using Microsoft.Data.SqlClient;
 namespace Tornenix.Extensions {
     public static partial class SqlConnection_Extensions_Microsoft_Data_SqlClient {
         /// <summary>
-        /// Runs the query and returns its first row as nine typed columns. Columns eight and nine
-        /// come back in a nested tuple (cols34) rather than as flat fields. The transaction
+        /// Runs the query and returns its first row as nine typed columns. The transaction
         /// argument is accepted here, but only the connection, text, timeout and parameters go to
         /// createCommand.
         /// </summary>
         static
                 (T1 col1, T2 col2, T3 col3, T4 col4, T5 col5, T6 col6, T7
-                        col7, (T8 col8, T9 col9) cols34)
+                        col7, T8 col8, T9 col9)
                 execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(
                         this SqlConnection conn,
                         string queryText,
@@ -37,7 +36,7 @@ namespace Tornenix.Extensions {
         static
                 async System.Threading.Tasks.Task
                 <(T1 col1, T2 col2, T3 col3, T4 col4, T5 col5, T6 col6, T7
-                        col7, (T8 col8, T9 col9) cols34)>
+                        col7, T8 col8, T9 col9)>
                 execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(
                         this SqlConnection conn,
                         string queryText,
@@ -56,12 +55,11 @@ namespace Tornenix.Extensions {
             }
         }
         /// <summary>
-        /// This is the ten-column variant. Columns eight to ten are grouped in the nested cols34
-        /// tuple, and the first seven stay flat.
+        /// This is the ten-column variant.
         /// </summary>
         static
                 (T1 col1, T2 col2, T3 col3, T4 col4, T5 col5, T6 col6, T7
-                        col7, (T8 col8, T9 col9, TA col10) cols34)
+                        col7, T8 col8, T9 col9, TA col10)
                 execVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
                         this SqlConnection conn,
                         string queryText,
@@ -82,7 +80,7 @@ namespace Tornenix.Extensions {
         static
                 async System.Threading.Tasks.Task
                 <(T1 col1, T2 col2, T3 col3, T4 col4, T5 col5, T6 col6, T7
-                        col7, (T8 col8, T9 col9, TA col10) cols34)>
+                        col7, T8 col8, T9 col9, TA col10)>
                 execVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
                         this SqlConnection conn,
                         string queryText,

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 
 namespace Tornenix.Extensions
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 
 namespace Tornenix.Extensions
 {

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using Tornenix.CSharpPolyfill;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
-using Tornenix.Extensions.TransientFaultHandling.RetryManager;
+using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 
 namespace Tornenix.Extensions
 {

@@ -2,17 +2,16 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading;
 using System.Threading.Tasks;
-using Tornenix.Extensions.TransientFaultHandling.RetryManager;
+using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 
 namespace Tornenix.Extensions
 {
     public static partial class SqlConnection_WithRetry_Extensions
     {
         /// <summary>
-        /// The return shape nests the last members as a tuple of their own, so callers read the
-        /// eighth column as Item8.Item1 and the ninth as Item8.Item2, not as Item8 and Item9.
+        /// Callers read the eighth column as Item8 and the ninth as Item9.
         /// </summary>
-        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9) )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(
+        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, T8, T9 )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(
             this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms )
         {
             // The connection is checked once, outside the policy, so a failing check is never
@@ -30,7 +29,7 @@ namespace Tornenix.Extensions
         /// This overload passes no timeout, so the command timeout is whatever the inner call uses
         /// when none is given.
         /// </summary>
-        public static List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA) )> ExecSpVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
+        public static List<( T1, T2, T3, T4, T5, T6, T7, T8, T9, TA )> ExecSpVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
             this SqlConnection conn, string procedure, params SqlParameter[] sqlParms )
         {
             checkConnection( conn );
@@ -39,7 +38,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>( procedure, sqlParms );
             } );
         }
-        public static List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA) )> ExecSpVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
+        public static List<( T1, T2, T3, T4, T5, T6, T7, T8, T9, TA )> ExecSpVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
             this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms )
         {
             checkConnection( conn );
@@ -50,9 +49,9 @@ namespace Tornenix.Extensions
         }
         /// <summary>
         /// The ten-type overloads below differ only in which of timeout and token they pass
-        /// through. The tenth column is read as Item8.Item3.
+        /// through. The tenth column is read as Item10.
         /// </summary>
-        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA) )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
+        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, T8, T9, TA )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
             this SqlConnection conn, string procedure, params SqlParameter[] sqlParms )
         {
             checkConnection( conn );
@@ -61,7 +60,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>( procedure, sqlParms );
             } );
         }
-        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA) )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
+        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, T8, T9, TA )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
             this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms )
         {
             checkConnection( conn );
@@ -70,7 +69,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>( procedure, cancellationToken, sqlParms );
             } );
         }
-        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA) )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
+        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, T8, T9, TA )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
             this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms )
         {
             checkConnection( conn );
@@ -79,7 +78,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>( procedure, commandTimeout, sqlParms );
             } );
         }
-        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA) )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
+        public static Task<List<( T1, T2, T3, T4, T5, T6, T7, T8, T9, TA )>> ExecSpVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(
             this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms )
         {
             checkConnection( conn );

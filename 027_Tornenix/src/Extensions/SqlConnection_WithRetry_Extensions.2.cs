@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using Tornenix.Extensions.TransientFaultHandling.RetryManager;
+using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 
 namespace Tornenix.Extensions
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using Tornenix.Extensions.TransientFaultHandling;
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 
 

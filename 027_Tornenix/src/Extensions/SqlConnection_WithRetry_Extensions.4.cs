@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 
-using Tornenix.Extensions.TransientFaultHandling.RetryManager;
+using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 
 namespace Tornenix.Extensions
 {

@@ -8,7 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using Tornenix.Extensions.TransientFaultHandling.RetryManager;
+using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 
 namespace Tornenix.Extensions
 {
@@ -252,12 +252,10 @@ namespace Tornenix.Extensions
             return SqlPolicy.ExecuteAction(() => { return SqlConnection_Extensions.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(conn, queryText, commandTimeout, cancellationToken, sqlParms); });
         }
         /// <summary>
-        /// In tuple syntax this is an eight-element tuple whose eighth element is itself a
-        /// ValueTuple&lt;T8&gt;. A caller reads the last column as row.Item8.Item1, not as a plain
-        /// T8. The element type must match what the inner ExecVTupleList returns for eight type
+        /// A caller reads the last column as row.Item8. The element type must match what the inner ExecVTupleList returns for eight type
         /// arguments, or the lambda will not compile.
         /// </summary>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             // The type arguments are T1 through T8. The wrapping of the eighth column comes from
@@ -269,7 +267,7 @@ namespace Tornenix.Extensions
         /// This is the same eight-column shape with an explicit commandTimeout. Only sync forms are
         /// defined at this count, so async callers need one of the smaller counts.
         /// </summary>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             // Like every other form, this passes the connection and parameters through unchanged.

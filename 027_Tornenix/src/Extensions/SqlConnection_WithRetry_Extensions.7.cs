@@ -39,7 +39,7 @@ namespace Tornenix.Extensions
         ///     <code source="ReferenceSource\Priviren.Core\TransientFaultHandling\RetryManager.cs" region="Definition"/>
         /// </example>
         /// <inheritdoc/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
         {
             // The connection is checked once, before the retry policy runs, so a bad connection
             // fails at once and is never retried.
@@ -50,7 +50,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(queryText, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetryAsync{T1, T2, T3, T4, T5, T6, T7, T8}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             // The check runs outside the retry policy, so it is not repeated on later attempts.
             checkConnection(conn);
@@ -60,7 +60,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(queryText, cancellationToken, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetryAsync{T1, T2, T3, T4, T5, T6, T7, T8}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -70,7 +70,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(queryText, commandTimeout, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetryAsync{T1, T2, T3, T4, T5, T6, T7, T8}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -110,18 +110,17 @@ namespace Tornenix.Extensions
         ///     <code source="ReferenceSource\Priviren.Core\TransientFaultHandling\RetryManager.cs" region="Definition"/>
         /// </example>
         /// <inheritdoc/>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
-            // Nine columns map to seven flat items plus a nested (T8, T9) in the eighth slot.
             // Columns eight and nine are read as row.Item8 and row.Item9, which are stored in
             // Rest. Each retry runs the whole query again and builds a new list, so a failed
             // attempt never leaves partial rows in the result.
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9}(SqlConnection, string, SqlParameter[])"/>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -129,7 +128,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, commandTimeout, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -138,7 +137,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -146,7 +145,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, cancellationToken, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -154,7 +153,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(queryText, commandTimeout, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -194,17 +193,16 @@ namespace Tornenix.Extensions
         ///     <code source="ReferenceSource\Priviren.Core\TransientFaultHandling\RetryManager.cs" region="Definition"/>
         /// </example>
         /// <inheritdoc/>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
-            // Ten columns map to seven flat items plus a nested (T8, T9, TA). The tenth column is
-            // read as row.Item10, which is row.Rest.Item3. Each retry runs the query again and
+            // The tenth column is read as row.Item10, which is row.Rest.Item3. Each retry runs the query again and
             // builds a new list.
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9, TA}(SqlConnection, string, SqlParameter[])"/>
-        public static List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+        public static List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)> ExecVTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -212,7 +210,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, commandTimeout, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9, TA}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -221,7 +219,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9, TA}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, System.Threading.CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -229,7 +227,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, cancellationToken, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9, TA}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);
@@ -237,7 +235,7 @@ namespace Tornenix.Extensions
             return RetryManager.SqlPolicy.ExecuteAction(() => conn.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(queryText, commandTimeout, sqlParms));
         }
         /// <inheritdoc cref="ExecVTupleListWithRetry{T1, T2, T3, T4, T5, T6, T7, T8, T9, TA}(SqlConnection, string, SqlParameter[])"/>
-        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, (T8, T9, TA))>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<List<(T1, T2, T3, T4, T5, T6, T7, T8, T9, TA)>> ExecVTupleListWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             // The check runs before the retry policy starts, so invalid input is not retried.
             checkConnection(conn);

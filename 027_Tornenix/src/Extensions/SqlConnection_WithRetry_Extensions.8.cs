@@ -2,13 +2,10 @@ using System;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Collections.Concurrent;
-using Tornenix.CSharpPolyfill;
 using System.Threading;
 using System.Threading.Tasks;
 
-using Tornenix.CSharpPolyfill.Extensions;
 using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
-using static Tornenix.Extensions.cDbgEntryTracker;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using System.Diagnostics.CodeAnalysis;

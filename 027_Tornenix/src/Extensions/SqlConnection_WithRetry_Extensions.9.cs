@@ -1,4 +1,4 @@
-using Tornenix.Extensions.TransientFaultHandling.RetryManager;
+using static Tornenix.Extensions.TransientFaultHandling.RetryManager;
 using System;
 using System.Data.SqlClient;
 using System.Threading;
@@ -279,10 +279,10 @@ namespace Tornenix.Extensions
         #region VTuple 8
         /// <summary>
         /// C# value tuples hold at most seven items directly. The eighth item goes into a nested
-        /// ValueTuple&lt;T8&gt; in the Rest slot, so the return type is spelled this way, yet
-        /// callers still read it as Item8 and can deconstruct it into eight variables.
+        /// ValueTuple&lt;T8&gt; in the Rest slot, yet callers still read it as Item8 and can
+        /// deconstruct it into eight variables.
         /// </summary>
-        public static (T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static (T1, T2, T3, T4, T5, T6, T7, T8) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -291,10 +291,10 @@ namespace Tornenix.Extensions
             });
         }
         /// <summary>
-        /// The eight-value forms with a timeout return the same nested shape as the form without
+        /// The eight-value forms with a timeout return the same shape as the form without
         /// one, so the tuple types of the two overloads match.
         /// </summary>
-        public static (T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static (T1, T2, T3, T4, T5, T6, T7, T8) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -302,7 +302,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, commandTimeout, sqlParms);
             });
         }
-        public static Task<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static Task<(T1, T2, T3, T4, T5, T6, T7, T8)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -310,7 +310,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, sqlParms);
             });
         }
-        public static Task<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<(T1, T2, T3, T4, T5, T6, T7, T8)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -318,7 +318,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, cancellationToken, sqlParms);
             });
         }
-        public static Task<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static Task<(T1, T2, T3, T4, T5, T6, T7, T8)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -326,7 +326,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, commandTimeout, sqlParms);
             });
         }
-        public static Task<(T1, T2, T3, T4, T5, T6, T7, ValueTuple<T8>)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<(T1, T2, T3, T4, T5, T6, T7, T8)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -344,7 +344,7 @@ namespace Tornenix.Extensions
         /// nine values, so a caller that needs a timeout or a token plus a timeout must use a
         /// smaller arity.
         /// </summary>
-        public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static (T1, T2, T3, T4, T5, T6, T7, T8, T9) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -352,7 +352,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(procedure, sqlParms);
             });
         }
-        public static (T1, T2, T3, T4, T5, T6, T7, (T8, T9)) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
+        public static (T1, T2, T3, T4, T5, T6, T7, T8, T9) ExecSpVTupleWithRetry<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -360,7 +360,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9>(procedure, commandTimeout, sqlParms);
             });
         }
-        public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
+        public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>
@@ -368,7 +368,7 @@ namespace Tornenix.Extensions
                 return conn.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(procedure, sqlParms);
             });
         }
-        public static Task<(T1, T2, T3, T4, T5, T6, T7, (T8, T9))> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        public static Task<(T1, T2, T3, T4, T5, T6, T7, T8, T9)> ExecSpVTupleWithRetryAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             checkConnection(conn);
             return SqlPolicy.ExecuteAction(() =>

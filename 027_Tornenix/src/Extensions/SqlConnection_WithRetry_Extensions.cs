@@ -9,7 +9,7 @@ using System.Transactions;
 using Tornenix.Extensions.TransientFaultHandling;
 
 namespace Tornenix.Extensions {
-    public static class SqlConnection_WithRetry_Extensions {
+    public static partial class SqlConnection_WithRetry_Extensions {
 
         /// <summary>
         /// Guards every public method in this class. It runs once, before the retry policy starts,

@@ -15,7 +15,7 @@ namespace Tornenix.Extensions
         /// execute a stored procedure or SQL query with retry that return a tuple with  8 items and  2 value type
         /// - Tasks (Async)
         /// </summary>
-        public static Task<(T1,T2,T3,T4,T5,T6,T7, (T8,T9) )> 
+        public static Task<(T1,T2,T3,T4,T5,T6,T7, T8,T9 )> 
             ExecSpVTupleWithRetryAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9>
                 (this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms)
         {
@@ -24,9 +24,7 @@ namespace Tornenix.Extensions
             checkConnection(conn);
             
             // The whole call, including building the command, runs inside the shared SqlPolicy, so
-            // every attempt starts from the same procedure, timeout and parameters. The result is
-            // seven flat items followed by a nested pair, which keeps (T8,T9) grouped as one value
-            // in the eighth slot.
+            // every attempt starts from the same procedure, timeout and parameters.
             return 
                 RetryManager.SqlPolicy.ExecuteAction(() => 
                     conn.ExecSpVTupleAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9>(procedure, commandTimeout, sqlParms));
@@ -36,7 +34,7 @@ namespace Tornenix.Extensions
         /// execute a stored procedure or SQL query with retry that return a tuple with  8 items and  2 value type
         /// - Tasks (Async)
         /// </summary>
-        public static Task<(T1,T2,T3,T4,T5,T6,T7, (T8,T9) )> 
+        public static Task<(T1,T2,T3,T4,T5,T6,T7, T8,T9 )> 
             ExecSpVTupleWithRetryAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9>
                 (this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
@@ -55,7 +53,7 @@ namespace Tornenix.Extensions
         /// execute a stored procedure or SQL query with retry returning a tuple of  10 items
         /// - Tasks (Async)
         /// </summary>
-        public static Task<(T1,T2,T3,T4,T5,T6,T7, (T8,T9,TA) )> 
+        public static Task<(T1,T2,T3,T4,T5,T6,T7, T8,T9,TA )> 
             ExecSpVTupleWithRetryAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
                 (this SqlConnection conn, string procedure,  params SqlParameter[] sqlParms)
         {
@@ -64,8 +62,7 @@ namespace Tornenix.Extensions
             checkConnection(conn);
 
             // With no commandTimeout argument, the timeout comes from whatever ExecSpVTupleAsync
-            // uses by default. The last three types come back nested as (T8,T9,TA) in the eighth
-            // slot.
+            // uses by default.
             return
                 RetryManager.SqlPolicy.ExecuteAction(() =>
                     conn.ExecSpVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(procedure, sqlParms));
@@ -75,7 +72,7 @@ namespace Tornenix.Extensions
         /// execute a stored procedure or SQL query with retry returning a tuple of  10 items
         /// - Tasks (Async)
         /// </summary>
-        public static Task<(T1,T2,T3,T4,T5,T6,T7, (T8,T9,TA) )> 
+        public static Task<(T1,T2,T3,T4,T5,T6,T7, T8,T9,TA )> 
             ExecSpVTupleWithRetryAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
                 (this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
@@ -93,7 +90,7 @@ namespace Tornenix.Extensions
         /// execute a stored procedure or SQL query with retry which return a tuple with 10 items
         /// - Tasks 
         /// </summary>
-        public static Task<(T1,T2,T3,T4,T5,T6,T7, (T8,T9,TA) )> 
+        public static Task<(T1,T2,T3,T4,T5,T6,T7, T8,T9,TA )> 
             ExecSpVTupleWithRetryAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
                  (this SqlConnection conn,  string procedure, int commandTimeout, params SqlParameter[] sqlParms)
         {
@@ -114,7 +111,7 @@ namespace Tornenix.Extensions
         /// execute a stored procedure or SQL query with retry which return a tuple with 10 items
         /// - Tasks 
         /// </summary>
-        public static Task<(T1,T2,T3,T4,T5,T6,T7, (T8,T9,TA) )> 
+        public static Task<(T1,T2,T3,T4,T5,T6,T7, T8,T9,TA )> 
             ExecSpVTupleWithRetryAsync<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
                 (this SqlConnection conn,  string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
@@ -132,7 +129,7 @@ namespace Tornenix.Extensions
         /// <summary>
         /// execute a stored procedure or SQL query with retry which return a tuple with 10 items
         /// </summary>
-        public static (T1,T2,T3,T4,T5,T6,T7, (T8,T9,TA) ) ExecSpVTupleWithRetry<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
+        public static (T1,T2,T3,T4,T5,T6,T7, T8,T9,TA ) ExecSpVTupleWithRetry<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
             (this SqlConnection conn,  string procedure,   params SqlParameter[] sqlParms)
         {
             // This is the blocking form. The check runs before the policy, and the calling thread
@@ -140,7 +137,7 @@ namespace Tornenix.Extensions
             checkConnection(conn);
 
             // ExecuteAction returns the lambda's tuple directly, so the caller gets the same
-            // seven-plus-nested-three shape as ExecSpVTuple.
+            // ten-item shape as ExecSpVTuple.
             return
                 RetryManager.SqlPolicy.ExecuteAction(() =>
                     conn.ExecSpVTuple<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(procedure, sqlParms));
@@ -149,7 +146,7 @@ namespace Tornenix.Extensions
         /// <summary>
         /// execute a stored procedure or SQL query with retry which return a tuple with 10 items
         /// </summary>
-        public static (T1,T2,T3,T4,T5,T6,T7, (T8,T9,TA) ) ExecSpVTupleWithRetry<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
+        public static (T1,T2,T3,T4,T5,T6,T7, T8,T9,TA ) ExecSpVTupleWithRetry<T1,T2,T3,T4,T5,T6,T7,T8,T9,TA>
             (this SqlConnection conn,  string procedure,  
                 int commandTimeout,
                     params SqlParameter[] sqlParms)

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 
 using Tornenix;
+using Vallarex.Dranotra.IXTEREN.Shared.Extensions;
 
 namespace Tornenix.Extensions
 {

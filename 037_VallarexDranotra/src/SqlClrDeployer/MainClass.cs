@@ -83,7 +83,7 @@ namespace Vallarex.Dranotra.SqlClrDeployer
             catch (Exception exc)
             {
                 Console.Error.WriteLine($"Exception {exc.GetType().FullName}\n{exc.Message}\n{exc.StackTrace}.");
-                return (int)ErrCodes.FatalError;
+                return (int)ErrCodes.Exception;
             }
         }
 

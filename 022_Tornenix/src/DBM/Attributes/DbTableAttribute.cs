@@ -11,9 +11,11 @@ namespace Tornenix.DBM.Attributes
   /// <seealso cref="TableAttribute" />
   /// <seealso cref="Attribute" />
   [AttributeUsage(AttributeTargets.Class)]
-  public sealed class DbTableAttribute : TableAttribute, IDbTableOrView
+  public sealed class DbTableAttribute : Attribute, IDbTableOrView
   /* ========================================================================== */
   {
+    /// <summary> Nome della tabella (TableAttribute of System.Data.Linq is sealed). </summary>
+    public string Name { get; set; }
     /// <summary> Descrizione del campo/tabella. </summary>
     public string Description { get; set; }
     public string PrimaryKeys { get; set; }   //   ex Obj.KeyCols
@@ -67,9 +69,11 @@ namespace Tornenix.DBM.Attributes
   /// <seealso cref="TableAttribute" />
   /// <seealso cref="Attribute" />
   [AttributeUsage(AttributeTargets.Class)]
-  public class DbViewAttribute : TableAttribute, IDbTableOrView
+  public class DbViewAttribute : Attribute, IDbTableOrView
   /* ========================================================================== */
   {
+    /// <summary> Nome della vista (TableAttribute of System.Data.Linq is sealed). </summary>
+    public string Name { get; set; }
     /// <summary> Descrizione del campo/tabella. </summary>
     public string Description { get; set; }
     public bool IsView => true; // ex. Obj.QueryInfo.ForView => true 

@@ -180,7 +180,7 @@ public class Evaluator {
     public ErrorListener(List<SyntaxError> errors) {
       this.errors = errors;
     }
-    public void SyntaxError(IRecognizer recognizer, IToken offendingSymbol,
+    public void SyntaxError(System.IO.TextWriter output, IRecognizer recognizer, IToken offendingSymbol,
         int line, int charPositionInLine, string msg, RecognitionException e) {
       if (offendingSymbol is null) {
         throw new ArgumentNullException("offendingSymbol");

@@ -1,7 +1,9 @@
 using System;
+using System.Linq.Dynamic.Core.CustomTypeProviders;
 
 namespace Tornenix.Linq.Dynamic
 {
+    [DynamicLinqType]
     public static class Intrinsic
     {
         /// <summary>

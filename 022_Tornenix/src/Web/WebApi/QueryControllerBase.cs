@@ -229,7 +229,7 @@ namespace Tornenix.Web.WebApi
 
         protected HttpResponseMessage ExportToXlsx(IQueryable query, string fileFriendlyName, string[] captions = null)
         {
-            var x = Excel.GetWorkbook(query, columnCaptions: captions);
+            var x = Excel.GetWorkbook(query, captions: captions);
             return responseWithFileContent(x, ExportFormat.Xlsx, fileFriendlyName);
         }
 

@@ -1,4 +1,4 @@
-using Tornenix.Ensure;
+using static Tornenix.Ensure;
 using Tornenix.Extensions;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
-using Dranotra.Baseline.Data.CacheDefinition;
-using Dranotra.Baseline.Data.ModelDefinition;
-using Dranotra.Data.SqlServer.DatabaseMetadata;
+using static Dranotra.Baseline.Data.CacheDefinition;
+using static Dranotra.Baseline.Data.ModelDefinition;
+using static Dranotra.Data.SqlServer.DatabaseMetadata;
 using Tornenix.Extensions;
 using System.Collections.Generic;
 using System.Data.SqlClient;

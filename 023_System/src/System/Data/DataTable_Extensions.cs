@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using Tornenix.Extensions;
 using Dranotra.Data.SqlServer;
-using Dranotra.Baseline.Data.QueryDefinition;
+using static Dranotra.Baseline.Data.QueryDefinition;
 using Dranotra.Baseline.Data;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 using ColumnInfo = Dranotra.Data.SqlServer.DatabaseMetadata.ColumnInfo;

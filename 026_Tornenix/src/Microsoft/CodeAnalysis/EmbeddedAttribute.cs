@@ -3,7 +3,7 @@ namespace Microsoft.CodeAnalysis
 	/// <summary>
 	/// This is a marker type: the compiler looks for it by name to tag attributes it embeds.
 	/// </summary>
-	internal sealed class EmbeddedAttribute : System.Attribute
+	internal sealed partial class EmbeddedAttribute : System.Attribute
 	{
 
 	}

@@ -1,4 +1,3 @@
-using Tornenix.CSharpPolyfill;
 using Newtonsoft.Json;
 using System;
 using System.Data.SqlClient;

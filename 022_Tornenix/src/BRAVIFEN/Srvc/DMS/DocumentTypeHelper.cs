@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Web;
+using Tornenix.Extensions;
 
 namespace Tornenix.BRAVIFEN.Srvc.DMS;
 

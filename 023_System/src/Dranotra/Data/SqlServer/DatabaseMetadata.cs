@@ -70,6 +70,40 @@ namespace Dranotra.Data.SqlServer
 			return this.SerializeToJson(new System.Text.Json.JsonWriterOptions{ Indented = true });
 		}
 
+		/// <summary>
+		/// Writes each table with its columns as BuildType codes, the columns of its preferred key
+		/// and the parent table of each foreign key.
+		/// </summary>
+		public string SerializeToJson(System.Text.Json.JsonWriterOptions options)
+		{
+			using(var stream = new System.IO.MemoryStream())
+			{
+				using(var writer = new System.Text.Json.Utf8JsonWriter(stream, options))
+				{
+					writer.WriteStartObject();
+					foreach(var table in AllTables)
+					{
+						writer.WriteStartObject(table.TableFullName);
+						writer.WriteStartObject("columns");
+						foreach(var column in table.Columns)
+							writer.WriteString(column.Name, column.BuildType());
+						writer.WriteEndObject();
+						writer.WriteStartArray("primarykey");
+						foreach(var columnName in table.PrimaryKey?.ColumnNames ?? Array.Empty<string>())
+							writer.WriteStringValue(columnName);
+						writer.WriteEndArray();
+						writer.WriteStartObject("foreignkeys");
+						foreach(var fk in table.ForeingKeys)
+							writer.WriteString(fk.Name, fk.ParentTableFullName);
+						writer.WriteEndObject();
+						writer.WriteEndObject();
+					}
+					writer.WriteEndObject();
+				}
+				return System.Text.Encoding.UTF8.GetString(stream.ToArray());
+			}
+		}
+
 		private (Dictionary<string, TableInfo>, List<Relation>, List<PrimaryKey>) initialize(SqlConnection sqlConnection)
 		{
 			string sql1 = @"	Select SchemaName  = Schema_name(schema_id),

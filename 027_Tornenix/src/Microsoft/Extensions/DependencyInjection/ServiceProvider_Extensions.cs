@@ -12,7 +12,7 @@ public static class ServiceProvider_Extensions {
 		// the locator has not yet been initialized.
 		if( ! onlyIfNotAlreadyRegisterd
 				|| !Tornenix.DependencyInjection.ServiceLocator.Inizialized) {
-			Tornenix.DependencyInjection.ServiceLocator.SetLocatorProvider(serviceProvider, false);
+			Tornenix.DependencyInjection.ServiceLocator.SetLocatorProvider(serviceProvider, true);
 		}
 
 		return serviceProvider;

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Threading.Tasks;
 using System.Threading;
+using Tornenix.Extensions;
 
 
 namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
+using Tornenix.Extensions;
 
 namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
 {

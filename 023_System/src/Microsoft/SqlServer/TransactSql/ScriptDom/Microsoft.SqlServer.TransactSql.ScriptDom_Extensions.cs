@@ -7,7 +7,7 @@ namespace Microsoft.SqlServer.TransactSql.ScriptDom
     using System.Xml.XPath;
     using System.Collections.Generic;
     using Tornenix.Extensions;
-    using Tornenix.Ensure;
+    using static Tornenix.Ensure;
     using System;
     using System.IO;
     #endregion

@@ -1,0 +1,10 @@
+namespace Tornenix
+{
+	/// <summary>
+	/// Database domain: its name keys the connection string and the "TornenixBaseUrl" setting.
+	/// </summary>
+	public enum Domain
+	{
+		ERP
+	}
+}

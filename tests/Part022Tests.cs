@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Tornenix;
+using Tornenix.Caching;
+using Tornenix.Configuration;
+using Tornenix.Drawing;
+using Tornenix.ERP;
+using Tornenix.ERP.PFormula;
+using Tornenix.ExpressionEval;
+using Tornenix.Extensions;
+using Tornenix.Linq.Dynamic;
+using Tornenix.Locales;
+using Tornenix.Types;
+using Tornenix.Web.Services.GridSuggestShared;
+using Xunit;
+
+namespace Tests;
+
+public class Part022Tests
+{
+	public class Row
+	{
+		public int Id { get; set; }
+		public string Name { get; set; }
+		public decimal Price { get; set; }
+	}
+
+	public enum Colour { Red = 1, Green = 2 }
+
+	private static readonly Row[] rows =
+	{
+		new Row { Id = 1, Name = "Apple", Price = 3m },
+		new Row { Id = 2, Name = "Avocado", Price = 8m },
+		new Row { Id = 3, Name = "Banana", Price = 9m },
+	};
+
+	private static byte[] png(int width, int height, Color color)
+	{
+		using (var bmp = new Bitmap(width, height))
+		using (var g = Graphics.FromImage(bmp))
+		using (var ms = new MemoryStream())
+		{
+			g.Clear(color);
+			bmp.Save(ms, ImageFormat.Png);
+			return ms.ToArray();
+		}
+	}
+
+	#region Configuration and caching
+
+	[Fact]
+	public void DomainUrlComesFromTheDomainsBaseUrlSetting()
+	{
+		// The setting comes from the configuration file (tests/App.config), as web.config gives it.
+		Assert.Equal("http://erp.test/ERP", ConfigBase.DomainUrl(Domain.ERP));
+	}
+
+	[Fact]
+	public void LocalCacheKeepsOneValuePerKey()
+	{
+		var cache = LocalCache.Current;
+		cache.Add("Part022.key", 42);
+		Assert.Equal(42, cache.Get<int>("Part022.key"));
+		Assert.Throws<KeyPresent>(() => cache.Add("Part022.key", 43));
+		Assert.Equal(42, cache.GetOrAdd("Part022.key", () => 44));
+		cache.Del("Part022.key");
+		Assert.Null(cache.Get<string>("Part022.key"));
+	}
+
+	[Theory]
+	[InlineData("dev", EnvironmentKind.DEV)]
+	[InlineData("Production-EU", EnvironmentKind.PROD)]
+	public void EnvironmentKindParsesNamesAndPrefixes(string name, EnvironmentKind expected)
+		=> Assert.Equal(expected, EnvironmentKindHelper.Parse(name));
+
+	[Fact]
+	public void EnvironmentKindRejectsUnknownNamesUnlessAsked()
+	{
+		Assert.Throws<Exception>(() => EnvironmentKindHelper.Parse("staging"));
+		Assert.Equal(EnvironmentKind.Unknown, EnvironmentKindHelper.Parse("staging", throwOnParseFailure: false));
+	}
+
+	#endregion
+
+	#region Dynamic LINQ and OData
+
+	[Fact]
+	public void DynamicTypeMakesAClassWithTheGivenProperties()
+	{
+		var type = DynamicType.Create(new DynamicProperty("Code", typeof(string)), new DynamicProperty("Qty", typeof(int)));
+		var item = Activator.CreateInstance(type);
+		type.GetProperty("Qty").SetValue(item, 7);
+		Assert.Equal(7, type.GetProperty("Qty").GetValue(item));
+		Assert.Same(type, DynamicType.Create(new DynamicProperty("Code", typeof(string)), new DynamicProperty("Qty", typeof(int))));
+	}
+
+	[Fact]
+	public void ODataSyntaxFiltersOrdersPagesAndProjects()
+	{
+		var result = rows.AsQueryable()
+			.ApplyODataSyntax(select: "Name", filter: "startswith(Name,'A') and Price gt 5", orderby: "Id desc")
+			.Cast<object>().ToList();
+		Assert.Equal("Avocado", result.Single().GetType().GetProperty("Name").GetValue(result.Single()));
+
+		Assert.Equal(new[] { 3, 2 }, rows.AsQueryable().ApplyODataFilterOrderBySkipTake("Price ge 4", "Price desc").Select(r => r.Id).ToArray());
+	}
+
+	[Fact]
+	public void DynamicLinqWhereTakesTextPredicatesAndIntrinsics()
+	{
+		Assert.Equal(new[] { 1 }, rows.AsQueryable().Where("Price < @0 && Name.StartsWith(\"A\")", 5m).Select(r => r.Id).ToArray());
+		Assert.Equal(new[] { 3 }, rows.AsQueryable().Where("Intrinsic.TrimEnd(Name + \"  \") == \"Banana\"").Select(r => r.Id).ToArray());
+	}
+
+	#endregion
+
+	#region Images
+
+	[Fact]
+	public void ImageResizerFitsTheImageIntoTheRequestedSize()
+	{
+		var bytes = ImageResizer.Resize2(new Size(40, 20), png(100, 100, Color.Red), ImageFormat.Png, ImageResizer.AlignmentMode.Center, ImageResizer.StretchMode.Uniform);
+		using (var img = Image.FromStream(new MemoryStream(bytes)))
+			Assert.Equal(new Size(40, 20), img.Size);
+	}
+
+	[Fact]
+	public void ImageInfoReadsFormatSizeAndMimeType()
+	{
+		var info = ImageInfo.FromByteArray(png(30, 12, Color.Blue));
+		Assert.Equal(ImageFormats.Png, info.Format);
+		Assert.Equal((30, 12), (info.Width, info.Height));
+		Assert.Equal("image/png", info.MimeType);
+	}
+
+	[Fact]
+	public void GrayscaleQuantizerMapsPixelsToTheirLuma()
+	{
+		var quantizer = (Tornenix.Drawing.Quantizer.Quantizer)Activator.CreateInstance(
+			typeof(ImageInfo).Assembly.GetType("Tornenix.Drawing.Quantizer.GrayscaleQuantizer"), nonPublic: true);
+		using (var source = new Bitmap(new MemoryStream(png(4, 4, Color.FromArgb(255, 255, 0, 0)))))
+		using (var quantized = quantizer.Quantize(source))
+		{
+			Assert.Equal(PixelFormat.Format8bppIndexed, quantized.PixelFormat);
+			// Red 255 gives luma 255 * 0.299 + 0.5 = 76.
+			Assert.Equal(Color.FromArgb(255, 76, 76, 76).ToArgb(), quantized.GetPixel(1, 1).ToArgb());
+		}
+	}
+
+	#endregion
+
+	#region Conversions and extensions
+
+	[Fact]
+	public void LanguageHelperMapsLcidsAndSqlAliases()
+	{
+		Assert.Equal(3082, LanguageEnum.Spanish.ToLCID());
+		Assert.Equal("Simplified Chinese", LanguageEnum.Simplified_Chinese.ToSqlLangAlias());
+		// en-CA (4105) is folded onto its primary language, en-US.
+		Assert.Equal(LanguageEnum.English, LanguageHlpr.LcidToLanguageEnum(4105, LanguageEnum.Italian));
+		Assert.Equal(LanguageEnum.Italian, LanguageHlpr.LcidToLanguageEnum(1034, LanguageEnum.Italian));
+		// An unknown alias yields English, not the default passed in.
+		Assert.Equal(LanguageEnum.English, LanguageHlpr.ToLanguageEnum("Klingon", LanguageEnum.Italian));
+	}
+
+	[Fact]
+	public void ConvertExRejectsValuesThatAreNeitherGuidNorText()
+	{
+		var guid = Guid.NewGuid();
+		Assert.Equal(guid, Tornenix.ConvertEx.ToGuid((object)guid.ToString()));
+		Assert.Equal("Can't convert Object(Int32) to Guid", Assert.Throws<InvalidCastException>(() => Tornenix.ConvertEx.ToGuid((object)5)).Message);
+	}
+
+	[Fact]
+	public void ResourceIdRoundTripsKeyParts()
+	{
+		// The separator inside a text part is escaped, so the part comes back whole.
+		var id = Tornenix.DBM.ResourceId.Encode("A`B", 12);
+		Assert.Equal(new object[] { "A`B", 12 }, Tornenix.DBM.ResourceId.Decode(id, new[] { typeof(string), typeof(int) }));
+	}
+
+	[Fact]
+	public void ObjectListBecomesATableValueConstructor()
+	{
+		var sql = ObjectListToSqlTableVar.GetTableValueConstructorCode(typeof(Row), rows.Take(2).Cast<object>().ToList(), "Righe", 0, int.MaxValue);
+		Assert.StartsWith("(Values ", sql);
+		Assert.EndsWith(") As Righe([Id], [Name], [Price])", sql);
+		Assert.Contains("Avocado'", sql);
+	}
+
+	[Fact]
+	public void TypeMappingWritesClassesAsTypeScriptAndEnumsAsNumbers()
+	{
+		var defs = new Dictionary<string, string>();
+		Assert.Equal("number", typeof(Colour).ToTsType(defs));
+		Assert.Equal("Row", typeof(Row).ToTsType(defs));
+		Assert.Contains("Price: number;", defs["Row"]);
+	}
+
+	[Fact]
+	public void ColumnFilterBecomesAWhereClauseOnlyWhenSet()
+	{
+		var col = new Tornenix.Web.Services.Suggest.ColumnDefC2S { DataField = "Ref.Name", FilterMode = FilterMode.StartsWith, FilterValue = "ab" };
+		Assert.Matches(@"^T\.\[Ref_Name\]\s+Like\s+N?'ab' \+ '%'$", col.ToTSqlWhereClause("T"));
+		col.FilterMode = FilterMode.Default;
+		Assert.Equal(string.Empty, col.ToTSqlWhereClause("T"));
+	}
+
+	[Fact]
+	public void LicenseExpressionsRunAgainstTheLicenseEntries()
+	{
+		var functions = new License.FunctionClassBase();
+		functions.Initialize(new Dictionary<string, object> { ["LicF_Sales"] = 3 });
+		var evaluator = new ExpressionEvaluator(ExpressionLanguage.CSharp);
+		Assert.True(evaluator.Evaluate<bool, License.FunctionClassBase>("(int)License[\"LicF_Sales\"] > 2", functions));
+	}
+
+	#endregion
+
+	#region PFormula
+
+	[Theory]
+	[InlineData("=100 +10%", 0, 110)]
+	[InlineData("=100 +20&", 0, 125)]
+	[InlineData("+5 *2", 10, 30)]
+	[InlineData("=100 /3 AC(2)", 0, 33.33)]
+	[InlineData("=100 /3 AE(2)", 0, 33.34)]
+	[InlineData("=1250 AD(-2)", 0, 1200)]
+	public void PFormulaAppliesOperationsInOrder(string formula, double value, double expected)
+		=> Assert.Equal((decimal)expected, Evaluator.Eval(formula, (decimal)value));
+
+	[Fact]
+	public void PFormulaRejectsBadSyntaxAndOutOfRangeNumbers()
+	{
+		Assert.Throws<SyntaxErrorException>(() => Evaluator.Eval("=100 *", 0));
+		Assert.StartsWith("I numeri devono", Assert.Throws<SyntaxErrorException>(() => Evaluator.Eval("=12345", 0)).Message);
+		Assert.Equal("=100 +10% AC(2)", Evaluator.Normalize("=100   +10%  AC( 2 )"));
+	}
+
+	#endregion
+}
