@@ -2,6 +2,7 @@ using Antlr4.Runtime;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using Tornenix.Extensions;
 using Vallarex.Dranotra.IXTEREN.Shared.Extensions;
 using Vallarex.Dranotra.PercEng.Shared;
 

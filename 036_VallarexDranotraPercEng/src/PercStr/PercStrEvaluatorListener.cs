@@ -33,23 +33,23 @@ namespace Vallarex.Dranotra.PercEng.PercStr
         public override void VisitTerminal([NotNull] ITerminalNode node)
         {
             var text = node.GetText();
-            if (node.Symbol.Type == PercStrLexer.DECIMAL_NUMBER)
+            if (node.Symbol.Type == PercStrLexer.REAL)
             {
                 // Example: "12.5" after MINUS gives -0.125.
                 Result = ProcessNumber(ParseDecimal(text) * sign / 100);
                 return;
             }
-            if (node.Symbol.Type == PercStrLexer.INTEGER_NUMBER)
+            if (node.Symbol.Type == PercStrLexer.INTEGER)
             {
                 Result = ProcessNumber(ParseInteger(text) * sign / 100);
                 return;
             }
-            if (node.Symbol.Type == PercStrLexer.PLUS)
+            if (node.Symbol.Type == PercStrLexer.T__0)
             {
                 sign = 1;
                 return;
             }
-            if (node.Symbol.Type == PercStrLexer.MINUS)
+            if (node.Symbol.Type == PercStrLexer.T__1)
             {
                 sign = -1;
                 return;

@@ -30,24 +30,24 @@ namespace Vallarex.Dranotra.PercEng.PercStr
                 return n;
             }
 
-            if (node.Symbol.Type == PercStrLexer.INTEGER_NUMBER)
+            if (node.Symbol.Type == PercStrLexer.INTEGER)
             {
                 Result += fixInteger(text);
                 return;
             }
-            if (node.Symbol.Type == PercStrLexer.DECIMAL_NUMBER)
+            if (node.Symbol.Type == PercStrLexer.REAL)
             {
                 Result += fixReal(text);
                 return;
             }
-            if (node.Symbol.Type == PercStrLexer.PLUS)
+            if (node.Symbol.Type == PercStrLexer.T__0)
             {
                 // A leading plus is dropped, so "+5" and "5" normalize alike; later plus signs are
                 // kept as separators.
                 if (Result != "") Result += text;
                 return;
             }
-            if (node.Symbol.Type == PercStrLexer.MINUS)
+            if (node.Symbol.Type == PercStrLexer.T__1)
             {
                 Result += text;
                 return;

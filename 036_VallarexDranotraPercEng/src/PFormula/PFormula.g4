@@ -1,0 +1,34 @@
+// Grammar of price formulas ("=100 +10% AC(2)"), written from the rule and label names that PFormulaEvaluatorVisitor
+// and PFormulaNormalizerVisitor use. Generated code: see the README (ANTLR 4.13.1, C# target).
+grammar PFormula;
+
+pFormula : op+ EOF ;
+
+op
+    : '=' number                # assignOp
+    | '+' number                # addOp
+    | '-' number                # subOp
+    | '*' number                # mulOp
+    | '/' number                # divOp
+    | '+' number '%'            # addPercOp
+    | '-' number '%'            # subPercOp
+    | '+' number '&'            # addMargOp
+    | '-' number '&'            # subMargOp
+    | 'AC' '(' scale ')'        # roundAcOp
+    | 'AD' '(' scale ')'        # roundAdOp
+    | 'AE' '(' scale ')'        # roundAeOp
+    ;
+
+number
+    : REAL                      # numberR
+    | INTEGER                   # numberI
+    ;
+
+scale : ('+' | '-')? INTEGER ;
+
+INTEGER : DIG+ ;
+REAL : DIG* '.' DIG+ ;
+WS : [ \t\r\n]+ -> skip ;
+INVALID : . ;
+
+fragment DIG : [0-9] ;
