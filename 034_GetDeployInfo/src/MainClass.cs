@@ -126,6 +126,9 @@ namespace GetDeployInfo {
                 // written for it.
                 if (version == null) continue;
 
+                // Versione in file negli output files, per ogni dll managed (vedi printUsage)
+                File.WriteAllText(verFileName, version);
+
                 if (clrObjectInDll.Count > 0)
                 {
                     // calcolo deploy scripts
@@ -153,8 +156,7 @@ namespace GetDeployInfo {
                         }
                     }
 
-                    // Versione e script di deploy in file negli output files
-                    File.WriteAllText(verFileName, version);
+                    // Script di deploy in file negli output files
                     if (deployScriptAdb.Length > 0)
                     {
                         // The template gets dllName, full path, database name and output folder as

@@ -94,8 +94,8 @@ namespace GetDeployInfo
         }
 
         /// <summary>
-        /// Only target is copied; a null attr throws, which ExtrctInfo can hit when an aggregate
-        /// lacks the foreign attribute.
+        /// Only target is copied; ExtrctInfo calls it only when the aggregate carries the foreign
+        /// attribute, and leaves tdb null (target Adb) otherwise.
         /// </summary>
         public DranotraSqlAggregateAttributeSorrogate(Object attr)
         {
@@ -459,7 +459,8 @@ namespace GetDeployInfo
                 if (classAttrs.OfType<SqlUserDefinedAggregateAttribute>().FirstOrDefault() != null)
                 {
                     DranotraSqlAggregateAttributeSorrogate tdb = null;
-                    tdb = new DranotraSqlAggregateAttributeSorrogate(classAttrs.Where(a => a.ToString() == "Vallarex.Calbenix.Ixteren.DranotraSqlAggregateAttribute").FirstOrDefault());
+                    Object aggAttr = classAttrs.Where(a => a.ToString() == "Vallarex.Calbenix.Ixteren.DranotraSqlAggregateAttribute").FirstOrDefault();
+                    if (aggAttr != null) tdb = new DranotraSqlAggregateAttributeSorrogate(aggAttr);
                     ClrObjectDef clrDef = ixterenReflectionGetTsqlAGDeclaration(t, tdb);
                     if (clrDef != null)
                     {
