@@ -8,7 +8,7 @@ namespace SYSADEX
 		/// The value is either the directive XML itself or, when it starts with '@', the path of a
 		/// file holding it; only that second form lets DeleteDirectiveFile take effect.
 		/// </summary>
-		[OptionDescription("Direttive XML dei files da copiare\nn.b.: se la stringa iniza per '@' viene interpretata come nome file di direttive", Required = true)]
+		[OptionDescription("Direttive XML dei files da copiare\nn.b.: se la stringa iniza per '@' viene interpretata come nome file di direttive", Required = true, ShortForm = "fc")]
 		public string FilesToCopy = null;
 
 		/// <summary>

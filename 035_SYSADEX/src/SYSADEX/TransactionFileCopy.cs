@@ -232,18 +232,19 @@ namespace SYSADEX
 						}
 					};
 
-					// step2.a: gestisco il rollback ma stavolta al contrario fino alla posizione raggiunta dalla copia ove si è poi verificato l'errore
+					// step2.a: gestisco il rollback al contrario di tutti i files spostati al passo 1 (anche oltre la posizione della copia ove si è verificato l'errore)
 					if (ex != null)
 					{
 						Console.WriteLine("  Restoring after error on Copying over \"{0}\" (error: {1})", dstFiles[f], ex.Message);
 
-						// Files newly created by the copy before f are not removed; only the moved
-						// originals are restored, overwriting those already copied over.
-						for (int t = f - 1; t >= 0; t--)
+						// Files newly created by the copy are not removed; every moved original is
+						// restored, after deleting what the copy put in its place (File.Move doesn't overwrite).
+						for (int t = dstFiles.Length - 1; t >= 0; t--)
 						{
 							if (nofile.Contains(t)) { continue; }
 
 							Console.WriteLine("\t\"{0}\" to \"{1}\"", tmpFiles[t], dstFiles[t]);
+							File.Delete(dstFiles[t]);
 							File.Move(tmpFiles[t], dstFiles[t]);
 						};
 

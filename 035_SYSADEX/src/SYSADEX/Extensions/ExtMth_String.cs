@@ -1,0 +1,28 @@
+using System.IO;
+using System.Linq;
+
+namespace SYSADEX.Extensions
+{
+	public static class ExtMth_String
+	{
+		public static string Replicate(this string str, int count)
+		{
+			return string.Concat(Enumerable.Repeat(str, count));
+		}
+
+		public static bool EndsWith(this string str, char ch)
+		{
+			return str.Length > 0 && str[str.Length - 1] == ch;
+		}
+
+		public static bool HasTrailingDirectorySeparatorChar(this string path)
+		{
+			return path.EndsWith(Path.DirectorySeparatorChar);
+		}
+
+		public static string EnsureTrailingDirectorySeparatorChar(this string path)
+		{
+			return path.HasTrailingDirectorySeparatorChar() ? path : path + Path.DirectorySeparatorChar;
+		}
+	}
+}
