@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 
 namespace Tornenix.Sme.Core

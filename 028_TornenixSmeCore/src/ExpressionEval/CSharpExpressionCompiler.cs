@@ -1,4 +1,5 @@
 using System;
+using Tornenix.ExpressionEval;
 
 using Tornenix.Sme.Core.Extensions;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Tornenix.Sme.Core.Cmn;
 
 namespace Tornenix.Sme.Core.Extensions
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
-using Tornenix.Sme.Core.Cmn;
 
 namespace Tornenix.Sme.Core.Extensions
 {

@@ -1,3 +1,4 @@
+using Vallarex.Calbenix.Dranotra.SqlBuilder;
 using System;
 using System.Text;
 using System.Reflection;

@@ -1,3 +1,5 @@
+using Vallarex.Calbenix.Dranotra.SqlBuilder;
+using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
 using Tornenix.Sme.Core.SqlBuilder.Items;
 using System;
 using System.Collections.Generic;

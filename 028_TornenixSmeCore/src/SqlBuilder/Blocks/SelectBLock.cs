@@ -1,3 +1,4 @@
+using Vallarex.Calbenix.Dranotra.SqlBuilder;
 using Tornenix.Sme.Core.SqlBuilder.Items;
 using System.Collections.Generic;
 using System.Text;

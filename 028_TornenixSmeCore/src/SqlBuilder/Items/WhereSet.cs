@@ -1,3 +1,4 @@
+using Vallarex.Calbenix.Dranotra.SqlBuilder;
 using System.Collections.Generic;
 using System.Text;
 

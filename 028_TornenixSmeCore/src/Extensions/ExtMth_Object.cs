@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Reflection;
+using Tornenix.Extensions;
+
+namespace Tornenix.Sme.Core.Extensions {
+	public static class ExtMth_Object {
+		public static bool IsIn<T>(this T value, params T[] set) {
+			return IsIn_Extension.IsIn(value, set);
+		}
+
+		public static bool IsIn<T>(this T value, IEnumerable<T> set) {
+			return IsIn_Extension.IsIn(value, set);
+		}
+
+		/// <summary>
+		/// True when the type is a reference type or a Nullable&lt;T&gt;, so null can be assigned.
+		/// </summary>
+		public static bool IsNullable(this System.Type type) {
+			return Type_Extensions.IsNullable(type);
+		}
+
+		public static bool AttributeExists<TAttribute>(this MemberInfo member) where TAttribute : System.Attribute {
+			return member.IsDefined(typeof(TAttribute), true);
+		}
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Data.SqlClient;
+using Tornenix.Extensions;
+
+namespace Tornenix.Sme.Core.Extensions {
+	/// <summary>
+	/// String helpers; where Tornenix.Extensions already holds the same helper, the call is handed on
+	/// to it.
+	/// </summary>
+	public static class ExtMth_String {
+		public static string Merge(this string format, params object[] args) {
+			return String_Extensions.Merge(format, args);
+		}
+
+		public static bool IsNullOrEmpty(this string value) {
+			return string.IsNullOrEmpty(value);
+		}
+
+		public static bool IsNullOrWhiteSpace(this string value) {
+			return string.IsNullOrWhiteSpace(value);
+		}
+
+		/// <summary>
+		/// Throws on null; blanks are not empty.
+		/// </summary>
+		public static bool IsEmpty(this string value) {
+			return value.Length == 0;
+		}
+
+		public static string Replicate(this string value, int count) {
+			return String_Extensions.Replicate(value, count);
+		}
+
+		public static string Left(this string value, int length) {
+			return String_Extensions.Left(value, length);
+		}
+
+		public static string Right(this string value, int length) {
+			return String_Extensions.Right(value, length);
+		}
+
+		public static string[] SplitAndTrim(this string value, char separator) {
+			return String_Extensions.SplitAndTrim(value, separator);
+		}
+
+		public static bool Contains(this string value, string part, bool ignoreCase) {
+			return value.IndexOf(part, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) >= 0;
+		}
+
+		/// <summary>
+		/// HTML-encoded text; null stays null.
+		/// </summary>
+		public static string ToHtml(this string value) {
+			return ToHtml_Extensions.ToHtml(value);
+		}
+
+		public static SqlParameter ToSqlParameter(this string value, string parameterName) {
+			return ToSqlParameter_Extensions.ToSqlParameter(value, parameterName);
+		}
+	}
+}
