@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 
-namespace Vallarex.Calbenix.Dranotra.NIC
+namespace Vallarex.Calbenix.Dranotra.NIC.HTMLEditorControl
 {
     public class PlaceholderVar
     {
