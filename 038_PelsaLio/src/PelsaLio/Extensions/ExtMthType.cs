@@ -1,0 +1,13 @@
+using System;
+
+namespace PelsaLio.Extensions
+{
+    /// <summary>
+    /// Extension methods of System.Type.
+    /// </summary>
+    internal static class ExtMthType
+    {
+        // True for reference types and Nullable<T>: the types that can hold null.
+        internal static bool CanBeNull(this Type type) { return !type.IsValueType || Nullable.GetUnderlyingType(type) != null; }
+    }
+}
