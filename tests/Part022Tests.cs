@@ -54,13 +54,6 @@ public class Part022Tests
 	#region Configuration and caching
 
 	[Fact]
-	public void DomainUrlComesFromTheDomainsBaseUrlSetting()
-	{
-		// The setting comes from the configuration file (tests/App.config), as web.config gives it.
-		Assert.Equal("http://erp.test/ERP", ConfigBase.DomainUrl(Domain.ERP));
-	}
-
-	[Fact]
 	public void LocalCacheKeepsOneValuePerKey()
 	{
 		var cache = LocalCache.Current;

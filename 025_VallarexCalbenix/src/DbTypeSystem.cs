@@ -6,6 +6,7 @@ using System;
 using System.Data.Common;
 using System.Globalization;
 using System.Windows.Forms;
+using SqlStringAsStringMode = Vallarex.Dranotra.IXTEREN.Shared.Extensions.SqlStringAsStringMode;
 
 namespace Vallarex.Calbenix
 {
@@ -175,16 +176,16 @@ namespace Vallarex.Calbenix
       }
       public static string AsString(this SqlString sqlStr)
       {
-         // Null becomes null, and Normal mode applies the same flag checks as the full overload.
-         return AsString(sqlStr,null,SqlStringAsStringMode.Normal);
+         // Null becomes null, and Default mode applies the same flag checks as the full overload.
+         return AsString(sqlStr,null,SqlStringAsStringMode.Default);
       }
       public static string AsString(this SqlString sqlStr, string valueForNull)
       {
-         return AsString(sqlStr, valueForNull, SqlStringAsStringMode.Normal);
+         return AsString(sqlStr, valueForNull, SqlStringAsStringMode.Default);
       }
       /// <summary>
-      /// The flags are applied in a fixed order: left trim, right trim, ForceNull, ForceEmpty.
-      /// Trimming happens first, so "  " with Left and ForceEmpty becomes null.
+      /// The flags are applied in a fixed order: TrimStart, TrimEnd, EmptyIfNull, NullIfEmpty.
+      /// Trimming happens first, so "  " with TrimStart and NullIfEmpty becomes null.
       /// </summary>
       public static string AsString(this SqlString sqlStr, string valueForNull, SqlStringAsStringMode mode)
       {
@@ -194,12 +195,12 @@ namespace Vallarex.Calbenix
 
          // An empty char array makes TrimStart and TrimEnd remove whitespace. Null is skipped so a
          // null fallback passes through untrimmed.
-         if ((mode & SqlStringAsStringMode.Left) != 0) if (oput != null) oput = oput.TrimStart(new char[0]);
-         if ((mode & SqlStringAsStringMode.Right) != 0) if (oput != null) oput = oput.TrimEnd(new char[0]);
-         // ForceNull turns a null result into "". It runs before ForceEmpty, so when both flags
+         if ((mode & SqlStringAsStringMode.TrimStart) != 0) if (oput != null) oput = oput.TrimStart(new char[0]);
+         if ((mode & SqlStringAsStringMode.TrimEnd) != 0) if (oput != null) oput = oput.TrimEnd(new char[0]);
+         // EmptyIfNull turns a null result into "". It runs before NullIfEmpty, so when both flags
          // are set a null ends up null again, and "" from the source also ends up null.
-         if ((mode & SqlStringAsStringMode.ForceNull) != 0) if (oput == null) oput = string.Empty;
-         if ((mode & SqlStringAsStringMode.ForceEmpty) != 0) if (oput == string.Empty) oput = null;
+         if ((mode & SqlStringAsStringMode.EmptyIfNull) != 0) if (oput == null) oput = string.Empty;
+         if ((mode & SqlStringAsStringMode.NullIfEmpty) != 0) if (oput == string.Empty) oput = null;
 
          return oput;
       }
