@@ -4,6 +4,7 @@ namespace Dranotra.Quantizer
     using System.Drawing;
     using System.Collections;
     using System.Drawing.Imaging;
+    using Tornenix.Drawing.Quantizer;
 
     /// <summary>
     /// Quantize using a grayscale palette of 256 shades.
@@ -19,7 +20,7 @@ namespace Dranotra.Quantizer
 		{
 			// The palette has one entry per grey level. QuantizePixel relies on index i holding
 			// grey value i.
-			_colors = new Color[256];
+			Colors = new Color[256];
 			int n = 256;
 			for (uint i = 0; i < n; ++i)
 			{
@@ -27,7 +28,7 @@ namespace Dranotra.Quantizer
 				// With n = 256 this is i * 255 / 255 = i. The palette therefore runs 0..255 with
 				// no gaps or repeats.
 				uint x = Convert.ToUInt32((i * 255) / (n - 1));
-				_colors[i] = Color.FromArgb((int)a, (int)x, (int)x, (int)x);
+				Colors[i] = Color.FromArgb((int)a, (int)x, (int)x, (int)x);
 			}
 		}
 
