@@ -38,5 +38,25 @@ namespace Vallarex.Calbenix.Dranotra
             rs.Open(stmt, cnn, ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockReadOnly, -1);
             return rs;
         }
+
+        /// <summary>
+        /// The recordset saved in ADO's XML format, as text.
+        /// </summary>
+        public string ExecuteRecordSetXS(string stmt, params string[] parms)
+        {
+            ADODB.Stream stm = new ADODB.StreamClass();
+            ExecuteRecordSet(stmt, parms).Save(stm, ADODB.PersistFormatEnum.adPersistXML);
+            return stm.ReadText(-1);
+        }
+
+        /// <summary>
+        /// The recordset saved in ADO's binary format (ADTG), as bytes.
+        /// </summary>
+        public byte[] ExecuteRecordSetBS(string stmt, params string[] parms)
+        {
+            ADODB.Stream stm = new ADODB.StreamClass();
+            ExecuteRecordSet(stmt, parms).Save(stm, ADODB.PersistFormatEnum.adPersistADTG);
+            return (byte[])stm.Read(-1);
+        }
     }
 }

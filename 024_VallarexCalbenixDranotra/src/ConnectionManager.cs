@@ -11,7 +11,6 @@ using System.Security.Principal;
 using web = System.Web;
 using System.Web.SessionState;
 using System.Data.SqlClient;
-using Vallarex.Calbenix.Xml.Site;
 using web_u = System.Web.UI;
 using System.Web.UI;
 using System.DirectoryServices.Protocols;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Drawing;
 using System.Data.SqlClient;
+using Tornenix.Extensions;
 
 namespace Vallarex.Calbenix.Dranotra
 {

@@ -9,9 +9,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Xml.Linq;
 using System.Linq;
-using Vallarex.Calbenix.ExpressionEval;
-using Vallarex.Calbenix.ExpressionEval.ExpressionEvaluation;
-using Vallarex.Calbenix.ExpressionEval.MethodState;
+using Tornenix.ExpressionEval;
+using Tornenix.Extensions;
 using System.Data.SqlClient;
 
 namespace Vallarex.Calbenix.Dranotra

@@ -42,4 +42,11 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
         /// </summary>
         bool FKSearch(string text);
     }
+
+    /// <summary>
+    /// Marks controls that take part in jrpc calls; nothing calls a member through it.
+    /// </summary>
+    public interface IjrpCallable
+    {
+    }
 }

@@ -16,6 +16,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Vallarex.Calbenix.Dranotra;
+using Date = System.DateTime;
 
 namespace Vallarex.Calbenix.Dranotra.Web.Controls
 {
@@ -76,7 +77,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
             }
             set
             {
-                if ((value < CapitalizationMode.None) || (value > CapitalizationMode.LowerCase))
+                if ((value < CapitalizationMode.None) || (value > CapitalizationMode.Inherit))
                 {
                     throw new ArgumentOutOfRangeException("value");
                 }
@@ -100,7 +101,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
             }
             set
             {
-                if ((value < LabelPosition.None) || (value > LabelPosition.OnTop))
+                if ((value < LabelPosition.None) || (value > LabelPosition.OnLeft))
                 {
                     throw new ArgumentOutOfRangeException("value");
                 }
@@ -500,7 +501,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
                 ClientIDMode = System.Web.UI.ClientIDMode.Static;
                 if (this.CapitalizationMode != CapitalizationMode.None)
                 {
-                    string[] translate = { "none", "capitalize", "uppercase", "lowercase", "inherit" };
+                    string[] translate = { "none", "capitalize", "lowercase", "inherit" };
 
                     writer.AddAttribute(HtmlTextWriterAttribute.Style, "text-transform:" + translate[(int)CapitalizationMode]);
                 }

@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
+using Tornenix.Extensions;
 
 namespace Vallarex.Calbenix.Dranotra.Web.Controls
 {
@@ -34,7 +35,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
                         s = s + '%';
                     }
                 }
-                return (" And " + colName + op.ToTSqlOp() + s.ToTSql());
+                return (" And " + colName + op.ToTSqlOp() + s.ToSqlLiteral());
             }
         }
     }
