@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM {
 
 /// <summary>Categorie di Carica (richiesta dal servizio Entratel)</summary>
 [global::System.Serializable] [global::System.Diagnostics.DebuggerStepThrough] [global::System.Diagnostics.DebuggerDisplay("AE_Carica [{Cd_AE_Carica}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.AE_Carica")]
 [global::Tornenix.DBM.Attributes.DbTable(Name="dbo.AE_Carica", PrimaryKeys="Cd_AE_Carica")]
 
 public class AE_Carica : global::Tornenix.DBM.DbmEntity {
@@ -114,8 +115,8 @@ public class AE_Carica : global::Tornenix.DBM.DbmEntity {
 			// Only keys present in changes replace the current value. The changed code passes
 			// through AdjustValue with two-space padding for null, like the property setter. The
 			// fields are written directly, so the clone raises no change notifications.
-			to._Cd_AE_Carica = AdjustValue(changes.GetValueOrDefault("Cd_AE_Carica", _Cd_AE_Carica), forceTrimEnd: false, spacesIfNull: 2);
-			to._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), forceTrimEnd: false);
+			to._Cd_AE_Carica = AdjustValue(changes.GetValueOrDefault("Cd_AE_Carica", _Cd_AE_Carica), false, 2);
+			to._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), false);
 		}
 		return to;
 	}
@@ -138,11 +139,11 @@ public class AE_Carica : global::Tornenix.DBM.DbmEntity {
 	[global::Tornenix.DBM.Attributes.ColumnEx(Length=2, SqlUserTypeId=175, ChkName="CK_AE_Carica_Cd_AE_Carica", ChkExpr="([Cd_AE_Carica]<>'')")]
 	[global::System.Data.Linq.Mapping.Column(DbType="char(2) Not Null", CanBeNull=false, IsPrimaryKey=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 	public string Cd_AE_Carica {
-		get { return AdjustValue(_Cd_AE_Carica, spacesIfNull: 2); }
+		get { return AdjustValue(_Cd_AE_Carica, false, 2); }
 		// The value is normalised before the comparison, so assigning a value that only differs
 		// before adjustment raises no change events. SendPropertyChanging receives the old value
 		// before the field is overwritten.
-		set { value = AdjustValue(value, spacesIfNull: 2); if (_Cd_AE_Carica != value) { SendPropertyChanging("Cd_AE_Carica", _Cd_AE_Carica, value); this._Cd_AE_Carica = value; SendPropertyChanged("Cd_AE_Carica"); } }
+		set { value = AdjustValue(value, false, 2); if (_Cd_AE_Carica != value) { SendPropertyChanging("Cd_AE_Carica", _Cd_AE_Carica, value); this._Cd_AE_Carica = value; SendPropertyChanged("Cd_AE_Carica"); } }
 	}
 	
 	
@@ -219,7 +220,7 @@ public class AE_Carica : global::Tornenix.DBM.DbmEntity {
 
 		public string Cd_AE_Carica;
 
-		public Domain Domain { get { return Domain.Common; } }
+		public Domain Domain { get { return Domain.ERP; } }
 
 		private void initialize(string Cd_AE_Carica) {
 			this.Cd_AE_Carica = Cd_AE_Carica;

@@ -1,7 +1,6 @@
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
-using Tornenix.Linq.Core;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Reflection;
 using Newtonsoft.Json;
@@ -19,6 +18,7 @@ using System.Linq.Expressions;
 
 namespace Tornenix.ERP.DBM
 {       [DbTable(Name = "dbo.AE_NaturaGiuridica", PrimaryKeys="Cd_AE_NaturaGiuridica")]
+        [global::System.Data.Linq.Mapping.Table(Name = "dbo.AE_NaturaGiuridica")]
         [Serializable()]
     [System.Diagnostics.DebuggerStepThrough()]
     [DebuggerDisplay("AE_NaturaGiuridica [{Cd_AE_NaturaGiuridica}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -136,7 +136,7 @@ namespace Tornenix.ERP.DBM
 			{
 				query = query.Where(extraWhere);
 			}
-			return query.ToList().FirstOrDefault();
+			return query.ToList<object>().FirstOrDefault();
 		}
 		
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
@@ -362,7 +362,7 @@ namespace Tornenix.ERP.DBM
 			public string Cd_AE_NaturaGiuridica;
 		    public Domain Domain
 		    {
-		        get { return Domain.Generated; }
+		        get { return Domain.ERP; }
 		    }	
 
             private void initialize(string Cd_AE_NaturaGiuridica)

@@ -18,6 +18,7 @@ using Tornenix.ERP.DBM;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.AE_Paese")]
     [DbTable(Name = "dbo.AE_Paese", PrimaryKeys = "Cd_AE_Paese")]
     [DebuggerStepThrough]
     [Serializable]

@@ -13,6 +13,7 @@ namespace Tornenix.ERP.DBM
     using Newtonsoft.Json;
 
     /// <summary> AR </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.AR")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.AR", PrimaryKeys = "Cd_AR")]
     [DebuggerDisplay("AR [{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough()]

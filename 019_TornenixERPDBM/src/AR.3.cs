@@ -16,10 +16,6 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// ARTICOLI
     /// </summary>
-    [Serializable]
-    [DebuggerDisplay("AR [{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [DebuggerStepThrough]
-    [DbTable(Name="dbo.AR", PrimaryKeys= "Cd_AR" ) ]
     public partial class AR : global::Tornenix.DBM.DbmEntity
     {
         #region Partial Methods

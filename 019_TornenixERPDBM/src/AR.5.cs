@@ -16,10 +16,6 @@ namespace Tornenix.ERP.DBM {
 	using Tornenix.DBM;
 	
 
-	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.AR", PrimaryKeys="Cd_AR")]
-	[global::System.Diagnostics.DebuggerDisplay("AR [{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[global::System.Diagnostics.DebuggerStepThrough]
-	[Serializable]	
 	public partial class AR : DbmEntity
 	{
 		
@@ -227,7 +223,7 @@ namespace Tornenix.ERP.DBM {
 					{
 						// A null rate leaves Cd_Aliquota_A null, which the nullable association
 						// permits.
-						this._Cd_Aliquota_A = default(Nullable<int>);
+						this._Cd_Aliquota_A = default(string);
 					}
 					this.SendPropertyChanged("Ref_Aliquota_A");
 				}
@@ -274,7 +270,7 @@ namespace Tornenix.ERP.DBM {
 					}
 					else
 					{
-						this._Cd_Aliquota_V = default(Nullable<int>);
+						this._Cd_Aliquota_V = default(string);
 					}
 					this.SendPropertyChanged("Ref_Aliquota_V");
 				}

@@ -375,7 +375,7 @@ namespace Tornenix.ERP.DBM
 			public Domain Domain
 			{
 				// The domain is fixed for this key type and does not depend on Cd_AR.
-				get { return Tornenix.ERP.Domain.Guid; }
+				get { return Domain.ERP; }
 			}
 			#endregion IPK Members
 

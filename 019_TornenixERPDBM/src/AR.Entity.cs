@@ -7,18 +7,82 @@ using System.Xml.Linq;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 
-using Tornenix.ERP.DBM.ExtLinq;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 
 namespace Tornenix.ERP.DBM
 {
-    [System.Serializable()]
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.Diagnostics.DebuggerDisplay("AR [{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [DbTableAttribute(Name = "dbo.AR", PrimaryKeys = "Cd_AR")]
     public partial class AR : DbmEntity
     {
+        partial void OnCd_IntraServizioChanging(String value);
+        partial void OnCd_IntraServizioChanged();
+        partial void OnCd_Nazione_OrigineChanging(String value);
+        partial void OnCd_Nazione_OrigineChanged();
+        partial void OnCd_Provincia_OrigineChanging(String value);
+        partial void OnCd_Provincia_OrigineChanged();
+        partial void OnCd_VBRepartoChanging(String value);
+        partial void OnCd_VBRepartoChanged();
+        partial void OnClasseAbcChanging(String value);
+        partial void OnClasseAbcChanged();
+        partial void OnCostoStandardChanging(decimal value);
+        partial void OnCostoStandardChanged();
+        partial void OnDBFantasmaChanging(bool value);
+        partial void OnDBFantasmaChanged();
+        partial void OnDBKitChanging(bool value);
+        partial void OnDBKitChanged();
+        partial void OnDescrizioneChanging(String value);
+        partial void OnDescrizioneChanged();
+        partial void OnDescrizioneBreveChanging(String value);
+        partial void OnDescrizioneBreveChanged();
+        partial void OnDimensioniFattoreChanging(decimal value);
+        partial void OnDimensioniFattoreChanged();
+        partial void OnExtraInfoChanging(System.Xml.Linq.XElement value);
+        partial void OnExtraInfoChanged();
+        partial void OnFittizioChanging(bool value);
+        partial void OnFittizioChanged();
+        partial void OnFTE_CodiceTipoChanging(String value);
+        partial void OnFTE_CodiceTipoChanged();
+        partial void OnFTE_CodiceValoreChanging(String value);
+        partial void OnFTE_CodiceValoreChanged();
+        partial void OnId_ARCategoriaChanging(System.Nullable<int> value);
+        partial void OnId_ARCategoriaChanged();
+        partial void OnIntraTipoChanging(string value);
+        partial void OnIntraTipoChanged();
+        partial void OnLarghezzaChanging(decimal value);
+        partial void OnLarghezzaChanged();
+        partial void OnLarghezzaMksChanging(decimal value);
+        partial void OnLarghezzaMksChanged();
+        partial void OnLottoMinimoChanging(decimal value);
+        partial void OnLottoMinimoChanged();
+        partial void OnLottoRiordinoChanging(decimal value);
+        partial void OnLottoRiordinoChanged();
+        partial void OnLunghezzaChanging(decimal value);
+        partial void OnLunghezzaChanged();
+        partial void OnLunghezzaMksChanging(decimal value);
+        partial void OnLunghezzaMksChanged();
+        partial void OnMG_GiacenzaNonNegativaChanging(bool value);
+        partial void OnMG_GiacenzaNonNegativaChanged();
+        partial void OnMG_LottoObbligatorioChanging(bool value);
+        partial void OnMG_LottoObbligatorioChanged();
+        partial void OnMG_MatricolaObbligatoriaChanging(bool value);
+        partial void OnMG_MatricolaObbligatoriaChanged();
+        partial void OnModelloChanging(String value);
+        partial void OnModelloChanged();
+        partial void OnMrpAggiornaCostoDistintaChanging(bool value);
+        partial void OnMrpAggiornaCostoDistintaChanged();
+        partial void OnMRPConsideraDaAcquistareChanging(bool value);
+        partial void OnMRPConsideraDaAcquistareChanged();
+        partial void OnMrpForzaExpDistintaChanging(bool value);
+        partial void OnMrpForzaExpDistintaChanged();
+        partial void OnMrpGiorniCoperturaChanging(short value);
+        partial void OnMrpGiorniCoperturaChanged();
+        partial void OnMrpGiorniRiordinoChanging(short value);
+        partial void OnMrpGiorniRiordinoChanged();
+        partial void OnMrpIgnoraDistintaChanging(bool value);
+        partial void OnMrpIgnoraDistintaChanged();
+        partial void OnMrpIncludiChanging(bool value);
+        partial void OnMrpIncludiChanged();
+
 
         #region " Column Properties "
 

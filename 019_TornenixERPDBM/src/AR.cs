@@ -11,7 +11,6 @@ namespace Tornenix.ERP.DBM
 	/// <para>STRUCTURE: TABLE ----------> [dbo].[AR]</para>
 	/// <para>DESCRIPTION: Anagrafica articoli</para>
 	/// </summary>
-	[global::System.Serializable, Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.AR", PrimaryKeys="Cd_AR"), global::System.Diagnostics.DebuggerDisplay("AR [{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) "), global::System.Diagnostics.DebuggerStepThrough()]
 	public partial class AR : DbmEntity
 	{
 		/// <summary>

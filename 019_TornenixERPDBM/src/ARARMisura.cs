@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
     /// values are read through the properties at each call, so any key getter reflects the current
     /// state.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARARMisura")]
     [Serializable(), DebuggerStepThrough(), DebuggerDisplay("ARARMisura [{Cd_AR},{Cd_ARMisura}] (ChangeAction: {ChangeTracker.ChangeAction}) "),
     DbTable(Name = "dbo.ARARMisura", PrimaryKeys = "Cd_AR,Cd_ARMisura")]
     public class ARARMisura : DbmEntity
@@ -148,7 +149,7 @@ namespace Tornenix.ERP.DBM
             public string Cd_ARMisura;
             
             public Domain Domain {
-                get { return Domain.LINQ2SQLDbDataContext; }
+                get { return Domain.ERP; }
             }
 
             void initialize(string Cd_AR, string Cd_ARMisura)

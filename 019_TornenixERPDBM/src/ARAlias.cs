@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// Il Model ARAlias.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARAlias")]
 	[System.Serializable,
 	DebuggerStepThrough,
 	DebuggerDisplay("ARAlias [{Alias}] (ChangeAction: {ChangeTracker.ChangeAction}) "),
@@ -745,7 +746,7 @@ namespace Tornenix.ERP.DBM
 			public String Alias;
 
 			/// <summary> <para>Il domino del Model.</para> </summary>
-			public Domain Domain { get { return Domain.Mdl; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			// CS.22
 			private void initialize(string Alias)

@@ -16,6 +16,7 @@ using System.Linq.Expressions;
 using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM {
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARCategoria")]
   [DbTable(Name="dbo.ARCategoria", PrimaryKeys="Id_ARCategoria")]
   [DebuggerStepThrough]
   [DebuggerDisplay("ARCategoria [{Id_ARCategoria}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -436,7 +437,7 @@ namespace Tornenix.ERP.DBM {
 		{
 			public int Id_ARCategoria;
 
-			public Domain Domain { get { return Domain.Model; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 			private void initialize(int Id_ARCategoria) {
 				this.Id_ARCategoria = Id_ARCategoria;

@@ -11,8 +11,6 @@ using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Newtonsoft.Json;
-using Tornenix.ERP.DBM.Domains;
-using Tornenix.Validators;
 
 namespace Tornenix.ERP.DBM
 {
@@ -22,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	/// </summary>
 	[Serializable()]
 	[DebuggerStepThrough, DebuggerDisplay("ARClasse1 [{Cd_ARClasse1}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARClasse1")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.ARClasse1", PrimaryKeys = "Cd_ARClasse1")]
 	public class ARClasse1 : global::Tornenix.DBM.DbmEntity
 	{
@@ -228,7 +227,7 @@ namespace Tornenix.ERP.DBM
     public class PK : IPK, IResourceId
     {
       public string Cd_ARClasse1;
-      public Domain Domain { get { return Domain.Linq; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       private void initialize(string Cd_ARClasse1)
       {

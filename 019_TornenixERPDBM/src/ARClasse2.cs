@@ -31,6 +31,7 @@ namespace Tornenix.ERP.DBM {
     ///     <seealso cref="DC" />
     ///     <seealso cref="DataContextBase" />
     /// </remarks>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARClasse2")]
     [DbTable(Name = "dbo.ARClasse2", PrimaryKeys = "Cd_ARClasse1,Cd_ARClasse2")]
     [Serializable]
     [DebuggerStepThrough]
@@ -832,7 +833,7 @@ namespace Tornenix.ERP.DBM {
             
             public string Cd_ARClasse1;
             public string Cd_ARClasse2;
-            public Domain Domain => Domain.Tenant;
+            public Domain Domain => Domain.ERP;
             
 
             void initialize(string Cd_ARClasse1, string Cd_ARClasse2) {

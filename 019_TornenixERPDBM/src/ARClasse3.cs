@@ -29,6 +29,7 @@ namespace Tornenix.ERP.DBM
 	/// Classe di articolo (Terzo livello).
 	/// </summary>
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARClasse3")]
 	[DbTable(Name="dbo.ARClasse3", PrimaryKeys="Cd_ARClasse1,Cd_ARClasse2,Cd_ARClasse3")]
 	[DebuggerDisplay("ARClasse3 [{Cd_ARClasse1},{Cd_ARClasse2},{Cd_ARClasse3}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
@@ -739,7 +740,7 @@ namespace Tornenix.ERP.DBM
 			public string Cd_ARClasse2;
 			public string Cd_ARClasse3;
 
-			public Domain Domain { get { return Domain.ARClasse3; }}
+			public Domain Domain { get { return Domain.ERP; }}
 			#endregion
 			
 			private void initialize(string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3)

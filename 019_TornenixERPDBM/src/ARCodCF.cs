@@ -10,20 +10,18 @@ using System.Linq.Expressions;
 
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Binv;
-using Tornenix.DBM.GeneratedLib;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
 using Tornenix.Reflection;
 
 using Newtonsoft.Json;
 
-using DC = Tornenix.ERP.DBM.ERP_DataContext;
 
 namespace Tornenix.ERP.DBM
 {
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060", MessageId = "Remove unused parameter", Justification = "<Sospeso>")]
 
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARCodCF")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.ARCodCF", PrimaryKeys = "Cd_AR,Cd_CF")]
     [System.Diagnostics.DebuggerDisplay("ARCodCF [{Cd_AR},{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -36,7 +34,7 @@ namespace Tornenix.ERP.DBM
             public string Cd_AR; 
             public string Cd_CF; 
 
-            public Domain Domain => Domain.INTRAEN;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(string Cd_AR, string Cd_CF) {
               this.Cd_AR = Cd_AR;
@@ -123,7 +121,7 @@ namespace Tornenix.ERP.DBM
         private EntityRef<CF> _Ref_CF;
         public ARCodCF()
         {
-            this.ChangeTracker = new DBM.ChangeTracker();
+            this.ChangeTracker = new Tornenix.DBM.ChangeTracker();
             
             Cd_AR = string.Empty;
             // Cd_CF is a char(7) column and its getter and setter pad to length 7, so the default
@@ -272,8 +270,8 @@ namespace Tornenix.ERP.DBM
         // Values from the changes dictionary go through the same adjustment as the setters, so a
         // 3-character Cd_CF is padded to 7 like a value set through the property.
         clone._Cd_AR = this.AdjustValue(changes.GetValueOrDefault<string>("Cd_AR", this._Cd_AR));
-        clone._Cd_CF = this.AdjustValue(changes.GetValueOrDefault<string>("Cd_CF", this._Cd_CF), length: 7);
-        clone._CodiceAlternativo = this.AdjustValue(changes.GetValueOrDefault<string>("CodiceAlternativo", this._CodiceAlternativo), isNullable: true);
+        clone._Cd_CF = this.AdjustValue(changes.GetValueOrDefault<string>("Cd_CF", this._Cd_CF), false, 7);
+        clone._CodiceAlternativo = this.AdjustValue(changes.GetValueOrDefault<string>("CodiceAlternativo", this._CodiceAlternativo), true);
         clone._Descrizione = this.AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione));
         clone._FornitorePreferenziale = changes.GetValueOrDefault<bool>("FornitorePreferenziale", this._FornitorePreferenziale);
         clone._Ricarica = this.AdjustValue(changes.GetValueOrDefault<string>("Ricarica", this._Ricarica));
@@ -337,9 +335,9 @@ namespace Tornenix.ERP.DBM
         public string Cd_CF {
             // The getter pads too, so values loaded directly into the field or set from a parent
             // always read back as 7 characters.
-            get { return this.AdjustValue(this._Cd_CF, length: 7); }
+            get { return this.AdjustValue(this._Cd_CF, false, 7); }
             set {
-                value = this.AdjustValue(value, length: 7);
+                value = this.AdjustValue(value, false, 7);
                 if ((this._Cd_CF != value)) {
                     // Same rule as Cd_AR: once Ref_CF is loaded or assigned, the code can only
                     // change through Ref_CF.
@@ -360,9 +358,9 @@ namespace Tornenix.ERP.DBM
         public string CodiceAlternativo {
             // isNullable keeps null as null instead of turning it into an empty string, which the
             // CodiceAlternativo check relies on.
-            get { return this.AdjustValue(this._CodiceAlternativo, isNullable: true); }
+            get { return this.AdjustValue(this._CodiceAlternativo, true); }
             set {
-                value = this.AdjustValue(value, isNullable: true);
+                value = this.AdjustValue(value, true);
                 if ((this._CodiceAlternativo != value)) {
                     this.SendPropertyChanging(nameof(CodiceAlternativo), this._CodiceAlternativo, value);
                     this._CodiceAlternativo = value;

@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM {
 
 
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARCodFE")]
 	[DbTable(Name="dbo.ARCodFE", PrimaryKeys="Id_ARCodFE")]
 	[Serializable]
 	[DebuggerDisplay("ARCodFE [{Id_ARCodFE}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -598,7 +599,7 @@ namespace Tornenix.ERP.DBM {
 
 		public class PK : IPK, IResourceId {
 
-			public Domain Domain { get { return Domain.Client; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			public int Id_ARCodFE;
 

@@ -15,7 +15,6 @@ using Tornenix.Linq;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
 using Tornenix.Data.Linq;
-using Tornenix.AppCore;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -675,7 +674,7 @@ namespace Tornenix.ERP.DBM {
       
       
       // viene restituito il codice del Domain associato a questa entità
-      public Domain Domain { get { return Domain.AM; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(  
               string Cd_MGEsercizio,  string TipoCosto)

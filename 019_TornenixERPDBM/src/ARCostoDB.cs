@@ -16,6 +16,7 @@ using Tornenix.Linq.Dynamic;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARCostoDB")]
 	[DbTable(Name = "dbo.ARCostoDB", PrimaryKeys = "Cd_MGEsercizio,TipoCosto")]
 	[Serializable]
 	[DebuggerDisplay("ARCostoDB [{Cd_MGEsercizio},{TipoCosto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -477,7 +478,7 @@ namespace Tornenix.ERP.DBM
 
 			#region Properties.
 
-			public Domain Domain => Domain.TenantScopedFK;
+			public Domain Domain => Domain.ERP;
 
 			#endregion
 

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("ARCostoDbItem [{Cd_MGEsercizio},{TipoCosto},{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARCostoDbItem")]
 	[DbTable(Name = "dbo.ARCostoDbItem", PrimaryKeys = "Cd_MGEsercizio,TipoCosto,Cd_AR")]
 	public partial class ARCostoDbItem : DbmEntity
 	{
@@ -657,9 +658,9 @@ namespace Tornenix.ERP.DBM
 			public string Cd_AR;
 
 			/// <summary>
-			/// Keys of this entity always report the Anagrafico domain.
+			/// Keys of this entity always report the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.Anagrafico; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void initialize(string Cd_MGEsercizio, string TipoCosto, string Cd_AR)
 			{
 				this.Cd_MGEsercizio = Cd_MGEsercizio;

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
   /// <summary>
   /// Tabella dei COSTI analitici degli articoli, di vario tipo. `ARCosto.TipoCosto`. Questa tavola è riservata ai costi VARINTERNI di un AR. Se `ARCostoItem.Cd_MGEsercizio`='    ' si considera il curr.
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARCostoItem")]
   [DbTable(Name = "dbo.ARCostoItem", PrimaryKeys = "Cd_MGEsercizio,TipoCosto,Cd_AR")]
   [Serializable]
   [DebuggerStepThrough]
@@ -644,7 +645,7 @@ namespace Tornenix.ERP.DBM
       public string TipoCosto;
       public string Cd_AR;
 
-      public global::Tornenix.DBM.Domain Domain { get { return global::Tornenix.DBM.Domain.ERP; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       /// <summary>
       /// Inizializza i campi della chiave a partire da quelli passati in input.

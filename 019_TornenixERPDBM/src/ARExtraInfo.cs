@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// Rappresenta la tabella 'ARExtraInfo'.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARExtraInfo")]
 	[Serializable, 
 	 DebuggerStepThrough,
 	 DebuggerDisplay("ARExtraInfo [{Cd_ARExtraInfo}] (ChangeAction: {ChangeTracker.ChangeAction}) "),
@@ -426,12 +427,12 @@ namespace Tornenix.ERP.DBM
 		 Column(DbType = "varchar(80) Null", UpdateCheck = UpdateCheck.WhenChanged)]
 		public string DescrizioneLunga
 		{
-			get { return AdjustValue(_DescrizioneLunga, isNallable: true); }
+			get { return AdjustValue(_DescrizioneLunga, true); }
 			set
 			{
 				// This column is nullable, so it is normalized with isNallable set. The not-null
 				// string columns are normalized without it.
-				value = AdjustValue(value, isNallable: true);
+				value = AdjustValue(value, true);
 				if (_DescrizioneLunga != value)
 				{
 					SendPropertyChanging(Member_DescrizioneLunga, _DescrizioneLunga, value); 
@@ -545,10 +546,10 @@ namespace Tornenix.ERP.DBM
 		 Column(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
 		public string SqlCommand
 		{
-			get { return AdjustValue(_SqlCommand, isNallable: true); }
+			get { return AdjustValue(_SqlCommand, true); }
 			set
 			{
-				value = AdjustValue(value, isNallable: true);
+				value = AdjustValue(value, true);
 				if (_SqlCommand != value)
 				{
 					SendPropertyChanging(Member_SqlCommand, _SqlCommand, value); 
@@ -609,10 +610,10 @@ namespace Tornenix.ERP.DBM
 		 Column(DbType = "varchar(112) Null", IsDbGenerated = true, Expression = "(case when [TypeName]='date' then 'smalldatetime' else [TypeName] end+case when [TypeName]='varchar' then case when [ColLength]=(-1) then '(max)' else ('('+CONVERT([varchar](4),[ColLength],(0)))+')' end when [TypeName]='numeric' then (case when [ColPrec] IS NOT NULL then '('+CONVERT([varchar](4),[ColPrec],(0)) else '' end+case when [ColScale] IS NOT NULL then ', '+CONVERT([varchar](4),[ColScale],(0)) else '' end)+case when [ColPrec] IS NOT NULL then ')'  end else '' end)", UpdateCheck = UpdateCheck.Never, AutoSync = AutoSync.Always)]
 		public string TypeNameEx
 		{
-			get { return AdjustValue(_TypeNameEx, isNallable: true); }
+			get { return AdjustValue(_TypeNameEx, true); }
 			set
 			{
-				value = AdjustValue(value, isNallable: true);
+				value = AdjustValue(value, true);
 				if (_TypeNameEx != value)
 				{
 					SendPropertyChanging(Member_TypeNameEx, _TypeNameEx, value); 
@@ -759,7 +760,7 @@ namespace Tornenix.ERP.DBM
 				: this((object[])resourceId.DecodeKey(typeof(string)), dc)
 			{ }
 
-			public Domain Domain => Domain.DBM;
+			public Domain Domain => Domain.ERP;
 
 			public string ToDLinqWhere(string extraFilter = null)
 			{

@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// Definitions of the extra-info fields on items. TypeName, the length, precision and scale,
     /// and the min and max bounds describe how a value is entered and checked.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.ARExtraInfoEx")]
     [DbTable(Name = "web.ARExtraInfoEx", IsView = true, PrimaryKeys = "Cd_ARExtraInfoEx")]
     public class ARExtraInfoEx
     {

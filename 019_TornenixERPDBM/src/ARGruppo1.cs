@@ -5,7 +5,6 @@ namespace Tornenix.ERP.DBM {
     using Tornenix.DBM.Attributes;
     using System.Collections.Generic;
     using Newtonsoft.Json;
-    using sf = Tornenix.DBM.StaticFunctions;
     using Tornenix.Linq.Dynamic;
     using Tornenix.Extensions;
     using System.Data.Linq.Mapping;
@@ -18,6 +17,7 @@ namespace Tornenix.ERP.DBM {
     /// Una classe DbmEntity che viene originata da una tabella SQL e contiene i dati della tabella 'dbo.ARGruppo1'.
     /// Eredita la classe base <see cref="DbmEntity"/>.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARGruppo1")]
     [DbTable(Name = "dbo.ARGruppo1", PrimaryKeys = "Cd_ARGruppo1")]
     [Serializable]
     [System.Diagnostics.DebuggerDisplay("ARGruppo1 [{Cd_ARGruppo1}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -265,7 +265,7 @@ namespace Tornenix.ERP.DBM {
                 q = q.Where(extraWhere);
             // The query is materialised before FirstOrDefault is called, so the dynamic result is
             // read in full. It returns null when no row matches.
-            return q.ToList().FirstOrDefault();
+            return q.ToList<object>().FirstOrDefault();
         }
 
         /// <summary>
@@ -1337,7 +1337,7 @@ namespace Tornenix.ERP.DBM {
             
             public string Cd_ARGruppo1;
             
-			public Domain Domain => Domain.Warehouse;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(string Cd_ARGruppo1) {
                 this.Cd_ARGruppo1 = Cd_ARGruppo1;

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("ARGruppo2 [{Cd_ARGruppo1},{Cd_ARGruppo2}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARGruppo2")]
 	[DbTable(Name = "dbo.ARGruppo2", PrimaryKeys = "Cd_ARGruppo1,Cd_ARGruppo2")]
     public class ARGruppo2 : DbmEntity
     {
@@ -276,25 +277,25 @@ namespace Tornenix.ERP.DBM
 				// entity's value. Each value is then adjusted with the nullability and length of
 				// its column: 3 for the group and VAT codes, 12 for the CAVda and CGConto codes, 2
 				// for the department.
-				r._Cd_ARGruppo1 = AdjustValue(changes.GetValueOrDefault("Cd_ARGruppo1", this._Cd_ARGruppo1), isNullable: false, 3);
-                r._Cd_ARGruppo2 = AdjustValue(changes.GetValueOrDefault("Cd_ARGruppo2", this._Cd_ARGruppo2), isNullable: false, 3);
-                r._Cd_Aliquota_A = AdjustValue(changes.GetValueOrDefault("Cd_Aliquota_A", this._Cd_Aliquota_A), isNullable: true, 3);
-                r._Cd_Aliquota_V = AdjustValue(changes.GetValueOrDefault("Cd_Aliquota_V", this._Cd_Aliquota_V), isNullable: true, 3);
-                r._Cd_CAVda_AE = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_AE", this._Cd_CAVda_AE), isNullable: true, 12);
-                r._Cd_CAVda_AI = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_AI", this._Cd_CAVda_AI), isNullable: true, 12);
-                r._Cd_CAVda_VE = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_VE", this._Cd_CAVda_VE), isNullable: true, 12);
-                r._Cd_CAVda_VI = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_VI", this._Cd_CAVda_VI), isNullable: true, 12);
-                r._Cd_CGConto_AE = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_AE", this._Cd_CGConto_AE), isNullable: true, 12);
-                r._Cd_CGConto_AI = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_AI", this._Cd_CGConto_AI), isNullable: true, 12);
-                r._Cd_CGConto_VE = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_VE", this._Cd_CGConto_VE), isNullable: true, 12);
-                r._Cd_CGConto_VI = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_VI", this._Cd_CGConto_VI), isNullable: true, 12);
-                r._Cd_VBReparto = AdjustValue(changes.GetValueOrDefault("Cd_VBReparto", this._Cd_VBReparto), isNullable: true, 2);
+				r._Cd_ARGruppo1 = AdjustValue(changes.GetValueOrDefault("Cd_ARGruppo1", this._Cd_ARGruppo1), false, 3);
+                r._Cd_ARGruppo2 = AdjustValue(changes.GetValueOrDefault("Cd_ARGruppo2", this._Cd_ARGruppo2), false, 3);
+                r._Cd_Aliquota_A = AdjustValue(changes.GetValueOrDefault("Cd_Aliquota_A", this._Cd_Aliquota_A), true, 3);
+                r._Cd_Aliquota_V = AdjustValue(changes.GetValueOrDefault("Cd_Aliquota_V", this._Cd_Aliquota_V), true, 3);
+                r._Cd_CAVda_AE = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_AE", this._Cd_CAVda_AE), true, 12);
+                r._Cd_CAVda_AI = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_AI", this._Cd_CAVda_AI), true, 12);
+                r._Cd_CAVda_VE = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_VE", this._Cd_CAVda_VE), true, 12);
+                r._Cd_CAVda_VI = AdjustValue(changes.GetValueOrDefault("Cd_CAVda_VI", this._Cd_CAVda_VI), true, 12);
+                r._Cd_CGConto_AE = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_AE", this._Cd_CGConto_AE), true, 12);
+                r._Cd_CGConto_AI = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_AI", this._Cd_CGConto_AI), true, 12);
+                r._Cd_CGConto_VE = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_VE", this._Cd_CGConto_VE), true, 12);
+                r._Cd_CGConto_VI = AdjustValue(changes.GetValueOrDefault("Cd_CGConto_VI", this._Cd_CGConto_VI), true, 12);
+                r._Cd_VBReparto = AdjustValue(changes.GetValueOrDefault("Cd_VBReparto", this._Cd_VBReparto), true, 2);
                 // The text columns are adjusted without a length argument, as in their property
                 // setters.
-                r._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), isNullable: false);
-                r._Provvigione = AdjustValue(changes.GetValueOrDefault("Provvigione", this._Provvigione), isNullable: false);
-                r._Ricarica = AdjustValue(changes.GetValueOrDefault("Ricarica", this._Ricarica), isNullable: false);
-                r._Sconto = AdjustValue(changes.GetValueOrDefault("Sconto", this._Sconto), isNullable: false);
+                r._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), false);
+                r._Provvigione = AdjustValue(changes.GetValueOrDefault("Provvigione", this._Provvigione), false);
+                r._Ricarica = AdjustValue(changes.GetValueOrDefault("Ricarica", this._Ricarica), false);
+                r._Sconto = AdjustValue(changes.GetValueOrDefault("Sconto", this._Sconto), false);
                 // Ts is taken as given from the dictionary and is not adjusted.
                 r._Ts = changes.GetValueOrDefault("Ts", this._Ts);
 			}
@@ -1669,9 +1670,9 @@ namespace Tornenix.ERP.DBM
 			public string Cd_ARGruppo1;
 			public string Cd_ARGruppo2;
 			/// <summary>
-			/// Keys of this entity always belong to the DBM domain.
+			/// Keys of this entity always belong to the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.DBM; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 #region Initialize
 			/// <summary>Assegna la chiave primaria</summary>

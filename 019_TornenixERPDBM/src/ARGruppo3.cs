@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
 using Tornenix.Data.Linq;
-using LinqStatic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Data;
@@ -22,10 +21,10 @@ using String = System.String;
 using Int32 = System.Int32;
 using Boolean = System.Boolean;
 using Newtonsoft.Json;
-using sf = LinqStatic.Functions;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARGruppo3")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.ARGruppo3", PrimaryKeys="Cd_ARGruppo1,Cd_ARGruppo2,Cd_ARGruppo3")]
     [DebuggerDisplay("ARGruppo3 [{Cd_ARGruppo1},{Cd_ARGruppo2},{Cd_ARGruppo3}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
   /// <summary>
   /// Immagini associate all'articolo.
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARImg")]
   [DbTable(Name = "dbo.ARImg", PrimaryKeys = nameof(Id_ARImg))]
   [Serializable]
   [DebuggerStepThrough]
@@ -261,7 +262,7 @@ namespace Tornenix.ERP.DBM
         clone._Descrizione = AdjustValue(changes.GetValueOrDefault(nameof(Descrizione), this._Descrizione));
         clone._Note_ARImg = AdjustValue(changes.GetValueOrDefault(nameof(Note_ARImg), this._Note_ARImg), true);
         clone._Picture1ActualLen = changes.GetValueOrDefault(nameof(Picture1ActualLen), this._Picture1ActualLen);
-        clone._Picture1Ole = AdjustValue(changes.GetValueOrDefault(nameof(Picture1Ole), this._Picture1Ole));
+        clone._Picture1Ole = AdjustValue(changes.GetValueOrDefault(nameof(Picture1Ole), this._Picture1Ole), false);
         clone._Picture1OriginalFile = AdjustValue(changes.GetValueOrDefault(nameof(Picture1OriginalFile), this._Picture1OriginalFile), true);
         clone._Picture1OriginalLen = changes.GetValueOrDefault(nameof(Picture1OriginalLen), this._Picture1OriginalLen);
         clone._Picture1Raw = AdjustValue(changes.GetValueOrDefault(nameof(Picture1Raw), this._Picture1Raw), true);
@@ -454,12 +455,12 @@ namespace Tornenix.ERP.DBM
     {
       get
       {
-        return AdjustValue(this._Picture1Ole);
+        return AdjustValue(this._Picture1Ole, false);
       }
 
       set
       {
-        value = AdjustValue(value);
+        value = AdjustValue(value, false);
         if (this._Picture1Ole != value)
         {
           this.SendPropertyChanging(nameof(Picture1Ole), this._Picture1Ole, value);
@@ -779,9 +780,9 @@ namespace Tornenix.ERP.DBM
       public int Id_ARImg;
 
       /// <summary>
-      /// This key has no tenant part, so it belongs to the generic domain.
+      /// This key has no tenant part, so it belongs to the ERP domain.
       /// </summary>
-      public Domain Domain => Domain.GENERIC;
+      public Domain Domain => Domain.ERP;
 
       private void initialize(int Id_ARImg)
       {

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
 	[System.Serializable]
 	[System.Diagnostics.DebuggerStepThrough()]
 	[DebuggerDisplay(@"ARLingua [{Id_Lingua},{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARLingua")]
 	[Tornenix.DBM.Attributes.DbTable(Name="dbo.ARLingua", PrimaryKeys="Id_Lingua,Cd_AR")]
 	public class ARLingua : Tornenix.DBM.DbmEntity
 	{
@@ -28,7 +29,7 @@ namespace Tornenix.ERP.DBM
 
 			public string Cd_AR;
 
-			public Domain Domain { get { return Domain.SM; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 			private void initialize(short Id_Lingua, string Cd_AR)
 			{

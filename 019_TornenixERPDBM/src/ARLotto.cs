@@ -18,6 +18,7 @@ using D = System.Data.SqlClient.SqlDataReader;
 namespace Tornenix.ERP.DBM {
 	#region ARLotto Entity
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARLotto")]
 	[DbTable(Name = "dbo.ARLotto", PrimaryKeys = "Cd_AR,Cd_ARLotto")]
 	[Serializable()]
 	[DebuggerStepThrough()]
@@ -698,7 +699,7 @@ namespace Tornenix.ERP.DBM {
 			public string Cd_AR;
 			public string Cd_ARLotto;
 			
-			public Domain Domain => Domain.Tenant;
+			public Domain Domain => Domain.ERP;
 
 			#region Constructor
 			private void initialize(string Cd_AR, string Cd_ARLotto) {

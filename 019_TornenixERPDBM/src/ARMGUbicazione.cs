@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
 	/// Composite key in column order Cd_AR, Cd_MG, Cd_MGUbicazione; every PK helper, ToWhere filter
 	/// and resource id below relies on this same order.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARMGUbicazione")]
 	[DbTable(Name="dbo.ARMGUbicazione", PrimaryKeys="Cd_AR,Cd_MG,Cd_MGUbicazione")]
 	[global::System.Diagnostics.DebuggerDisplay("ARMGUbicazione [{Cd_AR},{Cd_MG},{Cd_MGUbicazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[Serializable()]
@@ -121,7 +122,7 @@ namespace Tornenix.ERP.DBM
 			public string Cd_MGUbicazione; 
 			
 			
-			public Domain Domain { get { return Domain.Horizontal; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 			private void initialize(string Cd_AR, string Cd_MG, string Cd_MGUbicazione)
 			{

@@ -13,13 +13,9 @@ namespace Tornenix.ERP.DBM
 	
 	using System.Diagnostics.CodeAnalysis;
 
-	using Tornenix.BL;
-	using Tornenix.BL.LINQ;
 	using Tornenix.Data;
-	using Tornenix.Exceptions;
 	using Tornenix.Extensions;
 	using Tornenix.Linq.Dynamic;
-	using Tornenix.Utility;
 	using Tornenix.DBM;
 	using Tornenix.DBM.Attributes;
 
@@ -27,6 +23,7 @@ namespace Tornenix.ERP.DBM
 
 	[DebuggerStepThrough, Serializable]
 	[DebuggerDisplay("ARMarca [{Cd_ARMarca}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARMarca")]
 	[DbTable(Name = "dbo.ARMarca", PrimaryKeys = "Cd_ARMarca")]
 	public class ARMarca : DbmEntity
 	{
@@ -404,7 +401,7 @@ namespace Tornenix.ERP.DBM
 			public string Cd_ARMarca;
 			public Domain Domain
       {
-        get { return Domain.Default; }
+        get { return Domain.ERP; }
 		}
       
 

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     [Serializable()]
     [DebuggerStepThrough()]
     [DebuggerDisplay("ARMatricola [{Cd_AR},{Cd_ARMatricola}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARMatricola")]
     [DbTable(Name = "dbo.ARMatricola", PrimaryKeys = "Cd_AR,Cd_ARMatricola")]
     public class ARMatricola : DbmEntity
     {

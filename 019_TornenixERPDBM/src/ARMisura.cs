@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// Unità di Misura.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARMisura")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = @"dbo.ARMisura", PrimaryKeys="Cd_ARMisura")]
 	[Serializable]
     [DebuggerStepThrough]
@@ -791,9 +792,9 @@ namespace Tornenix.ERP.DBM
 				public string Cd_ARMisura;
 				
 				/// <summary>
-				/// Units of measure belong to the company domain.
+				/// Units of measure belong to the ERP domain.
 				/// </summary>
-				public Domain Domain { get { return Domain.Company; } }
+				public Domain Domain { get { return Domain.ERP; } }
 
 		
 				public PK(string Cd_ARMisura) {

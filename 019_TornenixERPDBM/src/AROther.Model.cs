@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>Contiene i dati di ogni singolo articolo diverso (AROther).</summary>
 	[DebuggerStepThrough]
 	[DebuggerDisplay("AROther [{Cd_AROther}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.AROther")]
 	[DbTable(Name = "dbo.AROther", PrimaryKeys = "Cd_AROther")]
 	[Serializable()]
 	public class AROther : DbmEntity
@@ -1305,14 +1306,14 @@ namespace Tornenix.ERP.DBM
 		
 		#region Pk Class
 		/// <summary>
-		/// Key of an AROther row: only Cd_AROther, always in the Local domain; used for lookups,
+		/// Key of an AROther row: only Cd_AROther, always in the ERP domain; used for lookups,
 		/// dynamic LINQ filters and resource ids.
 		/// </summary>
 		public class PK : IPK, IResourceId
 		{
 			public Domain Domain
 			{
-			    get { return Domain.Local; }
+			    get { return Domain.ERP; }
 			}
 			public string Cd_AROther;
 			

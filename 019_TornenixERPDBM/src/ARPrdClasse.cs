@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
 
 {
   [System.Diagnostics.DebuggerDisplay("ARPrdClasse [{Cd_ARPrdClasse}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARPrdClasse")]
   [Tornenix.DBM.Attributes.DbTable(Name="dbo.ARPrdClasse", PrimaryKeys="Cd_ARPrdClasse")]
   [Serializable]
   [DebuggerStepThrough]

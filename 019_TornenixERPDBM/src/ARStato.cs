@@ -28,6 +28,7 @@ namespace Tornenix.ERP.DBM {
 
 [Serializable, System.Diagnostics.DebuggerStepThrough]
 [System.Diagnostics.DebuggerDisplay("ARStato [{Cd_ARStato}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.ARStato")]
 [DbTableAttribute(Name="dbo.ARStato", PrimaryKeys="Cd_ARStato")] 
 public class ARStato : DbmEntity {
 
@@ -610,9 +611,9 @@ public class ARStato : DbmEntity {
 		public string Cd_ARStato;
 
 		/// <summary>
-		/// Every key of this entity reports the Generic domain.
+		/// Every key of this entity reports the ERP domain.
 		/// </summary>
-		public  Domain  Domain { get { return Domain.Generic; } } //IPK entity Domain
+		public  Domain  Domain { get { return Domain.ERP; } } //IPK entity Domain
 
 
 		private void initialize(string Cd_ARStato) {

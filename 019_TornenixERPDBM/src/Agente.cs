@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Agente")]
     [DbTable(Name = "dbo.Agente", PrimaryKeys = "Cd_Agente")]
     [DebuggerDisplay("Agente [{Cd_Agente}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable]
@@ -1346,7 +1347,7 @@ namespace Tornenix.ERP.DBM
         {
             public string Cd_Agente;
 
-            public Domain Domain { get { return Domain.DB1; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(string Cd_Agente)
             {

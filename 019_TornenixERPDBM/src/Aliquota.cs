@@ -1,5 +1,4 @@
 using Tornenix.DBM;
-using sf = Tornenix.ERP.BL.sf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +14,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("Aliquota [{Cd_Aliquota}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Aliquota")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.Aliquota", PrimaryKeys = "Cd_Aliquota")]
 	public class Aliquota : DbmEntity
 	{
@@ -2673,7 +2673,7 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>
 		/// This is the key holder for Aliquota: a single char(3) code. It works as a query filter,
-		/// as a resource id and as the domain tag Domain.Aliquota.
+		/// as a resource id and as the domain tag Domain.ERP.
 		/// </summary>
 		public class PK : IPK, IResourceId
 		{
@@ -2683,7 +2683,7 @@ namespace Tornenix.ERP.DBM
 			/// </summary>
 			public string Cd_Aliquota;
 
-			public Domain Domain { get { return Domain.Aliquota; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(string Cd_Aliquota)
 			{

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable]
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Diagnostics.DebuggerDisplay("AliquotaCodFE [{Id_AliquotaCodFE}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.AliquotaCodFE")]
     [global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.AliquotaCodFE", PrimaryKeys = "Id_AliquotaCodFE")]
     public class AliquotaCodFE : DbmEntity, ISqlIdentity
     {
@@ -123,7 +124,7 @@ namespace Tornenix.ERP.DBM
             if (projection != null) qry = qry.Select("new(" + projection + ")");        
             if (extraWhere != null) qry = qry.Where(extraWhere);   
         
-            return qry.ToList().FirstOrDefault();
+            return qry.ToList<object>().FirstOrDefault();
         }
 
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
@@ -626,7 +627,6 @@ namespace Tornenix.ERP.DBM
                 switch (ChangeTracker.ChangeAction)
                 {
                     case ChangeAction.None:
-                    case ChangeAction.Select:
                         break;
 
                     case ChangeAction.Insert:
@@ -651,9 +651,9 @@ namespace Tornenix.ERP.DBM
         {
             public int Id_AliquotaCodFE;
 
-            public global::Tornenix.DBM.Domain Domain
+            public Domain Domain
             {
-                get { return global::Tornenix.DBM.Domain.Og; }
+                get { return Domain.ERP; }
             }
 
             #region Constructors

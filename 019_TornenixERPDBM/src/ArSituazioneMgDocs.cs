@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only view that joins stock movements with document lines for each customer or supplier.
     /// Each row describes one document line.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ArSituazioneMgDocs")]
     [DbTable(Name = "dbo.ArSituazioneMgDocs", IsView = true, PrimaryKeys = "Cd_CF")]
     public class ArSituazioneMgDocs
     {

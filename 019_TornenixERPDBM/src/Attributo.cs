@@ -12,13 +12,9 @@ namespace Tornenix.ERP.DBM
     using System.Data.SqlClient;
     using System.Linq.Expressions;
 
-    using Tornenix.Startup;
-    using Tornenix.Sec;
     using Tornenix.DBM;
     using Tornenix.DBM.Attributes;
-    using Tornenix.Data.SqlProvider;
     using Tornenix.Extensions;
-    using Tornenix.Txt;
     using Tornenix.Linq.Dynamic;
     
     using Newtonsoft.Json;
@@ -27,6 +23,7 @@ namespace Tornenix.ERP.DBM
 
     [DebuggerStepThrough()]
     [DebuggerDisplay("Attributo [{Id_Attributo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Attributo")]
     [DbTable(Name = "dbo.Attributo", PrimaryKeys = "Id_Attributo")]
     [Serializable()]
     public class Attributo : DbmEntity, ISqlIdentity
@@ -862,7 +859,7 @@ namespace Tornenix.ERP.DBM
             /// <summary>
             /// La pk appartiene al dominio Fiscale o Commerciale?
             /// </summary>
-            public Domain Domain { get { return Domain.Fin; } }
+            public Domain Domain { get { return Domain.ERP; } }
             
             private void initialize(Int32 Id_Attributo)
             {

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
 	[System.Diagnostics.DebuggerStepThrough()]
     [System.Diagnostics.DebuggerDisplay("BU [{Cd_BU}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.BU")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.BU", PrimaryKeys = "Cd_BU")]
     public class BU : Tornenix.DBM.DbmEntity
     {
@@ -31,7 +32,7 @@ namespace Tornenix.ERP.DBM
             public Domain Domain 
             {
                 get {
-                    return Domain.TenantOnly;
+                    return Domain.ERP;
                 }
             }
 
@@ -304,17 +305,17 @@ namespace Tornenix.ERP.DBM
 			else
 			{
                 // The key is normalised as non-nullable, as in the Cd_BU setter.
-                clone._Cd_BU = AdjustValue(changes.GetValueOrDefault("Cd_BU", _Cd_BU), isNullable: false);
+                clone._Cd_BU = AdjustValue(changes.GetValueOrDefault("Cd_BU", _Cd_BU), false);
                 clone._Attributi = changes.GetValueOrDefault("Attributi", _Attributi);
                 // asUpper: 2 matches the char(2) column and the Cd_ARMisura getter and setter, so
                 // a key passed in changes is normalised the same way as one set through the
                 // property.
-                clone._Cd_ARMisura = AdjustValue(changes.GetValueOrDefault("Cd_ARMisura", _Cd_ARMisura), isNullable: true, asUpper: 2);
-                clone._Cd_BUNatura = AdjustValue(changes.GetValueOrDefault("Cd_BUNatura", _Cd_BUNatura), isNullable: true);
-                clone._Cd_BUQualita = AdjustValue(changes.GetValueOrDefault("Cd_BUQualita", _Cd_BUQualita), isNullable: true);
-                clone._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), isNullable: false);
+                clone._Cd_ARMisura = AdjustValue(changes.GetValueOrDefault("Cd_ARMisura", _Cd_ARMisura), true, 2);
+                clone._Cd_BUNatura = AdjustValue(changes.GetValueOrDefault("Cd_BUNatura", _Cd_BUNatura), true);
+                clone._Cd_BUQualita = AdjustValue(changes.GetValueOrDefault("Cd_BUQualita", _Cd_BUQualita), true);
+                clone._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), false);
                 clone._Dismesso = changes.GetValueOrDefault("Dismesso", _Dismesso);
-                clone._Note_BU = AdjustValue(changes.GetValueOrDefault("Note_BU", _Note_BU), isNullable: true);
+                clone._Note_BU = AdjustValue(changes.GetValueOrDefault("Note_BU", _Note_BU), true);
                 clone._Ts = changes.GetValueOrDefault("Ts", _Ts);
 			}
             return clone;
@@ -354,10 +355,10 @@ namespace Tornenix.ERP.DBM
         public String Cd_BU 
         { 
             get {
-                return AdjustValue(_Cd_BU, isNullable: false);
+                return AdjustValue(_Cd_BU, false);
             }
             set {
-                 value = AdjustValue(value, isNullable: false);
+                 value = AdjustValue(value, false);
                 // The new value is normalised before the comparison, so assigning a value that
                 // normalises to the current one raises no change events.
                 if (_Cd_BU != value)
@@ -397,10 +398,10 @@ namespace Tornenix.ERP.DBM
         public String Cd_ARMisura 
         { 
             get {
-                return AdjustValue(_Cd_ARMisura, isNullable: true, asUpper: 2);
+                return AdjustValue(_Cd_ARMisura, true, 2);
             }
             set {
-                 value = AdjustValue(value, isNullable: true, asUpper: 2);
+                 value = AdjustValue(value, true, 2);
                 if (_Cd_ARMisura != value)
                 {
                     // Once the related ARMisura is loaded or assigned, the key can only be changed
@@ -420,10 +421,10 @@ namespace Tornenix.ERP.DBM
         public String Cd_BUNatura 
         { 
             get {
-                return AdjustValue(_Cd_BUNatura, isNullable: true);
+                return AdjustValue(_Cd_BUNatura, true);
             }
             set {
-                 value = AdjustValue(value, isNullable: true);
+                 value = AdjustValue(value, true);
                 if (_Cd_BUNatura != value)
                 {
                     // Same rule as Cd_ARMisura: with Ref_BUNatura loaded or assigned, change the
@@ -442,10 +443,10 @@ namespace Tornenix.ERP.DBM
         public String Cd_BUQualita 
         { 
             get {
-                return AdjustValue(_Cd_BUQualita, isNullable: true);
+                return AdjustValue(_Cd_BUQualita, true);
             }
             set {
-                 value = AdjustValue(value, isNullable: true);
+                 value = AdjustValue(value, true);
                 if (_Cd_BUQualita != value)
                 {
                     // Same rule as Cd_ARMisura: with Ref_BUQualita loaded or assigned, change the
@@ -464,10 +465,10 @@ namespace Tornenix.ERP.DBM
         public String Descrizione 
         { 
             get {
-                return AdjustValue(_Descrizione, isNullable: false);
+                return AdjustValue(_Descrizione, false);
             }
             set {
-                 value = AdjustValue(value, isNullable: false);
+                 value = AdjustValue(value, false);
                 if (_Descrizione != value)
                 {
                     this.SendPropertyChanging("Descrizione", _Descrizione, value);
@@ -499,10 +500,10 @@ namespace Tornenix.ERP.DBM
         public String Note_BU 
         { 
             get {
-                return AdjustValue(_Note_BU, isNullable: true);
+                return AdjustValue(_Note_BU, true);
             }
             set {
-                 value = AdjustValue(value, isNullable: true);
+                 value = AdjustValue(value, true);
                 if (_Note_BU != value)
                 {
                     this.SendPropertyChanging("Note_BU", _Note_BU, value);

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM {
 	/// <summary>
 	/// Dati sintetici di ogni causale (documento), riferimenti a tabelle/viste di pubblico utilizzo.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.BUCausale")]
 	[Serializable, DebuggerDisplay("BUCausale [{Cd_BUCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DebuggerStepThrough, DbTable(Name = "dbo.BUCausale", PrimaryKeys = "Cd_BUCausale")]
 	public class BUCausale : DbmEntity {
 		/// <summary>Simbolo della causale al banco.</summary>
@@ -197,11 +198,11 @@ namespace Tornenix.ERP.DBM {
 				// With a changes dictionary, string values are padded or cut through AdjustValue.
 				// Without one, the raw fields are copied as they are. A key change such as "AB" is
 				// stored as the 3-character form.
-				clone._Cd_BUCausale = AdjustValue(changes.GetValueOrDefault("Cd_BUCausale", this._Cd_BUCausale), length: 3);
+				clone._Cd_BUCausale = AdjustValue(changes.GetValueOrDefault("Cd_BUCausale", this._Cd_BUCausale), false, 3);
 				clone._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione));
 				clone._Segno = changes.GetValueOrDefault("Segno", this._Segno);
 				clone._SegnoNota = changes.GetValueOrDefault("SegnoNota", this._SegnoNota);
-				clone._TipoCausale = AdjustValue(changes.GetValueOrDefault("TipoCausale", this._TipoCausale), length: 1);
+				clone._TipoCausale = AdjustValue(changes.GetValueOrDefault("TipoCausale", this._TipoCausale), false, 1);
 				// Carrying Ts over lets the clone pass the optimistic version check as if it were
 				// the same row.
 				clone._Ts = changes.GetValueOrDefault("Ts", this._Ts);
@@ -232,9 +233,9 @@ namespace Tornenix.ERP.DBM {
 		/// <summary>Simbolo della causale al banco.</summary>
 		[Column(DbType = "char(3) Not Null", IsPrimaryKey = true, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = false), ColumnEx(Length = 3, SqlUserTypeId = 175, ChkName = "CK_BUCausale_Cd_BUCausale", ChkExpr = "([Cd_BUCausale]<>'')")]
 		public string Cd_BUCausale { 
-			get { return AdjustValue(this._Cd_BUCausale, length: 3); }
+			get { return AdjustValue(this._Cd_BUCausale, false, 3); }
 			set {
-				value = AdjustValue(value, length: 3);
+				value = AdjustValue(value, false, 3);
 				// The comparison uses the adjusted value, so assigning a code that differs only in
 				// padding raises no change notification.
 				if (_Cd_BUCausale != value) {
@@ -311,10 +312,10 @@ namespace Tornenix.ERP.DBM {
 		/// n = nota.</summary>
 		[Column(DbType = "char(1) Not Null", UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = false), ColumnEx(Length = 1, SqlUserTypeId = 175, ChkName = "CK_CSCausale_TipoCausale", ChkExpr = "([TipoCausale]='A' OR [TipoCausale]='N' OR [TipoCausale]='O' OR [TipoCausale]='C' OR [TipoCausale]='V')")]
 		public string TipoCausale { 
-			get { return AdjustValue(this._TipoCausale, length: 1); }
+			get { return AdjustValue(this._TipoCausale, false, 1); }
 			set {
 				// Adjusted to length 1 before comparing, so the stored value always fits char(1).
-				value = AdjustValue(value, length: 1);
+				value = AdjustValue(value, false, 1);
 				if (_TipoCausale != value) {
 					this.SendPropertyChanging("TipoCausale", _TipoCausale, value);
 					_TipoCausale = value;
@@ -426,7 +427,7 @@ namespace Tornenix.ERP.DBM {
 			
 			public Domain Domain {
 				get {
-					return Domain.Model;
+					return Domain.ERP;
 				}
 			}
 			private void initialize(string Cd_BUCausale) {

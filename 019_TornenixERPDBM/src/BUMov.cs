@@ -7,11 +7,11 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using DC = Tornenix.ERP.DBM.ERPDB;
 using Newtonsoft.Json;
 
 #pragma warning disable 1591
 namespace Tornenix.ERP.DBM {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.BUMov")]
 	[DbTable(Name="dbo.BUMov", PrimaryKeys="Id_BUMov")]
 	[DebuggerDisplay("BUMov [{Id_BUMov}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
@@ -662,7 +662,7 @@ namespace Tornenix.ERP.DBM {
 			
 			public int Id_BUMov;
 
-			public Domain Domain { get { return Domain.Manage; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			#endregion K_property_declaration
 			#region Constructor

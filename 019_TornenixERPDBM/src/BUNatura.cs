@@ -5,13 +5,10 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Expressions.Extensions;
 using Newtonsoft.Json;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.ERP.Abstractions;
-using Tornenix.ERP.DBM.Core;
 using Took = Tornenix.ERP.DBM;
 using System.Data;
 using System.Data.SqlClient;
@@ -24,6 +21,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[DebuggerStepThrough()]
     [DebuggerDisplay("BUNatura [{Cd_BUNatura}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.BUNatura")]
     [DbTable(Name="dbo.BUNatura", PrimaryKeys="Cd_BUNatura")]
 	public class BUNatura : DbmEntity
 	{
@@ -428,8 +426,8 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    // Key identifiers for this entity always belong to the Sales domain.
-                    return Domain.Sales;
+                    // Key identifiers for this entity always belong to the ERP domain.
+                    return Domain.ERP;
                 }
             }
 

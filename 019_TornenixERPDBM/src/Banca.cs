@@ -15,6 +15,7 @@ namespace Tornenix.ERP.DBM {
 	[DebuggerDisplay("Banca [{Cd_CGConto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Banca")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.Banca", PrimaryKeys = "Cd_CGConto")]
 	public class Banca: Tornenix.DBM.DbmEntity {
 		#region NotifyPropertyChanging/ed fields
@@ -977,7 +978,7 @@ namespace Tornenix.ERP.DBM {
 		#endregion
 		public class PK : IPK, IResourceId {
 			public string Cd_CGConto;
-			public Domain Domain { get { return Domain.Azienda; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			void initialize(string Cd_CGConto) {
 				this.Cd_CGConto = Cd_CGConto;
 			}

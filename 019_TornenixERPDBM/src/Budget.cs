@@ -4,6 +4,7 @@ namespace Tornenix.ERP.DBM
 {
 	using System;
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using System.Diagnostics;
 	using System.Collections.Generic;
 	using System.Data.SqlClient;
@@ -17,6 +18,7 @@ namespace Tornenix.ERP.DBM
 	
 	[DebuggerDisplay("Budget [{CicloAttivo},{Cd_Budget}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Budget")]
 	[
 	Serializable,
 	DbTable(Name = "dbo.Budget", PrimaryKeys = "CicloAttivo,Cd_Budget")]
@@ -92,7 +94,7 @@ namespace Tornenix.ERP.DBM
 			
 			public Domain Domain { 
 			    get { 
-			            return Tornenix.DBM.Domain.BudgetSede; 
+			            return Domain.ERP; 
 			    } 
 			}
 			
@@ -303,10 +305,10 @@ namespace Tornenix.ERP.DBM
 			{
 				// Values from the changes dictionary go through the same normalisation as the
 				// setters, e.g. padding or truncating Cd_Budget to 10 characters.
-				result._Cd_Budget = AdjustValue (changes.GetValueOrDefault("Cd_Budget", this._Cd_Budget), size:10);
+				result._Cd_Budget = AdjustValue(changes.GetValueOrDefault("Cd_Budget", this._Cd_Budget), false, 10);
 				result._CicloAttivo = changes.GetValueOrDefault("CicloAttivo", this._CicloAttivo);
-				result._Cd_BudgetDimension1 = AdjustValue (changes.GetValueOrDefault("Cd_BudgetDimension1", this._Cd_BudgetDimension1), isNullable:true);
-				result._Cd_BudgetDimension2 = AdjustValue (changes.GetValueOrDefault("Cd_BudgetDimension2", this._Cd_BudgetDimension2), isNullable:true);
+				result._Cd_BudgetDimension1 = AdjustValue(changes.GetValueOrDefault("Cd_BudgetDimension1", this._Cd_BudgetDimension1), true);
+				result._Cd_BudgetDimension2 = AdjustValue(changes.GetValueOrDefault("Cd_BudgetDimension2", this._Cd_BudgetDimension2), true);
 				result._Descrizione = AdjustValue (changes.GetValueOrDefault("Descrizione", this._Descrizione));
 				// Ts is taken as given with no normalisation; when absent, the clone shares the
 				// same Binary instance as the source.
@@ -395,14 +397,14 @@ namespace Tornenix.ERP.DBM
 		public string Cd_Budget
 		{
 			get {
-    			return AdjustValue (_Cd_Budget, size:10);
+    			return AdjustValue(_Cd_Budget, false, 10);
 			}
 			
 			set
 			{
     			// The value is normalised to 10 characters before comparing, so assigning a value
     			// that differs only in padding raises no change notification.
-    			value = AdjustValue (value, size:10);
+    			value = AdjustValue(value, false, 10);
 				if ( _Cd_Budget != value)
 				{
 					SendPropertyChanging(nameof(Cd_Budget), _Cd_Budget, value);
@@ -436,12 +438,12 @@ namespace Tornenix.ERP.DBM
 		public string Cd_BudgetDimension1
 		{
 			get {
-    			return AdjustValue (_Cd_BudgetDimension1, isNullable:true);
+    			return AdjustValue(_Cd_BudgetDimension1, true);
 			}
 			
 			set
 			{
-    			value = AdjustValue (value, isNullable:true);
+    			value = AdjustValue(value, true);
 				if ( _Cd_BudgetDimension1 != value)
 				{
 					// Once the dimension reference has been loaded or assigned, the code may only
@@ -463,12 +465,12 @@ namespace Tornenix.ERP.DBM
 		public string Cd_BudgetDimension2
 		{
 			get {
-    			return AdjustValue (_Cd_BudgetDimension2, isNullable:true);
+    			return AdjustValue(_Cd_BudgetDimension2, true);
 			}
 			
 			set
 			{
-    			value = AdjustValue (value, isNullable:true);
+    			value = AdjustValue(value, true);
 				if ( _Cd_BudgetDimension2 != value)
 				{
 					// Same rule as for dimension 1: after Ref_BudgetDimension2 is loaded or
@@ -489,12 +491,12 @@ namespace Tornenix.ERP.DBM
 		public string Descrizione
 		{
 			get {
-    			return AdjustValue (_Descrizione, isNullable:false);
+    			return AdjustValue(_Descrizione, false);
 			}
 			
 			set
 			{
-    			value = AdjustValue (value, isNullable:false);
+    			value = AdjustValue(value, false);
 				if ( _Descrizione != value)
 				{
 					SendPropertyChanging(nameof(Descrizione), _Descrizione, value);

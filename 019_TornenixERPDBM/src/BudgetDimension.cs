@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("BudgetDimension [{Cd_BudgetDimension}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.BudgetDimension")]
     [DbTable(Name = "dbo.BudgetDimension", PrimaryKeys = "Cd_BudgetDimension")]
     public class BudgetDimension : DbmEntity
     {

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
 	/// the object[] constructors) relies on that same order.
 	/// </summary>
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.BudgetRevision")]
 	[DbTable(Name = "dbo.BudgetRevision", PrimaryKeys = "CicloAttivo,Cd_Budget,Anno,Revision")]
 	[DebuggerDisplay("BudgetRevision [{CicloAttivo},{Cd_Budget},{Anno},{Revision}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
@@ -496,7 +497,7 @@ namespace Tornenix.ERP.DBM
 			public string Cd_Budget;
 			public short Anno;
 			public byte Revision;
-			public Domain Domain { get { return Domain.Company; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			#pragma warning restore 1591
 

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable()]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("BudgetValues [{CicloAttivo},{Cd_Budget},{Anno},{Revision},{Key1},{Key2},{Mese}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.BudgetValues")]
 	[DbTable(Name = "dbo.BudgetValues", PrimaryKeys = "CicloAttivo,Cd_Budget,Anno,Revision,Key1,Key2,Mese")]
 	public class BudgetValues : DbmEntity {
 
@@ -61,7 +62,7 @@ namespace Tornenix.ERP.DBM {
 
 			public Domain Domain {
 				get {
-					return Domain.Budget;
+					return Domain.ERP;
 				}
 			}
 

@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Budget totals per agent and month. No key is declared, so rows are only read.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.Budget_AgentTotals")]
     [DbTable(Name = "web.Budget_AgentTotals", IsView = true)]
     public class Budget_AgentTotals
     {

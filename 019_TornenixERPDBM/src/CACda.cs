@@ -28,6 +28,7 @@ namespace Tornenix.ERP.DBM {
 	[DebuggerDisplay("CACda [{Cd_CACda}]"
 		+ " (ChangeAction: {ChangeTracker.ChangeAction}) "
 		)]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CACda")]
 	[DbTable(Name="dbo.CACda", PrimaryKeys="Cd_CACda")]
 	public partial class CACda : DbmEntity
 	{
@@ -1200,7 +1201,7 @@ namespace Tornenix.ERP.DBM {
 			{
 				get
 				{
-					return global::Tornenix.ERP.DBM.Domain.DBM;
+					return Domain.ERP;
 				}
 			}
 			#endregion

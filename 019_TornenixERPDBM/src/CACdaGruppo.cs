@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("CACdaGruppo [{Id_CACdaGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CACdaGruppo")]
 	[DbTable(Name = "dbo.CACdaGruppo", PrimaryKeys = "Id_CACdaGruppo")]
 	public class CACdaGruppo : DbmEntity, ISqlIdentity {
 
@@ -465,7 +466,7 @@ namespace Tornenix.ERP.DBM {
 
             public Domain Domain
             {
-                get { return Domain.Cliente; }
+                get { return Domain.ERP; }
             }
 
             private void initialize(int Id_CACdaGruppo) {

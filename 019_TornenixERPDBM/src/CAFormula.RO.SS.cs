@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     ///  Formula per Ribaltamento o Ripartizione
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CAFormula")]
     [DbTable(Name = @"dbo.CAFormula", PrimaryKeys = @"Cd_CAFormula")]
     [Serializable]
     [DebuggerDisplay("CAFormula [{Cd_CAFormula}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -529,9 +530,9 @@ namespace Tornenix.ERP.DBM
 
         public class PK : Tornenix.DBM.IPK, IResourceId
         {
-            public Tornenix.ERP.Domain Domain
+            public Domain Domain
             {
-                get { return Domain.DBM; }
+                get { return Domain.ERP; }
             }
             public string Cd_CAFormula; 
             

@@ -17,11 +17,11 @@ namespace Tornenix.ERP.DBM
   using Tornenix.Extensions;
   using Tornenix.Linq.Dynamic;
   using Tornenix.Linq;
-  using Tornenix.Linq.Expressions;
 
   /// <summary>
   /// Tabella [CAFormulaMis]
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CAFormulaMis")]
   [DbTable(Name = @"dbo.CAFormulaMis", PrimaryKeys = @"Id_CAFormulaMis")]
   [Serializable()]
   [DebuggerDisplay("CAFormulaMis [{Id_CAFormulaMis}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -193,7 +193,7 @@ namespace Tornenix.ERP.DBM
       {        
         b._Id_CAFormulaMis = (int) changes.GetValueOrDefault("Id_CAFormulaMis", this._Id_CAFormulaMis);
         b._Decimali = (byte) changes.GetValueOrDefault("Decimali", this._Decimali);
-        b._Descrizione = AdjustValue((string) changes.GetValueOrDefault("Descrizione", this._Descrizione), isPK: false);
+        b._Descrizione = AdjustValue((string) changes.GetValueOrDefault("Descrizione", this._Descrizione), false);
         b._Ts = (global::System.Data.Linq.Binary) changes.GetValueOrDefault("Ts", this._Ts);
       }
 
@@ -278,10 +278,10 @@ namespace Tornenix.ERP.DBM
     [Column(DbType = "varchar(50) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
     public string Descrizione
     {
-        get { return AdjustValue(this._Descrizione, isPK: false); }
+        get { return AdjustValue(this._Descrizione, false); }
         set 
       {
-        value = AdjustValue(value, isPK: false);
+        value = AdjustValue(value, false);
         if ((this._Descrizione != value))
         {
           this.SendPropertyChanging("Descrizione", this._Descrizione, value);
@@ -357,7 +357,7 @@ namespace Tornenix.ERP.DBM
         public int Id_CAFormulaMis;
       public Domain Domain
       {
-        get { return Domain.CAFormulaMis; }
+        get { return Domain.ERP; }
       }
 
       private void initialize(int Id_CAFormulaMis)

@@ -8,7 +8,6 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Linq.Dynamic;
 using System.Data.Linq;
-using Tornenix.ModulesBase.Base;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using Tornenix.Extensions;
@@ -18,6 +17,7 @@ namespace Tornenix.ERP.DBM
 [Serializable]
 [DebuggerStepThrough]
 [DebuggerDisplay("CAFormulaRev [{Cd_CAFormula},{DaData}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.CAFormulaRev")]
 [DbTable(Name = "dbo.CAFormulaRev", PrimaryKeys = "Cd_CAFormula,DaData")]
 public class CAFormulaRev : DbmEntity , ISqlIdentity
 {
@@ -424,8 +424,8 @@ public CAFormula Ref_CAFormula
       public Domain Domain { 
         get
         {
-           // Revisions are never scoped to a tenant; every key belongs to the global domain.
-           return Domain.Global;
+           // Revisions are never scoped to a tenant; every key belongs to the ERP domain.
+           return Domain.ERP;
         }
       }  
        

@@ -15,6 +15,7 @@ using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CAP")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.CAP", PrimaryKeys = "Id_CAP")] 
 	[Serializable]
 	[DebuggerDisplay("CAP [{Id_CAP}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -559,7 +560,7 @@ using Newtonsoft.Json;
 			public int Id_CAP;
 
             public Domain Domain {
-                get { return Tornenix.DBM.Domain.TornenixERP; }
+                get { return Domain.ERP; }
             }
 			
 			#region Initialize methods

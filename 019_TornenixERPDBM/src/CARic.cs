@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
   /// <summary>
   /// carica riclassificazione delle voci di analisi
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CARic")]
   [DbTable(Name = "dbo.CARic", PrimaryKeys = "Ud_CARic")]
   [DebuggerDisplay("CARic [{Ud_CARic}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [DebuggerStepThrough]
@@ -313,7 +314,7 @@ namespace Tornenix.ERP.DBM
         result._Ud_CARic = changes.GetValueOrDefault("Ud_CARic", this._Ud_CARic);
         // Descrizione goes through AdjustValue, the same as it does in the property setter, so a
         // cloned value is normalised the same way as an assigned one.
-        result._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), useNullAsEmptyString: false);
+        result._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), false);
         result._Ts = changes.GetValueOrDefault("Ts", this._Ts);
       }
       return result;
@@ -406,13 +407,13 @@ namespace Tornenix.ERP.DBM
       {
         // Reads apply the same normalisation as writes, so a value stored in the field by Clone
         // reads back the same as one that came through the setter.
-        return this.AdjustValue(this._Descrizione, useNullAsEmptyString: false);
+        return this.AdjustValue(this._Descrizione, false);
       }
       set
       {
         // The incoming value is normalised before the comparison. A value that differs only before
         // normalisation therefore does not count as a change.
-        value = this.AdjustValue(value, useNullAsEmptyString: false);
+        value = this.AdjustValue(value, false);
         if ((this._Descrizione != value))
         {
           this.SendPropertyChanging("Descrizione", this._Descrizione, value);
@@ -505,8 +506,8 @@ namespace Tornenix.ERP.DBM
       {
         get
         {
-          // Always the System domain.
-          return Domain.System;
+          // Always the ERP domain.
+          return Domain.ERP;
         }
       }
 

@@ -16,6 +16,7 @@ using Tornenix.DBM;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CARicSez")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.CARicSez",PrimaryKeys="Ud_CARicSez")]
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerDisplay("CARicSez [{Ud_CARicSez}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -508,11 +509,11 @@ namespace Tornenix.ERP.DBM
 
 		public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId
 		{
-			public Tornenix.DBM.Domain Domain
+			public Domain Domain
 			{
 				get
 				{
-					return Domain.ENGINEERING;
+					return Domain.ERP;
 				}
 			}
 			

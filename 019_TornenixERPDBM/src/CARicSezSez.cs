@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
   [System.Serializable]
   [System.Diagnostics.DebuggerStepThrough]
   [System.Diagnostics.DebuggerDisplay("CARicSezSez [{Ud_CARicSezSez}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CARicSezSez")]
   [Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.CARicSezSez",PrimaryKeys="Ud_CARicSezSez")]
   public  class CARicSezSez  : Tornenix.DBM.DbmEntity {
       

@@ -11,11 +11,7 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 using Tornenix.DBM;
-using Tornenix.DBM.IBLL;
-using Tornenix.DBM.Rules;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Core;
-using Tornenix.DMD;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
@@ -24,6 +20,7 @@ namespace Tornenix.ERP.DBM
 {
 	// ==================================================== Table Model
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CARicSezVda")]
 	[DbTable(Name = "dbo.CARicSezVda", PrimaryKeys = "Ud_CARicSezVda")]
 	[Serializable()]
 	[DebuggerStepThrough()]
@@ -557,7 +554,7 @@ namespace Tornenix.ERP.DBM
 
 			public Domain Domain
 			{
-				get { return Domain.DBM; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(Guid Ud_CARicSezVda)

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
   {
     #region Model
 
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CARig")]
     [
     DebuggerDisplay("CARig [{Id_CARig}] (ChangeAction: {ChangeTracker.ChangeAction}) "),
     Serializable,
@@ -986,7 +987,7 @@ namespace Tornenix.ERP.DBM
       public class PK : IPK, IResourceId
       {
         public int Id_CARig;
-        public Domain Domain => Domain.Base;
+        public Domain Domain => Domain.ERP;
 
         private void initialize(int Id_CARig)
         {

@@ -16,6 +16,7 @@ using Tornenix.Linq.Dynamic;
 [global::System.Serializable]
 [global::System.Diagnostics.DebuggerStepThrough]
 [global::System.Diagnostics.DebuggerDisplay("CATes [{Id_CATes}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.CATes")]
 [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.CATes", PrimaryKeys="Id_CATes")]
 public class CATes: DbmEntity, ISqlIdentity
 {
@@ -339,7 +340,7 @@ public class CATes: DbmEntity, ISqlIdentity
 	{
 		public int Id_CATes;
 
-		public Domain Domain => Domain.Az;
+		public Domain Domain => Domain.ERP;
 
 		void initialize(int Id_CATes)
 		{

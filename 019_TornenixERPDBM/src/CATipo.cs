@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Data.Linq.Mapping;
-using Tornenix.XmlConvert;
 
 
 namespace Tornenix.ERP.DBM
@@ -20,6 +19,7 @@ namespace Tornenix.ERP.DBM
   [Serializable]
   [DebuggerDisplay("CATipo [{Cd_CATipo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [DebuggerStepThrough]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CATipo")]
   [DbTable(Name = "dbo.CATipo", PrimaryKeys = "Cd_CATipo")]
   public class CATipo : DbmEntity
   {
@@ -314,7 +314,7 @@ namespace Tornenix.ERP.DBM
     {
       public String Cd_CATipo;
 
-      public Domain Domain => Domain.This;
+      public Domain Domain => Domain.ERP;
 
       private void initialize(String Cd_CATipo)
       {

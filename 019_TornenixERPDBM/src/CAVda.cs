@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
 	[System.Diagnostics.DebuggerDisplay(@"CAVda [{Cd_CAVda}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[Serializable]
 	[System.Diagnostics.DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CAVda")]
 	[DbTable(Name = "dbo.CAVda", PrimaryKeys = "Cd_CAVda")]
 	public class CAVda : DbmEntity
 	{
@@ -1115,9 +1116,9 @@ namespace Tornenix.ERP.DBM
 
 			public string Cd_CAVda;
 			/// <summary>
-			/// Every CAVda key belongs to the server domain.
+			/// Every CAVda key belongs to the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.Server; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(string Cd_CAVda)
 			{

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Nodo classificazione
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CAVdaGruppo")]
     [DbTableAttribute(Name = "dbo.CAVdaGruppo", PrimaryKeys = "Id_CAVdaGruppo")]
     [System.Diagnostics.DebuggerDisplay("CAVdaGruppo [{Id_CAVdaGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -432,7 +433,7 @@ namespace Tornenix.ERP.DBM
         {
             public Int32 Id_CAVdaGruppo;
 
-            public Domain Domain => Domain.SqlServer;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(Int32 Id_CAVdaGruppo)
             {

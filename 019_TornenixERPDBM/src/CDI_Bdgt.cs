@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using System.Xml.Serialization;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.Export;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using System.Data.SqlClient;
@@ -17,6 +16,7 @@ namespace Tornenix.ERP.DBM
 {
 	#region [ Model ]
 	
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CDI_Bdgt")]
 	[DbTable(Name="dbo.CDI_Bdgt", PrimaryKeys="Id_CDI_Bdgt")]
 	[Serializable()]
 	[DebuggerDisplay("CDI_Bdgt [{Id_CDI_Bdgt}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -26,7 +26,7 @@ namespace Tornenix.ERP.DBM
 		public class PK : IPK, IResourceId
 		{
 			public int Id_CDI_Bdgt;
-			public Domain Domain => Domain.Window;
+			public Domain Domain => Domain.ERP;
 			void initialize(int Id_CDI_Bdgt)
 			{
 				this.Id_CDI_Bdgt = Id_CDI_Bdgt;

@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable()]
     [global::System.Diagnostics.DebuggerDisplay("CDI_Data [{Id_CDI_Data}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [global::System.Diagnostics.DebuggerStepThrough()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CDI_Data")]
     [global::Tornenix.DBM.Attributes.DbTable(Name="dbo.CDI_Data", PrimaryKeys="Id_CDI_Data")]
     public class CDI_Data : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity
     {
@@ -567,7 +568,7 @@ namespace Tornenix.ERP.DBM
         public class PK : global::Tornenix.DBM.IPK, global::Tornenix.DBM.IResourceId
         {
             public int Id_CDI_Data;
-            public global::Tornenix.ERP.Domain Domain { get { return global::Tornenix.ERP.Domain.ERP; } }
+            public Domain Domain { get { return Domain.ERP; } }
             
             private void initialize(int Id_CDI_Data)
             {

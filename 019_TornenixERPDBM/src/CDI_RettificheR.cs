@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CDI_RettificheR [{Id_CDI_RettificheR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CDI_RettificheR")]
 	[DbTable(Name = "dbo.CDI_RettificheR", PrimaryKeys = "Id_CDI_RettificheR")]
 	public class CDI_RettificheR : DbmEntity, ISqlIdentity
 	{
@@ -54,7 +55,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_CDI_RettificheR;
 
-			public Domain Domain => Domain.eTenant;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(int Id_CDI_RettificheR)
 			{
@@ -285,11 +286,11 @@ namespace Tornenix.ERP.DBM
 				// Fields are set directly, bypassing the setters, so no change events fire and the
 				// foreign key checks do not run on the clone.
 				cDI_RettificheR._Id_CDI_RettificheR = changes.GetValueOrDefault("Id_CDI_RettificheR", _Id_CDI_RettificheR);
-				cDI_RettificheR._Cd_CDI_Simulazione = AdjustValue(changes.GetValueOrDefault("Cd_CDI_Simulazione", _Cd_CDI_Simulazione), nullable: false, 4);
-				cDI_RettificheR._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), nullable: false);
+				cDI_RettificheR._Cd_CDI_Simulazione = AdjustValue(changes.GetValueOrDefault("Cd_CDI_Simulazione", _Cd_CDI_Simulazione), false, 4);
+				cDI_RettificheR._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), false);
 				cDI_RettificheR._Id_CDI_RettificheT = changes.GetValueOrDefault("Id_CDI_RettificheT", _Id_CDI_RettificheT);
-				cDI_RettificheR._Testo = AdjustValue(changes.GetValueOrDefault("Testo", _Testo), nullable: false);
-				cDI_RettificheR._TestoEsempi = AdjustValue(changes.GetValueOrDefault("TestoEsempi", _TestoEsempi), nullable: false);
+				cDI_RettificheR._Testo = AdjustValue(changes.GetValueOrDefault("Testo", _Testo), false);
+				cDI_RettificheR._TestoEsempi = AdjustValue(changes.GetValueOrDefault("TestoEsempi", _TestoEsempi), false);
 			}
 			return cDI_RettificheR;
 		}
@@ -350,13 +351,13 @@ namespace Tornenix.ERP.DBM
 			{
 				// The column is char(4), so the value is adjusted to length 4 on both read and
 				// write; the constructor's four spaces already fit this width.
-				return AdjustValue(_Cd_CDI_Simulazione, nullable: false, 4);
+				return AdjustValue(_Cd_CDI_Simulazione, false, 4);
 			}
 			set
 			{
 				// The value is adjusted before the comparison, so an input that only differs
 				// before adjustment counts as unchanged and raises no change events.
-				value = AdjustValue(value, nullable: false, 4);
+				value = AdjustValue(value, false, 4);
 				if (_Cd_CDI_Simulazione != value)
 				{
 					// Once the simulation reference is loaded or assigned, the key can only change
@@ -380,11 +381,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(_Descrizione, nullable: false);
+				return AdjustValue(_Descrizione, false);
 			}
 			set
 			{
-				value = AdjustValue(value, nullable: false);
+				value = AdjustValue(value, false);
 				if (_Descrizione != value)
 				{
 					SendPropertyChanging("Descrizione", _Descrizione, value);
@@ -426,11 +427,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(_Testo, nullable: false);
+				return AdjustValue(_Testo, false);
 			}
 			set
 			{
-				value = AdjustValue(value, nullable: false);
+				value = AdjustValue(value, false);
 				if (_Testo != value)
 				{
 					SendPropertyChanging("Testo", _Testo, value);
@@ -446,11 +447,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(_TestoEsempi, nullable: false);
+				return AdjustValue(_TestoEsempi, false);
 			}
 			set
 			{
-				value = AdjustValue(value, nullable: false);
+				value = AdjustValue(value, false);
 				if (_TestoEsempi != value)
 				{
 					SendPropertyChanging("TestoEsempi", _TestoEsempi, value);

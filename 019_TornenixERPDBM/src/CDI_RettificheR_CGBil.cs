@@ -15,6 +15,7 @@ using Newtonsoft.Json;
 namespace Tornenix.ERP.DBM
 {
     [Serializable]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CDI_RettificheR_CGBil")]
     [DbTable(Name = "dbo.CDI_RettificheR_CGBil", PrimaryKeys = "Id_CDI_RettificheR_CGBil")]
     [DebuggerDisplay("CDI_RettificheR_CGBil [{Id_CDI_RettificheR_CGBil}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
@@ -522,7 +523,7 @@ namespace Tornenix.ERP.DBM
 
             public Domain Domain
             {
-                get { return Domain.DBM; }
+                get { return Domain.ERP; }
             }
 
             private void initialize(int Id_CDI_RettificheR_CGBil)

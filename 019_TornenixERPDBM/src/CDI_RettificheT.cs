@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
-using Tornenix.ERP.DBM.Tenant0;
 using Tornenix.DBM.Attributes;
 
 namespace Tornenix.ERP.DBM
@@ -21,6 +20,7 @@ namespace Tornenix.ERP.DBM
 [Serializable]
   [DebuggerStepThrough]
   [DebuggerDisplay("CDI_RettificheT [{Id_CDI_RettificheT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CDI_RettificheT")]
   [DbTable(Name="dbo.CDI_RettificheT", PrimaryKeys="Id_CDI_RettificheT")]
   public class CDI_RettificheT : DbmEntity, Tornenix.DBM.ISqlIdentity
   {
@@ -174,7 +174,7 @@ namespace Tornenix.ERP.DBM
       /// </summary>
       public int Id_CDI_RettificheT;
 
-      public Domain Domain { get { return Domain.Tenant0; } }
+      public Domain Domain { get { return Domain.ERP; } }
       
       void initialize(int id_CDI_RettificheT) 
       { 

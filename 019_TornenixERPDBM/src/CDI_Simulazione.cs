@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
-using Tornenix.ERP.DBM.Tenant0;
 using Tornenix.DBM.Attributes;
 
 namespace Tornenix.ERP.DBM
@@ -21,6 +20,7 @@ namespace Tornenix.ERP.DBM
 [Serializable]
   [DebuggerStepThrough]
   [DebuggerDisplay("CDI_Simulazione [{Cd_CDI_Simulazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CDI_Simulazione")]
   [DbTable(Name="dbo.CDI_Simulazione", PrimaryKeys="Cd_CDI_Simulazione")]
   public class CDI_Simulazione : DbmEntity
   {
@@ -163,7 +163,7 @@ namespace Tornenix.ERP.DBM
     {
       public string Cd_CDI_Simulazione;
 
-      public Domain Domain { get { return Domain.Tenant0; } }
+      public Domain Domain { get { return Domain.ERP; } }
       
       void initialize(string cd_CDI_Simulazione) 
       { 

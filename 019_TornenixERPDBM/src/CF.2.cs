@@ -19,6 +19,7 @@ using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CF")]
 	[DbTable(Name="dbo.CF", PrimaryKeys="Cd_CF")]
 	[Serializable()]
 	[DebuggerStepThrough()]

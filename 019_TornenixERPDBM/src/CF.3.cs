@@ -9,10 +9,6 @@ using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM
 {
-    [System.Serializable]
-    [System.Diagnostics.DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [DebuggerStepThrough]
-    [DbTableAttribute(Name = "dbo.CF", PrimaryKeys ="Cd_CF")]
     public partial class CF : DbmEntity 
 	{
         /// <summary>

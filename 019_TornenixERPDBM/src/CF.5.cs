@@ -1,10 +1,8 @@
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Runtime.CompilerServices;
-using Expans;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.ChangeTracker;
 using Tornenix.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -293,7 +291,7 @@ namespace Tornenix.ERP.DBM
 				// This follows ExpressionCS: take the first character of Cd_CF and compare it with
 				// "F". It must stay in step with the SQL expression on Fornitore, or the two can
 				// disagree for the same code.
-				return (this.sf.EQ(this.sf.Left(this.Cd_CF, new int?(1)), "F").IsTrue() ? 1 : 0) != 0;
+				return (sf.EQ(sf.Left(this.Cd_CF, new int?(1)), "F").IsTrue() ? 1 : 0) != 0;
 			}
 		}
 

@@ -30,12 +30,12 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(22) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Peppol_Endpoint {
 			get {
-                return AdjustValue<string>(_Peppol_Endpoint,true);
+                return AdjustValue(_Peppol_Endpoint, true);
 			}
 			set {
                 // Values are normalized by AdjustValue before comparison, so a setter call that
                 // normalizes to the current value raises no change notifications.
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_Peppol_Endpoint != value)) {
                     this.SendPropertyChanging("Peppol_Endpoint", _Peppol_Endpoint, value);
 					_Peppol_Endpoint = value;
@@ -125,10 +125,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(10) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Provvigione {
 			get {
-                return AdjustValue<string>(_Provvigione,false);
+                return AdjustValue(_Provvigione, false);
 			}
 			set {
-                value = AdjustValue<string>(value,false);
+                value = AdjustValue(value, false);
 				if ((_Provvigione != value)) {
                     this.SendPropertyChanging("Provvigione", _Provvigione, value);
 					_Provvigione = value;
@@ -143,10 +143,10 @@ namespace Tornenix.ERP.DBM {
 			get {
                 // Nullable char(2) column: values pass through AdjustValue with the fixed length
                 // 2, in both get and set.
-                return AdjustValue<string>(_RF_Cd_Nazione,true, 2);
+                return AdjustValue(_RF_Cd_Nazione, true, 2);
 			}
 			set {
-                value = AdjustValue<string>(value,true, 2);
+                value = AdjustValue(value, true, 2);
 				if ((this._RF_Cd_Nazione != value)) {
                 	// Changing the country key is refused once the Nazione reference is loaded or
                 	// assigned.
@@ -164,10 +164,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(60) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string RF_Cognome {
 			get {
-                return AdjustValue<string>(_RF_Cognome,true);
+                return AdjustValue(_RF_Cognome, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_RF_Cognome != value)) {
                     this.SendPropertyChanging("RF_Cognome", _RF_Cognome, value);
 					_RF_Cognome = value;
@@ -180,10 +180,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(60) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string RF_Nome {
 			get {
-                return AdjustValue<string>(_RF_Nome,true);
+                return AdjustValue(_RF_Nome, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_RF_Nome != value)) {
                     this.SendPropertyChanging("RF_Nome", _RF_Nome, value);
 					_RF_Nome = value;
@@ -196,10 +196,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(28) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string RF_PartitaIva {
 			get {
-                return AdjustValue<string>(_RF_PartitaIva,true);
+                return AdjustValue(_RF_PartitaIva, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_RF_PartitaIva != value)) {
                     this.SendPropertyChanging("RF_PartitaIva", _RF_PartitaIva, value);
 					_RF_PartitaIva = value;
@@ -212,10 +212,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(80) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string RF_RagioneSociale {
 			get {
-                return AdjustValue<string>(_RF_RagioneSociale,true);
+                return AdjustValue(_RF_RagioneSociale, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_RF_RagioneSociale != value)) {
                     this.SendPropertyChanging("RF_RagioneSociale", _RF_RagioneSociale, value);
 					_RF_RagioneSociale = value;
@@ -232,10 +232,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(15) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged, AutoSync=AutoSync.Always)]
 		public string Ricarica {
 			get {
-                return AdjustValue<string>(_Ricarica,false);
+                return AdjustValue(_Ricarica, false);
 			}
 			set {
-                value = AdjustValue<string>(value,false);
+                value = AdjustValue(value, false);
 				if ((_Ricarica != value)) {
                     this.SendPropertyChanging("Ricarica", _Ricarica, value);
 					_Ricarica = value;
@@ -322,10 +322,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(10) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Sconto {
 			get {
-                return AdjustValue<string>(_Sconto,false);
+                return AdjustValue(_Sconto, false);
 			}
 			set {
-                value = AdjustValue<string>(value,false);
+                value = AdjustValue(value, false);
 				if ((_Sconto != value)) {
                     this.SendPropertyChanging("Sconto", _Sconto, value);
 					_Sconto = value;
@@ -342,10 +342,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="smalldatetime Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public System.Nullable<System.DateTime> SDD_DtMandato {
 			get {
-                return AdjustValue<System.Nullable<System.DateTime>>(_SDD_DtMandato);
+                return AdjustValue(_SDD_DtMandato);
 			}
 			set {
-                value = AdjustValue<System.Nullable<System.DateTime>>(value);
+                value = AdjustValue(value);
 				if ((this._SDD_DtMandato != value)) {
                     this.SendPropertyChanging("SDD_DtMandato", this._SDD_DtMandato, value);
 					this._SDD_DtMandato = value;
@@ -358,10 +358,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(35) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SDD_IdMandato {
 			get {
-                return AdjustValue<string>(_SDD_IdMandato,true);
+                return AdjustValue(_SDD_IdMandato, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_SDD_IdMandato != value)) {
                     this.SendPropertyChanging("SDD_IdMandato", _SDD_IdMandato, value);
 					_SDD_IdMandato = value;
@@ -374,10 +374,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(5) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SO_Cap {
 			get {
-                return AdjustValue<string>(_SO_Cap,true);
+                return AdjustValue(_SO_Cap, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_SO_Cap != value)) {
                     this.SendPropertyChanging("SO_Cap", _SO_Cap, value);
 					_SO_Cap = value;
@@ -390,10 +390,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="char(2) Null",  UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SO_Cd_Nazione {
 			get {
-                return AdjustValue<string>(_SO_Cd_Nazione,true, 2);
+                return AdjustValue(_SO_Cd_Nazione, true, 2);
 			}
 			set {
-                value = AdjustValue<string>(value,true, 2);
+                value = AdjustValue(value, true, 2);
 				if ((this._SO_Cd_Nazione != value)) {
                 	// The country code is shared by the Nazione and Provincia associations, so
                 	// either loaded reference blocks changing it.
@@ -414,10 +414,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="char(3) Null",  UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SO_Cd_Provincia {
 			get {
-                return AdjustValue<string>(_SO_Cd_Provincia,true, 3);
+                return AdjustValue(_SO_Cd_Provincia, true, 3);
 			}
 			set {
-                value = AdjustValue<string>(value,true, 3);
+                value = AdjustValue(value, true, 3);
 				if ((this._SO_Cd_Provincia != value)) {
                 	// Changing the province key is refused once the Provincia reference is loaded
                 	// or assigned, keeping key and association consistent.
@@ -435,10 +435,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(60) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SO_Indirizzo {
 			get {
-                return AdjustValue<string>(_SO_Indirizzo,true);
+                return AdjustValue(_SO_Indirizzo, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_SO_Indirizzo != value)) {
                     this.SendPropertyChanging("SO_Indirizzo", _SO_Indirizzo, value);
 					_SO_Indirizzo = value;
@@ -451,10 +451,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(60) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SO_Localita {
 			get {
-                return AdjustValue<string>(_SO_Localita,true);
+                return AdjustValue(_SO_Localita, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_SO_Localita != value)) {
                     this.SendPropertyChanging("SO_Localita", _SO_Localita, value);
 					_SO_Localita = value;
@@ -467,10 +467,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(8) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public string SO_NumeroCivico {
 			get {
-                return AdjustValue<string>(_SO_NumeroCivico,true);
+                return AdjustValue(_SO_NumeroCivico, true);
 			}
 			set {
-                value = AdjustValue<string>(value,true);
+                value = AdjustValue(value, true);
 				if ((_SO_NumeroCivico != value)) {
                     this.SendPropertyChanging("SO_NumeroCivico", _SO_NumeroCivico, value);
 					_SO_NumeroCivico = value;
@@ -517,10 +517,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="char(1) Not Null", CanBeNull=false, IsDbGenerated=true, Expression="(isnull(CONVERT([char](1),[Cd_CF],(0)),''))", UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always)]
 		public string TipoCF {
 			get {
-                return AdjustValue<string>(_TipoCF,false, 1);
+                return AdjustValue(_TipoCF, false, 1);
 			}
 			set {
-                value = AdjustValue<string>(value,false, 1);
+                value = AdjustValue(value, false, 1);
 				if ((_TipoCF != value)) {
                     this.SendPropertyChanging("TipoCF", _TipoCF, value);
 					_TipoCF = value;
@@ -547,10 +547,10 @@ namespace Tornenix.ERP.DBM {
 		UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always)]
 		public string TipoCF_1 {
 			get {
-                return AdjustValue<string>(_TipoCF_1,true, 1);
+                return AdjustValue(_TipoCF_1, true, 1);
 			}
 			set {
-                value = AdjustValue<string>(value,true, 1);
+                value = AdjustValue(value, true, 1);
 				if ((this._TipoCF_1 != value)) {
                 	// TipoCF_1 is the key of the CFStato association; once that reference is
                 	// loaded or assigned the raw key cannot change, or the two would disagree.
@@ -581,10 +581,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="char(1) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string TipoDitta {
 			get {
-                return AdjustValue<string>(_TipoDitta,false, 1);
+                return AdjustValue(_TipoDitta, false, 1);
 			}
 			set {
-                value = AdjustValue<string>(value,false, 1);
+                value = AdjustValue(value, false, 1);
 				if ((_TipoDitta != value)) {
                     this.SendPropertyChanging("TipoDitta", _TipoDitta, value);
 					_TipoDitta = value;

@@ -13,10 +13,6 @@ namespace Tornenix.ERP.DBM
 	using Tornenix.ERP;
 	
 	
-	[global::System.Diagnostics.DebuggerDisplayAttribute("CF [{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[global::System.SerializableAttribute()]
-	[global::System.Diagnostics.DebuggerStepThroughAttribute()]
-	[DbTable(Name="dbo.CF", PrimaryKeys="Cd_CF")]
 	public partial class CF : DbmEntity
 	{
 		
@@ -69,7 +65,7 @@ namespace Tornenix.ERP.DBM
 						// Clearing the reference also clears the foreign key column. There is no
 						// state in which the reference is null but the key still holds the old
 						// code.
-						this._Cd_IntraConsegna = default(Nullable<short>);
+						this._Cd_IntraConsegna = default(string);
 					}
 					this.SendPropertyChanged("Ref_IntraConsegna");
 				}
@@ -105,7 +101,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_IntraTransazione = default(Nullable<short>);
+						this._Cd_IntraTransazione = default(string);
 					}
 					this.SendPropertyChanged("Ref_IntraTransazione");
 				}
@@ -141,7 +137,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_IntraTrasporto = default(Nullable<short>);
+						this._Cd_IntraTrasporto = default(string);
 					}
 					this.SendPropertyChanged("Ref_IntraTrasporto");
 				}

@@ -5,15 +5,10 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
 using Tornenix.DBM;
-using Tornenix.DBM.Driver;
 using Tornenix.Extensions;
 using Tornenix.DBM.Attributes;
 using Newtonsoft.Json;
-using Tornenix.DBM.Enums;
-using Tornenix.DBM.Deferred;
 using Tornenix.DBM.Extensions;
-using Tornenix.DBM.Events;
-using Tornenix.DBM.Interfacce;
 
 namespace Tornenix.ERP.DBM 
 {

@@ -297,7 +297,7 @@ namespace Tornenix.ERP.DBM
 
 			public Domain Domain
 			{
-				get { return Domain.DbmEntity; }
+				get { return Domain.ERP; }
 			}
 
 			#endregion

@@ -3,10 +3,6 @@ namespace Tornenix.ERP.DBM {
 	using Tornenix.DBM;
 
 
-	[System.Diagnostics.DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[System.Diagnostics.DebuggerStepThrough]
-	[System.Serializable]
-	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.CF", PrimaryKeys = "Cd_CF")]
 	public partial class CF : DbmEntity {
         [System.Data.Linq.Mapping.AssociationAttribute(Name = "FK_ARCodFE_CF", Storage = "_Set_ARCodFE", ThisKey = "Cd_CF", OtherKey = "Cd_CF")]
 		public System.Data.Linq.EntitySet<ARCodFE> Set_ARCodFE {

@@ -3,16 +3,10 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq.Expressions;
-using Tornenix.DBM.EntityChangesTracking;
-using Tornenix.ERP.Models.TypedViews;
 using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM
 {
-    [global::System.Serializable]
-    [global::System.Diagnostics.DebuggerStepThrough]
-    [global::System.Diagnostics.DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.CF", PrimaryKeys = "Cd_CF")]
     public partial class CF : Tornenix.DBM.DbmEntity
     {
 
@@ -22,11 +16,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_IntraConsegna, strict: true, targetlength:1);
+                return AdjustValue(this._Cd_IntraConsegna, true, 1);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:1);
+                value = AdjustValue(value, true, 1);
                 if ((this._Cd_IntraConsegna != value))
                 {
                     // Once the IntraConsegna association has been loaded or assigned, the key can
@@ -53,11 +47,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_IntraTransazione, strict: true, targetlength:2);
+                return AdjustValue(this._Cd_IntraTransazione, true, 2);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_IntraTransazione != value))
                 {
                     if (this._Ref_IntraTransazione.HasLoadedOrAssignedValue)
@@ -77,11 +71,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_IntraTrasporto, strict: true, targetlength:1);
+                return AdjustValue(this._Cd_IntraTrasporto, true, 1);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:1);
+                value = AdjustValue(value, true, 1);
                 if ((this._Cd_IntraTrasporto != value))
                 {
                     if (this._Ref_IntraTrasporto.HasLoadedOrAssignedValue)
@@ -105,11 +99,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_LS_1, strict: true, targetlength:7);
+                return AdjustValue(this._Cd_LS_1, true, 7);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:7);
+                value = AdjustValue(value, true, 7);
                 if ((this._Cd_LS_1 != value))
                 {
                     if (this._Ref_LS_1.HasLoadedOrAssignedValue)
@@ -133,11 +127,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_LS_2, strict: true, targetlength:7);
+                return AdjustValue(this._Cd_LS_2, true, 7);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:7);
+                value = AdjustValue(value, true, 7);
                 if ((this._Cd_LS_2 != value))
                 {
                     if (this._Ref_LS_2.HasLoadedOrAssignedValue)
@@ -162,11 +156,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Nazione, strict: true, targetlength:2);
+                return AdjustValue(this._Cd_Nazione, true, 2);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_Nazione != value))
                 {
                     // Cd_Nazione is guarded by two associations, Nazione and Provincia. The
@@ -199,11 +193,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Nazione_Destinazione, strict: true, targetlength:2);
+                return AdjustValue(this._Cd_Nazione_Destinazione, true, 2);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_Nazione_Destinazione != value))
                 {
                     if (this._Ref_Nazione_Destinazione.HasLoadedOrAssignedValue)
@@ -231,11 +225,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Nazione_Origine, strict: true, targetlength:2);
+                return AdjustValue(this._Cd_Nazione_Origine, true, 2);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_Nazione_Origine != value))
                 {
                     if (this._Ref_Nazione_Origine.HasLoadedOrAssignedValue)
@@ -263,11 +257,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Nazione_Provenienza, strict: true, targetlength:2);
+                return AdjustValue(this._Cd_Nazione_Provenienza, true, 2);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_Nazione_Provenienza != value))
                 {
                     if (this._Ref_Nazione_Provenienza.HasLoadedOrAssignedValue)
@@ -287,11 +281,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_NazioneIva, strict: true, targetlength:2);
+                return AdjustValue(this._Cd_NazioneIva, true, 2);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_NazioneIva != value))
                 {
                     if (this._Ref_NazioneIva.HasLoadedOrAssignedValue)
@@ -316,11 +310,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_NazioneProvincia, strict: true, targetlength:5);
+                return AdjustValue(this._Cd_NazioneProvincia, true, 5);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:5);
+                value = AdjustValue(value, true, 5);
                 // There is no foreign-key guard here because no association is keyed on this
                 // computed column.
                 if ((this._Cd_NazioneProvincia != value))
@@ -352,11 +346,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_ParcT, strict: true, targetlength:10);
+                return AdjustValue(this._Cd_ParcT, true, 10);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:10);
+                value = AdjustValue(value, true, 10);
                 if ((this._Cd_ParcT != value))
                 {
                     if (this._Ref_ParcT.HasLoadedOrAssignedValue)
@@ -376,11 +370,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_PG, strict: true, targetlength:4);
+                return AdjustValue(this._Cd_PG, true, 4);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:4);
+                value = AdjustValue(value, true, 4);
                 if ((this._Cd_PG != value))
                 {
                     if (this._Ref_PG.HasLoadedOrAssignedValue)
@@ -404,11 +398,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Provincia, strict: true, targetlength:3);
+                return AdjustValue(this._Cd_Provincia, true, 3);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:3);
+                value = AdjustValue(value, true, 3);
                 if ((this._Cd_Provincia != value))
                 {
                     if (this._Ref_Provincia.HasLoadedOrAssignedValue)
@@ -433,11 +427,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Provincia_Destinazione, strict: true, targetlength:3);
+                return AdjustValue(this._Cd_Provincia_Destinazione, true, 3);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:3);
+                value = AdjustValue(value, true, 3);
                 if ((this._Cd_Provincia_Destinazione != value))
                 {
                     if (this._Ref_Provincia_Destinazione.HasLoadedOrAssignedValue)
@@ -462,11 +456,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_Provincia_Origine, strict: true, targetlength:3);
+                return AdjustValue(this._Cd_Provincia_Origine, true, 3);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:3);
+                value = AdjustValue(value, true, 3);
                 if ((this._Cd_Provincia_Origine != value))
                 {
                     if (this._Ref_Provincia_Origine.HasLoadedOrAssignedValue)
@@ -486,11 +480,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_ReverseCharge, strict: true, targetlength:3);
+                return AdjustValue(this._Cd_ReverseCharge, true, 3);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:3);
+                value = AdjustValue(value, true, 3);
                 if ((this._Cd_ReverseCharge != value))
                 {
                     if (this._Ref_ReverseCharge.HasLoadedOrAssignedValue)
@@ -510,11 +504,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_SL, strict: true, targetlength:10);
+                return AdjustValue(this._Cd_SL, true, 10);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:10);
+                value = AdjustValue(value, true, 10);
                 if ((this._Cd_SL != value))
                 {
                     if (this._Ref_SL.HasLoadedOrAssignedValue)
@@ -539,11 +533,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Cd_VL, strict: false, targetlength:3);
+                return AdjustValue(this._Cd_VL, false, 3);
             }
             set
             {
-                value = AdjustValue(value, strict: false, targetlength:3);
+                value = AdjustValue(value, false, 3);
                 if ((this._Cd_VL != value))
                 {
                     if (this._Ref_VL.HasLoadedOrAssignedValue)
@@ -605,11 +599,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._CodiceFiscale, strict: true);
+                return AdjustValue(this._CodiceFiscale, true);
             }
             set
             {
-                value = AdjustValue(value, strict: true);
+                value = AdjustValue(value, true);
                 if ((this._CodiceFiscale != value))
                 {
                     this.SendPropertyChanging(nameof(CodiceFiscale), this._CodiceFiscale, value);
@@ -630,11 +624,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._CodiceFPR, strict: true);
+                return AdjustValue(this._CodiceFPR, true);
             }
             set
             {
-                value = AdjustValue(value, strict: true);
+                value = AdjustValue(value, true);
                 if ((this._CodiceFPR != value))
                 {
                     this.SendPropertyChanging(nameof(CodiceFPR), this._CodiceFPR, value);
@@ -655,11 +649,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._CodiceIPA, strict: true, targetlength:6);
+                return AdjustValue(this._CodiceIPA, true, 6);
             }
             set
             {
-                value = AdjustValue(value, strict: true, targetlength:6);
+                value = AdjustValue(value, true, 6);
                 if ((this._CodiceIPA != value))
                 {
                     this.SendPropertyChanging(nameof(CodiceIPA), this._CodiceIPA, value);
@@ -721,11 +715,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._ContoCorrente, strict: false);
+                return AdjustValue(this._ContoCorrente, false);
             }
             set
             {
-                value = AdjustValue(value, strict: false);
+                value = AdjustValue(value, false);
                 if ((this._ContoCorrente != value))
                 {
                     this.SendPropertyChanging(nameof(ContoCorrente), this._ContoCorrente, value);
@@ -762,11 +756,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return AdjustValue(this._Descrizione, strict: false);
+                return AdjustValue(this._Descrizione, false);
             }
             set
             {
-                value = AdjustValue(value, strict: false);
+                value = AdjustValue(value, false);
                 if ((this._Descrizione != value))
                 {
                     this.SendPropertyChanging(nameof(Descrizione), this._Descrizione, value);

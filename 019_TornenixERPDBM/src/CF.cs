@@ -8,10 +8,6 @@ using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM
 {
-    [Serializable]
-    [DebuggerStepThrough]
-    [DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [DbTable(Name = "dbo.CF", PrimaryKeys = "Cd_CF")]
     public partial class CF : DbmEntity
     {
         /// <summary>

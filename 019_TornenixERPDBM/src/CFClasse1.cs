@@ -16,6 +16,7 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFClasse1")]
     [DbTable(Name = "dbo.CFClasse1", PrimaryKeys = "Cd_CFClasse1")]
     [DebuggerDisplay("CFClasse1 [{Cd_CFClasse1}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable, DebuggerStepThrough]
@@ -146,11 +147,11 @@ namespace Tornenix.ERP.DBM
 			set { this._Set_CF.Assign(value); }
 		}
 		private void attach_CF(CF entity){
-			this.SendPropertyChanging(nameof(Ref_CFClasse1));
+			this.SendPropertyChanging(nameof(CF.Ref_CFClasse1));
 			entity.Ref_CFClasse1 = this;
 		}
 		private void detach_CF(CF entity){
-			this.SendPropertyChanging(nameof(Ref_CFClasse1));
+			this.SendPropertyChanging(nameof(CF.Ref_CFClasse1));
 			entity.Ref_CFClasse1 = null;
 		}
 
@@ -161,11 +162,11 @@ namespace Tornenix.ERP.DBM
 			set { this._Set_CFClasse2.Assign(value); }
 		}
 		private void attach_CFClasse2(CFClasse2 entity){
-			this.SendPropertyChanging(nameof(Ref_CFClasse1));
+			this.SendPropertyChanging(nameof(CFClasse2.Ref_CFClasse1));
 			entity.Ref_CFClasse1 = this;
 		}
 		private void detach_CFClasse2(CFClasse2 entity){
-			this.SendPropertyChanging(nameof(Ref_CFClasse1));
+			this.SendPropertyChanging(nameof(CFClasse2.Ref_CFClasse1));
 			entity.Ref_CFClasse1 = null;
 		}
 
@@ -176,11 +177,11 @@ namespace Tornenix.ERP.DBM
 			set { this._Set_CFClasse3.Assign(value); }
 		}
 		private void attach_CFClasse3(CFClasse3 entity){
-			this.SendPropertyChanging(nameof(Ref_CFClasse1));
+			this.SendPropertyChanging(nameof(CFClasse3.Ref_CFClasse1));
 			entity.Ref_CFClasse1 = this;
 		}
 		private void detach_CFClasse3(CFClasse3 entity){
-			this.SendPropertyChanging(nameof(Ref_CFClasse1));
+			this.SendPropertyChanging(nameof(CFClasse3.Ref_CFClasse1));
 			entity.Ref_CFClasse1 = null;
 		}
 		#endregion
@@ -201,7 +202,7 @@ namespace Tornenix.ERP.DBM
 
 		public class PK : IPK, IResourceId
 		{
-			public Domain Domain { get { return Domain.Default; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			public string Cd_CFClasse1;
 
 			private void initialize(string Cd_CFClasse1)

@@ -16,7 +16,6 @@ using global::System.Diagnostics;
 using global::System.Collections.Generic;
 using global::Newtonsoft.Json;
 using global::Tornenix.DBM.Attributes;
-using global::Tornenix.DBM.Linq;
 
 
     #region CFClasse2
@@ -26,6 +25,7 @@ using global::Tornenix.DBM.Linq;
     [System.Serializable]
     [System.Diagnostics.DebuggerStepThrough]
     [System.Diagnostics.DebuggerDisplay("CFClasse2 [{Cd_CFClasse1},{Cd_CFClasse2}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFClasse2")]
     [Tornenix.DBM.Attributes.DbTable(Name="dbo.CFClasse2", PrimaryKeys="Cd_CFClasse1,Cd_CFClasse2")]
     public class CFClasse2: Tornenix.DBM.DbmEntity {
 
@@ -531,7 +531,7 @@ using global::Tornenix.DBM.Linq;
             public String Cd_CFClasse1;
             public String Cd_CFClasse2;
 
-            public Tornenix.DBM.Domain Domain => Tornenix.DBM.Domain.ME5;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(String Cd_CFClasse1, String Cd_CFClasse2) {
                 this.Cd_CFClasse1 = Cd_CFClasse1;

@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 
-using Tornenix.Model;
 using Tornenix.DBM;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
@@ -29,6 +28,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerDisplay("CFClasse3 [{Cd_CFClasse1},{Cd_CFClasse2},{Cd_CFClasse3}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFClasse3")]
     [DbTable(Name = "dbo.CFClasse3", PrimaryKeys = "Cd_CFClasse1,Cd_CFClasse2,Cd_CFClasse3")]
     public class CFClasse3 : DbmEntity
     {
@@ -40,7 +40,7 @@ namespace Tornenix.ERP.DBM
             public string Cd_CFClasse2;
             public string Cd_CFClasse3;
 
-            public Domain Domain { get { return Domain.CFClasse3; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(
                 string Cd_CFClasse1
@@ -135,7 +135,7 @@ namespace Tornenix.ERP.DBM
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Descrizione _Descrizione;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private Provvigione _Provvigione;
+        private string _Provvigione;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Sconto _Sconto;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only mapping of an area manager's customers, keyed on the 7-character customer code.
     /// DbTable marks it as a view, so rows are only read through this class.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.CFCliDoTesForAreaManager")]
     [DbTable(Name = "web.CFCliDoTesForAreaManager", IsView = true, PrimaryKeys = "Cd_CF")]
     public class CFCliDoTesForAreaManager
     {

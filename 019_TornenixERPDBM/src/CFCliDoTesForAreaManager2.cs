@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// Same columns as CFCliDoTesForAreaManager, read from a second view. Keep both classes in step
     /// when columns change.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.CFCliDoTesForAreaManager2")]
     [DbTable(Name = "web.CFCliDoTesForAreaManager2", IsView = true, PrimaryKeys = "Cd_CF")]
     public class CFCliDoTesForAreaManager2
     {

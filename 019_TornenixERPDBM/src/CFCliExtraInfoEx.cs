@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// Same shape as the item extra-info definitions, but for fields on customer records. Keep the
     /// two in step when adding columns.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.CFCliExtraInfoEx")]
     [DbTable(Name = "web.CFCliExtraInfoEx", IsView = true, PrimaryKeys = "Cd_CFCliExtraInfo")]
     public class CFCliExtraInfoEx
     {

@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// Slimmer customer list for area managers, with no document or agent columns. The province
     /// here is named Cd_Provincia.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.CFCliforAreaManager")]
     [DbTable(Name = "web.CFCliforAreaManager", IsView = true, PrimaryKeys = "Cd_CF")]
     public class CFCliforAreaManager
     {

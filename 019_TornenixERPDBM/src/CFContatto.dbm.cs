@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CFContatto [{Cd_CF},{Id_CFContatto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFContatto")]
 	[DbTable(Name="dbo.CFContatto",PrimaryKeys="Cd_CF,Id_CFContatto")]
 	public class CFContatto: DbmEntity, ISqlIdentity {
 
@@ -1274,7 +1275,7 @@ namespace Tornenix.ERP.DBM {
 			public string Cd_CF;
 			public int Id_CFContatto;
 
-			public Domain Domain { get { return Domain.Global; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(string Cd_CF, int Id_CFContatto) {
 				this.Cd_CF = Cd_CF;

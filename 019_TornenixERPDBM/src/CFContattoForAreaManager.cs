@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// Contact list for area managers, keyed on Cd_CF alone. A customer with several contacts may
     /// share one key across rows.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.CFContattoForAreaManager")]
     [DbTable(Name = "web.CFContattoForAreaManager", IsView = true, PrimaryKeys = "Cd_CF")]
     public class CFContattoForAreaManager
     {

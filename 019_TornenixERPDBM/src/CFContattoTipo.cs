@@ -13,8 +13,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.Json;
-using Tornenix.Json.Conv;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 using Tornenix.Extensions;
@@ -26,6 +24,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CFContattoTipo [{Id_CFContattoTipo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFContattoTipo")]
 	[DbTable(Name = "dbo.CFContattoTipo", PrimaryKeys = "Id_CFContattoTipo")]
 
 	public class CFContattoTipo: DbmEntity, ISqlIdentity {

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using Newtonsoft.Json;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.BusinessLogic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 
@@ -18,6 +17,7 @@ namespace Tornenix.ERP.DBM {
     // dbo.CFDest
     // Questa tabella contiene dati aggiuntivi relativi alle destinazioni.
     [DebuggerDisplay("CFDest [{Cd_CF},{Cd_CFDest}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFDest")]
     [DbTable(Name = "dbo.CFDest", PrimaryKeys = "Cd_CF,Cd_CFDest")]
     [Serializable]
     [DebuggerStepThrough]
@@ -32,7 +32,7 @@ namespace Tornenix.ERP.DBM {
         public class PK: IPK, IResourceId {
             public string Cd_CF;
             public string Cd_CFDest;
-            public Tornenix.BusinessLogic.Domain Domain => Tornenix.BusinessLogic.Domain.Main;
+            public Domain Domain => Domain.ERP;
         #region ctor(), ToString()
             private void initialize(string Cd_CF, string Cd_CFDest) {
                 this.Cd_CF = Cd_CF;

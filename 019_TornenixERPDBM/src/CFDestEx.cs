@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// Delivery addresses, keyed on the pair of customer code and destination code. Both parts are
     /// needed to pick a single row.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFDestEx")]
     [DbTable(Name = "dbo.CFDestEx", IsView = true, PrimaryKeys = "Cd_CF, Cd_CFDest")]
     public class CFDestEx
     {

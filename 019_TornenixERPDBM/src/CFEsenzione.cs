@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable()]
     [global::System.Diagnostics.DebuggerStepThrough()]
     [global::System.Diagnostics.DebuggerDisplay("CFEsenzione [{Id_CFEsenzione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFEsenzione")]
     [DbTable(Name = "dbo.CFEsenzione", PrimaryKeys = "Id_CFEsenzione")]
     public class CFEsenzione : DbmEntity, ISqlIdentity
     {
@@ -931,7 +932,7 @@ namespace Tornenix.ERP.DBM
 		{
 		    public int Id_CFEsenzione;
 
-			public Domain Domain { get { return Domain.Linq; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_CFEsenzione)
 			{

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// Maps the dbo.CFEx view of customer and supplier contact data, keyed by the char(7) code
     /// Cd_CF. char(7) pads shorter codes with spaces, so compare codes with that padding in mind.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFEx")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.CFEx", IsView = true, PrimaryKeys = "Cd_CF")]
     public class CFEx 
     {

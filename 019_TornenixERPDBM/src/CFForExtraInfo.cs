@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CFForExtraInfo [{Cd_CFForExtraInfo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFForExtraInfo")]
 	[DbTable(Name="dbo.CFForExtraInfo", PrimaryKeys="Cd_CFForExtraInfo")]
 	public class CFForExtraInfo : DbmEntity {
 
@@ -697,7 +698,7 @@ namespace Tornenix.ERP.DBM {
 		public class PK : IPK, IResourceId {
 
 			//i campi del PK devono essere public, per consentire il find su db da code
-			public Domain Domain  { get { return Domain.Tenant; } }
+			public Domain Domain  { get { return Domain.ERP; } }
 			public string Cd_CFForExtraInfo;
 			
 			private void initialize(System.String Cd_CFForExtraInfo) {

@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// Same shape as the item extra-info definitions, but for fields on supplier records. Keep the
     /// three classes in step when adding columns.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.CFForExtraInfoEx")]
     [DbTable(Name = "web.CFForExtraInfoEx", IsView = true, PrimaryKeys = "Cd_CFForExtraInfo")]
     public class CFForExtraInfoEx
     {

@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	/// </summary>
 	[System.Diagnostics.DebuggerDisplay("CFGrpR [{Id_CFGrpT},{Id_CFGrpR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[System.Diagnostics.DebuggerStepThrough]  // Evita di occupare il debugger quando fa le [Data] per attrarre i valori delle proprietà.
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFGrpR")]
 	[DbTable(Name = "dbo.CFGrpR", PrimaryKeys = "Id_CFGrpT,Id_CFGrpR")]
 	[Serializable]	// Abilita il serializzatore predefinito di .NET.
 	public class CFGrpR: DbmEntity, ISqlIdentity
@@ -763,7 +764,7 @@ namespace Tornenix.ERP.DBM
 			public int Id_CFGrpR;
 	
 			// Ritorna il Dominio di appartenza della Entity.
-			public Domain Domain { get { return Domain.TheModel; } }
+			public Domain Domain { get { return Domain.ERP; } }
 	
 			private void initialize(int Id_CFGrpT, int Id_CFGrpR) 
 			{

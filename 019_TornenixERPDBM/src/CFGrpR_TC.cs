@@ -11,6 +11,7 @@ namespace Tornenix.ERP.DBM
     /// constraint that is mirrored in C# and TypeScript validation.
     /// </summary>
     [global::System.Serializable]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFGrpR_TC")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.CFGrpR_TC", PrimaryKeys = "Id_CFGrpT,Id_CFGrpR_TC")]
     [global::System.Diagnostics.DebuggerDisplay("CFGrpR_TC [{Id_CFGrpT},{Id_CFGrpR_TC}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [global::System.Diagnostics.DebuggerStepThrough]
@@ -416,7 +417,7 @@ namespace Tornenix.ERP.DBM
         {
             public int Id_CFGrpT;
             public int Id_CFGrpR_TC;
-            public global::Tornenix.ERP.DBM.Domain Domain => global::Tornenix.ERP.DBM.Domain.Database1;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(int Id_CFGrpT, int Id_CFGrpR_TC)
             {

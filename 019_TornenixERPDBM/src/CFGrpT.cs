@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Raggruppamenti delle Risorse.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFGrpT")]
     [DbTable(Name = "dbo.CFGrpT", PrimaryKeys = "Id_CFGrpT")]
     [Serializable]
     [DebuggerStepThrough]
@@ -366,7 +367,7 @@ namespace Tornenix.ERP.DBM
 
         public class PK : IPK, IResourceId
         {
-            public Domain Domain { get { return Domain.Cf; } } 
+            public Domain Domain { get { return Domain.ERP; } } 
 
             public Int32 Id_CFGrpT;
 

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM {
 	/// </summary>
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CFGruppo1 [{Cd_CFGruppo1}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFGruppo1")]
 	[DbTable(Name = "dbo.CFGruppo1", PrimaryKeys = "Cd_CFGruppo1")]
 	[Serializable]
 	public class CFGruppo1 : DbmEntity
@@ -788,7 +789,7 @@ namespace Tornenix.ERP.DBM {
 
             public Domain Domain
             {
-                get { return Domain.RamDAL; }
+                get { return Domain.ERP; }
             }
 
             #endregion

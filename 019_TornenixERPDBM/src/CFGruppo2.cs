@@ -15,6 +15,7 @@ namespace Tornenix.ERP.DBM
 {
 	[global::System.Serializable]
 	[DebuggerDisplay("CFGruppo2 [{Cd_CFGruppo1},{Cd_CFGruppo2}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFGruppo2")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.CFGruppo2",PrimaryKeys="Cd_CFGruppo1,Cd_CFGruppo2")]
 	[DebuggerStepThrough]
 	public class CFGruppo2: Tornenix.DBM.DbmEntity 
@@ -228,9 +229,9 @@ namespace Tornenix.ERP.DBM
 				// back to the current field. It then goes through the same AdjustValue options the
 				// matching property uses, such as a 3-character limit for keys or nullable for
 				// Cd_CACda. Ts is taken as is, and unknown keys in the dictionary are ignored.
-				cloned._Cd_CFGruppo1=AdjustValue(changes.GetValueOrDefault("Cd_CFGruppo1", _Cd_CFGruppo1), maxLength:3);
-				cloned._Cd_CFGruppo2=AdjustValue(changes.GetValueOrDefault("Cd_CFGruppo2", _Cd_CFGruppo2), maxLength:3);
-				cloned._Cd_CACda=AdjustValue(changes.GetValueOrDefault("Cd_CACda", _Cd_CACda), nullable:true);
+				cloned._Cd_CFGruppo1=AdjustValue(changes.GetValueOrDefault("Cd_CFGruppo1", _Cd_CFGruppo1), false, 3);
+				cloned._Cd_CFGruppo2=AdjustValue(changes.GetValueOrDefault("Cd_CFGruppo2", _Cd_CFGruppo2), false, 3);
+				cloned._Cd_CACda=AdjustValue(changes.GetValueOrDefault("Cd_CACda", _Cd_CACda), true);
 				cloned._Descrizione=AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione));
 				cloned._Provvigione=AdjustValue(changes.GetValueOrDefault("Provvigione", _Provvigione));
 				cloned._Sconto=AdjustValue(changes.GetValueOrDefault("Sconto", _Sconto));
@@ -267,11 +268,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(this._Cd_CFGruppo1, maxLength:3);
+				return AdjustValue(this._Cd_CFGruppo1, false, 3);
 			}
 			set
 			{
-				value = AdjustValue(value, maxLength:3);
+				value = AdjustValue(value, false, 3);
 				if ((this._Cd_CFGruppo1 != value))
 				{
 					// Once the parent entity is loaded or assigned, its key can only change
@@ -293,11 +294,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(this._Cd_CFGruppo2, maxLength:3);
+				return AdjustValue(this._Cd_CFGruppo2, false, 3);
 			}
 			set
 			{
-				value = AdjustValue(value, maxLength:3);
+				value = AdjustValue(value, false, 3);
 				if ((this._Cd_CFGruppo2 != value))
 				{
 					this.SendPropertyChanging("Cd_CFGruppo2", this._Cd_CFGruppo2, value);
@@ -312,11 +313,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(this._Cd_CACda, nullable:true);
+				return AdjustValue(this._Cd_CACda, true);
 			}
 			set
 			{
-				value = AdjustValue(value, nullable:true);
+				value = AdjustValue(value, true);
 				if ((this._Cd_CACda != value))
 				{
 					// The same guard as on Cd_CFGruppo1: after Ref_CACda holds an entity, change
@@ -643,7 +644,7 @@ namespace Tornenix.ERP.DBM
 			{
 				get
 				{
-					return Domain.Main;
+					return Domain.ERP;
 				}
 			}
 			#region "public fields"

@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using Tornenix;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
-using Tornenix.Lib;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 
@@ -20,6 +19,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CFGruppo3 [{Cd_CFGruppo1},{Cd_CFGruppo2},{Cd_CFGruppo3}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFGruppo3")]
 	[DbTable(Name="dbo.CFGruppo3", PrimaryKeys="Cd_CFGruppo1,Cd_CFGruppo2,Cd_CFGruppo3")]
 	public class CFGruppo3
 		: DbmEntity
@@ -921,7 +921,7 @@ namespace Tornenix.ERP.DBM
 			{ 
 				get
 				{
-					return Domain.DataStore;
+					return Domain.ERP;
 				}
 			}
 

@@ -11,7 +11,6 @@ using Tornenix.Extensions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Newtonsoft.Json;
-using Tornenix.Linq.Expressions;
 using Tornenix.Linq.Dynamic;
 
 
@@ -22,6 +21,7 @@ namespace Tornenix.ERP.DBM {
   [Serializable]
   [System.Diagnostics.DebuggerStepThrough]
   [System.Diagnostics.DebuggerDisplay("CFPeriodoEscluso [{Cd_CF},{TipoRata},{MeseInizio},{GiornoInizio},{MeseFine},{GiornoFine}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFPeriodoEscluso")]
   [DbTable(Name="dbo.CFPeriodoEscluso", PrimaryKeys="Cd_CF,TipoRata,MeseInizio,GiornoInizio,MeseFine,GiornoFine")]
   public class CFPeriodoEscluso : DbmEntity {
       
@@ -615,7 +615,7 @@ namespace Tornenix.ERP.DBM {
       public byte MeseFine;
       public byte GiornoFine;
 
-      public Domain Domain { get { return Domain.Cf; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       private void initialize(string Cd_CF, string TipoRata, byte MeseInizio, byte GiornoInizio, byte MeseFine, byte GiornoFine) {
         this.Cd_CF=Cd_CF; this.TipoRata=TipoRata; this.MeseInizio=MeseInizio; this.GiornoInizio=GiornoInizio; this.MeseFine=MeseFine; this.GiornoFine=GiornoFine;

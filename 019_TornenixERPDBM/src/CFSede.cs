@@ -13,7 +13,6 @@ using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
-using sf = Tornenix.SqlFunctions;
 
 namespace Tornenix.ERP.DBM
 {
@@ -23,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	/// Cd_CF plus Cd_CFSede, so every lookup, PK object and association below must carry both parts
 	/// in this order.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFSede")]
 	[DbTable(Name="dbo.CFSede", PrimaryKeys="Cd_CF,Cd_CFSede")]
 	[DebuggerDisplay("CFSede [{Cd_CF},{Cd_CFSede}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]
@@ -120,11 +120,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_CF, false, length: 7);
+				return this.AdjustValue(this._Cd_CF, false, 7);
 			}
 			set
 			{
-				value = this.AdjustValue(value, false, length: 7);
+				value = this.AdjustValue(value, false, 7);
 				if ((this._Cd_CF != value))
 				{
 					// The key cannot be changed while the CF reference is loaded or assigned.
@@ -149,13 +149,13 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_CFSede, false, length: 3);
+				return this.AdjustValue(this._Cd_CFSede, false, 3);
 			}
 			set
 			{
 				// Values are normalised before the comparison, so assigning a value that only
 				// differs in form from the stored one raises no change event.
-				value = this.AdjustValue(value, false, length: 3);
+				value = this.AdjustValue(value, false, 3);
 				if ((this._Cd_CFSede != value))
 				{
 					this.SendPropertyChanging("Cd_CFSede", this._Cd_CFSede, value);
@@ -194,11 +194,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_Nazione, true, length: 2);
+				return this.AdjustValue(this._Cd_Nazione, true, 2);
 			}
 			set
 			{
-				value = this.AdjustValue(value, true, length: 2);
+				value = this.AdjustValue(value, true, 2);
 				if ((this._Cd_Nazione != value))
 				{
 					if (this._Ref_Nazione.HasLoadedOrAssignedValue)
@@ -228,11 +228,11 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_Provincia, true, length: 3);
+				return this.AdjustValue(this._Cd_Provincia, true, 3);
 			}
 			set
 			{
-				value = this.AdjustValue(value, true, length: 3);
+				value = this.AdjustValue(value, true, 3);
 				if ((this._Cd_Provincia != value))
 				{
 					if (this._Ref_Provincia.HasLoadedOrAssignedValue)

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using Tornenix.Data;
 
 	using Tornenix.DBM;
@@ -23,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerDisplay("CFSettore [{Cd_CFSettore}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFSettore")]
 	[DbTable(Name = "dbo.CFSettore", PrimaryKeys = "Cd_CFSettore")]
 	public class CFSettore: DbmEntity
 	{
@@ -512,7 +514,7 @@ namespace Tornenix.ERP.DBM
 			 		public String Cd_CFSettore;
 
 		          
-			public Domain Domain {get { return Domain.Server; }}
+			public Domain Domain {get { return Domain.ERP; }}
 
 			private void initialize(String Cd_CFSettore)
 			{

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM {
     /// Cliente/Fornitore (Stato)<para>
     /// SQLSERVER Table: dbo.CFStato, PK: "TipoCF, Cd_CFStato" </para>
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFStato")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.CFStato", PrimaryKeys="TipoCF,Cd_CFStato")]
     [Serializable()]
     [DebuggerDisplay("CFStato [{TipoCF},{Cd_CFStato}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -294,13 +295,13 @@ namespace Tornenix.ERP.DBM {
 
             // Keys missing from the map keep this row's value, so a map such as {"Cd_CFStato":
             // "X"} gives a copy that differs only in that one key part.
-            newEntity._Cd_CFStato = AdjustValue(changes.GetValueOrDefault<string>("Cd_CFStato", this._Cd_CFStato), false, maxLength: 3);
-            newEntity._TipoCF = AdjustValue(changes.GetValueOrDefault<string>("TipoCF", this._TipoCF), false, maxLength: 1);
+            newEntity._Cd_CFStato = AdjustValue(changes.GetValueOrDefault<string>("Cd_CFStato", this._Cd_CFStato), false, 3);
+            newEntity._TipoCF = AdjustValue(changes.GetValueOrDefault<string>("TipoCF", this._TipoCF), false, 1);
             newEntity._AddNoteC = changes.GetValueOrDefault<Int16>("AddNoteC", this._AddNoteC);
             newEntity._AddNoteD = changes.GetValueOrDefault<Int16>("AddNoteD", this._AddNoteD);
-            newEntity._Contabilita = AdjustValue(changes.GetValueOrDefault<string>("Contabilita", this._Contabilita), false, maxLength: 1);
+            newEntity._Contabilita = AdjustValue(changes.GetValueOrDefault<string>("Contabilita", this._Contabilita), false, 1);
             newEntity._Descrizione = AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione), false);
-            newEntity._Documenti = AdjustValue(changes.GetValueOrDefault<string>("Documenti", this._Documenti), false, maxLength: 1);
+            newEntity._Documenti = AdjustValue(changes.GetValueOrDefault<string>("Documenti", this._Documenti), false, 1);
             // The message columns are nullable (true), unlike the other string columns.
             newEntity._MessageC = AdjustValue(changes.GetValueOrDefault<string>("MessageC", this._MessageC), true);
             newEntity._MessageD = AdjustValue(changes.GetValueOrDefault<string>("MessageD", this._MessageD), true);
@@ -356,13 +357,13 @@ namespace Tornenix.ERP.DBM {
 		// without a map) is still returned adjusted to the column width.
 		get
 		{
-			return this.AdjustValue(this._Cd_CFStato, false, maxLength: 3);
+			return this.AdjustValue(this._Cd_CFStato, false, 3);
 		}
 		set
 		{
             // The value is normalised before comparing, so assigning an equivalent value that
             // differs only in form does not mark the row changed.
-            value = AdjustValue(value, false, maxLength: 3);
+            value = AdjustValue(value, false, 3);
 			if (this._Cd_CFStato != value)
 			{
 				this.SendPropertyChanging("Cd_CFStato", this._Cd_CFStato, value);
@@ -378,11 +379,11 @@ namespace Tornenix.ERP.DBM {
 	{
 		get
 		{
-			return this.AdjustValue(this._TipoCF, false, maxLength: 1);
+			return this.AdjustValue(this._TipoCF, false, 1);
 		}
 		set
 		{
-            value = AdjustValue(value, false, maxLength: 1);
+            value = AdjustValue(value, false, 1);
 			if (this._TipoCF != value)
 			{
 				this.SendPropertyChanging("TipoCF", this._TipoCF, value);
@@ -444,11 +445,11 @@ namespace Tornenix.ERP.DBM {
 	{
 		get
 		{
-			return this.AdjustValue(this._Contabilita, false, maxLength: 1);
+			return this.AdjustValue(this._Contabilita, false, 1);
 		}
 		set
 		{
-            value = AdjustValue(value, false, maxLength: 1);
+            value = AdjustValue(value, false, 1);
 			if (this._Contabilita != value)
 			{
 				this.SendPropertyChanging("Contabilita", this._Contabilita, value);
@@ -488,11 +489,11 @@ namespace Tornenix.ERP.DBM {
 	{
 		get
 		{
-			return this.AdjustValue(this._Documenti, false, maxLength: 1);
+			return this.AdjustValue(this._Documenti, false, 1);
 		}
 		set
 		{
-            value = AdjustValue(value, false, maxLength: 1);
+            value = AdjustValue(value, false, 1);
 			if (this._Documenti != value)
 			{
 				this.SendPropertyChanging("Documenti", this._Documenti, value);

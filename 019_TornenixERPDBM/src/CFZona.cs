@@ -11,6 +11,7 @@ namespace Tornenix.ERP.DBM {
 	// config.cfg -> entityMembers
 	[System.Serializable()]
 	[System.Diagnostics.DebuggerDisplay("CFZona [{Cd_CFZona}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CFZona")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.CFZona", PrimaryKeys = "Cd_CFZona")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	public class CFZona : global::Tornenix.DBM.DbmEntity {
@@ -405,7 +406,7 @@ namespace Tornenix.ERP.DBM {
 			/// <summary>
 			/// Zone keys carry no tenant part, so resource ids are encoded from Cd_CFZona alone.
 			/// </summary>
-			public Domain Domain { get { return Domain.NotTenant; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			// config.cfg -> primaryKey-contructors
 

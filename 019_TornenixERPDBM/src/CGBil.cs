@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CGBil [{Cd_CGBil},{Id_CGBilTassonomia}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGBil")]
 	[DbTable(Name="dbo.CGBil", PrimaryKeys="Cd_CGBil,Id_CGBilTassonomia")]
 	public class CGBil : DbmEntity 
 	{
@@ -242,16 +243,16 @@ namespace Tornenix.ERP.DBM {
                 defv._Ts   	= this._Ts;
 
             } else {
-                defv._Cd_CGBil   	= AdjustValue(changes.GetValueOrDefault("Cd_CGBil", this._Cd_CGBil), soft: false);
+                defv._Cd_CGBil   	= AdjustValue(changes.GetValueOrDefault("Cd_CGBil", this._Cd_CGBil), false);
                 defv._Id_CGBilTassonomia   	= changes.GetValueOrDefault("Id_CGBilTassonomia", this._Id_CGBilTassonomia);
-                defv._Cd_Confluenza   	= AdjustValue(changes.GetValueOrDefault("Cd_Confluenza", this._Cd_Confluenza), soft: false);
-                defv._Cd_Padre   	= AdjustValue(changes.GetValueOrDefault("Cd_Padre", this._Cd_Padre), soft: false);
+                defv._Cd_Confluenza   	= AdjustValue(changes.GetValueOrDefault("Cd_Confluenza", this._Cd_Confluenza), false);
+                defv._Cd_Padre   	= AdjustValue(changes.GetValueOrDefault("Cd_Padre", this._Cd_Padre), false);
                 defv._Child_in_Level   	= changes.GetValueOrDefault("Child_in_Level", this._Child_in_Level);
-                defv._Descrizione   	= AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), soft: false);
+                defv._Descrizione   	= AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), false);
                 defv._Foglia   	= changes.GetValueOrDefault("Foglia", this._Foglia);
                 defv._Livello   	= changes.GetValueOrDefault("Livello", this._Livello);
                 defv._Ordine   	= changes.GetValueOrDefault("Ordine", this._Ordine);
-                defv._Sezione   	= AdjustValue(changes.GetValueOrDefault("Sezione", this._Sezione), soft: false);
+                defv._Sezione   	= AdjustValue(changes.GetValueOrDefault("Sezione", this._Sezione), false);
                 defv._Totale   	= changes.GetValueOrDefault("Totale", this._Totale);
                 defv._Utile   	= changes.GetValueOrDefault("Utile", this._Utile);
                 defv._Ts   	= changes.GetValueOrDefault("Ts", this._Ts);
@@ -291,10 +292,10 @@ namespace Tornenix.ERP.DBM {
 			// Reads go through AdjustValue as well as writes, so values loaded straight into the
 			// field by the data layer come back in the same normalized form as values set in code.
 			get { 
-				return AdjustValue(this._Cd_CGBil, soft: false);
+				return AdjustValue(this._Cd_CGBil, false);
 			}
 			set { 
-				value = AdjustValue(value, soft: false);
+				value = AdjustValue(value, false);
 				if (this._Cd_CGBil != value) {
 					this.SendPropertyChanging("Cd_CGBil", this._Cd_CGBil, value);
 					this._Cd_CGBil = value;
@@ -334,10 +335,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(20) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_Confluenza {
 			get { 
-				return AdjustValue(this._Cd_Confluenza, soft: false);
+				return AdjustValue(this._Cd_Confluenza, false);
 			}
 			set { 
-				value = AdjustValue(value, soft: false);
+				value = AdjustValue(value, false);
 				if (this._Cd_Confluenza != value) {
 					this.SendPropertyChanging("Cd_Confluenza", this._Cd_Confluenza, value);
 					this._Cd_Confluenza = value;
@@ -354,10 +355,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(20) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_Padre {
 			get { 
-				return AdjustValue(this._Cd_Padre, soft: false);
+				return AdjustValue(this._Cd_Padre, false);
 			}
 			set { 
-				value = AdjustValue(value, soft: false);
+				value = AdjustValue(value, false);
 				if (this._Cd_Padre != value) {
 					this.SendPropertyChanging("Cd_Padre", this._Cd_Padre, value);
 					this._Cd_Padre = value;
@@ -388,10 +389,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(max) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Descrizione {
 			get { 
-				return AdjustValue(this._Descrizione, soft: false);
+				return AdjustValue(this._Descrizione, false);
 			}
 			set { 
-				value = AdjustValue(value, soft: false);
+				value = AdjustValue(value, false);
 				if (this._Descrizione != value) {
 					this.SendPropertyChanging("Descrizione", this._Descrizione, value);
 					this._Descrizione = value;
@@ -449,10 +450,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType="varchar(50) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Sezione {
 			get { 
-				return AdjustValue(this._Sezione, soft: false);
+				return AdjustValue(this._Sezione, false);
 			}
 			set { 
-				value = AdjustValue(value, soft: false);
+				value = AdjustValue(value, false);
 				if (this._Sezione != value) {
 					this.SendPropertyChanging("Sezione", this._Sezione, value);
 					this._Sezione = value;
@@ -596,10 +597,10 @@ namespace Tornenix.ERP.DBM {
 			public int Id_CGBilTassonomia;
 			
 			/// <summary>
-			/// Every key of this type belongs to the Bilanci domain, whatever its values.
+			/// Every key of this type belongs to the ERP domain, whatever its values.
 			/// </summary>
 			public Domain Domain {
-				get { return Domain.Bilanci; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(string Cd_CGBil, int Id_CGBilTassonomia) {

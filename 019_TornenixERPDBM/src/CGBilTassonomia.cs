@@ -13,20 +13,9 @@ namespace Tornenix.ERP.DBM {
 	using Tornenix.Extensions;
 	using Tornenix.Linq.Dynamic;
 	using Newtonsoft.Json;
-	using Tornenix.ERP.TaskManagement;
-	using Tornenix.ERP.SistemaBase;
-	using Tornenix.ERP.Environment;
-	using Tornenix.ERP.Documents;
-	using Tornenix.ERP.Media;
-	using Tornenix.ERP.Datasheet;
-	using Tornenix.ERP.SistemaRete;
-	using Tornenix.ERP.Magazzino;
-	using Tornenix.ERP.Contabilita;
-	using Tornenix.ERP.Vendita;
-	using Tornenix.ERP.Acquisti;
-	using Tornenix.ERP.Config;
 
 	[System.Serializable, System.Diagnostics.DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGBilTassonomia")]
 	[DbTable(Name="dbo.CGBilTassonomia", PrimaryKeys="Id_CGBilTassonomia")]	  
 	[DebuggerDisplay("CGBilTassonomia [{Id_CGBilTassonomia}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	public partial class CGBilTassonomia: DbmEntity {	  		
@@ -374,7 +363,7 @@ namespace Tornenix.ERP.DBM {
 			public int Id_CGBilTassonomia;
 
 			#region IEntityKey implementation
-			public Tornenix.ERP.DBM.Domain Domain { get { return DBM.Domain.Default; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			#endregion
 			

@@ -16,9 +16,9 @@ namespace Tornenix.ERP.DBM
 			public string Cd_CGCausale;
 			
 			/// <summary>
-			/// Returns Domain.ConProtocollo for every key of this type.
+			/// Returns Domain.ERP for every key of this type.
 			/// </summary>
-			public Domain Domain { get { return Domain.ConProtocollo; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(string Cd_CGCausale) { this.Cd_CGCausale = Cd_CGCausale; }
 

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[System.Diagnostics.DebuggerDisplay("CGCausale [{Cd_CGCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[global::System.Diagnostics.DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGCausale")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name="dbo.CGCausale", PrimaryKeys="Cd_CGCausale")]
 	public partial class CGCausale : global::Tornenix.DBM.DbmEntity
 	{

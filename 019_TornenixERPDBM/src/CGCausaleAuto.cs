@@ -36,6 +36,7 @@ namespace Tornenix.ERP.DBM {
     [global::System.Serializable]
     [System.Diagnostics.DebuggerStepThrough]
     [DebuggerDisplay("CGCausaleAuto [{Id_CGCausaleAuto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGCausaleAuto")]
     [DbTable(Name = "dbo.CGCausaleAuto", PrimaryKeys = "Id_CGCausaleAuto")]
     public class CGCausaleAuto : DbmEntity, ISqlIdentity {
         #region Private Fields
@@ -767,7 +768,7 @@ namespace Tornenix.ERP.DBM {
             public int Id_CGCausaleAuto;
         
 
-            public Domain Domain { get { return Domain.Table; } } 
+            public Domain Domain { get { return Domain.ERP; } } 
     
             
             void initialize(

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[DebuggerDisplay("CGConto [{Cd_CGConto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[Serializable]
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGConto")]
 	[DbTable(Name="dbo.CGConto", PrimaryKeys="Cd_CGConto")]
 	public partial class CGConto : DbmEntity
 	{

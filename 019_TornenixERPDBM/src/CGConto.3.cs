@@ -11,10 +11,6 @@ using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM {
-	[Serializable()]
-	[DebuggerDisplay("CGConto [{Cd_CGConto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[DebuggerStepThrough()]
-	[DbTableAttribute(Name="dbo.CGConto",PrimaryKeys="Cd_CGConto")]
 	public partial class CGConto : DbmEntity {
 
 		#region Metodi per AttachToContext / Clone
@@ -395,15 +391,15 @@ namespace Tornenix.ERP.DBM {
 				// property setters use, so a cloned field matches what assigning the property
 				// would store. The primary key can be changed too, so a clone can act as the
 				// template for a new account.
-				e._Cd_CGConto = AdjustValue(changes.GetValueOrDefault("Cd_CGConto", this._Cd_CGConto), false, length: 12);
-				e._Alias = AdjustValue(changes.GetValueOrDefault("Alias", this._Alias), true, length: 12);
+				e._Cd_CGConto = AdjustValue(changes.GetValueOrDefault("Cd_CGConto", this._Cd_CGConto), false, 12);
+				e._Alias = AdjustValue(changes.GetValueOrDefault("Alias", this._Alias), true, 12);
 				// Non-string values are assigned without conversion, so a value in changes must
 				// already have the field's exact type; for example an int for
 				// CD_Altre_Somme_Non_Soggette and a byte, not an int, for ContoMerceSpesa.
 				e._CD_Altre_Somme_Non_Soggette = changes.GetValueOrDefault("CD_Altre_Somme_Non_Soggette", this._CD_Altre_Somme_Non_Soggette);
-				e._Cd_CAVda = AdjustValue(changes.GetValueOrDefault("Cd_CAVda", this._Cd_CAVda), true, length: 12);
-				e._Cd_CGMastro4 = AdjustValue(changes.GetValueOrDefault("Cd_CGMastro4", this._Cd_CGMastro4), false, length: 12);
-				e._Cd_RRConfig = AdjustValue(changes.GetValueOrDefault("Cd_RRConfig", this._Cd_RRConfig), true, length: 10);
+				e._Cd_CAVda = AdjustValue(changes.GetValueOrDefault("Cd_CAVda", this._Cd_CAVda), true, 12);
+				e._Cd_CGMastro4 = AdjustValue(changes.GetValueOrDefault("Cd_CGMastro4", this._Cd_CGMastro4), false, 12);
+				e._Cd_RRConfig = AdjustValue(changes.GetValueOrDefault("Cd_RRConfig", this._Cd_RRConfig), true, 10);
 				e._ContoBanca = changes.GetValueOrDefault("ContoBanca", this._ContoBanca);
 				e._ContoIva = changes.GetValueOrDefault("ContoIva", this._ContoIva);
 				e._ContoMerceSpesa = changes.GetValueOrDefault("ContoMerceSpesa", this._ContoMerceSpesa);
@@ -416,7 +412,7 @@ namespace Tornenix.ERP.DBM {
 				e._Old_Cd_CGBil2 = AdjustValue(changes.GetValueOrDefault("Old_Cd_CGBil2", this._Old_Cd_CGBil2), true);
 				e._RATipo = changes.GetValueOrDefault("RATipo", this._RATipo);
 				e._RR_Enabled = changes.GetValueOrDefault("RR_Enabled", this._RR_Enabled);
-				e._SezioneBilancio = AdjustValue(changes.GetValueOrDefault("SezioneBilancio", this._SezioneBilancio), true, length: 1);
+				e._SezioneBilancio = AdjustValue(changes.GetValueOrDefault("SezioneBilancio", this._SezioneBilancio), true, 1);
 				e._TipoConto = changes.GetValueOrDefault("TipoConto", this._TipoConto);
 				// Ts is copied like any other column, so a clone attached as an existing row
 				// carries the same timestamp as its source.
@@ -477,10 +473,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(Name="Cd_CGConto",DbType="char(12) Not Null",CanBeNull=false,IsPrimaryKey=true,UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_CGConto {
 			get {
-				return this.AdjustValue(this._Cd_CGConto, false, length: 12);
+				return this.AdjustValue(this._Cd_CGConto, false, 12);
 			}
 			set {
-				value = AdjustValue(value,false,length: 12);
+				value = AdjustValue(value, false, 12);
 				// The comparison is made after normalisation, so assigning a value that differs
 				// only in the way AdjustValue adjusts it raises no change notification and does
 				// not mark the row as modified.
@@ -495,10 +491,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(Name="Alias",DbType="char(12) Null",UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Alias {
 			get {
-				return this.AdjustValue(this._Alias, true, length: 12);
+				return this.AdjustValue(this._Alias, true, 12);
 			}
 			set {
-				value = AdjustValue(value,true,length: 12);
+				value = AdjustValue(value, true, 12);
 				if ((this._Alias != value)) {
 					this.SendPropertyChanging("Alias",this._Alias,value);
 					this._Alias = value;
@@ -543,10 +539,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(Name="Cd_CAVda",DbType="char(12) Null",UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_CAVda {
 			get {
-				return this.AdjustValue(this._Cd_CAVda, true, length: 12);
+				return this.AdjustValue(this._Cd_CAVda, true, 12);
 			}
 			set {
-				value = AdjustValue(value,true,length: 12);
+				value = AdjustValue(value, true, 12);
 				if ((this._Cd_CAVda != value)) {
 					// Once the related CAVda reference has been loaded or assigned, the key can no
 					// longer be set directly; it must change through the reference, otherwise key
@@ -568,10 +564,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(Name="Cd_CGMastro4",DbType="char(12) Not Null",CanBeNull=false,UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_CGMastro4 {
 			get {
-				return this.AdjustValue(this._Cd_CGMastro4, false, length: 12);
+				return this.AdjustValue(this._Cd_CGMastro4, false, 12);
 			}
 			set {
-				value = AdjustValue(value,false,length: 12);
+				value = AdjustValue(value, false, 12);
 				if ((this._Cd_CGMastro4 != value)) {
 					// Same rule as for Cd_CAVda: while the CGMastro4 reference holds a value,
 					// change the reference, not the key.
@@ -592,10 +588,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(Name="Cd_RRConfig",DbType="char(10) Null",UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_RRConfig {
 			get {
-				return this.AdjustValue(this._Cd_RRConfig, true, length: 10);
+				return this.AdjustValue(this._Cd_RRConfig, true, 10);
 			}
 			set {
-				value = AdjustValue(value,true,length: 10);
+				value = AdjustValue(value, true, 10);
 				if ((this._Cd_RRConfig != value)) {
 					// Same rule as for Cd_CAVda: while the RRConfig reference holds a value,
 					// change the reference, not the key.

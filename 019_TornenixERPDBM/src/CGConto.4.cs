@@ -218,7 +218,7 @@ namespace Tornenix.ERP.DBM
 					{
 						// A null reference leaves the nullable key empty, and the account keeps no
 						// link.
-						this._Cd_CAVda = default(Nullable<int>);
+						this._Cd_CAVda = default(string);
 					}
 					this.SendPropertyChanged("Ref_CAVda");
 				}
@@ -274,7 +274,7 @@ namespace Tornenix.ERP.DBM
 					{
 						// Clearing the reference also clears the key, so the key field and the
 						// reference never disagree after this setter runs.
-						this._Cd_CGMastro4 = default(Nullable<int>);
+						this._Cd_CGMastro4 = default(string);
 					}
 					this.SendPropertyChanged("Ref_CGMastro4");
 				}
@@ -314,7 +314,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_RRConfig = default(Nullable<int>);
+						this._Cd_RRConfig = default(string);
 					}
 					this.SendPropertyChanged("Ref_RRConfig");
 				}

@@ -9,10 +9,6 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Conti Generali
     /// </summary>
-    [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.CGConto", PrimaryKeys = "Cd_CGConto")]
-    [global::System.Diagnostics.DebuggerDisplay("CGConto [{Cd_CGConto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [global::System.Diagnostics.DebuggerStepThrough]
-    [global::System.SerializableAttribute()]
     public partial class CGConto : global::Tornenix.DBM.DbmEntity
     {
         /// <summary>

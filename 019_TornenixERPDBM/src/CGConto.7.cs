@@ -2,7 +2,6 @@
 #region Using directives
 using Tornenix.ERP; 
 using Tornenix.Extensions; 
-using sf = Tornenix.ERP.ScriptFunctions; 
 
 using System;
 using System.Data.Linq;
@@ -10,7 +9,6 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DataLogger;
 using System.Data.Linq.Mapping;
 #endregion
 namespace Tornenix.ERP.DBM
@@ -431,7 +429,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_CGConto;
 	
-			public IPK.Domain Domain => Tornenix.DBM.IPK.Domain.PK;
+			public Domain Domain => Domain.ERP;
 	
 			private void initialize(string Cd_CGConto)
 			{

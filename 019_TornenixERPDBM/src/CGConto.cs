@@ -2,109 +2,12 @@ namespace Tornenix.ERP.DBM
 {
   using System;
   using Tornenix.DBM;
-  using Tornenix.DBM.Mapping;
-  using Tornenix.DBM.PrimitiveTypes;
   using Tornenix.DBM.Attributes;
-  using Tornenix.DBM.ChangeTracking;
   using Tornenix.DBM.Extensions;
-  using Tornenix.DBM.Interfaces;
     using System.Data.Linq;
 
-    [Tornenix.DBM.Attributes.DbTable(Name = @"dbo.CGConto", PrimaryKeys = "Cd_CGConto")]
-    [System.Serializable]
-    [System.Diagnostics.DebuggerDisplay("CGConto [{Cd_CGConto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [System.Diagnostics.DebuggerStepThrough]
     public partial class CGConto : Tornenix.DBM.DbmEntity
     {
-
-      /// <summary>
-      /// TINYINT maps to byte, so the range is 0 to 255 on both sides. This column is also the key
-      /// for Ref_CGContoContoMerceSpesa, so changing it points the account at a different
-      /// goods/expense category row.
-      /// </summary>
-      [Tornenix.DBM.Attributes.DbMapping(ColumnName="ContoMerceSpesa", DbType="TINYINT NOT NULL", Storage="_ContoMerceSpesa", NotifyPropertyChanging="ContoMerceSpesa")]
-      public byte ContoMerceSpesa
-      {
-         get { return _ContoMerceSpesa; }
-         set {
-           // The guard raises no events and runs no hooks when the value is unchanged. For a byte
-           // this is a plain numeric comparison; setting 3 over 3 does nothing.
-           if((_ContoMerceSpesa != value))
-           {
-              string _property = "ContoMerceSpesa";
-              RaiseBeforeChanging(_property);
-              // The old value is read here, before the assignment below. Moving this call after
-              // the assignment would report the new value as the old one.
-              OnPropertyChanging("ContoMerceSpesa", _ContoMerceSpesa);
-              // The partial hook sees the incoming value while the field still holds the old one,
-              // so it can compare both.
-              ContoMerceSpesaChanging(value);
-              // The field changes only after every "changing" notification has run. The "changed"
-              // notifications follow, so listeners on either side see a consistent before and
-              // after state.
-              _ContoMerceSpesa = value;
-              OnPropertyChanged("ContoMerceSpesa");
-              ContoMerceSpesaChanged();
-              // The sequence is fixed: before-changing, changing with the old value, hook,
-              // assignment, changed, hook, after-changed. A new property setter should keep this
-              // order so listeners behave the same on every column.
-              RaiseAfterChanged("ContoMerceSpesa");
-           }
-         }
-       }
-      /// <summary>
-      /// The column is NOT NULL, but the backing field starts as null. A value must be assigned
-      /// before the row is written. At most 50 characters fit in the column.
-      /// </summary>
-      [Tornenix.DBM.Attributes.DbMapping(ColumnName="SezioneBilancio", DbType="VARCHAR(50) NOT NULL", Storage="_SezioneBilancio", NotifyPropertyChanging="SezioneBilancio")]
-      public string SezioneBilancio
-      {
-         get { return _SezioneBilancio; }
-         set {
-           // For strings, != compares contents, not references. Assigning an equal string held in
-           // a different instance raises no change events. Null to non-null, and non-null to null,
-           // both count as changes.
-           if((_SezioneBilancio != value))
-           {
-              string _property = "SezioneBilancio";
-              RaiseBeforeChanging(_property);
-              OnPropertyChanging("SezioneBilancio", _SezioneBilancio);
-              // SezioneBilancio is part of two associations: the section reference and the
-              // composite key of Ref_CGTipoConto. Changing it alone can leave TipoConto pointing
-              // at a type of another section.
-              SezioneBilancioChanging(value);
-              _SezioneBilancio = value;
-              OnPropertyChanged("SezioneBilancio");
-              SezioneBilancioChanged();
-              RaiseAfterChanged("SezioneBilancio");
-           }
-         }
-       }
-      /// <summary>
-      /// TipoConto is identified together with SezioneBilancio, not by itself. The same byte value
-      /// can stand for different CGTipoConto rows in different sections.
-      /// </summary>
-      [Tornenix.DBM.Attributes.DbMapping(ColumnName="TipoConto", DbType="TINYINT NOT NULL", Storage="_TipoConto", NotifyPropertyChanging="TipoConto")]
-      public byte TipoConto
-      {
-         get { return _TipoConto; }
-         set {
-           if((_TipoConto != value))
-           {
-              string _property = "TipoConto";
-              RaiseBeforeChanging(_property);
-              OnPropertyChanging("TipoConto", _TipoConto);
-              // The hook receives the new type while SezioneBilancio is unchanged. A check here
-              // must read the section from the current state.
-              TipoContoChanging(value);
-              _TipoConto = value;
-              OnPropertyChanged("TipoConto");
-              TipoContoChanged();
-              RaiseAfterChanged("TipoConto");
-           }
-         }
-       }
-     
 
      /// <summary>'FK_CGConto_CGContoContoMerceSpesa'</summary>
         [System.Data.Linq.Mapping.Association(Name="FK_CGConto_CGContoContoMerceSpesa", IsForeignKey=true, OtherKey="ContoMerceSpesa", Storage="_Ref_CGContoContoMerceSpesa", ThisKey="ContoMerceSpesa")]

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
 
 	
 	[DebuggerDisplay("CGContoParc [{Id_CGContoParc}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGContoParc")]
 	[DbTable(Name="dbo.CGContoParc", PrimaryKeys="Id_CGContoParc")]
 	[Serializable()]
     [DebuggerStepThrough()]
@@ -42,7 +43,7 @@ namespace Tornenix.ERP.DBM
 			#endregion
 
 			#region Domain
-			public Domain Domain { get { return Domain.Company; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			#endregion
 
 			#region Initialize

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CGDatiFatturaE [{Id_CGDatiFatturaE}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGDatiFatturaE")]
 	[DbTable(Name = "dbo.CGDatiFatturaE", PrimaryKeys = "Id_CGDatiFatturaE")]
 	public class CGDatiFatturaE : DbmEntity, ISqlIdentity
 	{
@@ -35,7 +36,7 @@ namespace Tornenix.ERP.DBM
 			public Domain Domain
 			{
 				// Records of this table are not scoped to any narrower domain.
-				get { return Domain.Global; }
+				get { return Domain.ERP; }
 			}
 			
 			void initialize(int Id_CGDatiFatturaE)
@@ -302,7 +303,7 @@ namespace Tornenix.ERP.DBM
 				// are taken as they are.
 				rv._Id_CGDatiFatturaE = changes.GetValueOrDefault("Id_CGDatiFatturaE",  _Id_CGDatiFatturaE);
 				rv._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione",  _Descrizione));
-				rv._Esito = AdjustValue(changes.GetValueOrDefault("Esito",  _Esito));
+				rv._Esito = AdjustValue(changes.GetValueOrDefault("Esito",  _Esito), true);
 				rv._Id_CGDatiFatturaT = changes.GetValueOrDefault("Id_CGDatiFatturaT",  _Id_CGDatiFatturaT);
 				rv._IdFile = AdjustValue(changes.GetValueOrDefault("IdFile",  _IdFile));
 				rv._NomeFile = AdjustValue(changes.GetValueOrDefault("NomeFile",  _NomeFile));
@@ -425,10 +426,10 @@ namespace Tornenix.ERP.DBM
 			, UpdateCheck = UpdateCheck.WhenChanged)]
 		public Binary Esito
 		{
-			get { return AdjustValue(_Esito); }
+			get { return AdjustValue(_Esito, true); }
 			set
 			{
-				value = AdjustValue(value);
+				value = AdjustValue(value, true);
 				if (_Esito != value)
 				{
 					SendPropertyChanging("Esito", _Esito, value);

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.DbTypes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
@@ -16,6 +15,7 @@ using Newtonsoft.Json;
 namespace Tornenix.ERP.DBM
 {
 	[Serializable()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGDatiFatturaR")]
 	[DbTable(Name = "dbo.CGDatiFatturaR", PrimaryKeys = "Id_CGDatiFatturaR")]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("CGDatiFatturaR [{Id_CGDatiFatturaR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]

@@ -25,6 +25,7 @@ namespace Tornenix.ERP.DBM
     [Serializable()]
     [DebuggerDisplay("CGDatiFatturaT [{Id_CGDatiFatturaT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [System.Diagnostics.DebuggerStepThrough()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGDatiFatturaT")]
     [DbTable(Name="dbo.CGDatiFatturaT", PrimaryKeys="Id_CGDatiFatturaT")]
     public class CGDatiFatturaT : DbmEntity, ISqlIdentity 
     {
@@ -1597,8 +1598,8 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    // This key always reports the Chiave domain.
-                    return Domain.Chiave;
+                    // This key always reports the ERP domain.
+                    return Domain.ERP;
                 }
             }
 

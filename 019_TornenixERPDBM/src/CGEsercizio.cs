@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
    /// to it through their own year-code columns.
    /// </summary>
    [Serializable]
+   [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGEsercizio")]
    [DbTable(Name = "dbo.CGEsercizio", PrimaryKeys = "Cd_CGEsercizio")]
    [DebuggerStepThrough()]
    [DebuggerDisplay("CGEsercizio [{Cd_CGEsercizio}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -743,7 +744,7 @@ namespace Tornenix.ERP.DBM
 
            public Domain Domain
            {
-               get { return Domain.Standard; }
+               get { return Domain.ERP; }
            }
 
            void initialize(string Cd_CGEsercizio)

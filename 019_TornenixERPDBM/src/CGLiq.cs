@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM {
 
 
     /// <summary>Represents a record in the 'dbo.CGLiq' table.</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiq")]
     [Serializable(), DebuggerStepThrough(), DebuggerDisplay("CGLiq [{Cd_CGLiq}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DbTable(Name = "dbo.CGLiq", PrimaryKeys = "Cd_CGLiq")]
     public class CGLiq : DbmEntity {
         #region Constructors

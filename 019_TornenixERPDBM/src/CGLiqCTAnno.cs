@@ -14,6 +14,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Diagnostics.DebuggerDisplayAttribute("CGLiqCTAnno [{Id_CGLiqCtAnno}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqCTAnno")]
     [DbTable(Name="dbo.CGLiqCTAnno", PrimaryKeys="Id_CGLiqCtAnno")]
     public class CGLiqCTAnno : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity {
         
@@ -48,7 +49,7 @@ namespace Tornenix.ERP.DBM {
             this.ChangeTracker = new Tornenix.DBM.ChangeTracker();
             // Anno defaults to the current calendar year, matching the DefaultTS on the column;
             // e.g. a row created during 2024 starts with Anno = 2024.
-            this.Anno = ((short)(this.sf.DatePart("year", System.DateTime.Now)));
+            this.Anno = ((short)(sf.DatePart("year", System.DateTime.Now)));
             // Cd_Tributo is Not Null, so a new row starts with four spaces, the full char(4)
             // width, instead of null.
             this.Cd_Tributo = "    ";
@@ -532,7 +533,7 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             public Domain Domain {
                 get {
-                    return Domain.DBS;
+                    return Domain.ERP;
                 }
             }
             

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// no desc.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqCTPeriodo")]
     [DbTable(Name = "dbo.CGLiqCTPeriodo", PrimaryKeys = "Id_CGLiqCtAnno,Periodo")]
     [DebuggerStepThrough, DebuggerDisplay("CGLiqCTPeriodo [{Id_CGLiqCtAnno},{Periodo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable]
@@ -26,7 +27,7 @@ namespace Tornenix.ERP.DBM
         #region Class PK 
         public class PK : IPK, IResourceId
         {
-            public Domain Domain { get { return Domain.DBM; } }
+            public Domain Domain { get { return Domain.ERP; } }
             public Int32 Id_CGLiqCtAnno;
             public Byte Periodo;
 
@@ -88,7 +89,7 @@ namespace Tornenix.ERP.DBM
                     );
 
                 // A null, empty or whitespace-only filter returns the key predicate on its own.
-                if (String_Extensions.IsNullOrWhiteSpace(extraFilter))
+                if (StringIsNnnnExtensions.IsNullOrWhiteSpace(extraFilter))
                     return filterPk;
 
                 // Both sides are put in parentheses, so an extra filter that contains "||" cannot

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// Dichiarazioni Iva
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqIva")]
 	[DbTable(Name = "dbo.CGLiqIva",
 		PrimaryKeys = "Id_CGLiqIva")]
 	[Serializable]
@@ -41,9 +42,9 @@ namespace Tornenix.ERP.DBM
 			}
 
 			/// <summary>
-			/// Keys of this entity belong to the tenant domain.
+			/// Keys of this entity belong to the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.Tenant; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			public PK(int Id_CGLiqIva)
 			{

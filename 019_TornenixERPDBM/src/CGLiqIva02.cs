@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using System.Data.Linq;
+using System.Data.Linq.Mapping;
 
 using Newtonsoft.Json;
 using Tornenix.DBM;
@@ -18,6 +19,7 @@ namespace Tornenix.ERP.DBM
    [Serializable]
    [global::System.Diagnostics.DebuggerStepThrough]
    [global::System.Diagnostics.DebuggerDisplay("CGLiqIva02 [{Sez1_1_Anno}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+   [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqIva02")]
    [Tornenix.DBM.Attributes.DbTable(Name = "dbo.CGLiqIva02", PrimaryKeys = "Sez1_1_Anno")]
    public partial class CGLiqIva02: DbmEntity
    {
@@ -1641,9 +1643,9 @@ namespace Tornenix.ERP.DBM
          public int Sez1_1_Anno;
 
          /// <summary>
-         /// The key always reports the default domain.
+         /// The key always reports the ERP domain.
          /// </summary>
-         public global::Tornenix.DBM.Domain Domain { get { return global::Tornenix.DBM.Domain.Default; }}
+         public Domain Domain { get { return Domain.ERP; }}
 
          private void initialize(int Sez1_1_Anno)
          {

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("CGLiqPlafond [{Id_CGLiqPlafond}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqPlafond")]
 	[DbTable(Name = "dbo.CGLiqPlafond", PrimaryKeys = "Id_CGLiqPlafond")]
 	public class CGLiqPlafond : DbmEntity, ISqlIdentity {
 
@@ -31,7 +32,7 @@ namespace Tornenix.ERP.DBM {
 		/// <summary>
 		/// Type of data this object refers to.
 		/// </summary>
-		public Domain Domain { get { return Domain.CGLiqPlafond; } }
+		public Domain Domain { get { return Domain.ERP; } }
 
 		private void initialize(int Id_CGLiqPlafond) {
 			this.Id_CGLiqPlafond = Id_CGLiqPlafond;
@@ -87,21 +88,36 @@ namespace Tornenix.ERP.DBM {
 
 	#region Class Attributes
 
-		/// <summary>Backing field for [Id_CGLiqPlafond]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Int32 _Id_CGLiqPlafond;
-		/// <summary>Backing field for [Anno]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Int16 _Anno;
-		/// <summary>Backing field for [CS_12_Prec_A]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _CS_12_Prec_A;
-		/// <summary>Backing field for [CS_13_Mese_C]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _CS_13_Mese_C;
-		/// <summary>Backing field for [CS_Mese_X]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _CS_Mese_X;
-		/// <summary>Backing field for [Id_CGLiqIva]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Int32 _Id_CGLiqIva;
-		/// <summary>Backing field for [Mese]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Byte _Mese;
-		/// <summary>Backing field for [Pf_Disp_Finale]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _Pf_Disp_Finale;
-		/// <summary>Backing field for [Pf_Disp_Mese_E]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _Pf_Disp_Mese_E;
-		/// <summary>Backing field for [Pf_Util_Mese_F]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _Pf_Util_Mese_F;
-		/// <summary>Backing field for [Pf_Util_Netto_D]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _Pf_Util_Netto_D;
-		/// <summary>Backing field for [PF_Util_Prec_B]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _PF_Util_Prec_B;
-		/// <summary>Backing field for [Pf_Util_Tot_H]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Decimal _Pf_Util_Tot_H;
-		/// <summary>Backing field for [Ts]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private Binary _Ts;
-		/// <summary>Backing field for [Ref_CGLiqIva]</summary>		[DebuggerBrowsable(DebuggerBrowsableState.Never)]		private EntityRef<CGLiqIva> _Ref_CGLiqIva;
+		/// <summary>Backing field for [Id_CGLiqPlafond]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32 _Id_CGLiqPlafond;
+		/// <summary>Backing field for [Anno]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int16 _Anno;
+		/// <summary>Backing field for [CS_12_Prec_A]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _CS_12_Prec_A;
+		/// <summary>Backing field for [CS_13_Mese_C]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _CS_13_Mese_C;
+		/// <summary>Backing field for [CS_Mese_X]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _CS_Mese_X;
+		/// <summary>Backing field for [Id_CGLiqIva]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32 _Id_CGLiqIva;
+		/// <summary>Backing field for [Mese]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Byte _Mese;
+		/// <summary>Backing field for [Pf_Disp_Finale]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _Pf_Disp_Finale;
+		/// <summary>Backing field for [Pf_Disp_Mese_E]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _Pf_Disp_Mese_E;
+		/// <summary>Backing field for [Pf_Util_Mese_F]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _Pf_Util_Mese_F;
+		/// <summary>Backing field for [Pf_Util_Netto_D]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _Pf_Util_Netto_D;
+		/// <summary>Backing field for [PF_Util_Prec_B]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _PF_Util_Prec_B;
+		/// <summary>Backing field for [Pf_Util_Tot_H]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Decimal _Pf_Util_Tot_H;
+		/// <summary>Backing field for [Ts]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Binary _Ts;
+		/// <summary>Backing field for [Ref_CGLiqIva]</summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntityRef<CGLiqIva> _Ref_CGLiqIva;
 
 	#endregion // Class Attributes
 

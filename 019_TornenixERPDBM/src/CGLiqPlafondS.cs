@@ -1,6 +1,5 @@
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Models;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using System;
@@ -17,6 +16,7 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM {
 	[System.Serializable, DebuggerStepThrough, DebuggerDisplay("CGLiqPlafondS [{Id_CGLiqPlafondS}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqPlafondS")]
 	[DbTable(Name = "dbo.CGLiqPlafondS", PrimaryKeys = "Id_CGLiqPlafondS")]
 	public class CGLiqPlafondS : DbmEntity, ISqlIdentity {
 
@@ -576,8 +576,8 @@ namespace Tornenix.ERP.DBM {
 			public int Id_CGLiqPlafondS;
 
 			public Domain Domain {
-				// The key always belongs to the tenant domain.
-				get { return Domain.Tenant; }
+				// The key always belongs to the ERP domain.
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(int Id_CGLiqPlafondS) {

@@ -14,6 +14,7 @@ using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqRighe")]
 	[DbTable(Name="dbo.CGLiqRighe", PrimaryKeys="Id_CGLiqRighe")]
 	[Serializable]
 	[System.Diagnostics.DebuggerDisplay("CGLiqRighe [{Id_CGLiqRighe}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -706,7 +707,7 @@ namespace Tornenix.ERP.DBM {
 			public System.Int32 Id_CGLiqRighe;
 			/// <summary>Dominio di riferimento per il codice Resource (valore zero se non ha una chiave Tenant).</summary>
 			public Domain Domain {
-				get { return Domain.CGLiqRighe; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(

@@ -16,10 +16,8 @@ using System.Xml.Linq;
 using Newtonsoft.Json;
 using Tornenix;
 using Tornenix.Attributes;
-using Tornenix.VC;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Events;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 
@@ -28,6 +26,7 @@ namespace Tornenix.ERP.DBM
   /// <summary>
   /// ***** EntityBase.tmp ***** <br />
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqTelR")]
   [DbTable(Name = "dbo.CGLiqTelR", PrimaryKeys = "Id_CGLiqTelR")]
   [DebuggerDisplay("CGLiqTelR [{Id_CGLiqTelR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [Serializable]
@@ -1250,7 +1249,7 @@ namespace Tornenix.ERP.DBM
       {
         get
         {
-          return Domain.dbo;
+          return Domain.ERP;
         }
       }
 

@@ -26,6 +26,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CGLiqTelT [{Id_CGLiqTelT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqTelT")]
 	[DbTable(Name="dbo.CGLiqTelT", PrimaryKeys="Id_CGLiqTelT")]
 	public class CGLiqTelT : DbmEntity, ISqlIdentity
 	{
@@ -658,7 +659,7 @@ namespace Tornenix.ERP.DBM
 			{
 				get
 				{
-					return Domain.Sicr;
+					return Domain.ERP;
 				}
 			}
 

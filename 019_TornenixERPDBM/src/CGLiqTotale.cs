@@ -14,6 +14,7 @@ using Tornenix.Extensions;
 namespace Tornenix.ERP.DBM
 {
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGLiqTotale")]
 	[DbTableAttribute(Name="dbo.CGLiqTotale", PrimaryKeys="Id_CGLiqTotale")]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CGLiqTotale [{Id_CGLiqTotale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -234,8 +235,8 @@ namespace Tornenix.ERP.DBM
 				clone._Id_CGLiqTotale = changes.GetValueOrDefault("Id_CGLiqTotale", _Id_CGLiqTotale);
 				// String overrides pass through the same AdjustValue rules as the property
 				// setters, so a clone cannot hold a longer value than its column allows.
-				clone._Cd_Aliquota = AdjustValue(changes.GetValueOrDefault("Cd_Aliquota", _Cd_Aliquota), trim:false, maxLength:3);
-				clone._Cd_CGRegistro = AdjustValue(changes.GetValueOrDefault("Cd_CGRegistro", _Cd_CGRegistro), trim:true, maxLength:2);
+				clone._Cd_Aliquota = AdjustValue(changes.GetValueOrDefault("Cd_Aliquota", _Cd_Aliquota), false, 3);
+				clone._Cd_CGRegistro = AdjustValue(changes.GetValueOrDefault("Cd_CGRegistro", _Cd_CGRegistro), true, 2);
 				clone._Id_CGLiqIva = changes.GetValueOrDefault("Id_CGLiqIva", _Id_CGLiqIva);
 				clone._Imponibile = changes.GetValueOrDefault("Imponibile", _Imponibile);
 				clone._ImponibileCorr = changes.GetValueOrDefault("ImponibileCorr", _ImponibileCorr);
@@ -249,7 +250,7 @@ namespace Tornenix.ERP.DBM
 				clone._ImpostaSosp = changes.GetValueOrDefault("ImpostaSosp", _ImpostaSosp);
 				clone._TipoDifferita = changes.GetValueOrDefault("TipoDifferita", _TipoDifferita);
 				clone._TipoFattura = changes.GetValueOrDefault("TipoFattura", _TipoFattura);
-				clone._TipoIva = AdjustValue(changes.GetValueOrDefault("TipoIva", _TipoIva), trim:false, maxLength:1);
+				clone._TipoIva = AdjustValue(changes.GetValueOrDefault("TipoIva", _TipoIva), false, 1);
 				clone._TipoMargine = changes.GetValueOrDefault("TipoMargine", _TipoMargine);
 				clone._TipoSezione = changes.GetValueOrDefault("TipoSezione", _TipoSezione);
 				clone._TipoUscita = changes.GetValueOrDefault("TipoUscita", _TipoUscita);
@@ -300,13 +301,13 @@ namespace Tornenix.ERP.DBM
 		[Column(DbType="char(3) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public String Cd_Aliquota {
 			get {
-				return AdjustValue(this._Cd_Aliquota, trim:false, maxLength:3);
+				return AdjustValue(this._Cd_Aliquota, false, 3);
 			}
 			set {
 				// The value is normalized before the comparison, so an input that differs only in
 				// ways removed by AdjustValue raises no change notification. The value is not
 				// trimmed and is limited to 3 characters, matching char(3).
-				value = AdjustValue(value, trim:false, maxLength:3);
+				value = AdjustValue(value, false, 3);
 				if (this._Cd_Aliquota != value) {
 					// Once the Aliquota reference has been loaded or assigned, the code can only
 					// be changed through Ref_Aliquota. Changing it here would leave the key and
@@ -325,12 +326,12 @@ namespace Tornenix.ERP.DBM
 		[Column(DbType="char(2) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 		public String Cd_CGRegistro {
 			get {
-				return AdjustValue(this._Cd_CGRegistro, trim:true, maxLength:2);
+				return AdjustValue(this._Cd_CGRegistro, true, 2);
 			}
 			set {
 				// This value is trimmed and limited to 2 characters, so the comparison and the
 				// stored value use the trimmed form of char(2).
-				value = AdjustValue(value, trim:true, maxLength:2);
+				value = AdjustValue(value, true, 2);
 				if (this._Cd_CGRegistro != value) {
 					// This follows the same rule as Cd_Aliquota: after Ref_CGRegistro is loaded or
 					// assigned, the key can only change through the reference.
@@ -565,12 +566,12 @@ namespace Tornenix.ERP.DBM
 		[Column(DbType="char(1) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public String TipoIva {
 			get {
-				return AdjustValue(this._TipoIva, trim:false, maxLength:1);
+				return AdjustValue(this._TipoIva, false, 1);
 			}
 			set {
 				// The value is not trimmed and is limited to 1 character, matching the char(1)
 				// column.
-				value = AdjustValue(value, trim:false, maxLength:1);
+				value = AdjustValue(value, false, 1);
 				if (this._TipoIva != value) {
 					this.SendPropertyChanging("TipoIva", this._TipoIva, value);
 					this._TipoIva = value;
@@ -830,7 +831,7 @@ namespace Tornenix.ERP.DBM
 		public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId {
 
 			public Int32 Id_CGLiqTotale;
-			public Tornenix.DBM.Domain Domain { get { return Domain.CGLiqTotale; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(Int32 Id_CGLiqTotale) {
 				this.Id_CGLiqTotale = Id_CGLiqTotale;

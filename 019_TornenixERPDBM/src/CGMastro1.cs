@@ -15,6 +15,7 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM {
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMastro1")]
 	[DbTable(Name = "dbo.CGMastro1", PrimaryKeys = "Cd_CGMastro1")]
 	[DebuggerDisplay("CGMastro1 [{Cd_CGMastro1}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]

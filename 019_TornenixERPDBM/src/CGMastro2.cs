@@ -16,10 +16,6 @@ using Tornenix.DBM.Attributes;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
 using Tornenix.ERP;
-using Tornenix.Scripts;
-using ST = Tornenix.DBM.SqlToken;
-using slinq = Tornenix.Scripts.ScriptContext.slinq;
-using sf = Tornenix.Scripts.ScriptContext.sf;
 using CGMastro2 = Tornenix.ERP.DBM.CGMastro2;
 using CGMastro2PK = Tornenix.ERP.DBM.CGMastro2.PK;
 
@@ -28,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[global::System.Diagnostics.DebuggerDisplay("CGMastro2 [{Cd_CGMastro2}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[global::System.Diagnostics.DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMastro2")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.CGMastro2", PrimaryKeys = "Cd_CGMastro2")]
 	public class CGMastro2 : DbmEntity
 	{
@@ -595,7 +592,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_CGMastro2;
 
-			public Domain Domain{ get { return Domain.DBM; } }
+			public Domain Domain{ get { return Domain.ERP; } }
 
 			private void initialize(string Cd_CGMastro2)
 			{

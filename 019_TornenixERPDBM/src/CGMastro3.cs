@@ -10,8 +10,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using Tornenix;
-using Tornenix.App;
-using Tornenix.Collections;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
@@ -27,6 +25,7 @@ namespace Tornenix.ERP.DBM
 	[DebuggerDisplay ("CGMastro3 [{Cd_CGMastro3}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMastro3")]
 	[DbTable (Name = "dbo.CGMastro3", PrimaryKeys = "Cd_CGMastro3")]
 	public class CGMastro3 : DbmEntity
 	{
@@ -34,11 +33,11 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_CGMastro3;
 			
-			public Tornenix.DBM.Domain Domain
+			public Domain Domain
 			{
 				get
 				{
-					return Tornenix.DBM.Domain.Database;
+					return Domain.ERP;
 				}
 			}
 

@@ -10,7 +10,6 @@ namespace Tornenix.ERP.DBM
     using Tornenix;
     using Tornenix.DBM;
     using Tornenix.DBM.Attributes;
-    using Tornenix.ERP.DBM.MetaData;
     using Tornenix.Extensions;
     using Tornenix.Linq.Dynamic;
     using System.Collections.Generic;
@@ -24,6 +23,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable()]
 	[DebuggerDisplay("CGMastro4 [{Cd_CGMastro4}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[System.Diagnostics.DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMastro4")]
 	[DbTable(Name="dbo.CGMastro4", PrimaryKeys="Cd_CGMastro4")]
 	public class CGMastro4 : DbmEntity
 	{
@@ -653,7 +653,7 @@ namespace Tornenix.ERP.DBM
             /// <summary>Returns the domain of this PK. It might or not belong to <see cref="Tornenix.DBM.DBManager.Domain"/>.</summary>
 		    public Domain Domain
 		    {
-			    get { return Domain.Model; }
+			    get { return Domain.ERP; }
 		    }
 
             /// <summary>.</summary>

@@ -19,13 +19,13 @@ namespace Tornenix.ERP.DBM
         {
             // The getter applies the same 12-character adjustment as the setter, so readers see
             // the value in its column form even when the backing field was filled some other way.
-            get {return AdjustValue(_RR_Cd_CGConto, nullify: true, length: 12);}
+            get {return AdjustValue(_RR_Cd_CGConto, true, 12);}
             set
             {
                 // The value is normalised before the comparison, so an input that normalises to
                 // the stored value raises no change notifications. With nullify: true, the stored
                 // form may become null rather than an empty string.
-                value = AdjustValue(value, nullify: true, length: 12);
+                value = AdjustValue(value, true, 12);
                 if (_RR_Cd_CGConto != value)
                 {
                     // When the CGConto reference has already been loaded or assigned, changing
@@ -232,10 +232,10 @@ namespace Tornenix.ERP.DBM
         [ColumnEx(Length = 1, SqlUserTypeId = 175, DefaultTS = "\"\"", ChkName = "CK_CGMovR_TipoBeneServizio", ChkExpr = "([TipoBeneServizio]='S' OR [TipoBeneServizio]='B' OR [TipoBeneServizio]='')")]
         public string TipoBeneServizio
         {
-            get {return AdjustValue(_TipoBeneServizio, nullify: false, length: 1);}
+            get {return AdjustValue(_TipoBeneServizio, false, 1);}
             set
             {
-                value = AdjustValue(value, nullify: false, length: 1);
+                value = AdjustValue(value, false, 1);
                 if (_TipoBeneServizio != value)
                 {
                     SendPropertyChanging("TipoBeneServizio", _TipoBeneServizio, value);
@@ -253,10 +253,10 @@ namespace Tornenix.ERP.DBM
         [ColumnEx(Length = 1, SqlUserTypeId = 175, DefaultTS = "\"\"", Description = "Tipo della causale contabile. (Vedi descrizione dello stesso campo in CGMovT)")]
         public string TipoCausale
         {
-            get {return AdjustValue(_TipoCausale, nullify: false, length: 1);}
+            get {return AdjustValue(_TipoCausale, false, 1);}
             set
             {
-                value = AdjustValue(value, nullify: false, length: 1);
+                value = AdjustValue(value, false, 1);
                 if (_TipoCausale != value)
                 {
                     SendPropertyChanging("TipoCausale", _TipoCausale, value);
@@ -296,10 +296,10 @@ namespace Tornenix.ERP.DBM
         [ColumnEx(Length = 1, SqlUserTypeId = 175, Description = "Tipologia del movimento ad uso interno (Vedi descrizione dello stesso campo in CGMovT)")]
         public string TipoMovimento
         {
-            get {return AdjustValue(_TipoMovimento, nullify: true, length: 1);}
+            get {return AdjustValue(_TipoMovimento, true, 1);}
             set
             {
-                value = AdjustValue(value, nullify: true, length: 1);
+                value = AdjustValue(value, true, 1);
                 if (_TipoMovimento != value)
                 {
                     SendPropertyChanging("TipoMovimento", _TipoMovimento, value);

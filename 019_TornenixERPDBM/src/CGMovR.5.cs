@@ -8,6 +8,7 @@ using Tornenix.DBM.Attributes;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMovR")]
 	[DbTableAttribute(Name="dbo.CGMovR", PrimaryKeys="Id_CGMovR")]
 	[DebuggerDisplay("CGMovR [{Id_CGMovR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]

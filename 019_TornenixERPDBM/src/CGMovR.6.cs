@@ -10,11 +10,6 @@ namespace Tornenix.ERP.DBM
     public partial class CGMovR : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
     {
         /// <summary>
-        /// PK, INT NOT NULL, ID Interno Movimento
-        /// </summary>
-        public int Id_CGMovR {get; set;}
-        
-        /// <summary>
         /// (CK_CGMovR_Cd_CF) cd cf = F o = C 
         /// </summary>
         [CheckMethod( Name="CK_CGMovR_Cd_CF", Columns="Cd_CF", SourceCS="(sf.OR(Cd_CF == null, sf.OR(sf.EQ(sf.Left(Cd_CF,1), \"F\"), sf.EQ(sf.Left(Cd_CF,1), \"C\")))).IsNotFalse()", SourceSQL="([Cd_CF] IS NULL OR (left([Cd_CF],(1))='F' OR left([Cd_CF],(1))='C'))", SourceTS="sf.IsNotFalse(sf.OR(sf.IsNull({0}.Cd_CF), sf.OR(sf.EQ(sf.left({0}.Cd_CF, 1), \"F\"), sf.EQ(sf.left({0}.Cd_CF, 1), \"C\"))))" ) ]
@@ -202,7 +197,7 @@ namespace Tornenix.ERP.DBM
             public int Id_CGMovR;
             
             public Domain Domain {
-            	get { return Domain.DbAtlante; }
+            	get { return Domain.ERP; }
             }
             
             private void initialize(int Id_CGMovR)

@@ -15,10 +15,6 @@ namespace Tornenix.ERP.DBM
     using Tornenix.Extensions;
     using Newtonsoft.Json;
         
-	[Serializable]
-	[DebuggerStepThrough]
-    [DebuggerDisplay("CGMovR [{Id_CGMovR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[DbTable(Name = "dbo.CGMovR", PrimaryKeys = "Id_CGMovR")]
     public partial class CGMovR : DbmEntity, ISqlIdentity
 	{
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,11 +5,7 @@ using System.Linq.Expressions;
 using System;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Events;
-using Tornenix.DBM.Interfaces;
-using Tornenix.ExecutionContext;
 using Tornenix.Extensions;
-using Tornenix.Orm.Extensions;
 
 namespace Tornenix.ERP.DBM
 {

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
     using Newtonsoft.Json;
     
     // Tabella: CGMovT_NumProt
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMovT_NumProt")]
     [DbTableAttribute(Name="dbo.CGMovT_NumProt", PrimaryKeys="Cd_CN,NumProt,Year_DtReg")]
     [DebuggerDisplay("CGMovT_NumProt [{Cd_CN},{NumProt},{Year_DtReg}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable()]
@@ -178,13 +179,13 @@ namespace Tornenix.ERP.DBM
                 // they are.
                 switch (this.ChangeTracker.ChangeAction)
                 {
-                    case DbAction.Delete:
+                    case ChangeAction.Delete:
                         break;
-                    case DbAction.None:
+                    case ChangeAction.None:
                         break;
-                    case DbAction.Update:
+                    case ChangeAction.Update:
                         break;
-                    case DbAction.Insert:
+                    case ChangeAction.Insert:
                         break;
                     default:
                         break;
@@ -614,7 +615,7 @@ namespace Tornenix.ERP.DBM
             
             public Domain Domain
             {
-                get { return Domain.Module; }
+                get { return Domain.ERP; }
             }
             
             void initialize(string Cd_CN, string NumProt, int Year_DtReg)

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using Tornenix.ERP.DBM;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DataLogger;
 using System.Data.Linq.Mapping;
 namespace Tornenix.ERP.DBM
 {

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [System.Diagnostics.DebuggerStepThrough]
     [System.Diagnostics.DebuggerDisplay("CGRegistro [{Cd_CGRegistro}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGRegistro")]
     [DbTable(Name = "dbo.CGRegistro", PrimaryKeys = "Cd_CGRegistro")]
     public class CGRegistro : DbmEntity
     {
@@ -313,13 +314,13 @@ namespace Tornenix.ERP.DBM
                 // With changes, each value is taken from the dictionary or falls back to this
                 // record's value. It is then passed through the same AdjustValue call the matching
                 // property setter uses, for example step: 2 for the two-character code.
-                clone._Cd_CGRegistro = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGRegistro", this._Cd_CGRegistro), step: 2);
-                clone._Cd_CN = AdjustValue(changes.GetValueOrDefault<string>("Cd_CN", this._Cd_CN), step: 3);
+                clone._Cd_CGRegistro = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGRegistro", this._Cd_CGRegistro), false, 2);
+                clone._Cd_CN = AdjustValue(changes.GetValueOrDefault<string>("Cd_CN", this._Cd_CN), false, 3);
                 clone._DataUltStp = AdjustValue(changes.GetValueOrDefault<DateTime?>("DataUltStp", this._DataUltStp));
-                clone._Descrizione = AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione), trim: false);
+                clone._Descrizione = AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione), false);
                 clone._SaldoImpIni = AdjustValue(changes.GetValueOrDefault<decimal?>("SaldoImpIni", this._SaldoImpIni));
                 clone._SaldoIvaIni = AdjustValue(changes.GetValueOrDefault<decimal?>("SaldoIvaIni", this._SaldoIvaIni));
-                clone._Tipo = AdjustValue(changes.GetValueOrDefault<string>("Tipo", this._Tipo), step: 1);
+                clone._Tipo = AdjustValue(changes.GetValueOrDefault<string>("Tipo", this._Tipo), false, 1);
                 // The int columns and Ts have no adjustment in their setters, so here they are
                 // taken as given.
                 clone._UltPagStp = changes.GetValueOrDefault<int?>("UltPagStp", this._UltPagStp);
@@ -379,10 +380,10 @@ namespace Tornenix.ERP.DBM
         {
             // The getter and the setter apply the same AdjustValue call, so stored and returned
             // values follow one normalisation.
-            get { return AdjustValue(_Cd_CGRegistro, trim: false, step: 2); }
+            get { return AdjustValue(_Cd_CGRegistro, false, 2); }
             set
             {
-                value = AdjustValue(value, trim: false, step: 2);
+                value = AdjustValue(value, false, 2);
                 // Compared after normalisation, so assigning a value equal to the current one
                 // raises no notification and does not mark the member modified.
                 if (_Cd_CGRegistro != value)
@@ -398,10 +399,10 @@ namespace Tornenix.ERP.DBM
         [Column(DbType = "char(3) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
         public string Cd_CN
         {
-            get { return AdjustValue(_Cd_CN, trim: false, step: 3); }
+            get { return AdjustValue(_Cd_CN, false, 3); }
             set
             {
-                value = AdjustValue(value, trim: false, step: 3);
+                value = AdjustValue(value, false, 3);
                 if (_Cd_CN != value)
                 {
                     // Once Ref_CN has been loaded or assigned, the key cannot be changed directly.
@@ -440,10 +441,10 @@ namespace Tornenix.ERP.DBM
         [Column(DbType = "varchar(30) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
         public string Descrizione
         {
-            get { return AdjustValue(_Descrizione, trim: false); }
+            get { return AdjustValue(_Descrizione, false); }
             set
             {
-                value = AdjustValue(value, trim: false);
+                value = AdjustValue(value, false);
                 if (_Descrizione != value)
                 {
                     this.SendPropertyChanging(nameof(Descrizione), _Descrizione, value);
@@ -491,10 +492,10 @@ namespace Tornenix.ERP.DBM
         [Column(DbType = "char(1) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
         public string Tipo
         {
-            get { return AdjustValue(_Tipo, trim: false, step: 1); }
+            get { return AdjustValue(_Tipo, false, 1); }
             set
             {
-                value = AdjustValue(value, trim: false, step: 1);
+                value = AdjustValue(value, false, 1);
                 if (_Tipo != value)
                 {
                     this.SendPropertyChanging(nameof(Tipo), _Tipo, value);
@@ -703,13 +704,13 @@ namespace Tornenix.ERP.DBM
         {
             // The change is announced under the Ref_CGRegistro name before the child's back
             // reference is set.
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGCausale.Ref_CGRegistro));
             entity.Ref_CGRegistro = this;
         }
 
         private void detach_CGCausale(CGCausale entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGCausale.Ref_CGRegistro));
             entity.Ref_CGRegistro = null;
         }
 
@@ -728,13 +729,13 @@ namespace Tornenix.ERP.DBM
 
         private void attach_CGLiqTotale(CGLiqTotale entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGLiqTotale.Ref_CGRegistro));
             entity.Ref_CGRegistro = this;
         }
 
         private void detach_CGLiqTotale(CGLiqTotale entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGLiqTotale.Ref_CGRegistro));
             entity.Ref_CGRegistro = null;
         }
 
@@ -753,13 +754,13 @@ namespace Tornenix.ERP.DBM
 
         private void attach_CGMovR(CGMovR entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGMovR.Ref_CGRegistro));
             entity.Ref_CGRegistro = this;
         }
 
         private void detach_CGMovR(CGMovR entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGMovR.Ref_CGRegistro));
             entity.Ref_CGRegistro = null;
         }
 
@@ -778,13 +779,13 @@ namespace Tornenix.ERP.DBM
 
         private void attach_CGMovT(CGMovT entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGMovT.Ref_CGRegistro));
             entity.Ref_CGRegistro = this;
         }
 
         private void detach_CGMovT(CGMovT entity)
         {
-            this.SendPropertyChanging(nameof(Ref_CGRegistro));
+            this.SendPropertyChanging(nameof(CGMovT.Ref_CGRegistro));
             entity.Ref_CGRegistro = null;
         }
 

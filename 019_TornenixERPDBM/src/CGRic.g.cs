@@ -13,6 +13,7 @@ namespace Tornenix.ERP.DBM {
     using System.Linq.Expressions;
     
         
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGRic")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.CGRic", PrimaryKeys="Ud_CGRic")]
     [DebuggerDisplay("CGRic [{Ud_CGRic}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable]

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("CGRicVoce [{Ud_CGRicVoce}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGRicVoce")]
     [DbTable(Name="dbo.CGRicVoce", PrimaryKeys="Ud_CGRicVoce")]
     public class CGRicVoce : DbmEntity {
 
@@ -668,7 +669,7 @@ namespace Tornenix.ERP.DBM {
             /// <summary>
             /// Returns the domain of this key.
             /// </summary>
-            public Domain Domain => Domain.Domain1;
+            public Domain Domain => Domain.ERP;
 
             /// <summary>
             /// Initialize the PK object with the suplied values.

@@ -19,6 +19,7 @@ using Tornenix.ERP.DBM;
 namespace Tornenix.ERP.DBM {
 	#region CGRicVoceConto
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CGRicVoceConto")]
 	[Serializable, DebuggerStepThrough, DebuggerDisplay("CGRicVoceConto [{Id_CGRicVoceConto}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DbTable(Name = "dbo.CGRicVoceConto", PrimaryKeys = "Id_CGRicVoceConto")]
 	public class CGRicVoceConto : DbmEntity, ISqlIdentity {
 
@@ -102,7 +103,7 @@ namespace Tornenix.ERP.DBM {
 
 			public Domain Domain {
 				get {
-					return Domain.Tenant;
+					return Domain.ERP;
 				}
 			}
 

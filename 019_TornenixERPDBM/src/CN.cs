@@ -17,9 +17,6 @@ using Tornenix.Data.Linq;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.EntryPoints;
-using Tornenix.DBM.DbmExpression;
-using Tornenix.DBM.Dto;
 using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM
@@ -28,6 +25,7 @@ namespace Tornenix.ERP.DBM
 	///<summary><para>dbo.CN</para></summary>
 	[System.Diagnostics.DebuggerStepThrough()]
 	[DebuggerDisplay("CN [{Cd_CN}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CN")]
 	[DbTable(Name = "dbo.CN", PrimaryKeys = "Cd_CN")]
 	[Serializable()]
 	public class CN: Tornenix.DBM.DbmEntity
@@ -960,7 +958,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public Domain Domain
 			{
-				get { return Domain.DbmEntity; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(string Cd_CN)

@@ -18,6 +18,7 @@ using Tornenix.Extensions;
 namespace Tornenix.ERP.DBM
 {
 	[Serializable, DebuggerStepThrough, DebuggerDisplay("CRConf [{Id_CRConf}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CRConf")]
 	[DbTable(Name = "dbo.CRConf", PrimaryKeys = "Id_CRConf")]
 	public class CRConf : DbmEntity, ISqlIdentity
 	{
@@ -25,7 +26,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_CRConf;
 			
-			public Domain Domain { get { return Domain.MM; }} 
+			public Domain Domain { get { return Domain.ERP; }} 
 			private void initialize(int Id_CRConf)
 			{
 				this.Id_CRConf = Id_CRConf;

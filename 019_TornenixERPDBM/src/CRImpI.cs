@@ -16,12 +16,12 @@ using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Entities;
 
 namespace Tornenix.ERP.DBM
 {
   [DebuggerStepThrough]
   [DebuggerDisplay("CRImpI [{Id_CRImpI}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CRImpI")]
   [DbTable(Name = "dbo.CRImpI", PrimaryKeys = "Id_CRImpI")]
   [Serializable]
   public class CRImpI: 
@@ -625,7 +625,7 @@ namespace Tornenix.ERP.DBM
     {
       public Int32 Id_CRImpI;
 
-      public Domain Domain { get { return Domain.One; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       private void initialize(Int32 Id_CRImpI)
       {

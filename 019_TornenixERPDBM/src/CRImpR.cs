@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// This object represents the properties and methods of a CRImpR.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CRImpR")]
 	[DbTable(Name="dbo.CRImpR", PrimaryKeys="Id_CRImpR")]
 	[DebuggerDisplay("CRImpR [{Id_CRImpR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
@@ -231,7 +232,7 @@ namespace Tornenix.ERP.DBM
 
 
 			#region IResourceId
-			public Domain Domain { get { return Domain.Default; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			#endregion
 
 
@@ -522,12 +523,10 @@ namespace Tornenix.ERP.DBM
 			{
 				switch (this.ChangeTracker.ChangeAction)
 				{
-					case ChangeActionEnum.None:
-					case ChangeActionEnum.AlterState:
-					case ChangeActionEnum.Insert:
-					case ChangeActionEnum.Update:
-					case ChangeActionEnum.Delete:
-					case ChangeActionEnum.DeleteOrphans:
+					case ChangeAction.None:
+					case ChangeAction.Insert:
+					case ChangeAction.Update:
+					case ChangeAction.Delete:
 						break;
 				}
 			}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Linq;
 using System.Data.Linq;
-using Tornenix.Lib;
 using Tornenix.Data.Linq;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
@@ -24,6 +23,7 @@ namespace Tornenix.ERP.DBM
 	/// </summary>
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CRImpT [{Id_CRImpT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CRImpT")]
 	[DbTable(Name = "dbo.CRImpT", PrimaryKeys = "Id_CRImpT")]
 	[Serializable]
 	public class CRImpT : DbmEntity, ISqlIdentity
@@ -1252,7 +1252,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public Int32 Id_CRImpT;
 
-			public Domain Domain { get { return Domain.X; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			public PK(Int32 Id_CRImpT)
 			{

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
     [Serializable()]
     [DebuggerDisplay("CRInca [{Id_CRInca}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CRInca")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.CRInca", PrimaryKeys = "Id_CRInca")]
     public class CRInca : DbmEntity, ISqlIdentity
     {
@@ -61,7 +62,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.Tenant;
+                    return Domain.ERP;
                 }
             }
 
@@ -693,7 +694,7 @@ namespace Tornenix.ERP.DBM
         {
             // This list is the same eight codes as SourceSQL and SourceTS; keep all three the
             // same.
-            if(sydenor.NnIn(TipoInca, "A", "R", "Q", "S", "N", "T", "E", "C"))
+            if(sf.NnIn(TipoInca, "A", "R", "Q", "S", "N", "T", "E", "C"))
             {
                 return true;
             }

@@ -27,6 +27,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CRRegi [{Id_CRRegi}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CRRegi")]
 	[DbTable(Name = "dbo.CRRegi", PrimaryKeys = "Id_CRRegi")]
 	public class CRRegi: DbmEntity, ISqlIdentity {
 		#region Reals
@@ -422,7 +423,7 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public class PK: IPK, IResourceId {
 			public int Id_CRRegi;
-			public Domain Domain { get { return Domain.STD; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			void initialize(int Id_CRRegi) {
 				this.Id_CRRegi = Id_CRRegi;
 			}

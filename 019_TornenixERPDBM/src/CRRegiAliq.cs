@@ -16,6 +16,7 @@ using Tornenix.Attributes;
 namespace  Tornenix.ERP.DBM {
 
   /// <summary>CRRegiAliq</summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.CRRegiAliq")]
   [DbTable(Name="dbo.CRRegiAliq", PrimaryKeys="Id_CRRegiAliq"), Serializable, DebuggerStepThrough]
   [DebuggerDisplay("CRRegiAliq [{Id_CRRegiAliq}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   public class CRRegiAliq : DbmEntity, ISqlIdentity{
@@ -373,7 +374,7 @@ namespace  Tornenix.ERP.DBM {
     
       public int Id_CRRegiAliq;
       
-      public Domain Domain { get { return Domain.CBA; } }
+      public Domain Domain { get { return Domain.ERP; } }
     
       private void initialize(int Id_CRRegiAliq) {
         this.Id_CRRegiAliq = Id_CRRegiAliq;

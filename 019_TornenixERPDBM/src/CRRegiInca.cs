@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CRRegiInca [{Id_CRRegiInca}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CRRegiInca")]
 	[DbTable(Name = "dbo.CRRegiInca", PrimaryKeys = "Id_CRRegiInca")]
 	public class CRRegiInca : DbmEntity, ISqlIdentity {
 		// ***** Column members
@@ -378,7 +379,7 @@ namespace Tornenix.ERP.DBM {
 		// ***** Helper per la chiave primaria
 		public class PK : IPK, IResourceId {
 			public int Id_CRRegiInca;
-			public Domain Domain { get { return Domain.GDM; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_CRRegiInca) {
 				this.Id_CRRegiInca = Id_CRRegiInca;

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
     [System.Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("CRRepa [{Id_CRRepa}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CRRepa")]
     [DbTable(Name = "dbo.CRRepa", PrimaryKeys = "Id_CRRepa")]
     public class CRRepa : DbmEntity, ISqlIdentity
     {
@@ -594,7 +595,7 @@ namespace Tornenix.ERP.DBM
 
         #region [ PK ]
         /// <summary>
-        /// Key of a department row: the single identity column, inside the company domain.
+        /// Key of a department row: the single identity column, inside the ERP domain.
         /// </summary>
         public class PK : IPK, IResourceId
         {
@@ -602,7 +603,7 @@ namespace Tornenix.ERP.DBM
 
             public Domain Domain
             {
-                get { return Domain.Azienda; }
+                get { return Domain.ERP; }
             }
 
 

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("CS [{Cd_CS}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CS")]
 	[DbTable(Name = "dbo.CS", PrimaryKeys = "Cd_CS")]
 	public class CS : DbmEntity
 	{
@@ -3413,9 +3414,9 @@ namespace Tornenix.ERP.DBM
 
 			public Domain Domain
 			{
-				// Assets belong to a single company domain, so a resource id built from this key
+				// Assets belong to the ERP domain, so a resource id built from this key
 				// never carries another domain.
-				get { return Domain.Prg_Azienda; } 
+				get { return Domain.ERP; } 
 			}
 
 			private void initialize(string Cd_CS)

@@ -7,10 +7,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
-using Tornenix.i18n;
 using Tornenix;
 using Tornenix.Extensions;
-using Tornenix.Diagnostics;
 using Tornenix.DBM.Attributes;
 using Tornenix.Linq.Dynamic;
 
@@ -19,6 +17,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[System.Diagnostics.DebuggerDisplay("CSCausale [{Cd_CSCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[System.Diagnostics.DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CSCausale")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.CSCausale", PrimaryKeys = "Cd_CSCausale")]
 	public class CSCausale : Tornenix.DBM.DbmEntity
 	{
@@ -101,7 +100,7 @@ namespace Tornenix.ERP.DBM
 			/// <summary>
 			/// Keys of this table are resolved per company.
 			/// </summary>
-			public Tornenix.DBM.Domain Domain { get { return Domain.Company; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void initialize(string Cd_CSCausale)
 			{
 

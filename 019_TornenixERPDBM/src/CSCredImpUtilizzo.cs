@@ -17,6 +17,7 @@ using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM {
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CSCredImpUtilizzo")]
 	[DbTable(Name = "dbo.CSCredImpUtilizzo",
 		PrimaryKeys = "Id_CSCredImpUtilizzo")]
 	[Serializable]
@@ -172,7 +173,7 @@ namespace Tornenix.ERP.DBM {
 
 			public Int32 Id_CSCredImpUtilizzo;
 
-			public Domain Domain { get { return Domain.CSCredImpUtilizzo; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(Int32 Id_CSCredImpUtilizzo) {
 				this.Id_CSCredImpUtilizzo = Id_CSCredImpUtilizzo;

@@ -13,6 +13,7 @@ namespace Tornenix.ERP.DBM
 	using Tornenix.Linq.Dynamic;
 	using Newtonsoft.Json;
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CSGruppo")]
 	[DbTable(Name = "dbo.CSGruppo", PrimaryKeys = "Cd_CSGruppo")]
 	[Serializable()]
 	[DebuggerStepThrough()]
@@ -882,8 +883,8 @@ namespace Tornenix.ERP.DBM
 			{
 				get
 				{
-					// Groups belong to the tenant domain, not a shared one.
-					return Domain.Tenant;
+					// Groups belong to the ERP domain, not a shared one.
+					return Domain.ERP;
 				}
 			}
 			#endregion

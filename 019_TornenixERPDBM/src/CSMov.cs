@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("CSMov [{Id_CSMov}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CSMov")]
 	[DbTable(Name="dbo.CSMov", PrimaryKeys="Id_CSMov")]
 	public partial class CSMov : DbmEntity, ISqlIdentity
 	{
@@ -1959,9 +1960,9 @@ namespace Tornenix.ERP.DBM
 			public int Id_CSMov;
 			
 			/// <summary>
-			/// Every key belongs to the PrgAssCespiti domain.
+			/// Every key belongs to the ERP domain.
 			/// </summary>
-			public Domain Domain => Domain.PrgAssCespiti;
+			public Domain Domain => Domain.ERP;
 	    
 			
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using sf = Tornenix.SF;
 using Linq = Tornenix.Linq.Dynamic.DynamicQueryable;
 using System.Linq;
 using System.Linq.Expressions;
@@ -13,6 +12,7 @@ using dlinq = Tornenix.Extensions.ToDLinq_Extensions;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CSMovimento")]
     [global::Tornenix.DBM.Attributes.DbTable(Name="dbo.CSMovimento", PrimaryKeys="Id_CSMovimento")]
   [global::System.Diagnostics.DebuggerDisplayAttribute("CSMovimento [{Id_CSMovimento}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [Serializable]
@@ -160,9 +160,9 @@ namespace Tornenix.ERP.DBM
         return Id_CSMovimento.ToString();
       }
 
-      public global::Tornenix.ERP.DBM.Domain Domain
+      public Domain Domain
       {
-        get { return global::Tornenix.ERP.DBM.Domain.Ammortamenti; }
+        get { return Domain.ERP; }
       }
     } // end of PK
 
@@ -287,10 +287,10 @@ namespace Tornenix.ERP.DBM
       IQueryable qry = findByPK(dc, Id_CSMovimento);
 
       if (projection != null)
-        qry = Linq.Select(qry, "new(" + projection + ")");
+        qry = Linq.Dynamic.DynamicQueryable.Select(qry, "new(" + projection + ")");
 
       if (extraWhere != null)
-        qry = Linq.Where(qry, extraWhere);
+        qry = Linq.Dynamic.DynamicQueryable.Where(qry, extraWhere);
 
       // At most one row can match the primary key, so materializing the list and taking the first
       // element costs no extra rows. The result is null when no row has this key.
@@ -318,10 +318,10 @@ namespace Tornenix.ERP.DBM
       // As in FindByPK, the projection comes first, so extraWhere must refer to projected member
       // names.
       if (projection != null)
-        qry = Linq.Select(qry, "new(" + projection + ")");
+        qry = Linq.Dynamic.DynamicQueryable.Select(qry, "new(" + projection + ")");
 
       if (extraWhere != null)
-        qry = Linq.Where(qry, extraWhere);
+        qry = Linq.Dynamic.DynamicQueryable.Where(qry, extraWhere);
 
       return (dc as System.Data.Linq.DataContext).GetSqlCommand(qry).ExecReader(System.Data.CommandBehavior.Default);
     }

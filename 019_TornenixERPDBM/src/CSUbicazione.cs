@@ -12,6 +12,7 @@ using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CSUbicazione")]
 	[DbTable(Name = "dbo.CSUbicazione", PrimaryKeys = "Cd_CSUbicazione")]
 	[DebuggerStepThrough()]
 	[Serializable()]
@@ -418,7 +419,7 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return Domain.DBM;
+				return Domain.ERP;
 			}
 		}
 

@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	[DebuggerStepThrough]
 	[DebuggerDisplay("Contribuente [{Cd_Contribuente}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Contribuente")]
 	[DbTable(Name = "dbo.Contribuente", PrimaryKeys = "Cd_Contribuente")]
 	public class Contribuente : DbmEntity
 	{
@@ -2275,7 +2276,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public String Cd_Contribuente; //Cd_Contribuente: varchar(20)|AllowNull:False
 			#region Domain [2022-02-15 03:40+0]
-			public Domain Domain { get { return Domain.Tenant; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			#endregion //Domain
 			#region Ctors [2022-02-15 03:40+0]
 			void initialize(String Cd_Contribuente)

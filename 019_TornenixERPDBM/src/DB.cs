@@ -18,6 +18,7 @@ using static Tornenix.sf;
 namespace Tornenix.ERP.DBM
 {
 	[Serializable()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DB")]
 	[DbTable(Name="dbo.DB", PrimaryKeys="Cd_AR")]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("DB [{Cd_AR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -237,7 +238,7 @@ namespace Tornenix.ERP.DBM
 				e._Attributi = changes.GetValueOrDefault<XElement>("Attributi", this._Attributi);
 				e._FineValidita = AdjustValue( changes.GetValueOrDefault<DateTime?>("FineValidita", this._FineValidita));
 				e._InizioValidita = changes.GetValueOrDefault<DateTime>("InizioValidita", this._InizioValidita);
-				e._NoteDB = AdjustValue( changes.GetValueOrDefault<String>("NoteDB", this._NoteDB), trimEnd: true);
+				e._NoteDB = AdjustValue(changes.GetValueOrDefault<String>("NoteDB", this._NoteDB), true);
 				e._Ts = changes.GetValueOrDefault<Binary>("Ts", this._Ts);
 			} // if
 			return e;

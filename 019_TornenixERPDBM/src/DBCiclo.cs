@@ -46,6 +46,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
     [DebuggerStepThrough()]
 	[DebuggerDisplay("DBCiclo [{Id_DBCiclo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DBCiclo")]
 	[DbTableAttribute(Name = "dbo.DBCiclo", PrimaryKeys = "Id_DBCiclo")]
 	public class DBCiclo : DbmEntity, ISqlIdentity
 	{
@@ -352,12 +353,12 @@ namespace Tornenix.ERP.DBM
 			o._InizioValidita = changes.GetValueOrDefault("InizioValidita", _InizioValidita);
 			// alwaysNullIfEmpty stores an empty note as null. This matches the NoteDBCiclo getter
 			// and setter, which pass true as well.
-			o._NoteDBCiclo = AdjustValue(changes.GetValueOrDefault("NoteDBCiclo", _NoteDBCiclo), alwaysNullIfEmpty:true);
+			o._NoteDBCiclo = AdjustValue(changes.GetValueOrDefault("NoteDBCiclo", _NoteDBCiclo), true);
 			o._Principale = changes.GetValueOrDefault("Principale", _Principale);
 			o._Sequenza = changes.GetValueOrDefault("Sequenza", _Sequenza);
 			// pad: 1 mirrors the char(1) column and the TipoCiclo accessors, so a cloned value is
 			// normalised the same way a set value is.
-			o._TipoCiclo = AdjustValue(changes.GetValueOrDefault("TipoCiclo", _TipoCiclo), pad: 1);
+			o._TipoCiclo = AdjustValue(changes.GetValueOrDefault("TipoCiclo", _TipoCiclo), false, 1);
 			o._Ts = changes.GetValueOrDefault("Ts", _Ts);
 			}
             return o;
@@ -585,11 +586,11 @@ namespace Tornenix.ERP.DBM
 		public string TipoCiclo {
 			get
 			{
-				return AdjustValue(_TipoCiclo, pad: 1);
+				return AdjustValue(_TipoCiclo, false, 1);
 			}
 			set
 			{
-                value = AdjustValue(value, false, pad: 1);
+                value = AdjustValue(value, false, 1);
 				if ((_TipoCiclo != value))
 				{
 					// DBM_SQLSERVER2019_10
@@ -805,7 +806,7 @@ namespace Tornenix.ERP.DBM
 			/// <summary>
             /// Dominio nel quale esiste questo record fisicamente.
             /// </summary>
-			public Domain Domain { get { return Domain.DB; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_DBCiclo)
 			{

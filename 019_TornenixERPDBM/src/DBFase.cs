@@ -16,7 +16,6 @@ using Tornenix.Data.Linq;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Validations;
 using Tornenix.Extensions;
 using Newtonsoft.Json;
 
@@ -24,6 +23,7 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DBFase")]
     [DbTable(Name = "dbo.DBFase", PrimaryKeys = "Id_DBFase")]
     [Serializable()]
     [DebuggerStepThrough()]
@@ -1644,7 +1644,7 @@ namespace Tornenix.ERP.DBM
         {
             public int Id_DBFase;
 
-            public Domain Domain => Domain.Default;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(int Id_DBFase)
             {

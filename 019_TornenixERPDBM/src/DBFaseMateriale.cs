@@ -16,6 +16,7 @@ using Tornenix.Linq.Dynamic;
 
 namespace Tornenix.ERP.DBM 
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DBFaseMateriale")]
 	[DbTable(Name="dbo.DBFaseMateriale", PrimaryKeys="Id_DBFaseMateriale")]
 	[Serializable]
 	[DebuggerDisplay("DBFaseMateriale [{Id_DBFaseMateriale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -192,7 +193,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public int Id_DBFaseMateriale;
 		
-		public Domain Domain { get { return Domain.CanaleDbm; } }
+		public Domain Domain { get { return Domain.ERP; } }
 		
 		private void initialize(int Id_DBFaseMateriale)
 		{

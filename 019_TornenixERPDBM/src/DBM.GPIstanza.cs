@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("GPIstanza [{Id_GPIstanza}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPIstanza")]
 	[DbTable(Name = "dbo.GPIstanza", PrimaryKeys = "Id_GPIstanza")]
 	public class GPIstanza : DbmEntity, ISqlIdentity
 	{

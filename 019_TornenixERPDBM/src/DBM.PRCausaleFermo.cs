@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
     using global::Newtonsoft.Json;
 
     [DebuggerStepThrough, DebuggerDisplay("PRCausaleFermo [{Cd_PRCausaleFermo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRCausaleFermo")]
     [Serializable, DbTable(Name="dbo.PRCausaleFermo", PrimaryKeys="Cd_PRCausaleFermo")]
     public class PRCausaleFermo : DbmEntity
     {
@@ -425,7 +426,7 @@ namespace Tornenix.ERP.DBM
         {
             public string Cd_PRCausaleFermo;
 
-            public global::Tornenix.DBM.Domain Domain { get { return global::Tornenix.DBM.Domain.ERP; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(string Cd_PRCausaleFermo)
             {

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
     using global::Newtonsoft.Json;
 
     [DebuggerStepThrough, DebuggerDisplay("PRCausaleScarto [{Cd_PRCausaleScarto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRCausaleScarto")]
     [Serializable, DbTable(Name="dbo.PRCausaleScarto", PrimaryKeys="Cd_PRCausaleScarto")]
     public class PRCausaleScarto : DbmEntity
     {
@@ -360,7 +361,7 @@ namespace Tornenix.ERP.DBM
         {
             public string Cd_PRCausaleScarto;
 
-            public global::Tornenix.DBM.Domain Domain { get { return global::Tornenix.DBM.Domain.ERP; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(string Cd_PRCausaleScarto)
             {

@@ -1,6 +1,5 @@
 using Tornenix.DBM; 
 using Tornenix.DBM.Attributes;
-using sf = Tornenix.SqlFunctions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,6 +19,7 @@ using Tornenix.Linq.Dynamic;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DBMateriale")]
     [DbTable(Name="dbo.DBMateriale", PrimaryKeys="Id_DBMateriale")]
     [Serializable, DebuggerStepThrough, DebuggerDisplay("DBMateriale [{Id_DBMateriale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]        
     public class DBMateriale : DbmEntity, ISqlIdentity
@@ -1064,7 +1064,7 @@ namespace Tornenix.ERP.DBM
         {
             public int Id_DBMateriale;
 
-            public Domain Domain { get { return Domain.DBM; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(int Id_DBMateriale)
             {
@@ -1094,7 +1094,7 @@ namespace Tornenix.ERP.DBM
             public string ToDLinqWhere(string extraFilter = null)
             {
                 string ret = "Id_DBMateriale = " + Id_DBMateriale.ToDLinq();
-                if (String_Extensions.IsNullOrWhiteSpace(extraFilter))
+                if (StringIsNnnnExtensions.IsNullOrWhiteSpace(extraFilter))
                     return ret;
                 // The key filter and the extra filter are both put in brackets before being joined
                 // with &&, so that an OR inside extraFilter does not widen the match beyond this

@@ -26,6 +26,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerDisplay("DBVariante [{Id_DBVariante}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DBVariante")]
 	[DbTable(Name = "dbo.DBVariante", PrimaryKeys = "Id_DBVariante")]
 	public class DBVariante : Tornenix.DBM.DbmEntity, ISqlIdentity
 	{
@@ -199,7 +200,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_DBVariante;
 			
-			public Domain Domain { get { return Tornenix.ERP.DBM.Domain.DMS; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 			private void initialize(int Id_DBVariante)
 			{
@@ -391,7 +392,7 @@ namespace Tornenix.ERP.DBM
 		{
 			get { return this.AdjustValue(this._Cd_AR, false); }
 			set {
-				value = this.AdjustValue(value, nullable: false);
+				value = this.AdjustValue(value, false);
 				if (this._Cd_AR != value) {
 					if (this._Ref_AR.HasLoadedOrAssignedValue) {
 						throw new ForeignKeyReferenceAlreadyHasValueException();

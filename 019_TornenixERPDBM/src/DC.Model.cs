@@ -27,6 +27,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("OrsAgente2 [{Id_Operatore},{Cd_Agente}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.OrsAgente2")]
 	[DbTable(Name = "dbo.OrsAgente2", PrimaryKeys = "Id_Operatore,Cd_Agente")]
 	public class OrsAgente2 : DbmEntity
 	{
@@ -363,7 +364,7 @@ namespace Tornenix.ERP.DBM
 		/// The operator key is database generated and synced back on insert. Values set before
 		/// insert are therefore not what gets stored.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id_Operatore", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true, DbType="Int NOT NULL IDENTITY", IsDiscriminator=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id_Operatore", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true, DbType="Int NOT NULL IDENTITY")]
 		[ColumnEx(Precision=10, Length=4, SqlUserTypeId=56, VEName="Operatore")]
 		public int Id_Operatore
 		{
@@ -500,6 +501,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("OrsCF2 [{Id_Operatore},{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.OrsCF2")]
 	[DbTable(Name = "dbo.OrsCF2", PrimaryKeys = "Id_Operatore,Cd_CF")]
 	public class OrsCF2 : DbmEntity
 	{
@@ -801,7 +803,7 @@ namespace Tornenix.ERP.DBM
 		/// <summary>
 		/// The key is an identity column, assigned by the database and synced back on insert.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id_Operatore", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true, DbType="Int NOT NULL IDENTITY", IsDiscriminator=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id_Operatore", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true, DbType="Int NOT NULL IDENTITY")]
 		[ColumnEx(Precision=10, Length=4, SqlUserTypeId=56, VEName="Operatore")]
 		public int Id_Operatore
 		{

@@ -16,7 +16,7 @@ namespace Tornenix.ERP.DBM
     using Tornenix.DBM;
     using Tornenix.Extensions;
     using Tornenix.Web;
-    using Tornenix.ERP.DBM.ExtraInfo;
+    using static Vallarex.Dranotra.IXTEREN.Shared.Extensions.SqlParameter_Extensions;
     #endregion
 
     public class DC : ErpDataContext
@@ -266,44 +266,44 @@ namespace Tornenix.ERP.DBM
         public int Id_Operatore => (int)ErpUser.Current.IdUser;
 
         /// <summary>
-        /// Agents visible to the current operator. OrsSize.Table keeps only agents listed in
-        /// OrsAgente2 for this operator, OrsSize.Of returns the whole table, and any other size
+        /// Agents visible to the current operator. OrsSize.Some keeps only agents listed in
+        /// OrsAgente2 for this operator, OrsSize.Full returns the whole table, and any other size
         /// returns an empty query (Where(e =&gt; false)), so an unknown size hides everything.
         /// </summary>
-        public IQueryable<Agente> Agente => OrsAGSize == OrsSize.Table ? GetTable<Agente>().Join(OrsAgente2, e => new { Id_Operatore = Id_Operatore, Cd_Agente = e.Cd_Agente }, o => new { Id_Operatore = o.Id_Operatore, Cd_Agente = o.Cd_Agente }, (e, o) => e) : OrsAGSize != OrsSize.Of ? GetTable<Agente>().Where(e => false) : GetTable<Agente>().Select(e => e);
+        public IQueryable<Agente> Agente => OrsAGSize == OrsSize.Some ? GetTable<Agente>().Join(OrsAgente2, e => new { Id_Operatore = Id_Operatore, Cd_Agente = e.Cd_Agente }, o => new { Id_Operatore = o.Id_Operatore, Cd_Agente = o.Cd_Agente }, (e, o) => e) : OrsAGSize != OrsSize.Full ? GetTable<Agente>().Where(e => false) : GetTable<Agente>().Select(e => e);
 
         /// <summary>
         /// Same rule as Agente, keyed on Cd_CF through OrsCF2. CFDest, Intra and SC below apply the
         /// CF size as well, so they hide or show rows together with CF.
         /// </summary>
-        public IQueryable<CF> CF => OrsCFSize == OrsSize.Table ? GetTable<CF>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Of ? GetTable<CF>().Where(e => false) : GetTable<CF>().Select(e => e);
+        public IQueryable<CF> CF => OrsCFSize == OrsSize.Some ? GetTable<CF>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Full ? GetTable<CF>().Where(e => false) : GetTable<CF>().Select(e => e);
 
-        public IQueryable<CFDest> CFDest => OrsCFSize == OrsSize.Table ? GetTable<CFDest>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Of ? GetTable<CFDest>().Where(e => false) : GetTable<CFDest>().Select(e => e);
+        public IQueryable<CFDest> CFDest => OrsCFSize == OrsSize.Some ? GetTable<CFDest>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Full ? GetTable<CFDest>().Where(e => false) : GetTable<CFDest>().Select(e => e);
 
-        public IQueryable<Intra> Intra => OrsCFSize == OrsSize.Table ? GetTable<Intra>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Of ? GetTable<Intra>().Where(e => false) : GetTable<Intra>().Select(e => e);
+        public IQueryable<Intra> Intra => OrsCFSize == OrsSize.Some ? GetTable<Intra>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Full ? GetTable<Intra>().Where(e => false) : GetTable<Intra>().Select(e => e);
 
-        public IQueryable<SC> SC => OrsCFSize == OrsSize.Table ? GetTable<SC>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Of ? GetTable<SC>().Where(e => false) : GetTable<SC>().Select(e => e);
+        public IQueryable<SC> SC => OrsCFSize == OrsSize.Some ? GetTable<SC>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) : OrsCFSize != OrsSize.Full ? GetTable<SC>().Where(e => false) : GetTable<SC>().Select(e => e);
 
         /// <summary>
         /// Same rule keyed on Cd_DO through OrsDO2 and the document size.
         /// </summary>
-        public IQueryable<DO> DO => OrsDOSize == OrsSize.Table ? GetTable<DO>().Join(OrsDO2, e => new { Id_Operatore = Id_Operatore, Cd_DO = e.Cd_DO }, o => new { Id_Operatore = o.Id_Operatore, Cd_DO = o.Cd_DO }, (e, o) => e) : OrsDOSize != OrsSize.Of ? GetTable<DO>().Where(e => false) : GetTable<DO>().Select(e => e);
+        public IQueryable<DO> DO => OrsDOSize == OrsSize.Some ? GetTable<DO>().Join(OrsDO2, e => new { Id_Operatore = Id_Operatore, Cd_DO = e.Cd_DO }, o => new { Id_Operatore = o.Id_Operatore, Cd_DO = o.Cd_DO }, (e, o) => e) : OrsDOSize != OrsSize.Full ? GetTable<DO>().Where(e => false) : GetTable<DO>().Select(e => e);
 
         /// <summary>
         /// Documents must pass both the customer/supplier filter and the document-type filter. Each
-        /// side is Table (join with OrsCF2 or OrsDO2) or Of (no filter). Any other combination,
-        /// including a size that is neither Table nor Of on either side, falls through to an empty
+        /// side is Some (join with OrsCF2 or OrsDO2) or Full (no filter). Any other combination,
+        /// including a size that is neither Some nor Full on either side, falls through to an empty
         /// query.
         /// </summary>
         public IQueryable<DOTes> DOTes =>
-            OrsCFSize == OrsSize.Table && OrsDOSize == OrsSize.Table ?
+            OrsCFSize == OrsSize.Some && OrsDOSize == OrsSize.Some ?
             GetTable<DOTes>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e)
                  .Join(OrsDO2, e => new { Id_Operatore = Id_Operatore, Cd_DO = e.Cd_DO }, o => new { Id_Operatore = o.Id_Operatore, Cd_DO = o.Cd_DO }, (e, o) => e) :
-            OrsCFSize == OrsSize.Table && OrsDOSize == OrsSize.Of ?
+            OrsCFSize == OrsSize.Some && OrsDOSize == OrsSize.Full ?
             GetTable<DOTes>().Join(OrsCF2, e => new { Id_Operatore = Id_Operatore, Cd_CF = e.Cd_CF }, o => new { Id_Operatore = o.Id_Operatore, Cd_CF = o.Cd_CF }, (e, o) => e) :
-            OrsCFSize == OrsSize.Of && OrsDOSize == OrsSize.Table ?
+            OrsCFSize == OrsSize.Full && OrsDOSize == OrsSize.Some ?
             GetTable<DOTes>().Join(OrsDO2, e => new { Id_Operatore = Id_Operatore, Cd_DO = e.Cd_DO }, o => new { Id_Operatore = o.Id_Operatore, Cd_DO = o.Cd_DO }, (e, o) => e) :
-            OrsCFSize == OrsSize.Of && OrsDOSize == OrsSize.Of ?
+            OrsCFSize == OrsSize.Full && OrsDOSize == OrsSize.Full ?
             GetTable<DOTes>().Select(e => e) :
             GetTable<DOTes>().Where(e => false);
         #endregion
@@ -430,7 +430,7 @@ namespace Tornenix.ERP.DBM
                 };
             }
             // The rate is declared as numeric(18,6) so the output keeps six decimals.
-            SqlParameter Cambio = 0M.ToSqlParameter("@Cambio", 18, 6, ParameterDirection.Output);
+            SqlParameter Cambio = 0M.ToSqlParameter(18, 6, "@Cambio", ParameterDirection.Output);
             SqlParameter DataCambio = DateTime.Now.ToSqlParameter("@DataCambio", ParameterDirection.Output);
             SqlParameter IsEuro = false.ToSqlParameter("@IsEuro", ParameterDirection.Output);
             SqlParameter Return1 = 0.ToSqlParameter("@Return1", ParameterDirection.Output);
@@ -709,6 +709,10 @@ namespace Tornenix.ERP.DBM
         {
             return ((string)this.ExecuteMethodCall(this, (MethodInfo)MethodInfo.GetCurrentMethod(), seek, val1, val2, val3, val4, val5).ReturnValue);
         }
+        /// <summary>
+        /// The ERP database holds no row-level security rules: the statement is run as given.
+        /// </summary>
+        public override string ApplyRowLevelSecurity(string sqlStmt) => sqlStmt;
         /// <summary>
         /// Currency defaults to EUR with rate 1, and the unit factor defaults to 1. Only the first
         /// row returned by the function is used; null means no row.
@@ -1641,7 +1645,7 @@ namespace Tornenix.ERP.DBM
             SVF = new SVF(this);
             TVF = new TVF(this);
             SP = new SP(this);
-            LoadOptions = new DataLoadOptions(expressions);
+            LoadOptions = loadOptions(expressions);
         }
 
         /// <summary>
@@ -1655,8 +1659,18 @@ namespace Tornenix.ERP.DBM
             SVF = new SVF(this);
             TVF = new TVF(this);
             SP = new SP(this);
-            LoadOptions = new DataLoadOptions(expressions);
+            LoadOptions = loadOptions(expressions);
             Transaction = SqlConnection.GetTransaction();
+        }
+        /// <summary>
+        /// The related rows to load with each entity: one LoadWith for each expression given.
+        /// </summary>
+        private static DataLoadOptions loadOptions(LambdaExpression[] expressions)
+        {
+            var options = new DataLoadOptions();
+            foreach (var expression in expressions)
+                options.LoadWith(expression);
+            return options;
         }
         #endregion
         #region Clone

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable()]
 	[DebuggerDisplay("DI [{Id_DI}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DI")]
 	[DbTable(Name = "dbo.DI", PrimaryKeys = "Id_DI")]
 	public class DI : DbmEntity, ISqlIdentity
 	{
@@ -1985,9 +1986,9 @@ namespace Tornenix.ERP.DBM
 			public int Id_DI;
 
 			/// <summary>
-			/// Every DI key belongs to the DBO domain.
+			/// Every DI key belongs to the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.DBO; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_DI)
 			{

@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM {
 [Serializable]
 [System.Diagnostics.DebuggerStepThrough]
 [DebuggerDisplay("DO [{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.DO")]
 [DbTable(Name = "dbo.DO", PrimaryKeys = "Cd_DO")]
 public partial class DO : DbmEntity {
 

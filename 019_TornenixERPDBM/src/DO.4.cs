@@ -10,7 +10,6 @@ using System.Data.SqlTypes;
 using System.Xml.Linq;
 
 using Tornenix.ERP;
-using Tornenix.ERP.BusinessProcess;
 
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
@@ -729,7 +728,7 @@ public partial class DO : DbmEntity
 				{
 					// With no accounting cause the key becomes null, which this nullable
 					// association allows.
-					this._Cd_CGCausale = default(System.Nullable<Guid>);
+					this._Cd_CGCausale = default(string);
 				}
 				
 				this.SendPropertyChanged("Ref_CGCausale");
@@ -826,7 +825,7 @@ public partial class DO : DbmEntity
 				{
 					// Clearing the reference also clears the foreign key to null, so the saved row
 					// has no follow-up type.
-					this._FTE_AutoTD_Cd_DO = default(System.Nullable<Guid>);
+					this._FTE_AutoTD_Cd_DO = default(string);
 				}
 				
 				this.SendPropertyChanged("Ref_DO_AutoTD");

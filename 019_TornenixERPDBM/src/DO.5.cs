@@ -8,11 +8,8 @@ using Microsoft.CSharp.RuntimeBinder;
 using Tornenix;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.QueryWorker;
-using Tornenix.DBM.QueryWorker.Sql;
 using Tornenix.ERP;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.DBM.Attributes;
 using Tornenix.Linq;
 using Tornenix.Reflection;
 using Tornenix.Extensions;
@@ -23,9 +20,6 @@ namespace Tornenix.ERP.DBM {
     /// DO [dbo.DO]
     ///   Cd_DO nchar(2) PK
     /// </summary>
-    [Serializable, DbTable( Name = "dbo.DO", PrimaryKeys = "Cd_DO" )]
-    [DebuggerDisplay("DO [{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [DebuggerStepThrough]
     public partial class DO : DbmEntity {
 
         #region Validation
@@ -190,9 +184,9 @@ public class PK : IPK, IResourceId {
 	public string Cd_DO;
 
 	/// <summary>
-	/// DO records are not scoped to a tenant or domain, so every key reports Domain.All.
+	/// DO records are not scoped to a tenant or domain, so every key reports Domain.ERP.
 	/// </summary>
-	public Domain Domain { get { return Domain.All; } }
+	public Domain Domain { get { return Domain.ERP; } }
 
         #region PK (private methods)
 

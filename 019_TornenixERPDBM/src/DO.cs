@@ -17,10 +17,6 @@ namespace Tornenix.ERP.DBM {
 
 
   /// <summary>A class representing the DO database table.</summary>
-  [DebuggerStepThrough()]
-  [Serializable()]
-  [DbTable(Name = "dbo.DO", PrimaryKeys = "Cd_DO")]
-  [DebuggerDisplay("DO [{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   public partial class DO : DbmEntity {
 
     /// <summary>Get or set the "FK_DO_DOTipoCF" foreign key value.</summary>

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
     [DebuggerDisplay("DOAspBene [{Cd_DOAspBene}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable]
     [DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOAspBene")]
     [DbTable(Name = "dbo.DOAspBene", PrimaryKeys = "Cd_DOAspBene")]
     public class DOAspBene : DbmEntity
     {
@@ -524,7 +525,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.ID;
+                    return Domain.ERP;
                 }
             }
 

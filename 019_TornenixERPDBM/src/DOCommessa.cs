@@ -1,5 +1,6 @@
 namespace Tornenix.ERP.DBM
 {
+    using Dranotra.Data.SqlServer;
     using System;
     using Tornenix.DBM;
     using System.Data.Linq;
@@ -24,6 +25,7 @@ namespace Tornenix.ERP.DBM
     /// </summary>
     [DebuggerStepThrough]
     [System.Diagnostics.DebuggerDisplay("DOCommessa [{Cd_DOCommessa}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOCommessa")]
     [DbTable(Name = "dbo.DOCommessa", PrimaryKeys = "Cd_DOCommessa")]
     [Serializable]
     public class DOCommessa : DbmEntity
@@ -37,7 +39,7 @@ namespace Tornenix.ERP.DBM
             IPK , IResourceId
         {
             public string Cd_DOCommessa;
-            public Domain Domain { get { return Domain.DBM; } }
+            public Domain Domain { get { return Domain.ERP; } }
             public PK(string Cd_DOCommessa)
             {
                 this.Cd_DOCommessa = Cd_DOCommessa;
@@ -310,7 +312,7 @@ namespace Tornenix.ERP.DBM
 
         #region [ Properties ]
         [ColumnEx(Length = 10
-            , SqlUserTypeId = (int)DataMember.SqlType.Char
+            , SqlUserTypeId = (int)SysSystemTypes.Char
             , ChkName = "CK_DOCommessa_Cd_DOCommessa"
             , ChkExpr = "([Cd_DOCommessa] <> '')")]
         [Column(DbType = "char(10) Not Null", IsPrimaryKey = true, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = false)]
@@ -337,7 +339,7 @@ namespace Tornenix.ERP.DBM
         /// Conflicts on it are caught only through Ts.
         /// </summary>
         [ColumnEx(Length = -1
-            , SqlUserTypeId = (int)DataMember.SqlType.Xml)]
+            , SqlUserTypeId = (int)SysSystemTypes.Xml)]
         [JsonIgnore]
         [Column(Storage = "_Attributi", DbType = "xml Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.Never, CanBeNull = true)]
         public XElement Attributi
@@ -356,7 +358,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = 7
-            , SqlUserTypeId = (int)DataMember.SqlType.Char
+            , SqlUserTypeId = (int)SysSystemTypes.Char
             , VEName = "CF")]
         [Column(DbType = "char(7) Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public string Cd_CF
@@ -379,7 +381,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = 3
-            , SqlUserTypeId = (int)DataMember.SqlType.Char
+            , SqlUserTypeId = (int)SysSystemTypes.Char
             , VEName = "DOCommessaStato")]
         [Column(DbType = "char(3) Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public string Cd_DOCommessaStato
@@ -402,7 +404,7 @@ namespace Tornenix.ERP.DBM
         }
         [ColumnEx(Length = 4
             , Precision = 16
-            , SqlUserTypeId = (int)DataMember.SqlType.SmallDateTime)]
+            , SqlUserTypeId = (int)SysSystemTypes.Smalldatetime)]
         [Column(DbType = "smalldatetime Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public DateTime? DataFinePresunta
         {
@@ -420,7 +422,7 @@ namespace Tornenix.ERP.DBM
         }
         [ColumnEx(Length = 4
             , Precision = 16
-            , SqlUserTypeId = (int)DataMember.SqlType.SmallDateTime)]
+            , SqlUserTypeId = (int)SysSystemTypes.Smalldatetime)]
         [Column(DbType = "smalldatetime Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public DateTime? DataFineReale
         {
@@ -438,7 +440,7 @@ namespace Tornenix.ERP.DBM
         }
         [ColumnEx(Length = 4
             , Precision = 16
-            , SqlUserTypeId = (int)DataMember.SqlType.SmallDateTime)]
+            , SqlUserTypeId = (int)SysSystemTypes.Smalldatetime)]
         [Column(DbType = "smalldatetime Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public DateTime? DataInizio
         {
@@ -455,7 +457,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = 50
-            , SqlUserTypeId = (int)DataMember.SqlType.VarChar
+            , SqlUserTypeId = (int)SysSystemTypes.Varchar
             , DefaultTS = "\"\""
             , Description = "Descrizione commessa.")]
         [Column(DbType = "varchar(50) Not Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = false)]
@@ -474,7 +476,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = 20
-            , SqlUserTypeId = (int)DataMember.SqlType.VarChar)]
+            , SqlUserTypeId = (int)SysSystemTypes.Varchar)]
         [Column(DbType = "varchar(20) Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public string DescrizioneBreve
         {
@@ -491,7 +493,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = -1
-            , SqlUserTypeId = (int)DataMember.SqlType.VarChar)]
+            , SqlUserTypeId = (int)SysSystemTypes.Varchar)]
         [Column(DbType = "varchar(max) Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true)]
         public string NoteDOCommessa
         {
@@ -508,7 +510,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = -1
-            , SqlUserTypeId = (int)DataMember.SqlType.Xml)]
+            , SqlUserTypeId = (int)SysSystemTypes.Xml)]
         [JsonIgnore]
         [Column(Storage = "_NoteXML", DbType = "xml Null", IsPrimaryKey = false, UpdateCheck = UpdateCheck.Never, CanBeNull = true)]
         public XElement NoteXML
@@ -530,7 +532,7 @@ namespace Tornenix.ERP.DBM
         /// PercStrValid to accept it.
         /// </summary>
         [ColumnEx(Length = 10
-            , SqlUserTypeId = (int)DataMember.SqlType.VarChar
+            , SqlUserTypeId = (int)SysSystemTypes.Varchar
             , DefaultTS = "\"\""
             , Description = "Espressione per la % di provvigione (Es: 10 o 10+4 o 10+4-2)"
             , ChkName = "CK_DoCommessa_Provvigione"
@@ -551,7 +553,7 @@ namespace Tornenix.ERP.DBM
             }
         }
         [ColumnEx(Length = 10
-            , SqlUserTypeId = (int)DataMember.SqlType.VarChar
+            , SqlUserTypeId = (int)SysSystemTypes.Varchar
             , DefaultTS = "\"\""
             , Description = "Espressione per la % di sconto (Es: 10 o 10+4 o 10+4-2)"
             , ChkName = "CK_DoCommessa_Sconto"
@@ -576,7 +578,7 @@ namespace Tornenix.ERP.DBM
         /// to SQL uses it as the concurrency token, so it should not be set by hand before saving.
         /// </summary>
         [ColumnEx(Length = 8
-            , SqlUserTypeId = (int)DataMember.SqlType.Timestamp)]
+            , SqlUserTypeId = (int)SysSystemTypes.Timestamp)]
         [Column(Storage = "_Ts", AutoSync = AutoSync.Always, DbType = "timestamp Null", IsPrimaryKey = false, IsDbGenerated = true, UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true, IsVersion = true)]
         public Binary Ts
         {

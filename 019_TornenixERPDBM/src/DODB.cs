@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     /// .NoteDODB: [varchar(max), null].<br/>
     /// .PrezzoUnitarioV: [numeric(18,6), not null].<br/>
     /// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DODB")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.DODB", PrimaryKeys = "Id_DODB")]
 	[Serializable]
     [DebuggerStepThrough]
@@ -499,7 +500,7 @@ namespace Tornenix.ERP.DBM
         public class PK: IPK, IResourceId
         {
             public int Id_DODB;
-            public Domain Domain => Domain.Sql;
+            public Domain Domain => Domain.ERP;
             private void initialize(int Id_DODB)
             {
                 this.Id_DODB = Id_DODB;

@@ -15,6 +15,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("DODBAttivita [{Id_DODBAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DODBAttivita")]
 	[DbTable(Name = "dbo.DODBAttivita", PrimaryKeys = "Id_DODBAttivita")]
 	public class DODBAttivita : DbmEntity, ISqlIdentity
 	{
@@ -1575,7 +1576,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_DODBAttivita;
 
-			public Domain Domain { get { return Domain.MAIN; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_DODBAttivita)
 			{

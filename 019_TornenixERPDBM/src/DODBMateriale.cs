@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM {
     
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.Diagnostics.DebuggerDisplayAttribute("DODBMateriale [{Id_DODBMateriale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DODBMateriale")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.DODBMateriale", PrimaryKeys="Id_DODBMateriale")]
     [global::System.Serializable()]
     public class DODBMateriale : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity {
@@ -162,7 +163,7 @@ namespace Tornenix.ERP.DBM {
             // to the projected member names, not the entity columns.
             if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
-            return global::Tornenix.Extensions.IQueryable_Extensions.ToList<object>(query).FirstOrDefault();
+            return global::Tornenix.Extensions.IEnumerable_Extensions.ToList<object>(query).FirstOrDefault();
         }
         
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) {

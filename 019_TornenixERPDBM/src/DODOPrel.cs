@@ -12,6 +12,7 @@ namespace Tornenix.ERP.DBM {
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("DODOPrel [{Cd_DO},{Cd_DO_Prelevabile}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DODOPrel")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.DODOPrel", PrimaryKeys ="Cd_DO,Cd_DO_Prelevabile")]
 	public class DODOPrel: Tornenix.DBM.DbmEntity {
 	
@@ -401,7 +402,7 @@ namespace Tornenix.ERP.DBM {
 			/// <summary>
 			/// The domain comes from the Cd value, which ties these keys to that domain.
 			/// </summary>
-			public Domain Domain=> Domain.Cd;
+			public Domain Domain=> Domain.ERP;
 
 			public string Cd_DO;
 			public string Cd_DO_Prelevabile;

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM {
 
     [Serializable]
     [DebuggerStepThrough, DebuggerDisplay("DOIva [{Id_DOIva}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOIva")]
     [DbTable(PrimaryKeys = "Id_DOIva", Name = "dbo.DOIva")]
     public class DOIva : DbmEntity, ISqlIdentity {
 
@@ -940,7 +941,7 @@ namespace Tornenix.ERP.DBM {
       //«domain_get»
       public Domain Domain {
         get {
-          return Domain.DBM;
+          return Domain.ERP;
         }
       }
 

@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM {
 [Serializable]
 [System.Diagnostics.DebuggerStepThrough]
 [global::System.Diagnostics.DebuggerDisplayAttribute("DOPorto [{Cd_DOPorto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.DOPorto")]
 [DbTableAttribute(Name="dbo.DOPorto", PrimaryKeys = "Cd_DOPorto")]
 public class DOPorto : DbmEntity
         {
@@ -469,7 +470,7 @@ public class DOPorto : DbmEntity
 
 			public class PK : IPK, IResourceId
 			{
-				public Domain Domain => Domain.NotDefined;
+				public Domain Domain => Domain.ERP;
 				public string Cd_DOPorto;
 
 				private void initialize(string Cd_DOPorto)

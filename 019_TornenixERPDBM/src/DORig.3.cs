@@ -16,6 +16,7 @@ using Tornenix.DBM.Attributes;
     /// <summary>
 	/// Class that represents an entity in the 'dbo.DORig' table or view.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DORig")]
 	[global::Tornenix.DBM.Attributes.DbTable (Name="dbo.DORig",PrimaryKeys="Id_DOTes,Id_DORig")]
 	[Serializable]
 	[global::System.Diagnostics.DebuggerDisplay("DORig [{Id_DOTes},{Id_DORig}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]

@@ -5,10 +5,6 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM
 {
-    [DbTable(Name = "dbo.DORig", PrimaryKeys = "Id_DOTes,Id_DORig")]
-    [System.Diagnostics.DebuggerStepThrough()]
-    [Serializable()]
-    [System.Diagnostics.DebuggerDisplay("DORig [{Id_DOTes},{Id_DORig}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     public partial class DORig : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
     {
         #region CAPartenza : smallint(16, NULL) 

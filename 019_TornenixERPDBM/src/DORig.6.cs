@@ -6,9 +6,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using Tornenix.Extensions;
-using Tornenix.Log;
-using Tornenix.Integration;
-using Tornenix.CloneHelper;
 using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM

@@ -9,23 +9,15 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
 using System.Xml.Linq;
 using Newtonsoft.Json;
-using Tornenix.BL;
 using Tornenix.DBM;
-using Tornenix.Ef3;
-using Tornenix.ERP.BL;
-using Tornenix.Ef3.Sql;
 using Tornenix.Data.Linq;
 using Tornenix.DBM.Attributes;
 using Tornenix.ERP;
 using Tornenix.Extensions;
-using Tornenix.Security;
 #if NET462 || NET471 || NET48
-using Tornenix.DBM.ChangeTracking;
 
-using Tornenix.DBM.DbContextPropertiesTracking.Attributes;
 #endif
 
-using SendObjLib = Tornenix.ERP.BL.Send_Obj_BL;
 
 #endregion
 
@@ -219,7 +211,7 @@ public MGEsercizio Ref_MGEsercizio
             }
             else    
             {
-                _Cd_MGEsercizio = default(System.Int16?);
+                _Cd_MGEsercizio = default(string);
             }
 
             this.SendPropertyChanged("Ref_MGEsercizio");
@@ -364,7 +356,7 @@ public ReverseCharge Ref_ReverseCharge
             }
             else    
             {
-                _Cd_ReverseCharge = default(System.Int16?);
+                _Cd_ReverseCharge = default(string);
             }
 
             this.SendPropertyChanged("Ref_ReverseCharge");

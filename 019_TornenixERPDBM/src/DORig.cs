@@ -7,18 +7,10 @@ namespace Tornenix.ERP.DBM
     using System.Linq.Expressions;
     using System.Xml.Linq;
     using Tornenix.DBM;
-    using Tornenix.DBM.Caching;
-    using Tornenix.DBM.LambdaExpressions;
     using Tornenix.DBM.Attributes;
-    using Tornenix.DBM.Helpers;
     using Tornenix.Extensions;
-    using FixedString = Tornenix.FixedString;
     
     
-    [global::System.Diagnostics.DebuggerDisplayAttribute("DORig [{Id_DOTes},{Id_DORig}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [Serializable()]
-    [DebuggerStepThrough]
-    [DbTable(Name = "dbo.DORig", PrimaryKeys = "Id_DOTes,Id_DORig")]
     public partial class DORig : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
     {
         
@@ -61,93 +53,6 @@ namespace Tornenix.ERP.DBM
         
         [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         private byte _CADurata;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private decimal _Cambio;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private short _CAPartenza;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_Aliquota;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_Aliquota_E;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_Aliquota_R;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_AR;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_ARLotto;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_ARMisura;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_CACda;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_CAFormula;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_CAVda;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_CF;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_CGConto;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_DO;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_DOSottoCommessa;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_LS_C;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_MG_A;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_MG_P;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_MGCausale;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_MGEsercizio;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_MGUbicazione_A;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_MGUbicazione_P;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_ReverseCharge;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _CD_TipoRitenutaCassa;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private string _Cd_VL;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private bool _Contabile;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private System.Nullable<System.DateTime> _DataConsegna;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private System.Nullable<System.DateTime> _DataConsegna_R;
-        
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private System.Nullable<System.DateTime> _DataDoc;
         
         [global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         private byte _Decimali;

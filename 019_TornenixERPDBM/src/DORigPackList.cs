@@ -16,11 +16,11 @@ namespace Tornenix.ERP.DBM
 	using Tornenix.DBM.Attributes;
 	using Newtonsoft.Json;
 	using System.Diagnostics;
-	using static Tornenix.Extensions.ObjectExtension;
 
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("DORigPackList [{Id_DORigPackList}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DORigPackList")]
 	[DbTable(Name = "dbo.DORigPackList", PrimaryKeys = "Id_DORigPackList")]
 	public class DORigPackList : DbmEntity, ISqlIdentity
 	{
@@ -327,7 +327,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public Int32 Id_DORigPackList;
 
-		    public Domain Domain => Domain.Db;
+		    public Domain Domain => Domain.ERP;
 
 		    void initialize(Int32 Id_DORigPackList)
 			{

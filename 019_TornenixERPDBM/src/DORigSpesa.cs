@@ -21,6 +21,7 @@ using Tornenix.Linq.Dynamic;
 	[Serializable()]
 	[global::System.Diagnostics.DebuggerStepThrough()]
 	[global::System.Diagnostics.DebuggerDisplay("DORigSpesa [{Id_DOTes},{Id_DORigSpesa}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DORigSpesa")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.DORigSpesa", PrimaryKeys="Id_DOTes,Id_DORigSpesa")]
 	public class DORigSpesa : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
 	{
@@ -2126,7 +2127,7 @@ using Tornenix.Linq.Dynamic;
 			
 			public Domain Domain
 			{
-				get { return Domain.Application; }
+				get { return Domain.ERP; }
 			}
 			
 			void initialize(Int32 Id_DOTes, Int32 Id_DORigSpesa)

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM {
    [Serializable]
    [DebuggerStepThrough]
    [DebuggerDisplay("DOSdTAnag [{Cd_DOSdTAnag}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+   [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOSdTAnag")]
    [DbTable(Name="dbo.DOSdTAnag", PrimaryKeys = "Cd_DOSdTAnag")]
    public class DOSdTAnag : DbmEntity
    {
@@ -229,10 +230,10 @@ namespace Tornenix.ERP.DBM {
             // otherwise from this entity. It is then normalised like the property setters would
             // do, with the same nullability and length: 3 for the key, 2 for the nation, 3 for the
             // province.
-            newEntity._Cd_DOSdTAnag = (string)base.AdjustValue(changes.GetValueOrDefault("Cd_DOSdTAnag", this._Cd_DOSdTAnag), false, length:3);
+            newEntity._Cd_DOSdTAnag = (string)base.AdjustValue(changes.GetValueOrDefault("Cd_DOSdTAnag", this._Cd_DOSdTAnag), false, 3);
             newEntity._CAP = (string)base.AdjustValue(changes.GetValueOrDefault("CAP", this._CAP), true);
-            newEntity._Cd_Nazione = (string)base.AdjustValue(changes.GetValueOrDefault("Cd_Nazione", this._Cd_Nazione), true, length:2);
-            newEntity._Cd_Provincia = (string)base.AdjustValue(changes.GetValueOrDefault("Cd_Provincia", this._Cd_Provincia), true, length:3);
+            newEntity._Cd_Nazione = (string)base.AdjustValue(changes.GetValueOrDefault("Cd_Nazione", this._Cd_Nazione), true, 2);
+            newEntity._Cd_Provincia = (string)base.AdjustValue(changes.GetValueOrDefault("Cd_Provincia", this._Cd_Provincia), true, 3);
             newEntity._Descrizione = (string)base.AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), false);
             newEntity._Email = (string)base.AdjustValue(changes.GetValueOrDefault("Email", this._Email), true);
             newEntity._Fax = (string)base.AdjustValue(changes.GetValueOrDefault("Fax", this._Fax), true);
@@ -365,11 +366,11 @@ namespace Tornenix.ERP.DBM {
          {
             // The getter normalises too, so raw field values set by Clone or by materialisation
             // are read back in the same form the setter stores.
-            return (string)AdjustValue(this._Cd_DOSdTAnag, false, length:3);
+            return (string)AdjustValue(this._Cd_DOSdTAnag, false, 3);
          }
          set
          {
-            value = (string)AdjustValue(value, false, length:3);
+            value = (string)AdjustValue(value, false, 3);
             // The comparison is made after normalisation, so assigning a value that adjusts to the
             // current one raises no change events.
             if (this._Cd_DOSdTAnag != value)
@@ -407,11 +408,11 @@ namespace Tornenix.ERP.DBM {
       {
          get
          {
-            return (string)AdjustValue(this._Cd_Nazione, true, length:2);
+            return (string)AdjustValue(this._Cd_Nazione, true, 2);
          }
          set
          {
-            value = (string)AdjustValue(value, true, length:2);
+            value = (string)AdjustValue(value, true, 2);
             if (this._Cd_Nazione != value)
             {
                // Cd_Nazione is part of both foreign keys (Nazione, and the composite
@@ -438,11 +439,11 @@ namespace Tornenix.ERP.DBM {
       {
          get
          {
-            return (string)AdjustValue(this._Cd_Provincia, true, length:3);
+            return (string)AdjustValue(this._Cd_Provincia, true, 3);
          }
          set
          {
-            value = (string)AdjustValue(value, true, length:3);
+            value = (string)AdjustValue(value, true, 3);
             if (this._Cd_Provincia != value)
             {
                if (this._Ref_Provincia.HasLoadedOrAssignedValue)
@@ -932,7 +933,7 @@ namespace Tornenix.ERP.DBM {
       {
          public string Cd_DOSdTAnag; // Codice menmonico del'anagrafica.
 
-         public Domain Domain { get { return Domain.Model; } }
+         public Domain Domain { get { return Domain.ERP; } }
 
          private void initialize(string Cd_DOSdTAnag)
          {

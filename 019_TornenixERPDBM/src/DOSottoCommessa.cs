@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 
     #pragma warning disable 1591
 
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOSottoCommessa")]
     [Tornenix.DBM.Attributes.DbTableAttribute(
         Name = "dbo.DOSottoCommessa",
         PrimaryKeys = "Cd_DOSottoCommessa"
@@ -1320,9 +1321,9 @@ namespace Tornenix.ERP.DBM
         {
             public string Cd_DOSottoCommessa;
 
-            public Tornenix.DBM.Domain Domain
+            public Domain Domain
             {
-                get { return Tornenix.DBM.Domain.Self; }
+                get { return Domain.ERP; }
             }
 
             private void initialize(

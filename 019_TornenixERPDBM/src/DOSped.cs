@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM
 [Serializable]
 [DebuggerStepThrough]
 [DebuggerDisplay("DOSped [{Cd_DOSped}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.DOSped")]
 [Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.DOSped", PrimaryKeys = "Cd_DOSped")]
 public class DOSped: Tornenix.DBM.DbmEntity
 {
@@ -26,7 +27,7 @@ public class DOSped: Tornenix.DBM.DbmEntity
 	{
 		public string Cd_DOSped;
 		
-		public Tornenix.DBM.Domain Domain { get { return Tornenix.DBM.Domain.Model; } }
+		public Domain Domain { get { return Domain.ERP; } }
 		
 		private void initialize (string Cd_DOSped)
 		{
@@ -222,13 +223,13 @@ public class DOSped: Tornenix.DBM.DbmEntity
 		{
 			// The getter adjusts too, so fields set directly (as Clone does) still read back at
 			// length 3.
-			return AdjustValue(_Cd_DOSped, false, length:3);
+			return AdjustValue(_Cd_DOSped, false, 3);
 		}
 		set
 		{
 			// Normalizes to the 3-character column width before comparing, so assigning a value
 			// that only differs after adjustment raises no change notifications.
-			value = AdjustValue(value, false, length:3);
+			value = AdjustValue(value, false, 3);
 			if (_Cd_DOSped != value)
 			{
 				this.SendPropertyChanging("Cd_DOSped", _Cd_DOSped, value);
@@ -366,7 +367,7 @@ public class DOSped: Tornenix.DBM.DbmEntity
 		{
 			// With changes, each named column overrides the current value; missing keys fall back
 			// to this record's value, and the code is readjusted to length 3.
-			entity._Cd_DOSped = this.AdjustValue(changes.GetValueOrDefault("Cd_DOSped", _Cd_DOSped), false, length:3);
+			entity._Cd_DOSped = this.AdjustValue(changes.GetValueOrDefault("Cd_DOSped", _Cd_DOSped), false, 3);
 			entity._Descrizione = this.AdjustValue(changes.GetValueOrDefault("Descrizione", _Descrizione), false);
 			// Ts is taken as given, so a supplied version stamp affects the clone's concurrency
 			// check.

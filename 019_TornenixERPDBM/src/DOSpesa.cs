@@ -13,14 +13,12 @@ using System.Linq.Expressions;
 using System.Diagnostics;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.SqlGeneration;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.SqlServer;
-using Tornenix.Text.RegularExpressions;
 using Newtonsoft.Json;
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOSpesa")]
     [DbTable(Name="dbo.DOSpesa",PrimaryKeys="Cd_DO,Cd_DOSpesa")]
     [Serializable()]
     [DebuggerStepThrough()]
@@ -610,7 +608,7 @@ namespace Tornenix.ERP.DBM
             
             public string Cd_DOSpesa;
 
-            public Domain Domain => Domain.Aziendale;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(string Cd_DO, string Cd_DOSpesa)
             {

@@ -172,12 +172,12 @@ namespace Tornenix.ERP.DBM
 		{
 			// The null-forgiving operator only silences the compiler. The column is nullable, and
 			// AdjustValue is called with isNullable true, so callers should still expect null.
-			get => AdjustValue(value: _BicCode, isNullable: true, length: 11)!;
+			get => AdjustValue(_BicCode, true, 11)!;
 			set 
 			{
 				// The incoming value is adjusted before the comparison, so two inputs that adjust
 				// to the same stored value do not count as a change.
-				value = AdjustValue(value: value, isNullable: true, length: 11);
+				value = AdjustValue(value, true, 11);
 				if (_BicCode != value)
 				{
 					this.SendPropertyChanging(nameof(BicCode), _BicCode, value);
@@ -264,10 +264,10 @@ namespace Tornenix.ERP.DBM
 			// The getter and setter both pass the value through AdjustValue with isNullable false,
 			// so a stored value and an incoming value are compared only after both have been
 			// adjusted the same way.
-			get => AdjustValue(value: _Cd_AbiCab, isNullable: false);
+			get => AdjustValue(_Cd_AbiCab, false);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: false);
+				value = AdjustValue(value, false);
 				if (_Cd_AbiCab != value)
 				{
 					this.SendPropertyChanging(nameof(Cd_AbiCab), _Cd_AbiCab, value);
@@ -317,10 +317,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_Agente_1
 		{
-			get => AdjustValue(value: _Cd_Agente_1, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_Agente_1, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_Agente_1 != value)
 				{
 					// Once the Agente entity has been loaded or assigned, the code can no longer
@@ -353,10 +353,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_Agente_2
 		{
-			get => AdjustValue(value: _Cd_Agente_2, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_Agente_2, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_Agente_2 != value)
 				{
 					if (this._Ref_Agente_2.HasLoadedOrAssignedValue)
@@ -389,10 +389,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_Aliquota_E
 		{
-			get => AdjustValue(value: _Cd_Aliquota_E, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_Aliquota_E, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_Aliquota_E != value)
 				{
 					if (this._Ref_Aliquota_E.HasLoadedOrAssignedValue)
@@ -428,10 +428,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string Cd_CF
 		{
-			get => AdjustValue(value: _Cd_CF, isNullable: false, length: 7);
+			get => AdjustValue(_Cd_CF, false, 7);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: false, length: 7);
+				value = AdjustValue(value, false, 7);
 				if (_Cd_CF != value)
 				{
 					// Cd_CF is also a key of the CF, CFDest and CFSede associations. Changing it
@@ -473,10 +473,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CF_Auto
 		{
-			get => AdjustValue(value: _Cd_CF_Auto, isNullable: true, length: 7);
+			get => AdjustValue(_Cd_CF_Auto, true, 7);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 7);
+				value = AdjustValue(value, true, 7);
 				if (_Cd_CF_Auto != value)
 				{
 					if (this._Ref_CF_Auto.HasLoadedOrAssignedValue)
@@ -510,10 +510,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CF_Fatt
 		{
-			get => AdjustValue(value: _Cd_CF_Fatt, isNullable: true, length: 7);
+			get => AdjustValue(_Cd_CF_Fatt, true, 7);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 7);
+				value = AdjustValue(value, true, 7);
 				if (_Cd_CF_Fatt != value)
 				{
 					if (this._Ref_CF_Fatt.HasLoadedOrAssignedValue)
@@ -553,10 +553,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string Cd_CF_Fatt_R
 		{
-			get => AdjustValue(value: _Cd_CF_Fatt_R, isNullable: false, length: 7);
+			get => AdjustValue(_Cd_CF_Fatt_R, false, 7);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: false, length: 7);
+				value = AdjustValue(value, false, 7);
 				if (_Cd_CF_Fatt_R != value)
 				{
 					this.SendPropertyChanging(nameof(Cd_CF_Fatt_R), _Cd_CF_Fatt_R, value);
@@ -594,10 +594,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CFDest
 		{
-			get => AdjustValue(value: _Cd_CFDest, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_CFDest, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_CFDest != value)
 				{
 					// Cd_CFDest can be blocked either here or by the Cd_CF setter, because the
@@ -627,10 +627,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CFSede
 		{
-			get => AdjustValue(value: _Cd_CFSede, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_CFSede, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_CFSede != value)
 				{
 					// As with CFDest, the CFSede association depends on this code and on Cd_CF, so
@@ -661,10 +661,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CFZona
 		{
-			get => AdjustValue(value: _Cd_CFZona, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_CFZona, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_CFZona != value)
 				{
 					if (this._Ref_CFZona.HasLoadedOrAssignedValue)
@@ -696,10 +696,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CGConto_Banca
 		{
-			get => AdjustValue(value: _Cd_CGConto_Banca, isNullable: true, length: 12);
+			get => AdjustValue(_Cd_CGConto_Banca, true, 12);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 12);
+				value = AdjustValue(value, true, 12);
 				if (_Cd_CGConto_Banca != value)
 				{
 					if (this._Ref_CGConto_Banca.HasLoadedOrAssignedValue)
@@ -734,10 +734,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_CN
 		{
-			get => AdjustValue(value: _Cd_CN, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_CN, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_CN != value)
 				{
 					if (this._Ref_CN.HasLoadedOrAssignedValue)
@@ -770,10 +770,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string Cd_DO
 		{
-			get => AdjustValue(value: _Cd_DO, isNullable: false, length: 3);
+			get => AdjustValue(_Cd_DO, false, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: false, length: 3);
+				value = AdjustValue(value, false, 3);
 				if (_Cd_DO != value)
 				{
 					if (this._Ref_DO.HasLoadedOrAssignedValue)
@@ -802,10 +802,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOAspBene
 		{
-			get => AdjustValue(value: _Cd_DOAspBene, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOAspBene, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOAspBene != value)
 				{
 					if (this._Ref_DOAspBene.HasLoadedOrAssignedValue)
@@ -834,10 +834,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOCaricatore
 		{
-			get => AdjustValue(value: _Cd_DOCaricatore, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOCaricatore, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOCaricatore != value)
 				{
 					// The reference field is named _Ref_DoCaricatore, with a different case from
@@ -868,10 +868,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOCommittente
 		{
-			get => AdjustValue(value: _Cd_DOCommittente, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOCommittente, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOCommittente != value)
 				{
 					if (this._Ref_DOCommittente.HasLoadedOrAssignedValue)
@@ -903,10 +903,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOLuogoCarico
 		{
-			get => AdjustValue(value: _Cd_DOLuogoCarico, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOLuogoCarico, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOLuogoCarico != value)
 				{
 					if (this._Ref_DoLuogoCarico.HasLoadedOrAssignedValue)
@@ -934,10 +934,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOLuogoScarico
 		{
-			get => AdjustValue(value: _Cd_DOLuogoScarico, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOLuogoScarico, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOLuogoScarico != value)
 				{
 					if (this._Ref_DoLuogoScarico.HasLoadedOrAssignedValue)
@@ -966,10 +966,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOPorto
 		{
-			get => AdjustValue(value: _Cd_DOPorto, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOPorto, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOPorto != value)
 				{
 					if (this._Ref_DOPorto.HasLoadedOrAssignedValue)
@@ -999,10 +999,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOProprietarioMerce
 		{
-			get => AdjustValue(value: _Cd_DOProprietarioMerce, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOProprietarioMerce, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOProprietarioMerce != value)
 				{
 					if (this._Ref_DoProprietarioMerce.HasLoadedOrAssignedValue)
@@ -1039,12 +1039,12 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOSottoCommessa
 		{
-			get => AdjustValue(value: _Cd_DOSottoCommessa, isNullable: true);
+			get => AdjustValue(_Cd_DOSottoCommessa, true);
 			set 
 			{
 				// The adjusted value is what gets compared and stored, so any change AdjustValue
 				// makes never counts as a modification by itself.
-				value = AdjustValue(value: value, isNullable: true);
+				value = AdjustValue(value, true);
 				if (_Cd_DOSottoCommessa != value)
 				{
 					if (this._Ref_DOSottoCommessa.HasLoadedOrAssignedValue)
@@ -1073,10 +1073,10 @@ namespace Tornenix.ERP.DBM
 		)]
 		public string? Cd_DOSped
 		{
-			get => AdjustValue(value: _Cd_DOSped, isNullable: true, length: 3);
+			get => AdjustValue(_Cd_DOSped, true, 3);
 			set 
 			{
-				value = AdjustValue(value: value, isNullable: true, length: 3);
+				value = AdjustValue(value, true, 3);
 				if (_Cd_DOSped != value)
 				{
 					if (this._Ref_DOSped.HasLoadedOrAssignedValue)

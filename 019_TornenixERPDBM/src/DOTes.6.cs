@@ -60,7 +60,7 @@ namespace Tornenix.ERP.DBM
 					{
 						// Clearing the link nulls the key column too, so the foreign key and the
 						// reference never point at different rows.
-						this._Cd_Agente_1 = default(Nullable<decimal>);
+						this._Cd_Agente_1 = default(string);
 					}
 					this.SendPropertyChanged("Ref_Agente_1");
 				}
@@ -100,7 +100,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_Agente_2 = default(Nullable<decimal>);
+						this._Cd_Agente_2 = default(string);
 					}
 					this.SendPropertyChanged("Ref_Agente_2");
 				}
@@ -140,7 +140,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_Aliquota_E = default(Nullable<decimal>);
+						this._Cd_Aliquota_E = default(string);
 					}
 					this.SendPropertyChanged("Ref_Aliquota_E");
 				}
@@ -180,7 +180,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CGConto_Banca = default(Nullable<decimal>);
+						this._Cd_CGConto_Banca = default(string);
 					}
 					this.SendPropertyChanged("Ref_CGConto_Banca");
 				}
@@ -347,7 +347,7 @@ namespace Tornenix.ERP.DBM
 						// Ref_CF is declared non-nullable and reads the same column, so assign
 						// Ref_CF after clearing a destination.
 						this._Cd_CF = default(string);
-						this._Cd_CFDest = default(Nullable<int>);
+						this._Cd_CFDest = default(string);
 					}
 					this.SendPropertyChanged("Ref_CFDest");
 				}
@@ -390,7 +390,7 @@ namespace Tornenix.ERP.DBM
 						// Clearing the site sets the shared Cd_CF to null too. Set Ref_CF again
 						// afterwards if the header must keep its customer or supplier.
 						this._Cd_CF = default(string);
-						this._Cd_CFSede = default(Nullable<int>);
+						this._Cd_CFSede = default(string);
 					}
 					this.SendPropertyChanged("Ref_CFSede");
 				}
@@ -429,7 +429,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFZona = default(Nullable<int>);
+						this._Cd_CFZona = default(string);
 					}
 					this.SendPropertyChanged("Ref_CFZona");
 				}
@@ -465,7 +465,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CN = default(Nullable<decimal>);
+						this._Cd_CN = default(string);
 					}
 					this.SendPropertyChanged("Ref_CN");
 				}
@@ -541,7 +541,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOAspBene = default(Nullable<int>);
+						this._Cd_DOAspBene = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOAspBene");
 				}
@@ -619,7 +619,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOCaricatore = default(Nullable<int>);
+						this._Cd_DOCaricatore = default(string);
 					}
 					this.SendPropertyChanged("Ref_DoCaricatore");
 				}
@@ -659,7 +659,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOCommittente = default(Nullable<int>);
+						this._Cd_DOCommittente = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOCommittente");
 				}
@@ -699,7 +699,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOLuogoCarico = default(Nullable<int>);
+						this._Cd_DOLuogoCarico = default(string);
 					}
 					this.SendPropertyChanged("Ref_DoLuogoCarico");
 				}
@@ -738,7 +738,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOLuogoScarico = default(Nullable<int>);
+						this._Cd_DOLuogoScarico = default(string);
 					}
 					this.SendPropertyChanged("Ref_DoLuogoScarico");
 				}
@@ -777,7 +777,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOProprietarioMerce = default(Nullable<int>);
+						this._Cd_DOProprietarioMerce = default(string);
 					}
 					this.SendPropertyChanged("Ref_DoProprietarioMerce");
 				}
@@ -813,7 +813,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOSottoCommessa = default(Nullable<int>);
+						this._Cd_DOSottoCommessa = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOSottoCommessa");
 				}
@@ -849,7 +849,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOSped = default(Nullable<int>);
+						this._Cd_DOSped = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOSped");
 				}
@@ -929,7 +929,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOTrasporto = default(Nullable<int>);
+						this._Cd_DOTrasporto = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOTrasporto");
 				}

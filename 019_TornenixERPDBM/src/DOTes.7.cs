@@ -57,7 +57,7 @@ namespace Tornenix.ERP.DBM {
 					{
 						// With no carrier the key falls back to null, which the nullable Int32
 						// column and IsNullable = true allow.
-						_Cd_DOVettore_2 = default(Nullable<Int32>);
+						_Cd_DOVettore_2 = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOVettore_2");
 				}
@@ -446,7 +446,7 @@ namespace Tornenix.ERP.DBM {
 					}
 					else
 					{
-						_Cd_ReverseCharge = default(Nullable<Int32>);
+						_Cd_ReverseCharge = default(string);
 					}
 					this.SendPropertyChanged("Ref_ReverseCharge");
 				}

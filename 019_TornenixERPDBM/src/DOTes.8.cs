@@ -57,7 +57,7 @@ public partial class DOTes : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity {
 
     public Domain Domain {
       get {
-        return Domain.Default;
+        return Domain.ERP;
       }
     }
 

@@ -13,6 +13,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("DOTes [{Id_DOTes}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DOTes")]
 	[DbTable(Name="dbo.DOTes", PrimaryKeys="Id_DOTes")]
 	public partial class DOTes : DbmEntity, ISqlIdentity
 	{
@@ -30,97 +31,6 @@ namespace Tornenix.ERP.DBM
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private decimal _AbbuonoV;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _AccontoFissoV;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _AccontoPerc;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _AccontoV;
-
-		/// <summary>
-		/// The XElement fields Attributi, ExtraInfo, ExtraInfoRit, FTE_Xml, NoteXML and SdTAltro
-		/// are reference types that start as null.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private XElement _Attributi;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _BicCode;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _Cambio;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_AbiCab;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_Agente_1;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_Agente_2;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_Aliquota_E;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CF;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CF_Auto;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CF_Fatt;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CF_Fatt_R;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CFDest;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CFSede;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CFZona;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CGConto_Banca;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_CN;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DO;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOAspBene;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOCaricatore;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOCommittente;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOLuogoCarico;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOLuogoScarico;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOPorto;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOProprietarioMerce;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOSottoCommessa;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_DOSped;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _Cd_DOTrasporto;
@@ -231,122 +141,6 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _Id_Dotes_P_Fatt;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int? _Id_FactoringProject;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _ImportiIvati;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _IvaSospesa;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _IvaSplit;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _MagAFlag;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _MagPFlag;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _Modificabile;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _ModificabilePdf;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _NotePiede;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private XElement _NoteXML;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _NumeroDoc;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _NumeroDocRif;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _PesoLordo;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _PesoNetto;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _Prelevabile;
-
-		/// <summary>
-		/// The row counters are stored as short, so every count of lines has an upper limit of
-		/// 32767.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _Righe;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _RigheEvadibili;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _RigheMerce;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _RigheMerceEvadibili;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _RigheSpesa;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _RigheSpesaEvadibili;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _ScontoCassa;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private XElement _SdTAltro;
-
-		/// <summary>
-		/// SegnoDocumento is stored as short. This file sets no range for it beyond that type.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private short _SegnoDocumento;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _TipoDocumento;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte _TipoFattura;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _TotRitenutaV;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private DateTime? _TrasportoDataora;
-
-		/// <summary>
-		/// Ud_FTE is a nullable Guid, so its absence is null and is kept separate from Guid.Empty.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private Guid? _Ud_FTE;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _UE;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private DateTime? _Vettore1DataOra;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private DateTime? _Vettore2DataOra;
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private decimal _VolumeTotale;
-
-		/// <summary>
-		/// Ts is stored as System.Data.Linq.Binary, which wraps a byte array. Two values compare by
-		/// their contents, not by reference.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private Binary _Ts;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private EntityRef<Agente> _Ref_Agente_1;
@@ -518,41 +312,6 @@ namespace Tornenix.ERP.DBM
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private EntitySet<VBSconT> _Set_VBSconT;
-
-		public string TipoDocumento
-		{
-			get { return _TipoDocumento; }
-			set
-			{
-				// The equality check comes first, so assigning the same value is a no-op. It
-				// raises no change notifications and cannot trigger the loaded-reference
-				// exception, even when the reference is already loaded.
-				if (_TipoDocumento != value)
-				{
-					// The key cannot change once the linked DOTipoDocumento has been loaded or
-					// assigned, because the TipoDocumento value would then disagree with the
-					// entity held in _Ref_DOTipoDocumento. An instance whose reference was never
-					// touched can still take a new value. Setting Ref_DOTipoDocumento therefore
-					// locks this property for the rest of the instance's life.
-					if (_Ref_DOTipoDocumento.HasLoadedOrAssignedValue)
-					{
-						// SystemException is thrown directly rather than a more specific type, so
-						// callers that want to catch this case must catch SystemException or a
-						// base type. The message is in Italian, like the rest of the table
-						// vocabulary, and reads that the primary key of a loaded entity cannot be
-						// modified.
-						throw new SystemException("Non è possibile modificare la chiave primaria di un'entità caricata");
-					}
-
-					// The before notification is raised while _TipoDocumento still holds the old
-					// value, and the after notification once the new value is stored. Changing
-					// this order would let the tracker record the wrong original value.
-					_ChangeTracker.OnBeforePropertyChanged("TipoDocumento");
-					_TipoDocumento = value;
-					_ChangeTracker.OnPropertyChanged("TipoDocumento");
-				}
-			}
-		}
 
 		/// <summary>
 		/// ThisKey and OtherKey both name TipoDocumento, so the link is kept by matching this

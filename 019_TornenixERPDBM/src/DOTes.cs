@@ -8,14 +8,7 @@ namespace Tornenix.ERP.DBM {
 	using System.Data.Linq;
 	using System.Data.SqlClient;
 	
-	using Utl=Tornenix.Utils.UtilityGlobals;
-	using Con=Tornenix.Constants.ConstantsGlobals;
-	using Fnd=Tornenix.Foundation;
-	using Cnv=Tornenix.Converters;
-	using Vld=Tornenix.Validations;
-	using App=Tornenix.ERP.Application;
-	using Reg=Tornenix.ERP.Region;
- 	using Tornenix.Foundation;using Tornenix.ERP.DBM;using Tornenix.Extensions;
+ 	using Tornenix.ERP.DBM;using Tornenix.Extensions;
 
 	public partial class DOTes : Tornenix.DBM.DbmEntity,Tornenix.DBM.ISqlIdentity {
 

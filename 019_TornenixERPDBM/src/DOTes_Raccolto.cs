@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// Maps the dbo.DOTes_Raccolto view, keyed by Id_DoTes. It is read to total documents per
     /// agent.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOTes_Raccolto")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.DOTes_Raccolto", IsView = true, PrimaryKeys = "Id_DoTes")]
     public class DOTes_Raccolto 
     {

@@ -19,6 +19,7 @@ using Tornenix;
 namespace Tornenix.ERP.DBM {
 	// _COL_NAMES  = 'AbbuonoE,AbbuonoV,AccontoE,AccontoV,Arrotondamento,Cambio,Id_DOTes,RA_ImponibileE,RA_ImponibileV,RA_ImportoE,RA_ImportoV,RA_Perc,RIT_ImportoE,RIT_ImportoV,RIV_ImportoE,RIV_ImportoV,TotaPagareE,TotaPagareV,TotDocumentoE,TotDocumentoV,TotEsenteE,TotEsenteV,TotImponibileE,TotImponibileV,TotImpostaE,TotImpostaRCE,TotImpostaRCV,TotImpostaSPE,TotImpostaSPV,TotImpostaV,TotMerceLordoE,TotMerceLordoV,TotMerceNettoE,TotMerceNettoV,TotOmaggio_IE,TotOmaggio_IV,TotOmaggio_ME,TotOmaggio_MV,TotProvvigione_1E,TotProvvigione_1V,TotProvvigione_2E,TotProvvigione_2V,TotScontoE,TotScontoV,TotSpese_AE,TotSpese_AV,TotSpese_BE,TotSpese_BV,TotSpese_ME,TotSpese_MV,TotSpese_NE,TotSpese_NV,TotSpese_RE,TotSpese_RV,TotSpese_TE,TotSpese_TV,TotSpese_VE,TotSpese_VV,TotSpese_ZE,TotSpese_ZV,TotSpeseE,TotSpeseV,Ts'
 	[global::System.Serializable, global::System.Diagnostics.DebuggerStepThrough, global::System.Diagnostics.DebuggerDisplay("DOTotali [{Id_DOTes}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DOTotali")]
 	[global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.DOTotali", PrimaryKeys = "Id_DOTes")]
 	public class DOTotali : DbmEntity
 	{
@@ -204,7 +205,7 @@ namespace Tornenix.ERP.DBM {
 			/// <summary>
 			/// A PK identifies a table row, as opposed to any other Domain value.
 			/// </summary>
-			public Domain Domain => Domain.Table;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(int Id_DOTes) {
 				this.Id_DOTes = Id_DOTes;

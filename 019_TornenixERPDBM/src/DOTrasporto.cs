@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("DOTrasporto [{Cd_DOTrasporto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DOTrasporto")]
 	[DbTable(Name = "dbo.DOTrasporto", PrimaryKeys = "Cd_DOTrasporto")]
 	public class DOTrasporto : DbmEntity
 	{
@@ -362,7 +363,7 @@ namespace Tornenix.ERP.DBM
 
         public class PK : Tornenix.DBM.IPK, IResourceId
         {
-        	public Domain Domain { get { return Domain.DBO; } }
+        	public Domain Domain { get { return Domain.ERP; } }
 
         public string Cd_DOTrasporto;
 

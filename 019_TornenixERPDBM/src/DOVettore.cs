@@ -14,7 +14,6 @@ using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using sf = Tornenix.DBM.SqlFunctions;
 
 namespace Tornenix.ERP.DBM {
    /// <summary>
@@ -22,6 +21,7 @@ namespace Tornenix.ERP.DBM {
    /// </summary>
    [Serializable]
    [DebuggerDisplay("DOVettore [{Cd_DOVettore}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+   [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOVettore")]
    [DebuggerStepThrough(), DbTable(Name = "dbo.DOVettore", PrimaryKeys = "Cd_DOVettore")]
    public class DOVettore : DbmEntity {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -758,7 +758,7 @@ namespace Tornenix.ERP.DBM {
       public class PK : IPK, IResourceId {
          ///<summary>Codice menmonico del vettore.</summary>
          public string Cd_DOVettore;
-         public Domain Domain { get { return Domain.TableOrView; } }
+         public Domain Domain { get { return Domain.ERP; } }
          void initialize(string Cd_DOVettore) {
             this.Cd_DOVettore = Cd_DOVettore;
          }

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM {
     [ Serializable]
     [ DebuggerStepThrough()]
     [ DebuggerDisplay("DmsClass1 [{Id_DmsClass1}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DmsClass1")]
     [ DbTable(Name = "dbo.DmsClass1", PrimaryKeys = "Id_DmsClass1")]
     public class DmsClass1: DbmEntity, ISqlIdentity {
         [ DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -334,7 +335,7 @@ namespace Tornenix.ERP.DBM {
         public class PK: IPK, IResourceId {
             public global::System.Int32 Id_DmsClass1;
 
-	        public Domain Domain => Domain.Tornenix;	        	            
+	        public Domain Domain => Domain.ERP;	        	            
 	    
 	        // init PK
 	        // ***********************************************************	

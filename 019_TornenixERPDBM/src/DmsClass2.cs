@@ -18,6 +18,7 @@ using Tornenix.DBM.Attributes;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DmsClass2")]
     [DbTable(Name = "dbo.DmsClass2", PrimaryKeys = "Id_DmsClass1,Id_DmsClass2")]
     [DebuggerStepThrough()]
     [Serializable]
@@ -189,7 +190,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_DmsClass1;
 			public int Id_DmsClass2;
-			public Domain Domain {get{ return Domain.Tenant;}}
+			public Domain Domain {get{ return Domain.ERP;}}
 
 			private void initialize(int Id_DmsClass1, int Id_DmsClass2)
 			{

@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM
     /// archived document. The DbTable attribute marks it as a view, so this class is for reading
     /// rows, not for changing the view.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DmsDocumentEx")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.DmsDocumentEx", IsView = true, PrimaryKeys = "Id_DmsDocument")]
     public class DmsDocumentEx
     {

@@ -11,8 +11,6 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Newtonsoft.Json;
-using ComponentModel = Tornenix.DBM.ComponentModel;
-using Tornenix.Data.Linq.Mapping;
 
 namespace Tornenix.ERP.DBM
 {
@@ -20,6 +18,7 @@ namespace Tornenix.ERP.DBM
     using global::System.Diagnostics;
     using global::System.Linq;
 
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DoTesExtraInfo")]
     [DbTable(Name = "dbo.DoTesExtraInfo", PrimaryKeys = "Cd_DoTesExtraInfo")]
     [Serializable]
     [DebuggerDisplay("DoTesExtraInfo [{Cd_DoTesExtraInfo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -248,7 +247,7 @@ namespace Tornenix.ERP.DBM
             base.AttachToContext(dc);
             if (attachChildren)
             {
-                ChangeAction changeAction = this.ChangeTracker.ChangeAction;
+                System.Data.Linq.ChangeAction changeAction = this.ChangeTracker.ChangeAction;
             }
         }
 

@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// Maps the dbo.DoTesExtraInfoEx view, keyed by the varchar(22) code Cd_DoTesExtraInfo. Each
     /// row describes one extra-info field, with its type, size and allowed range.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DoTesExtraInfoEx")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.DoTesExtraInfoEx", IsView = true, PrimaryKeys = "Cd_DoTesExtraInfo")]
     public class DoTesExtraInfoEx 
     {

@@ -10,10 +10,6 @@ using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM
 {
-	[Serializable]
-	[DebuggerStepThrough]
-	[DebuggerDisplay("DO [{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[DbTable(Name = "dbo.DO", PrimaryKeys = "Cd_DO")]
 	public partial class DO : DbmEntity
 	{
 		#region Members

@@ -26,13 +26,14 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("RBTes [{Id_RBTes}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.RBTes")]
 	[DbTable(Name = "dbo.RBTes", PrimaryKeys = "Id_RBTes")]
 	public class RBTes : DbmEntity, ISqlIdentity {
 
 		public class PK : IPK, IResourceId {
 			public Int32 Id_RBTes;
 
-			public Domain Domain => Domain.app;
+			public Domain Domain => Domain.ERP;
 			private void initialize(Int32 Id_RBTes) { 
 				this.Id_RBTes = Id_RBTes; 
 			}
@@ -270,6 +271,7 @@ namespace Tornenix.ERP.DBM {
 		/// DB: int  Default: -
 		/// </summary>
 		[ColumnEx(SqlUserTypeId = 56, Length = 4, Precision = 10)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBTes", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_RBTes {
 			[DebuggerStepThrough]
 			get { return this._Id_RBTes; }

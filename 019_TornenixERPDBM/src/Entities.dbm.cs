@@ -13,6 +13,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[global::System.Diagnostics.DebuggerStepThrough()]
 	[global::System.Diagnostics.DebuggerDisplay("SCDistinta [{Id_SCDistinta}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.SCDistinta")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.SCDistinta", PrimaryKeys = "Id_SCDistinta")]
 	public class SCDistinta : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
 	{
@@ -330,6 +331,7 @@ namespace Tornenix.ERP.DBM
 		#region Id_SCDistinta
 
 		[Tornenix.DBM.Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_SCDistinta", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public global::System.Int32 Id_SCDistinta
 		{
 			get { return _Id_SCDistinta; }
@@ -687,7 +689,7 @@ namespace Tornenix.ERP.DBM
 			/// <summary>
 			/// Restituisce il dominio della classe.
 			/// </summary>
-			public Domain Domain => Domain.Telemaco_GFC;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(global::System.Int32 Id_SCDistinta)
 			{

@@ -9,13 +9,13 @@ using System.Data.Linq;
 using Newtonsoft.Json;
 using Tornenix.DBM.Attributes;
 using Tornenix.DBM;
-using Tornenix.Struct;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM
 {
 	/// <summary>Formula di calcolo per la ripartizione dei costi</summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.CAFormulaDef")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.CAFormulaDef", PrimaryKeys = "Id_CAFormulaRev,Cd_CACda")]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("CAFormulaDef [{Id_CAFormulaRev},{Cd_CACda}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -620,7 +620,7 @@ namespace Tornenix.ERP.DBM
 				return $"{Id_CAFormulaRev.ToString()}-{Cd_CACda.ToString()}";
 			}
 
-			public Domain Domain { get => Domain.DC1; }
+			public Domain Domain { get => Domain.ERP; }
 			
 			public string ToResourceId(bool skipTenant = false)
 			{

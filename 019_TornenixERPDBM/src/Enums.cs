@@ -10,6 +10,7 @@ namespace Tornenix.ERP.DBM {
     /// records whose TipoCosto equals this code.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.ARTipoCosto")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.ARTipoCosto", Description="enum.ARTipoCosto" , IsEnum = true)]
     public class ARTipoCosto {
         
@@ -85,6 +86,7 @@ namespace Tornenix.ERP.DBM {
     /// to 255.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CATesBloccato")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CATesBloccato", Description="enum.CATesBloccato" , IsEnum = true)]
     public class CATesBloccato {
         
@@ -147,6 +149,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the ContoMerceSpesa code that CGConto records refer to.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGContoContoMerceSpesa")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGContoContoMerceSpesa", Description="enum.CGContoContoMerceSpesa" , IsEnum = true)]
     public class CGContoContoMerceSpesa {
         
@@ -212,6 +215,7 @@ namespace Tornenix.ERP.DBM {
     /// together with its regime, so the same Periodo may appear under several regimes.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGLiqIvaPeriodoIva")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGLiqIvaPeriodoIva", Description="enum.CGLiqIvaPeriodoIva" , IsEnum = true)]
     public class CGLiqIvaPeriodoIva {
         
@@ -299,6 +303,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for invoice types on CGMovT records, keyed by a tinyint from 0 to 255.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGMovTTipoFattura")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGMovTTipoFattura", Description="enum.CGMovTTipoFattura" , IsEnum = true)]
     public class CGMovTTipoFattura {
         
@@ -358,6 +363,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the Tipo code of CGOver3000C records, keyed by one character.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGOver3000CTipo")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGOver3000CTipo", Description="enum.CGOver3000CTipo" , IsEnum = true)]
     public class CGOver3000CTipo {
         
@@ -417,6 +423,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for register types. Each CGRegistro record points here through its Tipo column.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGRegistroTipoRegistro")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGRegistroTipoRegistro", Description="enum.CGRegistroTipoRegistro" , IsEnum = true)]
     public class CGRegistroTipoRegistro {
         
@@ -477,6 +484,7 @@ namespace Tornenix.ERP.DBM {
     /// four CGMastro levels.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGSezioneBilancio")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGSezioneBilancio", Description="enum.CGSezioneBilancio" , IsEnum = true)]
     public class CGSezioneBilancio {
         
@@ -604,6 +612,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the Tipo code of CGCausale records.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGTipoCausale")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGTipoCausale", Description="enum.CGTipoCausale" , IsEnum = true)]
     public class CGTipoCausale {
         
@@ -664,6 +673,7 @@ namespace Tornenix.ERP.DBM {
     /// only within its SezioneBilancio.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CGTipoConto")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CGTipoConto", Description="enum.CGTipoConto" , IsEnum = true)]
     public class CGTipoConto {
         
@@ -750,6 +760,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the Tipo code of CN records.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CNTipoContatore")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CNTipoContatore", Description="enum.CNTipoContatore" , IsEnum = true)]
     public class CNTipoContatore {
         
@@ -809,6 +820,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the TipoAmmortamento code of CS records.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CSTipoAmmortamento")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CSTipoAmmortamento", Description="enum.CSTipoAmmortamento" , IsEnum = true)]
     public class CSTipoAmmortamento {
         
@@ -869,6 +881,7 @@ namespace Tornenix.ERP.DBM {
     /// with different names.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CSTipoCausale")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CSTipoCausale", Description="enum.CSTipoCausale" , IsEnum = true)]
     public class CSTipoCausale {
         
@@ -948,6 +961,7 @@ namespace Tornenix.ERP.DBM {
     /// a CS row depends on two lookup tables.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.CSTipoCespite")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.CSTipoCespite", Description="enum.CSTipoCespite" , IsEnum = true)]
     public class CSTipoCespite {
         
@@ -1007,6 +1021,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the Omaggio flag on DORig lines, keyed by a tinyint from 0 to 255.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.DORigOmaggio")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.DORigOmaggio", Description="enum.DORigOmaggio" , IsEnum = true)]
     public class DORigOmaggio {
         
@@ -1066,6 +1081,7 @@ namespace Tornenix.ERP.DBM {
     /// Lookup row for the one-character CliFor code of DO records.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.DOTipoCF")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.DOTipoCF", Description="enum.DOTipoCF" , IsEnum = true)]
     public class DOTipoCF {
         
@@ -1126,6 +1142,7 @@ namespace Tornenix.ERP.DBM {
     /// governs rows in all three tables.
     /// </summary>
     [System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.DOTipoDocumento")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="enum.DOTipoDocumento", Description="enum.DOTipoDocumento" , IsEnum = true)]
     public class DOTipoDocumento {
         

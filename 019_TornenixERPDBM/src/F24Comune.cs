@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM;
 /// Represents entity '<see cref="F24Comune" />'.
 /// </summary>
 /// <remarks>Auto-generated class.</remarks> 
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24Comune")]
 [DbTable(Name = "dbo.F24Comune", PrimaryKeys = "Cd_F24Comune")]
 [Serializable]
 [DebuggerDisplay("F24Comune [{Cd_F24Comune}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -269,11 +270,11 @@ public class F24Comune : DbmEntity
 			// An incremental clone takes each value from the dictionary when its column name is
 			// present and otherwise from this entity, then pads or trims it the same way the
 			// property setters do.
-			model._Cd_F24Comune = AdjustValue(changes.GetValueOrDefault("Cd_F24Comune", this._Cd_F24Comune), sizeIsMaximum: false, length: 4);
-			model._Cd_Nazione = AdjustValue(changes.GetValueOrDefault("Cd_Nazione", this._Cd_Nazione), sizeIsMaximum: false, length: 2);
-			model._Cd_Provincia = AdjustValue(changes.GetValueOrDefault("Cd_Provincia", this._Cd_Provincia), sizeIsMaximum: false, length: 3);
-			model._CodiceISTAT = AdjustValue(changes.GetValueOrDefault("CodiceISTAT", this._CodiceISTAT), sizeIsMaximum: true);
-			model._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), sizeIsMaximum: false);
+			model._Cd_F24Comune = AdjustValue(changes.GetValueOrDefault("Cd_F24Comune", this._Cd_F24Comune), false, 4);
+			model._Cd_Nazione = AdjustValue(changes.GetValueOrDefault("Cd_Nazione", this._Cd_Nazione), false, 2);
+			model._Cd_Provincia = AdjustValue(changes.GetValueOrDefault("Cd_Provincia", this._Cd_Provincia), false, 3);
+			model._CodiceISTAT = AdjustValue(changes.GetValueOrDefault("CodiceISTAT", this._CodiceISTAT), true);
+			model._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione), false);
 			// Ts is neither copied nor adjusted, so the clone shares the same Binary instance as
 			// this entity or the given change.
 			model._Ts = changes.GetValueOrDefault("Ts", this._Ts);
@@ -324,11 +325,11 @@ public class F24Comune : DbmEntity
 		{
 			// The getter adjusts too, so a value stored through a raw field, for example by Clone
 			// or by the reference setters, is still returned at the fixed length of 4.
-			return this.AdjustValue(this._Cd_F24Comune, sizeIsMaximum: false, length: 4);
+			return this.AdjustValue(this._Cd_F24Comune, false, 4);
 		}
 		set
 		{
-			value = this.AdjustValue(value, sizeIsMaximum: false, length: 4);
+			value = this.AdjustValue(value, false, 4);
 			if (this._Cd_F24Comune != value)
 			{
 				this.SendPropertyChanging("Cd_F24Comune", this._Cd_F24Comune, value);
@@ -344,11 +345,11 @@ public class F24Comune : DbmEntity
 	{
 		get
 		{
-			return this.AdjustValue(this._Cd_Nazione, sizeIsMaximum: false, length: 2);
+			return this.AdjustValue(this._Cd_Nazione, false, 2);
 		}
 		set
 		{
-			value = this.AdjustValue(value, sizeIsMaximum: false, length: 2);
+			value = this.AdjustValue(value, false, 2);
 			if (this._Cd_Nazione != value)
 			{
 				if (this._Ref_Nazione.HasLoadedOrAssignedValue)
@@ -375,11 +376,11 @@ public class F24Comune : DbmEntity
 	{
 		get
 		{
-			return this.AdjustValue(this._Cd_Provincia, sizeIsMaximum: false, length: 3);
+			return this.AdjustValue(this._Cd_Provincia, false, 3);
 		}
 		set
 		{
-			value = this.AdjustValue(value, sizeIsMaximum: false, length: 3);
+			value = this.AdjustValue(value, false, 3);
 			if (this._Cd_Provincia != value)
 			{
 				// Once the province reference is loaded or assigned, the code can only change
@@ -401,11 +402,11 @@ public class F24Comune : DbmEntity
 	{
 		get
 		{
-			return this.AdjustValue(this._CodiceISTAT, sizeIsMaximum: true);
+			return this.AdjustValue(this._CodiceISTAT, true);
 		}
 		set
 		{
-			value = this.AdjustValue(value, sizeIsMaximum: true);
+			value = this.AdjustValue(value, true);
 			if (this._CodiceISTAT != value)
 			{
 				this.SendPropertyChanging("CodiceISTAT", this._CodiceISTAT, value);
@@ -421,11 +422,11 @@ public class F24Comune : DbmEntity
 	{
 		get
 		{
-			return this.AdjustValue(this._Descrizione, sizeIsMaximum: false);
+			return this.AdjustValue(this._Descrizione, false);
 		}
 		set
 		{
-			value = this.AdjustValue(value, sizeIsMaximum: false);
+			value = this.AdjustValue(value, false);
 			if (this._Descrizione != value)
 			{
 				this.SendPropertyChanging("Descrizione", this._Descrizione, value);
@@ -730,8 +731,8 @@ public class F24Comune : DbmEntity
 		{
 			get
 			{
-				// The key belongs to the generic domain.
-				return Domain.Generica;
+				// The key belongs to the ERP domain.
+				return Domain.ERP;
 			}
 		}
 

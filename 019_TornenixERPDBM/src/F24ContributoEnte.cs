@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
     /// </summary>
     [DebuggerStepThrough()]
     [DebuggerDisplay("F24ContributoEnte [{Cd_F24ContributoEnte}] (ChangeAction: " + "{ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24ContributoEnte")]
     [DbTable(Name = "dbo.F24ContributoEnte", PrimaryKeys = "Cd_F24ContributoEnte")]
     [Serializable]
     public class F24ContributoEnte: DbmEntity
@@ -517,7 +518,7 @@ namespace Tornenix.ERP.DBM
                 return e => e.Cd_F24ContributoEnte == Cd_F24ContributoEnte;
             }
 
-            public Domain Domain => Domain.F24ContributoEnte;
+            public Domain Domain => Domain.ERP;
 
             public string ToResourceId(bool skipTenant = false)
             {

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
-using System.ComponentModel.DataAnnotations;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix;
@@ -27,6 +26,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("F24ContributoInps [{Cd_F24ContributoInps}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24ContributoInps")]
     [DbTableAttribute(Name = @"dbo.F24ContributoInps", PrimaryKeys = @"Cd_F24ContributoInps")]
     public class F24ContributoInps : DbmEntity
     {
@@ -404,7 +404,7 @@ namespace Tornenix.ERP.DBM
                 get
                 {
                     // The domain is fixed. It does not depend on the key value.
-                    return Domain.ERPNext;
+                    return Domain.ERP;
                 }
             }
 

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Model per tabella 'dbo.F24CreditiDebiti'.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24CreditiDebiti")]
     [DbTable(Name = "dbo.F24CreditiDebiti", PrimaryKeys = "Id_F24CreditiDebiti")]
     [DebuggerStepThrough]
     [DebuggerDisplay("F24CreditiDebiti [{Id_F24CreditiDebiti}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -36,7 +37,7 @@ namespace Tornenix.ERP.DBM
         {
             public int Id_F24CreditiDebiti;
 
-            public Domain Domain => Domain.Contabilita;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(int Id_F24CreditiDebiti)
             {

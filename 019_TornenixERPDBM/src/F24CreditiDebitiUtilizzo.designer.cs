@@ -11,7 +11,6 @@ namespace Tornenix.ERP.DBM {
     using Tornenix.DBM.Attributes;
     using Tornenix.Extensions;
     using Tornenix.Linq.Dynamic;
-    using Tornenix.Xml.Serialization;
     using Newtonsoft.Json;
     
     
@@ -21,6 +20,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable]
     [DebuggerDisplay("F24CreditiDebitiUtilizzo [{Id_F24CreditiDebitiUtilizzo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24CreditiDebitiUtilizzo")]
     [DbTable(Name = "dbo.F24CreditiDebitiUtilizzo", PrimaryKeys = "Id_F24CreditiDebitiUtilizzo")]
 	public class F24CreditiDebitiUtilizzo : DbmEntity , ISqlIdentity	{
 		
@@ -556,7 +556,7 @@ namespace Tornenix.ERP.DBM {
 		public class PK : IPK, IResourceId
 		{
 			public int Id_F24CreditiDebitiUtilizzo;
-			public Domain Domain { get { return Domain.Branovan; } }
+			public Domain Domain { get { return Domain.ERP; } }
 		
 			private void initialize(int Id_F24CreditiDebitiUtilizzo)
 			{

@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable()]
     [DebuggerStepThrough()]
     [DebuggerDisplay("F24Delega [{Id_F24Delega}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24Delega")]
     [DbTable(Name = "dbo.F24Delega", PrimaryKeys = "Id_F24Delega")]
     public class F24Delega : DbmEntity, ISqlIdentity {
         
@@ -1023,7 +1024,7 @@ namespace Tornenix.ERP.DBM {
 
             public Domain Domain {
                 get {
-                    return Domain.F24Delega;
+                    return Domain.ERP;
                 }
             }
             

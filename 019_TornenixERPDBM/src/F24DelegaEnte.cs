@@ -8,7 +8,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Exceptions;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
@@ -21,6 +20,7 @@ namespace Tornenix.ERP.DBM {
   /// </summary>
   [Serializable()]
   [DebuggerStepThrough]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24DelegaEnte")]
   [DbTable(Name = "dbo.F24DelegaEnte", PrimaryKeys = "Id_F24DelegaEnte")]
   [DebuggerDisplay("F24DelegaEnte [{Id_F24DelegaEnte}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   public class F24DelegaEnte: DbmEntity, ISqlIdentity {
@@ -777,11 +777,11 @@ namespace Tornenix.ERP.DBM {
       
       #region Domain
       /// <summary>
-      /// Key values are resolved within the company domain.
+      /// Key values are resolved within the ERP domain.
       /// </summary>
       public Domain Domain {
         get {
-          return Domain.Company;
+          return Domain.ERP;
         }
       }
       #endregion

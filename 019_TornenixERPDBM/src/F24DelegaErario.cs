@@ -18,6 +18,7 @@ using System.Linq.Expressions;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24DelegaErario")]
 	[DbTable(Name = "dbo.F24DelegaErario", PrimaryKeys = nameof(Id_F24DelegaErario))]
 	[global::System.Serializable]
 	[DebuggerStepThrough]
@@ -1021,7 +1022,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_F24DelegaErario;
 
-			public Domain Domain { get { return Domain.Erp; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			void initialize(int Id_F24DelegaErario)
 			{

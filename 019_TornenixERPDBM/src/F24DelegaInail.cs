@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM {
    [Serializable]
    [DebuggerStepThrough]
    [DebuggerDisplay("F24DelegaInail [{Id_F24DelegaInail}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+   [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24DelegaInail")]
    [DbTable(Name = "dbo.F24DelegaInail", PrimaryKeys = "Id_F24DelegaInail")]
    public class F24DelegaInail: DbmEntity, ISqlIdentity {
 
@@ -30,7 +31,7 @@ namespace Tornenix.ERP.DBM {
          /// <summary>
          /// Ritorna il Domain
          /// </summary>
-         public Domain Domain { get { return Domain.Tenant; }}
+         public Domain Domain { get { return Domain.ERP; }}
 
          private void initialize(Int32 Id_F24DelegaInail ) {
             this.Id_F24DelegaInail = Id_F24DelegaInail;
@@ -376,18 +377,18 @@ namespace Tornenix.ERP.DBM {
             result._Id_F24DelegaInail = changes.GetValueOrDefault("Id_F24DelegaInail", this._Id_F24DelegaInail);
             // Strings from changes pass through AdjustValue with the column's size and
             // nullability, just as the property setters do. Non-string fields are stored as given.
-            result._Causale = AdjustValue(changes.GetValueOrDefault("Causale", this._Causale), allowDbNull: true, size: 1);
-            result._Cd_CGConto = AdjustValue(changes.GetValueOrDefault("Cd_CGConto", this._Cd_CGConto), allowDbNull: true, size: 12);
-            result._Cd_F24SedeInail = AdjustValue(changes.GetValueOrDefault("Cd_F24SedeInail", this._Cd_F24SedeInail), allowDbNull: false, size: 5);
+            result._Causale = AdjustValue(changes.GetValueOrDefault("Causale", this._Causale), true, 1);
+            result._Cd_CGConto = AdjustValue(changes.GetValueOrDefault("Cd_CGConto", this._Cd_CGConto), true, 12);
+            result._Cd_F24SedeInail = AdjustValue(changes.GetValueOrDefault("Cd_F24SedeInail", this._Cd_F24SedeInail), false, 5);
             result._Id_F24CreditiDebiti = changes.GetValueOrDefault("Id_F24CreditiDebiti", this._Id_F24CreditiDebiti);
             result._Id_F24Delega = changes.GetValueOrDefault("Id_F24Delega", this._Id_F24Delega);
             result._ImportoCredito = changes.GetValueOrDefault("ImportoCredito", this._ImportoCredito);
             result._ImportoDebito = changes.GetValueOrDefault("ImportoDebito", this._ImportoDebito);
             // Note_F24DelegaInail is varchar(max), so no size is passed.
-            result._Note_F24DelegaInail = AdjustValue(changes.GetValueOrDefault("Note_F24DelegaInail", this._Note_F24DelegaInail), allowDbNull: true);
-            result._NumeroRiferimento = AdjustValue(changes.GetValueOrDefault("NumeroRiferimento", this._NumeroRiferimento), allowDbNull: true, size: 6);
-            result._PosizioneAss_Cc = AdjustValue(changes.GetValueOrDefault("PosizioneAss_Cc", this._PosizioneAss_Cc), allowDbNull: true, size: 2);
-            result._PosizioneAss_Nr = AdjustValue(changes.GetValueOrDefault("PosizioneAss_Nr", this._PosizioneAss_Nr), allowDbNull: true, size: 8);
+            result._Note_F24DelegaInail = AdjustValue(changes.GetValueOrDefault("Note_F24DelegaInail", this._Note_F24DelegaInail), true);
+            result._NumeroRiferimento = AdjustValue(changes.GetValueOrDefault("NumeroRiferimento", this._NumeroRiferimento), true, 6);
+            result._PosizioneAss_Cc = AdjustValue(changes.GetValueOrDefault("PosizioneAss_Cc", this._PosizioneAss_Cc), true, 2);
+            result._PosizioneAss_Nr = AdjustValue(changes.GetValueOrDefault("PosizioneAss_Nr", this._PosizioneAss_Nr), true, 8);
             // Ts is copied as well, so the clone carries the same version as this instance unless
             // changes overrides it.
             result._Ts = changes.GetValueOrDefault("Ts", this._Ts);
@@ -450,13 +451,13 @@ namespace Tornenix.ERP.DBM {
       [Column(DbType = "char(1) Null", UpdateCheck = UpdateCheck.WhenChanged)]
       public String Causale {
          get {
-            return AdjustValue(this._Causale, allowDbNull: true, size: 1);
+            return AdjustValue(this._Causale, true, 1);
          }
          set {
             // The value is normalised before the comparison, so two inputs that adjust to the same
             // string do not count as a change. Adjusting in the getter as well keeps the read
             // value consistent with what the setter would store.
-            value = AdjustValue(value, allowDbNull: true, size: 1);
+            value = AdjustValue(value, true, 1);
             if (this._Causale != value) {
                this.SendPropertyChanging(nameof(Causale), this._Causale, value);
                this._Causale = value;
@@ -469,10 +470,10 @@ namespace Tornenix.ERP.DBM {
       [Column(DbType = "char(12) Null", UpdateCheck = UpdateCheck.WhenChanged)]
       public String Cd_CGConto {
          get {
-            return AdjustValue(this._Cd_CGConto, allowDbNull: true, size: 12);
+            return AdjustValue(this._Cd_CGConto, true, 12);
          }
          set {
-            value = AdjustValue(value, allowDbNull: true, size: 12);
+            value = AdjustValue(value, true, 12);
             if (this._Cd_CGConto != value) {
                this.SendPropertyChanging(nameof(Cd_CGConto), this._Cd_CGConto, value);
                this._Cd_CGConto = value;
@@ -487,10 +488,10 @@ namespace Tornenix.ERP.DBM {
          // The office code is adjusted as non-nullable with size 5, the same as the char(5) NOT
          // NULL column.
          get {
-            return AdjustValue(this._Cd_F24SedeInail, allowDbNull: false, size: 5);
+            return AdjustValue(this._Cd_F24SedeInail, false, 5);
          }
          set {
-            value = AdjustValue(value, allowDbNull: false, size: 5);
+            value = AdjustValue(value, false, 5);
             if (this._Cd_F24SedeInail != value) {
                // Once the office reference is loaded or assigned, the code can no longer be
                // changed on its own. Change it through Ref_F24SedeInail so the key and the
@@ -585,10 +586,10 @@ namespace Tornenix.ERP.DBM {
       [Column(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
       public String Note_F24DelegaInail {
          get {
-            return AdjustValue(this._Note_F24DelegaInail, allowDbNull: true);
+            return AdjustValue(this._Note_F24DelegaInail, true);
          }
          set {
-            value = AdjustValue(value, allowDbNull: true);
+            value = AdjustValue(value, true);
             if (this._Note_F24DelegaInail != value) {
                this.SendPropertyChanging(nameof(Note_F24DelegaInail), this._Note_F24DelegaInail, value);
                this._Note_F24DelegaInail = value;
@@ -601,10 +602,10 @@ namespace Tornenix.ERP.DBM {
       [Column(DbType = "char(6) Null", UpdateCheck = UpdateCheck.WhenChanged)]
       public String NumeroRiferimento {
          get {
-            return AdjustValue(this._NumeroRiferimento, allowDbNull: true, size: 6);
+            return AdjustValue(this._NumeroRiferimento, true, 6);
          }
          set {
-            value = AdjustValue(value, allowDbNull: true, size: 6);
+            value = AdjustValue(value, true, 6);
             if (this._NumeroRiferimento != value) {
                this.SendPropertyChanging(nameof(NumeroRiferimento), this._NumeroRiferimento, value);
                this._NumeroRiferimento = value;
@@ -617,10 +618,10 @@ namespace Tornenix.ERP.DBM {
       [Column(DbType = "char(2) Null", UpdateCheck = UpdateCheck.WhenChanged)]
       public String PosizioneAss_Cc {
          get {
-            return AdjustValue(this._PosizioneAss_Cc, allowDbNull: true, size: 2);
+            return AdjustValue(this._PosizioneAss_Cc, true, 2);
          }
          set {
-            value = AdjustValue(value, allowDbNull: true, size: 2);
+            value = AdjustValue(value, true, 2);
             if (this._PosizioneAss_Cc != value) {
                this.SendPropertyChanging(nameof(PosizioneAss_Cc), this._PosizioneAss_Cc, value);
                this._PosizioneAss_Cc = value;
@@ -633,10 +634,10 @@ namespace Tornenix.ERP.DBM {
       [Column(DbType = "char(8) Null", UpdateCheck = UpdateCheck.WhenChanged)]
       public String PosizioneAss_Nr {
          get {
-            return AdjustValue(this._PosizioneAss_Nr, allowDbNull: true, size: 8);
+            return AdjustValue(this._PosizioneAss_Nr, true, 8);
          }
          set {
-            value = AdjustValue(value, allowDbNull: true, size: 8);
+            value = AdjustValue(value, true, 8);
             if (this._PosizioneAss_Nr != value) {
                this.SendPropertyChanging(nameof(PosizioneAss_Nr), this._PosizioneAss_Nr, value);
                this._PosizioneAss_Nr = value;

@@ -19,6 +19,7 @@ using System.Data.SqlClient;
 namespace Tornenix.ERP.DBM {
 	[System.Diagnostics.DebuggerStepThrough()]
 	[System.Diagnostics.DebuggerDisplay("F24DelegaInps [{Id_F24DelegaInps}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24DelegaInps")]
 	[DbTable(Name = "dbo.F24DelegaInps", PrimaryKeys = "Id_F24DelegaInps")]
 	[Serializable()]
 	public class F24DelegaInps: DbmEntity, ISqlIdentity {
@@ -398,17 +399,17 @@ namespace Tornenix.ERP.DBM {
 				// The length limits here must match the column sizes: char(12) for Cd_CGConto,
 				// char(4) for the two codes and char(17) for Matricola. If a column is resized,
 				// these values and the ones in the property accessors must change together.
-				clone._Cd_CGConto = AdjustValue(changes.GetValueOrDefault("Cd_CGConto", this._Cd_CGConto), valueCanBeNull: true, fieldMaxLength: 12);
-				clone._Cd_F24ContributoInps = AdjustValue(changes.GetValueOrDefault("Cd_F24ContributoInps", this._Cd_F24ContributoInps), valueCanBeNull: false, fieldMaxLength: 4);
-				clone._Cd_F24SedeInps = AdjustValue(changes.GetValueOrDefault("Cd_F24SedeInps", this._Cd_F24SedeInps), valueCanBeNull: false, fieldMaxLength: 4);
+				clone._Cd_CGConto = AdjustValue(changes.GetValueOrDefault("Cd_CGConto", this._Cd_CGConto), true, 12);
+				clone._Cd_F24ContributoInps = AdjustValue(changes.GetValueOrDefault("Cd_F24ContributoInps", this._Cd_F24ContributoInps), false, 4);
+				clone._Cd_F24SedeInps = AdjustValue(changes.GetValueOrDefault("Cd_F24SedeInps", this._Cd_F24SedeInps), false, 4);
 				clone._Id_F24CreditiDebiti = changes.GetValueOrDefault("Id_F24CreditiDebiti", this._Id_F24CreditiDebiti );
 				clone._Id_F24Delega = changes.GetValueOrDefault("Id_F24Delega", this._Id_F24Delega );
 				clone._ImportoCredito = changes.GetValueOrDefault("ImportoCredito", this._ImportoCredito );
 				clone._ImportoDebito = changes.GetValueOrDefault("ImportoDebito", this._ImportoDebito );
-				clone._Matricola = AdjustValue(changes.GetValueOrDefault("Matricola", this._Matricola), valueCanBeNull: true, fieldMaxLength: 17);
+				clone._Matricola = AdjustValue(changes.GetValueOrDefault("Matricola", this._Matricola), true, 17);
 				clone._Mese1 = changes.GetValueOrDefault("Mese1", this._Mese1 );
 				clone._Mese2 = changes.GetValueOrDefault("Mese2", this._Mese2 );
-				clone._Note_F24DelegaInps = AdjustValue(changes.GetValueOrDefault("Note_F24DelegaInps", this._Note_F24DelegaInps), valueCanBeNull: true);
+				clone._Note_F24DelegaInps = AdjustValue(changes.GetValueOrDefault("Note_F24DelegaInps", this._Note_F24DelegaInps), true);
 				// Ts is cloned like any other field. A clone that is later attached for update
 				// will check concurrency against this row version.
 				clone._Ts = changes.GetValueOrDefault("Ts", this._Ts );
@@ -516,10 +517,10 @@ namespace Tornenix.ERP.DBM {
 				// The getter applies the same adjustment as the setter, so a value written
 				// straight into the field (by Clone or by an association setter) still reads back
 				// in column form.
-				return AdjustValue(this._Cd_CGConto, valueCanBeNull: true, fieldMaxLength: 12);
+				return AdjustValue(this._Cd_CGConto, true, 12);
 			}
 			set {
-				value = AdjustValue(value, valueCanBeNull: true, fieldMaxLength: 12);
+				value = AdjustValue(value, true, 12);
 				// Both sides have already been through AdjustValue, so padding or trimming
 				// differences do not count as a change. The foreign key cannot be edited while a
 				// CGConto reference is loaded or assigned; in that case the reference must be
@@ -539,10 +540,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType = "char(4) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
 		public string Cd_F24ContributoInps {
 			get {
-				return AdjustValue(this._Cd_F24ContributoInps, valueCanBeNull: false, fieldMaxLength: 4);
+				return AdjustValue(this._Cd_F24ContributoInps, false, 4);
 			}
 			set {
-				value = AdjustValue(value, valueCanBeNull: false, fieldMaxLength: 4);
+				value = AdjustValue(value, false, 4);
 				// Same rule as the ledger account code. A contribution code cannot be changed by
 				// value once the referenced F24ContributoInps has been loaded or assigned.
 				if ((this._Cd_F24ContributoInps != value)) {
@@ -560,10 +561,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType = "char(4) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
 		public string Cd_F24SedeInps {
 			get {
-				return AdjustValue(this._Cd_F24SedeInps, valueCanBeNull: false, fieldMaxLength: 4);
+				return AdjustValue(this._Cd_F24SedeInps, false, 4);
 			}
 			set {
-				value = AdjustValue(value, valueCanBeNull: false, fieldMaxLength: 4);
+				value = AdjustValue(value, false, 4);
 				// Same rule for the office code. It is locked while Ref_F24SedeInps holds a loaded
 				// or assigned entity.
 				if ((this._Cd_F24SedeInps != value)) {
@@ -651,10 +652,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType = "char(17) Null", UpdateCheck = UpdateCheck.WhenChanged)]
 		public string Matricola {
 			get {
-				return AdjustValue(this._Matricola, valueCanBeNull: true, fieldMaxLength: 17);
+				return AdjustValue(this._Matricola, true, 17);
 			}
 			set {
-				value = AdjustValue(value, valueCanBeNull: true, fieldMaxLength: 17);
+				value = AdjustValue(value, true, 17);
 				if ((this._Matricola != value)) {
 					this.SendPropertyChanging("Matricola", this._Matricola, value);
 					this._Matricola = value;
@@ -697,10 +698,10 @@ namespace Tornenix.ERP.DBM {
 		[Column(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
 		public string Note_F24DelegaInps {
 			get {
-				return AdjustValue(this._Note_F24DelegaInps, valueCanBeNull: true);
+				return AdjustValue(this._Note_F24DelegaInps, true);
 			}
 			set {
-				value = AdjustValue(value, valueCanBeNull: true);
+				value = AdjustValue(value, true);
 				if ((this._Note_F24DelegaInps != value)) {
 					this.SendPropertyChanging("Note_F24DelegaInps", this._Note_F24DelegaInps, value);
 					this._Note_F24DelegaInps = value;
@@ -1026,8 +1027,8 @@ namespace Tornenix.ERP.DBM {
 			public int Id_F24DelegaInps;
 
 			public Domain Domain {
-				// Keys of this entity always belong to the production domain.
-				get { return Domain.Production; }
+				// Keys of this entity always belong to the ERP domain.
+				get { return Domain.ERP; }
 			}
 
 			//-------------------------------------------------

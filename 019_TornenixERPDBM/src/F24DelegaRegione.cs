@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM {
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough()]
 	[global::System.Diagnostics.DebuggerDisplay("F24DelegaRegione [{Id_F24DelegaRegione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24DelegaRegione")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.F24DelegaRegione", PrimaryKeys = "Id_F24DelegaRegione")]
 	public class F24DelegaRegione : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity {
 
@@ -938,7 +939,7 @@ namespace Tornenix.ERP.DBM {
 
 			public int Id_F24DelegaRegione;
 
-			public Domain Domain { get { return Domain.Calypso; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			/// <summary>
 			/// All constructors funnel through here, so the single key field is the whole state of

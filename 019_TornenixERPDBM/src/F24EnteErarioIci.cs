@@ -4,6 +4,7 @@ namespace Tornenix.ERP.DBM
     using System.Collections.Generic;
     using System.Data;
     using System.Data.Linq;
+    using System.Data.Linq.Mapping;
     using System.Data.SqlClient;
     using System.Diagnostics;
     using System.Linq;
@@ -14,7 +15,6 @@ namespace Tornenix.ERP.DBM
     using Tornenix.DBM;
     using Tornenix.DBM.Attributes;
     using Tornenix.Extensions;
-    using Tornenix.Linq.Expressions;
     using Tornenix.Linq.Dynamic;
 
     using Newtonsoft.Json;
@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerDisplay("F24EnteErarioIci [{Cd_F24EnteErarioIci}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24EnteErarioIci")]
     [DbTable(
          Name = "dbo.F24EnteErarioIci"
        , PrimaryKeys = "Cd_F24EnteErarioIci"
@@ -35,7 +36,7 @@ namespace Tornenix.ERP.DBM
             /// <summary>
             /// Keys of this table are scoped to the tenant.
             /// </summary>
-            public Domain Domain { get { return Domain.Tenant; } }
+            public Domain Domain { get { return Domain.ERP; } }
             
 			public String Cd_F24EnteErarioIci;
 
@@ -293,7 +294,7 @@ namespace Tornenix.ERP.DBM
 				#region PK Assignment
 				// Keys passed in changes go through the same key adjustment as the property
 				// setter, so a clone stores the value a normal assignment would store.
-				clone._Cd_F24EnteErarioIci = AdjustValue(changes.GetValueOrDefault("Cd_F24EnteErarioIci", this._Cd_F24EnteErarioIci), settings: FieldAdjustSettings.Pk);
+				clone._Cd_F24EnteErarioIci = AdjustValue(changes.GetValueOrDefault("Cd_F24EnteErarioIci", this._Cd_F24EnteErarioIci), false, 2);
 				#endregion PK Assignment
 				clone._Descrizione = AdjustValue(changes.GetValueOrDefault("Descrizione", this._Descrizione));
 				// The row version is copied as it is, with no adjustment, so a clone keeps the
@@ -342,14 +343,14 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return AdjustValue(_Cd_F24EnteErarioIci, settings: FieldAdjustSettings.Pk);
+				return AdjustValue(_Cd_F24EnteErarioIci, false, 2);
 			}
 			
 			set
 			{
 				// The value is adjusted before the comparison, so assigning a value that adjusts
 				// to the current one raises no change notifications.
-				value = AdjustValue(value, settings: FieldAdjustSettings.Pk);
+				value = AdjustValue(value, false, 2);
 				if ((_Cd_F24EnteErarioIci != value))
 				{
        				  // The old value is announced before the field changes so that change

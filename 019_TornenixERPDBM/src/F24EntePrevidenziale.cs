@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	/// Tabella di sistema per la gestione degli Enti che gestiscono i contributi F24.
 	/// </summary>
 	[Serializable()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24EntePrevidenziale")]
 	[DbTable(Name="dbo.F24EntePrevidenziale", PrimaryKeys="Cd_F24EntePrevidenziale")]
 	[System.Diagnostics.DebuggerDisplay("F24EntePrevidenziale [{Cd_F24EntePrevidenziale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -356,9 +357,9 @@ namespace Tornenix.ERP.DBM
 		    #region Fields
 			public string Cd_F24EntePrevidenziale;
 		    /// <summary>
-		    /// The key belongs to the company domain.
+		    /// The key belongs to the ERP domain.
 		    /// </summary>
-		    public Domain Domain { get { return Domain.Aziendale; } }
+		    public Domain Domain { get { return Domain.ERP; } }
 		    #endregion
 
 		    #region Ctors
@@ -392,7 +393,7 @@ namespace Tornenix.ERP.DBM
 		        string s = "Cd_F24EntePrevidenziale = " + this.Cd_F24EntePrevidenziale.ToDLinq();
 		        // An extra filter is combined with the key condition using &&, and each side is
 		        // parenthesised so operators inside the filter cannot change the grouping.
-		        return String_Extensions.IsNullOrWhiteSpace(extraFilter) ? s : String_Extensions.Merge("({0}) && ({1})", s, extraFilter);
+		        return StringIsNnnnExtensions.IsNullOrWhiteSpace(extraFilter) ? s : String_Extensions.Merge("({0}) && ({1})", s, extraFilter);
 		    }
 
 		    public Expression<Func<F24EntePrevidenziale, bool>> ToWhere()

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     /// There are no comments for Tornenix.ERP.DBM.F24Regione in the schema.
     /// </summary>
     [Serializable]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24Regione")]
     [DbTable(Name = "dbo.F24Regione", PrimaryKeys = "Cd_F24Regione")]
     [DebuggerStepThrough]
     [DebuggerDisplay("F24Regione [{Cd_F24Regione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -479,7 +480,7 @@ namespace Tornenix.ERP.DBM
             public string Cd_F24Regione;
 
             public Domain Domain {
-                get { return Domain.Linq; }
+                get { return Domain.ERP; }
             }
 
             private void initialize(string Cd_F24Regione)

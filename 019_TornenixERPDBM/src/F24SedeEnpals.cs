@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     /// There are no comments for Tornenix.ERP.DBM.F24SedeEnpals in the schema.
     /// </summary>
     [Serializable]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.F24SedeEnpals")]
     [DbTable(Name = "dbo.F24SedeEnpals", PrimaryKeys = "Cd_F24SedeEnpals")]
     [DebuggerStepThrough]
     [DebuggerDisplay("F24SedeEnpals [{Cd_F24SedeEnpals}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -424,7 +425,7 @@ namespace Tornenix.ERP.DBM
             public string Cd_F24SedeEnpals;
 
             public Domain Domain {
-                get { return Domain.Linq; }
+                get { return Domain.ERP; }
             }
 
             private void initialize(string Cd_F24SedeEnpals)

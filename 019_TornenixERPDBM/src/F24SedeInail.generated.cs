@@ -29,6 +29,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("F24SedeInail [{Cd_F24SedeInail}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24SedeInail")]
 	[global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.F24SedeInail", PrimaryKeys="Cd_F24SedeInail")]
 	public class F24SedeInail : global::Tornenix.DBM.DbmEntity
 	{
@@ -399,7 +400,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_F24SedeInail;
 
-			public Domain Domain { get { return Domain.Sys; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void Initialize(string Cd_F24SedeInail)
 			{

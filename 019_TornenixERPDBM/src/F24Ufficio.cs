@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM {
 	#nullable disable
 
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.F24Ufficio")]
 	[DbTable(Name = "dbo.F24Ufficio", PrimaryKeys = "Cd_F24Ufficio")]
 	[Serializable()]
 	[DebuggerDisplay("F24Ufficio [{Cd_F24Ufficio}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -188,7 +189,7 @@ namespace Tornenix.ERP.DBM {
 							} else {
 				// Changed values go through the same four-character adjustment the setter applies,
 				// so a clone never carries a key longer than the column.
-				clone._Cd_F24Ufficio = AdjustValue(changes.GetValueOrDefault<string>("Cd_F24Ufficio", this._Cd_F24Ufficio), maxLength:4);
+				clone._Cd_F24Ufficio = AdjustValue(changes.GetValueOrDefault<string>("Cd_F24Ufficio", this._Cd_F24Ufficio), false, 4);
 				clone._Descrizione = AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione));
 				clone._Ts = changes.GetValueOrDefault<Binary>("Ts", this._Ts);
 							}
@@ -227,10 +228,10 @@ namespace Tornenix.ERP.DBM {
 			get {
 				// Both getter and setter adjust to four characters, so comparisons and key lookups
 				// see the same form however the field was filled.
-				return this.AdjustValue(_Cd_F24Ufficio, maxLength: 4);
+				return this.AdjustValue(_Cd_F24Ufficio, false, 4);
 			}
 			set {
-				value = this.AdjustValue(value, maxLength: 4);
+				value = this.AdjustValue(value, false, 4);
 				// Only a real change raises the changing/changed events, so assigning the same
 				// code does not mark the entity modified.
 				if (_Cd_F24Ufficio != value) {
@@ -346,8 +347,8 @@ namespace Tornenix.ERP.DBM {
 		public class PK : IPK, IResourceId {
 			public Domain Domain {
 				get {
-					// Tax-office codes always resolve against the primary server domain.
-					return Domain.ServerPrimary;
+					// Tax-office codes always resolve against the ERP domain.
+					return Domain.ERP;
 				}
 			}
 		

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM {
   /// Maps the table with the single-column key Cd_FFTipologia. Each column setter raises change
   /// notifications only when the stored value really differs.
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.FFTipologia")]
   [DbTableAttribute(Name="dbo.FFTipologia", PrimaryKeys="Cd_FFTipologia")]
   [DebuggerDisplay("FFTipologia [{Cd_FFTipologia}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [Serializable()]
@@ -400,9 +401,9 @@ namespace Tornenix.ERP.DBM {
     public class PK : IPK, IResourceId {
       public string Cd_FFTipologia;
       /// <summary>
-      /// Key for a DBM-domain resource.
+      /// Key for an ERP-domain resource.
       /// </summary>
-      public Domain Domain { get { return Domain.DBM; } }
+      public Domain Domain { get { return Domain.ERP; } }
       private void initialize(string Cd_FFTipologia) {
         this.Cd_FFTipologia= Cd_FFTipologia;
       }

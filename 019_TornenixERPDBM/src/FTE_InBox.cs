@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("FTE_InBox [{IdFatturaRX}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.FTE_InBox")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.FTE_InBox", PrimaryKeys = "IdFatturaRX")]
 	public class FTE_InBox : DbmEntity
 	{
@@ -475,7 +476,7 @@ namespace Tornenix.ERP.DBM
 		public class PK : IPK, IResourceId
 		{
 			public Int32 IdFatturaRX;
-			public Domain Domain => Domain.dm_erp;
+			public Domain Domain => Domain.ERP;
 			void initialize(Int32 IdFatturaRX)
 			{
 				this.IdFatturaRX = IdFatturaRX;

@@ -17,6 +17,7 @@ using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.FTE_Suggest")]
     [DbTable(Name = "dbo.FTE_Suggest", PrimaryKeys = "Cd_CF_For,Tipo")]
     [DebuggerDisplay("FTE_Suggest [{Cd_CF_For},{Tipo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough, Serializable]
@@ -30,7 +31,7 @@ namespace Tornenix.ERP.DBM
 
             // Metodo Domain
             public Domain Domain{
-                get { return Domain.DbToDbContext; }
+                get { return Domain.ERP; }
             }
 
             // Metodi di costruzione
@@ -231,8 +232,8 @@ namespace Tornenix.ERP.DBM
                 // Values from the changes dictionary go through the same width adjustment as the
                 // property setters. They are written to the fields directly, so the clone raises
                 // no change events and does not check the CF reference.
-                e1._Cd_CF_For = AdjustValue(changes.GetValueOrDefault("Cd_CF_For", _Cd_CF_For), adjusting:false, length:7);
-                e1._Tipo = AdjustValue(changes.GetValueOrDefault("Tipo", _Tipo), adjusting:false);
+                e1._Cd_CF_For = AdjustValue(changes.GetValueOrDefault("Cd_CF_For", _Cd_CF_For), false, 7);
+                e1._Tipo = AdjustValue(changes.GetValueOrDefault("Tipo", _Tipo), false);
                 e1._Valori = changes.GetValueOrDefault("Valori", _Valori);
                 e1._Ts = changes.GetValueOrDefault("Ts", _Ts);
 
@@ -265,11 +266,11 @@ namespace Tornenix.ERP.DBM
         public string Cd_CF_For{
             // Reads are adjusted too, so the value always comes back at the width the column
             // stores.
-            get { return AdjustValue(_Cd_CF_For, adjusting: false, length:7); }
+            get { return AdjustValue(_Cd_CF_For, false, 7); }
             set{
                 // The value is adjusted to the char(7) width before comparing, so a value that
                 // differs only in that adjustment raises no change event.
-                value = AdjustValue(value, adjusting: false, length:7);
+                value = AdjustValue(value, false, 7);
                 if(_Cd_CF_For != value){
                     // The key can't change while the CF reference is loaded or assigned, because
                     // the two would disagree; change it through Ref_CF_For instead.
@@ -289,9 +290,9 @@ namespace Tornenix.ERP.DBM
         [ColumnEx(SqlUserTypeId=167, Length=10, ChkName="CK_FTE_Suggest_Tipo", ChkExpr="([Tipo]='CGCONTO' OR [Tipo]='ENTITY' OR [Tipo]='AR' OR [Tipo]='CGCAUSALE' OR [Tipo]='TIPOSPESA' OR [Tipo]='DO' OR [Tipo]='RITENUTASC')")]
         [Column(DbType="varchar(10) Not Null", IsPrimaryKey=true, CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
         public string Tipo{
-            get { return AdjustValue(_Tipo, adjusting: false); }
+            get { return AdjustValue(_Tipo, false); }
             set{
-                value = AdjustValue(value, adjusting: false);
+                value = AdjustValue(value, false);
                 if(_Tipo != value){
                     SendPropertyChanging("Tipo", _Tipo, value );
                     _Tipo = value;

@@ -38,6 +38,7 @@ namespace Tornenix.ERP.DBM
 	/// codes are nullable foreign keys, each with an EntityRef that must stay in step with its
 	/// code.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.FactoringConfig")]
 	[DbTable(Name="dbo.FactoringConfig", PrimaryKeys="Id_FactoringConfig")]
 	[Serializable]
 	[DebuggerDisplay("FactoringConfig [{Id_FactoringConfig}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -1489,9 +1490,9 @@ namespace Tornenix.ERP.DBM
 		{
             public int Id_FactoringConfig;
 			/// <summary>
-			/// Always the Administration domain, whatever the key value.
+			/// Always the ERP domain, whatever the key value.
 			/// </summary>
-			public Domain Domain { get { return Domain.Administration; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_FactoringConfig)
 			{

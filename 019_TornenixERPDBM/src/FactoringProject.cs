@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM {
     System.Diagnostics.DebuggerStepThrough(),
     DebuggerDisplay("FactoringProject [{Numero}] (ChangeAction: {ChangeTracker.ChangeAction}) ")
     ]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.FactoringProject")]
     [DbTable(Name = "dbo.FactoringProject", PrimaryKeys = "Numero")]
     public class FactoringProject : DbmEntity, ISqlIdentity {
         
@@ -145,7 +146,7 @@ namespace Tornenix.ERP.DBM {
 		public class PK : IPK, IResourceId {
 			public string Numero;
 
-			public Domain Domain { get { return Domain.dbo; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void initialize(string Numero) {
                 this.Numero = Numero;
 			}

@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM
     /// Maps the branch table, whose key is Id_Filiale, together with its operators, and checks that
     /// the key is positive.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Filiale")]
     [DbTable(Name="dbo.Filiale", PrimaryKeys="Id_Filiale")]
     [Serializable()]
     [DebuggerDisplay("Filiale [{Id_Filiale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -71,7 +72,7 @@ namespace Tornenix.ERP.DBM
         {
             public int Id_Filiale;
 
-            public Domain Domain { get { return Domain.None;} }
+            public Domain Domain { get { return Domain.ERP;} }
             private void initialize(int Id_Filiale)
             {
                 this.Id_Filiale = Id_Filiale;

@@ -12,18 +12,12 @@ using System.Linq.Expressions;
 using Newtonsoft.Json;
 
 using Tornenix;
-using Tornenix.Collections;
-using Tornenix.Collections.Specialized;
 using Tornenix.Extensions;
-using Tornenix.Extensions.ComponentModel;
 using Tornenix.ERP;
 using Tornenix.DBM;
-using Tornenix.NetFx;
 using Tornenix.Drawing;
 using Tornenix.Reflection;
-using Tornenix.Windows.Forms;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Serialization.Json.Linq;
 using Tornenix.Data.Linq;
 using Tornenix.Linq;
 using Tornenix.DBM.Attributes;
@@ -31,7 +25,6 @@ using Tornenix.DBM.Attributes;
 using Enumerable = System.Linq.Enumerable;
 using Assembly = System.Reflection.Assembly;
 using ColumnAttribute = System.Data.Linq.Mapping.ColumnAttribute;
-using Indentity = Tornenix.DBM.Attributes.IdentityAttribute; // per evitare conflitti con Indentity scritta in Colume tramite Table Editor
 using ArgumentException = System.ArgumentException; // per evitare conflitti con Vendita.ArgumentException
 
 
@@ -40,6 +33,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerDisplay("GPArea [{Id_GPArea}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPArea")]
     [DbTable(Name = "dbo.GPArea", PrimaryKeys ="Id_GPArea")]
     public class GPArea: DbmEntity, ISqlIdentity
     {
@@ -501,7 +495,7 @@ namespace Tornenix.ERP.DBM
         {
 	        public int Id_GPArea;
     
-            public Domain Domain => Domain._GPArea;
+            public Domain Domain => Domain.ERP;
     
 		    private void initialize(int Id_GPArea)
 		    {

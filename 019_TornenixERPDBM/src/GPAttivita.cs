@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Linq;
+using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
@@ -22,6 +23,7 @@ namespace Tornenix.ERP.DBM {
   /// fields in step with the related entities.
   /// </summary>
   [Serializable]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPAttivita")]
   [DbTable(Name = "dbo.GPAttivita", PrimaryKeys="Id_GPAttivita")]
   [System.Diagnostics.DebuggerDisplay("GPAttivita [{Id_GPAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [System.Diagnostics.DebuggerStepThrough]
@@ -997,8 +999,8 @@ namespace Tornenix.ERP.DBM {
 
       public Domain Domain {
         get {
-          // The domain is always the logged one, whatever the key.
-          return Domain.Logged;
+          // The domain is always ERP, whatever the key.
+          return Domain.ERP;
         }
       }
 

@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("GPEmail [{Id_GPEmail}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPEmail")]
 	[DbTable(Name = "dbo.GPEmail", PrimaryKeys = "Id_GPEmail")]
 	public class GPEmail : DbmEntity, ISqlIdentity
 	{
@@ -246,11 +247,11 @@ namespace Tornenix.ERP.DBM
 				// Values from the dictionary go through the same AdjustValue rules as the setters,
 				// so a clone normalises text the way assignment would; Data, Ts and the key are
 				// taken as given.
-				o._Allegati = AdjustValue(changes.GetValueOrDefault("Allegati", this._Allegati), adjustNullEmpty: true);
-				o._Content = AdjustValue(changes.GetValueOrDefault("Content", this._Content));
+				o._Allegati = AdjustValue(changes.GetValueOrDefault("Allegati", this._Allegati), true);
+				o._Content = AdjustValue(changes.GetValueOrDefault("Content", this._Content), false);
 				o._Da = AdjustValue(changes.GetValueOrDefault("Da", this._Da));
 				o._Data = changes.GetValueOrDefault("Data", this._Data);
-				o._Oggetto = AdjustValue(changes.GetValueOrDefault("Oggetto", this._Oggetto), adjustNullEmpty: true);
+				o._Oggetto = AdjustValue(changes.GetValueOrDefault("Oggetto", this._Oggetto), true);
 				o._Ts = changes.GetValueOrDefault("Ts", this._Ts);
 			}
 			return o;
@@ -306,10 +307,10 @@ namespace Tornenix.ERP.DBM
 			// Nullable text is normalised with adjustNullEmpty on both read and write, so the
 			// comparison below sees the normalised value and does not raise a change for an
 			// equivalent value.
-			get { return AdjustValue(this._Allegati, adjustNullEmpty: true); }
+			get { return AdjustValue(this._Allegati, true); }
 			set
 			{
-				value = AdjustValue(value, adjustNullEmpty: true);
+				value = AdjustValue(value, true);
 				if ((this._Allegati != value))
 				{
 					this.SendPropertyChanging("Allegati", this._Allegati, value);
@@ -327,10 +328,10 @@ namespace Tornenix.ERP.DBM
 		{
 			// Content is not nullable in the table; the constructor seeds it with an empty array
 			// so a new row never saves null.
-			get { return AdjustValue(this._Content); }
+			get { return AdjustValue(this._Content, false); }
 			set
 			{
-				value = AdjustValue(value);
+				value = AdjustValue(value, false);
 				// Binary compares by content, so assigning an equal array raises no change
 				// notification.
 				if ((this._Content != value))
@@ -388,10 +389,10 @@ namespace Tornenix.ERP.DBM
 		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
 		public string Oggetto
 		{
-			get { return AdjustValue(this._Oggetto, adjustNullEmpty: true); }
+			get { return AdjustValue(this._Oggetto, true); }
 			set
 			{
-				value = AdjustValue(value, adjustNullEmpty: true);
+				value = AdjustValue(value, true);
 				if ((this._Oggetto != value))
 				{
 					this.SendPropertyChanging("Oggetto", this._Oggetto, value);
@@ -475,7 +476,7 @@ namespace Tornenix.ERP.DBM
 		public class PK : IPK, Tornenix.DBM.IResourceId
 		{
 			public Domain Domain
-			{ get { return Domain.Dinamica; } }
+			{ get { return Domain.ERP; } }
 
 			public int Id_GPEmail;
 

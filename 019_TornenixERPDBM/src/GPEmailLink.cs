@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Dranotra.Data.SqlServer;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,16 +13,13 @@ using System.Linq.Expressions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Data;
-using Tornenix.Data.SqlExpress;
 using Tornenix.Extensions;
-using Tornenix.Extensions.System.Data.SqlClient;
-using Tornenix.Extensions.System.Linq.Expressions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Text;
 using Tornenix.Linq;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPEmailLink")]
 	[DbTable(Name = "dbo.GPEmailLink", PrimaryKeys = "Id_GPEmailLink")]
 	[DebuggerDisplay("GPEmailLink [{Id_GPEmailLink}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[Serializable]
@@ -294,7 +292,7 @@ namespace Tornenix.ERP.DBM
 		/// Before submit it keeps whatever value was set, 0 for a new record.
 		/// </summary>
 		[Column(Storage = "_Id_GPEmailLink", DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = UpdateCheck.WhenChanged, AutoSync = AutoSync.OnInsert)]
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = SqlUserTypeId.Int)]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (int)SysSystemTypes.Int)]
 		public Int32 Id_GPEmailLink
 		{
 			get
@@ -313,7 +311,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
-		[ColumnEx(Length = -1, SqlUserTypeId = SqlUserTypeId.VarChar)]
+		[ColumnEx(Length = -1, SqlUserTypeId = (int)SysSystemTypes.Varchar)]
 		public String A
 		{
 			get
@@ -337,7 +335,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
-		[ColumnEx(Length = -1, SqlUserTypeId = SqlUserTypeId.VarChar)]
+		[ColumnEx(Length = -1, SqlUserTypeId = (int)SysSystemTypes.Varchar)]
 		public String Cc
 		{
 			get
@@ -357,7 +355,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(DbType = "varchar(max) Null", UpdateCheck = UpdateCheck.WhenChanged)]
-		[ColumnEx(Length = -1, SqlUserTypeId = SqlUserTypeId.VarChar)]
+		[ColumnEx(Length = -1, SqlUserTypeId = (int)SysSystemTypes.Varchar)]
 		public String Ccn
 		{
 			get
@@ -377,7 +375,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(DbType = "char(7) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]
-		[ColumnEx(Length = 7, SqlUserTypeId = SqlUserTypeId.Char, VEName = "CF")]
+		[ColumnEx(Length = 7, SqlUserTypeId = (int)SysSystemTypes.Char, VEName = "CF")]
 		public String Cd_CF
 		{
 			get
@@ -404,7 +402,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(Storage = "_Id_CFContatto", DbType = "int Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]// Id_CFContatto As VEName = "CFContatto"
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = SqlUserTypeId.Int, VEName = "CFContatto")]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (int)SysSystemTypes.Int, VEName = "CFContatto")]
 		public Int32 Id_CFContatto// Id_CFContatto As VEName = "CFContatto"
 		{
 			get
@@ -424,7 +422,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(Storage = "_Id_GPEmail", DbType = "int Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged)]// Id_GPEmail As VEName = "GPEmail"
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = SqlUserTypeId.Int, VEName = "GPEmail")]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (int)SysSystemTypes.Int, VEName = "GPEmail")]
 		public Int32 Id_GPEmail// Id_GPEmail As VEName = "GPEmail"
 		{
 			get
@@ -444,7 +442,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[Column(Storage = "_Id_GPIstanzaAttivita", DbType = "int Null", UpdateCheck = UpdateCheck.WhenChanged)] // Id_GPIstanzaAttivita As VEName = "GPIstanzaAttivita"
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = SqlUserTypeId.Int, VEName = "GPIstanzaAttivita")]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (int)SysSystemTypes.Int, VEName = "GPIstanzaAttivita")]
 		public Nullable<Int32> Id_GPIstanzaAttivita// Id_GPIstanzaAttivita As VEName = "GPIstanzaAttivita"
 		{
 			get
@@ -469,7 +467,7 @@ namespace Tornenix.ERP.DBM
 		/// value makes the update fail with a conflict.
 		/// </summary>
 		[Column(Storage = "_Ts", DbType = "timestamp Null", IsDbGenerated = true, IsVersion = true, UpdateCheck = UpdateCheck.WhenChanged, AutoSync = AutoSync.Always)]
-		[ColumnEx(Length = 8, SqlUserTypeId = SqlUserTypeId.Timestamp)]
+		[ColumnEx(Length = 8, SqlUserTypeId = (int)SysSystemTypes.Timestamp)]
 		public Binary Ts
 		{
 			get
@@ -679,9 +677,9 @@ namespace Tornenix.ERP.DBM
 		{
 			public Int32 Id_GPEmailLink;
 			/// <summary>
-			/// Every key of this table belongs to the Cwg domain.
+			/// Every key of this table belongs to the ERP domain.
 			/// </summary>
-			public Tornenix.DBM.Domain Domain { get { return Tornenix.DBM.Domain.Cwg; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(Int32 Id_GPEmailLink)
 			{

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
   /// Extra-Informazioni: Colonne aggiuntive "importabili" nei dati delle attività.
   /// </para>
   /// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPExtraInfo")]
 	[DbTable(Name = "dbo.GPExtraInfo", PrimaryKeys = "Id_GPExtraInfo")]
 	[DebuggerDisplay("GPExtraInfo [{Id_GPExtraInfo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]
@@ -820,9 +821,9 @@ namespace Tornenix.ERP.DBM
       public int Id_GPExtraInfo;
 
       /// <summary>
-      /// Every key of this entity belongs to the GP domain, whatever its value.
+      /// Every key of this entity belongs to the ERP domain, whatever its value.
       /// </summary>
-      public Domain Domain { get { return Domain.GP; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       /// <summary>Metodo comune usato da tutti i costruttori.</summary>
       private void initialize(int Id_GPExtraInfo)

@@ -16,7 +16,6 @@ namespace Tornenix.ERP.DBM {
 	using Tornenix.DBM;
 	using Tornenix.DBM.Attributes;
 	using Tornenix.Extensions;
-	using Tornenix.TypeSubstitution;
 	
 	#region Associazioni di chiavi esterne
 	#endregion
@@ -25,6 +24,7 @@ namespace Tornenix.ERP.DBM {
 	[global::System.Diagnostics.DebuggerDisplayAttribute("GPIstanzaAttivita [{Id_GPIstanza},{Id_GPIstanzaAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPIstanzaAttivita")]
 	[DbTable(Name="dbo.GPIstanzaAttivita", PrimaryKeys="Id_GPIstanza,Id_GPIstanzaAttivita")]
 	public partial class GPIstanzaAttivita: DbmEntity, ISqlIdentity {
 		#region Classe PK
@@ -33,7 +33,7 @@ namespace Tornenix.ERP.DBM {
 			public int	Id_GPIstanzaAttivita;
 
 			// Implementazione nella classe PK
-			public Domain Domain { get { return Domain.Standard; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void initialize (int Id_GPIstanza,int Id_GPIstanzaAttivita) {
 				this.Id_GPIstanza = Id_GPIstanza;
 				this.Id_GPIstanzaAttivita = Id_GPIstanzaAttivita;
@@ -80,7 +80,7 @@ namespace Tornenix.ERP.DBM {
 			}
 
 			/// <summary>
-			/// skipTenant has no effect, because this key always uses Domain.Standard.
+			/// skipTenant has no effect, because this key always uses Domain.ERP.
 			/// </summary>
 			public string ToResourceId (bool skipTenant = false) {
 				return ResourceId.Encode (Id_GPIstanza, Id_GPIstanzaAttivita);

@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// with Id_GPIstanzaAttivita identifies a row, so neither column alone is unique. The order in
     /// PrimaryKeys differs from the order of the properties.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.GPIstanzaAttivitaEx_Managers")]
     [Tornenix.DBM.Attributes.DbTable(Name = "web.GPIstanzaAttivitaEx_Managers", IsView = true, PrimaryKeys = "Id_GPIstanza,Id_GPIstanzaAttivita")]
     public class GPIstanzaAttivitaEx_Managers 
     {

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Maps the dbo.GPIstanza_AnalisiAttivita view with one row per Id_GPIstanza.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPIstanza_AnalisiAttivita")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.GPIstanza_AnalisiAttivita", IsView = true, PrimaryKeys = "Id_GPIstanza")]
     public class GPIstanza_AnalisiAttivita 
     {

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("GPModello [{Id_GPModello}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPModello")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.GPModello" , PrimaryKeys = "Id_GPModello" )]
 	public class GPModello : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
 	{
@@ -602,7 +603,7 @@ namespace Tornenix.ERP.DBM
 		PK: Tornenix.DBM.IPK, Tornenix.DBM.IResourceId
 		{
 			public int Id_GPModello;
-			public global::Tornenix.ERP.DBM.Domain Domain { get { return global::Tornenix.ERP.DBM.Domain.MasterMng; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void
 			initialize(
 			int Id_GPModello )

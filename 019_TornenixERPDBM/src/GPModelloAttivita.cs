@@ -19,6 +19,7 @@ using Tornenix.Extensions;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPModelloAttivita")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name="dbo.GPModelloAttivita", PrimaryKeys="Id_GPModello,Id_GPModelloAttivita")]
 	[global::System.Diagnostics.DebuggerDisplay("GPModelloAttivita [{Id_GPModello},{Id_GPModelloAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[global::System.Diagnostics.DebuggerStepThrough()]
@@ -96,7 +97,7 @@ namespace Tornenix.ERP.DBM
 			public Int32 Id_GPModelloAttivita = default(Int32);
 
 
-			public Tornenix.DBM.Domain Domain { get { return Tornenix.DBM.Domain.Tenant; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 
 			/// <summary>

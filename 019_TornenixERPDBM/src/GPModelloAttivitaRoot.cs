@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerDisplayAttribute("GPModelloAttivitaRoot [{Id_GPModello},{Id_GPModelloAttivitaRoot}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[global::System.Diagnostics.DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.GPModelloAttivitaRoot")]
 	[DbTable(Name="dbo.GPModelloAttivitaRoot", PrimaryKeys="Id_GPModello,Id_GPModelloAttivitaRoot")]
 	public class GPModelloAttivitaRoot : DbmEntity, ISqlIdentity
 	{
@@ -53,7 +54,7 @@ namespace Tornenix.ERP.DBM
 				return "({0}) && ({1})".Merge(filter, extraFilter);
 			}
 
-            public Domain Domain => Domain.GPD;
+            public Domain Domain => Domain.ERP;
 
 			public Expression<Func<GPModelloAttivitaRoot, bool>> ToWhere()
 				=> e => e.Id_GPModello == Id_GPModello && e.Id_GPModelloAttivitaRoot == Id_GPModelloAttivitaRoot;
@@ -245,7 +246,7 @@ namespace Tornenix.ERP.DBM
         /// The database generates this key half and syncs it back after every insert or update.
         /// Values set before insert are replaced by the generated identity.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id_GPModelloAttivitaRoot", DbType="int Indentity(1,1) Not Null", CanBeNull=false, IsDbGenerated=true, IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id_GPModelloAttivitaRoot", DbType="int Indentity(1,1) Not Null", CanBeNull=false, IsDbGenerated=true, IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.OnInsert)]
         [ColumnEx(SqlUserTypeId = 56, Length = 4, Precision = 10)]
         public int Id_GPModelloAttivitaRoot
 		{

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// Maps the dbo.GPNonContattati view of uncontacted customers, one row per Cd_CF. Unlike the
     /// area-manager variant, it carries agent data instead of operator data.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPNonContattati")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.GPNonContattati", IsView = true, PrimaryKeys = "Cd_CF")]
     public class GPNonContattati 
     {

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// Maps the dbo.GPNonContattatiForAreaManager view, keyed only by Cd_CF, so each customer
     /// appears once per query result.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPNonContattatiForAreaManager")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.GPNonContattatiForAreaManager", IsView = true, PrimaryKeys = "Cd_CF")]
     public class GPNonContattatiForAreaManager 
     {

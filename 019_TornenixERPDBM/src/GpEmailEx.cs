@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Stored emails, one row per message, each tied to a contact through Id_CFContatto.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GpEmailEx")]
     [DbTable(Name = "dbo.GpEmailEx", IsView = true, PrimaryKeys = "Id_GPEmail")]
     public class GpEmailEx
     {

@@ -1,6 +1,5 @@
 using Tornenix.CDM;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Objects;
 using System.Linq;
 namespace Tornenix.ERP.DBM
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Tornenix.CDM;
 using Tornenix.Data;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Orm;
 
 namespace Tornenix.ERP.DBM
 {

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Diagnostics.DebuggerDisplay("IconAll [] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.IconAll")]
     [global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.IconAll")]
     [Serializable]
     public class IconAll : DbmEntity
@@ -45,14 +46,19 @@ namespace Tornenix.ERP.DBM
         #region I entity Properties
 
         /// <summary>
-        /// There is no key mapping, so reading IPK or PKAsObjectArray always throws. Callers that
-        /// rely on the key must not receive this type.
+        /// There is no key mapping, so reading IPK, PKAsObjectArray or PKAsSqlLiteralArray always
+        /// throws. Callers that rely on the key must not receive this type.
         /// </summary>
         public override IPK IPK { get { throw new System.NotImplementedException(); } }
 		
         #endregion
         #region I entity Properties
         public override object[] PKAsObjectArray
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public override string[] PKAsSqlLiteralArray
         {
             get { throw new System.NotImplementedException(); }
         }

@@ -25,6 +25,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[System.Diagnostics.DebuggerDisplay("Impostazione [{Cd_Impostazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Impostazione")]
 	[DbTable(Name = "dbo.Impostazione", PrimaryKeys = "Cd_Impostazione")]
 	public class Impostazione : DbmEntity
 	{
@@ -381,14 +382,14 @@ namespace Tornenix.ERP.DBM
 				newObject._Aliquota_2Val = AdjustValue(changes.GetValueOrDefault<string>("Aliquota_2Val", this._Aliquota_2Val), true);
 				// fixedLen follows the char(n) width of each column: 3 for the Aliquota and
 				// CGCausale codes, 7 for CF and 12 for CGConto.
-				newObject._Cd_Aliquota_1 = AdjustValue(changes.GetValueOrDefault<string>("Cd_Aliquota_1", this._Cd_Aliquota_1), true, fixedLen: 3);
-				newObject._Cd_Aliquota_2 = AdjustValue(changes.GetValueOrDefault<string>("Cd_Aliquota_2", this._Cd_Aliquota_2), true, fixedLen: 3);
-				newObject._Cd_CF_1 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CF_1", this._Cd_CF_1), true, fixedLen: 7);
-				newObject._Cd_CGCausale = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGCausale", this._Cd_CGCausale), true, fixedLen: 3);
-				newObject._Cd_CGConto_1 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_1", this._Cd_CGConto_1), true, fixedLen: 12);
-				newObject._Cd_CGConto_2 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_2", this._Cd_CGConto_2), true, fixedLen: 12);
-				newObject._Cd_CGConto_3 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_3", this._Cd_CGConto_3), true, fixedLen: 12);
-				newObject._Cd_CGConto_4 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_4", this._Cd_CGConto_4), true, fixedLen: 12);
+				newObject._Cd_Aliquota_1 = AdjustValue(changes.GetValueOrDefault<string>("Cd_Aliquota_1", this._Cd_Aliquota_1), true, 3);
+				newObject._Cd_Aliquota_2 = AdjustValue(changes.GetValueOrDefault<string>("Cd_Aliquota_2", this._Cd_Aliquota_2), true, 3);
+				newObject._Cd_CF_1 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CF_1", this._Cd_CF_1), true, 7);
+				newObject._Cd_CGCausale = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGCausale", this._Cd_CGCausale), true, 3);
+				newObject._Cd_CGConto_1 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_1", this._Cd_CGConto_1), true, 12);
+				newObject._Cd_CGConto_2 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_2", this._Cd_CGConto_2), true, 12);
+				newObject._Cd_CGConto_3 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_3", this._Cd_CGConto_3), true, 12);
+				newObject._Cd_CGConto_4 = AdjustValue(changes.GetValueOrDefault<string>("Cd_CGConto_4", this._Cd_CGConto_4), true, 12);
 				newObject._CF_1CAP = AdjustValue(changes.GetValueOrDefault<string>("CF_1CAP", this._CF_1CAP), true);
 				newObject._CF_1Req = changes.GetValueOrDefault<bool>("CF_1Req", this._CF_1Req);
 				newObject._CF_1Val = AdjustValue(changes.GetValueOrDefault<string>("CF_1Val", this._CF_1Val), true);
@@ -605,11 +606,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_Aliquota_1
 		{
 			get {
-				return AdjustValue(this._Cd_Aliquota_1, true, fixedLen: 3);
+				return AdjustValue(this._Cd_Aliquota_1, true, 3);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 3);
+				value = AdjustValue(value, true, 3);
 				if ((this._Cd_Aliquota_1 != value))
 				{
 					// Once the Aliquota reference is loaded or assigned, the raw code is locked
@@ -631,11 +632,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_Aliquota_2
 		{
 			get {
-				return AdjustValue(this._Cd_Aliquota_2, true, fixedLen: 3);
+				return AdjustValue(this._Cd_Aliquota_2, true, 3);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 3);
+				value = AdjustValue(value, true, 3);
 				if ((this._Cd_Aliquota_2 != value))
 				{
 					// The code is locked once Ref_Aliquota_2 is loaded or assigned; change the
@@ -656,11 +657,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_CF_1
 		{
 			get {
-				return AdjustValue(this._Cd_CF_1, true, fixedLen: 7);
+				return AdjustValue(this._Cd_CF_1, true, 7);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 7);
+				value = AdjustValue(value, true, 7);
 				if ((this._Cd_CF_1 != value))
 				{
 					// The code is locked once Ref_CF_1 is loaded or assigned; change the link
@@ -681,11 +682,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_CGCausale
 		{
 			get {
-				return AdjustValue(this._Cd_CGCausale, true, fixedLen: 3);
+				return AdjustValue(this._Cd_CGCausale, true, 3);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 3);
+				value = AdjustValue(value, true, 3);
 				if ((this._Cd_CGCausale != value))
 				{
 					// The code is locked once Ref_CGCausale is loaded or assigned; change the link
@@ -706,11 +707,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_CGConto_1
 		{
 			get {
-				return AdjustValue(this._Cd_CGConto_1, true, fixedLen: 12);
+				return AdjustValue(this._Cd_CGConto_1, true, 12);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 12);
+				value = AdjustValue(value, true, 12);
 				if ((this._Cd_CGConto_1 != value))
 				{
 					// The code is locked once Ref_CGConto_1 is loaded or assigned; the same rule
@@ -731,11 +732,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_CGConto_2
 		{
 			get {
-				return AdjustValue(this._Cd_CGConto_2, true, fixedLen: 12);
+				return AdjustValue(this._Cd_CGConto_2, true, 12);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 12);
+				value = AdjustValue(value, true, 12);
 				if ((this._Cd_CGConto_2 != value))
 				{
 					if (this._Ref_CGConto_2.HasLoadedOrAssignedValue)
@@ -754,11 +755,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_CGConto_3
 		{
 			get {
-				return AdjustValue(this._Cd_CGConto_3, true, fixedLen: 12);
+				return AdjustValue(this._Cd_CGConto_3, true, 12);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 12);
+				value = AdjustValue(value, true, 12);
 				if ((this._Cd_CGConto_3 != value))
 				{
 					if (this._Ref_CGConto_3.HasLoadedOrAssignedValue)
@@ -777,11 +778,11 @@ namespace Tornenix.ERP.DBM
 		public string Cd_CGConto_4
 		{
 			get {
-				return AdjustValue(this._Cd_CGConto_4, true, fixedLen: 12);
+				return AdjustValue(this._Cd_CGConto_4, true, 12);
 			}
 			set
 			{
-				value = AdjustValue(value, true, fixedLen: 12);
+				value = AdjustValue(value, true, 12);
 				if ((this._Cd_CGConto_4 != value))
 				{
 					if (this._Ref_CGConto_4.HasLoadedOrAssignedValue)

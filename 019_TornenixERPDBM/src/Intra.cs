@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
     using Newtonsoft.Json;
 
     [DebuggerDisplay("Intra [{Id_Intra}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Intra")]
     [DbTable(Name="dbo.Intra", PrimaryKeys="Id_Intra")]
     [Serializable]
     [DebuggerStepThrough]
@@ -3490,9 +3491,9 @@ namespace Tornenix.ERP.DBM
 			public int Id_Intra;
 
             /// <summary>
-            /// Intra keys belong to the tenant domain.
+            /// Intra keys belong to the ERP domain.
             /// </summary>
-            public Domain Domain { get { return Domain.Tenant; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_Intra)
 			{

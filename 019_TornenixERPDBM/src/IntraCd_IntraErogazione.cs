@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only lookup row for enum.IntraCd_IntraErogazione. Its one-character key is what each
     /// Intra row points to through Cd_IntraErogazione.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.IntraCd_IntraErogazione")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.IntraCd_IntraErogazione", Description = "enum.IntraCd_IntraErogazione", IsEnum = true)]
     [global::System.Serializable]
     public class IntraCd_IntraErogazione

@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only lookup row for enum.IntraCd_IntraIncasso. Intra rows refer to it by the
     /// single-character Cd_IntraIncasso code.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.IntraCd_IntraIncasso")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.IntraCd_IntraIncasso", Description = "enum.IntraCd_IntraIncasso", IsEnum = true)]
     [global::System.Serializable]
     public class IntraCd_IntraIncasso

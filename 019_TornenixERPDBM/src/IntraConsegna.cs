@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThroughAttribute]
     [DebuggerDisplay("IntraConsegna [{Cd_IntraConsegna}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.IntraConsegna")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.IntraConsegna", PrimaryKeys = "Cd_IntraConsegna")]
     public class IntraConsegna: DbmEntity
     {
@@ -434,7 +435,7 @@ namespace Tornenix.ERP.DBM
             /// <summary>
             /// Every key of this entity reports the same domain.
             /// </summary>
-            public Tornenix.ERP.DBM.Domain Domain { get { return Tornenix.ERP.DBM.Domain.AVA_ERP; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             void initialize(String Cd_IntraConsegna) 
             {

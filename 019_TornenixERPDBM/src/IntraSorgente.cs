@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only lookup row for enum.IntraSorgente. Intra rows refer to it through the
     /// one-character Sorgente code.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.IntraSorgente")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.IntraSorgente", Description = "enum.IntraSorgente", IsEnum = true)]
     [global::System.Serializable]
     public class IntraSorgente

@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only lookup row for enum.IntraTipo. Intra rows refer to it by the one-character Tipo
     /// code.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.IntraTipo")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.IntraTipo", Description = "enum.IntraTipo", IsEnum = true)]
     [global::System.Serializable]
     public class IntraTipo

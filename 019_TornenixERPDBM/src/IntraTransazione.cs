@@ -10,8 +10,6 @@ using System.Diagnostics;
 
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.ChangeEvents;
-using Tornenix.EventLog;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
@@ -20,6 +18,7 @@ using Newtonsoft.Json;
 #pragma warning disable 162  // ignora "unreachable code"
 
 namespace Tornenix.ERP.DBM {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.IntraTransazione")]
     [DbTable(Name = "dbo.IntraTransazione", PrimaryKeys = "Cd_IntraTransazione")]
     [DebuggerDisplay("IntraTransazione [{Cd_IntraTransazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable]
@@ -343,7 +342,7 @@ namespace Tornenix.ERP.DBM {
         /// clause, an expression, or a resource id.
         /// </summary>
         public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId {
-                          public Domain               Domain                           { get { return Domain.Datawarehouse1;       } } 
+                          public Domain               Domain                           { get { return Domain.ERP;       } } 
                           public string               Cd_IntraTransazione;
             private       void                        initialize(     string Cd_IntraTransazione) {
                               this.Cd_IntraTransazione           = Cd_IntraTransazione;

@@ -10,8 +10,6 @@ using System.Diagnostics;
 
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.ChangeEvents;
-using Tornenix.EventLog;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
@@ -20,6 +18,7 @@ using Newtonsoft.Json;
 #pragma warning disable 162  // ignora "unreachable code"
 
 namespace Tornenix.ERP.DBM {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.IntraTrasporto")]
     [DbTable(Name = "dbo.IntraTrasporto", PrimaryKeys = "Cd_IntraTrasporto")]
     [DebuggerDisplay("IntraTrasporto [{Cd_IntraTrasporto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable]
@@ -329,7 +328,7 @@ namespace Tornenix.ERP.DBM {
         /// clause, an expression, or a resource id.
         /// </summary>
         public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId {
-                          public Domain               Domain                           { get { return Domain.Datawarehouse1;       } } 
+                          public Domain               Domain                           { get { return Domain.ERP;       } } 
                           public string               Cd_IntraTrasporto;
             private       void                        initialize(     string Cd_IntraTrasporto) {
                               this.Cd_IntraTrasporto             = Cd_IntraTrasporto;

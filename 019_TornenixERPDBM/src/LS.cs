@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Diagnostics.DebuggerDisplayAttribute("LS [{Cd_LS}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LS")]
 	[DbTable(Name="dbo.LS", PrimaryKeys="Cd_LS")]
 	public class LS : DbmEntity
 	{
@@ -963,7 +964,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_LS;
 
-			public Domain Domain { get {return Domain.Remote;} }
+			public Domain Domain { get {return Domain.ERP;} }
 
 			private void initialize(string Cd_LS)
 			{

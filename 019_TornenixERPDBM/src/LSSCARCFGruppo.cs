@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("LSSCARCFGruppo [{Id_LSScARCFGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LSSCARCFGruppo")]
 	[DbTable(Name = "dbo.LSSCARCFGruppo", PrimaryKeys = "Id_LSScARCFGruppo")]
 	public class LSSCARCFGruppo : DbmEntity, ISqlIdentity
 	{
@@ -360,6 +361,7 @@ namespace Tornenix.ERP.DBM
 		#region Columns (18)
 
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56/*Int*/)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSScARCFGruppo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSScARCFGruppo
 		{
 			get

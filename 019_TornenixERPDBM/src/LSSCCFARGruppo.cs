@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("LSSCCFARGruppo [{Id_LSScCFARGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.LSSCCFARGruppo")]
     [DbTable(Name = "dbo.LSSCCFARGruppo", PrimaryKeys = "Id_LSScCFARGruppo")]
     public class LSSCCFARGruppo : DbmEntity, ISqlIdentity
     {
@@ -440,6 +441,7 @@ namespace Tornenix.ERP.DBM
         #region Propietà pubbliche
 
         [ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSScCFARGruppo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_LSScCFARGruppo
         {
             get

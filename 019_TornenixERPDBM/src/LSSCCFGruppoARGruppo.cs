@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("LSSCCFGruppoARGruppo [{Id_LSScCFGruppoARGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LSSCCFGruppoARGruppo")]
 	[DbTable(Name = "dbo.LSSCCFGruppoARGruppo", PrimaryKeys = "Id_LSScCFGruppoARGruppo")]
 	public class LSSCCFGruppoARGruppo : DbmEntity, ISqlIdentity {
 
@@ -82,7 +83,7 @@ namespace Tornenix.ERP.DBM {
 		#region Constructors
 
 		public LSSCCFGruppoARGruppo() {
-			IChangeTracker ctr = new ChangeTracker();
+			ChangeTracker ctr = new ChangeTracker();
 			this.ChangeTracker = ctr;
 			// Sequential GUIDs give each new row a sync identifier that is distinct even before
 			// insert.
@@ -274,6 +275,7 @@ namespace Tornenix.ERP.DBM {
 		#region Properties definition
 
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSScCFGruppoARGruppo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSScCFGruppoARGruppo {
 			get { return this._Id_LSScCFGruppoARGruppo; }
 			set {
@@ -874,7 +876,7 @@ namespace Tornenix.ERP.DBM {
 		public class PK : IPK, IResourceId {
 			public int Id_LSScCFGruppoARGruppo;
 
-			public Domain Domain { get { return Domain.Mago352; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_LSScCFGruppoARGruppo) {
 				this.Id_LSScCFGruppoARGruppo = Id_LSScCFGruppoARGruppo;

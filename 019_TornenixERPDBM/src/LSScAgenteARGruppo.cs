@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// Gruppi di articoli a cui l'Agente è associato con sconti e provvigioni personalizzate.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LSScAgenteARGruppo")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.LSScAgenteARGruppo", PrimaryKeys = "Id_LSScAgenteARGruppo")]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("LSScAgenteARGruppo [{Id_LSScAgenteARGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -385,6 +386,7 @@ namespace Tornenix.ERP.DBM
 		/// Chiave primaria
 		/// </summary>
 		[Tornenix.DBM.Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSScAgenteARGruppo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSScAgenteARGruppo
 		{
 			get { return _Id_LSScAgenteARGruppo; }

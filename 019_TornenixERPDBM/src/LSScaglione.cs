@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("LSScaglione [{Id_LSScaglione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LSScaglione")]
 	[DbTable(Name = "dbo.LSScaglione", PrimaryKeys = "Id_LSScaglione")]
 	public class LSScaglione : DbmEntity, ISqlIdentity
 	{
@@ -31,6 +32,7 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _Id_LSScaglione;
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSScaglione", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSScaglione
 		{
 			get
@@ -91,6 +93,7 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _Id_LSArticolo;
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "LSArticolo")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSArticolo", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSArticolo
 		{
 			get
@@ -247,7 +250,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_LSScaglione;
 			
-			public Domain Domain => Domain.LSScaglione;
+			public Domain Domain => Domain.ERP;
 			
 			private void initialize(int Id_LSScaglione)
 			{
@@ -532,13 +535,13 @@ namespace Tornenix.ERP.DBM
 		{
 			// Called by the EntitySet when a line is added to or removed from Set_DORig. Keeps
 			// each line's back reference in step with the collection.
-			this.SendPropertyChanging(nameof(Ref_LSScaglione));
+			this.SendPropertyChanging(nameof(DORig.Ref_LSScaglione));
 			entity.Ref_LSScaglione = this;
 		}
 		
 		private void detach_DORig(DORig entity)
 		{
-			this.SendPropertyChanging(nameof(Ref_LSScaglione));
+			this.SendPropertyChanging(nameof(DORig.Ref_LSScaglione));
 			entity.Ref_LSScaglione = null;
 		}
 		#endregion Associations

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Read-only lookup row for enum.LSTipoLS, with a numeric key that LS rows reference.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.LSTipoLS")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.LSTipoLS", Description = "enum.LSTipoLS", IsEnum = true)]
     [global::System.Serializable]
     public class LSTipoLS

@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM
   [DebuggerStepThrough]
   [DebuggerDisplay("Lingua [{Id_Lingua}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
   [Serializable]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.Lingua")]
   [DbTable(Name = "dbo.Lingua", PrimaryKeys = "Id_Lingua")]
   public class Lingua : DbmEntity
   {
@@ -36,9 +37,9 @@ namespace Tornenix.ERP.DBM
       #region IPK Members
 
       /// <summary>
-      /// Records of this table always belong to the BASE domain, whatever the key value.
+      /// Records of this table always belong to the ERP domain, whatever the key value.
       /// </summary>
-      public Domain Domain { get { return Domain.BASE; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       private void initialize(Int16 Id_Lingua)
       {

@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("MG [{Cd_MG}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.MG")]
 	[DbTable(Name = "dbo.MG", PrimaryKeys = "Cd_MG")]
 	public class MG : DbmEntity
 	{
@@ -1022,7 +1023,7 @@ namespace Tornenix.ERP.DBM
 		#region [ Class PK ]
 		public class PK : IPK, IResourceId
 		{
-			public Domain Domain { get { return Domain.Mp; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			public string Cd_MG;
 
 			private void initialize(string Cd_MG)

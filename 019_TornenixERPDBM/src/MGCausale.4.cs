@@ -13,6 +13,7 @@ namespace Tornenix.ERP.DBM
   [Serializable()]
   [DebuggerStepThrough()]
   [DebuggerDisplay("MGCausale [{Cd_MGCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.MGCausale")]
   [DbTableAttribute(Name = "dbo.MGCausale", PrimaryKeys = "Cd_MGCausale")]
   public partial class MGCausale : DbmEntity
   {

@@ -1,10 +1,6 @@
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.ERP.DBM.Extensions;
-using Tornenix.ERP.DBM.Extensions.dbo;
-using Tornenix.ERP.DBM.Extensions.dbo.Tables;
 using Tornenix.Extensions;
-using Tornenix.SuperFunc;
 using Newtonsoft.Json;
 using System;
 using System.Data.Linq;
@@ -16,10 +12,6 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Rappresenta l'entità (tabella o vista) LINQ [dbo].[MGCausale] ( MGCausale )
     /// </summary>
-    [Serializable]
-    [DebuggerStepThrough]
-    [DebuggerDisplay("MGCausale [{Cd_MGCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [DbTable(Name="dbo.MGCausale",PrimaryKeys="Cd_MGCausale")]
     public partial class MGCausale : DbmEntity
     {
         #region -=-=-=-=-=-=-=-=-= Campi=-=-=-=-=-=-=-=-=-=-
@@ -132,7 +124,6 @@ namespace Tornenix.ERP.DBM
         /// Fa riferimento alla colonna che determina l'associazione di chiave (vincolo FK_MGCausale_MG_A) con la tabella che determina la connessione con la tabella 'MG'.
         /// [Cd_MG_A]
         /// </summary>
-        [Association(Name="FK_MGCausale_MG_A",Storage="_Ref_MG_A",OtherKey="Cd_MG",ThisKey="Cd_MG_A",IsForeignKey=true)]
         private EntityRef<MG> _Ref_MG_A;
 
         /// <summary>
@@ -145,7 +136,6 @@ namespace Tornenix.ERP.DBM
         /// Fa riferimento alla colonna che determina l'associazione di chiave (vincolo FK_MGCausale_MG_P) con la tabella che determina la connessione con la tabella 'MG'.
         /// [Cd_MG_P]
         /// </summary>
-        [Association(Name="FK_MGCausale_MG_P",Storage="_Ref_MG_P",OtherKey="Cd_MG",ThisKey="Cd_MG_P",IsForeignKey=true)]
         private EntityRef<MG> _Ref_MG_P;
 
         /// <summary>
@@ -178,7 +168,6 @@ namespace Tornenix.ERP.DBM
         /// Fa riferimento alla colonna che determina l'associazione di chiave (vincolo FK_MGCausale_MGMovDes_AC) con la tabella che determina la connessione con la tabella 'MGMovDes'.
         /// [Id_MGMovDes_AC]
         /// </summary>
-        [Association(Name="FK_MGCausale_MGMovDes_AC",Storage="_Ref_MGMovDes_AC",OtherKey="Id_MGMovDes",ThisKey="Id_MGMovDes_AC",IsForeignKey=true)]
         private EntityRef<MGMovDes> _Ref_MGMovDes_AC;
 
         /// <summary>
@@ -191,7 +180,6 @@ namespace Tornenix.ERP.DBM
         /// Fa riferimento alla colonna che determina l'associazione di chiave (vincolo FK_MGCausale_MGMovDes_AP) con la tabella che determina la connessione con la tabella 'MGMovDes'.
         /// [Id_MGMovDes_AP]
         /// </summary>
-        [Association(Name="FK_MGCausale_MGMovDes_AP",Storage="_Ref_MGMovDes_AP",OtherKey="Id_MGMovDes",ThisKey="Id_MGMovDes_AP",IsForeignKey=true)]
         private EntityRef<MGMovDes> _Ref_MGMovDes_AP;
 
         /// <summary>
@@ -204,7 +192,6 @@ namespace Tornenix.ERP.DBM
         /// Fa riferimento alla colonna che determina l'associazione di chiave (vincolo FK_MGCausale_MGMovDes_PC) con la tabella che determina la connessione con la tabella 'MGMovDes'.
         /// [Id_MGMovDes_PC]
         /// </summary>
-        [Association(Name="FK_MGCausale_MGMovDes_PC",Storage="_Ref_MGMovDes_PC",OtherKey="Id_MGMovDes",ThisKey="Id_MGMovDes_PC",IsForeignKey=true)]
         private EntityRef<MGMovDes> _Ref_MGMovDes_PC;
 
         /// <summary>
@@ -217,7 +204,6 @@ namespace Tornenix.ERP.DBM
         /// Fa riferimento alla colonna che determina l'associazione di chiave (vincolo FK_MGCausale_MGMovDes_PP) con la tabella che determina la connessione con la tabella 'MGMovDes'.
         /// [Id_MGMovDes_PP]
         /// </summary>
-        [Association(Name="FK_MGCausale_MGMovDes_PP",Storage="_Ref_MGMovDes_PP",OtherKey="Id_MGMovDes",ThisKey="Id_MGMovDes_PP",IsForeignKey=true)]
         private EntityRef<MGMovDes> _Ref_MGMovDes_PP;
 
         /// <summary>

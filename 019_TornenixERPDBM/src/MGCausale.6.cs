@@ -4,7 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Tornenix.Extensions;
 using Tornenix.DBM;
-using Tornenix.DBM.Entities;
 using Tornenix.DBM.Attributes;
 using Tornenix.ERP.DBM;
 
@@ -14,10 +13,6 @@ namespace Tornenix.ERP.DBM
 	/// 'MGCausale' Class.
 	/// Represents the 'dbo.MGCausale' table or view in the data base.
 	/// </summary>
-	[global::System.Diagnostics.DebuggerDisplay("MGCausale [{Cd_MGCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-	[Serializable]
-	[DbTable(Name = "dbo.MGCausale", PrimaryKeys = "Cd_MGCausale")]
-	[global::System.Diagnostics.DebuggerStepThrough]
 	public partial class MGCausale : Tornenix.DBM.DbmEntity
 	{
 		private int _PCScaQTs;

@@ -8,15 +8,10 @@ using System.Linq.Expressions;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Tornenix.ERP;
-using sf = Tornenix.ERP.TornenixSqlFunction;
 
 namespace Tornenix.ERP.DBM
 {
     #region Entity class
-    [Serializable]
-    [System.Diagnostics.DebuggerDisplay("MGCausale [{Cd_MGCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [Tornenix.DBM.Attributes.DbTable(Name="dbo.MGCausale", PrimaryKeys="Cd_MGCausale")]
-    [System.Diagnostics.DebuggerStepThrough]
     public partial class MGCausale : Tornenix.DBM.DbmEntity
     {
 

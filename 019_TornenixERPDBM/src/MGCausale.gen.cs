@@ -6,54 +6,8 @@ namespace Tornenix.ERP.DBM
     using System.Linq.Expressions;
     using Tornenix.DBM.Attributes;    using Tornenix.DBM;
 
-    [Serializable()]
-    [Tornenix.DBM.Attributes.DbTable(Name="dbo.MGCausale", PrimaryKeys="Cd_MGCausale")]
-    [global::System.Diagnostics.DebuggerDisplayAttribute("MGCausale [{Cd_MGCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class MGCausale : DbmEntity
 	{
-		/// <summary>
-		/// Backing fields of the dbo.MGCausale row, keyed by Cd_MGCausale. The key is named as a
-		/// string in DbTable, and the debugger display names Cd_MGCausale and
-		/// ChangeTracker.ChangeAction as strings too. Renaming any of them is therefore not caught
-		/// by the compiler. DebuggerBrowsable Never keeps each raw field out of the debugger
-		/// windows, and DebuggerStepThrough makes the debugger step over code in this class.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Descrizione;
-		/// <summary>
-		/// Each nullable byte id pairs with the _Ref_MGMovDes_ reference of the same suffix (AC,
-		/// AP, PC, PP). A null id means no MGMovDes row is linked for that suffix.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte? _Id_MGMovDes_AC;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte? _Id_MGMovDes_AP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte? _Id_MGMovDes_PC;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte? _Id_MGMovDes_PP;
-		/// <summary>
-		/// Most string rule fields have an int partner with the same name plus "s"; keep both
-		/// members of a pair together when adding or removing one. The PP group starts here, but
-		/// its CarQA, CarQP, CarQs, CarQT and CarVA fields sit further down, starting at _PPCarQA.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPCarVP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarVPs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPCarVT;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarVTs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _PPFlag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPImpQ;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPImpQs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPOrdQ;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _PPOrdQs;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -119,14 +73,6 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _Cd_MGCausale;
-		/// <summary>
-		/// String keys behind _Ref_MG_A and _Ref_MG_P; a null key means no MG row is linked on that
-		/// side.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_MG_A;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Cd_MG_P;
 		/// <summary>
 		/// The AC, AP, PC and PP groups carry the same set of fields, name for name after the
 		/// prefix. A field added to or dropped from one group has no counterpart in the others
@@ -245,38 +191,6 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _APRetQs;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APRetV;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APRetVs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APScaQP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaQPs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaQs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APScaQT;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaQTs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APScaQV;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaQVs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APScaVP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaVPs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APScaVT;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaVTs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _APScaVV;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _APScaVVs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte _APVisMag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _PCCarQA;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _PCCarQAs;
@@ -329,79 +243,9 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _PCScaQT;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PCScaQTs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PCScaQV;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PCScaQVs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PCScaVP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PCScaVPs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PCScaVT;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PCScaVTs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PCScaVV;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PCScaVVs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private byte _PCVisMag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _PFlag;
-		/// <summary>
-		/// These fields complete the PP group begun at _PPCarVP; together with those earlier fields
-		/// they match the AC, AP and PC groups.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPCarQA;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarQAs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPCarQP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarQPs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarQs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPCarQT;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarQTs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _PPCarVA;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int _PPCarVAs;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _MagAFlag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _MagPFlag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _CSFlag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool _CFlag;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private bool _OIFlag;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private Binary _Ts;
-		/// <summary>
-		/// Each reference pairs with the key field of the same suffix: _Ref_MG_A with _Cd_MG_A,
-		/// _Ref_MG_P with _Cd_MG_P, and each _Ref_MGMovDes_ with the _Id_MGMovDes_ of the same
-		/// suffix. EntityRef is a struct, so copying it copies its current state rather than
-		/// sharing it.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private EntityRef<MG> _Ref_MG_A;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private EntityRef<MG> _Ref_MG_P;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private EntityRef<MGMovDes> _Ref_MGMovDes_AC;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private EntityRef<MGMovDes> _Ref_MGMovDes_AP;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private EntityRef<MGMovDes> _Ref_MGMovDes_PC;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private EntityRef<MGMovDes> _Ref_MGMovDes_PP;
 		/// <summary>
 		/// These sets hold the rows on the many side of each association with this reason. The sets
 		/// are only as complete as what the DataContext has loaded into them.

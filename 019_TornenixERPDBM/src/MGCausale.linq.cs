@@ -53,7 +53,7 @@ namespace Tornenix.ERP.DBM {
         {
             public string Cd_MGCausale;
 
-            public Domain Domain => Domain.LinqToSql;
+            public Domain Domain => Domain.ERP;
 
 
             void initialize(

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM {
     /// </summary>
     [Serializable]
     [global::System.Diagnostics.DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.MGEsercizio")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.MGEsercizio", PrimaryKeys = "Cd_MGEsercizio")]
     [global::System.Diagnostics.DebuggerDisplay("MGEsercizio [{Cd_MGEsercizio}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     public class MGEsercizio : Tornenix.DBM.DbmEntity
@@ -638,7 +639,7 @@ namespace Tornenix.ERP.DBM {
         {
             public string Cd_MGEsercizio;
 
-            public Domain Domain => Domain.LinqToSql;
+            public Domain Domain => Domain.ERP;
 
 
             void initialize(

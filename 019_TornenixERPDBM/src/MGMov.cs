@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable()]
     [DebuggerDisplay("MGMov [{Id_MGMov}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.MGMov")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.MGMov", PrimaryKeys="Id_MGMov")]
     public class MGMov : DbmEntity, ISqlIdentity {
         
@@ -2013,9 +2014,9 @@ namespace Tornenix.ERP.DBM {
             public Int32 Id_MGMov;
 
             /// <summary>
-            /// Domain.Auto is the domain reported for MGMov keys.
+            /// Domain.ERP is the domain reported for MGMov keys.
             /// </summary>
-            public Domain Domain { get { return Domain.Auto; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(Int32 Id_MGMov) {
                 this.Id_MGMov = Id_MGMov;

@@ -27,6 +27,7 @@ namespace Tornenix.ERP.DBM  {
 	[global::System.Diagnostics.DebuggerDisplay("MGMovInt [{Id_MGMovInt}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[global::System.Serializable()]
 	[global::System.Diagnostics.DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.MGMovInt")]
 	[Tornenix.DBM.Attributes.DbTable(Name="dbo.MGMovInt", PrimaryKeys="Id_MGMovInt")]
 	public class MGMovInt : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity {
 		[global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -313,6 +314,7 @@ namespace Tornenix.ERP.DBM  {
 		/// Keys that identify the &lt;see cref="MGMovInt"/&gt; entity instance. There is no business meaning for the value of these properties as they serve as an identifier only.
 		/// </summary>
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_MGMovInt", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_MGMovInt { 
 			get {
 				return this._Id_MGMovInt;
@@ -794,7 +796,7 @@ namespace Tornenix.ERP.DBM  {
 		/// </summary>
 		new public class PK : IPK, IResourceId {
 			public Domain Domain {  get {
-                return Domain.dbo; }
+                return Domain.ERP; }
 			}
 			public int Id_MGMovInt;
 

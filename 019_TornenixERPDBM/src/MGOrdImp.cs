@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	/// </summary>
 	[Serializable()]
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.MGOrdImp")]
 	[Tornenix.DBM.Attributes.DbTable(Name="dbo.MGOrdImp", PrimaryKeys="Id_MGOrdImp")]
 	[DebuggerDisplay("MGOrdImp [{Id_MGOrdImp}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	public class MGOrdImp : DbmEntity, ISqlIdentity
@@ -380,6 +381,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, Description="ID Univoco.")]
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "Ci0000:CA1709", Justification="DbmCodeGenerator", MessageId="Id")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_MGOrdImp", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public System.Int32 Id_MGOrdImp
 		{ 
 			get { return this._Id_MGOrdImp; }
@@ -1314,9 +1316,9 @@ namespace Tornenix.ERP.DBM
 		{
 			public Int32 Id_MGOrdImp; 
 			/// <summary>
-			/// Keys of this entity always belong to the central domain.
+			/// Keys of this entity always belong to the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.DsCentral; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(Int32 Id_MGOrdImp)
 			{

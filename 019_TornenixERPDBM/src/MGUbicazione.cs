@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
 	/// order is used by PKAsObjectArray, PKAsSqlLiteralArray, PK(object[]) and ResourceId encoding,
 	/// so any change to the key must be made in all of them together.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.MGUbicazione")]
 	[DbTable(Name = "dbo.MGUbicazione", PrimaryKeys = "Cd_MG,Cd_MGUbicazione")]
 	[DebuggerDisplay("MGUbicazione [{Cd_MG},{Cd_MGUbicazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]
@@ -756,7 +757,7 @@ namespace Tornenix.ERP.DBM {
 
 			public Domain Domain {
 				get {
-					return Domain.DBM;
+					return Domain.ERP;
 				}
 			}
 

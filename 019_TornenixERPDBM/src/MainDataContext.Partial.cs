@@ -12,6 +12,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable]
     [global::System.Diagnostics.DebuggerDisplay("CGMovT [{Id_CGMovT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CGMovT")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(PrimaryKeys=nameof(CGMovT.Id_CGMovT), Name="dbo.CGMovT")]
     public partial class CGMovT : DbmEntity, Tornenix.DBM.ISqlIdentity
     {

@@ -6,12 +6,6 @@ using Newtonsoft.Json.Converters;
 using System.Data.Linq.Provider;
 using Tornenix.Extensions;
 using Tornenix.DBM;
-using Tornenix.DBM.Post;
-using Tornenix.Model.Base;
-using Tornenix.Base.Helpers;
-using Tornenix.DBM.Query;
-using Tornenix.DBM.Metadata;
-using Tornenix.DBM.Query.Attributes;
 using Tornenix.DBM.Attributes;
 
 namespace Tornenix.ERP.DBM

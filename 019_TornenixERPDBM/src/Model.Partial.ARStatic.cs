@@ -11,7 +11,7 @@ namespace Tornenix.ERP.DBM
         /// All forward references are JSON-ignored, so serialising an item never follows them into
         /// brands, accounts and so on, or back through their item collections.
         /// </summary>
-        [Association(Storage = nameof(Ref_ARMarca), OtherKey = "Cd_ARMarca", ThisKey = "Cd_ARMarca", IsForeignKey = true, Name = "FK_AR_ARMarca")]
+        [Association(Storage = nameof(_Ref_ARMarca), OtherKey = "Cd_ARMarca", ThisKey = "Cd_ARMarca", IsForeignKey = true, Name = "FK_AR_ARMarca")]
         [JsonIgnore]
         [Tornenix.DBM.Attributes.AssociationEx(IsNullable = true)]
         public ARMarca Ref_ARMarca

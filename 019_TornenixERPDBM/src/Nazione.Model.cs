@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("Nazione [{Cd_Nazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Nazione")]
 	[DbTable(Name="dbo.Nazione", PrimaryKeys="Cd_Nazione")]
 	public class Nazione : DbmEntity {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private String _Cd_Nazione;
@@ -1216,9 +1217,9 @@ namespace Tornenix.ERP.DBM {
 			public String Cd_Nazione;
 
 			/// <summary>
-			/// Keys of this type always report the Model domain.
+			/// Keys of this type always report the ERP domain.
 			/// </summary>
-			public Domain Domain { get { return Domain.Model; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			/// <summary>
 			/// Both public constructors funnel through this method, so the key is assigned in one

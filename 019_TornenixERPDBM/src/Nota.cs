@@ -13,22 +13,19 @@ namespace Tornenix.ERP.DBM
 	using System.Data.SqlClient;
 	using System.Transactions;
 
-	using Tornenix.Validator;
 	using Tornenix.Extensions;
 	using Tornenix.DBM;
 	using Tornenix.Linq.Dynamic;
-	using Tornenix.Data.SqlClient;
 
 	using Newtonsoft.Json;
 
-	using Tornenix.Json;
-	using Tornenix.DBM.Config;
 	using Tornenix.ERP.DBM;
 
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerDisplay("[{Id_Nota} {Cd_Nota}] {Descrizione}")]
 	[global::System.Diagnostics.DebuggerStepThrough()]
 	[global::System.Diagnostics.DebuggerDisplay("Nota [{Id_Nota}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Nota")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.Nota", PrimaryKeys = "Id_Nota")]
      public class Nota : DbmEntity, Tornenix.DBM.ISqlIdentity
 	{

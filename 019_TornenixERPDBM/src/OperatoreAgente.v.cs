@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("OperatoreAgente [{Id_Operatore},{Cd_Agente}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreAgente")]
     [DbTableAttribute(Name = "dbo.OperatoreAgente", PrimaryKeys = "Id_Operatore,Cd_Agente")]
     public class OperatoreAgente : DbmEntity
     {
@@ -64,7 +65,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.RAGIONEERP;
+                    return Domain.ERP;
                 }
             }
 
@@ -496,7 +497,7 @@ namespace Tornenix.ERP.DBM
             {
                 // Keys that are missing from changes keep the source value. A supplied agent code
                 // is still fitted to width 3.
-                clone._Cd_Agente = AdjustValue(changes.GetValueOrDefault("Cd_Agente", _Cd_Agente), allowNulls: false, length: 3);
+                clone._Cd_Agente = AdjustValue(changes.GetValueOrDefault("Cd_Agente", _Cd_Agente), false, 3);
                 clone._Id_Operatore = changes.GetValueOrDefault("Id_Operatore", this._Id_Operatore);
                 clone._Ts = changes.GetValueOrDefault("Ts", this._Ts);
             }

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("OperatoreCF [{Id_Operatore},{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreCF")]
     [DbTableAttribute(Name = "dbo.OperatoreCF", PrimaryKeys = "Id_Operatore,Cd_CF")]
     public class OperatoreCF : DbmEntity
     {
@@ -62,7 +63,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.RAGIONEERP;
+                    return Domain.ERP;
                 }
             }
 
@@ -480,7 +481,7 @@ namespace Tornenix.ERP.DBM
             {
                 // Entries missing from changes fall back to the source values. A supplied CF code
                 // is fitted to width 7.
-                clone._Cd_CF = AdjustValue(changes.GetValueOrDefault("Cd_CF", _Cd_CF), allowNulls: false, length: 7);
+                clone._Cd_CF = AdjustValue(changes.GetValueOrDefault("Cd_CF", _Cd_CF), false, 7);
                 clone._Id_Operatore = changes.GetValueOrDefault("Id_Operatore", this._Id_Operatore);
                 clone._Ts = changes.GetValueOrDefault("Ts", this._Ts);
             }

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
     [DebuggerDisplay("OperatoreDO [{Id_Operatore},{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [global::System.Serializable()]
     [DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreDO")]
     [DbTable(Name = "dbo.OperatoreDO", PrimaryKeys = "Id_Operatore,Cd_DO")]
     public class OperatoreDO : DbmEntity
     {
@@ -287,6 +288,7 @@ namespace Tornenix.ERP.DBM
         /// This is the second half of the composite key Id_Operatore,Cd_DO declared on DbTable.
         /// </summary>
         [ColumnEx(Length = (Int16)4, Precision = (Byte)10, SqlUserTypeId = 56, VEName = "Operatore")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_Operatore", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_Operatore
         {
             get
@@ -447,7 +449,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.Software;
+                    return Domain.ERP;
                 }
             }
 

@@ -9,6 +9,7 @@ namespace Tornenix.ERP.DBM
     /// One row per operator, keyed on Id_Operatore. It tells which document codes and types that
     /// operator may use.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreDO_DranotraWeb")]
     [DbTable(Name = "dbo.OperatoreDO_DranotraWeb", IsView = true, PrimaryKeys = "Id_Operatore")]
     public class OperatoreDO_DranotraWeb
     {

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
     /// <summary>
     /// LINQ-to-SQL model for table: OperatoreGPArea
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreGPArea")]
     [DbTable(Name = "dbo.OperatoreGPArea", PrimaryKeys = "Id_Operatore,Id_GPArea")]
     [Serializable()]
     [DebuggerStepThrough]
@@ -33,9 +34,9 @@ namespace Tornenix.ERP.DBM {
             public int Id_GPArea;
 
             /// <summary>
-            /// Every key of this entity reports the multitenant domain, whatever its values.
+            /// Every key of this entity reports the ERP domain, whatever its values.
             /// </summary>
-            public Domain Domain => Domain.Multitenant;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(int Id_Operatore, int Id_GPArea)
             {
@@ -210,7 +211,7 @@ namespace Tornenix.ERP.DBM {
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _Id_GPArea;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _Id_Operatore;
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Data.Binary _Ts;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Binary _Ts;
 
         #region Columns
 
@@ -267,7 +268,7 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             [Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, IsVersion = true, AutoSync = AutoSync.Always, UpdateCheck = UpdateCheck.WhenChanged)]
             [ColumnEx(Length = 8, SqlUserTypeId = 189)]
-            public Data.Binary Ts {
+            public Binary Ts {
                 get { return this._Ts; }
                 set {
                     if (this._Ts != value) {
@@ -405,7 +406,7 @@ namespace Tornenix.ERP.DBM {
         
             // Starts with an 8-byte version value until the database supplies the real one on
             // insert.
-            Ts = new Data.Binary(new byte[8]);
+            Ts = new Binary(new byte[8]);
             _Ref_GPArea = default(EntityRef<GPArea>);
             _Ref_Operatore = default(EntityRef<Operatore>);
         }

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
     /// <summary>
     /// LINQ-to-SQL model for table: OperatoreMG
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreMG")]
     [DbTable(Name = "dbo.OperatoreMG", PrimaryKeys = "Id_Operatore,Cd_MG")]
     [Serializable()]
     [DebuggerStepThrough]
@@ -33,9 +34,9 @@ namespace Tornenix.ERP.DBM {
             public string Cd_MG;
 
             /// <summary>
-            /// Every key of this entity reports the multitenant domain.
+            /// Every key of this entity reports the ERP domain.
             /// </summary>
-            public Domain Domain => Domain.Multitenant;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(int Id_Operatore, string Cd_MG)
             {
@@ -192,7 +193,7 @@ namespace Tornenix.ERP.DBM {
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Cd_MG;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _Id_Operatore;
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Data.Binary _Ts;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Binary _Ts;
 
         #region Columns
 
@@ -249,7 +250,7 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             [Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, IsVersion = true, AutoSync = AutoSync.Always, UpdateCheck = UpdateCheck.WhenChanged)]
             [ColumnEx(Length = 8, SqlUserTypeId = 189)]
-            public Data.Binary Ts {
+            public Binary Ts {
                 get { return this._Ts; }
                 set {
                     if (this._Ts != value) {
@@ -374,7 +375,7 @@ namespace Tornenix.ERP.DBM {
             // Five spaces fill the char(5) key. The assignment goes through the setter, which is
             // allowed because no MG reference is set yet.
             Cd_MG = "     ";
-            Ts = new Data.Binary(new byte[8]);
+            Ts = new Binary(new byte[8]);
             _Ref_MG = default(EntityRef<MG>);
             _Ref_Operatore = default(EntityRef<Operatore>);
         }

@@ -9,7 +9,6 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Linq.Expressions;
 using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM
@@ -23,6 +22,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable]
     [DebuggerStepThrough()]
     [DebuggerDisplay("OperatoreRuolo [{Id_Operatore},{Id_Ruolo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreRuolo")]
     [DbTable(Name = "dbo.OperatoreRuolo", PrimaryKeys = "Id_Operatore,Id_Ruolo")]
 	public  class OperatoreRuolo : DbmEntity
 	{
@@ -358,6 +358,7 @@ namespace Tornenix.ERP.DBM
 		#region Entity Properties
 			
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "Operatore")] 
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_Operatore", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_Operatore
 		{
 			get { return _Id_Operatore; }
@@ -384,6 +385,7 @@ namespace Tornenix.ERP.DBM
 		}
 	
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "Ruolo")] 
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_Ruolo", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_Ruolo
 		{
 			get { return _Id_Ruolo; }
@@ -531,7 +533,7 @@ namespace Tornenix.ERP.DBM
 			public Int32 Id_Operatore;
 			public Int32 Id_Ruolo;
 			
-			public Domain Domain { get { return Domain.OperatoreRuolo; }  }
+			public Domain Domain { get { return Domain.ERP; }  }
 		private void initialize(Int32 Id_Operatore, Int32 Id_Ruolo)
 			{
 				this.Id_Operatore = Id_Operatore;

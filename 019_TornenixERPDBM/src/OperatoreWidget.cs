@@ -9,7 +9,6 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Linq.Expressions;
 using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM
@@ -23,6 +22,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable]
     [DebuggerStepThrough()]
     [DebuggerDisplay("OperatoreWidget [{Id_Operatore},{Ud_Widget}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OperatoreWidget")]
     [DbTable(Name = "dbo.OperatoreWidget", PrimaryKeys = "Id_Operatore,Ud_Widget")]
 	public  class OperatoreWidget : DbmEntity
 	{
@@ -336,6 +336,7 @@ namespace Tornenix.ERP.DBM
 		#region Entity Properties
 			
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "Operatore")] 
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_Operatore", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_Operatore
 		{
 			get { return _Id_Operatore; }
@@ -358,6 +359,7 @@ namespace Tornenix.ERP.DBM
 		}
 	
 		[ColumnEx(Length = 16, SqlUserTypeId = 36)] 
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Ud_Widget", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Guid Ud_Widget
 		{
 			get { return _Ud_Widget; }
@@ -482,7 +484,7 @@ namespace Tornenix.ERP.DBM
 			public Int32 Id_Operatore;
 			public Guid Ud_Widget;
 			
-			public Domain Domain { get { return Domain.OperatoreWidget; }  }
+			public Domain Domain { get { return Domain.ERP; }  }
 		private void initialize(Int32 Id_Operatore, Guid Ud_Widget)
 			{
 				this.Id_Operatore = Id_Operatore;

@@ -18,6 +18,7 @@ using Tornenix.ERP;
 using Tornenix.Linq.Dynamic;
 namespace Tornenix.ERP.DBM
 {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.")]
     [DbTable(Name = "dbo." + nameof(OrsDO2), PrimaryKeys = "Id_Operatore,Cd_DO")]
     [DebuggerDisplay("OrsDO2 [{Id_Operatore},{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable()]
@@ -177,7 +178,7 @@ namespace Tornenix.ERP.DBM
             public int Id_Operatore;
             public string Cd_DO;
         
-            public Domain Domain => Domain.Rif;
+            public Domain Domain => Domain.ERP;
 
             private void initialize(int Id_Operatore, string Cd_DO)
             {
@@ -204,7 +205,7 @@ namespace Tornenix.ERP.DBM
                 // For operator 7 and code "ABC" this gives the key filter for both columns; a
                 // non-blank extraFilter is combined as "(key) && (extra)".
                 string pkFilter = $"Id_Operatore = {Id_Operatore.ToDLinq()} && Cd_DO = {Cd_DO.ToDLinq()}";
-                if (String_Extensions.IsNullOrWhiteSpace(extraFilter))
+                if (StringIsNnnnExtensions.IsNullOrWhiteSpace(extraFilter))
                     return pkFilter;
                 return "({0}) && ({1})".Merge(pkFilter, extraFilter);
             }

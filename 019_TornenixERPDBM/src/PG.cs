@@ -25,6 +25,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("PG [{Cd_PG}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PG")]
 	[DbTable(Name = "dbo.PG", PrimaryKeys = "Cd_PG")]
 	public class PG : DbmEntity
 	{
@@ -603,7 +604,7 @@ namespace Tornenix.ERP.DBM
 			/// </summary>
 			public String Cd_PG;
 
-			public Domain Domain => Domain.Context;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(String Cd_PG)
 			{

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Read-only lookup row for enum.PGPartenza. PG rows reference it by the numeric Partenza code.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.PGPartenza")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.PGPartenza", Description = "enum.PGPartenza", IsEnum = true)]
     [global::System.Serializable]
     public class PGPartenza

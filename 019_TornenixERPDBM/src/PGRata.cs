@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM {
   /// <summary>Rate del Piano dei Pagamenti.</summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.PGRata")]
   [Serializable, DebuggerDisplay("PGRata [{Id_PGRata}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DebuggerStepThrough, DbTable(Name="dbo.PGRata", PrimaryKeys="Id_PGRata")]
   public class PGRata : DbmEntity, ISqlIdentity {
     public PGRata() {
@@ -197,6 +198,7 @@ namespace Tornenix.ERP.DBM {
     #region Columns
 
     [ColumnEx(SqlUserTypeId=56, Description="ID Univoco autotgestito.", Precision=(byte)10, Length=(short)4)]
+    [global::System.Data.Linq.Mapping.Column(Storage = "_Id_PGRata", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
     public int Id_PGRata { 
       get { return _Id_PGRata; }
       set { 
@@ -550,7 +552,7 @@ namespace Tornenix.ERP.DBM {
     public class PK: IPK, IResourceId {
       public int Id_PGRata;
 
-      public Domain Domain { get { return Domain.OLTP; } }
+      public Domain Domain { get { return Domain.ERP; } }
 
       void initialize(int Id_PGRata) {
         this.Id_PGRata = Id_PGRata;

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("PRAttivita [{Cd_PRAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRAttivita")]
     [DbTableAttribute(Name = "dbo.PRAttivita", PrimaryKeys = "Cd_PRAttivita")]
     public class PRAttivita : DbmEntity
     {
@@ -1027,8 +1028,8 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    // The key of this table belongs to no domain.
-                    return Domain.None;
+                    // The key of this table belongs to the ERP domain.
+                    return Domain.ERP;
                 }
             }
             private void initialize(string Cd_PRAttivita)

@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 namespace Tornenix.ERP.DBM
 {
 	/// <summary>PRAttivitaRisorsa</summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRAttivitaRisorsa")]
 	[DbTable(Name = "dbo.PRAttivitaRisorsa", PrimaryKeys = nameof(Id_PRAttivitaRisorsa))]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("PRAttivitaRisorsa [{" + nameof(Id_PRAttivitaRisorsa) + "}] (ChangeAction: {ChangeTracker." + nameof(ChangeTracker.ChangeAction) + "}) ")]
@@ -325,6 +326,7 @@ namespace Tornenix.ERP.DBM
 		#region Columns properties
 		
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRAttivitaRisorsa", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public System.Int32 Id_PRAttivitaRisorsa
 		{
 			get{ return _Id_PRAttivitaRisorsa;}
@@ -704,7 +706,7 @@ namespace Tornenix.ERP.DBM
 #pragma warning disable 1591
 	    	public int Id_PRAttivitaRisorsa;
 
-			public Domain Domain => Domain.DI_Azienda;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(int Id_PRAttivitaRisorsa) 
 			{

@@ -2,7 +2,6 @@ namespace Tornenix.ERP.DBM {
     using Tornenix.DBM;
     using Tornenix.DBM.Attributes;
     using Tornenix.Extensions;
-    using Tornenix.Json;
     using Tornenix.Linq.Dynamic;
     using Newtonsoft.Json;
     using System;
@@ -18,6 +17,7 @@ namespace Tornenix.ERP.DBM {
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("PRBL [{Id_PRBL}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRBL")]
     [DbTable(Name = @"dbo.PRBL", PrimaryKeys = "Id_PRBL")]
 	public class PRBL : DbmEntity, ISqlIdentity {
 		//Model
@@ -261,6 +261,7 @@ namespace Tornenix.ERP.DBM {
 
 
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]		
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRBL", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PRBL {
 			get { return this._Id_PRBL; }
 			set {
@@ -537,7 +538,7 @@ namespace Tornenix.ERP.DBM {
 			
 			public int Id_PRBL;
 		
-			public Domain Domain { get { return Domain.RAD; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 			private void initialize(int Id_PRBL) {
 				this.Id_PRBL = Id_PRBL;

@@ -19,18 +19,19 @@ namespace Tornenix.ERP.DBM
     [Serializable()]
     [DebuggerStepThrough()]
     [DebuggerDisplay("PRBLAttivita [{Id_PRBLAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRBLAttivita")]
     [Tornenix.DBM.Attributes.DbTableAttribute(Name = "dbo.PRBLAttivita", PrimaryKeys = "Id_PRBLAttivita")]
     public class PRBLAttivita : global::Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
     {
         #region PK ---------------------------------------------
         /// <summary>
         /// Key of a row, used to build filters, lookups and resource ids; it always belongs to the
-        /// Enterprise domain.
+        /// ERP domain.
         /// </summary>
         public class PK : IPK, IResourceId
         {
             public int Id_PRBLAttivita;
-            public Domain Domain { get { return Domain.Enterprise; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(int Id_PRBLAttivita)
             {

@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM {
 	/// Tornenix.ERP.DBM.PRBLMateriale
 	/// </summary>
 	[global::System.Diagnostics.DebuggerDisplay("PRBLMateriale [{Id_PRBLAttivita},{Id_PRBLMateriale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRBLMateriale")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.PRBLMateriale", PrimaryKeys="Id_PRBLAttivita,Id_PRBLMateriale")]
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
@@ -411,6 +412,7 @@ namespace Tornenix.ERP.DBM {
 		#region " Table's fields "
         
         [global::Tornenix.DBM.Attributes.ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRBLMateriale", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public global::System.Int32 Id_PRBLMateriale {
             get { return _Id_PRBLMateriale; }
             set {
@@ -426,6 +428,7 @@ namespace Tornenix.ERP.DBM {
 
         
         [global::Tornenix.DBM.Attributes.ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, Description="Bolla cui appartiene", VEName="PRBLAttivita")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRBLAttivita", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public global::System.Int32 Id_PRBLAttivita {
             get { return _Id_PRBLAttivita; }
             set {
@@ -1002,7 +1005,7 @@ namespace Tornenix.ERP.DBM {
 
 
 		public class PK : global::Tornenix.DBM.IPK, global::Tornenix.DBM.IResourceId {
-			public global::Tornenix.ERP.DBM.Domain Domain { get { return Tornenix.ERP.DBM.Domain.ERP; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			/// <summary>
 			/// Gets the Id_PRBLAttivita value.

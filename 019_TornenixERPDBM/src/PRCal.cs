@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("PRCal [{Cd_PRCal}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRCal")]
 	[DbTable(Name = "dbo.PRCal", PrimaryKeys = "Cd_PRCal")]
 	public class PRCal : DbmEntity
 	{
@@ -640,7 +641,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_PRCal;
 
-			public Domain Domain => Domain.Azienda;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(
 				string Cd_PRCal

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	/// Classe che rappresenta l'entità o vista [PRCausale]"
 	/// </summary>
 	[Serializable]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRCausale")]
 	[DbTable(Name = "dbo.PRCausale", PrimaryKeys = "Id_PRCausale")]
 	[DebuggerDisplay("PRCausale [{Id_PRCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough()]
@@ -37,7 +38,7 @@ namespace Tornenix.ERP.DBM
 			{
 				get
 				{
-					return Domain.PRCausale;
+					return Domain.ERP;
 				}
 			}
 
@@ -419,6 +420,7 @@ namespace Tornenix.ERP.DBM
 
 
 		[ColumnEx(Length = (short)4, Precision = (byte)10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRCausale", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PRCausale
 		{
 			get

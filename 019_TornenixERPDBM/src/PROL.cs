@@ -23,10 +23,8 @@ using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Linq;
 using Newtonsoft.Json;
 
-using Sf = Tornenix.ERP.DBM.sf;
 
 #endregion #Headers
 
@@ -53,6 +51,7 @@ namespace Tornenix.ERP.DBM
 	/// <summary>
 	/// Ordini di lavorazione
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PROL")]
 	[DbTableAttribute(Name = "dbo.PROL", PrimaryKeys = "Id_PROL")]
 	[DebuggerDisplay("PROL [{Id_PROL}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
@@ -162,7 +161,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public class PK : IPK, IResourceId
 		{
-			public Domain Domain => Domain.Key;
+			public Domain Domain => Domain.ERP;
 
 			public int Id_PROL;
 
@@ -470,6 +469,7 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>[Id_PROL][IDENTITY(1,1)] PrincipalKey, NotNull</summary>
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PROL", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PROL
 		{
 			get

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("PRRLAttivita [{Id_PRRLAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRRLAttivita")]
 	[DbTable(Name = "dbo.PRRLAttivita", PrimaryKeys = "Id_PRRLAttivita")]
 	public class PRRLAttivita : DbmEntity, ISqlIdentity
 	{
@@ -367,6 +368,7 @@ namespace Tornenix.ERP.DBM
 
 		#region Columns
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRRLAttivita", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PRRLAttivita
 		{
 			get
@@ -1533,7 +1535,7 @@ namespace Tornenix.ERP.DBM
 			#region Domain property
 			public Domain Domain
 			{
-				get { return Domain.Azienda; }
+				get { return Domain.ERP; }
 			}
 			#endregion
 

@@ -11,7 +11,6 @@ using Tornenix.Extensions;
 using Tornenix.Linq;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
-using sf = Tornenix.DBM.DbmFunctions;
 
 
 
@@ -26,6 +25,7 @@ namespace Tornenix.ERP.DBM
         [DebuggerDisplay("PRRisorsa [{Cd_PRRisorsa}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
         [Serializable]
         [DebuggerStepThrough]
+        [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRRisorsa")]
         [DbTable(Name = "dbo.PRRisorsa", PrimaryKeys = "Cd_PRRisorsa")]
         public class PRRisorsa : DbmEntity
          {
@@ -534,29 +534,29 @@ namespace Tornenix.ERP.DBM
               // source value. Strings get the same AdjustValue settings their properties use.
               // Because the fields are set directly, no change notifications fire, and references
               // and child sets are not carried over.
-              instance._Cd_PRRisorsa = AdjustValue(changes.GetValueOrDefault<string>("Cd_PRRisorsa", this._Cd_PRRisorsa), autoTrim: false);
-              instance._Cd_CF = AdjustValue(changes.GetValueOrDefault<string>("Cd_CF", this._Cd_CF), autoTrim: true, maxLength: 7);
-              instance._Cd_CFDest = AdjustValue(changes.GetValueOrDefault<string>("Cd_CFDest", this._Cd_CFDest), autoTrim: true, maxLength: 3);
-              instance._Cd_MG_L = AdjustValue(changes.GetValueOrDefault<string>("Cd_MG_L", this._Cd_MG_L), autoTrim: true, maxLength: 5);
-              instance._Cd_MG_M = AdjustValue(changes.GetValueOrDefault<string>("Cd_MG_M", this._Cd_MG_M), autoTrim: true, maxLength: 5);
-              instance._Cd_MG_V = AdjustValue(changes.GetValueOrDefault<string>("Cd_MG_V", this._Cd_MG_V), autoTrim: true, maxLength: 5);
-              instance._Cd_PRReparto = AdjustValue(changes.GetValueOrDefault<string>("Cd_PRReparto", this._Cd_PRReparto), autoTrim: true, maxLength: 10);
+              instance._Cd_PRRisorsa = AdjustValue(changes.GetValueOrDefault<string>("Cd_PRRisorsa", this._Cd_PRRisorsa), false);
+              instance._Cd_CF = AdjustValue(changes.GetValueOrDefault<string>("Cd_CF", this._Cd_CF), true, 7);
+              instance._Cd_CFDest = AdjustValue(changes.GetValueOrDefault<string>("Cd_CFDest", this._Cd_CFDest), true, 3);
+              instance._Cd_MG_L = AdjustValue(changes.GetValueOrDefault<string>("Cd_MG_L", this._Cd_MG_L), true, 5);
+              instance._Cd_MG_M = AdjustValue(changes.GetValueOrDefault<string>("Cd_MG_M", this._Cd_MG_M), true, 5);
+              instance._Cd_MG_V = AdjustValue(changes.GetValueOrDefault<string>("Cd_MG_V", this._Cd_MG_V), true, 5);
+              instance._Cd_PRReparto = AdjustValue(changes.GetValueOrDefault<string>("Cd_PRReparto", this._Cd_PRReparto), true, 10);
               instance._ContaCicli = changes.GetValueOrDefault<int>("ContaCicli", this._ContaCicli);
               instance._ContaCicli_Reset = changes.GetValueOrDefault<bool>("ContaCicli_Reset", this._ContaCicli_Reset);
               instance._CostoOrario = changes.GetValueOrDefault<decimal>("CostoOrario", this._CostoOrario);
-              instance._Descrizione = AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione), autoTrim: false);
+              instance._Descrizione = AdjustValue(changes.GetValueOrDefault<string>("Descrizione", this._Descrizione), false);
               instance._Esterno = changes.GetValueOrDefault<bool>("Esterno", this._Esterno);
               instance._FattRendimento = changes.GetValueOrDefault<decimal>("FattRendimento", this._FattRendimento);
               instance._Gruppo = changes.GetValueOrDefault<bool>("Gruppo", this._Gruppo);
-              instance._Image = AdjustValue(changes.GetValueOrDefault<System.Data.Linq.Binary>("Image", this._Image), autoTrim: false);
+              instance._Image = AdjustValue(changes.GetValueOrDefault<System.Data.Linq.Binary>("Image", this._Image), false);
               instance._ImageLen = changes.GetValueOrDefault<int>("ImageLen", this._ImageLen);
               instance._MultiAttivita = changes.GetValueOrDefault<bool>("MultiAttivita", this._MultiAttivita);
-              instance._NotePrRisorsa = AdjustValue(changes.GetValueOrDefault<string>("NotePrRisorsa", this._NotePrRisorsa), autoTrim: true);
+              instance._NotePrRisorsa = AdjustValue(changes.GetValueOrDefault<string>("NotePrRisorsa", this._NotePrRisorsa), true);
               instance._NumUnitaProduttive = changes.GetValueOrDefault<int>("NumUnitaProduttive", this._NumUnitaProduttive);
               instance._Operatori = changes.GetValueOrDefault<System.Xml.Linq.XElement>("Operatori", this._Operatori);
               instance._SenzaOperatore = changes.GetValueOrDefault<bool>("SenzaOperatore", this._SenzaOperatore);
               instance._Ud_Report = AdjustValue(changes.GetValueOrDefault<Guid?>("Ud_Report", this._Ud_Report));
-              instance._UrlWebCam = AdjustValue(changes.GetValueOrDefault<string>("UrlWebCam", this._UrlWebCam), autoTrim: true);
+              instance._UrlWebCam = AdjustValue(changes.GetValueOrDefault<string>("UrlWebCam", this._UrlWebCam), true);
               instance._Ts = changes.GetValueOrDefault<System.Data.Linq.Binary>("Ts", this._Ts);
          }
 
@@ -607,11 +607,11 @@ namespace Tornenix.ERP.DBM
             {
                 // The primary key is never trimmed, so trailing blanks are part of the stored
                 // value.
-                return this.AdjustValue(this._Cd_PRRisorsa, autoTrim: false);
+                return this.AdjustValue(this._Cd_PRRisorsa, false);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: false);
+                value = this.AdjustValue(value, false);
 
                 // Notifications fire only on a real change, which is judged after AdjustValue.
                 // Assigning an equivalent value therefore marks nothing as modified.
@@ -633,11 +633,11 @@ namespace Tornenix.ERP.DBM
             {
                 // The getter and setter both apply the column limits: trimming and at most 7
                 // characters, as for the char(7) column.
-                return this.AdjustValue(this._Cd_CF, autoTrim: true, maxLength: 7);
+                return this.AdjustValue(this._Cd_CF, true, 7);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true, maxLength: 7);
+                value = this.AdjustValue(value, true, 7);
 
                 if ((this._Cd_CF != value))
                 {
@@ -668,11 +668,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Cd_CFDest, autoTrim: true, maxLength: 3);
+                return this.AdjustValue(this._Cd_CFDest, true, 3);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true, maxLength: 3);
+                value = this.AdjustValue(value, true, 3);
 
                 if ((this._Cd_CFDest != value))
                 {
@@ -700,11 +700,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Cd_MG_L, autoTrim: true, maxLength: 5);
+                return this.AdjustValue(this._Cd_MG_L, true, 5);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true, maxLength: 5);
+                value = this.AdjustValue(value, true, 5);
 
                 if ((this._Cd_MG_L != value))
                 {
@@ -726,11 +726,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Cd_MG_M, autoTrim: true, maxLength: 5);
+                return this.AdjustValue(this._Cd_MG_M, true, 5);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true, maxLength: 5);
+                value = this.AdjustValue(value, true, 5);
 
                 if ((this._Cd_MG_M != value))
                 {
@@ -752,11 +752,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Cd_MG_V, autoTrim: true, maxLength: 5);
+                return this.AdjustValue(this._Cd_MG_V, true, 5);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true, maxLength: 5);
+                value = this.AdjustValue(value, true, 5);
 
                 if ((this._Cd_MG_V != value))
                 {
@@ -778,11 +778,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Cd_PRReparto, autoTrim: true, maxLength: 10);
+                return this.AdjustValue(this._Cd_PRReparto, true, 10);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true, maxLength: 10);
+                value = this.AdjustValue(value, true, 10);
 
                 if ((this._Cd_PRReparto != value))
                 {
@@ -864,11 +864,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Descrizione, autoTrim: false);
+                return this.AdjustValue(this._Descrizione, false);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: false);
+                value = this.AdjustValue(value, false);
 
                 if ((this._Descrizione != value))
                 {
@@ -943,11 +943,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._Image, autoTrim: false);
+                return this.AdjustValue(this._Image, false);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: false);
+                value = this.AdjustValue(value, false);
 
                 if ((this._Image != value))
                 {
@@ -1007,11 +1007,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._NotePrRisorsa, autoTrim: true);
+                return this.AdjustValue(this._NotePrRisorsa, true);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true);
+                value = this.AdjustValue(value, true);
 
                 if ((this._NotePrRisorsa != value))
                 {
@@ -1114,11 +1114,11 @@ namespace Tornenix.ERP.DBM
         {
             get
             {
-                return this.AdjustValue(this._UrlWebCam, autoTrim: true);
+                return this.AdjustValue(this._UrlWebCam, true);
             }
             set
             {
-                value = this.AdjustValue(value, autoTrim: true);
+                value = this.AdjustValue(value, true);
 
                 if ((this._UrlWebCam != value))
                 {

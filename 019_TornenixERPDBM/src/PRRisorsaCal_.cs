@@ -20,6 +20,7 @@ using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM {
+[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRRisorsaCal")]
 [DbTable( Name = "dbo.PRRisorsaCal", PrimaryKeys = "Id_PRRisorsaCal" )]
 [DebuggerDisplay( "PRRisorsaCal [{Id_PRRisorsaCal}] (ChangeAction: {ChangeTracker.ChangeAction}) " )]
 [DebuggerStepThrough()]
@@ -247,7 +248,7 @@ public partial class PRRisorsaCal : DbmEntity, ISqlIdentity {
         public int Id_PRRisorsaCal;
 
         public Domain Domain {
-            get { return Domain.Tornenix; }
+            get { return Domain.ERP; }
         }
 
         private void initialize( int Id_PRRisorsaCal) {
@@ -302,6 +303,7 @@ public partial class PRRisorsaCal : DbmEntity, ISqlIdentity {
     #region Columns mapping
 
     [ColumnEx( Length = 4, Precision = 10, SqlUserTypeId = 56 )]
+    [global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRRisorsaCal", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
     public int Id_PRRisorsaCal {
         get { return _Id_PRRisorsaCal; }
         set {

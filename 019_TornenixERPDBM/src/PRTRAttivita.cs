@@ -5,6 +5,7 @@ namespace Tornenix.ERP.DBM
 	using System;
 	using System.Data;
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using System.Diagnostics;
 	using System.Linq;
 	using System.Linq.Expressions;
@@ -14,14 +15,10 @@ namespace Tornenix.ERP.DBM
 	using Tornenix.DBM;
 	using Tornenix.DBM.Attributes;
 	using Tornenix.Linq;
-	using Tornenix.DBM.Linq;
 	using Tornenix.Linq.Dynamic;
 	using Tornenix.Extensions;
-	using Tornenix.EdmExtensions;
-	using Tornenix.SchemaManager;
-	using Tornenix.SchemaManager.Provider;
-	using Tornenix.SchemaManager.Attributes;
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRTRAttivita")]
 	[Tornenix.DBM.Attributes.DbTable(Name="dbo.PRTRAttivita", PrimaryKeys = "Id_PRTRAttivita")]
 	[Serializable()]
 	[DebuggerStepThrough()]
@@ -287,6 +284,7 @@ namespace Tornenix.ERP.DBM
         #region Columns & Navigations
 
 		[Tornenix.DBM.Attributes.ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRTRAttivita", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PRTRAttivita
 		{
 			get
@@ -671,7 +669,7 @@ namespace Tornenix.ERP.DBM
             public int Id_PRTRAttivita;
 
             
-            public Domain Domain { get { return Domain.PRTRAttivita; } }
+            public Domain Domain { get { return Domain.ERP; } }
         
 
             private void initialize(

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("PRTRMateriale [{Id_PRTRMateriale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRTRMateriale")]
 	[DbTable(Name = "dbo.PRTRMateriale", PrimaryKeys = "Id_PRTRMateriale")]
 	public class PRTRMateriale : DbmEntity, ISqlIdentity
 	{
@@ -820,7 +821,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public Int32 Id_PRTRMateriale;
 
-			public Domain Domain => Domain.DB1;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(Int32 Id_PRTRMateriale)
 			{
@@ -1085,20 +1086,20 @@ namespace Tornenix.ERP.DBM
 				// setters. Fields are written directly, so the clone raises no change
 				// notifications.
 				clonedEntity._Id_PRTRMateriale = changes.GetValueOrDefault<Int32>("Id_PRTRMateriale", _Id_PRTRMateriale);
-				clonedEntity._Cd_AR = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_AR", _Cd_AR), trimEnd: true);
-				clonedEntity._Cd_ARLotto = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_ARLotto", _Cd_ARLotto), trimEnd: true);
+				clonedEntity._Cd_AR = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_AR", _Cd_AR), true);
+				clonedEntity._Cd_ARLotto = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_ARLotto", _Cd_ARLotto), true);
 				// The spelling fixedLenght is the parameter name AdjustValue takes, so it must
 				// stay as written.
-				clonedEntity._Cd_ARMisura = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_ARMisura", _Cd_ARMisura), fixedLenght: 2);
-				clonedEntity._Cd_MG_A = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MG_A", _Cd_MG_A), fixedLenght: 5);
-				clonedEntity._Cd_MG_P = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MG_P", _Cd_MG_P), fixedLenght: 5);
-				clonedEntity._Cd_MGUbicazione_A = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MGUbicazione_A", _Cd_MGUbicazione_A), trimEnd: true);
-				clonedEntity._Cd_MGUbicazione_P = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MGUbicazione_P", _Cd_MGUbicazione_P), trimEnd: true);
+				clonedEntity._Cd_ARMisura = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_ARMisura", _Cd_ARMisura), false, 2);
+				clonedEntity._Cd_MG_A = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MG_A", _Cd_MG_A), false, 5);
+				clonedEntity._Cd_MG_P = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MG_P", _Cd_MG_P), false, 5);
+				clonedEntity._Cd_MGUbicazione_A = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MGUbicazione_A", _Cd_MGUbicazione_A), true);
+				clonedEntity._Cd_MGUbicazione_P = this.AdjustValue(changes.GetValueOrDefault<String>("Cd_MGUbicazione_P", _Cd_MGUbicazione_P), true);
 				clonedEntity._Consumo = changes.GetValueOrDefault<Decimal>("Consumo", _Consumo);
 				clonedEntity._FattoreToUM1 = changes.GetValueOrDefault<Decimal>("FattoreToUM1", _FattoreToUM1);
 				clonedEntity._Id_PROLAttivita = changes.GetValueOrDefault<Int32?>("Id_PROLAttivita", _Id_PROLAttivita);
 				clonedEntity._Id_PRTRAttivita = changes.GetValueOrDefault<Int32>("Id_PRTRAttivita", _Id_PRTRAttivita);
-				clonedEntity._NotePRTRMateriale = this.AdjustValue(changes.GetValueOrDefault<String>("NotePRTRMateriale", _NotePRTRMateriale), trimEnd: true);
+				clonedEntity._NotePRTRMateriale = this.AdjustValue(changes.GetValueOrDefault<String>("NotePRTRMateriale", _NotePRTRMateriale), true);
 				clonedEntity._Sequenza = changes.GetValueOrDefault<Int32>("Sequenza", _Sequenza);
 				clonedEntity._Tipo = changes.GetValueOrDefault<Int16>("Tipo", _Tipo);
 				clonedEntity._ValoreUnitario = changes.GetValueOrDefault<Decimal>("ValoreUnitario", _ValoreUnitario);
@@ -1187,12 +1188,12 @@ namespace Tornenix.ERP.DBM
 				// Variable-length codes are trimmed at the end on both get and set, so a value
 				// read from the database with trailing blanks compares equal to the same value
 				// typed by hand.
-				return this.AdjustValue(this._Cd_AR, trimEnd: true);
+				return this.AdjustValue(this._Cd_AR, true);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, trimEnd: true);
+				value = this.AdjustValue(value, true);
 				if (this._Cd_AR != value)
 				{
 					// Changing the item code while the item or lot reference is loaded or assigned
@@ -1221,12 +1222,12 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_ARLotto, trimEnd: true);
+				return this.AdjustValue(this._Cd_ARLotto, true);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, trimEnd: true);
+				value = this.AdjustValue(value, true);
 				if (this._Cd_ARLotto != value)
 				{
 					if ((this._Ref_ARLotto.HasLoadedOrAssignedValue))
@@ -1251,12 +1252,12 @@ namespace Tornenix.ERP.DBM
 				// The unit code is normalized to exactly 2 characters to match its char(2) column.
 				// Comparisons in the setter use the normalized form, so "K" and "K " count as the
 				// same value.
-				return this.AdjustValue(this._Cd_ARMisura, fixedLenght: 2);
+				return this.AdjustValue(this._Cd_ARMisura, false, 2);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, fixedLenght: 2);
+				value = this.AdjustValue(value, false, 2);
 				if (this._Cd_ARMisura != value)
 				{
 					if ((this._Ref_ARMisura.HasLoadedOrAssignedValue))
@@ -1280,12 +1281,12 @@ namespace Tornenix.ERP.DBM
 			{
 				// The warehouse code is normalized to 5 characters to match its char(5) column,
 				// the same as the constructor default.
-				return this.AdjustValue(this._Cd_MG_A, fixedLenght: 5);
+				return this.AdjustValue(this._Cd_MG_A, false, 5);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, fixedLenght: 5);
+				value = this.AdjustValue(value, false, 5);
 				if (this._Cd_MG_A != value)
 				{
 					// Cd_MG_A is part of two foreign keys, the warehouse and the location, so a
@@ -1314,12 +1315,12 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_MG_P, fixedLenght: 5);
+				return this.AdjustValue(this._Cd_MG_P, false, 5);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, fixedLenght: 5);
+				value = this.AdjustValue(value, false, 5);
 				if (this._Cd_MG_P != value)
 				{
 					// Cd_MG_P is shared by the warehouse and the location references on the P
@@ -1347,12 +1348,12 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_MGUbicazione_A, trimEnd: true);
+				return this.AdjustValue(this._Cd_MGUbicazione_A, true);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, trimEnd: true);
+				value = this.AdjustValue(value, true);
 				if (this._Cd_MGUbicazione_A != value)
 				{
 					if ((this._Ref_MgUbicazione_A.HasLoadedOrAssignedValue))
@@ -1374,12 +1375,12 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._Cd_MGUbicazione_P, trimEnd: true);
+				return this.AdjustValue(this._Cd_MGUbicazione_P, true);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, trimEnd: true);
+				value = this.AdjustValue(value, true);
 				if (this._Cd_MGUbicazione_P != value)
 				{
 					if ((this._Ref_MgUbicazione_P.HasLoadedOrAssignedValue))
@@ -1493,12 +1494,12 @@ namespace Tornenix.ERP.DBM
 		{
 			get
 			{
-				return this.AdjustValue(this._NotePRTRMateriale, trimEnd: true);
+				return this.AdjustValue(this._NotePRTRMateriale, true);
 			}
 
 			set
 			{
-				value = this.AdjustValue(value, trimEnd: true);
+				value = this.AdjustValue(value, true);
 				if (this._NotePRTRMateriale != value)
 				{
 					this.SendPropertyChanging("NotePRTRMateriale", this._NotePRTRMateriale, value);

@@ -11,7 +11,6 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Mks;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 
@@ -22,6 +21,7 @@ namespace Tornenix.ERP.DBM
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough()]
 	[System.Diagnostics.DebuggerDisplay("PRVRAttivita [{Id_PRVRAttivita}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PRVRAttivita")]
 	[DbTable(Name = "dbo.PRVRAttivita", PrimaryKeys = "Id_PRVRAttivita")]
 	[Serializable()]
 	public class PRVRAttivita : Tornenix.DBM.DbmEntity, ISqlIdentity
@@ -540,6 +540,7 @@ namespace Tornenix.ERP.DBM
 		/// Id Id_PRVRAttivita
 		/// </summary>
 		[ColumnEx(SqlUserTypeId = 56, Length = 4, Precision = 10)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRVRAttivita", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PRVRAttivita
 		{
 			get { return this._Id_PRVRAttivita; }

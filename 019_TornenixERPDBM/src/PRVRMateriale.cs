@@ -26,6 +26,7 @@ namespace Tornenix.ERP.DBM
     /// so the code and the reference cannot disagree. ValidateChecks_All repeats the table's check
     /// rules in C#, so a row can be rejected before it reaches the server.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRVRMateriale")]
     [DbTable(Name = "dbo.PRVRMateriale", PrimaryKeys = "Id_PRVRMateriale")]
     [DebuggerDisplay("PRVRMateriale [{Id_PRVRMateriale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
@@ -402,6 +403,7 @@ namespace Tornenix.ERP.DBM
         /// The primary key. It is also written through SqlIdentityProperty.
         /// </summary>
         [ColumnEx(SqlUserTypeId = 56, Length = 4, Precision = 10)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRVRMateriale", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_PRVRMateriale
         {
             get
@@ -617,6 +619,7 @@ namespace Tornenix.ERP.DBM
         }
 
         [ColumnEx(SqlUserTypeId = 56, Length = 4, Precision = 10, Description = "Versamento cui appartiene", VEName = "PRVRAttivita")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRVRAttivita", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_PRVRAttivita
         {
             get
@@ -1253,7 +1256,7 @@ namespace Tornenix.ERP.DBM
         {
     		public Int32 Id_PRVRMateriale;
 
-    		public Tornenix.DBM.Domain Domain
+    		public Domain Domain
             {
               get
               {
@@ -1285,7 +1288,7 @@ namespace Tornenix.ERP.DBM
             /// Inizializza la chiave dell'entità PRVRMateriale a partire dalla chiave passata
             /// come array di oggetti.
             /// </summary>
-            public PK(Object[] pk, Tornenix.Data.Linq.DC dc = null)
+            public PK(Object[] pk, DC dc = null)
             {
               // Only the first element is read. An empty array throws, and a value that cannot be
               // converted to Int32 makes Convert.ToInt32 throw.
@@ -1299,7 +1302,7 @@ namespace Tornenix.ERP.DBM
             /// di risorsa dell'entità.
 			/// <param name="resourceId">L'identificativo di risorsa.</param>
             /// </summary>
-            public PK(ResourceId resourceId, Tornenix.Data.Linq.DC dc = null) : this(resourceId.DecodeKey(
+            public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(
 				typeof(Int32)
             ), dc)
             {

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("PRVRScarto [{Id_PRVRAttivita},{Cd_PRCausaleScarto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.PRVRScarto")]
     [DbTableAttribute(Name = "dbo.PRVRScarto", PrimaryKeys = "Id_PRVRAttivita,Cd_PRCausaleScarto")]
     public class PRVRScarto : DbmEntity {
 		#region [Region] - Private fields ---------------------
@@ -206,6 +207,7 @@ namespace Tornenix.ERP.DBM {
 		}
 		
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, VEName = "PRVRAttivita")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PRVRAttivita", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_PRVRAttivita {
 			get { return _Id_PRVRAttivita; }
 			set {
@@ -341,7 +343,7 @@ namespace Tornenix.ERP.DBM {
 			public string Cd_PRCausaleScarto;
 		
 			public Domain Domain {
-				get { return Domain.DB; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(int Id_PRVRAttivita, string Cd_PRCausaleScarto) {

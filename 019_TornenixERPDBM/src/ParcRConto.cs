@@ -11,12 +11,12 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using Domain = Tornenix.DBM.Domain;
 
 namespace Tornenix.ERP.DBM {
 	/// <summary>
 	/// Tabella ParcRConto.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ParcRConto")]
 	[DbTableAttribute(Name="dbo.ParcRConto", PrimaryKeys="Id_ParcRConto")]
 	[Serializable]
 	[DebuggerStepThrough]
@@ -300,6 +300,7 @@ namespace Tornenix.ERP.DBM {
 		
 		#region COLUMNS
 		[ColumnEx(SqlUserTypeId=56, Length=4, Precision=10)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_ParcRConto", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_ParcRConto { 
 			get { return _Id_ParcRConto; }
 			set {
@@ -497,7 +498,7 @@ namespace Tornenix.ERP.DBM {
 			public int Id_ParcRConto;
 			
 			public Domain Domain {
-				get { return Domain.Azienda; }
+				get { return Domain.ERP; }
 			}
 			
 			private void initialize(

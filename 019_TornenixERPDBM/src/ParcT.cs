@@ -11,9 +11,6 @@ using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using DC = Tornenix.ERP.DBM.DC;
-using Domain = Tornenix.ERP.DBM.Domain;
-using Rules = Tornenix.ERP.DBM.Rules;
-using Resources = Tornenix.ERP.DBM.Properties.Resources;
 using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
 using System.ServiceModel;
@@ -24,6 +21,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerDisplay("ParcT [{Cd_ParcT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ParcT")]
 	[DbTableAttribute(Name="dbo.ParcT", PrimaryKeys="Cd_ParcT")]
 	public partial class ParcT : DbmEntity, ISqlIdentity
 	{

@@ -7,9 +7,6 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using DC = Tornenix.ERP.DBM.DC;
-using Domain = Tornenix.ERP.DBM.Domain;
-using Rules = Tornenix.ERP.DBM.Rules;
-using Resources = Tornenix.ERP.DBM.Properties.Resources;
 using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
 using System.ServiceModel;
@@ -23,7 +20,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public string Cd_ParcT;
 
-			public Domain Domain { get { return Domain.DBM; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(string Cd_ParcT)
 			{

@@ -13,13 +13,12 @@ namespace Tornenix.ERP.DBM
     using Tornenix;
     using Tornenix.DBM;
     using Tornenix.DBM.Attributes;
-    using Tornenix.DBM.SQL;
     using Tornenix.Extensions;
     using Tornenix.Linq;
     using Tornenix.Linq.Dynamic;
-	using Tornenix.WebAPI;
     using Newtonsoft.Json;
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Peppol_Order")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.Peppol_Order", PrimaryKeys="DocumentFileName")]
 	[System.Serializable, System.Diagnostics.DebuggerStepThrough, System.Diagnostics.DebuggerDisplayAttribute("Peppol_Order [{DocumentFileName}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	public class Peppol_Order : Tornenix.DBM.DbmEntity
@@ -301,6 +300,7 @@ namespace Tornenix.ERP.DBM
 		#region Proprietà di tipo Column
 
 		[Tornenix.DBM.Attributes.ColumnExAttribute(SqlUserTypeId=167, Length=256, Precision=0, Scale=0)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_DocumentFileName", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public string DocumentFileName
 		{
 			// Read and write both go through AdjustValue, so the stored value and any value

@@ -18,6 +18,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DebuggerDisplay("PeriodoEscluso [{Id_PeriodoEscluso}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.PeriodoEscluso")]
 	[Tornenix.DBM.Attributes.DbTable(Name="dbo.PeriodoEscluso", PrimaryKeys="Id_PeriodoEscluso")]
 	public class PeriodoEscluso : DbmEntity, Tornenix.DBM.ISqlIdentity
 	{
@@ -184,7 +185,7 @@ namespace Tornenix.ERP.DBM
 		#region PK class
 		public new class PK : IPK, IResourceId
 		{
-			public Domain Domain { get { return  Domain.Azienda; } }
+			public Domain Domain { get { return  Domain.ERP; } }
 			
 			#region Colonne PK
 			public int Id_PeriodoEscluso;
@@ -357,6 +358,7 @@ namespace Tornenix.ERP.DBM
 		
 		#region COLUMNS
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_PeriodoEscluso", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_PeriodoEscluso
 		{  
 			get 

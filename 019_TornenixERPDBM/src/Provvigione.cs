@@ -24,6 +24,7 @@ namespace Tornenix.ERP.DBM {
     [global::System.Serializable()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.Diagnostics.DebuggerDisplayAttribute("Provvigione [{Id_Provvigione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Provvigione")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.Provvigione", PrimaryKeys="Id_Provvigione")]
     public class Provvigione : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity
     {
@@ -326,6 +327,7 @@ namespace Tornenix.ERP.DBM {
         #region Table columns mapping
 
         [global::Tornenix.DBM.Attributes.ColumnExAttribute(Length=4, Precision=10, SqlUserTypeId=56, Description="Id univoco del record di provvigione.")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_Provvigione", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_Provvigione {
             get {
                 return this._Id_Provvigione;
@@ -801,7 +803,7 @@ namespace Tornenix.ERP.DBM {
 			public int Id_Provvigione;
 
 			/// <summary>Specifies what type of enum this PK belongs.</summary>
-			public global::Tornenix.DBM.Domain Domain { get { return global::Tornenix.DBM.Domain.DO_Model; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void initialize(int Id_Provvigione) {
                 this.Id_Provvigione = Id_Provvigione;
 			}

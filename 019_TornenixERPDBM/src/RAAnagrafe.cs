@@ -13,12 +13,11 @@ namespace Tornenix.ERP.DBM {
 	using Tornenix.Extensions;
 	using Tornenix.Linq.Dynamic;
 	using Tornenix.DBM.Attributes;
-	using static Tornenix.Sql;
-	using M = Tornenix.ERP.Model;
 
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("RAAnagrafe [{Cd_CF}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.RAAnagrafe")]
 	[DbTable(Name = "dbo.RAAnagrafe", PrimaryKeys = "Cd_CF")]
 	public class RAAnagrafe : DbmEntity {
 		//Private fields
@@ -1159,7 +1158,7 @@ namespace Tornenix.ERP.DBM {
 			public System.String Cd_CF;
 
 			public Domain Domain {
-				get { return Domain.Anagrafe; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(string Cd_CF) {

@@ -8,7 +8,6 @@ namespace Tornenix.ERP.DBM {
     using System.Diagnostics;
     using Tornenix.DBM;
     using Tornenix.DBM.Attributes;
-    using Tornenix.ERP.DBM.Shared;
     using Tornenix.Linq.Dynamic;
     using Tornenix.Extensions;
     using System.Xml.Linq;
@@ -18,6 +17,7 @@ namespace Tornenix.ERP.DBM {
     [global::System.Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("RAEnasarco [{Id_RAEnasarco}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RAEnasarco")]
     [DbTable(Name = "dbo.RAEnasarco", PrimaryKeys = "Id_RAEnasarco")]
     public class RAEnasarco: DbmEntity, ISqlIdentity {
     #region FIELDS
@@ -293,6 +293,7 @@ namespace Tornenix.ERP.DBM {
         /// alone.
         /// </summary>
         [ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, Description = "Id univoco")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RAEnasarco", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public Int32 Id_RAEnasarco {
             get { return _Id_RAEnasarco; }
             set {
@@ -575,7 +576,7 @@ namespace Tornenix.ERP.DBM {
             #region public Domain Domain {get;}
             public Domain Domain {
                 get {
-                    return Domain.Current;
+                    return Domain.ERP;
                 }
             }
             #endregion

@@ -3,6 +3,7 @@ using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
+using Dranotra.Data.SqlServer;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
@@ -17,6 +18,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Rappresenta la tabella dbo.RAMovR
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RAMovR")]
     [DbTable(Name = "dbo.RAMovR", PrimaryKeys = "Id_RAMovR")]
 	[Serializable]
 	[DebuggerStepThrough]
@@ -349,8 +351,9 @@ namespace Tornenix.ERP.DBM
 
         #region Id_RAMovR
 
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SqlUserType.Int, Description = "Id Univoco (PK)")]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SysSystemTypes.Int, Description = "Id Univoco (PK)")]
 
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_RAMovR", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_RAMovR
 		{
 			get { return this._Id_RAMovR; }
@@ -369,7 +372,7 @@ namespace Tornenix.ERP.DBM
 
         #region DataPagamento
 
-		[ColumnEx(Length = 4, Precision = 16, SqlUserTypeId = (byte)SqlUserType.SmallDateTime, Description="Data pagamento del fornitore.")]
+		[ColumnEx(Length = 4, Precision = 16, SqlUserTypeId = (byte)SysSystemTypes.Smalldatetime, Description="Data pagamento del fornitore.")]
 		[Column(DbType="smalldatetime Null", UpdateCheck=UpdateCheck.WhenChanged)]
 
 		public Nullable<System.DateTime> DataPagamento
@@ -400,7 +403,7 @@ namespace Tornenix.ERP.DBM
 		/// AutoSync.Always reloads the value from the database after insert and update, so a
 		/// database default can replace the DateTime.Now set by the constructor.
 		/// </summary>
-		[ColumnEx(Length = 4, Precision = 16, SqlUserTypeId = (byte)SqlUserType.SmallDateTime, DefaultTS="new Date()")]
+		[ColumnEx(Length = 4, Precision = 16, SqlUserTypeId = (byte)SysSystemTypes.Smalldatetime, DefaultTS="new Date()")]
 		[Column(Storage="_DataRegistrazione", DbType="smalldatetime Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged, AutoSync=AutoSync.Always)]
 
 		public System.DateTime DataRegistrazione
@@ -421,7 +424,7 @@ namespace Tornenix.ERP.DBM
 
         #region DataVersamento_Ritenuta
 
-		[ColumnEx(Length = 4, Precision = 16, SqlUserTypeId = (byte)SqlUserType.SmallDateTime, Description="Data versamento della ritenuta.")]
+		[ColumnEx(Length = 4, Precision = 16, SqlUserTypeId = (byte)SysSystemTypes.Smalldatetime, Description="Data versamento della ritenuta.")]
 		[Column(DbType="smalldatetime Null", UpdateCheck=UpdateCheck.WhenChanged)]
 
 		public Nullable<System.DateTime> DataVersamento_Ritenuta
@@ -443,7 +446,7 @@ namespace Tornenix.ERP.DBM
 
         #region Exported_770
 
-		[ColumnEx(Length = 1, Precision = 1, SqlUserTypeId = (byte)SqlUserType.Bit, DefaultTS="false")]
+		[ColumnEx(Length = 1, Precision = 1, SqlUserTypeId = (byte)SysSystemTypes.Bit, DefaultTS="false")]
 		public bool Exported_770
 		{
 			get { return this._Exported_770; }
@@ -462,7 +465,7 @@ namespace Tornenix.ERP.DBM
 
         #region Id_CGMovR
 
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SqlUserType.Int, Description="Id di collegamento alla riga del movimento di incasso in cui viene prelevata la scadenza.", VEName="CGMovR")]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SysSystemTypes.Int, Description="Id di collegamento alla riga del movimento di incasso in cui viene prelevata la scadenza.", VEName="CGMovR")]
 		[Column(Storage="_Id_CGMovR", DbType="int Null", UpdateCheck=UpdateCheck.WhenChanged)]
 
 		public Nullable<int> Id_CGMovR
@@ -489,7 +492,7 @@ namespace Tornenix.ERP.DBM
 
         #region Id_RACUR
 
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SqlUserType.Int)]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SysSystemTypes.Int)]
 
 		public Nullable<int> Id_RACUR
 		{
@@ -509,7 +512,7 @@ namespace Tornenix.ERP.DBM
 
         #region Id_RAMovT
 
-		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SqlUserType.Int, Description="Id di collegamento alla testa dei movimenti di pagamento di ritenuta (generato in fase di fatturazione).", VEName="RAMovT")]
+		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = (byte)SysSystemTypes.Int, Description="Id di collegamento alla testa dei movimenti di pagamento di ritenuta (generato in fase di fatturazione).", VEName="RAMovT")]
 
 		public int Id_RAMovT
 		{
@@ -533,7 +536,7 @@ namespace Tornenix.ERP.DBM
 
         #region Importo_Pagato
 
-		[ColumnEx(Length = 9, Precision = 18, Scale = 2, SqlUserTypeId = (byte)SqlUserType.Numeric, DefaultTS="0")]
+		[ColumnEx(Length = 9, Precision = 18, Scale = 2, SqlUserTypeId = (byte)SysSystemTypes.Numeric, DefaultTS="0")]
 
 		public decimal Importo_Pagato
 		{
@@ -553,7 +556,7 @@ namespace Tornenix.ERP.DBM
 
         #region Importo_Ritenuta
 
-		[ColumnEx(Length = 9, Precision = 18, Scale = 2, SqlUserTypeId = (byte)SqlUserType.Numeric, DefaultTS="0")]
+		[ColumnEx(Length = 9, Precision = 18, Scale = 2, SqlUserTypeId = (byte)SysSystemTypes.Numeric, DefaultTS="0")]
 
 		public decimal Importo_Ritenuta
 		{
@@ -573,7 +576,7 @@ namespace Tornenix.ERP.DBM
 
         #region Note_RAMovR
 
-		[ColumnEx(Length = -1, SqlUserTypeId = (byte)SqlUserType.VarChar)]
+		[ColumnEx(Length = -1, SqlUserTypeId = (byte)SysSystemTypes.Varchar)]
 		[Column(DbType="varchar(max) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 
 		public string Note_RAMovR
@@ -595,7 +598,7 @@ namespace Tornenix.ERP.DBM
 
         #region RiferimentoDelega
 
-		[ColumnEx(Length = 30, SqlUserTypeId = (byte)SqlUserType.VarChar)]
+		[ColumnEx(Length = 30, SqlUserTypeId = (byte)SysSystemTypes.Varchar)]
 		[Column(DbType="varchar(30) Null", UpdateCheck=UpdateCheck.WhenChanged)]
 
 		public string RiferimentoDelega
@@ -617,7 +620,7 @@ namespace Tornenix.ERP.DBM
 
         #region Stampato
 
-		[ColumnEx(Length = 1, Precision = 1, SqlUserTypeId = (byte)SqlUserType.Bit, DefaultTS="false")]
+		[ColumnEx(Length = 1, Precision = 1, SqlUserTypeId = (byte)SysSystemTypes.Bit, DefaultTS="false")]
 
 		public bool Stampato
 		{
@@ -641,7 +644,7 @@ namespace Tornenix.ERP.DBM
 		/// Ts is the row version: generated by the database, refreshed after every save and used
 		/// for optimistic concurrency, so it should not be set by hand except when cloning.
 		/// </summary>
-		[ColumnEx(Length = 8, SqlUserTypeId = (byte)SqlUserType.Timestamp)]
+		[ColumnEx(Length = 8, SqlUserTypeId = (byte)SysSystemTypes.Timestamp)]
 		[Column(Storage="_Ts", DbType="timestamp Null", IsDbGenerated=true, UpdateCheck=UpdateCheck.WhenChanged, IsVersion=true, AutoSync=AutoSync.Always)]
 
 		public Binary Ts
@@ -781,7 +784,7 @@ namespace Tornenix.ERP.DBM
 			{
 				get
 				{
-					return Domain.Current;
+					return Domain.ERP;
 				}
  			}
 

@@ -14,11 +14,11 @@ using Tornenix.DBM.Attributes;
 using Tornenix.ERP.DBM;
 using Tornenix.Linq.Dynamic;
 using Tornenix.Extensions;
-using Tornenix.Expressions;
 using Newtonsoft.Json;
 using System.Xml.Linq;
 
 namespace Tornenix.ERP.DBM {
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RAMovT")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.RAMovT", PrimaryKeys="Id_RAMovT")]
     [global::System.Diagnostics.DebuggerDisplay("RAMovT [{Id_RAMovT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable()]
@@ -389,10 +389,10 @@ namespace Tornenix.ERP.DBM {
             t._Id_RAMovT = changes.GetValueOrDefault("Id_RAMovT", this._Id_RAMovT);
             // String codes pass through AdjustValue with the same nullability and length as their
             // setters: Cd_CF 7 and non-null, Cd_Simulazione 10, Cd_TipoReddito 2, Cd_Tributo 4.
-            t._Cd_CF = AdjustValue(changes.GetValueOrDefault("Cd_CF", this._Cd_CF), nullable: false, length: 7);
-            t._Cd_Simulazione = AdjustValue(changes.GetValueOrDefault("Cd_Simulazione", this._Cd_Simulazione), nullable: true, length: 10);
-            t._Cd_TipoReddito = AdjustValue(changes.GetValueOrDefault("Cd_TipoReddito", this._Cd_TipoReddito), nullable: true, length: 2);
-            t._Cd_Tributo = AdjustValue(changes.GetValueOrDefault("Cd_Tributo", this._Cd_Tributo), nullable: true, length: 4);
+            t._Cd_CF = AdjustValue(changes.GetValueOrDefault("Cd_CF", this._Cd_CF), false, 7);
+            t._Cd_Simulazione = AdjustValue(changes.GetValueOrDefault("Cd_Simulazione", this._Cd_Simulazione), true, 10);
+            t._Cd_TipoReddito = AdjustValue(changes.GetValueOrDefault("Cd_TipoReddito", this._Cd_TipoReddito), true, 2);
+            t._Cd_Tributo = AdjustValue(changes.GetValueOrDefault("Cd_Tributo", this._Cd_Tributo), true, 4);
             t._DataCompetenza = AdjustValue(changes.GetValueOrDefault("DataCompetenza", this._DataCompetenza));
             t._DataDocumento = AdjustValue(changes.GetValueOrDefault("DataDocumento", this._DataDocumento));
             // DataRegistrazione is copied without AdjustValue, in line with its setter, which also
@@ -412,8 +412,8 @@ namespace Tornenix.ERP.DBM {
             t._Importo_En_Ditta = changes.GetValueOrDefault("Importo_En_Ditta", this._Importo_En_Ditta);
             // Note_RAMovT and NumeroDocumento are adjusted without a length, as their getters and
             // setters are.
-            t._Note_RAMovT = AdjustValue(changes.GetValueOrDefault("Note_RAMovT", this._Note_RAMovT), nullable: true);
-            t._NumeroDocumento = AdjustValue(changes.GetValueOrDefault("NumeroDocumento", this._NumeroDocumento), nullable: true);
+            t._Note_RAMovT = AdjustValue(changes.GetValueOrDefault("Note_RAMovT", this._Note_RAMovT), true);
+            t._NumeroDocumento = AdjustValue(changes.GetValueOrDefault("NumeroDocumento", this._NumeroDocumento), true);
             t._Perc_Enasarco_Agente = changes.GetValueOrDefault("Perc_Enasarco_Agente", this._Perc_Enasarco_Agente);
             t._Perc_Enasarco_Ditta = changes.GetValueOrDefault("Perc_Enasarco_Ditta", this._Perc_Enasarco_Ditta);
             t._Perc_Imponibile = changes.GetValueOrDefault("Perc_Imponibile", this._Perc_Imponibile);
@@ -474,6 +474,7 @@ namespace Tornenix.ERP.DBM {
         /// The surrogate primary key; SqlIdentityProperty reads and writes it as well.
         /// </summary>
         [ColumnEx(Length = 4, SqlUserTypeId = 56, Description="Id univoco (PK)", Precision = 10)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RAMovT", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_RAMovT
         {
             get
@@ -499,11 +500,11 @@ namespace Tornenix.ERP.DBM {
             {
                 // The getter normalises the stored value on every read as well, so a value loaded
                 // from the database comes back in the same form the setter would store.
-                return this.AdjustValue(this._Cd_CF, nullable: false, length: 7);
+                return this.AdjustValue(this._Cd_CF, false, 7);
             }
             set
             {
-                value = AdjustValue(value,nullable: false,length: 7);
+                value = AdjustValue(value, false, 7);
                 if ((this._Cd_CF != value))
                 {
                     // While a CF entity is loaded or assigned, the key cannot be changed directly;
@@ -526,11 +527,11 @@ namespace Tornenix.ERP.DBM {
         {
             get
             {
-                return this.AdjustValue(this._Cd_Simulazione, nullable: true, length: 10);
+                return this.AdjustValue(this._Cd_Simulazione, true, 10);
             }
             set
             {
-                value = AdjustValue(value,nullable: true,length: 10);
+                value = AdjustValue(value, true, 10);
                 if ((this._Cd_Simulazione != value))
                 {
                     if (this._Ref_Simulazione.HasLoadedOrAssignedValue)
@@ -550,11 +551,11 @@ namespace Tornenix.ERP.DBM {
         {
             get
             {
-                return this.AdjustValue(this._Cd_TipoReddito, nullable: true, length: 2);
+                return this.AdjustValue(this._Cd_TipoReddito, true, 2);
             }
             set
             {
-                value = AdjustValue(value,nullable: true,length: 2);
+                value = AdjustValue(value, true, 2);
                 if ((this._Cd_TipoReddito != value))
                 {
                     if (this._Ref_TipoReddito.HasLoadedOrAssignedValue)
@@ -574,11 +575,11 @@ namespace Tornenix.ERP.DBM {
         {
             get
             {
-                return this.AdjustValue(this._Cd_Tributo, nullable: true, length: 4);
+                return this.AdjustValue(this._Cd_Tributo, true, 4);
             }
             set
             {
-                value = AdjustValue(value,nullable: true,length: 4);
+                value = AdjustValue(value, true, 4);
                 if ((this._Cd_Tributo != value))
                 {
                     if (this._Ref_Tributo.HasLoadedOrAssignedValue)
@@ -897,11 +898,11 @@ namespace Tornenix.ERP.DBM {
         {
             get
             {
-                return this.AdjustValue(this._Note_RAMovT, nullable: true);
+                return this.AdjustValue(this._Note_RAMovT, true);
             }
             set
             {
-                value = AdjustValue(value, nullable: true);
+                value = AdjustValue(value, true);
                 if ((this._Note_RAMovT != value))
                 {
                     this.SendPropertyChanging("Note_RAMovT", this._Note_RAMovT, value);
@@ -917,11 +918,11 @@ namespace Tornenix.ERP.DBM {
         {
             get
             {
-                return this.AdjustValue(this._NumeroDocumento, nullable: true);
+                return this.AdjustValue(this._NumeroDocumento, true);
             }
             set
             {
-                value = AdjustValue(value, nullable: true);
+                value = AdjustValue(value, true);
                 if ((this._NumeroDocumento != value))
                 {
                     this.SendPropertyChanging("NumeroDocumento", this._NumeroDocumento, value);
@@ -1633,9 +1634,9 @@ namespace Tornenix.ERP.DBM {
             #region Domains
 
             /// <summary>
-            /// The domain is fixed at LIVE for every key of this table.
+            /// The domain is fixed at ERP for every key of this table.
             /// </summary>
-            public Domain Domain { get { return DALCore.Domain.LIVE; } }
+            public Domain Domain { get { return Domain.ERP; } }
             
             #endregion
 

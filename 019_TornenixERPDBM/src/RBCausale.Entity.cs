@@ -12,6 +12,7 @@ namespace Tornenix.ERP.DBM
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("RBCausale [{CD_RBCausale}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RBCausale")]
     [DbTable(Name = "dbo.RBCausale", PrimaryKeys = "CD_RBCausale")]
     public partial class RBCausale : DbmEntity
     {

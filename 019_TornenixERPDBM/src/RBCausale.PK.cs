@@ -198,7 +198,7 @@ namespace Tornenix.ERP.DBM
                 // Domain.Local (Appartenente a locale tenantId.premisesId)
                 // Domain.Tenant (Appartenente al tenant tenantId)
                 // Domain.Global (Appartenente a tutti i tenant 'systemId')
-                public Domain Domain => Domain.Local;
+                public Domain Domain => Domain.ERP;
 
             #endregion
 

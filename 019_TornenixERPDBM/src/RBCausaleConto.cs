@@ -8,8 +8,6 @@ using System.Data.Linq;
 using System.Data.SqlClient;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Data.Linq.Dynamic;
-using Tornenix.Expressions;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Newtonsoft.Json;
@@ -26,6 +24,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[global::System.Diagnostics.DebuggerDisplay("RBCausaleConto [{Id_RBCausaleConto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.RBCausaleConto")]
 	[DbTable(Name="dbo.RBCausaleConto", PrimaryKeys="Id_RBCausaleConto")]
 	public class RBCausaleConto : DbmEntity, ISqlIdentity 
 	{
@@ -38,7 +37,7 @@ namespace Tornenix.ERP.DBM
 		public class PK : IPK, IResourceId
 		{
 			public Int32 Id_RBCausaleConto;
-			public Domain Domain { get { return Domain.Core; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(Int32 Id_RBCausaleConto)
 			{
@@ -241,7 +240,7 @@ namespace Tornenix.ERP.DBM
 
             if (projection != null)
             {
-                find = find.Select("new({0})".Fmt(projection));
+                find = find.Select("new({0})".Merge(projection));
             }
 
             if (extraWhere != null)
@@ -274,7 +273,7 @@ namespace Tornenix.ERP.DBM
 
             if (projection != null)
             {
-                find = find.Select("new({0})".Fmt(projection));
+                find = find.Select("new({0})".Merge(projection));
             }
 
             if (extraWhere != null)
@@ -379,7 +378,7 @@ namespace Tornenix.ERP.DBM
 
         public override string ToString()
         {
-            return "RBCausaleConto(Id_RBCausaleConto: {0})".Fmt(
+            return "RBCausaleConto(Id_RBCausaleConto: {0})".Merge(
                 this.Id_RBCausaleConto
                 );
         }
@@ -388,6 +387,7 @@ namespace Tornenix.ERP.DBM
         #region [ Generated Properties ]
 
         [ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBCausaleConto", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public Int32 Id_RBCausaleConto
         {
             get { return this._Id_RBCausaleConto; }
@@ -518,6 +518,7 @@ namespace Tornenix.ERP.DBM
         }
 
         [ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "RBCausale")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBCausale", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public Int32 Id_RBCausale
         {
             get { return this._Id_RBCausale; }

@@ -25,6 +25,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("RBRig [{Id_RBRig}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.RBRig")]
 	[DbTable(Name = "dbo.RBRig", PrimaryKeys = "Id_RBRig")]
 	public class RBRig : DbmEntity, ISqlIdentity
 	{
@@ -416,6 +417,7 @@ namespace Tornenix.ERP.DBM
 		// Campo
 
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBRig", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_RBRig
 		{ 
 			get
@@ -579,6 +581,7 @@ namespace Tornenix.ERP.DBM
 		// Campo
 
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "RBTes")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBTes", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_RBTes
 		{ 
 			get
@@ -1047,7 +1050,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_RBRig;
 
-			public Domain Domain => Domain.Id;
+			public Domain Domain => Domain.ERP;
 
 			#region Constructors
 

@@ -3,7 +3,6 @@ using Tornenix.DBM.Attributes;
 using Tornenix.Extensions;
 using Tornenix.Linq;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Utility.Logicals;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -19,8 +18,9 @@ namespace Tornenix.ERP.DBM
     ///<summary>
     ///Entity POCO per la tabella <c, dbo.RBRigAgg />.
     ///</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RBRigAgg")]
     [global::System.Serializable, DebuggerDisplay("RBRigAgg [{Id_RBRigAgg}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DebuggerStepThrough(), DbTable(Name = "dbo.RBRigAgg", PrimaryKeys = "Id_RBRigAgg")]
-    public class RBRigAgg : global::Tornenix.DBM.DbmEntity<DC>
+    public class RBRigAgg : global::Tornenix.DBM.DbmEntity
                                   , ISqlIdentity<int>
     {
         #region Fields
@@ -432,6 +432,7 @@ namespace Tornenix.ERP.DBM
         ///Colonna [Id_RBRigAgg] di [dbo.RBRigAgg]
         ///</summary>
         [ColumnEx(SqlUserTypeId  = 56, Length = 4, Precision = 10)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBRigAgg", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public Int32 Id_RBRigAgg
         {
             get
@@ -542,6 +543,7 @@ namespace Tornenix.ERP.DBM
         ///Colonna [Id_RBRig] di [dbo.RBRigAgg]
         ///</summary>
         [ColumnEx(SqlUserTypeId  = 56, Length = 4, Precision = 10, VEName = "RBRig")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RBRig", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public Int32 Id_RBRig
         {
             get
@@ -1120,7 +1122,7 @@ namespace Tornenix.ERP.DBM
             /// <summary>
             /// The domain is fixed for this key type, whatever the key value.
             /// </summary>
-            public Domain Domain { get => Domain.Documenti; }
+            public Domain Domain { get => Domain.ERP; }
 
             private void initialize(int Id_RBRigAgg)
             {

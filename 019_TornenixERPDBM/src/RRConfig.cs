@@ -13,12 +13,12 @@ using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.Data;
 using Tornenix.ERP;
-using Tornenix.ERP.Biz;
 
 namespace Tornenix.ERP.DBM
 {
     #region Entity Class
 
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RRConfig")]
     [DbTable(Name = "dbo.RRConfig", PrimaryKeys = nameof(Cd_RRConfig))]
     [Serializable, DebuggerDisplay("RRConfig [{" + nameof(Cd_RRConfig) + "}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
@@ -652,7 +652,7 @@ namespace Tornenix.ERP.DBM
         {
             public string Cd_RRConfig;
 
-            public Domain Domain { get { return Domain.Azienda; } }
+            public Domain Domain { get { return Domain.ERP; } }
 
             private void initialize(string Cd_RRConfig)
             {

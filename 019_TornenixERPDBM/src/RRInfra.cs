@@ -13,16 +13,12 @@ using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.Data.Linq;
 using Tornenix.Extensions;
-using Tornenix.Data.Compiler;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Data.DBM;
-using Tornenix.Data.DC;
-using Tornenix.ERP.BLL;
-using sf = Tornenix.Data.DBM.SqlFunctions;
 
 namespace Tornenix.ERP.DBM
 {
 	// RRInfra Entity
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.RRInfra")]
 	[DbTable(Name="dbo.RRInfra", PrimaryKeys="Id_RRInfra"), DebuggerStepThrough,
 	 DebuggerDisplay("RRInfra [{Id_RRInfra}] (ChangeAction: {ChangeTracker.ChangeAction}) "),
 	 Serializable]
@@ -105,7 +101,7 @@ namespace Tornenix.ERP.DBM
 		
 			#region "BLL Resources" support
 		
-			public Domain Domain => Domain.DBM_DBM;
+			public Domain Domain => Domain.ERP;
 		
 			#endregion		
 					
@@ -320,6 +316,7 @@ namespace Tornenix.ERP.DBM
         #region "Column properties members"
 
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_RRInfra", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_RRInfra 
 		{ 
 			get => _Id_RRInfra;

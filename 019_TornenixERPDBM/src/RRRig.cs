@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM
     [DebuggerDisplay("RRRig [{Id_RRRig}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough()]
 
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.RRRig")]
     [Attributes.DbTableAttribute(Name="dbo.RRRig", PrimaryKeys="Id_RRRig")]
     public class RRRig: DbmEntity, ISqlIdentity
     {
@@ -57,6 +58,7 @@ namespace Tornenix.ERP.DBM
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _Id_RRRig;
         [Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RRRig", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_RRRig
         {
             get { return _Id_RRRig; }
@@ -292,6 +294,7 @@ namespace Tornenix.ERP.DBM
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int _Id_RRTes;
         [Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "RRTes")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_RRTes", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_RRTes
         {
             get { return _Id_RRTes; }
@@ -767,7 +770,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.RRRig;
+                    return Domain.ERP;
                 }
             }
             #endregion

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[global::System.Diagnostics.DebuggerStepThrough()]
   [global::System.Diagnostics.DebuggerDisplay("RRTes [{Id_RRTes}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.RRTes")]
 	[Tornenix.DBM.Attributes.DbTableAttribute(Name="dbo.RRTes", PrimaryKeys="Id_RRTes")]
   public class RRTes : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
 	{

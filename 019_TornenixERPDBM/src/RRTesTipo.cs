@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Read-only lookup row for enum.RRTesTipo. RRTes rows refer to it by the numeric Tipo key.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.RRTesTipo")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.RRTesTipo", Description = "enum.RRTesTipo", IsEnum = true)]
     [global::System.Serializable]
     public class RRTesTipo

@@ -15,6 +15,7 @@ namespace Tornenix.ERP.DBM
     /// Mapped to a view, so rows come from the database's own query and are read as objects, not
     /// edited through this class.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.DOMerce")]
     [DbTable(Name = "dbo.DOMerce", PrimaryKeys = "Id_DOTes", IsView = true)]
     
     public  class DoMerce
@@ -76,6 +77,7 @@ namespace Tornenix.ERP.DBM
     /// LINQ to SQL builds row identity from every column marked IsPrimaryKey in this class, so two
     /// rows count as the same object only when all marked columns are equal.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPAttivita4StartingProcess_tmp")]
     [DbTable(Name = "dbo.GPAttivita4StartingProcess_tmp", IsView = true, PrimaryKeys = "Id_GPAttivita")]
     
     public  class GPAttivita4StartingProcess_tmp
@@ -163,6 +165,7 @@ namespace Tornenix.ERP.DBM
     /// One row per extra-field definition. The type, length, precision, scale and min/max columns
     /// describe what a value of that field may hold.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPExtraInfoEx")]
     [DbTable(Name = "dbo.GPExtraInfoEx", IsView = true, PrimaryKeys = "Id_GPExtraInfo")]
     
     public  class GPExtraInfoEx
@@ -241,6 +244,7 @@ namespace Tornenix.ERP.DBM
     /// The view's fixed-width code is char(6), so any code shorter than six characters comes back
     /// padded with spaces.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.AE_Atecofin")]
     [DbTable(Name = "dbo.AE_Atecofin", IsView = true, PrimaryKeys = "Cd_AE_Atecofin")]
     
     public  class AE_Atecofin
@@ -263,6 +267,7 @@ namespace Tornenix.ERP.DBM
     /// One row per customer code, keyed by Cd_CF, with the date of that customer's latest document
     /// alongside.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CFCliDoTes")]
     [DbTable(Name = "dbo.CFCliDoTes", IsView = true, PrimaryKeys = "Cd_CF")]
     public  class CFCliDoTes
     {
@@ -326,6 +331,7 @@ namespace Tornenix.ERP.DBM
     /// Each row is one due date of a payment schedule, linked either to an accounting entry or to a
     /// document by the two nullable ids below.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.SCEX1")]
     [DbTable(Name = "web.SCEX1", IsView = true, PrimaryKeys = "Id_SC")]
     
     public  class SCEX
@@ -390,6 +396,7 @@ namespace Tornenix.ERP.DBM
     /// The key is made of two columns, so row identity needs both Id_GPIstanza and
     /// Id_GPIstanzaAttivita. The order in PrimaryKeys lists the process instance first.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "web.GPIstanzaAttivitaEx2")]
     [DbTable(Name = "web.GPIstanzaAttivitaEx2", IsView = true, PrimaryKeys = "Id_GPIstanza,Id_GPIstanzaAttivita")]
     
     public  class GPIstanzaAttivitaEx

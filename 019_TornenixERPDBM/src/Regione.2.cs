@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable]
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Diagnostics.DebuggerDisplay("Regione [{Cd_Nazione},{Cd_Regione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Regione")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.Regione", PrimaryKeys = "Cd_Nazione,Cd_Regione")]
 	public partial class Regione : Tornenix.DBM.DbmEntity
 	{

@@ -5,7 +5,6 @@ using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using Tornenix;
 using Tornenix.Extensions;
-using Tornenix.ModelElement;
 using Tornenix.Linq;
 using Tornenix.DBM;
 using Newtonsoft.Json;
@@ -28,7 +27,7 @@ namespace Tornenix.ERP.DBM
 			
 			public Domain Domain
 			{
-				get { return Domain.Domain_1; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("ReverseCharge [{Cd_ReverseCharge}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.ReverseCharge")]
 	[DbTable(Name = "dbo.ReverseCharge", PrimaryKeys = "Cd_ReverseCharge")]
 	public class ReverseCharge : DbmEntity
 	{
@@ -1035,7 +1036,7 @@ namespace Tornenix.ERP.DBM
 			
 			public Domain Domain 
 			{
-				get { return Domain.Manager; }
+				get { return Domain.ERP; }
 			}
 		}
 		

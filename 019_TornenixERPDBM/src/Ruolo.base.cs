@@ -26,6 +26,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Serializable()]
 	[global::System.Diagnostics.DebuggerStepThrough()]
 	[global::System.Diagnostics.DebuggerDisplay("Ruolo [{Id_Ruolo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Ruolo")]
 	[global::Tornenix.DBM.Attributes.DbTable(Name="dbo.Ruolo", PrimaryKeys="Id_Ruolo")]
 	public class Ruolo : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity
 	{
@@ -288,6 +289,7 @@ namespace Tornenix.ERP.DBM
 
 		#region Public Properties
 		[global::Tornenix.DBM.Attributes.ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, ChkName="CK_Ruolo_Id_Ruolo", ChkExpr="([Id_Ruolo]>(0))")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_Ruolo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_Ruolo
 		{
 			get
@@ -423,7 +425,7 @@ namespace Tornenix.ERP.DBM
         public class PK : global::Tornenix.DBM.IPK, global::Tornenix.DBM.IResourceId
 		{
 			public int Id_Ruolo;
-			public Domain Domain { get { return Domain.Local; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(int Id_Ruolo)
 			{

@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM
     // -------------------------------
     [DebuggerStepThrough()]    [DebuggerDisplay ("SC [{Id_SC}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [global::System.Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.SC")]
     [DbTable(Name = "dbo.SC", PrimaryKeys = "Id_SC"
 
 )]
@@ -3122,7 +3123,7 @@ namespace Tornenix.ERP.DBM
  */        public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId
         {
             public int Id_SC;
-            public Tornenix.DBM.Domain Domain{ get{ return Tornenix.DBM.Domain.ERP; } }
+            public Domain Domain{ get{ return Domain.ERP; } }
 
             private void initialize (int Id_SC ) {
                 this.Id_SC = Id_SC;

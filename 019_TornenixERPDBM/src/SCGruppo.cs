@@ -6,7 +6,6 @@ namespace Tornenix.ERP.DBM
 	using System.Data.Linq.Mapping;
 	using Tornenix.DBM;
 	using Tornenix.DBM.Attributes;
-	using Tornenix.Data.DML;
 	using Tornenix.Extensions;
 	using Tornenix.Linq.Dynamic;
 	using Newtonsoft.Json;
@@ -23,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("SCGruppo [{Id_SCGruppo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.SCGruppo")]
 	[DbTable(Name="dbo.SCGruppo",PrimaryKeys="Id_SCGruppo")]
 	public class SCGruppo : DbmEntity,ISqlIdentity
 	{
@@ -289,6 +289,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, Description = "Primary Key") ]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_SCGruppo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_SCGruppo
 		{
 			get

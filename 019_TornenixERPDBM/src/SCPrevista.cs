@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplayAttribute("SCPrevista [{Id_SCPrevista}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.SCPrevista")]
 	[DbTable(Name = "dbo.SCPrevista", PrimaryKeys = "Id_SCPrevista")]
   	public class SCPrevista : DbmEntity, ISqlIdentity
 	{
@@ -285,6 +286,7 @@ namespace Tornenix.ERP.DBM
 		#region Model properties
 
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, Description="ID Univoco per scadenza.")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_SCPrevista", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public Int32 Id_SCPrevista
 		{
 			get
@@ -628,7 +630,7 @@ namespace Tornenix.ERP.DBM
 
 
 
-			public Domain Domain { get { return Domain.DBMEntity; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			#region Constructor/Initialize
 

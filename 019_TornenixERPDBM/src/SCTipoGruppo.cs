@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only lookup row for enum.SCTipoGruppo. SC rows refer to it by the numeric TipoGruppo
     /// key.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.SCTipoGruppo")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.SCTipoGruppo", Description = "enum.SCTipoGruppo", IsEnum = true)]
     [global::System.Serializable]
     public class SCTipoGruppo

@@ -8,6 +8,7 @@ namespace Tornenix.ERP.DBM
     /// Read-only lookup row for enum.SCTipoRata. SC rows refer to it by the one-character TipoRata
     /// code.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "enum.SCTipoRata")]
     [global::Tornenix.DBM.Attributes.DbTableAttribute(Name = "enum.SCTipoRata", Description = "enum.SCTipoRata", IsEnum = true)]
     [global::System.Serializable]
     public class SCTipoRata

@@ -7,6 +7,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Maps the dbo.SC_CFCliCrediti view of open customer receivables, one row per Id_SC.
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.SC_CFCliCrediti")]
     [Tornenix.DBM.Attributes.DbTable(Name = "dbo.SC_CFCliCrediti", IsView = true, PrimaryKeys = "Id_SC")]
     public class SC_CFCliCrediti 
     {

@@ -15,6 +15,7 @@ namespace Tornenix.ERP.DBM {
 	using Tornenix.Extensions;
 	using Tornenix.Linq.Dynamic;
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.SL")]
 	[Tornenix.DBM.Attributes.DbTable(Name = @"dbo.SL", PrimaryKeys = "Cd_SL")]
 	[global::System.Serializable, DebuggerStepThrough, DebuggerDisplay("SL [{Cd_SL}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	public class SL : Tornenix.DBM.DbmEntity {
@@ -421,7 +422,7 @@ namespace Tornenix.ERP.DBM {
 		public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId {
 			public System.String Cd_SL;
 
-			public Domain Domain => Domain.SQLAzure;
+			public Domain Domain => Domain.ERP;
 
 			#region initialize()
 

@@ -19,6 +19,7 @@ namespace Tornenix.ERP.DBM {
 
 	[Serializable]
 	[DebuggerStepThrough]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.SLTesto")]
 	[DbTable(Name = "dbo.SLTesto", PrimaryKeys ="Cd_SL,Sollecito")]
 	[DebuggerDisplay("SLTesto [{Cd_SL},{Sollecito}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
 	public class SLTesto : global::Tornenix.DBM.DbmEntity
@@ -33,7 +34,7 @@ namespace Tornenix.ERP.DBM {
 
 			
 			
-			public Domain Domain => Domain.Default;
+			public Domain Domain => Domain.ERP;
 
 			private void initialize(string Cd_SL, byte Sollecito)
 			{
@@ -291,6 +292,7 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		[ColumnEx(Length = 1, Precision = 3, SqlUserTypeId = 48, DefaultTS ="0")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Sollecito", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public byte Sollecito
 		{
 			get

@@ -16,6 +16,7 @@ namespace Tornenix.ERP.DBM {
 
     [DebuggerStepThrough]
     [DebuggerDisplay("Simulazione [{Cd_Simulazione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Simulazione")]
     [DbTable(Name = "dbo.Simulazione", PrimaryKeys = "Cd_Simulazione")]
     [Serializable]
     public class Simulazione: DbmEntity {
@@ -454,7 +455,7 @@ namespace Tornenix.ERP.DBM {
             public string Cd_Simulazione;
             public Domain Domain {
                 get {
-                    return Domain.Database;
+                    return Domain.ERP;
                 }
             }
 

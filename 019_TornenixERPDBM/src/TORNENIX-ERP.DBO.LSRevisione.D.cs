@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.DBM.Query;
 
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
@@ -25,6 +24,7 @@ namespace Tornenix.ERP.DBM
 {
 	[DebuggerStepThrough]
 	[System.Diagnostics.DebuggerDisplay("LSRevisione [{Id_LSRevisione}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LSRevisione")]
 	[Tornenix.DBM.Attributes.DbTable(Name = "dbo.LSRevisione", PrimaryKeys = "Id_LSRevisione")]
 	[SerializableAttribute]
 	public class LSRevisione : Tornenix.DBM.DbmEntity, Tornenix.DBM.ISqlIdentity
@@ -37,7 +37,7 @@ namespace Tornenix.ERP.DBM
 		public class PK : Tornenix.DBM.IPK, Tornenix.DBM.IResourceId
 		{
 			public int Id_LSRevisione;	
-			public Domain Domain { get { return Tornenix.ERP.DBM.ERP.Tornenix_ERP; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			private void initialize(int Id_LSRevisione)
 			{
 				this.Id_LSRevisione = Id_LSRevisione;
@@ -393,6 +393,7 @@ namespace Tornenix.ERP.DBM
 
 		#region Properties
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId=56)] 
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSRevisione", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSRevisione
 		{
 			get

@@ -21,6 +21,7 @@ namespace Tornenix.ERP.DBM
 {
 	#region Class "TaskActivityLog"
 	
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.TaskActivityLog")]
 	[DbTable(Name="dbo.TaskActivityLog", PrimaryKeys="Id_TaskActivityLog")]
 	[DebuggerDisplay("TaskActivityLog [{Id_TaskActivityLog}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [DebuggerStepThrough]
@@ -438,6 +439,7 @@ namespace Tornenix.ERP.DBM
 		
 		
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_TaskActivityLog", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_TaskActivityLog
 		{
 			get
@@ -1050,7 +1052,7 @@ namespace Tornenix.ERP.DBM
 				// built from an array or a resource id.
 				get
 				{
-					return Domain.TaskActivityLog;
+					return Domain.ERP;
 				}
 			}
 			#endregion

@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM {
   /// <summary>
   /// Tipo Iva
   /// </summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.TipoIva")]
   [DbTableAttribute(Name="dbo.TipoIva", PrimaryKeys="Cd_TipoIva")]
   [Serializable()]
   [DebuggerDisplay("TipoIva [{Cd_TipoIva}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM
     using Newtonsoft.Json;
 
     [Serializable()]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.TipoIvaReverseCharge")]
     [DbTable( Name = "dbo.TipoIvaReverseCharge", PrimaryKeys = "Cd_TipoIva,TipoFattura_R" )]
     [DebuggerDisplay( "TipoIvaReverseCharge [{Cd_TipoIva},{TipoFattura_R}] (ChangeAction: {ChangeTracker.ChangeAction}) " )]
     [DebuggerStepThrough()]
@@ -63,7 +64,7 @@ namespace Tornenix.ERP.DBM
                 get {
                     // Returning Area51 keeps this key from being used to read data from the
                     // database, as the inline comment states.
-                    return Domain.Area51; // per evitare che si usi per leggere dati da database
+                    return Domain.ERP; // per evitare che si usi per leggere dati da database
                 }
             }
             #endregion Properties
@@ -289,9 +290,9 @@ namespace Tornenix.ERP.DBM
                 result._TipoFattura = this._TipoFattura;
                 result._Ts = this._Ts;
             } else {
-                result._Cd_TipoIva = this.AdjustValue( changes.GetValueOrDefault( "Cd_TipoIva", this._Cd_TipoIva ), length: 4 );
+                result._Cd_TipoIva = this.AdjustValue(changes.GetValueOrDefault( "Cd_TipoIva", this._Cd_TipoIva ), false, 4);
                 result._TipoFattura_R = changes.GetValueOrDefault( "TipoFattura_R", this._TipoFattura_R );
-                result._CodiceASW = this.AdjustValue( changes.GetValueOrDefault( "CodiceASW", this._CodiceASW ), length: 7 );
+                result._CodiceASW = this.AdjustValue(changes.GetValueOrDefault( "CodiceASW", this._CodiceASW ), false, 7);
                 result._TipoFattura = changes.GetValueOrDefault( "TipoFattura", this._TipoFattura );
                 result._Ts = changes.GetValueOrDefault( "Ts", this._Ts );
             }
@@ -326,10 +327,10 @@ namespace Tornenix.ERP.DBM
         [Column( DbType = "char(4) Not Null", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = UpdateCheck.WhenChanged )]
         public string Cd_TipoIva {
             get {
-                return this.AdjustValue( this._Cd_TipoIva, length: 4 );
+                return this.AdjustValue(this._Cd_TipoIva, false, 4);
             }
             set {
-                value = this.AdjustValue( value, length: 4 );
+                value = this.AdjustValue(value, false, 4);
                 if ( ( this._Cd_TipoIva != value ) ) {
                     // While the TipoIva reference is loaded or assigned, Cd_TipoIva must come from
                     // Ref_TipoIva. Changing it directly would make the key and the referenced
@@ -379,10 +380,10 @@ namespace Tornenix.ERP.DBM
         [Column( DbType = "char(7) Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.WhenChanged )]
         public string CodiceASW {
             get {
-                return this.AdjustValue( this._CodiceASW, length: 7 );
+                return this.AdjustValue(this._CodiceASW, false, 7);
             }
             set {
-                value = this.AdjustValue( value, length: 7 );
+                value = this.AdjustValue(value, false, 7);
                 if ( ( this._CodiceASW != value ) ) {
                     this.SendPropertyChanging( "CodiceASW",this._CodiceASW,value );
                     this._CodiceASW = value;

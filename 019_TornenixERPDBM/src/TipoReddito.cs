@@ -14,6 +14,7 @@ using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM {
     [Serializable, DebuggerStepThrough, DebuggerDisplay("TipoReddito [{Cd_TipoReddito}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.TipoReddito")]
     [DbTable(Name = "dbo.TipoReddito", PrimaryKeys = "Cd_TipoReddito")]
     public class TipoReddito : DbmEntity {
         public TipoReddito() {
@@ -177,8 +178,8 @@ namespace Tornenix.ERP.DBM {
             public string Cd_TipoReddito;
 
             public Domain Domain {
-                // The key belongs to the company domain.
-                get => Domain.Azienda;
+                // The key belongs to the ERP domain.
+                get => Domain.ERP;
             }
 
             private void initialize(string Cd_TipoReddito) {

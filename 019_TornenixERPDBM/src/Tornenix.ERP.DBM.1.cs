@@ -258,11 +258,11 @@ namespace Tornenix.ERP.DBM {
 				// This entity has no children, so every branch is empty and attachChildren changes
 				// nothing.
 				switch (this.ChangeTracker.ChangeAction) {
-					case DBM.DbmEntityChangeActionType.Insert:
+					case ChangeAction.Insert:
 						break;
-					case DBM.DbmEntityChangeActionType.Update:
+					case ChangeAction.Update:
 						break;
-					case DBM.DbmEntityChangeActionType.Delete:
+					case ChangeAction.Delete:
 						break;
 				}
 			}
@@ -748,7 +748,7 @@ namespace Tornenix.ERP.DBM {
 			public string Cd_CFCliExtraInfo;
 
 			public Domain Domain {
-				get { return Domain.TSql; }
+				get { return Domain.ERP; }
 			}
 			
 			/// <param name="Cd_CFCliExtraInfo">varchar(22)</param>

@@ -11,6 +11,7 @@ namespace Tornenix.ERP.DBM
     [global::System.Serializable]
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Diagnostics.DebuggerDisplay("ARImgWeb [{Id_ARImgWeb}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ARImgWeb")]
     [global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.ARImgWeb", PrimaryKeys = "Id_ARImgWeb")]
     public class ARImgWeb : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity
     {
@@ -815,7 +816,7 @@ namespace Tornenix.ERP.DBM
             {
                 get
                 {
-                    return Domain.@base;
+                    return Domain.ERP;
                 }
             }
         }

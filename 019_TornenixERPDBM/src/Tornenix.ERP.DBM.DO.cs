@@ -414,7 +414,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_MGCausale = default(System.Int32?);
+						this._Cd_MGCausale = default(string);
 					}
 					this.SendPropertyChanged("Ref_MGCausale");
 				}
@@ -490,7 +490,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_RRConfig = default(System.Int32?);
+						this._Cd_RRConfig = default(string);
 					}
 					this.SendPropertyChanged("Ref_RRConfig");
 				}

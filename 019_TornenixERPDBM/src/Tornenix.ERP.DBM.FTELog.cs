@@ -1,7 +1,6 @@
 namespace Tornenix.ERP.DBM
 {
 	using Tornenix.Extensions;
-	using Tornenix.Linq.Expressions;
 	using Tornenix.Linq.Dynamic;
 	using Tornenix.DBM;
 	using Tornenix.DBM.Attributes;
@@ -23,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	[global::System.Diagnostics.DebuggerStepThrough]
 	[Serializable]
 	[DebuggerDisplay("FTELog [{Id_FTELog}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.FTELog")]
 	[DbTable(Name = "dbo.FTELog",PrimaryKeys="Id_FTELog")]
 	public class FTELog : DbmEntity, ISqlIdentity
 	{
@@ -677,11 +677,11 @@ namespace Tornenix.ERP.DBM
 
             public Domain Domain
             {
-                get { return Domain.Single; }
+                get { return Domain.ERP; }
             }
 
             /// <summary>
-            /// skipTenant has no effect because the key has a single part and Domain is Single.
+            /// skipTenant has no effect because the key has a single part and Domain is ERP.
             /// </summary>
             public string ToResourceId(bool skipTenant = false)
             {

@@ -12,6 +12,7 @@ namespace Tornenix.ERP.DBM
     /// </summary>
     [global::System.Serializable]
     [global::System.Diagnostics.DebuggerStepThrough]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ParcR")]
     [global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.ParcR", PrimaryKeys = "Id_ParcR")]
     [global::System.Diagnostics.DebuggerDisplay("ParcR [{Id_ParcR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     public class ParcR : global::Tornenix.DBM.DbmEntity, global::Tornenix.DBM.ISqlIdentity
@@ -50,6 +51,7 @@ namespace Tornenix.ERP.DBM
         /// Numero identificativo del rigo parametrico.
         /// </summary>
         [global::Tornenix.DBM.Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_ParcR", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_ParcR
         {
             get => this._Id_ParcR;
@@ -239,6 +241,7 @@ namespace Tornenix.ERP.DBM
         /// Numero identificativo del parametro rigo che guida la registrazione fiscale.
         /// </summary>
         [global::Tornenix.DBM.Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "ParcT")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_ParcT", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int Id_ParcT
         {
             get => this._Id_ParcT;
@@ -398,7 +401,7 @@ namespace Tornenix.ERP.DBM
 
             public int Id_ParcR;
 
-            public global::Tornenix.Domains.Domain Domain => global::Tornenix.Domains.Domain.ERP;
+            public Domain Domain => Domain.ERP;
 
 
             // Metodi Generati e/o manuali

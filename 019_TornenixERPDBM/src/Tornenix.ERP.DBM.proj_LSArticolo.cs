@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
 	[Serializable]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("LSArticolo [{Id_LSArticolo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.LSArticolo")]
 	[DbTable(Name = "dbo.LSArticolo", PrimaryKeys = "Id_LSArticolo")]
 	public class LSArticolo : DbmEntity, ISqlIdentity
 	{
@@ -245,6 +246,7 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _Id_LSArticolo;
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSArticolo", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSArticolo
 		{
 			get { return this._Id_LSArticolo; }
@@ -321,6 +323,7 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _Id_LSRevisione;
 		[ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, VEName = "LSRevisione")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_LSRevisione", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public int Id_LSRevisione
 		{
 			get { return this._Id_LSRevisione; }
@@ -628,7 +631,7 @@ namespace Tornenix.ERP.DBM
 		{
 			public int Id_LSArticolo; 
 			
-			public _d.Domain Domain { get { return _d.Domain.Classes; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			// N.B.: Aggiorna, se necessario, ToString() & ToResourceId() ---
 			private void initialize(int Id_LSArticolo) 

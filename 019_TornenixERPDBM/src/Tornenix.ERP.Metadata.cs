@@ -23,6 +23,7 @@ namespace Tornenix.ERP.DBM {
     [Serializable]
     [DebuggerStepThrough]
     [DebuggerDisplay("Provincia [{Cd_Nazione},{Cd_Provincia}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.Provincia")]
     [DbTable(Name = "dbo.Provincia", PrimaryKeys = "Cd_Nazione,Cd_Provincia")]
     public class Provincia : DbmEntity {
         
@@ -1312,7 +1313,7 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             public Domain Domain {
                 get {
-                    return Domain.Common;
+                    return Domain.ERP;
                 }
             }
             

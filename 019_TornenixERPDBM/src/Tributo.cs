@@ -16,6 +16,7 @@ using Tornenix.Linq.Dynamic;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Tributo")]
 	[DbTable(Name = "dbo.Tributo", PrimaryKeys = "Cd_Tributo")]
 	[Serializable, DebuggerDisplay("Tributo [{Cd_Tributo}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DebuggerStepThrough]
 	public class Tributo : DbmEntity

@@ -17,6 +17,7 @@ using Tornenix.Extensions;
 namespace Tornenix.ERP.DBM
 {
     [global::System.Serializable]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.GPAttivitaExtraInfo")]
     [global::Tornenix.DBM.Attributes.DbTable(Name = "dbo.GPAttivitaExtraInfo", PrimaryKeys = "Id_GPAttivita,Id_GPExtraInfo")]
     [DebuggerStepThrough]
     [DebuggerDisplay("GPAttivitaExtraInfo [{Id_GPAttivita},{Id_GPExtraInfo}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -262,11 +263,11 @@ namespace Tornenix.ERP.DBM
         {
           public int Id_GPAttivita;
           public int Id_GPExtraInfo;
-            public Tornenix.DBM.Domain Domain
+            public Domain Domain
           {
             get
             {
-              return Tornenix.DBM.Domain.Default;
+              return Domain.ERP;
             }
           }
           private void initialize(global::System.Int32 Id_GPAttivita, global::System.Int32 Id_GPExtraInfo)

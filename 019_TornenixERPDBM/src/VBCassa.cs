@@ -22,6 +22,7 @@ namespace Tornenix.ERP.DBM
 	/// Database table: [dbo].[VBCassa]
 	/// </summary>
 	[Serializable, DebuggerDisplay("VBCassa [{Cd_VBCassa}] (ChangeAction: {ChangeTracker.ChangeAction}) "), DebuggerStepThrough()]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.VBCassa")]
 	[DbTable(Name = "dbo.VBCassa", PrimaryKeys = "Cd_VBCassa")]
 	public class VBCassa : DbmEntity
 	{
@@ -352,7 +353,7 @@ namespace Tornenix.ERP.DBM
 				// string-based Where.
 				var where = "Cd_VBCassa = " + Cd_VBCassa.ToDLinq();
 				// A null, empty or blank extra filter leaves the key condition alone.
-				if (String_Extensions.IsNullOrWhiteSpace(extraFilter)) return where;
+				if (StringIsNnnnExtensions.IsNullOrWhiteSpace(extraFilter)) return where;
 				// Both sides are wrapped in parentheses, so an extra filter containing || cannot
 				// widen the match beyond this key.
 				return String_Extensions.Merge("({0}) && ({1})", new object[] { where, extraFilter });

@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
   using Tornenix.DBM.Attributes;
 
   /// <summary>Record della tabella [dbo].[VBCliente]</summary>
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.VBCliente")]
   [
   Serializable(),
   DebuggerStepThrough,
@@ -68,7 +69,7 @@ namespace Tornenix.ERP.DBM
       #region IPK members
       public Domain Domain
       {
-        get { return Domain.Sharded; }
+        get { return Domain.ERP; }
       }
 
       #endregion IPK members

@@ -17,6 +17,7 @@ namespace Tornenix.ERP.DBM {
 
     #region VBReparto
     
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.VBReparto")]
 	[DbTable(Name="dbo.VBReparto", PrimaryKeys="Cd_VBReparto")]
 	[Serializable]
 	[DebuggerDisplay("VBReparto [{Cd_VBReparto}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]

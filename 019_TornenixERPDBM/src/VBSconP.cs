@@ -13,12 +13,12 @@ using Tornenix.Extensions ;
 using Tornenix.Linq ;
 using Tornenix.Linq.Dynamic ;
 
-using sf = Tornenix.Data.Sql.SqlFunctions ;
 using Newtonsoft.Json;
 
 namespace Tornenix.ERP.DBM {
 	#region DBM_CLASS
 
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.VBSconP")]
 	[Tornenix.DBM.Attributes.DbTable(Name="dbo.VBSconP", PrimaryKeys = "Id_VBSconP")]
 	[DebuggerStepThrough]
 	[DebuggerDisplay("VBSconP [{Id_VBSconP}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -241,7 +241,7 @@ namespace Tornenix.ERP.DBM {
 				// TipoPag is the only cloned value that is normalised, keeping a cloned row within
 				// the char(1) Not Null column even when the changes dictionary supplies null or a
 				// longer string.
-				item._TipoPag = AdjustValue(changes.GetValueOrDefault("TipoPag", _TipoPag), allowNull: false, maxLength: 1); 
+				item._TipoPag = AdjustValue(changes.GetValueOrDefault("TipoPag", _TipoPag), false, 1); 
 				item._Ts = changes.GetValueOrDefault("Ts", _Ts); 
 			} // else if (changes == null) 
 			return item;			
@@ -297,6 +297,7 @@ namespace Tornenix.ERP.DBM {
 		#region DBM_COLUMNS
 
 		[global::Tornenix.DBM.Attributes.ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_VBSconP", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public global::System.Int32 Id_VBSconP
 		{
 			get
@@ -315,6 +316,7 @@ namespace Tornenix.ERP.DBM {
 		}
 		
 		[global::Tornenix.DBM.Attributes.ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, VEName="VBSconT")]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Id_VBSconT", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public global::System.Int32 Id_VBSconT
 		{
 			get
@@ -366,13 +368,13 @@ namespace Tornenix.ERP.DBM {
 			{
 				// Reads go through the same normalisation as writes, so a value loaded or cloned
 				// into the field still comes back non-null and at most one character long.
-				return AdjustValue(_TipoPag, allowNull: false, maxLength: 1);
+				return AdjustValue(_TipoPag, false, 1);
 			}
 			set
 			{
 				// Normalising before the comparison means values that normalise alike do not raise
 				// change notifications or mark the row modified.
-				value = AdjustValue(value, allowNull: false, maxLength: 1);
+				value = AdjustValue(value, false, 1);
 				if ((_TipoPag != value))
 				{ 
 					SendPropertyChanging("TipoPag", _TipoPag, value) ;
@@ -508,7 +510,7 @@ namespace Tornenix.ERP.DBM {
 		{
 			public global::System.Int32 Id_VBSconP;
 
-			public Domain Domain { get {  return Domain.Erp; } }
+			public Domain Domain { get {  return Domain.ERP; } }
 
 			private void initialize(global::System.Int32 Id_VBSconP)
 			{ 

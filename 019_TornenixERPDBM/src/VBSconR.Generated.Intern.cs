@@ -7,15 +7,9 @@ using Newtonsoft.Json;
 using Tornenix;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
-using Tornenix.ERP.DBM.Extensions;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Liq.DBM;
-using Tornenix.Liq.DBM.Virtual;
-using Tornenix.Liq.UI;
-using static Tornenix.Liq.DBM.Virtual.SpecialFunctions;
-using sf = Tornenix.Liq.DBM.Virtual.SpecialFunctions;
 
 namespace Tornenix.ERP.DBM {
   /// <summary>
@@ -24,6 +18,7 @@ namespace Tornenix.ERP.DBM {
   [Serializable()]
   [System.Diagnostics.DebuggerStepThrough()]
   [System.Diagnostics.DebuggerDisplay("VBSconR [{Id_VBSconR}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+  [global::System.Data.Linq.Mapping.Table(Name = "dbo.VBSconR")]
   [DbTable(Name = "dbo.VBSconR", PrimaryKeys="Id_VBSconR")]
   public class VBSconR: DbmEntity, ISqlIdentity {
 
@@ -294,6 +289,7 @@ namespace Tornenix.ERP.DBM {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private int _Id_VBSconR;
     [ColumnEx(Length = (short)4, Precision = (byte)10, SqlUserTypeId = 56)]
+    [global::System.Data.Linq.Mapping.Column(Storage = "_Id_VBSconR", AutoSync = global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType = "int Indentity(1,1) Not Null", CanBeNull = false, IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
     public int Id_VBSconR { get {
       return this._Id_VBSconR;
       }
@@ -1249,7 +1245,7 @@ namespace Tornenix.ERP.DBM {
       #endregion Members
 
       public Domain Domain {
-        get { return Domain.DBM; }
+        get { return Domain.ERP; }
       }
       
       #region Constructors

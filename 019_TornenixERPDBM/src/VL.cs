@@ -15,10 +15,10 @@ namespace Tornenix.ERP.DBM
 	using System.Data.SqlClient;
 	using Newtonsoft.Json;
 	using Tornenix.Linq.Dynamic;
-	using Tornenix.Diagnostics;
 	using Tornenix.Extensions;
 
 	[Serializable, DebuggerStepThrough, DebuggerDisplay("VL [{Cd_VL}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.VL")]
 	[DbTable(Name = "dbo.VL", PrimaryKeys ="Cd_VL")]
 	public class VL : DbmEntity
 	{
@@ -1133,7 +1133,7 @@ namespace Tornenix.ERP.DBM
 
 			public Domain Domain
 			{
-				get { return Domain.Tenant; }
+				get { return Domain.ERP; }
 			}
 
 			private void initialize(String Cd_VL)

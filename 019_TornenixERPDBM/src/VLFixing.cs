@@ -16,6 +16,7 @@ using System.Linq.Expressions;
 
 namespace Tornenix.ERP.DBM
 {
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.VLFixing")]
 	[DbTable(Name = "dbo.VLFixing", PrimaryKeys = "Cd_VL,Data")]
 	[Serializable]
 	[DebuggerDisplay("VLFixing [{Cd_VL},{Data}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -311,6 +312,7 @@ namespace Tornenix.ERP.DBM
 		
 		/// <summary>Colonna Data.</summary>
 		[ColumnEx(SqlUserTypeId=58, Length=4, Precision=16)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Data", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public System.DateTime Data
 		{
 			get
@@ -493,7 +495,7 @@ namespace Tornenix.ERP.DBM
                 return (e) => e.Cd_VL == Cd_VL && e.Data == Data;
             }
 			
-			public Domain Domain { get { return Domain.DC; } }
+			public Domain Domain { get { return Domain.ERP; } }
 			
 			public string ToResourceId(bool skipTenant = false)
 			{

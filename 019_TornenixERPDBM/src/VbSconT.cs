@@ -20,6 +20,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>
     /// Entità: VBSconT
     /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.VBSconT")]
     [DbTable(Name = @"dbo.VBSconT", PrimaryKeys = "Id_VBSconT")]
     [DebuggerStepThrough()]
     [DebuggerDisplay("VBSconT [{Id_VBSconT}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
@@ -1696,8 +1697,8 @@ namespace Tornenix.ERP.DBM
 
             public Domain Domain
             {
-                // Every key of this entity belongs to the AllUsers domain.
-                get { return Domain.AllUsers; }
+                // Every key of this entity belongs to the ERP domain.
+                get { return Domain.ERP; }
             }
 
             /// <summary>

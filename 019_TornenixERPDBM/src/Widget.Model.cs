@@ -10,12 +10,10 @@ using System.Data.SqlClient;
 using System.Data;
 using Tornenix.Extensions;
 using Tornenix.Linq.Dynamic;
-using Tornenix.Orm;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.ERP.DBM;
 using Tornenix.ERP.DBM.Enums;
-using Tornenix.ERP.DBM.Views;
 using Newtonsoft.Json;
 
 
@@ -25,6 +23,7 @@ namespace Tornenix.ERP.DBM
 	/// Maps the Widget table, keyed only by Nome; instances carry a ChangeTracker and validate
 	/// CK_Widget_Nome in C# so the same rule as the database check can fail before a save.
 	/// </summary>
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.Widget")]
 	[Tornenix.DBM.Attributes.DbTable(
 		PrimaryKeys = "Nome", Name = "dbo.Widget"
 		)]
@@ -47,7 +46,7 @@ namespace Tornenix.ERP.DBM
 			public string Nome;
 		
 			// IPK interface
-			public Domain Domain { get { return Domain.Company; } }
+			public Domain Domain { get { return Domain.ERP; } }
 
 			private void initialize(string Nome)
 			{
@@ -319,6 +318,7 @@ namespace Tornenix.ERP.DBM
 		SqlUserTypeId = 167, Length = 30, 
 		ChkName = "CK_Widget_Nome", ChkExpr = "([Nome]<>'' AND left([Nome],(1))='x')"
 		)]
+		[global::System.Data.Linq.Mapping.Column(Storage = "_Nome", CanBeNull = false, IsPrimaryKey = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
 		public string Nome
 		{
 		    // AdjustValue is also applied when reading, so a raw field set through Clone or a

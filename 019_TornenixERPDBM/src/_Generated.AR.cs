@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using Newtonsoft;
 using Tornenix;
-using Tornenix.Extensions.Linq;
 using Tornenix.DBM;
 using Tornenix.DBM.Attributes;
 using Tornenix.ERP;

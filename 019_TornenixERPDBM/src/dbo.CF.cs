@@ -5,7 +5,6 @@ using System.Xml.XPath;
 
 using Tornenix.DBM.Attributes;
 using Newtonsoft.Json;
-using Tornenix.Lib;
 using Tornenix.Data.Linq;
 using System.Data.Linq.SqlClient;
 using System.Data.Linq.Mapping;
@@ -110,7 +109,7 @@ namespace Tornenix.ERP.DBM
 					{
 						// Assigning null clears the foreign key, which the nullable association
 						// allows.
-						this._Cd_AE_NaturaGiuridica = default(Nullable<long>);
+						this._Cd_AE_NaturaGiuridica = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_AE_NaturaGiuridica));
 				}
@@ -147,7 +146,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_Agente_1 = default(Nullable<long>);
+						this._Cd_Agente_1 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_Agente_1));
 				}
@@ -182,7 +181,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_Agente_2 = default(Nullable<long>);
+						this._Cd_Agente_2 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_Agente_2));
 				}
@@ -217,7 +216,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_Aliquota = default(Nullable<long>);
+						this._Cd_Aliquota = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_Aliquota));
 				}
@@ -252,7 +251,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CACda = default(Nullable<long>);
+						this._Cd_CACda = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CACda));
 				}
@@ -289,7 +288,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CF_Fatt = default(Nullable<long>);
+						this._Cd_CF_Fatt = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CF_Fatt));
 				}
@@ -324,7 +323,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFClasse1 = default(Nullable<long>);
+						this._Cd_CFClasse1 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFClasse1));
 				}
@@ -362,8 +361,8 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFClasse1 = default(Nullable<long>);
-						this._Cd_CFClasse2 = default(Nullable<long>);
+						this._Cd_CFClasse1 = default(string);
+						this._Cd_CFClasse2 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFClasse2));
 				}
@@ -400,9 +399,9 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFClasse1 = default(Nullable<long>);
-						this._Cd_CFClasse2 = default(Nullable<long>);
-						this._Cd_CFClasse3 = default(Nullable<long>);
+						this._Cd_CFClasse1 = default(string);
+						this._Cd_CFClasse2 = default(string);
+						this._Cd_CFClasse3 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFClasse3));
 				}
@@ -437,7 +436,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFGruppo1 = default(Nullable<long>);
+						this._Cd_CFGruppo1 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFGruppo1));
 				}
@@ -473,8 +472,8 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFGruppo1 = default(Nullable<long>);
-						this._Cd_CFGruppo2 = default(Nullable<long>);
+						this._Cd_CFGruppo1 = default(string);
+						this._Cd_CFGruppo2 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFGruppo2));
 				}
@@ -511,9 +510,9 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFGruppo1 = default(Nullable<long>);
-						this._Cd_CFGruppo2 = default(Nullable<long>);
-						this._Cd_CFGruppo3 = default(Nullable<long>);
+						this._Cd_CFGruppo1 = default(string);
+						this._Cd_CFGruppo2 = default(string);
+						this._Cd_CFGruppo3 = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFGruppo3));
 				}
@@ -548,7 +547,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFSettore = default(Nullable<long>);
+						this._Cd_CFSettore = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFSettore));
 				}
@@ -585,7 +584,7 @@ namespace Tornenix.ERP.DBM
 					{
 						// Cd_CFStato is a short, unlike most of the other keys here, which are
 						// long.
-						this._Cd_CFStato = default(Nullable<short>);
+						this._Cd_CFStato = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFStato));
 				}
@@ -620,7 +619,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CFZona = default(Nullable<long>);
+						this._Cd_CFZona = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CFZona));
 				}
@@ -657,7 +656,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CGConto_Banca = default(Nullable<long>);
+						this._Cd_CGConto_Banca = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CGConto_Banca));
 				}
@@ -692,7 +691,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CGConto_Mastro = default(Nullable<long>);
+						this._Cd_CGConto_Mastro = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CGConto_Mastro));
 				}
@@ -727,7 +726,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_CGConto_Merce = default(Nullable<long>);
+						this._Cd_CGConto_Merce = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_CGConto_Merce));
 				}
@@ -762,7 +761,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._FTE_Cd_CN = default(Nullable<short>);
+						this._FTE_Cd_CN = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_FTE_Cd_CN));
 				}
@@ -797,7 +796,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOPorto = default(Nullable<long>);
+						this._Cd_DOPorto = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_DOPorto));
 				}
@@ -832,7 +831,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOSped = default(Nullable<long>);
+						this._Cd_DOSped = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_DOSped));
 				}
@@ -867,7 +866,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_DOVettore = default(Nullable<long>);
+						this._Cd_DOVettore = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_DOVettore));
 				}
@@ -902,7 +901,7 @@ namespace Tornenix.ERP.DBM
 					}
 					else
 					{
-						this._Cd_F24Comune = default(Nullable<long>);
+						this._Cd_F24Comune = default(string);
 					}
 					this.SendPropertyChanged(nameof(Ref_F24Comune));
 				}

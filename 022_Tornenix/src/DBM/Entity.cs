@@ -157,6 +157,21 @@ namespace Tornenix.DBM
             return value;
         }
 
+        /// <summary>
+        /// Without a size the column is taken as variable-length: a null size gives the
+        /// two-argument adjustment.
+        /// </summary>
+        protected string AdjustValue(string value,
+                                     bool   sqlCanBeNull,
+                                     int?   size) => size == null
+                                                         ? AdjustValue(value, sqlCanBeNull)
+                                                         : AdjustValue(value, sqlCanBeNull, size.Value);
+
+        /// <summary>
+        /// Trailing spaces are trimmed; null and blank values are kept as they are.
+        /// </summary>
+        protected string AdjustValue(string value) => value?.TrimEnd();
+
         protected string AdjustValue(string value,
                                      bool sqlCanBeNull)
         {

@@ -211,6 +211,9 @@ namespace Tornenix.Extensions {
             return cmd;
         }
 
+        /// <summary>The SQL command of a LINQ to SQL query, built by <see cref="GetCommand(DataContext, IQueryable, bool)"/>.</summary>
+        public static SqlCommand GetSqlCommand(this DataContext context, IQueryable query) => (SqlCommand)context.GetCommand(query, isForTranslate: false);
+
         public static int ExecuteCommandEx(this DataContext context, string command, params object[] parameters) {
             AdjustNullParameters(ref command, ref parameters);
             return context.ExecuteCommand(command, parameters);

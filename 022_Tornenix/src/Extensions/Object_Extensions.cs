@@ -53,6 +53,19 @@ namespace Tornenix.Extensions
             return value == null;
         }
 
+        public static bool IsNotNull(this object value)
+        {
+            return value != null;
+        }
+
+        /// <summary>
+        /// The value itself, or valueIfNull when it is null.
+        /// </summary>
+        public static T IfNull<T>(this T value, T valueIfNull) where T : class
+        {
+            return value ?? valueIfNull;
+        }
+
         /// <summary>
         /// Uses the current culture and throws when value is null.
         /// </summary>

@@ -396,5 +396,14 @@ namespace Tornenix.Extensions
             // The padding char is appended after the digits.
             return value.ToString(CultureInfo.InvariantCulture).PadRight(totalWidth, paddingChar);
         }
+
+        /// <summary>
+        /// The string padded on the right or cut to exactly totalWidth characters, like a char(totalWidth)
+        /// column; null gives totalWidth padding chars.
+        /// </summary>
+        public static string PadRightFixed(this string value, int totalWidth, char paddingChar = ' ')
+        {
+            return (value ?? string.Empty).PadRight(totalWidth, paddingChar).Substring(0, totalWidth);
+        }
     }
 }

@@ -35,6 +35,7 @@ namespace Tornenix.DBM.Attributes
     public string ExpressionCS { get; set; }
     public string ExpressionTS { get; set; }
     public string DepOnColums { get; set; }
+    public bool IsReadOnly { get; set; }
     private System.Collections.Generic.List<string> depOnColumsAA;
     /// <summary>
     /// Split without trimming, so "A, B" yields "A" and " B"; a null DepOnColums gives an empty

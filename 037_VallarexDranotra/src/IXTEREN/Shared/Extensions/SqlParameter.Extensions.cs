@@ -1000,5 +1000,31 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
                 throw new ArgumentException("Invalid base type for SqlParameter.GetInt64().");
             }
         }
+
+        // GetDecimal
+        //------------------------------------------------------------------------------------
+
+        public static Decimal GetDecimal(this SqlParameter p, Decimal valueForNull)
+        {
+            if (p.SqlValue == null)
+            {
+                return valueForNull;
+            }
+            else
+            if (p.SqlValue is SqlDecimal)
+            {
+                SqlDecimal sqlDecimal = ((SqlDecimal)p.SqlValue);
+                return sqlDecimal.IsNull ? valueForNull : sqlDecimal.Value;
+            }
+            else
+            if (p.SqlValue is Decimal)
+            {
+                return (Decimal)p.SqlValue;
+            }
+            else
+            {
+                throw new ArgumentException("Invalid base type for SqlParameter.GetDecimal().");
+            }
+        }
     }
 }

@@ -1,0 +1,132 @@
+// Entity of dbo.DOCommessaStato (states of a job order): the other entities and the DC of this part name it but the part did not hold it; written with the members they use.
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Diagnostics;
+using System.Linq;
+using System.Linq.Expressions;
+using Newtonsoft.Json;
+using Tornenix.DBM;
+using Tornenix.DBM.Attributes;
+using Tornenix.Extensions;
+
+namespace Tornenix.ERP.DBM
+{
+	/// <summary>Stato di una commessa.</summary>
+	[Serializable]
+	[DebuggerStepThrough]
+	[DebuggerDisplay("DOCommessaStato [{Cd_DOCommessaStato}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.DOCommessaStato")]
+	[DbTable(Name = "dbo.DOCommessaStato", PrimaryKeys = "Cd_DOCommessaStato")]
+	public class DOCommessaStato : DbmEntity {
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Cd_DOCommessaStato;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Descrizione;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntitySet<DOCommessa> _Set_DOCommessa;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntitySet<DOSottoCommessa> _Set_DOSottoCommessa;
+
+		public DOCommessaStato() {
+			ChangeTracker = new ChangeTracker();
+			Cd_DOCommessaStato = null;
+			Descrizione = null;
+			_Set_DOCommessa = new EntitySet<DOCommessa>(attach_Set_DOCommessa, detach_Set_DOCommessa);
+			_Set_DOSottoCommessa = new EntitySet<DOSottoCommessa>(attach_Set_DOSottoCommessa, detach_Set_DOSottoCommessa);
+		}
+
+		[JsonIgnore]
+		public override IPK IPK => new PK(Cd_DOCommessaStato);
+
+		[JsonIgnore]
+		public PK PK1 => new PK(Cd_DOCommessaStato);
+
+		[JsonIgnore]
+		public override object[] PKAsObjectArray => new object[] { Cd_DOCommessaStato };
+
+		[JsonIgnore]
+		public override string[] PKAsSqlLiteralArray => new string[] { Cd_DOCommessaStato.ToSqlLiteral() };
+
+		public static Expression<Func<DOCommessaStato, bool>> PkToWhere(object[] pks) => new PK(pks).ToWhere();
+
+		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
+		public new void AttachToContext(DC dc, bool attachChildren = true) {
+			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
+			base.AttachToContext(dc);
+			if (attachChildren && ChangeTracker.ChangeAction != ChangeAction.Insert) {
+				foreach (var e in Set_DOCommessa) e.AttachToContext(dc);
+				foreach (var e in Set_DOSottoCommessa) e.AttachToContext(dc);
+			}
+		}
+
+		/// <summary>Shallow copy of the columns; a key of changes (when given) replaces that column's value.</summary>
+		public DOCommessaStato Clone(Dictionary<string, object> changes = null) {
+			var to = new DOCommessaStato();
+			to._Cd_DOCommessaStato = changes.GetValueOrDefault("Cd_DOCommessaStato", _Cd_DOCommessaStato);
+			to._Descrizione = changes.GetValueOrDefault("Descrizione", _Descrizione);
+			return to;
+		}
+
+		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
+
+		public override string ToString() => $"DOCommessaStato(Cd_DOCommessaStato: {Cd_DOCommessaStato})";
+
+		[Column(Storage="_Cd_DOCommessaStato", DbType="char(3) Not Null", CanBeNull=false, IsPrimaryKey=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Cd_DOCommessaStato {
+			get { return AdjustValue(_Cd_DOCommessaStato, false, 3); }
+			set { value = AdjustValue(value, false, 3); if (_Cd_DOCommessaStato != value) { SendPropertyChanging("Cd_DOCommessaStato", _Cd_DOCommessaStato, value); _Cd_DOCommessaStato = value; SendPropertyChanged("Cd_DOCommessaStato"); } }
+		}
+
+		[Column(Storage="_Descrizione", DbType="varchar(80) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Descrizione {
+			get { return AdjustValue(_Descrizione, false); }
+			set { value = AdjustValue(value, false); if (_Descrizione != value) { SendPropertyChanging("Descrizione", _Descrizione, value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
+		}
+
+		[Association(Name="FK_DOCommessa_DOCommessaStato", Storage="_Set_DOCommessa", ThisKey="Cd_DOCommessaStato", OtherKey="Cd_DOCommessaStato")]
+		[JsonIgnore]
+		public EntitySet<DOCommessa> Set_DOCommessa {
+			get { return _Set_DOCommessa; }
+			set { _Set_DOCommessa.Assign(value); }
+		}
+
+		private void attach_Set_DOCommessa(DOCommessa entity) { SendPropertyChanging("Ref_DOCommessaStato"); entity.Ref_DOCommessaStato = this; }
+
+		private void detach_Set_DOCommessa(DOCommessa entity) { SendPropertyChanging("Ref_DOCommessaStato"); entity.Ref_DOCommessaStato = null; }
+
+		[Association(Name="FK_DOSottoCommessa_DOCommessaStato", Storage="_Set_DOSottoCommessa", ThisKey="Cd_DOCommessaStato", OtherKey="Cd_DOCommessaStato")]
+		[JsonIgnore]
+		public EntitySet<DOSottoCommessa> Set_DOSottoCommessa {
+			get { return _Set_DOSottoCommessa; }
+			set { _Set_DOSottoCommessa.Assign(value); }
+		}
+
+		private void attach_Set_DOSottoCommessa(DOSottoCommessa entity) { SendPropertyChanging("Ref_DOCommessaStato"); entity.Ref_DOCommessaStato = this; }
+
+		private void detach_Set_DOSottoCommessa(DOSottoCommessa entity) { SendPropertyChanging("Ref_DOCommessaStato"); entity.Ref_DOCommessaStato = null; }
+
+		/// <summary>Primary key (PK1) of the entity.</summary>
+		public class PK : IPK, IResourceId {
+
+			public string Cd_DOCommessaStato;
+
+			public Domain Domain => Domain.ERP;
+
+			public PK(string Cd_DOCommessaStato) { this.Cd_DOCommessaStato = Cd_DOCommessaStato; }
+
+			public PK(object[] pk, DC dc = null) : this(Convert.ToString(pk[0])) { }
+
+			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(string)), dc) { }
+
+			public string ToDLinqWhere(string extraFilter = null) {
+				var r = $"Cd_DOCommessaStato = {Cd_DOCommessaStato.ToDLinq()}";
+				return extraFilter.IsNullOrWhiteSpace() ? r : "({0}) && ({1})".Merge(r, extraFilter);
+			}
+
+			public Expression<Func<DOCommessaStato, bool>> ToWhere() => e => e.Cd_DOCommessaStato == Cd_DOCommessaStato;
+
+			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Cd_DOCommessaStato);
+
+			public override string ToString() => Cd_DOCommessaStato.ToString();
+		}
+	}
+}

@@ -1,0 +1,117 @@
+// Entity of dbo.MGMovDes (descriptions of stock movements): the other entities and the DC of this part name it but the part did not hold it; written with the members they use.
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Diagnostics;
+using System.Linq;
+using System.Linq.Expressions;
+using Newtonsoft.Json;
+using Tornenix.DBM;
+using Tornenix.DBM.Attributes;
+using Tornenix.Extensions;
+
+namespace Tornenix.ERP.DBM
+{
+	/// <summary>Descrizione di movimento di magazzino.</summary>
+	[Serializable]
+	[DebuggerStepThrough]
+	[DebuggerDisplay("MGMovDes [{Id_MGMovDes}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
+	[global::System.Data.Linq.Mapping.Table(Name = "dbo.MGMovDes")]
+	[DbTable(Name = "dbo.MGMovDes", PrimaryKeys = "Id_MGMovDes")]
+	public class MGMovDes : DbmEntity {
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private byte _Id_MGMovDes;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Descrizione;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntitySet<MGMov> _Set_MGMov;
+
+		public MGMovDes() {
+			ChangeTracker = new ChangeTracker();
+			Descrizione = null;
+			_Set_MGMov = new EntitySet<MGMov>(attach_Set_MGMov, detach_Set_MGMov);
+		}
+
+		[JsonIgnore]
+		public override IPK IPK => new PK(Id_MGMovDes);
+
+		[JsonIgnore]
+		public PK PK1 => new PK(Id_MGMovDes);
+
+		[JsonIgnore]
+		public override object[] PKAsObjectArray => new object[] { Id_MGMovDes };
+
+		[JsonIgnore]
+		public override string[] PKAsSqlLiteralArray => new string[] { Id_MGMovDes.ToSqlLiteral() };
+
+		public static Expression<Func<MGMovDes, bool>> PkToWhere(object[] pks) => new PK(pks).ToWhere();
+
+		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
+		public new void AttachToContext(DC dc, bool attachChildren = true) {
+			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
+			base.AttachToContext(dc);
+			if (attachChildren && ChangeTracker.ChangeAction != ChangeAction.Insert) {
+				foreach (var e in Set_MGMov) e.AttachToContext(dc);
+			}
+		}
+
+		/// <summary>Shallow copy of the columns; a key of changes (when given) replaces that column's value.</summary>
+		public MGMovDes Clone(Dictionary<string, object> changes = null) {
+			var to = new MGMovDes();
+			to._Id_MGMovDes = changes.GetValueOrDefault("Id_MGMovDes", _Id_MGMovDes);
+			to._Descrizione = changes.GetValueOrDefault("Descrizione", _Descrizione);
+			return to;
+		}
+
+		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
+
+		public override string ToString() => $"MGMovDes(Id_MGMovDes: {Id_MGMovDes})";
+
+		[Column(Storage="_Id_MGMovDes", DbType="tinyint Indentity(1,1) Not Null", CanBeNull=false, IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, UpdateCheck=UpdateCheck.WhenChanged)]
+		public byte Id_MGMovDes {
+			get { return _Id_MGMovDes; }
+			set { if (_Id_MGMovDes != value) { SendPropertyChanging("Id_MGMovDes", _Id_MGMovDes, value); _Id_MGMovDes = value; SendPropertyChanged("Id_MGMovDes"); } }
+		}
+
+		[Column(Storage="_Descrizione", DbType="varchar(30) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Descrizione {
+			get { return AdjustValue(_Descrizione, false); }
+			set { value = AdjustValue(value, false); if (_Descrizione != value) { SendPropertyChanging("Descrizione", _Descrizione, value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
+		}
+
+		[Association(Name="FK_MGMov_MGMovDes", Storage="_Set_MGMov", ThisKey="Id_MGMovDes", OtherKey="Id_MGMovDes")]
+		[JsonIgnore]
+		public EntitySet<MGMov> Set_MGMov {
+			get { return _Set_MGMov; }
+			set { _Set_MGMov.Assign(value); }
+		}
+
+		private void attach_Set_MGMov(MGMov entity) { SendPropertyChanging("Ref_MGMovDes"); entity.Ref_MGMovDes = this; }
+
+		private void detach_Set_MGMov(MGMov entity) { SendPropertyChanging("Ref_MGMovDes"); entity.Ref_MGMovDes = null; }
+
+		/// <summary>Primary key (PK1) of the entity.</summary>
+		public class PK : IPK, IResourceId {
+
+			public byte Id_MGMovDes;
+
+			public Domain Domain => Domain.ERP;
+
+			public PK(byte Id_MGMovDes) { this.Id_MGMovDes = Id_MGMovDes; }
+
+			public PK(object[] pk, DC dc = null) : this(Convert.ToByte(pk[0])) { }
+
+			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(byte)), dc) { }
+
+			public string ToDLinqWhere(string extraFilter = null) {
+				var r = $"Id_MGMovDes = {Id_MGMovDes.ToDLinq()}";
+				return extraFilter.IsNullOrWhiteSpace() ? r : "({0}) && ({1})".Merge(r, extraFilter);
+			}
+
+			public Expression<Func<MGMovDes, bool>> ToWhere() => e => e.Id_MGMovDes == Id_MGMovDes;
+
+			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Id_MGMovDes);
+
+			public override string ToString() => Id_MGMovDes.ToString();
+		}
+	}
+}
