@@ -47,7 +47,7 @@ public static class License
 
 	private static void inizialize(System.Data.SqlClient.SqlConnection adbConnection)
 	{
-		licenseDict = adbConnection.ExecuteDictionary<string, object>
+		licenseDict = adbConnection.ExecDictionary<string, object>
 		(
 			"Select Convert(varchar(max), Name) As Name, Value From aad.License",
 			StringComparer.OrdinalIgnoreCase

@@ -528,7 +528,7 @@ namespace Tornenix.Web
 								From	Operatore O
 								Where Id_Operatore = @IdUser";
 
-            var userInfo = connection.ExecuteDynamic(sqlOpUserInfo, sessionId.ToSqlParameter("@SessionId"), idUser.ToSqlParameter("@IdUser")).FirstOrDefault();
+            var userInfo = connection.ExecDynamic(sqlOpUserInfo, sessionId.ToSqlParameter("@SessionId"), idUser.ToSqlParameter("@IdUser")).FirstOrDefault();
 
             const string sqlOperatoreDocumento = @"select * from OperatoreDO_DranotraWeb where Id_Operatore =  @IdUser";
 

@@ -67,14 +67,6 @@ namespace Tornenix.Extensions
             }
         }
 
-        public static Dictionary<T1, T2> ExecuteDictionary<T1, T2>(this SqlConnection conn, string queryText, IEqualityComparer<T1> comparer, params SqlParameter[] sqlParms)
-        {
-            using (var cmd = conn.CreateCommand(queryText, sqlParms))
-            {
-                return cmd.ExecuteDictionary<T1, T2>(comparer);
-            }
-        }
-
         /// <summary>
         /// Results are materialized with ToList before the connection is closed, because deferred
         /// enumeration would need an open connection. If the query throws, a connection opened here
@@ -136,16 +128,6 @@ namespace Tornenix.Extensions
                 cmd.Transaction = transaction;
                 return SqlCommand_Extensions.ExecObject<T>(cmd);
             }
-        }
-
-        /// <summary>
-        /// The text is run as given, not as a stored procedure. Parameters go through as
-        /// SqlParameter objects.
-        /// </summary>
-        public static IEnumerable<dynamic> ExecuteDynamic(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms)
-        {
-            using (SqlCommand cmd = conn.CreateCommand(queryText, sqlParms))
-                return cmd.ExecuteDynamic();
         }
 
         /// <summary>

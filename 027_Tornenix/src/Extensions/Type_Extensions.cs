@@ -327,7 +327,7 @@ namespace Tornenix.Extensions
                 ?? Throw.MissingMethodException(type, name, null);
         }
 
-        public static MethodInfo GetMethodWeiN(this Type type, string name, Type[] types)
+        public static MethodInfo GetMethodWeiN(this Type type, string name, params Type[] types)
         {
             return type.GetMethod(name, types)
                 ?? Throw.MissingMethodException(type, name, null);

@@ -6,18 +6,11 @@ using System.Runtime.InteropServices;
 namespace Tornenix.Drawing.Quantizer
 {
 	/// <summary>
-	/// Turns an image into an 8 bits per pixel indexed bitmap: an optional first pass looks at
-	/// every pixel, then the palette is built and a second pass maps every pixel to an index.
+	/// Turns an image into an 8 bits per pixel indexed bitmap: the palette is built, then every
+	/// pixel is mapped to an index.
 	/// </summary>
 	public abstract class Quantizer
 	{
-		private readonly bool singlePass;
-
-		protected Quantizer(bool singlePass)
-		{
-			this.singlePass = singlePass;
-		}
-
 		public Bitmap Quantize(Image source)
 		{
 			int width = source.Width, height = source.Height;
@@ -38,9 +31,6 @@ namespace Tornenix.Drawing.Quantizer
 				}
 				finally { copy.UnlockBits(sourceData); }
 
-				if (!singlePass)
-					foreach (var argb in pixels) InitialQuantizePixel(new Color32(argb));
-
 				var output = new Bitmap(width, height, PixelFormat.Format8bppIndexed);
 				output.Palette = GetPalette(output.Palette);
 				var outputData = output.LockBits(bounds, ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
@@ -59,12 +49,7 @@ namespace Tornenix.Drawing.Quantizer
 		}
 
 		/// <summary>
-		/// First pass, only for quantizers that are not single pass.
-		/// </summary>
-		protected virtual void InitialQuantizePixel(Color32 pixel) { }
-
-		/// <summary>
-		/// Second pass: the palette index of the pixel.
+		/// The palette index of the pixel.
 		/// </summary>
 		protected abstract byte QuantizePixel(Color32 pixel);
 
@@ -100,7 +85,7 @@ namespace Tornenix.Drawing.Quantizer
 	{
 		protected Color[] Colors;
 
-		public PaletteQuantizer(System.Collections.ArrayList palette) : base(true)
+		public PaletteQuantizer(System.Collections.ArrayList palette)
 		{
 			Colors = new Color[palette.Count];
 			palette.CopyTo(Colors);

@@ -25,21 +25,17 @@ namespace Tornenix.Linq.Dynamic
 		/// Queryable.Where for a query whose element type is known only at run time.
 		/// </summary>
 		public static IQueryable Where(this IQueryable source, LambdaExpression predicate)
-			=> call(source, nameof(Queryable.Where), predicate);
+			=> Core.DynamicQueryableExtensions.Where(source, predicate);
 
 		public static IQueryable OrderBy(this IQueryable source, LambdaExpression keySelector)
 			=> source.Provider.CreateQuery(Expression.Call(typeof(Queryable), nameof(Queryable.OrderBy),
 				new[] { source.ElementType, keySelector.ReturnType }, source.Expression, Expression.Quote(keySelector)));
 
 		public static IQueryable Take(this IQueryable source, int count)
-			=> source.Provider.CreateQuery(Expression.Call(typeof(Queryable), nameof(Queryable.Take),
-				new[] { source.ElementType }, source.Expression, Expression.Constant(count)));
+			=> Core.DynamicQueryableExtensions.Take(source, count);
 
 		public static int Count(this IQueryable source)
-			=> source.Provider.Execute<int>(Expression.Call(typeof(Queryable), nameof(Queryable.Count), new[] { source.ElementType }, source.Expression));
-
-		private static IQueryable call(IQueryable source, string method, LambdaExpression lambda)
-			=> source.Provider.CreateQuery(Expression.Call(typeof(Queryable), method, new[] { source.ElementType }, source.Expression, Expression.Quote(lambda)));
+			=> Core.DynamicQueryableExtensions.Count(source);
 
 		public static IQueryable Select(this IQueryable source, string selector, params object[] values)
 			=> Core.DynamicQueryableExtensions.Select(source, selector, values);

@@ -1,5 +1,5 @@
-using System;
 using Newtonsoft.Json;
+using Tornenix.Extensions;
 
 namespace TelsaVel.Serialization
 {
@@ -8,12 +8,6 @@ namespace TelsaVel.Serialization
 	/// </summary>
 	public static class SerializerSettingsForSQL
 	{
-		private static readonly Lazy<JsonSerializerSettings> current = new Lazy<JsonSerializerSettings>(() => new JsonSerializerSettings
-		{
-			NullValueHandling = NullValueHandling.Ignore,
-			DateTimeZoneHandling = DateTimeZoneHandling.RoundtripKind,
-		});
-
-		public static JsonSerializerSettings Current => current.Value;
+		public static JsonSerializerSettings Current => JsonSerializerSettingsEx.IgnoreNull;
 	}
 }

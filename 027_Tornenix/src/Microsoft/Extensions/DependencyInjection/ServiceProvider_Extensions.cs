@@ -3,7 +3,7 @@ namespace Microsoft.Extensions.DependencyInjection;
 public static class ServiceProvider_Extensions {
 
 	/// <summary>
-	/// Shorthand for <code> ServiceLocator.SetLocatorProvider(<paramref name="serviceProvider"/>, false) </code>
+	/// Shorthand for <code> ServiceLocator.SetLocatorProvider(<paramref name="serviceProvider"/>, true) </code>
 	/// </summary>
 	/// <param name="onlyIfNotAlreadyRegisterd">prevents swapping the service provider if one has already been registered.
 	/// If <code>false</code> (default), any pre-registered services (through <see cref="ServiceLocator.SetLocatorProvider"/>) will be disposed.</param>

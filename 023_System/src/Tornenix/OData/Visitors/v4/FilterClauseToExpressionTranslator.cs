@@ -147,7 +147,7 @@ namespace Tornenix.OData.Visitors.v4
         throw new Exception("Property/Field " + type.Name + " not found in " + memberName);
     }
 
-    static readonly MethodInfo miParse = typeof(Enum).GetMethodWeiN("Parse", new[] { typeof(Type), typeof(string), typeof(bool) });
+    static readonly MethodInfo miParse = typeof(Enum).GetMethodWeiN("Parse", typeof(Type), typeof(string), typeof(bool));
 	
 	/// <summary>
 	/// Interfaces have no BaseType chain, so their inherited interfaces are collected recursively
@@ -458,7 +458,7 @@ namespace Tornenix.OData.Visitors.v4
     {
         // The static method is looked up on the left operand's type, with both operand types as
         // the parameter list.
-        MethodInfo mi = left.Type.GetMethodWeiN(methodName, new[] { left.Type, right.Type });
+        MethodInfo mi = left.Type.GetMethodWeiN(methodName, left.Type, right.Type);
         return Expression.Call(null, mi, left, right);
     }
 
