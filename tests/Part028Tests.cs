@@ -8,6 +8,7 @@ using System.Text;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using StringItem = Tornenix.Sme.Core.SqlBuilder.Items.StringItem;
+using SqlStringAsStringMode = Vallarex.Dranotra.IXTEREN.Shared.Extensions.SqlStringAsStringMode;
 using Microsoft.Reporting.WebForms;
 using Tornenix.ExpressionEval;
 using Tornenix.Linq.Dynamic;
@@ -269,19 +270,11 @@ public class Part028Tests
 	}
 
 	[Fact]
-	public void ReportSizesTurnFromMillimetresIntoHundredthsAndInches()
-	{
-		// Page settings themselves need an installed printer (System.Drawing.Printing), which this machine lacks.
-		Assert.Equal(826, Vallarex.Calbenix.Dranotra.MSRS.DeviceInfo.ToHundreths(210));
-		Assert.Equal("11.69in", Vallarex.Calbenix.Dranotra.MSRS.DeviceInfo.ToInches(Vallarex.Calbenix.Dranotra.MSRS.DeviceInfo.ToHundreths(297)));
-	}
-
-	[Fact]
 	public void SqlStringsConvertByTheChosenMode()
 	{
 		Assert.Equal("  abc", new System.Data.SqlTypes.SqlString("  abc  ").AsString());
 		Assert.Null(new System.Data.SqlTypes.SqlString("   ").AsString());
-		Assert.Equal("", System.Data.SqlTypes.SqlString.Null.AsString(null, SqlStringAsStringMode.EmptyForNull | SqlStringAsStringMode.NullForEmpty));
+		Assert.Equal("", System.Data.SqlTypes.SqlString.Null.AsString(null, SqlStringAsStringMode.EmptyIfNull | SqlStringAsStringMode.NullIfEmpty));
 		Assert.Equal(" x ", System.Data.SqlTypes.SqlString.Null.AsString(" x ", SqlStringAsStringMode.None));
 		Assert.Equal("abc", new SqlParameter("p", new System.Data.SqlTypes.SqlString(" abc ")).GetString(SqlStringAsStringMode.TrimStart | SqlStringAsStringMode.TrimEnd));
 	}

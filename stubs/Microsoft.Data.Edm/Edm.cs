@@ -2,11 +2,10 @@
 namespace Microsoft.Data.Edm
 {
     /// <summary>
-    /// An entity data model: the entity types it knows, here kept as their CLR types.
+    /// An entity data model. The suite only hands it on, so it has no members here.
     /// </summary>
     public interface IEdmModel
     {
-        System.Collections.Generic.IReadOnlyDictionary<string, System.Type> EntitySets { get; }
     }
 
     /// <summary>

@@ -13,32 +13,25 @@ namespace System.Web.Http.OData
     {
         public ODataQueryContext(IEdmModel model, Type elementClrType)
         {
-            Model = model ?? throw new ArgumentNullException(nameof(model));
-            ElementClrType = elementClrType ?? throw new ArgumentNullException(nameof(elementClrType));
+            if (model == null) throw new ArgumentNullException(nameof(model));
+            if (elementClrType == null) throw new ArgumentNullException(nameof(elementClrType));
         }
-
-        public IEdmModel Model { get; }
-        public Type ElementClrType { get; }
     }
 }
 
 namespace System.Web.Http.OData.Builder
 {
     /// <summary>
-    /// Builds a model from the CLR types of the entity sets added to it.
+    /// Builds a model; the suite reads nothing from it, so the entity sets added are not kept.
     /// </summary>
     public class ODataConventionModelBuilder
     {
-        private readonly Dictionary<string, Type> entitySets = new Dictionary<string, Type>();
+        public void EntitySet<TEntityType>(string name) where TEntityType : class { }
 
-        public void EntitySet<TEntityType>(string name) where TEntityType : class => entitySets[name] = typeof(TEntityType);
-
-        public IEdmModel GetEdmModel() => new Model(new Dictionary<string, Type>(entitySets));
+        public IEdmModel GetEdmModel() => new Model();
 
         private class Model : IEdmModel
         {
-            public Model(IReadOnlyDictionary<string, Type> entitySets) { EntitySets = entitySets; }
-            public IReadOnlyDictionary<string, Type> EntitySets { get; }
         }
     }
 }
@@ -96,16 +89,14 @@ namespace System.Web.Http.OData.Query
 
         public ODataQueryOptions(ODataQueryContext context, HttpRequestMessage request)
         {
-            Context = context ?? throw new ArgumentNullException(nameof(context));
-            Request = request ?? throw new ArgumentNullException(nameof(request));
+            if (context == null) throw new ArgumentNullException(nameof(context));
+            if (request == null) throw new ArgumentNullException(nameof(request));
             var query = HttpUtility.ParseQueryString(request.RequestUri?.Query ?? string.Empty);
             RawValues = query.AllKeys
                 .Where(k => k != null && k.StartsWith("$", StringComparison.Ordinal))
                 .ToDictionary(k => k, k => query[k], StringComparer.OrdinalIgnoreCase);
         }
 
-        public ODataQueryContext Context { get; }
-        public HttpRequestMessage Request { get; }
         public IReadOnlyDictionary<string, string> RawValues { get; }
 
         /// <summary>

@@ -1,12 +1,13 @@
 using System;
 using System.Data.SqlTypes;
+using SqlStringAsStringMode = Vallarex.Dranotra.IXTEREN.Shared.Extensions.SqlStringAsStringMode;
 
 namespace Tornenix.Sme.Core.Extensions {
 	public static class ExtMth_SqlTypes {
 		public static string AsString(this SqlString sqlValue) {
 			// Default: trims trailing whitespace and maps null or blank to null. "abc  " gives
 			// "abc", and "   " gives null.
-			return sqlValue.AsString(null, SqlStringAsStringMode.TrimEnd | SqlStringAsStringMode.NullForEmpty);
+			return sqlValue.AsString(null, SqlStringAsStringMode.TrimEnd | SqlStringAsStringMode.NullIfEmpty);
 		}
 
 		public static string AsString(this SqlString sqlValue, string valueForNull, SqlStringAsStringMode mode) {
@@ -15,10 +16,10 @@ namespace Tornenix.Sme.Core.Extensions {
 			if (mode == SqlStringAsStringMode.None)
 				return value;
 
-			// A null skips trimming entirely. It becomes empty only under EmptyForNull, and that
-			// empty is returned before NullForEmpty is checked.
+			// A null skips trimming entirely. It becomes empty only under EmptyIfNull, and that
+			// empty is returned before NullIfEmpty is checked.
 			if (value == null) {
-				if ((mode & SqlStringAsStringMode.EmptyForNull) == SqlStringAsStringMode.None)
+				if ((mode & SqlStringAsStringMode.EmptyIfNull) == SqlStringAsStringMode.None)
 					return null;
 				return string.Empty;
 			}
@@ -28,10 +29,10 @@ namespace Tornenix.Sme.Core.Extensions {
 			if ((mode & SqlStringAsStringMode.TrimEnd) != SqlStringAsStringMode.None)
 				value = value.TrimEnd();
 
-			// Whitespace-only input is empty by now if a trim flag was set, so NullForEmpty also
+			// Whitespace-only input is empty by now if a trim flag was set, so NullIfEmpty also
 			// catches blanks.
 			if (value == string.Empty) {
-				if ((mode & SqlStringAsStringMode.NullForEmpty) == SqlStringAsStringMode.None)
+				if ((mode & SqlStringAsStringMode.NullIfEmpty) == SqlStringAsStringMode.None)
 					return string.Empty;
 				return null;
 			}

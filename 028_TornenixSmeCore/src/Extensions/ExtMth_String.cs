@@ -13,18 +13,18 @@ namespace Tornenix.Sme.Core.Extensions {
 		}
 
 		public static bool IsNullOrEmpty(this string value) {
-			return string.IsNullOrEmpty(value);
+			return StringIsNnnnExtensions.IsNullOrEmpty(value);
 		}
 
 		public static bool IsNullOrWhiteSpace(this string value) {
-			return string.IsNullOrWhiteSpace(value);
+			return StringIsNnnnExtensions.IsNullOrWhiteSpace(value);
 		}
 
 		/// <summary>
 		/// Throws on null; blanks are not empty.
 		/// </summary>
 		public static bool IsEmpty(this string value) {
-			return value.Length == 0;
+			return StringIsNnnnExtensions.IsEmpty(value);
 		}
 
 		public static string Replicate(this string value, int count) {

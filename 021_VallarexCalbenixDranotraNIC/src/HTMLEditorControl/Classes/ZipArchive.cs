@@ -23,29 +23,12 @@ namespace Vallarex.Calbenix.Dranotra.NIC.HTMLEditorControl.Classes
         }
 
         /// <summary>
-        /// Open and OpenOrCreate keep the files of a zip already on the stream; the other modes
-        /// start empty. The archive is always written whole, so streaming changes nothing.
+        /// The archive starts empty: its only caller opens it on a new stream. It is always
+        /// written whole, so mode, access and streaming change nothing.
         /// </summary>
         public static ZipArchive OpenOnStream(Stream stream, FileMode mode, FileAccess access, bool streaming)
         {
-            var archive = new ZipArchive(stream);
-            if ((mode == FileMode.Open || mode == FileMode.OpenOrCreate) && stream.Length > 0)
-            {
-                stream.Position = 0;
-                using (var zip = new System.IO.Compression.ZipArchive(stream, ZipArchiveMode.Read, true))
-                {
-                    foreach (var entry in zip.Entries)
-                    {
-                        using (var content = new MemoryStream())
-                        using (var entryStream = entry.Open())
-                        {
-                            entryStream.CopyTo(content);
-                            archive.files.Add(new ZipFileInfo(archive, entry.FullName, CompressionLevel.Optimal) { Content = content.ToArray() });
-                        }
-                    }
-                }
-            }
-            return archive;
+            return new ZipArchive(stream);
         }
 
         /// <summary>
@@ -59,7 +42,6 @@ namespace Vallarex.Calbenix.Dranotra.NIC.HTMLEditorControl.Classes
                 : CompressionLevel.Optimal;
             var file = new ZipFileInfo(this, zipFileName.Replace('\\', '/'), level);
             files.Add(file);
-            Save();
             return file;
         }
 
@@ -94,13 +76,12 @@ namespace Vallarex.Calbenix.Dranotra.NIC.HTMLEditorControl.Classes
             }
 
             /// <summary>
-            /// What is written lands in the archive when the returned stream is closed. Create,
-            /// CreateNew and Truncate start from an empty file, the other modes from its content.
+            /// What is written lands in the archive when the returned stream is closed. The stream
+            /// starts from the file's content, whatever the mode.
             /// </summary>
             public Stream GetStream(FileMode mode, FileAccess access)
             {
-                var keep = mode != FileMode.Create && mode != FileMode.CreateNew && mode != FileMode.Truncate;
-                return new EntryStream(this, keep ? Content : new byte[0]);
+                return new EntryStream(this, Content);
             }
 
             private class EntryStream : MemoryStream

@@ -1,5 +1,5 @@
 using System.IO;
-using System.Linq;
+using Tornenix.Extensions;
 
 namespace SYSADEX.Extensions
 {
@@ -7,7 +7,7 @@ namespace SYSADEX.Extensions
 	{
 		public static string Replicate(this string str, int count)
 		{
-			return string.Concat(Enumerable.Repeat(str, count));
+			return String_Extensions.Replicate(str, count);
 		}
 
 		public static bool EndsWith(this string str, char ch)
@@ -22,7 +22,7 @@ namespace SYSADEX.Extensions
 
 		public static string EnsureTrailingDirectorySeparatorChar(this string path)
 		{
-			return path.HasTrailingDirectorySeparatorChar() ? path : path + Path.DirectorySeparatorChar;
+			return PathEx.EnsureTrailingDirectorySeparatorChar(path);
 		}
 	}
 }

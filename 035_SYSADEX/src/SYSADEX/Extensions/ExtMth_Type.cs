@@ -1,5 +1,5 @@
 using System;
-using System.IO;
+using Tornenix.Extensions;
 
 namespace SYSADEX.Extensions
 {
@@ -10,12 +10,7 @@ namespace SYSADEX.Extensions
 		/// </summary>
 		public static string GetManifestResourceString(this Type type, string resourceName)
 		{
-			using (Stream stream = type.Assembly.GetManifestResourceStream(type, resourceName))
-			{
-				if (stream == null) { throw new Exception("Resource " + resourceName + " is not present."); }
-
-				using (StreamReader reader = new StreamReader(stream)) { return reader.ReadToEnd(); }
-			}
+			return Type_Extensions.GetManifestResourceToString(type, resourceName);
 		}
 	}
 }

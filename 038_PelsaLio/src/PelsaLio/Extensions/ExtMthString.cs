@@ -1,5 +1,5 @@
 using System;
-using System.Linq;
+using Tornenix.Extensions;
 
 namespace PelsaLio.Extensions
 {
@@ -8,20 +8,20 @@ namespace PelsaLio.Extensions
     /// </summary>
     internal static class ExtMthString
     {
-        internal static bool IsNullOrEmpty(this string value) { return string.IsNullOrEmpty(value); }
+        internal static bool IsNullOrEmpty(this string value) { return StringIsNnnnExtensions.IsNullOrEmpty(value); }
 
-        internal static bool IsNullOrWhiteSpace(this string value) { return string.IsNullOrWhiteSpace(value); }
+        internal static bool IsNullOrWhiteSpace(this string value) { return StringIsNnnnExtensions.IsNullOrWhiteSpace(value); }
 
         // A null string never starts with anything.
         internal static bool StartsWithIcIc(this string str, string value) { return str != null && str.StartsWith(value, StringComparison.InvariantCultureIgnoreCase); }
 
         // "String format {0}".Merge(arg): string.Format with the string as format.
-        internal static string Merge(this string str, params object[] args) { return string.Format(str, args); }
+        internal static string Merge(this string str, params object[] args) { return String_Extensions.Merge(str, args); }
 
         // "0".Replicate(3) gives "000"; a count of 0 gives "".
-        internal static string Replicate(this string str, int count) { return string.Concat(Enumerable.Repeat(str, count)); }
+        internal static string Replicate(this string str, int count) { return String_Extensions.Replicate(str, count); }
 
         // The first 'length' characters, or the whole string when it is shorter.
-        internal static string Left(this string str, int length) { return str.Length > length ? str.Substring(0, length) : str; }
+        internal static string Left(this string str, int length) { return String_Extensions.Left(str, length); }
     }
 }

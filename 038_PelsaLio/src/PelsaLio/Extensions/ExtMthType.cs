@@ -1,4 +1,5 @@
 using System;
+using Tornenix.Extensions;
 
 namespace PelsaLio.Extensions
 {
@@ -8,6 +9,6 @@ namespace PelsaLio.Extensions
     internal static class ExtMthType
     {
         // True for reference types and Nullable<T>: the types that can hold null.
-        internal static bool CanBeNull(this Type type) { return !type.IsValueType || Nullable.GetUnderlyingType(type) != null; }
+        internal static bool CanBeNull(this Type type) { return Type_Extensions.IsNullable(type); }
     }
 }
