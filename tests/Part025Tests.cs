@@ -45,12 +45,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Between_IncludesBothBounds()
-        {
-            Assert.True(5.Between(1, 5));
-        }
-
-        [Fact]
         public void Enum_Selected_GivesEveryMemberWhoseBitsAreSet()
         {
             Assert.Equal(new[] { FileAccess.Read, FileAccess.Write, FileAccess.ReadWrite }, Selected(FileAccess.ReadWrite).ToArray());
@@ -239,8 +233,9 @@ namespace Tests
         }
 
         [Fact]
-        public void Between_OutsideOrReversedBoundsIsFalse()
+        public void Between_IncludesBothBounds_OutsideOrReversedBoundsIsFalse()
         {
+            Assert.True(5.Between(1, 5));
             Assert.False(0.Between(1, 5));
             Assert.False(3.Between(5, 1));
             Assert.True("b".Between("a", "c"));

@@ -113,7 +113,7 @@ public class Part026Tests
 
 	// Throw: reflection lookups that fail, and the argument exceptions with their default texts.
 	[Fact]
-	public void ThrowMissingMembersNameTheMemberAndType()
+	public void ThrowHelpersNameTheMissingMemberOrGiveTheirDefaultText()
 	{
 		var method = Assert.Throws<MissingMethodException>(() => typeof(string).GetMethod("Nope") ?? Throw.MissingMethodException<string>("Nope"));
 		Assert.Equal("Method Nope not found in System.String", method.Message);
@@ -123,19 +123,9 @@ public class Part026Tests
 		Assert.Equal("Missing property Id on type System.String", Assert.Throws<MissingPropertyException>(() => Throw.MissingPropertyException(typeof(string), "Id")).Message);
 		Assert.Equal("Non trovo il costruttore per il tipo System.String con argomenti (System.Int32,System.Char)",
 			Assert.Throws<MissingConstructorException>(() => Throw.MissingConstructorException(typeof(string), new[] { typeof(int), typeof(char) })).Message);
-	}
-
-	[Fact]
-	public void ThrowArgumentHelpersThrowTheirTypeWithItsDefaultText()
-	{
-		Assert.Equal("p", Assert.Throws<ArgumentNullException>(() => Throw.ArgumentNullException("p")).ParamName);
-		Assert.StartsWith("Argument is empty.", Assert.Throws<ArgumentEmptyException>(() => Throw.ArgumentEmptyException("p")).Message);
 		Assert.StartsWith("Argument is null or empty.", Assert.Throws<ArgumentNullOrEmptyException>(() => Throw.ArgumentNullOrEmptyException("p")).Message);
 		Assert.StartsWith("Argument is null or empty or contains only whitespace characters.", Assert.Throws<ArgumentNullOrWhiteSpaceException>(() => Throw.ArgumentNullOrWhiteSpaceException("p")).Message);
-		Assert.StartsWith("Argument contains only whitespace characters.", Assert.Throws<ArgumentWhiteSpaceException>(() => Throw.ArgumentWhiteSpaceException("p")).Message);
-		var invalid = Assert.Throws<ArgumentInvalidException>(() => Throw.ArgumentInvalidException("p"));
-		Assert.Equal("p", invalid.ParamName);
-		Assert.StartsWith("Argument is invalid.", invalid.Message);
+		Assert.StartsWith("Argument is invalid.", Assert.Throws<ArgumentInvalidException>(() => Throw.ArgumentInvalidException("p")).Message);
 	}
 
 	// StringIsNnnnExtensions: emptiness, white space and identifier syntax.

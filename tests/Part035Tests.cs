@@ -108,15 +108,15 @@ namespace Tests
 		}
 
 		[Theory]
-		[InlineData("<dirs />")]
-		[InlineData("<files srcHome=\"rel/\" />")]
-		[InlineData("<files dstHome=\"/no/trailing/separator\" />")]
-		[InlineData("<files><file src=\"/a.dll\" /></files>")]
-		[InlineData("<files><file id=\"1\" /></files>")]
-		[InlineData("<files><file id=\"1\" src=\"/folder/\" dst=\"/file\" /></files>")]
-		public void Directives_Malformed_AreRejected(string xml)
+		[InlineData("<dirs />", "Incorrect root element in xml copy file directives")]
+		[InlineData("<files srcHome=\"rel/\" />", "srcHome path must be rooted!")]
+		[InlineData("<files dstHome=\"/no/trailing/separator\" />", "dstHome must a folder name terminating with '\\'")]
+		[InlineData("<files><file src=\"/a.dll\" /></files>", "Id cannot be null")]
+		[InlineData("<files><file id=\"1\" /></files>", "src cannot be null")]
+		[InlineData("<files><file id=\"1\" src=\"/folder/\" dst=\"/file\" /></files>", "dst must a folder name terminating with '\\'")]
+		public void Directives_Malformed_AreRejected(string xml, string message)
 		{
-			Assert.ThrowsAny<Exception>(() => TransactionFileCopy.LoadFromXml(xml));
+			Assert.Equal(message, Assert.Throws<Exception>(() => TransactionFileCopy.LoadFromXml(xml)).Message);
 		}
 
 		[Fact]

@@ -38,25 +38,12 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Cd_DOCommessaStato);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Cd_DOCommessaStato);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Cd_DOCommessaStato };
 
 		[JsonIgnore]
 		public override string[] PKAsSqlLiteralArray => new string[] { Cd_DOCommessaStato.ToSqlLiteral() };
 
 		public static Expression<Func<DOCommessaStato, bool>> PkToWhere(object[] pks) => new PK(pks).ToWhere();
-
-		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
-			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
-			base.AttachToContext(dc);
-			if (attachChildren && ChangeTracker.ChangeAction != ChangeAction.Insert) {
-				foreach (var e in Set_DOCommessa) e.AttachToContext(dc);
-				foreach (var e in Set_DOSottoCommessa) e.AttachToContext(dc);
-			}
-		}
 
 		/// <summary>Shallow copy of the columns; a key of changes (when given) replaces that column's value.</summary>
 		public DOCommessaStato Clone(Dictionary<string, object> changes = null) {
@@ -67,8 +54,6 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
-
-		public override string ToString() => $"DOCommessaStato(Cd_DOCommessaStato: {Cd_DOCommessaStato})";
 
 		[Column(Storage="_Cd_DOCommessaStato", DbType="char(3) Not Null", CanBeNull=false, IsPrimaryKey=true, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_DOCommessaStato {
@@ -104,18 +89,14 @@ namespace Tornenix.ERP.DBM
 
 		private void detach_Set_DOSottoCommessa(DOSottoCommessa entity) { SendPropertyChanging("Ref_DOCommessaStato"); entity.Ref_DOCommessaStato = null; }
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public string Cd_DOCommessaStato;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(string Cd_DOCommessaStato) { this.Cd_DOCommessaStato = Cd_DOCommessaStato; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToString(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(string)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Cd_DOCommessaStato = {Cd_DOCommessaStato.ToDLinq()}";
@@ -123,10 +104,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<DOCommessaStato, bool>> ToWhere() => e => e.Cd_DOCommessaStato == Cd_DOCommessaStato;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Cd_DOCommessaStato);
-
-			public override string ToString() => Cd_DOCommessaStato.ToString();
 		}
 	}
 }

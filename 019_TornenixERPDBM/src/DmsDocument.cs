@@ -36,9 +36,6 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Id_DmsDocument);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Id_DmsDocument);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Id_DmsDocument };
 
 		[JsonIgnore]
@@ -49,7 +46,7 @@ namespace Tornenix.ERP.DBM
 		public int SqlIdentityProperty { get => Id_DmsDocument; set => Id_DmsDocument = value; }
 
 		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
+		public void AttachToContext(DC dc, bool attachChildren = true) {
 			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			base.AttachToContext(dc);
 		}
@@ -65,8 +62,6 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
-
-		public override string ToString() => $"DmsDocument(Id_DmsDocument: {Id_DmsDocument})";
 
 		[Column(Storage="_Id_DmsDocument", DbType="int Indentity(1,1) Not Null", CanBeNull=false, IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, UpdateCheck=UpdateCheck.WhenChanged)]
 		public int Id_DmsDocument {
@@ -109,18 +104,14 @@ namespace Tornenix.ERP.DBM
 			}
 		}
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public int Id_DmsDocument;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(int Id_DmsDocument) { this.Id_DmsDocument = Id_DmsDocument; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToInt32(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(int)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Id_DmsDocument = {Id_DmsDocument.ToDLinq()}";
@@ -128,10 +119,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<DmsDocument, bool>> ToWhere() => e => e.Id_DmsDocument == Id_DmsDocument;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Id_DmsDocument);
-
-			public override string ToString() => Id_DmsDocument.ToString();
 		}
 	}
 }

@@ -32,21 +32,12 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Cd_DmsType);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Cd_DmsType);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Cd_DmsType };
 
 		[JsonIgnore]
 		public override string[] PKAsSqlLiteralArray => new string[] { Cd_DmsType.ToSqlLiteral() };
 
 		public static Expression<Func<DmsType, bool>> PkToWhere(object[] pks) => new PK(pks).ToWhere();
-
-		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
-			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
-			base.AttachToContext(dc);
-		}
 
 		/// <summary>Shallow copy of the columns; a key of changes (when given) replaces that column's value.</summary>
 		public DmsType Clone(Dictionary<string, object> changes = null) {
@@ -57,26 +48,20 @@ namespace Tornenix.ERP.DBM
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
 
-		public override string ToString() => $"DmsType(Cd_DmsType: {Cd_DmsType})";
-
 		[Column(Storage="_Cd_DmsType", DbType="char(2) Not Null", CanBeNull=false, IsPrimaryKey=true, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_DmsType {
 			get { return AdjustValue(_Cd_DmsType, false, 2); }
 			set { value = AdjustValue(value, false, 2); if (_Cd_DmsType != value) { SendPropertyChanging("Cd_DmsType", _Cd_DmsType, value); _Cd_DmsType = value; SendPropertyChanged("Cd_DmsType"); } }
 		}
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public string Cd_DmsType;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(string Cd_DmsType) { this.Cd_DmsType = Cd_DmsType; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToString(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(string)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Cd_DmsType = {Cd_DmsType.ToDLinq()}";
@@ -84,10 +69,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<DmsType, bool>> ToWhere() => e => e.Cd_DmsType == Cd_DmsType;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Cd_DmsType);
-
-			public override string ToString() => Cd_DmsType.ToString();
 		}
 	}
 }

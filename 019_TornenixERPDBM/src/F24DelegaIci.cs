@@ -46,9 +46,6 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Id_F24DelegaIci);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Id_F24DelegaIci);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Id_F24DelegaIci };
 
 		[JsonIgnore]
@@ -59,7 +56,7 @@ namespace Tornenix.ERP.DBM
 		public int SqlIdentityProperty { get => Id_F24DelegaIci; set => Id_F24DelegaIci = value; }
 
 		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
+		public void AttachToContext(DC dc, bool attachChildren = true) {
 			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			base.AttachToContext(dc);
 		}
@@ -79,8 +76,6 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
-
-		public override string ToString() => $"F24DelegaIci(Id_F24DelegaIci: {Id_F24DelegaIci})";
 
 		[Column(Storage="_Id_F24DelegaIci", DbType="int Indentity(1,1) Not Null", CanBeNull=false, IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, UpdateCheck=UpdateCheck.WhenChanged)]
 		public int Id_F24DelegaIci {
@@ -249,18 +244,14 @@ namespace Tornenix.ERP.DBM
 			}
 		}
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public int Id_F24DelegaIci;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(int Id_F24DelegaIci) { this.Id_F24DelegaIci = Id_F24DelegaIci; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToInt32(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(int)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Id_F24DelegaIci = {Id_F24DelegaIci.ToDLinq()}";
@@ -268,10 +259,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<F24DelegaIci, bool>> ToWhere() => e => e.Id_F24DelegaIci == Id_F24DelegaIci;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Id_F24DelegaIci);
-
-			public override string ToString() => Id_F24DelegaIci.ToString();
 		}
 	}
 }

@@ -35,24 +35,12 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Id_MGMovDes);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Id_MGMovDes);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Id_MGMovDes };
 
 		[JsonIgnore]
 		public override string[] PKAsSqlLiteralArray => new string[] { Id_MGMovDes.ToSqlLiteral() };
 
 		public static Expression<Func<MGMovDes, bool>> PkToWhere(object[] pks) => new PK(pks).ToWhere();
-
-		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
-			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
-			base.AttachToContext(dc);
-			if (attachChildren && ChangeTracker.ChangeAction != ChangeAction.Insert) {
-				foreach (var e in Set_MGMov) e.AttachToContext(dc);
-			}
-		}
 
 		/// <summary>Shallow copy of the columns; a key of changes (when given) replaces that column's value.</summary>
 		public MGMovDes Clone(Dictionary<string, object> changes = null) {
@@ -63,8 +51,6 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
-
-		public override string ToString() => $"MGMovDes(Id_MGMovDes: {Id_MGMovDes})";
 
 		[Column(Storage="_Id_MGMovDes", DbType="tinyint Indentity(1,1) Not Null", CanBeNull=false, IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, UpdateCheck=UpdateCheck.WhenChanged)]
 		public byte Id_MGMovDes {
@@ -89,18 +75,14 @@ namespace Tornenix.ERP.DBM
 
 		private void detach_Set_MGMov(MGMov entity) { SendPropertyChanging("Ref_MGMovDes"); entity.Ref_MGMovDes = null; }
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public byte Id_MGMovDes;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(byte Id_MGMovDes) { this.Id_MGMovDes = Id_MGMovDes; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToByte(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(byte)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Id_MGMovDes = {Id_MGMovDes.ToDLinq()}";
@@ -108,10 +90,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<MGMovDes, bool>> ToWhere() => e => e.Id_MGMovDes == Id_MGMovDes;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Id_MGMovDes);
-
-			public override string ToString() => Id_MGMovDes.ToString();
 		}
 	}
 }

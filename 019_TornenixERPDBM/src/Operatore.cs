@@ -77,9 +77,6 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Id_Operatore);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Id_Operatore);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Id_Operatore };
 
 		[JsonIgnore]
@@ -90,7 +87,7 @@ namespace Tornenix.ERP.DBM
 		public int SqlIdentityProperty { get => Id_Operatore; set => Id_Operatore = value; }
 
 		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
+		public void AttachToContext(DC dc, bool attachChildren = true) {
 			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			base.AttachToContext(dc);
 			if (attachChildren && ChangeTracker.ChangeAction != ChangeAction.Insert) {
@@ -129,8 +126,6 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
-
-		public override string ToString() => $"Operatore(Id_Operatore: {Id_Operatore})";
 
 		[Column(Storage="_Id_Operatore", DbType="int Indentity(1,1) Not Null", CanBeNull=false, IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, UpdateCheck=UpdateCheck.WhenChanged)]
 		public int Id_Operatore {
@@ -423,18 +418,14 @@ namespace Tornenix.ERP.DBM
 
 		private void detach_Set_OperatoreWidget(OperatoreWidget entity) { SendPropertyChanging("Ref_Operatore"); entity.Ref_Operatore = null; }
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public int Id_Operatore;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(int Id_Operatore) { this.Id_Operatore = Id_Operatore; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToInt32(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(int)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Id_Operatore = {Id_Operatore.ToDLinq()}";
@@ -442,10 +433,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<Operatore, bool>> ToWhere() => e => e.Id_Operatore == Id_Operatore;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Id_Operatore);
-
-			public override string ToString() => Id_Operatore.ToString();
 		}
 	}
 }

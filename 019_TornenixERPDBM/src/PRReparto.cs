@@ -34,24 +34,12 @@ namespace Tornenix.ERP.DBM
 		public override IPK IPK => new PK(Cd_PRReparto);
 
 		[JsonIgnore]
-		public PK PK1 => new PK(Cd_PRReparto);
-
-		[JsonIgnore]
 		public override object[] PKAsObjectArray => new object[] { Cd_PRReparto };
 
 		[JsonIgnore]
 		public override string[] PKAsSqlLiteralArray => new string[] { Cd_PRReparto.ToSqlLiteral() };
 
 		public static Expression<Func<PRReparto, bool>> PkToWhere(object[] pks) => new PK(pks).ToWhere();
-
-		/// <summary>Attaches the entity to the context for saving; with attachChildren, also the loaded children of each set.</summary>
-		public new void AttachToContext(DC dc, bool attachChildren = true) {
-			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
-			base.AttachToContext(dc);
-			if (attachChildren && ChangeTracker.ChangeAction != ChangeAction.Insert) {
-				foreach (var e in Set_PRRisorsa) e.AttachToContext(dc);
-			}
-		}
 
 		/// <summary>Shallow copy of the columns; a key of changes (when given) replaces that column's value.</summary>
 		public PRReparto Clone(Dictionary<string, object> changes = null) {
@@ -61,8 +49,6 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public override object CloneBase(Dictionary<string, object> changes) => Clone(changes);
-
-		public override string ToString() => $"PRReparto(Cd_PRReparto: {Cd_PRReparto})";
 
 		[Column(Storage="_Cd_PRReparto", DbType="char(10) Not Null", CanBeNull=false, IsPrimaryKey=true, UpdateCheck=UpdateCheck.WhenChanged)]
 		public string Cd_PRReparto {
@@ -81,18 +67,14 @@ namespace Tornenix.ERP.DBM
 
 		private void detach_Set_PRRisorsa(PRRisorsa entity) { SendPropertyChanging("Ref_PRReparto"); entity.Ref_PRReparto = null; }
 
-		/// <summary>Primary key (PK1) of the entity.</summary>
-		public class PK : IPK, IResourceId {
+		/// <summary>Primary key of the entity.</summary>
+		public class PK : IPK {
 
 			public string Cd_PRReparto;
-
-			public Domain Domain => Domain.ERP;
 
 			public PK(string Cd_PRReparto) { this.Cd_PRReparto = Cd_PRReparto; }
 
 			public PK(object[] pk, DC dc = null) : this(Convert.ToString(pk[0])) { }
-
-			public PK(ResourceId resourceId, DC dc = null) : this(resourceId.DecodeKey(typeof(string)), dc) { }
 
 			public string ToDLinqWhere(string extraFilter = null) {
 				var r = $"Cd_PRReparto = {Cd_PRReparto.ToDLinq()}";
@@ -100,10 +82,6 @@ namespace Tornenix.ERP.DBM
 			}
 
 			public Expression<Func<PRReparto, bool>> ToWhere() => e => e.Cd_PRReparto == Cd_PRReparto;
-
-			public string ToResourceId(bool skipTenant = false) => ResourceId.Encode(Cd_PRReparto);
-
-			public override string ToString() => Cd_PRReparto.ToString();
 		}
 	}
 }
