@@ -37,7 +37,7 @@ namespace TelsaVel.Extension
         /// </summary>
         class Win32Window : System.Windows.Forms.IWin32Window
         {
-            public IntPtr Handle => new IntPtr(EnvDte.dte.MainWindow.HWnd);
+            public IntPtr Handle => (IntPtr)EnvDte.dte.MainWindow.HWnd;
         }
 
         public static bool IsFolder(this ProjectItem projectItem) =>
