@@ -1,6 +1,5 @@
 using System;
 using Vallarex.Calbenix;
-using OptionDescription = Vallarex.Calbenix.CommandLineArgs.OptionParsing.OptionDescriptionAttribute;
 
 namespace Vallarex.Calbenix.Dranotra.MSRS.Tools {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using Vallarex.Calbenix;
-using OptionDescription = Vallarex.Calbenix.CommandLineArgs.OptionParsing.OptionDescriptionAttribute;
 
 namespace Vallarex.Calbenix.Dranotra.MSRS.Tools {
     /// <summary>

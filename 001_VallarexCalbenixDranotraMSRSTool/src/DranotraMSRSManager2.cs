@@ -5,7 +5,6 @@ using System.Text;
 using Microsoft.Reporting.WinForms;
 using Microsoft.ReportingServices.ReportingService2010;
 using Vallarex.Calbenix.Dranotra.MSRS.Tools;
-using Vallarex.Calbenix.Data.db;
 
 namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 {

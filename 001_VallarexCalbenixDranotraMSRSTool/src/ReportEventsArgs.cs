@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Microsoft.ReportingServices.ReportingService2010;
-using Vallarex.Calbenix.Data.db;
 using Microsoft.Reporting.WinForms;
 using System.ComponentModel;
 

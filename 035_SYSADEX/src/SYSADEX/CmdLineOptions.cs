@@ -1,4 +1,5 @@
 using RenroNo;
+using Vallarex.Calbenix.CommandLineArgs;
 
 namespace SYSADEX
 {

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
-namespace RenroNo
+namespace Vallarex.Calbenix.CommandLineArgs
 {
     /// <summary>
     /// Command line parsing over the public fields of a subclass that carry an OptionDescription:
-    /// "-Name value" or "-ShortForm value" (names ignore case), a bool field is set by its switch
-    /// alone, and "-?", "-h" or "-help" asks for help.
+    /// "-Name value" or "-ShortForm value" (or with "/"; names ignore case), a bool field is set by
+    /// its switch alone, an IntPtr takes a number, and "-?", "-h" or "-help" asks for help.
     /// </summary>
     public class OptionParsing
     {
@@ -42,8 +42,8 @@ namespace RenroNo
         {
             for (int i = 0; i < args.Length; i++)
             {
-                string name = args[i].TrimStart('-');
-                if (!args[i].StartsWith("-")) { errors.Add(string.Format("Unexpected argument \"{0}\"", args[i])); continue; }
+                string name = args[i].TrimStart('-', '/');
+                if (!args[i].StartsWith("-") && !args[i].StartsWith("/")) { errors.Add(string.Format("Unexpected argument \"{0}\"", args[i])); continue; }
                 if (name == "?" || string.Equals(name, "h", StringComparison.OrdinalIgnoreCase) || string.Equals(name, "help", StringComparison.OrdinalIgnoreCase)) { HelpRequested = true; continue; }
 
                 FieldInfo field = Options.FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(Describe(f).ShortForm, name, StringComparison.OrdinalIgnoreCase));
@@ -55,7 +55,7 @@ namespace RenroNo
                 if (i + 1 >= args.Length) { errors.Add(string.Format("Option \"{0}\" needs a value", args[i])); continue; }
                 try
                 {
-                    field.SetValue(this, Convert.ChangeType(args[++i], field.FieldType));
+                    field.SetValue(this, field.FieldType == typeof(IntPtr) ? new IntPtr(long.Parse(args[++i])) : Convert.ChangeType(args[++i], field.FieldType));
                 }
                 catch (Exception)
                 {
@@ -81,6 +81,15 @@ namespace RenroNo
         public string GetErrors()
         {
             return string.Join(Environment.NewLine, errors);
+        }
+
+        /// <summary>
+        /// Writes the errors, if any, then the options.
+        /// </summary>
+        public void PrintOptions(string indent)
+        {
+            if (HasErrors) { Console.WriteLine(GetErrors()); }
+            Console.WriteLine("Options:" + Environment.NewLine + GetOptions(indent + "\t"));
         }
 
         public string GetOptions(string indent)
