@@ -1,5 +1,6 @@
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 namespace Vallarex.Calbenix.Dranotra.QDM
 {

@@ -3,6 +3,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 namespace Vallarex.Calbenix.Dranotra.QDM
 {

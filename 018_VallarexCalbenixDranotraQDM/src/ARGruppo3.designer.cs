@@ -7,6 +7,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 	using System.Collections.Generic;
 	using System.Linq.Expressions;
 	using System;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="ARGruppo3")]
 	[global::System.Serializable()]

@@ -5,8 +5,6 @@ namespace Vallarex.Calbenix.Dranotra.QDM
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using Vallarex.Calbenix.Dranotra;
-    using Vallarex.Calbenix.Dranotra.CoreOrm;
-    using Vallarex.Calbenix.Dranotra.DALClient;
 
     /// <summary>
     /// Maps a row of the CAVda table, keyed by the string Cd_CAVda and linked to a formula and to

@@ -5,8 +5,6 @@ namespace Vallarex.Calbenix.Dranotra.QDM
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using Vallarex.Calbenix.Dranotra;
-    using Vallarex.Calbenix.Dranotra.CoreOrm;
-    using Vallarex.Calbenix.Dranotra.DALClient;
 
     /// <summary>
     /// Maps a row of the CAVdaGruppo table; groups form a tree through the optional parent key

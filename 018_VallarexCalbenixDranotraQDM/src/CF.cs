@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using Calbenix.Dranotra.Gestionale;
 using System.Linq.Expressions;
 using System.Data.Linq.Mapping;
 using System;
 using System.Data.Linq;
 using System.Xml.Linq;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 namespace Vallarex.Calbenix.Dranotra.QDM {
     /// <summary>

@@ -4,6 +4,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	/// <summary>
 	/// Entity for table CFCli. It has no change notifications, so LINQ to SQL finds changes by

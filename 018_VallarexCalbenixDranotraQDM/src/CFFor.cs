@@ -4,6 +4,7 @@ using System.Data.Linq.Mapping;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Xml.Linq;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 namespace Vallarex.Calbenix.Dranotra.QDM
 {
 	[global::System.Serializable]

@@ -4,11 +4,8 @@ using System.Data.SqlClient;
 using System.Data.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
-using Calbenix;
-using Calbenix.Data.Linq;
-using Calbenix.Dranotra;
-using Calbenix.Dranotra.Query;
-using Calbenix.Dranotra.Core;
+using Vallarex.Calbenix;
+using Vallarex.Calbenix.Dranotra;
 
 namespace Vallarex.Calbenix.Dranotra.QDM
 {

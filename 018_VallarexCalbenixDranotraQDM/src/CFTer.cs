@@ -5,6 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Xml.Linq;
 using System.Collections.Generic;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 namespace Vallarex.Calbenix.Dranotra.QDM
 {

@@ -4,6 +4,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
 	using System.Collections.Generic;
 	using System.Linq.Expressions;
 	using System;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	[Serializable]
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="MPData")]

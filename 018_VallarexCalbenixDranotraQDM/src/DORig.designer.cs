@@ -6,6 +6,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 	using System.Linq.Expressions;
 	using System;
 	using Vallarex.Calbenix.Dranotra.IxterenEnums;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 	
 	[System.Serializable()]
 	[Table(Name="DORig")]

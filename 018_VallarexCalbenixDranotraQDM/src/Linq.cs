@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 namespace Vallarex.Calbenix.Dranotra.QDM
 {

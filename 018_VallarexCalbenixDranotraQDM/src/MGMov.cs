@@ -7,6 +7,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 	using System.Collections.Generic;
 	using System.Linq.Expressions;
 	using System;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	/// <summary>
 	/// Maps one stock movement row of MGMov; the key is the composite of Id_MGMov, DataMov and
@@ -137,10 +138,10 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		}
 		
 		/// <summary>
-		/// Part of the key yet database generated, so two movements with the same Id_MGMov and
-		/// DataMov are told apart only after insert.
+		/// Database generated, and named by PrimaryKey0, but not a key member of the mapping: LINQ to
+		/// SQL takes one database-generated key member, Id_MGMov, which alone tells movements apart.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="OrderCol", Storage="_OrderCol", IsPrimaryKey=true, IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="OrderCol", Storage="_OrderCol", IsDbGenerated=true)]
 		public byte OrderCol
 		{
 			get

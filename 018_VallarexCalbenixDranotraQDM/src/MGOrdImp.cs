@@ -7,6 +7,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 	using System.Collections.Generic;
 	using System.Linq.Expressions;
 	using System;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	/// <summary>
 	/// Row of the MGOrdImp table. Each row ties an item, an optional lot, a warehouse and an

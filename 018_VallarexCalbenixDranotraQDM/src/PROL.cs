@@ -4,6 +4,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
     using System.Data.Linq.Mapping;
     using System.Collections.Generic;
     using System.Linq.Expressions;
+    using Vallarex.Calbenix.Dranotra.DORRANOR;
     
     
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 namespace Vallarex.Calbenix.Dranotra.QDM
 {

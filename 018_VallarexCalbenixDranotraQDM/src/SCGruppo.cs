@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
-using Calbenix.Dranotra;
-using Calbenix.Dranotra.LINQ;
+using Vallarex.Calbenix.Dranotra;
 namespace Vallarex.Calbenix.Dranotra.QDM
 {
     /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
-using Calbenix.Dranotra;
+using Vallarex.Calbenix.Dranotra;
 namespace Vallarex.Calbenix.Dranotra.QDM
 {
 	/// <summary>

@@ -8,6 +8,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 	using System.Linq.Expressions;
 	using System;
 	using System.Xml.Linq;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	[global::System.Serializable]
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="DOSottoCommessa")]

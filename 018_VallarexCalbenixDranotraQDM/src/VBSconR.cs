@@ -5,6 +5,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
 	using System.Data.Linq.Mapping;
 	using System;
 	using System.Collections.Generic;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	[global::System.Serializable][global::System.Data.Linq.Mapping.TableAttribute(Name="VBSconR")]
 	public class VBSconR

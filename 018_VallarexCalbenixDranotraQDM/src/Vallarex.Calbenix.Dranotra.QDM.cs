@@ -5,6 +5,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 	using System.Collections.Generic;
 	using System.Linq.Expressions;
 	using System;
+	using Vallarex.Calbenix.Dranotra.DORRANOR;
 
 	/// <summary>
 	/// Maps the langAR table or view: one row per item code Cd_AR. Trimmed text, null-for-empty

@@ -54,5 +54,25 @@ namespace PelsaVex
 
 			return recordSetClass;
 		}
+
+		/// <summary>
+		/// Esegue la query SQL e restituisce il RecordSet salvato nel formato XML di ADO, come testo.
+		/// </summary>
+		public string ExecuteRecordSetXS(string stmt, params string[] parms)
+		{
+			StreamClass streamClass = new StreamClass();
+			this.ExecuteRecordSet(stmt, parms).Save(streamClass, PersistFormatEnum.adPersistXML);
+			return streamClass.ReadText(-1);
+		}
+
+		/// <summary>
+		/// Esegue la query SQL e restituisce il RecordSet salvato nel formato binario di ADO (ADTG).
+		/// </summary>
+		public byte[] ExecuteRecordSetBS(string stmt, params string[] parms)
+		{
+			StreamClass streamClass = new StreamClass();
+			this.ExecuteRecordSet(stmt, parms).Save(streamClass, PersistFormatEnum.adPersistADTG);
+			return (byte[])streamClass.Read(-1);
+		}
 	}
 }

@@ -1,5 +1,5 @@
 using System.Data.Linq;
-using Calbenix.Dranotra;
+using Vallarex.Calbenix.Dranotra;
 
 namespace PelsaVex
 {

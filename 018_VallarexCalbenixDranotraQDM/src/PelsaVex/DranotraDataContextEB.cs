@@ -1,5 +1,5 @@
 using System;
-using Calbenix.Dranotra;
+using Vallarex.Calbenix.Dranotra;
 
 namespace PelsaVex
 {

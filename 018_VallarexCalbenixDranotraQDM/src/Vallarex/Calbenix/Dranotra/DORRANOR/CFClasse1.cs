@@ -3,9 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using Calbenix.Dranotra.Mou;
-using Calbenix.Dranotra.Repository;
-using Calbenix.Dranotra.Utility;
 
 
 using ADODB;

@@ -4,6 +4,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using System.Xml.Linq;
+using Vallarex.Calbenix.Dranotra.QDM;
 
 namespace Vallarex.Calbenix.Dranotra.DORRANOR
 {

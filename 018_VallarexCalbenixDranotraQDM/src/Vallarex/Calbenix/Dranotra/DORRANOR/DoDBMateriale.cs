@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
+using Vallarex.Calbenix.Dranotra.QDM;
 
 namespace Vallarex.Calbenix.Dranotra.DORRANOR
 {

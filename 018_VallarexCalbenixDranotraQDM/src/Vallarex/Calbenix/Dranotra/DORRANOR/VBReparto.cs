@@ -6,10 +6,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 
 using Vallarex.Calbenix.Dranotra;
-using Vallarex.Calbenix.Dranotra.CustomAttributes;
-using Vallarex.Calbenix.Dranotra.BizRules;
-using Vallarex.Calbenix.Dranotra.BizObjects;
-using Vallarex.Calbenix.Dranotra.BizObjects.Resources;
+using Vallarex.Calbenix.Dranotra.QDM;
 
 
 /// <summary>
