@@ -4,6 +4,7 @@ using System.Linq;
 using Microsoft.Web.Administration;
 using System.Threading;
 using System.Web;
+using Tornenix.Extensions;
 
 namespace DravaNia
 {

@@ -2,7 +2,7 @@ using Microsoft.Win32;
 using System;
 using System.Windows.Forms;
 
-namespace DravaNia
+namespace DravaNia.Wizard
 {
     /// <summary>
     /// Text box with a vertical scroll bar and line queries sent straight to the native edit

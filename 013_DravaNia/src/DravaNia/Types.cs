@@ -11,10 +11,14 @@ namespace DravaNia
 {
     public enum OpEnum { Create, Update, Remove }
     public enum AppTypeEnum { Altro, WApp, WAppOld, PelsaVex }
-    public enum SubStepStatus { NotYetChecked, Running, CheckedOK, CheckedKO }
     /// <summary>
     /// Append continues the current line, as the counts after the "in corso ..." messages show.
     /// </summary>
     public enum LogMode { Replace, Append, AppendNewLine }
 
+}
+
+namespace DravaNia.Wizard
+{
+    public enum SubStepStatus { NotYetChecked, Running, CheckedOK, CheckedKO }
 }

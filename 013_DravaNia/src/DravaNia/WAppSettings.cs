@@ -2,6 +2,7 @@ using Microsoft.Win32;
 using System;
 using System.Data.SqlClient;
 using System.Xml.Linq;
+using Tornenix.Extensions;
 
 namespace DravaNia
 {

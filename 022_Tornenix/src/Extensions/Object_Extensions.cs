@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Tornenix.Extensions
 {
@@ -57,6 +58,8 @@ namespace Tornenix.Extensions
         {
             return value != null;
         }
+
+        public static bool IsNotIn<T>(this T obj, params T[] c) => !c.Contains(obj);
 
         /// <summary>
         /// The value itself, or valueIfNull when it is null.

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
+using Tornenix.Extensions;
 
 namespace DravaNia.Wizard
 {

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
+using Tornenix.Extensions;
 
 #endregion
 

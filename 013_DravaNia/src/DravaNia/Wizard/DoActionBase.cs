@@ -4,6 +4,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.ComponentModel;
+using Tornenix.Extensions;
 
 namespace DravaNia.Wizard
 {

@@ -8,6 +8,7 @@ using System.IO;
 using Microsoft.Web.Administration;
 using System.Threading.Tasks;
 using System.Linq;
+using Tornenix.Extensions;
 
 namespace DravaNia.Wizard
 {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Threading.Tasks;
+using Tornenix.Extensions;
 
 namespace DravaNia.Wizard
 {

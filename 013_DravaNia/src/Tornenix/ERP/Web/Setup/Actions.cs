@@ -6,6 +6,8 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using DravaNia;
+using Tornenix.Extensions;
+using Vallarex.Dranotra.SqlClrDeployer;
 
 namespace Tornenix.ERP.Web.Setup
 {
@@ -135,7 +137,7 @@ namespace Tornenix.ERP.Web.Setup
         {
             string stdOut = null;
             string stdErr = null;
-            int iRetCode = await Task.Run<int>(() => { return ProcessHlpr.ExecuteWait(exe, args, workDir, out stdOut, out stdErr); });
+            int iRetCode = await Task.Run<int>(() => { return ProcessHelper.ExecuteWait(exe, args, workDir, out stdOut, out stdErr); });
             // Any text on stderr fails the step, even with exit code 0.
             if (iRetCode == 0 && stdErr.IsNullOrWhiteSpace())
             {
