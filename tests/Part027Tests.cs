@@ -25,8 +25,8 @@ using PathEx = Tornenix.Extensions.PathEx;
 
 namespace Tests
 {
-    // Part 027: Tornenix.Extensions. The SqlConnection/SqlCommand Exec* helpers need SQL Server and
-    // are tested here only up to the checks they make before reaching it.
+    // Part 027: Tornenix.Extensions. The SqlConnection/SqlCommand Exec* helpers are tested here up to the checks they
+    // make before reaching SQL Server; Part027SqlServerTests runs them on the SQL Server stand-in.
     public class Part027Tests
     {
         enum Kind { None, Big }

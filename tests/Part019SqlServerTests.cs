@@ -1,0 +1,50 @@
+using System.Data.SqlClient;
+using System.Linq;
+using Tornenix.ERP.DBM;
+using Tornenix.Extensions;
+using Xunit;
+
+namespace Tests
+{
+	// Part 019: the ERP data context (LINQ to SQL) against SQL Server, here the stand-in. The context names no provider, so
+	// LINQ to SQL asks the server its version.
+	[Collection("SQL Server stand-in")]
+	public class Part019SqlServerTests
+	{
+		private readonly SqlServerFixture server;
+
+		public Part019SqlServerTests(SqlServerFixture server) { this.server = server; }
+
+		[Fact]
+		public void SubmittedEntityIsWrittenInItsOwnTransactionAndFoundByItsKey()
+		{
+			using (var master = new SqlConnection(server.ConnectionString("master")))
+			{
+				master.Open();
+				master.ExecNonQuery("Create Database Erp019");
+			}
+			string cs = server.ConnectionString("Erp019");
+			using (var conn = new SqlConnection(cs))
+			{
+				conn.Open();
+				conn.ExecNonQuery("Create Table dbo.AE_Carica (Cd_AE_Carica Char(2) Not Null Primary Key, Descrizione VarChar(Max) Not Null)");
+			}
+
+			using (var dc = new DC(cs, objectTrackingEnabled: true))
+			{
+				dc.InsertOnSubmit(new AE_Carica("01") { Descrizione = "Legale rappresentante" });
+				dc.InsertOnSubmit(new AE_Carica("02") { Descrizione = "Curatore" });
+				dc.SubmitChanges();
+				Assert.Null(dc.Transaction);
+			}
+
+			using (var dc = new DC(cs))
+			{
+				var found = AE_Carica.FindByPK(dc, "02");
+				Assert.Equal("Curatore", found.Descrizione);
+				Assert.Equal(2, dc.AE_Carica.Count());
+				Assert.Null(AE_Carica.FindByPK(dc, "03"));
+			}
+		}
+	}
+}
