@@ -24,6 +24,15 @@ namespace Tornenix.Sme.Core.DataModels
 
 
     /// <summary>
+    /// Corrisponde ai possibili contenuti dell'attributo ColumnRefAttribute (proprietà Ref_ di una associazione).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+    public class ColumnRefAttribute : Attribute
+    {
+        public bool CanBeNull { get; set; }
+    }
+
+    /// <summary>
     /// Corrisponde ai possibili contenuti dell'attributo di metodo.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method)]

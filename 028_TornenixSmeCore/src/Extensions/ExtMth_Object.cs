@@ -13,6 +13,13 @@ namespace Tornenix.Sme.Core.Extensions {
 		}
 
 		/// <summary>
+		/// The value, or the type's default when null.
+		/// </summary>
+		public static T NullSafe<T>(this T? value) where T : struct {
+			return value.GetValueOrDefault();
+		}
+
+		/// <summary>
 		/// True when the type is a reference type or a Nullable&lt;T&gt;, so null can be assigned.
 		/// </summary>
 		public static bool IsNullable(this System.Type type) {

@@ -12,6 +12,13 @@ namespace Tornenix.Sme.Core.Extensions {
 			return String_Extensions.Merge(format, args);
 		}
 
+		/// <summary>
+		/// Trailing blanks (or the given characters) removed; null stays null.
+		/// </summary>
+		public static string NullSafeTrimEnd(this string value, params char[] trimChars) {
+			return value?.TrimEnd(trimChars);
+		}
+
 		public static bool IsNullOrEmpty(this string value) {
 			return StringIsNnnnExtensions.IsNullOrEmpty(value);
 		}

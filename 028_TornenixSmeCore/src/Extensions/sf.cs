@@ -54,10 +54,10 @@ namespace Tornenix.Sme.Core.Extensions {
     /// <summary>
     /// If either side is null the result is null, not false, so EQ(null, null) is null.
     /// </summary>
-    public static bool? EQ<T>(T? s1, T? s2) where T : struct, IEquatable<T> { return s1.HasValue && s2.HasValue ? (s1.Value.Equals(s2.Value)) : default(bool?); }
+    public static bool? EQ<T>(this T? s1, T? s2) where T : struct, IEquatable<T> { return s1.HasValue && s2.HasValue ? (s1.Value.Equals(s2.Value)) : default(bool?); }
     public static bool? NE<T>(T? s1, T? s2) where T : struct, IEquatable<T> { return s1.HasValue && s2.HasValue ? (!s1.Value.Equals(s2.Value)) : default(bool?); }
     public static bool? LT<T>(T? s1, T? s2) where T : struct, IComparable<T> { return s1.HasValue && s2.HasValue ? s1.Value.CompareTo(s2.Value) < 0 : default(bool?); }
-    public static bool? LE<T>(T? s1, T? s2) where T : struct, IComparable<T> { return s1.HasValue && s2.HasValue ? s1.Value.CompareTo(s2.Value) <= 0 : default(bool?); }
+    public static bool? LE<T>(this T? s1, T? s2) where T : struct, IComparable<T> { return s1.HasValue && s2.HasValue ? s1.Value.CompareTo(s2.Value) <= 0 : default(bool?); }
     public static bool? GT<T>(T? s1, T? s2) where T : struct, IComparable<T> { return s1.HasValue && s2.HasValue ? s1.Value.CompareTo(s2.Value) > 0 : default(bool?); }
     public static bool? GE<T>(T? s1, T? s2) where T : struct, IComparable<T> { return s1.HasValue && s2.HasValue ? s1.Value.CompareTo(s2.Value) >= 0 : default(bool?); }
 
@@ -74,11 +74,11 @@ namespace Tornenix.Sme.Core.Extensions {
     //
     // ANSI SQL Semantics: "abc" = "abc " <=> true
 
-    public static bool? EQ(string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) == 0; }
+    public static bool? EQ(this string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) == 0; }
     /// <summary>
     /// Trailing spaces are trimmed and case is ignored, so NE("abc ", "ABC") is false.
     /// </summary>
-    public static bool? NE(string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) != 0; }
+    public static bool? NE(this string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) != 0; }
     public static bool? LT(string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) < 0; }
     public static bool? LE(string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) <= 0; }
     public static bool? GT(string s1, string s2) { return s1 == null || s2 == null ? default(bool?) : String.Compare(s1.TrimEnd(), s2.TrimEnd(), ICIC) > 0; }
@@ -102,8 +102,8 @@ namespace Tornenix.Sme.Core.Extensions {
     /// <summary>
     /// Trailing spaces are not counted, so Len("ab  ") is 2; an empty string gives 0.
     /// </summary>
-    public static int? Len(string s) { return s == null ? default(int?) : s.TrimEnd().Length; }
-    public static int? Len(Binary s) { return s == null ? default(int?) : s.Length; }
+    public static int? Len(this string s) { return s == null ? default(int?) : s.TrimEnd().Length; }
+    public static int? Len(this Binary s) { return s == null ? default(int?) : s.Length; }
 
     #endregion
 
@@ -112,7 +112,7 @@ namespace Tornenix.Sme.Core.Extensions {
     /// <summary>
     /// A null list gives false; an empty list also gives false.
     /// </summary>
-    public static bool In<T>(T s1, params T[] list) where T : struct, IEquatable<T> {
+    public static bool In<T>(this T s1, params T[] list) where T : struct, IEquatable<T> {
       if ((list == null))
         return false;
       foreach (T item in list) {
@@ -124,7 +124,7 @@ namespace Tornenix.Sme.Core.Extensions {
     /// <summary>
     /// A null value or a null list gives null, while no match in a non-null list gives false.
     /// </summary>
-    public static bool? In<T>(T? s1, params T[] list) where T : struct, IEquatable<T> {
+    public static bool? In<T>(this T? s1, params T[] list) where T : struct, IEquatable<T> {
       if (s1.HasValue == false || list == null)
         return default(bool?);
       foreach (T item in list) {
@@ -135,7 +135,7 @@ namespace Tornenix.Sme.Core.Extensions {
     }
 
     // strict 'in' check
-    public static bool NnIn(string s1, params string[] list) {
+    public static bool NnIn(this string s1, params string[] list) {
       // A null value or list throws, both reported under "s1".
       if ((s1 == null || list == null))
         throw new ArgumentNullException("s1");
@@ -155,7 +155,7 @@ namespace Tornenix.Sme.Core.Extensions {
     /// Same as NnIn, but any null gives null instead of throwing; a null item met before a match
     /// also gives null.
     /// </summary>
-    public static bool? NIn(string s1, params string[] list) {
+    public static bool? NIn(this string s1, params string[] list) {
       if ((s1 == null || list == null))
         return default(bool?);
       s1 = s1.TrimEnd();
@@ -168,13 +168,13 @@ namespace Tornenix.Sme.Core.Extensions {
       return false;
     }
 
-    public static bool NnIsUpper(string s) {
+    public static bool NnIsUpper(this string s) {
       if (s == null)
         throw new ArgumentNullException("s");
       // A string with no letters, such as "123" or "", counts as upper case.
       return String.Compare(s, s.ToUpperInvariant(), IC) == 0;
     }
-    public static bool? NIsUpper(string s) {
+    public static bool? NIsUpper(this string s) {
       if (s == null)
         return default(bool?);
       return String.Compare(s, s.ToUpperInvariant(), IC) == 0;
@@ -220,7 +220,7 @@ namespace Tornenix.Sme.Core.Extensions {
     /// A null discount string is treated as valid. Valid text is up to three digits with at most
     /// six decimals, optionally a leading minus, followed by further signed terms, e.g. "10+5.5-2".
     /// </summary>
-    public static bool? PercStrValid(string sconto) {
+    public static bool? PercStrValid(this string sconto) {
       return sconto == null || ScontoRex.IsMatch(sconto);
     }
 
@@ -281,7 +281,7 @@ namespace Tornenix.Sme.Core.Extensions {
     #region isnumeric
 
     // solo se inizia per un numero: manca operatori (es.: '+3x')
-    public static bool IsNumeric(string expression) {
+    public static bool IsNumeric(this string expression) {
       if (expression == null)
         return false;
       // Only the start is checked, so "12abc" is true while "+3" and "-1" are false.
@@ -407,10 +407,10 @@ namespace Tornenix.Sme.Core.Extensions {
     public static string Right(string s, int? n) {
       return s == null || n == null ? null : s.Right(n.Value);
     }
-    public static string LTrim(string s) {
+    public static string LTrim(this string s) {
       return s == null ? null : s.TrimStart();
     }
-    public static string RTrim(string s) {
+    public static string RTrim(this string s) {
       return s == null ? null : s.TrimEnd();
     }
     /// <summary>

@@ -5,11 +5,11 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using System.ComponentModel;
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	[global::System.Data.Linq.Mapping.Table(Name="dbo.AE_NaturaGiuridica")]
 	[System.Diagnostics.DebuggerDisplay("AE_NaturaGiuridica [{Cd_AE_NaturaGiuridica}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]

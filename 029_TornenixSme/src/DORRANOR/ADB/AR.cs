@@ -1,4 +1,4 @@
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
     using System;
     using System.Collections.Generic;
@@ -180,7 +180,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
             // Skips the database round trip after the first successful load.
             if (_TipoParteLoaded)  return;
 
-            var dc = this.GetDataContext();
+            var dc = this.GetDataContext<AR, DC>();
             // TipoParte cannot be worked out without a data context. Reading it on an entity with
             // no context throws instead of returning a default.
             if (dc == null)  throw new Exception("Non dovrei mai arrivare qui...");

@@ -9,16 +9,15 @@ using System.Diagnostics;
 using System.Dynamic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using dc = Tornenix.Sme.Core.DataModels;  // DataModels 
-using d = Tornenix.Sme.Core.Extensions.ExtMth_Dynamic;  // dynamic extension methods 
 using s = Tornenix.Sme.Core.Extensions.ExtMth_String;  // string extension methods 
 using sf = Tornenix.Sme.Core.Extensions.sf;  // operator function for TypeScript 
 using b = Tornenix.Sme.Core.Extensions.ExtMth_Boolean;  // typescript function on boolean? 
 using Newtonsoft.Json;  // For use [JsonProperty(PropertyName = "$ChangeTracker")] 
 using Tornenix.Sme.Core.Extensions;
-namespace Tornenix.Sme.DORRANOR.ADB 
+namespace Tornenix.Sme.QDM.ADB 
 {
 	[global::System.Serializable()]
     [dc.TableEx(IsView = false, Description = "dbo.CAP", PrimaryKeys = "Id_CAP")]

@@ -7,11 +7,11 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Data.Common;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
-namespace Tornenix.Sme.DORRANOR.ADB {
+namespace Tornenix.Sme.QDM.ADB {
 	/// <summary>
 	/// Maps one row of dbo.CARig, keyed by the identity column Id_CARig, with foreign keys to
 	/// CACda, CATes and CAVda.

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.Serialization;
@@ -19,7 +19,7 @@ using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// Albero nodi classificazione

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Data;
 using System.Data.Linq;
@@ -13,10 +13,9 @@ using System.ComponentModel;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using DORRANOR.ADB;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.DORRANOR.ADB {
+namespace Tornenix.Sme.QDM.ADB {
 	[TableEx (Description="dbo.CGRegistro", IsView=false, PrimaryKeys="Cd_CGRegistro")]
 	[Table (Name="dbo.CGRegistro")]
 	[Serializable]

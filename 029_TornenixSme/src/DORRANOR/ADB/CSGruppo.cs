@@ -1,7 +1,6 @@
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.DORRANOR.DCM;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -12,18 +11,18 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Dynamic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	// Tabella
 	[Serializable()]
 	[TableEx(Description = @"dbo.CSGruppo", IsView = false, PrimaryKeys = @"Cd_CSGruppo")]
 	[Table(Name = @"dbo.CSGruppo")]
 	[DebuggerDisplay(@"CSGruppo [{Cd_CSGruppo}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
-	public class CSGruppo : IEntity<CSGruppo>, IEntity, INotifyPropertyChanging, INotifyPropertyChanged, Tornenix.Sme.DORRANOR.ADB.IChangeTracker<CSGruppo>
+	public class CSGruppo : IEntity<CSGruppo>, IEntity, INotifyPropertyChanging, INotifyPropertyChanged, Tornenix.Sme.IChangeTracker<CSGruppo>
 	{
 		[JsonProperty("$ChangeTracker")]
 		public ChangeTracker<CSGruppo> _ChangeTracker { get; set; }
@@ -33,7 +32,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 		/// The data context is looked up on first use and then cached. A null result is not cached,
 		/// so the lookup runs again on the next access.
 		/// </summary>
-		public DC Context { get { return context ?? (context = Tornenix.Sme.Core.Extensions.ExtMth_Entity.GetDataContext<Tornenix.Sme.DORRANOR.ADB.CSGruppo, Tornenix.Sme.DORRANOR.ADB.DC>(this)); } }
+		public DC Context { get { return context ?? (context = Tornenix.Sme.Core.Extensions.ExtMth_Entity.GetDataContext<Tornenix.Sme.QDM.ADB.CSGruppo, Tornenix.Sme.QDM.ADB.DC>(this)); } }
 
 		/// <summary>
 		/// One shared instance with an empty property name is raised for every PropertyChanging
@@ -181,17 +180,17 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 		#region PKList/PK
 
-		public static List<string> PKList1 { get { return Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK.Columns; } }
-		public List<string> PKList2 { get { return Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK.Columns; } }
+		public static List<string> PKList1 { get { return Tornenix.Sme.QDM.ADB.CSGruppo.PK.Columns; } }
+		public List<string> PKList2 { get { return Tornenix.Sme.QDM.ADB.CSGruppo.PK.Columns; } }
 
-		public object PK0 { get { return new Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK(this.Cd_CSGruppo); } }
-		public Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK PK1 { get { return new Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK(this.Cd_CSGruppo); } }
+		public object PK0 { get { return new Tornenix.Sme.QDM.ADB.CSGruppo.PK(this.Cd_CSGruppo); } }
+		public Tornenix.Sme.QDM.ADB.CSGruppo.PK PK1 { get { return new Tornenix.Sme.QDM.ADB.CSGruppo.PK(this.Cd_CSGruppo); } }
 		public object[] PK2 { get { return new object[] { this.Cd_CSGruppo }; } }
 
 		#endregion PKList/PK
 
 		#region findByPK
-		private static IQueryable<Tornenix.Sme.DORRANOR.ADB.CSGruppo> findByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, string Cd_CSGruppo)
+		private static IQueryable<Tornenix.Sme.QDM.ADB.CSGruppo> findByPK(Tornenix.Sme.QDM.ADB.DC dc, string Cd_CSGruppo)
 		{
 			var gd = new { Cd_CSGruppo = Cd_CSGruppo };
 			// The key is read from a captured object, so LINQ to SQL sends it as a query
@@ -199,22 +198,22 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			return dc.CSGruppo.Where(e => e.Cd_CSGruppo == gd.Cd_CSGruppo);
 		}
 
-		public static Tornenix.Sme.DORRANOR.ADB.CSGruppo FindByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, string Cd_CSGruppo, string extraWhere = null)
+		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string Cd_CSGruppo, string extraWhere = null)
 		{
 			return findByPK(dc, Cd_CSGruppo).FirstOrDefault();
 		}
 
-		public static Tornenix.Sme.DORRANOR.ADB.CSGruppo FindByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK pk, string extraWhere = null)
+		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, Tornenix.Sme.QDM.ADB.CSGruppo.PK pk, string extraWhere = null)
 		{
 			return FindByPK(dc, pk.Cd_CSGruppo);
 		}
 
-		public static Tornenix.Sme.DORRANOR.ADB.CSGruppo FindByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, object[] pk, string extraWhere = null)
+		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK(pk));
+			return FindByPK(dc, new Tornenix.Sme.QDM.ADB.CSGruppo.PK(pk));
 		}
 
-		public static object FindByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)
+		public static object FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)
 		{
 			IQueryable iq = findByPK(dc, Cd_CSGruppo);
 			// The projection uses Dynamic LINQ syntax and is wrapped as "new(...)". For example,
@@ -229,20 +228,20 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			if (ret.Count == 0) return null;
 			return ret[0];
 		}
-		public static object FindByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, string projection, Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK pk, string extraWhere = null)
+		public static object FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string projection, Tornenix.Sme.QDM.ADB.CSGruppo.PK pk, string extraWhere = null)
 		{
 			return FindByPK(dc, projection, pk.Cd_CSGruppo, extraWhere);
 		}
 
-		public static object FindByPK(Tornenix.Sme.DORRANOR.ADB.DC dc, string projection, object[] pks, string extraWhere = null)
+		public static object FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string projection, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, projection, new Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK(pks), extraWhere);
+			return FindByPK(dc, projection, new Tornenix.Sme.QDM.ADB.CSGruppo.PK(pks), extraWhere);
 		}
 		#endregion findByPK
 
 		#region FindByPK1
 
-		public static DbDataReader FindByPK1(Tornenix.Sme.DORRANOR.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)
+		public static DbDataReader FindByPK1(Tornenix.Sme.QDM.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)
 		{
 			IQueryable iq = findByPK(dc, Cd_CSGruppo);
 			if (projection != null) iq = iq.Select("new(" + projection + ")");
@@ -252,14 +251,14 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			return dc.GetCommand(iq).ExecuteReader();
 		}
 
-		public static DbDataReader FindByPK1(Tornenix.Sme.DORRANOR.ADB.DC dc, string projection, Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK pk, string extraWhere = null)
+		public static DbDataReader FindByPK1(Tornenix.Sme.QDM.ADB.DC dc, string projection, Tornenix.Sme.QDM.ADB.CSGruppo.PK pk, string extraWhere = null)
 		{
 			return FindByPK1(dc, projection, pk.Cd_CSGruppo, extraWhere);
 		}
 
-		public static DbDataReader FindByPK1a(Tornenix.Sme.DORRANOR.ADB.DC dc, string projection, object[] pks, string extraWhere = null)
+		public static DbDataReader FindByPK1a(Tornenix.Sme.QDM.ADB.DC dc, string projection, object[] pks, string extraWhere = null)
 		{
-			return FindByPK1(dc, projection, new Tornenix.Sme.DORRANOR.ADB.CSGruppo.PK(pks), extraWhere);
+			return FindByPK1(dc, projection, new Tornenix.Sme.QDM.ADB.CSGruppo.PK(pks), extraWhere);
 		}
 		#endregion FindByPK1
 
@@ -641,7 +640,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 		[global::System.Data.Linq.Mapping.Association(Name = @"FK_CSGruppo_CGConto_CostoOrdinari", Storage = "_Ref_CGConto_CostoOrdinari", ThisKey = "Cd_CGConto_CostoOrdinari", OtherKey = "Cd_CGConto", IsForeignKey = true)]
 		[global::Tornenix.Sme.Core.DataModels.ColumnRef(CanBeNull = true)]
-		public global::Tornenix.Sme.DORRANOR.ADB.CGConto Ref_CGConto_CostoOrdinari
+		public global::Tornenix.Sme.QDM.ADB.CGConto Ref_CGConto_CostoOrdinari
 		{
 			get
 			{
@@ -649,7 +648,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			}
 			set
 			{
-				global::Tornenix.Sme.DORRANOR.ADB.CGConto previousValue = this._Ref_CGConto_CostoOrdinari.Entity;
+				global::Tornenix.Sme.QDM.ADB.CGConto previousValue = this._Ref_CGConto_CostoOrdinari.Entity;
 				// The body also runs when the reference has never been loaded, even if the new
 				// value equals the current null. Assigning null therefore still marks the
 				// reference as assigned and clears the code.
@@ -687,7 +686,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 		[global::System.Data.Linq.Mapping.Association(Name = @"FK_CSGruppo_CGConto_Immobilizzazioni", Storage = "_Ref_CGConto_Immobilizzazioni", ThisKey = "Cd_CGConto_Immobilizzazioni", OtherKey = "Cd_CGConto", IsForeignKey = true)]
 		[global::Tornenix.Sme.Core.DataModels.ColumnRef(CanBeNull = true)]
-		public global::Tornenix.Sme.DORRANOR.ADB.CGConto Ref_CGConto_Immobilizzazioni
+		public global::Tornenix.Sme.QDM.ADB.CGConto Ref_CGConto_Immobilizzazioni
 		{
 			get
 			{
@@ -695,7 +694,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			}
 			set
 			{
-				global::Tornenix.Sme.DORRANOR.ADB.CGConto previousValue = this._Ref_CGConto_Immobilizzazioni.Entity;
+				global::Tornenix.Sme.QDM.ADB.CGConto previousValue = this._Ref_CGConto_Immobilizzazioni.Entity;
 				if (((previousValue != value) 
 							|| (this._Ref_CGConto_Immobilizzazioni.HasLoadedOrAssignedValue == false)))
 				{
@@ -722,7 +721,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 		[global::System.Data.Linq.Mapping.Association(Name = @"FK_CSGruppo_CGConto_MinusValenza", Storage = "_Ref_CGConto_MinusValenza", ThisKey = "Cd_CGConto_MinusValenza", OtherKey = "Cd_CGConto", IsForeignKey = true)]
 		[global::Tornenix.Sme.Core.DataModels.ColumnRef(CanBeNull = true)]
-		public global::Tornenix.Sme.DORRANOR.ADB.CGConto Ref_CGConto_MinusValenza
+		public global::Tornenix.Sme.QDM.ADB.CGConto Ref_CGConto_MinusValenza
 		{
 			get
 			{
@@ -730,7 +729,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			}
 			set
 			{
-				global::Tornenix.Sme.DORRANOR.ADB.CGConto previousValue = this._Ref_CGConto_MinusValenza.Entity;
+				global::Tornenix.Sme.QDM.ADB.CGConto previousValue = this._Ref_CGConto_MinusValenza.Entity;
 				if (((previousValue != value) 
 							|| (this._Ref_CGConto_MinusValenza.HasLoadedOrAssignedValue == false)))
 				{
@@ -757,7 +756,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 		[global::System.Data.Linq.Mapping.Association(Name = @"FK_CSGruppo_CGConto_Ordinari", Storage = "_Ref_CGConto_Ordinari", ThisKey = "Cd_CGConto_Ordinari", OtherKey = "Cd_CGConto", IsForeignKey = true)]
 		[global::Tornenix.Sme.Core.DataModels.ColumnRef(CanBeNull = true)]
-		public global::Tornenix.Sme.DORRANOR.ADB.CGConto Ref_CGConto_Ordinari
+		public global::Tornenix.Sme.QDM.ADB.CGConto Ref_CGConto_Ordinari
 		{
 			get
 			{
@@ -765,7 +764,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			}
 			set
 			{
-				global::Tornenix.Sme.DORRANOR.ADB.CGConto previousValue = this._Ref_CGConto_Ordinari.Entity;
+				global::Tornenix.Sme.QDM.ADB.CGConto previousValue = this._Ref_CGConto_Ordinari.Entity;
 				if (((previousValue != value) 
 							|| (this._Ref_CGConto_Ordinari.HasLoadedOrAssignedValue == false)))
 				{
@@ -792,7 +791,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 		[global::System.Data.Linq.Mapping.Association(Name = @"FK_CSGruppo_CGConto_PlusValenza", Storage = "_Ref_CGConto_PlusValenza", ThisKey = "Cd_CGConto_PlusValenza", OtherKey = "Cd_CGConto", IsForeignKey = true)]
 		[global::Tornenix.Sme.Core.DataModels.ColumnRef(CanBeNull = true)]
-		public global::Tornenix.Sme.DORRANOR.ADB.CGConto Ref_CGConto_PlusValenza
+		public global::Tornenix.Sme.QDM.ADB.CGConto Ref_CGConto_PlusValenza
 		{
 			get
 			{
@@ -800,7 +799,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			}
 			set
 			{
-				global::Tornenix.Sme.DORRANOR.ADB.CGConto previousValue = this._Ref_CGConto_PlusValenza.Entity;
+				global::Tornenix.Sme.QDM.ADB.CGConto previousValue = this._Ref_CGConto_PlusValenza.Entity;
 				if (((previousValue != value) 
 							|| (this._Ref_CGConto_PlusValenza.HasLoadedOrAssignedValue == false)))
 				{
@@ -826,7 +825,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 		}
 
 		[global::System.Data.Linq.Mapping.Association(Name = @"FK_CS_CSGruppo", Storage = "_Set_CS", ThisKey = "Cd_CSGruppo", OtherKey = "Cd_CSGruppo")]
-		public global::System.Data.Linq.EntitySet<global::Tornenix.Sme.DORRANOR.ADB.CS> Set_CS
+		public global::System.Data.Linq.EntitySet<global::Tornenix.Sme.QDM.ADB.CS> Set_CS
 		{
 			get
 			{
@@ -840,14 +839,14 @@ namespace Tornenix.Sme.DORRANOR.ADB
 			}
 		}
 
-		private void attach_CS(global::Tornenix.Sme.DORRANOR.ADB.CS entity)
+		private void attach_CS(global::Tornenix.Sme.QDM.ADB.CS entity)
 		{
 			// Adding or removing a child counts as a pending change on this group.
 			this.SendPropertyChanging();
 			entity.Ref_CSGruppo = this;
 		}
 
-		private void detach_CS(global::Tornenix.Sme.DORRANOR.ADB.CS entity)
+		private void detach_CS(global::Tornenix.Sme.QDM.ADB.CS entity)
 		{
 			this.SendPropertyChanging();
 			entity.Ref_CSGruppo = null;
@@ -881,7 +880,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 		#endregion Verifica Constraints
 
 		#region Classe PK
-		public class PK : Tornenix.Sme.DORRANOR.ADB.IPK
+		public class PK : Tornenix.Sme.IPK
 		{
 			public string Cd_CSGruppo;
 

@@ -1,11 +1,11 @@
-namespace Tornenix.Sme.DORRANOR.ADB {
+namespace Tornenix.Sme.QDM.ADB {
 
     using System;
     using System.Diagnostics;
     using System.ComponentModel;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Linq.Expressions;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;

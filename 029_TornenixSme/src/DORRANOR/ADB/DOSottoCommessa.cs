@@ -15,16 +15,14 @@ using System.Diagnostics;
 using System.Data.SqlClient; 
 using System.Data.Sql; 
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.DataModels.DataServices;
 using Tornenix.Sme.Core.Extensions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
-using Tornenix.Sme.Core.Exceptions;
 // REM <using>
 
 // REM </using>
 // REM <namespace>
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 // REM </namespace>
 

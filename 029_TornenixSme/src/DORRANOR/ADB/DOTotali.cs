@@ -9,14 +9,14 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.DORRANOR.ADB {
+namespace Tornenix.Sme.QDM.ADB {
 	/// <summary>
 	/// Totals row for one document, keyed one-to-one on Id_DOTes with the document head. Fields
 	/// ending in V are in document currency with 6 decimal places. Fields ending in E are in euro

@@ -8,17 +8,16 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Dynamic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.Core.ClientServer;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using sf = Tornenix.Sme.Core.Extensions.sf;
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	// dbo.F24Delega
 	#region ModelEntity_Sql

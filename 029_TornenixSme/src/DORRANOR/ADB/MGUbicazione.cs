@@ -8,13 +8,13 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Reflection.Emit;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
   /// <summary>
   /// Composite key in the order Cd_MG, Cd_MGUbicazione. PK.Columns, PK2 and PK(object[]) all rely

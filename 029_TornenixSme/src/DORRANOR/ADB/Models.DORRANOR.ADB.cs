@@ -1,4 +1,4 @@
-namespace Tornenix.Sme.DORRANOR.ADB {
+namespace Tornenix.Sme.QDM.ADB {
     using System;
     using System.Collections.Generic;
     using System.Data.Linq;

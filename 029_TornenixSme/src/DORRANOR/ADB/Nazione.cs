@@ -8,11 +8,11 @@ using Newtonsoft.Json;
 using System.Linq;
 using System;
 using System.Dynamic;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
     /// <summary>Tavola delle nazioni UE</summary>
     

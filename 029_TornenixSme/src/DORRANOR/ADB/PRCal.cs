@@ -1,4 +1,4 @@
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	using System;
 	using System.Collections;
@@ -14,7 +14,7 @@ namespace Tornenix.Sme.DORRANOR.ADB
 	using System.ComponentModel.DataAnnotations;
 	using System.Runtime.Serialization;
 	using System.Runtime.Serialization.Json;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Diagnostics;
 
 	using Newtonsoft.Json;
@@ -22,8 +22,6 @@ namespace Tornenix.Sme.DORRANOR.ADB
 
 	using Tornenix.Sme.Core;
 	using Tornenix.Sme.Core.DataModels;
-	using Tornenix.Sme.Core.Expressions;
-	using Tornenix.Sme.DORRANOR.Properties;
 	using Tornenix.Sme.Core.Extensions;
 	
 	[Serializable]

@@ -6,13 +6,12 @@ using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Linq.Expressions;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.DataModels.Interface;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 using log4net;
 using System.Runtime.Serialization;
-using System.Linq.Dynamic;
-namespace Tornenix.Sme.DORRANOR.ADB
+using Tornenix.Linq.Dynamic;
+namespace Tornenix.Sme.QDM.ADB
 {
 	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerDisplay("PRCausaleScarto [{Cd_PRCausaleScarto}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]

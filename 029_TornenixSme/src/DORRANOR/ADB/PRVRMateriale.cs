@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.Diagnostics;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 using System.Data;
 using System.Data.Linq.Mapping;
@@ -21,10 +21,8 @@ using System.Collections;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
 
-using Tornenix.Sme.DORRANOR;
-using Tornenix.Sme.DORRANOR.QRY;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {	
 	/// <summary>
 	/// Ha per scopo di mantenere le matricole/lotti dei materiali utilizzati in una attività di versamento.

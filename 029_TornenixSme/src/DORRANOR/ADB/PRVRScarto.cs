@@ -5,7 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Dynamic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Diagnostics;
@@ -13,7 +13,7 @@ using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	[Serializable]
 	[Table (Name="dbo.PRVRScarto")]

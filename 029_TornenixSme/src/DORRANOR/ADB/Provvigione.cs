@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Collections;                        
 using System.Collections.Generic;                
 using System.Linq;                                
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;                    
 using System.ComponentModel;
 using System.Data;
@@ -17,7 +17,7 @@ using System.Diagnostics;
 using log4net;                                    
 
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// This is the entity of one commission row in dbo.Provvigione. It is keyed by Id_Provvigione

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Data;
@@ -15,7 +15,7 @@ using Tornenix.Sme.Core.Extensions;
 
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.SC")]
     [global::Tornenix.Sme.Core.DataModels.TableExAttribute(Description="dbo.SC", PrimaryKeys="Id_SC",IsView=false)]  

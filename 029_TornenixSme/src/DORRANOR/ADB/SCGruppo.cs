@@ -6,7 +6,7 @@ using System.Data.Linq.Mapping;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
@@ -15,7 +15,7 @@ using Tornenix.Sme.Core.Extensions;
 using log4net;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
     /// <summary>
     /// Grouping record mapped to dbo.SCGruppo. It owns the SC rows that reference it through

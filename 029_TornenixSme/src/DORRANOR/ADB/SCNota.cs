@@ -7,7 +7,7 @@ using System.Data.Linq.Mapping;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
@@ -15,7 +15,7 @@ using Tornenix.Sme.Core.Extensions;
 using log4net;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
     /// <summary>
     /// Read-only notes mapped to dbo.SCNota, which TableEx marks as a view. It has no child sets.

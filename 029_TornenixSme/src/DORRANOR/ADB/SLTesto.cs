@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
   [Serializable]
   [Table(Name = "dbo.SLTesto")]

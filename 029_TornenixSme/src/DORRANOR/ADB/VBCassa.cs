@@ -5,7 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
@@ -13,7 +13,7 @@ using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 
 
-namespace Tornenix.Sme.DORRANOR.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// LINQ to SQL entity for dbo.VBCassa, keyed by Cd_VBCassa alone. It also carries its own

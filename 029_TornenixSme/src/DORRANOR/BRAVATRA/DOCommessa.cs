@@ -1,4 +1,4 @@
-namespace Tornenix.Sme.DORRANOR.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
     using Tornenix.Sme.Core.Extensions;
     using Newtonsoft.Json;
@@ -11,7 +11,7 @@ namespace Tornenix.Sme.DORRANOR.BRAVATRA
     using System.Data.Linq.Mapping;
     using System.Diagnostics;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Runtime.Serialization;
     using System.Xml.Linq;
 

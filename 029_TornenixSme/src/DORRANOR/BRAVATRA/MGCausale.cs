@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 
-namespace Tornenix.Sme.DORRANOR.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.MGCausale")]
 	[Tornenix.Sme.Core.DataModels.TableExAttribute(Description="dbo.MGCausale", IsView=false, PrimaryKeys="Cd_MGCausale")]

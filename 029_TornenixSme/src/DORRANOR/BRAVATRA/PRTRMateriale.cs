@@ -7,7 +7,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 
 using Newtonsoft.Json;
@@ -15,7 +15,7 @@ using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 
-namespace Tornenix.Sme.DORRANOR.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// One material line of a production transfer activity: article, lot, unit of measure,

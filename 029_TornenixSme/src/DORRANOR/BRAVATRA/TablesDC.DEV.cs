@@ -1,11 +1,11 @@
 #pragma warning disable 1591
 
-namespace Tornenix.Sme.DORRANOR.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	using System.Collections.Generic;
 	using System.Data.Linq.Mapping;
 	using System.Data.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Runtime.Serialization;
 	using Newtonsoft.Json;
 	using Tornenix.Sme.Core;
@@ -51,7 +51,7 @@ namespace Tornenix.Sme.DORRANOR.BRAVATRA
         #region Change Tracking
 
         [JsonProperty("$ChangeTracker")]
-        public Core.DataModels.ChangeTracker<CARicSez> _ChangeTracker { get; set; }
+        public ChangeTracker<CARicSez> _ChangeTracker { get; set; }
 
         #endregion
 
@@ -97,7 +97,7 @@ namespace Tornenix.Sme.DORRANOR.BRAVATRA
 
         public CARicSez()
 		{
-            _ChangeTracker = new Core.DataModels.ChangeTracker<CARicSez>();
+            _ChangeTracker = new ChangeTracker<CARicSez>();
 			// These defaults match the database defaults declared in ColumnEx (DefaultTS).
 			this._Descrizione = "<Descrizione Mancante>";
 			this._Tipo = ((byte)(1));

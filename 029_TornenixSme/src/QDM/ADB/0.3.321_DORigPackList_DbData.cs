@@ -9,7 +9,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.QDM.ADB;
 using Newtonsoft.Json;
 
@@ -18,9 +18,9 @@ namespace Tornenix.Sme.QDM.ADB {
 	[Tornenix.Sme.Core.DataModels.TableEx( Description = "dbo.DORigPackList", IsView = false, PrimaryKeys = "Id_DORigPackList" )]
 	[global::System.Diagnostics.DebuggerDisplay( "DORigPackList [{Id_DORigPackList}] (ChangeAction: {_ChangeTracker.ChangeAction}) " )]
 	[global::System.Serializable()]
-	public class DORigPackList : Tornenix.Sme.QDM.ADB.IEntity<DORigPackList>, IEntity, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, IChangeTracker<DORigPackList> {
+	public class DORigPackList : Tornenix.Sme.IEntity<DORigPackList>, IEntity, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, IChangeTracker<DORigPackList> {
 
-		public class PK : Tornenix.Sme.QDM.ADB.IPK {
+		public class PK : Tornenix.Sme.IPK {
 			public int Id_DORigPackList;
 
 			public static global::System.Collections.Generic.List<string> Columns {

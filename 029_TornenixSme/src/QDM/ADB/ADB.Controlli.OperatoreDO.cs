@@ -7,14 +7,13 @@ namespace Tornenix.Sme.QDM.ADB
 
 
 	using System.Data.SqlClient;
-	using Tornenix.Sme.Core.BaseModels;
 
     using System.Runtime.Serialization;
     using System.Collections.Generic;
     using System.Data;
     using System.Diagnostics;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using Tornenix.Sme.Core.DataModels;
     using Tornenix.Sme.Core.Extensions;
 

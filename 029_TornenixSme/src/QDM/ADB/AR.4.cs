@@ -52,7 +52,7 @@ namespace Tornenix.Sme.QDM.ADB
                     {
                         // Clearing the reference also nulls the key column, so a later submit
                         // writes null rather than keeping the old code.
-                        this._Cd_ARStato = default(short?);
+                        this._Cd_ARStato = default(string);
                     }
                     this.SendPropertyChanged("Ref_ARStato");
                 }

@@ -13,6 +13,16 @@ namespace Tornenix.Sme.QDM.ADB {
         internal static readonly log4net.ILog Logger =
             log4net.LogManager.GetLogger("Tornenix.Sme");
 
+        partial void OnCreated();
+        partial void OnLoaded();
+        partial void OnSerializing();
+        partial void OnSerialized();
+        partial void OnDeserializing();
+        partial void OnDeserialized();
+        partial void OnContextAttaching(DC dc);
+        partial void OnContextAttached(DC dc);
+        partial void OnValidate(ChangeAction action);
+
         public class PK : IPK
         {
             public static List<string> Columns { get { return columns; } }

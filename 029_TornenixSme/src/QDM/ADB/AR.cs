@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 using Tornenix.Sme.Core.Extensions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;
 
@@ -20,7 +20,7 @@ namespace Tornenix.Sme.QDM.ADB
 	/// <summary>
 	/// There is no documentation available for this table.
 	/// </summary>
-	public partial class AR : Tornenix.Sme.Core.DataModels.IEntity<AR>, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<AR>
+	public partial class AR : Tornenix.Sme.IEntity<AR>, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<AR>
 	{
 		
 		
@@ -60,8 +60,8 @@ namespace Tornenix.Sme.QDM.ADB
 			_MrpLottoMinimo = ((bool)(true));
 			_MrpLottoRiordino = ((bool)(true));
 			_MrpProduzioneMassima = ((decimal)(0M));
-			_MrpPuntoRiordino = ((decimal)(2M));
-			_MrpResa = ((decimal)(100M));
+			_MrpPuntoRiordino = ((byte)(2M));
+			_MrpResa = ((short)(100M));
 			_NoGiornale = ((bool)(false));
 			_NoInventario = ((bool)(false));
 			_Obsoleto = ((bool)(false));
@@ -73,8 +73,8 @@ namespace Tornenix.Sme.QDM.ADB
 			_Sconto = string.Empty;
 			_ScortaMassima = ((decimal)(0M));
 			_ScortaMinima = ((decimal)(0M));
-			_TipoGestComm = ((short)(2));
-			_TipoValorizzazione = ((short)(1));
+			_TipoGestComm = ((byte)(2));
+			_TipoValorizzazione = ((byte)(1));
 			_WebB2BPubblica = ((bool)(true));
 			_WebB2CPubblica = ((bool)(false));
 			_WebDescrizione = string.Empty;

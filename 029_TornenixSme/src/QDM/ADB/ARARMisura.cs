@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Framework;
 using Tornenix.Sme.Core.DataModels;
 
 using System.Data;

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -157,7 +157,7 @@ if (this._Cd_ARMisura == string.Empty ) { this._Cd_ARMisura = null; }
     public object[] PK2 { get => new object[]{
 Alias}; } // field of this instance
 
-    public class PK : global::Tornenix.Sme.Core.DataModels.IPK {
+    public class PK : global::Tornenix.Sme.IPK {
         public static List<string> Columns { get => columns; }
         /// <summary>
         /// This single static list is what Columns, PKList1 and PKList2 all return, so changing it

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
@@ -203,9 +203,9 @@ namespace Tornenix.Sme.QDM.ADB
         #endregion
 
         #region Column _Ref_ARCategoria_P
+        private EntityRef<ARCategoria> _Ref_ARCategoria_P;
         [Association(Name="FK_ARCategoria_ARCategoria_P", Storage="_Ref_ARCategoria_P", ThisKey="Id_ARCategoria_P", OtherKey="Id_ARCategoria", IsForeignKey=true)]
         [ColumnRef( CanBeNull=true)]
-        private EntityRef<ARCategoria> _Ref_ARCategoria_P;
 
         public ARCategoria Ref_ARCategoria_P
 		{

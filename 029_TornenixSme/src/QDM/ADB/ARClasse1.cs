@@ -14,7 +14,7 @@ using System.Diagnostics;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;

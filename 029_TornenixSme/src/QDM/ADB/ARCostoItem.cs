@@ -7,7 +7,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using JNS = Newtonsoft.Json.JsonPropertyAttribute;
 
 namespace Tornenix.Sme.QDM.ADB

@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.QDM.ADB;
 using Newtonsoft.Json;
 

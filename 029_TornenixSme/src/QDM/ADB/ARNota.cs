@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Diagnostics;
 using System.Data.Common;
 using Tornenix.Sme.QDM.ADB;

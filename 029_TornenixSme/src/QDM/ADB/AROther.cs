@@ -8,7 +8,7 @@ using System.Linq.Expressions;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 using System.Collections.Generic;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;

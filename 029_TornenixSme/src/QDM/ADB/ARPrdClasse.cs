@@ -2,7 +2,7 @@
 
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;

@@ -12,7 +12,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.ComponentModel;
 	using System.Diagnostics;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Linq.Expressions;
 	using System.Data;
 	using System.Data.Linq;

@@ -10,7 +10,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 
@@ -196,16 +196,16 @@ namespace Tornenix.Sme.QDM.ADB {
 				throw new Exception("Per salvare il ViewModel si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			dc.AttachEntity<Agente>(this);
 			if (_ChangeTracker.ChangeAction == ChangeAction.Insert) {
-				Set_CF_1.ForEach(e => (e.AttachToContext(dc)));
-				Set_CF_2.ForEach(e => (e.AttachToContext(dc)));
-				Set_CFDest.ForEach(e => (e.AttachToContext(dc)));
-				Set_CGMovT_1.ForEach(e => (e.AttachToContext(dc)));
-				Set_CGMovT_2.ForEach(e => (e.AttachToContext(dc)));
-				Set_DOTes_1.ForEach(e => (e.AttachToContext(dc)));
-				Set_DOTes_2.ForEach(e => (e.AttachToContext(dc)));
-				Set_Operatore.ForEach(e => (e.AttachToContext(dc)));
-				Set_OperatoreAgente.ForEach(e => (e.AttachToContext(dc)));
-				Set_Provvigione.ForEach(e => (e.AttachToContext(dc)));
+				Set_CF_1.ForEach(e => e.AttachToContext(dc));
+				Set_CF_2.ForEach(e => e.AttachToContext(dc));
+				Set_CFDest.ForEach(e => e.AttachToContext(dc));
+				Set_CGMovT_1.ForEach(e => e.AttachToContext(dc));
+				Set_CGMovT_2.ForEach(e => e.AttachToContext(dc));
+				Set_DOTes_1.ForEach(e => e.AttachToContext(dc));
+				Set_DOTes_2.ForEach(e => e.AttachToContext(dc));
+				Set_Operatore.ForEach(e => e.AttachToContext(dc));
+				Set_OperatoreAgente.ForEach(e => e.AttachToContext(dc));
+				Set_Provvigione.ForEach(e => e.AttachToContext(dc));
 			}
 		}
 

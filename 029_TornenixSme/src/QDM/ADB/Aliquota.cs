@@ -9,7 +9,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;

@@ -12,7 +12,7 @@ using System.Data.Linq.Mapping;
 using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 

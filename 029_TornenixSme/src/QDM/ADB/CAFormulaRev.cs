@@ -11,7 +11,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Common;
 using System.Diagnostics;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.Extensions;

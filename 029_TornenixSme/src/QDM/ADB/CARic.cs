@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using System.Data;
 using System.Data.Linq;

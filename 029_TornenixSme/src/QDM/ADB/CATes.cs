@@ -6,7 +6,7 @@ using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
@@ -1191,7 +1191,7 @@ namespace Tornenix.Sme.QDM.ADB
   [CheckInfo(Name = "CK_CATes_Tipo", SourceTS = "({0}.Tipo === 3 || {0}.Tipo === 2 || {0}.Tipo === 1)", Message = "", Columns = "Tipo")]
   public bool ValidateCheck_CK_CATes_Tipo(List<string> messages)
   {
-    if((Tipo.In(3,2,1)))
+    if((((int)Tipo).In(3,2,1)))
     {
       return true;
     }

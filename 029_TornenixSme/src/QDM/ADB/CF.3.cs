@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Linq.Mapping;
 using Tornenix.Sme.Core.Extensions;
 
 namespace Tornenix.Sme.QDM.ADB {
-public partial class CF : Tornenix.Sme.QDM.ADB.IEntity<Tornenix.Sme.QDM.ADB.CF>, Tornenix.Sme.QDM.ADB.IEntity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, Tornenix.Sme.QDM.ADB.IChangeTracker<Tornenix.Sme.QDM.ADB.CF> 
+public partial class CF : Tornenix.Sme.IEntity<Tornenix.Sme.QDM.ADB.CF>, Tornenix.Sme.IEntity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, Tornenix.Sme.IChangeTracker<Tornenix.Sme.QDM.ADB.CF> 
 {
 	//██ PK ███████████████████████████████████████████████████████████████████████
 	//────────────────────────────────────────────────────────────────────────────

@@ -877,6 +877,69 @@ namespace Tornenix.Sme.QDM.ADB
 				}
 			}
 		}
+
+		#region Extensibility Method Definitions
+		partial void Cd_CACdaChanging(string value);
+		partial void Cd_CACdaChanged();
+		partial void Cd_CF_FattChanging(string value);
+		partial void Cd_CF_FattChanged();
+		partial void Cd_CFClasse1Changing(string value);
+		partial void Cd_CFClasse1Changed();
+		partial void Cd_CFClasse2Changing(string value);
+		partial void Cd_CFClasse2Changed();
+		partial void Cd_CFClasse3Changing(string value);
+		partial void Cd_CFClasse3Changed();
+		partial void Cd_CFGruppo1Changing(string value);
+		partial void Cd_CFGruppo1Changed();
+		partial void Cd_CFGruppo2Changing(string value);
+		partial void Cd_CFGruppo2Changed();
+		partial void Cd_CFGruppo3Changing(string value);
+		partial void Cd_CFGruppo3Changed();
+		partial void Cd_CFSettoreChanging(string value);
+		partial void Cd_CFSettoreChanged();
+		partial void Cd_CFStatoChanging(string value);
+		partial void Cd_CFStatoChanged();
+		partial void Cd_CFZonaChanging(string value);
+		partial void Cd_CFZonaChanged();
+		partial void Cd_CGConto_BancaChanging(string value);
+		partial void Cd_CGConto_BancaChanged();
+		partial void Cd_CGConto_MastroChanging(string value);
+		partial void Cd_CGConto_MastroChanged();
+		partial void Cd_CGConto_MerceChanging(string value);
+		partial void Cd_CGConto_MerceChanged();
+		partial void Cd_DOPortoChanging(string value);
+		partial void Cd_DOPortoChanged();
+		partial void Cd_DOSpedChanging(string value);
+		partial void Cd_DOSpedChanged();
+		partial void Cd_DOVettoreChanging(string value);
+		partial void Cd_DOVettoreChanged();
+		partial void Cd_F24ComuneChanging(string value);
+		partial void Cd_F24ComuneChanged();
+		partial void Cd_IntraConsegnaChanging(string value);
+		partial void Cd_IntraConsegnaChanged();
+		partial void Cd_IntraTransazioneChanging(string value);
+		partial void Cd_IntraTransazioneChanged();
+		partial void Cd_IntraTrasportoChanging(string value);
+		partial void Cd_IntraTrasportoChanged();
+		partial void Cd_LS_1Changing(string value);
+		partial void Cd_LS_1Changed();
+		partial void Cd_LS_2Changing(string value);
+		partial void Cd_LS_2Changed();
+		partial void Cd_NazioneChanging(string value);
+		partial void Cd_NazioneChanged();
+		partial void Cd_Nazione_DestinazioneChanging(string value);
+		partial void Cd_Nazione_DestinazioneChanged();
+		partial void Cd_Nazione_OrigineChanging(string value);
+		partial void Cd_Nazione_OrigineChanged();
+		partial void Cd_Nazione_ProvenienzaChanging(string value);
+		partial void Cd_Nazione_ProvenienzaChanged();
+		partial void Cd_PGChanging(string value);
+		partial void Cd_PGChanged();
+		partial void Cd_ProvinciaChanging(string value);
+		partial void Cd_ProvinciaChanged();
+		partial void Cd_Provincia_DestinazioneChanging(string value);
+		partial void Cd_Provincia_DestinazioneChanged();
+		#endregion
 	}
 	#pragma warning restore 1591
 }

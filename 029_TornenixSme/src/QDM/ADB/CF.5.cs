@@ -10,11 +10,8 @@ using Tornenix.Sme.Core.Extensions;
 
 namespace Tornenix.Sme.QDM.ADB
 {
-	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CF")]
-	[Serializable()]
 	[DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
-	[TableEx(PrimaryKeys = "Cd_CF", Description = "dbo.CF", IsView = false)]
-	public partial class CF : global::Tornenix.Sme.Core.DataModels.IEntity<CF>, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, Tornenix.Sme.Core.DataModels.IChangeTracker<CF>
+	public partial class CF : global::Tornenix.Sme.IEntity<CF>, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, Tornenix.Sme.IChangeTracker<CF>
 	{
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PdBrk4DocumentoPrelevato", DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		[ColumnEx(Precision = (byte)1, Length = (short)1, Description = "Campo relativo alla emissione automatica documenti (fatturazione automatica)", DefaultTS = "false")]
@@ -730,9 +727,9 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						// The key is a nullable short, so clearing the reference stores null
-						// rather than 0.
-						this._Cd_CACda = default(Nullable<short>);
+						// Clearing the reference stores null in the key, rather than an
+						// empty code.
+						this._Cd_CACda = default(string);
 					}
 					this.SendPropertyChanged("Ref_CACda");
 				}
@@ -891,7 +888,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Cd_CFSettore = default(Nullable<short>);
+						this._Cd_CFSettore = default(string);
 					}
 					this.SendPropertyChanged("Ref_CFSettore");
 				}

@@ -9,10 +9,7 @@ namespace Tornenix.Sme.QDM.ADB{
 	/// <summary>
 	/// dbo.CF
 	/// </summary>
-	[global::System.Serializable]
 	[global::System.Diagnostics.DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
-	[Table(Name="dbo.CF")]
-	[TableEx(Description ="dbo.CF", PrimaryKeys ="Cd_CF", IsView = false)]
 	public partial class CF : IEntity<CF>, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<CF>
 	{
 		/// <summary>
@@ -64,8 +61,8 @@ namespace Tornenix.Sme.QDM.ADB{
 					else
 					{
 						// Clearing the status clears both key parts together.
-						this._TipoCF = default(long?);
-						this._Cd_CFStato = default(long?);
+						this._TipoCF = default(string);
+						this._Cd_CFStato = default(string);
 					}
 					this.SendPropertyChanged("Ref_CFStato");
 				}
@@ -99,7 +96,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_CFZona = default(long?);
+						this._Cd_CFZona = default(string);
 					}
 					this.SendPropertyChanged("Ref_CFZona");
 				}
@@ -140,7 +137,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_CGConto_Banca = default(long?);
+						this._Cd_CGConto_Banca = default(string);
 					}
 					this.SendPropertyChanged("Ref_CGConto_Banca");
 				}
@@ -174,7 +171,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_CGConto_Mastro = default(long?);
+						this._Cd_CGConto_Mastro = default(string);
 					}
 					this.SendPropertyChanged("Ref_CGConto_Mastro");
 				}
@@ -208,7 +205,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_CGConto_Merce = default(long?);
+						this._Cd_CGConto_Merce = default(string);
 					}
 					this.SendPropertyChanged("Ref_CGConto_Merce");
 				}
@@ -242,7 +239,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_DOPorto = default(long?);
+						this._Cd_DOPorto = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOPorto");
 				}
@@ -276,7 +273,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_DOSped = default(long?);
+						this._Cd_DOSped = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOSped");
 				}
@@ -310,7 +307,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_DOVettore = default(long?);
+						this._Cd_DOVettore = default(string);
 					}
 					this.SendPropertyChanged("Ref_DOVettore");
 				}
@@ -344,7 +341,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_F24Comune = default(long?);
+						this._Cd_F24Comune = default(string);
 					}
 					this.SendPropertyChanged("Ref_F24Comune");
 				}
@@ -378,7 +375,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_IntraConsegna = default(long?);
+						this._Cd_IntraConsegna = default(string);
 					}
 					this.SendPropertyChanged("Ref_IntraConsegna");
 				}
@@ -412,7 +409,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_IntraTransazione = default(long?);
+						this._Cd_IntraTransazione = default(string);
 					}
 					this.SendPropertyChanged("Ref_IntraTransazione");
 				}
@@ -446,7 +443,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_IntraTrasporto = default(long?);
+						this._Cd_IntraTrasporto = default(string);
 					}
 					this.SendPropertyChanged("Ref_IntraTrasporto");
 				}
@@ -522,7 +519,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_LS_1 = default(long?);
+						this._Cd_LS_1 = default(string);
 					}
 					this.SendPropertyChanged("Ref_LS_1");
 				}
@@ -556,7 +553,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_LS_2 = default(long?);
+						this._Cd_LS_2 = default(string);
 					}
 					this.SendPropertyChanged("Ref_LS_2");
 				}
@@ -732,7 +729,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_PG = default(long?);
+						this._Cd_PG = default(string);
 					}
 					this.SendPropertyChanged("Ref_PG");
 				}
@@ -890,7 +887,7 @@ namespace Tornenix.Sme.QDM.ADB{
 					}
 					else
 					{
-						this._Cd_SL = default(long?);
+						this._Cd_SL = default(string);
 					}
 					this.SendPropertyChanged("Ref_SL");
 				}

@@ -12,7 +12,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Primary key of a CF record, the single column Cd_CF; it is used to rebuild Dynamic LINQ
 		/// filters that select one record.
 		/// </summary>
-		public class PK : Tornenix.Sme.QDM.ADB.IPK {
+		public class PK : Tornenix.Sme.IPK {
 			#region Costant
 			/// <summary>
 			/// Column order here must match the element order read by the object[] constructor.

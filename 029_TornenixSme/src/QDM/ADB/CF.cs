@@ -8,16 +8,12 @@ using System.Linq;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 using System.Xml.Linq;
-using Tornenix.Sme.WF.Base;
 using System.Diagnostics;
 using Newtonsoft.Json;
 
 namespace Tornenix.Sme.QDM.ADB {
 	
-	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CF")]
-	[TableExAttribute(Description = "dbo.CF", IsView = false, PrimaryKeys = "Cd_CF")]
 	[DebuggerDisplay("CF [{Cd_CF}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
-	[Serializable()]
 	public partial class CF : IEntity<CF>, IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<CF>
 	{
 		private List<XMLNota> _Set_CFNote;

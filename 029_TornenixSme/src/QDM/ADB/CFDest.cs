@@ -14,7 +14,7 @@ namespace Tornenix.Sme.QDM.ADB
     using Tornenix.Sme.Core.DataModels;
     using Tornenix.Sme.Core.Extensions;
     using Tornenix.Sme.Core;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Data;
     
     

@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
 using System;
 using System.Dynamic;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Linq;
 using System.Data.Common;
 using System.ComponentModel;

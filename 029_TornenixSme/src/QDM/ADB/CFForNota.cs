@@ -4,7 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Data;
 using System.Data.Linq;
@@ -12,7 +12,6 @@ using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using Tornenix.Sme.Core.Linq;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
 

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Data.Linq.SqlClient;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
@@ -147,7 +147,7 @@ namespace Tornenix.Sme.QDM.ADB
 			// The projection is applied before extraWhere, so extraWhere must name members of the
 			// projected shape, not entity columns. For example, projection "Cd_CFGruppo1,
 			// Descrizione" becomes "new(Cd_CFGruppo1, Descrizione)".
-			if(projection != null) q = q.Select("new({0})".FormatEx(projection));
+			if(projection != null) q = q.Select("new({0})".Merge(projection));
 			if(extraWhere != null) q = q.Where(extraWhere);
 
 			// The key is unique, so this holds at most one item. An empty result gives null.
@@ -169,7 +169,7 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CFGruppo1, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CFGruppo1);
-			if(projection != null) q = q.Select("new({0})".FormatEx(projection));
+			if(projection != null) q = q.Select("new({0})".Merge(projection));
 			if(extraWhere != null) q = q.Where(extraWhere);
 
 			// The caller owns the returned reader and must dispose it.
@@ -268,7 +268,7 @@ namespace Tornenix.Sme.QDM.ADB
 		//-----------------------------------------------------------------------------------------------------------------
 		public override string ToString()
 		{
-			return "CFGruppo1(Cd_CFGruppo1: {0})".FormatEx(	this._Cd_CFGruppo1);
+			return "CFGruppo1(Cd_CFGruppo1: {0})".Merge(	this._Cd_CFGruppo1);
 		}
 
 
@@ -432,10 +432,10 @@ namespace Tornenix.Sme.QDM.ADB
 		//=================================================================================================================
 		#region REFERENCE
 		//-----------------------------------------------------------------------------------------------------------------
-		[Association(Name = "FK_CFGruppo1_CACda", Storage = "_Ref_CACda", ThisKey = "Cd_CACda", OtherKey = "Cd_CACda", IsForeignKey = true)]
-		[ColumnRef(CanBeNull = true)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		private EntityRef<CACda> _Ref_CACda;
+		[Association(Name = "FK_CFGruppo1_CACda", Storage = "_Ref_CACda", ThisKey = "Cd_CACda", OtherKey = "Cd_CACda", IsForeignKey = true)]
+		[ColumnRef(CanBeNull = true)]
 		[DebuggerNonUserCode()]
 		public CACda Ref_CACda
 		{

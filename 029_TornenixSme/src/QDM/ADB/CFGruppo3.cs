@@ -6,7 +6,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Data;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Runtime.Serialization;
@@ -25,7 +25,7 @@ namespace Tornenix.Sme.QDM.ADB
 	[global::Tornenix.Sme.Core.DataModels.TableEx(Description="dbo.CFGruppo3", IsView=false, PrimaryKeys="Cd_CFGruppo1,Cd_CFGruppo2,Cd_CFGruppo3")]
 	[global::System.Diagnostics.DebuggerDisplay("CFGruppo3 [{Cd_CFGruppo1},{Cd_CFGruppo2},{Cd_CFGruppo3}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
 	[Table(Name="dbo.CFGruppo3")]
-	public class CFGruppo3 : global::Tornenix.Sme.Core.IEntity<CFGruppo3>, INotifyPropertyChanging, INotifyPropertyChanged, global::Tornenix.Sme.QDM.ADB.IChangeTracker<CFGruppo3>
+	public class CFGruppo3 : global::Tornenix.Sme.IEntity<CFGruppo3>, INotifyPropertyChanging, INotifyPropertyChanged, global::Tornenix.Sme.IChangeTracker<CFGruppo3>
 	{
         private DC context = null;
 

@@ -14,7 +14,7 @@ using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.QDM.ADB;
 using Newtonsoft.Json;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 
 namespace Tornenix.Sme.QDM.ADB

@@ -7,7 +7,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.ComponentModel;
@@ -62,7 +62,7 @@ namespace Tornenix.Sme.QDM.ADB {
 			_ChangeTracker = new ChangeTracker<CGLiqCTAnno>();
 
 			// INIT 3-FIELD:[Anno]:
-			_Anno							= (Int16)sf.DatePart("Year", DateTime.Now).Value;
+			_Anno							= (Int16)Core.Extensions.sf.DatePart("Year", DateTime.Now).Value;
 			// INIT 3-FIELD:[Cd_Tributo]:
 			_Cd_Tributo						= String.Empty;
 			// INIT 3-FIELD:[Importo]:

@@ -6,7 +6,7 @@ using Tornenix.Sme.QDM.ADB;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.Dynamic;

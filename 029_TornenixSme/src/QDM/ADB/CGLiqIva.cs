@@ -2,7 +2,7 @@ namespace Tornenix.Sme.QDM.ADB {
     using System;
     using System.ComponentModel;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Data;
     using System.Data.SqlClient;
     using System.Data.Common;

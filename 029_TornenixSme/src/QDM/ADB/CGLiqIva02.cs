@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
@@ -15,8 +15,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.ViewModels;
-using Tornenix.Sme.Core.Extensions.DataContext;
 
 #pragma warning disable 1591
 

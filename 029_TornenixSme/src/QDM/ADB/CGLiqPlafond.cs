@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Common;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;

@@ -8,7 +8,7 @@ using System.Collections.Concurrent;
 using System.Data.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core;

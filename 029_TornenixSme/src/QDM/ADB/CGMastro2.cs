@@ -5,12 +5,11 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.TypeSerializers;
 
 namespace Tornenix.Sme.QDM.ADB
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
@@ -3228,7 +3228,7 @@ namespace Tornenix.Sme.QDM.ADB
 		    "igione_1")]
 		public bool ValidateCheck_CK_CGMovT_Provvigione_1(List<string> messages)
 		{
-			if( new bool?( sf.EQ( sf.PercStrValid( this.Provvigione_1 ), true )) .IsNotFalse())
+			if( sf.EQ( sf.PercStrValid( this.Provvigione_1 ), true ) .IsNotFalse())
 				return true;
 			messages.Add("CK_CGMovT_Provvigione_1");
 			return false;
@@ -3238,7 +3238,7 @@ namespace Tornenix.Sme.QDM.ADB
 		    "igione_2")]
 		public bool ValidateCheck_CK_CGMovT_Provvigione_2(List<string> messages)
 		{
-			if( new bool?( sf.EQ( sf.PercStrValid( this.Provvigione_2 ), true )) .IsNotFalse())
+			if( sf.EQ( sf.PercStrValid( this.Provvigione_2 ), true ) .IsNotFalse())
 				return true;
 			messages.Add("CK_CGMovT_Provvigione_2");
 			return false;

@@ -1,6 +1,5 @@
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.GenericTables;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 
 

@@ -13,7 +13,7 @@ namespace Tornenix.Sme.QDM.ADB {
 	using System.Collections;
 	using System.Diagnostics;
 	using System.Runtime.Serialization;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using Tornenix.Sme.Core;
 	using Tornenix.Sme.Core.Extensions;
 	using Tornenix.Sme.QDM.ADB;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Linq;
@@ -10,7 +10,6 @@ using System.ComponentModel;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Interfaces;
 using Newtonsoft.Json;
 using System.Diagnostics;
 

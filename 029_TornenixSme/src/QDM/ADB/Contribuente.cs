@@ -7,13 +7,11 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Data;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.TsHelper;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Common;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 namespace Tornenix.Sme.QDM.ADB
 {

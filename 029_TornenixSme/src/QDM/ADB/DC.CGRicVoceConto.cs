@@ -1,5 +1,4 @@
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.DataModels.ViewModels;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 using System;
@@ -11,7 +10,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Dynamic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using System.Timers;
 using System.Xml.Serialization;

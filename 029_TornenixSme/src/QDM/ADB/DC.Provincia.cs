@@ -2,7 +2,7 @@
 
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq.Expressions;

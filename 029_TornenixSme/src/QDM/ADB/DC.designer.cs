@@ -12,8 +12,6 @@ namespace Tornenix.Sme.QDM.ADB
 	using System;
     using System.Data.SqlClient;
 	using Sme.Core.TornenixDB;
-    using Sme.Core.TornenixDB.TornenixADB;
-	using Sme.Core.TornenixDB.SqlBuilder;
 
 	public class DC : Sme.Core.TornenixDB.TornenixADB.DC
     {

@@ -22,7 +22,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 
 	/// <summary>
 	/// LINQ to SQL entity for dbo.DO, keyed by the three-character Cd_DO. It holds the column

@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data;
 using System.Data.Common;
 using System.Data.Linq;

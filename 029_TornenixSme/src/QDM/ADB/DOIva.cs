@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Data.Common;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
@@ -288,7 +288,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		[Column(Storage = "_ImponibileE", DbType = "numeric(18,2) Null", IsDbGenerated = true, UpdateCheck = UpdateCheck.WhenChanged, AutoSync = AutoSync.Always)]
 		public Decimal? ImponibileE {
 			get {
-				return MathExtensions.Round(MathExtensions.Round((Decimal?)(ImponibileV / Cambio), 2), 2);
+				return sf.Round(sf.Round((Decimal?)(ImponibileV / Cambio), 2), 2);
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		[Column(Storage = "_ImpostaE", DbType = "numeric(18,2) Null", IsDbGenerated = true, UpdateCheck = UpdateCheck.WhenChanged, AutoSync = AutoSync.Always)]
 		public Decimal? ImpostaE {
 			get {
-				return MathExtensions.Round(MathExtensions.Round((Decimal?)(ImpostaV / Cambio), 2), 2);
+				return sf.Round(sf.Round((Decimal?)(ImpostaV / Cambio), 2), 2);
 			}
 		}
 

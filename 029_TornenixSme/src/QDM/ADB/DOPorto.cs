@@ -1,8 +1,6 @@
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.Services;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Serialization;
 
 using System;
 using System.Collections.Generic;
@@ -13,7 +11,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using System.Data.SqlClient;

@@ -4,7 +4,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Common;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -6,7 +6,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using Newtonsoft.Json;
 	using System.Xml.Linq;
 	using System.Runtime.Serialization;

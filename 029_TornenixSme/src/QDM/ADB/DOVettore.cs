@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
 

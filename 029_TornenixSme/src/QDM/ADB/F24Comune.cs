@@ -8,7 +8,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;

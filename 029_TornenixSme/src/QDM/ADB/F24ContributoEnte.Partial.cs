@@ -4,7 +4,7 @@ using Tornenix.Sme.Core.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 using System.Runtime.Serialization;
 

@@ -12,7 +12,7 @@ namespace Tornenix.Sme.QDM.ADB
     using System.Diagnostics;
     using System.Diagnostics.CodeAnalysis;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Runtime.Serialization;
     
 	/// <summary>

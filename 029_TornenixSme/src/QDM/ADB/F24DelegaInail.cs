@@ -9,7 +9,7 @@ using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Collections;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 
 using Tornenix.Sme.Core;

@@ -12,7 +12,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Tornenix.Sme.Core.Extensions;
@@ -385,7 +385,7 @@ namespace Tornenix.Sme.QDM.ADB
 
         #region PK Class
 
-        public class PK : Tornenix.Sme.Core.DataModels.IPK
+        public class PK : Tornenix.Sme.IPK
         {
             public static List<string> Columns
             {

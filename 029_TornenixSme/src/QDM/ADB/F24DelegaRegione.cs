@@ -10,7 +10,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Serialization;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 
 namespace Tornenix.Sme.QDM.ADB {
 	[Table(Name="dbo.F24DelegaRegione")]

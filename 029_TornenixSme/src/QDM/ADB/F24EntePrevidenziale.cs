@@ -8,7 +8,7 @@ namespace Tornenix.Sme.QDM.ADB
     using System.Data.Linq.Mapping;
     using System.Diagnostics;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Linq.Expressions;
     using Tornenix.Sme.Core.DataModels;
     using Tornenix.Sme.Core.Extensions;

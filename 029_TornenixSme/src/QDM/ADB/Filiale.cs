@@ -10,7 +10,7 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Dynamic;
 
 using Tornenix.Sme.Core;

@@ -12,8 +12,6 @@
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Helpers;
-using Tornenix.Sme.Core.Validators;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,7 +22,7 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 using Newtonsoft.Json;

@@ -1,15 +1,12 @@
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Tracing;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Xml.Linq;
-using Tornenix.Sme.Core.Utils;
-using Tornenix.Sme.Core.Extensions.Mvc;
 using ADB = Tornenix.Sme.QDM.ADB;
 
 

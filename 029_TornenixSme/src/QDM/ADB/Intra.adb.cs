@@ -9,7 +9,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.Collections.Generic;
 	using System.Diagnostics;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Linq.Expressions;
 	using Tornenix.Sme.Core.DataModels;
 	using Newtonsoft.Json;
@@ -19,7 +19,7 @@ namespace Tornenix.Sme.QDM.ADB
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Intra")]
 	[DebuggerDisplay(@"Intra [{Id_Intra}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
 	[Serializable()]
-	public partial class Intra : Tornenix.Sme.Core.DataModels.IEntity<Intra> , System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, IChangeTracker<Intra>
+	public partial class Intra : Tornenix.Sme.IEntity<Intra> , System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, IChangeTracker<Intra>
 	{
 		
 		/// <summary>

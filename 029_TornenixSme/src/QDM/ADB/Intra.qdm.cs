@@ -12,7 +12,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using Newtonsoft.Json;
 	   using Tornenix.Sme.Core.Extensions; 
 	
-	public partial class Intra : Tornenix.Sme.Core.DataModels.IEntity<Intra> , System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	public partial class Intra : Tornenix.Sme.IEntity<Intra> , System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
 		#region Columns
 

@@ -7,7 +7,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 // dbo.LSSCARCFGruppo (Tabella)
@@ -17,7 +17,7 @@ namespace Tornenix.Sme.QDM.ADB
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.LSSCARCFGruppo")]
 	[Serializable()]
 	[DebuggerDisplay("LSSCARCFGruppo [{Id_LSScARCFGruppo}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
-	public class LSSCARCFGruppo : Tornenix.Sme.QDM.ADB.IEntity<LSSCARCFGruppo>, IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<LSSCARCFGruppo>
+	public class LSSCARCFGruppo : Tornenix.Sme.IEntity<LSSCARCFGruppo>, IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<LSSCARCFGruppo>
 	{
 		#region Contesto con Lazy Load
 		

@@ -4,7 +4,7 @@ namespace Tornenix.Sme.QDM.ADB
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Data.Linq.Mapping;

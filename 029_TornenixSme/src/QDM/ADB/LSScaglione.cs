@@ -8,7 +8,7 @@ using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using System.Diagnostics;
 

@@ -10,7 +10,7 @@ using System.Diagnostics;
 using System.Dynamic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;

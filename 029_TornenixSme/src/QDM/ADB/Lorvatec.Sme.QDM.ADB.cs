@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
@@ -16,11 +16,11 @@ namespace Tornenix.Sme.QDM.ADB
   [TableEx(Description="dbo.CGRicVoce", IsView= false, PrimaryKeys= "Ud_CGRicVoce")]
 	[global::System.Data.Linq.Mapping.Table(Name="dbo.CGRicVoce")]
 	[global::System.Diagnostics.DebuggerDisplay("CGRicVoce [{Ud_CGRicVoce}] (ChangeAction: {_ChangeTracker.ChangeAction}) " )]
-	public class CGRicVoce : global::Tornenix.Sme.Core.IEntity<CGRicVoce>, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, IChangeTracker<CGRicVoce>
+	public class CGRicVoce : global::Tornenix.Sme.IEntity<CGRicVoce>, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, IChangeTracker<CGRicVoce>
 	{ 
 		/// <summary> .NET 3.5 poco change tracking... http://msdn.microsoft.com/en-us/magazine/ee819139.aspx </summary> 
       [global::Newtonsoft.Json.JsonProperty(PropertyName = "$ChangeTracker")] 
-      public global::Tornenix.Sme.Core.ChangeTracker<CGRicVoce> _ChangeTracker { get; set; }
+      public global::Tornenix.Sme.ChangeTracker<CGRicVoce> _ChangeTracker { get; set; }
     
 		private DC context;
     
@@ -92,7 +92,7 @@ namespace Tornenix.Sme.QDM.ADB
     
     #region PK ------------------------------------------------------------------------------------
 
-    public class PK : global::Tornenix.Sme.Core.IPK
+    public class PK : global::Tornenix.Sme.IPK
     {
       public System.Guid Ud_CGRicVoce;
       

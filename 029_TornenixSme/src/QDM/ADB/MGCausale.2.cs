@@ -1,7 +1,6 @@
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;

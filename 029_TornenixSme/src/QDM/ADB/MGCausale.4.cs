@@ -10,99 +10,16 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.Diagnostics;
 
 	[DebuggerDisplay("MGCausale [{Cd_MGCausale}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
-	[Serializable]
-	[Table(Name = @"dbo.MGCausale")]
-	[TableEx(Description = @"dbo.MGCausale", PrimaryKeys = @"Cd_MGCausale", IsView = false)]
 	public partial class MGCausale : IEntity<MGCausale>, IEntity, INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, IChangeTracker<MGCausale>
 	{
-		/// <summary>
-		/// Codes of the default arrival and departure warehouses. Each of the following flag fields
-		/// holds a single sign character.
-		/// </summary>
-		string _Cd_MG_A;
-		string _Cd_MG_P;
-		string _Descrizione;
-		bool _MagPFlag;
-		bool _MagAFlag;
-		string _PPCarVA;
-		string _PPCarVP;
-		string _PPCarQA;
-		string _PPCarQP;
-		string _PPScaVV;
-		string _PPScaVP;
-		string _PPScaQV;
-		string _PPScaQP;
 		string _PPOrdV;
-		string _PPOrdQ;
 		string _PPImpV;
-		string _PPImpQ;
-		string _PPRetV;
-		string _PPRetQ;
-		string _PCCarVA;
-		string _PCCarVP;
-		string _PCCarVT;
-		string _PCCarQA;
-		string _PCCarQP;
-		string _PCCarQT;
-		string _PCScaVV;
-		string _PCScaVP;
-		string _PCScaVT;
-		string _PCScaQV;
-		string _PCScaQP;
-		string _PCScaQT;
 		string _PCOrdV;
-		string _PCOrdQ;
 		string _PCImpV;
-		string _PCImpQ;
-		string _PCRetV;
-		string _PCRetQ;
-		string _APCarVA;
-		string _APCarVP;
-		string _APCarVT;
-		string _APCarQA;
-		string _APCarQP;
-		string _APCarQT;
-		string _APScaVV;
-		string _APScaVP;
-		string _APScaVT;
-		string _APScaQV;
-		string _APScaQP;
-		string _APScaQT;
 		string _APOrdV;
-		string _APOrdQ;
 		string _APImpV;
-		string _APImpQ;
-		string _APRetV;
-		string _APRetQ;
-		string _ACCarVA;
-		string _ACCarVP;
-		string _ACCarVT;
-		string _ACCarQA;
-		string _ACCarQP;
-		string _ACCarQT;
-		string _ACScaVV;
-		string _ACScaVP;
-		string _ACScaVT;
-		string _ACScaQV;
-		string _ACScaQP;
-		string _ACScaQT;
 		string _ACOrdV;
-		string _ACOrdQ;
 		string _ACImpV;
-		string _ACImpQ;
-		string _ACRetV;
-		string _ACRetQ;
-		/// <summary>
-		/// Defaults to 1 in ColumnEx, which keeps a new row inside the 1..3 check range.
-		/// </summary>
-		byte _APVisMag;
-		/// <summary>
-		/// Null means that no MGMovDes row is linked for that side.
-		/// </summary>
-		byte? _Id_MGMovDes_PP;
-		byte? _Id_MGMovDes_PC;
-		byte? _Id_MGMovDes_AP;
-		byte? _Id_MGMovDes_AC;
 		//char(1) Not Null
 		[Column( Storage = "_APScaVT", CanBeNull = false, DbType = "char(1) Not Null", UpdateCheck = UpdateCheck.WhenChanged)]
 		[ColumnEx(DefaultTS = "\" \"", Description = "Per il magazzino di arrivo per il prodotto finito:  + Incrementa il valore di scarico per Trasferimento.  -  Decrementa il valore di scarico per Trasferimento.", Length = 1)]

@@ -10,7 +10,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using Tornenix.Sme.QDM.ADB;
 	using System.Data.Linq;
 
-	public partial class MGCausale : Tornenix.Sme.Core.DataModels.IEntity<MGCausale>, Tornenix.Sme.Core.DataModels.IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<MGCausale>
+	public partial class MGCausale : Tornenix.Sme.IEntity<MGCausale>, Tornenix.Sme.IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<MGCausale>
 	{
 		#region [ISTRUZIONE GENERAZIONE PROPRIETA'] CK_MGCausale_PPCarQA
 		/// <summary>

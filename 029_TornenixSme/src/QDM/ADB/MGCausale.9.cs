@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.Extensions.DataModels;
 using Tornenix.Sme.Core.Extensions;
 using System.ComponentModel;
 using System.Data.Linq;
@@ -324,6 +323,5 @@ namespace Tornenix.Sme.QDM.ADB
 		/// One shared instance with an empty property name is reused for change notifications, so
 		/// none is allocated per call.
 		/// </summary>
-		static readonly PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using System.Diagnostics;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.EntityClasses;
 using Tornenix.Sme.Core.Extensions;
 
 namespace Tornenix.Sme.QDM.ADB

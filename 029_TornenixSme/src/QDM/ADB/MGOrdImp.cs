@@ -9,7 +9,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;

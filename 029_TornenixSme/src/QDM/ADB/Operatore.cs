@@ -11,7 +11,7 @@ using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 

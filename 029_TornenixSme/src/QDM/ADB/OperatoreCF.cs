@@ -7,7 +7,7 @@ using System.Data.Linq.Mapping;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;

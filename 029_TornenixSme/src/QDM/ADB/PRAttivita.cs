@@ -6,7 +6,7 @@ namespace Tornenix.Sme.QDM.ADB {
  using System.Data.Common;
  using System.Data.Linq.Mapping;
  using System.Linq;
- using System.Linq.Dynamic;
+ using Tornenix.Linq.Dynamic;
  using System.Linq.Expressions;
  using System.ComponentModel;
  using System.Runtime.Serialization;

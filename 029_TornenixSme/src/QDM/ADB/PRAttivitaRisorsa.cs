@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Common;
@@ -27,7 +27,7 @@ namespace Tornenix.Sme.QDM.ADB
         public DC Context
         {
             // Obtained on first access and cached for the life of the instance.
-            get { return context ?? (context = this.GetDataContext()); }
+            get { return context ?? (context = this.GetDataContext<PRAttivitaRisorsa, DC>()); }
         }
 
         #region Evento PropertyChanging / PropertyChanged

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Data.Linq.Mapping;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;

@@ -8,7 +8,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using sm = Tornenix.Sme.Core.Extensions.ExtMth_String;

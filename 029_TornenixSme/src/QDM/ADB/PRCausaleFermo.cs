@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
@@ -10,15 +10,7 @@ using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.IO;
-using Tornenix.Sme.Core.Service;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.Core.Service.Interfaces;
-using Tornenix.Sme.QDM.ADB.BusinessLogic;
-using Tornenix.Sme.QDM.ADB.ViewModels.PRActivities;
-using Tornenix.Sme.QDM.ADB.Derived;
-using Tornenix.Sme.QDM.ADB.Derived.PRControlPlan;
-using Tornenix.Sme.QDM.ADB.Extensions;
 
 namespace Tornenix.Sme.QDM.ADB
 {

@@ -9,7 +9,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Boo = Tornenix.Sme.Core.Extensions.ExtMth_Boolean;
 using DC = Tornenix.Sme.QDM.ADB.DC;
@@ -397,7 +397,7 @@ public PRRLAttivita Clone() {
 } // Clone
 
 public override string ToString() {
-    return "PRRLAttivita(Id_PRRLAttivita: {0})".Fmt(this._Id_PRRLAttivita);
+    return "PRRLAttivita(Id_PRRLAttivita: {0})".Merge(this._Id_PRRLAttivita);
 } // ToString
 
 		/// <summary>

@@ -9,7 +9,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Linq.Expressions;
 	using System.Runtime.Serialization;
 	using System.Xml;
@@ -18,7 +18,6 @@ namespace Tornenix.Sme.QDM.ADB
 	using Tornenix.Sme.Core;
 	using Tornenix.Sme.Core.DataModels;
 	using Tornenix.Sme.Core.Extensions;
-	using Tornenix.Sme.Core.Rti;
 	using Newtonsoft.Json;
 
 	/// <summary>

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Text;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;

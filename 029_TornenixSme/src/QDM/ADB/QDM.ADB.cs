@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Linq;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
@@ -10,13 +10,13 @@ namespace Tornenix.Sme.QDM.ADB {
     [System.Serializable, System.Diagnostics.DebuggerDisplayAttribute("TipoIva [{Cd_TipoIva}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
     [Tornenix.Sme.Core.DataModels.TableEx(Description = "dbo.TipoIva", IsView = false, PrimaryKeys = "Cd_TipoIva")]
     [System.Data.Linq.Mapping.Table(Name = "dbo.TipoIva")]
-    public class TipoIva: Tornenix.Sme.Core.DataModels.IEntity<TipoIva>, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, Tornenix.Sme.Core.DataModels.IChangeTracker<TipoIva>, IEntity
+    public class TipoIva: Tornenix.Sme.IEntity<TipoIva>, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged, Tornenix.Sme.IChangeTracker<TipoIva>, IEntity
     {
         /// <summary>
         /// Oggetto ChangeTracker, per tracciare le modifiche in sviluppo JavaScript/Silverlight/Flash.
         /// </summary>
         [Newtonsoft.Json.JsonProperty(PropertyName = "$ChangeTracker")]
-        public Tornenix.Sme.Core.DataModels.ChangeTracker<TipoIva> _ChangeTracker { get; set; }
+        public Tornenix.Sme.ChangeTracker<TipoIva> _ChangeTracker { get; set; }
 
         /// <summary>
         /// Invocato dopo la deserializzazione dell'oggetto.
@@ -146,7 +146,7 @@ namespace Tornenix.Sme.QDM.ADB {
         /// </summary>
         public TipoIva()
         {
-            this._ChangeTracker = new Tornenix.Sme.Core.DataModels.ChangeTracker<TipoIva>();
+            this._ChangeTracker = new Tornenix.Sme.ChangeTracker<TipoIva>();
 
             this._Cd_TipoIva = string.Empty;
             this._Classificazione = string.Empty;

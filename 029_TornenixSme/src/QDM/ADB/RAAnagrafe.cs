@@ -13,12 +13,11 @@ namespace Tornenix.Sme.QDM.ADB
     using System.Diagnostics;
     using System.Runtime.Serialization;
     using System.Dynamic;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using Newtonsoft.Json;
     using Tornenix.Sme.Core.Extensions;
     using Tornenix.Sme.Core;
     using Tornenix.Sme.Core.DataModels;
-    using Tornenix.Sme.Core.Interfaces;
 
 
     /// <summary>

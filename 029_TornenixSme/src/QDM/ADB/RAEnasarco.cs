@@ -15,7 +15,7 @@ namespace Tornenix.Sme.QDM.ADB {
 	using System.Collections;
 
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Linq.Expressions;
 
 	using System.Runtime.Serialization;

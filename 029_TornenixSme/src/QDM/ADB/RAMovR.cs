@@ -2,7 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
 using System.Data.Common;
@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.Parsers;
 
 namespace Tornenix.Sme.QDM.ADB
 {

@@ -6,12 +6,11 @@ using System.Diagnostics;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.Core.DataModels;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Data.Common;
-using Tornenix.Sme.Core.JSInterop;
 
 
 namespace Tornenix.Sme.QDM.ADB

@@ -6,7 +6,7 @@ using System.Data.Linq.Mapping;
 using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
@@ -23,7 +23,7 @@ namespace Tornenix.Sme.QDM.ADB {
 	[global::System.Diagnostics.DebuggerDisplayAttribute("RRTes [{Id_RRTes}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
 	[TableEx(Description = "dbo.RRTes", IsView = false, PrimaryKeys = "Id_RRTes" )]
 	[Serializable]
-	public class RRTes : Tornenix.Sme.Core.DataModels.IEntity<RRTes> ,IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<RRTes>
+	public class RRTes : Tornenix.Sme.IEntity<RRTes> ,IEntity, INotifyPropertyChanging, INotifyPropertyChanged, IChangeTracker<RRTes>
 	{
 		[JsonProperty(PropertyName = "$ChangeTracker")]
 		public ChangeTracker<RRTes> _ChangeTracker { get; set; }

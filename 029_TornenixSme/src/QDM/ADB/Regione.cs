@@ -7,7 +7,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.Extensions;

@@ -9,7 +9,7 @@ namespace Tornenix.Sme.QDM.ADB
     using System.Data.Linq.Mapping;
     using System.Linq;
     using System.Linq.Expressions;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using Tornenix.Sme.Core.Extensions;
     using Tornenix.Sme.Core.DataModels;
     using Newtonsoft.Json;

@@ -9,7 +9,7 @@ namespace Tornenix.Sme.QDM.ADB
   using System.Linq.Expressions;
   using System.Linq;
   using System;
-  using System.Linq.Dynamic;
+  using Tornenix.Linq.Dynamic;
   using System.Data.Linq.Mapping;
   using Newtonsoft.Json;
   using Newtonsoft.Json.Linq;

@@ -6,7 +6,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 
@@ -16,7 +16,7 @@ namespace Tornenix.Sme.QDM.ADB
 	[Table(Name = "dbo.AgenteNota")]
 	[DebuggerDisplay("AgenteNota [{Id_Nota}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
 	[global::System.Serializable]
-	public class AgenteNota : global::Tornenix.Sme.Core.IEntity<AgenteNota>, global::Tornenix.Sme.Core.IEntity, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, IChangeTracker<AgenteNota>
+	public class AgenteNota : global::Tornenix.Sme.IEntity<AgenteNota>, global::Tornenix.Sme.IEntity, global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged, IChangeTracker<AgenteNota>
 	{
 		#region Metodi Standard Furiosi *
 
@@ -107,7 +107,7 @@ namespace Tornenix.Sme.QDM.ADB
 		public object[] PK2 { get { return new object[] { Id_Nota }; } }
 
 
-		public class PK : global::Tornenix.Sme.Core.DataModels.IPK
+		public class PK : global::Tornenix.Sme.IPK
 		{
 			public int Id_Nota;
 			public PK(int Id_Nota) { this.Id_Nota = Id_Nota; }

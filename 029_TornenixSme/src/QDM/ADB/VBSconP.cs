@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -12,7 +12,6 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Core.Parser;
 using Tornenix.Sme.QDM.ADB;
 
 namespace Tornenix.Sme.QDM.ADB

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -12,6 +12,7 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
+using Context = Tornenix.Sme.QDM.ADB;
 
 namespace Tornenix.Sme.QDM.ADB
 {

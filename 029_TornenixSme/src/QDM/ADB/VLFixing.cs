@@ -12,7 +12,7 @@ namespace Tornenix.Sme.QDM.ADB
 	using System.Diagnostics;
 	using System.Dynamic;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Linq.Expressions;
 	using System.Runtime.Serialization;
     using Newtonsoft.Json;

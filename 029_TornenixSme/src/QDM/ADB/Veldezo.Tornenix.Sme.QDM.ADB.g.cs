@@ -5,7 +5,7 @@ namespace Tornenix.Sme.QDM.ADB {
 	using System.Data;
 	using System.Collections.Generic;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System.Runtime.Serialization;

@@ -12,7 +12,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		using System.Xml.Linq;
 		using System.Linq;
 		using System.Linq.Expressions;
-		using System.Linq.Dynamic;
+		using Tornenix.Linq.Dynamic;
 		using System.Data.Common;
 	
 	/// <summary>

@@ -5,7 +5,7 @@
 
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Tornenix.Sme.Core.DataModels;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// VAT settlement periods, keyed by VAT regime plus period number. The same period number can

@@ -14,14 +14,14 @@ using System.Data.Linq;
 using System.Data.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.QDM.BRAVATRA {
+namespace Tornenix.Sme.QDM.ADB {
     [DebuggerDisplay("CGMastro1 [{Cd_CGMastro1}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
     [Table(Name = @"dbo.CGMastro1")]
     [TableEx(Description = @"dbo.CGMastro1", IsView = false, PrimaryKeys = @"Cd_CGMastro1")]

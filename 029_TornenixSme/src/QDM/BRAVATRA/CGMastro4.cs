@@ -6,14 +6,14 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// Row of dbo.CGMastro4, the fourth level of the chart of accounts. Cd_CGMastro4 is its key and

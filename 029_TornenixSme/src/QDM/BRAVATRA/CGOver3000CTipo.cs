@@ -5,7 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Tornenix.Sme.Core.DataModels;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// Type codes for CGOver3000C records, one character each, with a description.

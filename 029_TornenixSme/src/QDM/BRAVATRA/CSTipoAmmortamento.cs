@@ -5,7 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Tornenix.Sme.Core.DataModels;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	/// <summary>
 	/// Depreciation types for CS assets, keyed by one character.

@@ -8,16 +8,15 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Data.Common;
 using Newtonsoft.Json;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.DataModels;
-using CSV = Tornenix.Sme.Core.Extensions.ExtMth_DbDataReader;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
     /// <summary>
     /// dbo.LSSCCFGruppoARGruppo

@@ -9,7 +9,7 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Runtime.Serialization;
 
 using Newtonsoft.Json;
@@ -17,11 +17,8 @@ using Newtonsoft.Json;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
-using Tornenix.Sme.Shared.Models.BRAVATRA;
-using Tornenix.Sme.Shared.Services.BRAVATRA;
-using Tornenix.Sme.Core.ModelsDynamic;
 
-namespace Tornenix.Sme.QDM.BRAVATRA {
+namespace Tornenix.Sme.QDM.ADB {
     /// <summary>
     /// Esercizio di magazzino.
     /// </summary>
@@ -29,7 +26,7 @@ namespace Tornenix.Sme.QDM.BRAVATRA {
     [DebuggerDisplay( "MGEsercizio [{Cd_MGEsercizio}] (ChangeAction: {_ChangeTracker.ChangeAction}) " )]
     [Table( Name = "dbo.MGEsercizio" )]
     [global::Tornenix.Sme.Core.DataModels.TableEx( Description = "dbo.MGEsercizio", IsView = false, PrimaryKeys = "Cd_MGEsercizio" )]
-    public class MGEsercizio: IEntity<MGEsercizio>, INotifyPropertyChanging, INotifyPropertyChanged, global::Tornenix.Sme.Core.DataModels.IChangeTracker<MGEsercizio> {
+    public class MGEsercizio: IEntity<MGEsercizio>, INotifyPropertyChanging, INotifyPropertyChanged, global::Tornenix.Sme.IChangeTracker<MGEsercizio> {
         [JsonProperty( PropertyName = "$ChangeTracker" )]
         public ChangeTracker<MGEsercizio> _ChangeTracker { get; set; }
 

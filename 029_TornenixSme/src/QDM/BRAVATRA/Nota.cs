@@ -7,14 +7,14 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Data.Common;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
 using System.Data.Linq;
 using System.Runtime.Serialization;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Nota")]
     [TableEx(Description="dbo.Nota", IsView=false, PrimaryKeys="Id_Nota")]

@@ -1,4 +1,4 @@
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
     using System;
     using System.Collections.Generic;
@@ -8,7 +8,7 @@ namespace Tornenix.Sme.QDM.BRAVATRA
     using System.Data.Linq.Mapping;
     using System.Linq;
     using System.Linq.Expressions;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Runtime.Serialization;
     using System.ComponentModel;
     using Newtonsoft.Json;

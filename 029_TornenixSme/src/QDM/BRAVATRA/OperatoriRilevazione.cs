@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.QDM.BRAVATRA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Linq.Expressions;
@@ -17,10 +16,9 @@ using System.Collections;
 using Tornenix.Sme.Core.Extensions;
 using System.Data.Linq.SqlClient;
 using System.Data.Common;
-using System.Linq.Dynamic;
-using Tornenix.Sme.Core.UICommon;
+using Tornenix.Linq.Dynamic;
 
-namespace Tornenix.Sme.QDM.BRAVATRA {
+namespace Tornenix.Sme.QDM.ADB {
     [Serializable]
     [DebuggerDisplay("OperatoriRilevazione [{Id_Operatore}] (ChangeAction: {_ChangeTracker.ChangeAction}) ")]
     [TableEx(Description = "dbo.OperatoriRilevazione", IsView = true, PrimaryKeys = "Id_Operatore")]

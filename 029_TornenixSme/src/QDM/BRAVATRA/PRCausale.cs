@@ -2,7 +2,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ using Newtonsoft.Json;
 using System.Diagnostics;
 using System.Data.Common;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	#region PRCausale class
 	[Serializable]
@@ -285,7 +285,7 @@ namespace Tornenix.Sme.QDM.BRAVATRA
 		/// </summary>
 		public PRCausale Clone()
 		{
-			return new Tornenix.Sme.QDM.BRAVATRA.PRCausale
+			return new Tornenix.Sme.QDM.ADB.PRCausale
 			{
 				_Id_PRCausale = this._Id_PRCausale,
 				_Cd_PRCausale = this._Cd_PRCausale,

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Data.Linq;
@@ -12,9 +12,8 @@ using Tornenix.Sme.Core.DataModels;
 using System.Data.Common;
 using Tornenix.Sme.Core.Extensions;
 using Newtonsoft.Json;
-using Tornenix.Sme.QDM.BRAVATRA;
 
-namespace Tornenix.Sme.QDM.BRAVATRA
+namespace Tornenix.Sme.QDM.ADB
 {
 	[global::System.Serializable]
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.PeriodoEscluso")]

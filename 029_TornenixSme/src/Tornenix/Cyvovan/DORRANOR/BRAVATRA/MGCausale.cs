@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
-using Tornenix.Cyvovan.Core.DataModels;
-using Tornenix.Cyvovan.Core.Extensions;
-namespace Tornenix.Cyvovan.DORRANOR.BRAVATRA
+using Tornenix.Sme.Core.DataModels;
+using Tornenix.Sme.Core.Extensions;
+namespace Tornenix.Sme.QDM.ADB
 {
 	public partial class MGCausale : IEntity<MGCausale>, INotifyPropertyChanging, INotifyPropertyChanged
 	{

@@ -1,15 +1,15 @@
-namespace Tornenix.Cyvovan.QDM.ADB {
+namespace Tornenix.Sme.QDM.ADB {
     using System;
-    using Tornenix.Cyvovan.Core;
-    using Tornenix.Cyvovan.Core.Extensions;
-    using Tornenix.Cyvovan.Core.DataModels;
+    using Tornenix.Sme.Core;
+    using Tornenix.Sme.Core.Extensions;
+    using Tornenix.Sme.Core.DataModels;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data.Common;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using Tornenix.Linq.Dynamic;
     using System.Linq.Expressions;
     using System.Runtime.Serialization;
     using Newtonsoft.Json;

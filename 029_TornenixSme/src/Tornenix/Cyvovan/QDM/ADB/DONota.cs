@@ -1,4 +1,4 @@
-namespace Tornenix.Cyvovan.QDM.ADB
+namespace Tornenix.Sme.QDM.ADB
 {
   using Newtonsoft.Json;
 	using System;
@@ -8,10 +8,10 @@ namespace Tornenix.Cyvovan.QDM.ADB
 	using System.Data.Linq.Mapping;
 	using System.Diagnostics;
 	using System.Linq;
-	using System.Linq.Dynamic;
+	using Tornenix.Linq.Dynamic;
 	using System.Runtime.Serialization;
-	using Tornenix.Cyvovan.Core.DataModels;
-	using Tornenix.Cyvovan.Core.Extensions;
+	using Tornenix.Sme.Core.DataModels;
+	using Tornenix.Sme.Core.Extensions;
 	
 	/// <remarks>
 	/// <para><b>Schema: </b> dbo<br /></para>
@@ -295,7 +295,7 @@ namespace Tornenix.Cyvovan.QDM.ADB
 
 		public override string ToString()
 		{
-			return "DONota(Id_Nota: {0})".FormatWith(Id_Nota);
+			return "DONota(Id_Nota: {0})".Merge(Id_Nota);
 		}
 		#endregion
 

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.Linq;
+using Newtonsoft.Json;
+using Tornenix.Linq.Dynamic;
+using Tornenix.Sme;
+using Tornenix.Sme.Core.TornenixDB;
+using Tornenix.Sme.QDM.ADB;
+using Xunit;
+
+namespace Tests;
+
+public class Part029Tests
+{
+	/// <summary>
+	/// The Sme data context over a company database that is never reached: it names its provider
+	/// (SQL Server 2008), so LINQ to SQL builds commands without opening the connection.
+	/// </summary>
+	[Provider(typeof(Sql2008Provider))]
+	private class OfflineDC : DC
+	{
+		public OfflineDC() : base(new TornenixADB("Data Source=localhost;Initial Catalog=ADB_Test;Integrated Security=true")) { }
+	}
+
+	private static string oneLine(DbCommand cmd) => string.Join(" ", cmd.CommandText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
+
+	#region Keys and queries turned into SQL
+
+	[Fact]
+	public void KeyNamedByTheEntityBecomesTheFilterOfItsSqlQuery()
+	{
+		Type entityType = DC.GetEntityType("CFClasse3");
+		var key = (IPK)Activator.CreateInstance(DC.GetEntityPKType("CFClasse3"), new object[] { new object[] { "A", "B", "C" } });
+
+		Assert.Equal(typeof(CFClasse3), entityType);
+		Assert.Equal("Cd_CFClasse1 = \"A\" && Cd_CFClasse2 = \"B\" && Cd_CFClasse3 = \"C\"", key.ToDLinqWhere(null));
+		using (var dc = new OfflineDC())
+		{
+			DbCommand cmd = dc.GetCommand(((IQueryable)dc.GetTable(entityType.Name)).Where(key.ToDLinqWhere("CFClasse3_Def")).Select("new(Descrizione)"));
+
+			Assert.Equal("SELECT [t0].[Descrizione] FROM [dbo].[CFClasse3] AS [t0] WHERE ([t0].[Cd_CFClasse1] = @p0) AND ([t0].[Cd_CFClasse2] = @p1) AND ([t0].[Cd_CFClasse3] = @p2) AND ([t0].[CFClasse3_Def] = 1)", oneLine(cmd));
+			Assert.Equal(new object[] { "A", "B", "C" }, cmd.Parameters.Cast<DbParameter>().Select(p => p.Value));
+			Assert.Equal(ConnectionState.Closed, dc.Connection.State);
+		}
+	}
+
+	[Fact]
+	public void TableFunctionOfTheContextBecomesItsSqlCall()
+	{
+		using (var dc = new OfflineDC())
+		{
+			DbCommand cmd = dc.GetCommand(dc.CFSaldo(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31)).Where(s => s.Cd_CF == "C000001"));
+
+			Assert.Contains("FROM [dbo].[CFSaldo](@p0, @p1, @p2, @p3)", oneLine(cmd));
+			Assert.Equal(new object[] { new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), true, false, "C000001" }, cmd.Parameters.Cast<DbParameter>().Select(p => p.Value));
+		}
+	}
+
+	#endregion
+
+	#region Change tracking: the entity's ChangeAction is handed to the context
+
+	[Fact]
+	public void UpdateSentInJsonIsAttachedWithItsOriginalValues()
+	{
+		const string json = "{'Cd_CFClasse1':'A','Cd_CFClasse2':'B','Cd_CFClasse3':'C','Descrizione':'Rivenditori','$ChangeTracker':"
+			+ "{'ChangeAction':'Update','OriginalEntity':{'Cd_CFClasse1':'A','Cd_CFClasse2':'B','Cd_CFClasse3':'C','Descrizione':'Grossisti'}}}";
+		var e = JsonConvert.DeserializeObject<CFClasse3>(json);
+
+		using (var dc = new OfflineDC { DeferredLoadingEnabled = false })
+		{
+			e.AttachToContext(dc);
+
+			Assert.Same(e, Assert.Single(dc.GetChangeSet().Updates));
+			var modified = Assert.Single(dc.CFClasse3.GetModifiedMembers(e));
+			Assert.Equal("Descrizione", modified.Member.Name);
+			Assert.Equal("Grossisti", modified.OriginalValue);
+			Assert.Equal("Rivenditori", modified.CurrentValue);
+		}
+	}
+
+	[Fact]
+	public void InsertedParentBringsItsNewChildrenAlongWithItsKey()
+	{
+		var parent = new CFClasse2 { Cd_CFClasse1 = "A", Cd_CFClasse2 = "B", Descrizione = "Dettaglio" };
+		parent._ChangeTracker.ChangeAction = ChangeAction.Insert;
+		var child = new CFClasse3 { Cd_CFClasse3 = "C", Descrizione = "Negozi" };
+		child._ChangeTracker.ChangeAction = ChangeAction.Insert;
+		parent.Set_CFClasse3.Add(child);
+
+		using (var dc = new OfflineDC { DeferredLoadingEnabled = false })
+		{
+			parent.AttachToContext(dc);
+
+			Assert.Equal(new object[] { parent, child }, dc.GetChangeSet().Inserts);
+			Assert.Equal(new object[] { "A", "B", "C" }, child.PK2);
+		}
+	}
+
+	[Fact]
+	public void UnchangedParentLeavesItsChildrenOutAndADeletedChildIsAttachedAsADelete()
+	{
+		var parent = new CFClasse2 { Cd_CFClasse1 = "A", Cd_CFClasse2 = "B" };
+		parent._ChangeTracker.ChangeAction = ChangeAction.None;
+		var deleted = new CFClasse3 { Cd_CFClasse3 = "C" };
+		deleted._ChangeTracker.ChangeAction = ChangeAction.Delete;
+		parent.Set_CFClasse3.Add(deleted);
+
+		using (var dc = new OfflineDC { DeferredLoadingEnabled = false })
+		{
+			parent.AttachToContext(dc);
+			Assert.Empty(dc.GetChangeSet().Deletes);
+
+			deleted.AttachToContext(dc);
+			var changes = dc.GetChangeSet();
+			Assert.Same(deleted, Assert.Single(changes.Deletes));
+			Assert.Empty(changes.Inserts);
+			Assert.Empty(changes.Updates);
+		}
+	}
+
+	[Fact]
+	public void EntityIsAttachedForSavingOnlyByAContextWithoutDeferredLoading()
+	{
+		using (var dc = new OfflineDC())
+		{
+			var ex = Assert.Throws<Exception>(() => new CFClasse3().AttachToContext(dc));
+			Assert.Equal("Per salvare il ViewModel si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.", ex.Message);
+			Assert.Empty(dc.GetChangeSet().Inserts);
+		}
+	}
+
+	#endregion
+
+	#region Check rules
+
+	[Fact]
+	public void ChecksReportEveryFailingConstraintByName()
+	{
+		var e = new CFClasse3 { Cd_CFClasse3 = "  ", Provvigione = "10+x", Sconto = "10+5.5-2" };
+		var messages = new List<string>();
+
+		Assert.False(e.ValidateChecks_All(messages));
+		Assert.Equal(new[] { "CK_CFClasse3_Cd_CFClasse3", "CK_CFClasse3_Provvigione" }, messages);
+
+		e.Cd_CFClasse3 = "C";
+		e.Provvigione = "5";
+		Assert.True(e.ValidateChecks_All());
+	}
+
+	#endregion
+}
