@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
+using System.Data.SqlClient;
 using System.Linq;
 using Newtonsoft.Json;
 using Tornenix.Linq.Dynamic;
@@ -154,4 +155,108 @@ public class Part029Tests
 	}
 
 	#endregion
+}
+
+/// <summary>
+/// 029's data context against SQL Server, here the stand-in: entities read by their key and a parent with its child
+/// saved as the Sme site saves them (attached from their change state, then SubmitChanges), the version column (Ts)
+/// refetched and checked. The context names no provider, so LINQ to SQL asks the server its version.
+/// </summary>
+[Collection("SQL Server stand-in")]
+public class Part029SqlServerTests
+{
+	private readonly SqlServerFixture server;
+
+	public Part029SqlServerTests(SqlServerFixture server) { this.server = server; }
+
+	/// <summary>A company database of the test's own with CFClasse2 and CFClasse3 as their mappings give them.</summary>
+	private string companyDatabase(string name)
+	{
+		using (var master = new SqlConnection(server.ConnectionString("master")))
+		{
+			master.Open();
+			new SqlCommand("Create Database " + name, master).ExecuteNonQuery();
+		}
+		string cs = server.ConnectionString(name);
+		using (var conn = new SqlConnection(cs))
+		{
+			conn.Open();
+			new SqlCommand("Create Table dbo.CFClasse2 (Cd_CFClasse1 Char(3) Not Null, Cd_CFClasse2 Char(3) Not Null, Descrizione VarChar(50) Not Null, "
+				+ "Provvigione VarChar(10) Not Null, Sconto VarChar(10) Not Null, Ts Timestamp, Primary Key (Cd_CFClasse1, Cd_CFClasse2))", conn).ExecuteNonQuery();
+			new SqlCommand("Create Table dbo.CFClasse3 (Cd_CFClasse1 Char(3) Not Null, Cd_CFClasse2 Char(3) Not Null, Cd_CFClasse3 Char(3) Not Null, "
+				+ "CFClasse3_Def Bit Not Null, Descrizione VarChar(50) Not Null, Provvigione VarChar(10) Not Null, Sconto VarChar(10) Not Null, Ts Timestamp, "
+				+ "Primary Key (Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3), "
+				+ "Foreign Key (Cd_CFClasse1, Cd_CFClasse2) References dbo.CFClasse2 (Cd_CFClasse1, Cd_CFClasse2) On Delete Cascade)", conn).ExecuteNonQuery();
+		}
+		return cs;
+	}
+
+	[Fact]
+	public void EntityIsReadByItsKeyWithItsParent()
+	{
+		string cs = companyDatabase("Sme029Read");
+		using (var conn = new SqlConnection(cs))
+		{
+			conn.Open();
+			new SqlCommand("Insert Into dbo.CFClasse2 (Cd_CFClasse1, Cd_CFClasse2, Descrizione, Provvigione, Sconto) Values ('A', 'B', 'Dettaglio', '', '');"
+				+ "Insert Into dbo.CFClasse3 (Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3, CFClasse3_Def, Descrizione, Provvigione, Sconto) "
+				+ "Values ('A', 'B', 'C', 1, 'Negozi', '5', '10+5'), ('A', 'B', 'D', 0, 'Ambulanti', '', '')", conn).ExecuteNonQuery();
+		}
+
+		using (var dc = new DC(new TornenixADB(cs)))
+		{
+			var e = CFClasse3.FindByPK(dc, "A", "B", "C");
+
+			Assert.Equal(("Negozi", "5", "10+5", true), (e.Descrizione, e.Provvigione, e.Sconto, e.CFClasse3_Def));
+			Assert.Equal(8, e.Ts.Length);
+			Assert.Equal("Dettaglio", e.Ref_CFClasse2.Descrizione);
+			Assert.Null(CFClasse3.FindByPK(dc, "A", "B", "E"));
+		}
+	}
+
+	[Fact]
+	public void InsertedParentIsSavedWithItsChildAndAnUpdateFromJsonChecksTheVersionItWasReadWith()
+	{
+		string cs = companyDatabase("Sme029Write");
+		var parent = new CFClasse2 { Cd_CFClasse1 = "A", Cd_CFClasse2 = "B", Descrizione = "Dettaglio" };
+		parent._ChangeTracker.ChangeAction = ChangeAction.Insert;
+		var child = new CFClasse3 { Cd_CFClasse3 = "C", Descrizione = "Negozi" };
+		child._ChangeTracker.ChangeAction = ChangeAction.Insert;
+		parent.Set_CFClasse3.Add(child);
+
+		using (var dc = new DC(new TornenixADB(cs)) { DeferredLoadingEnabled = false })
+		{
+			parent.AttachToContext(dc);
+			dc.SubmitChanges();
+		}
+		Assert.NotNull(parent.Ts);
+		Assert.NotNull(child.Ts);
+
+		// The site sends the child back changed, with its original as read (its version included).
+		string ts = Convert.ToBase64String(child.Ts.ToArray());
+		string json = "{'Cd_CFClasse1':'A','Cd_CFClasse2':'B','Cd_CFClasse3':'C','Descrizione':'Rivenditori','Ts':'" + ts + "','$ChangeTracker':"
+			+ "{'ChangeAction':'Update','OriginalEntity':{'Cd_CFClasse1':'A','Cd_CFClasse2':'B','Cd_CFClasse3':'C','Descrizione':'Negozi','Ts':'" + ts + "'}}}";
+		var updated = JsonConvert.DeserializeObject<CFClasse3>(json);
+		using (var dc = new DC(new TornenixADB(cs)) { DeferredLoadingEnabled = false })
+		{
+			updated.AttachToContext(dc);
+			dc.SubmitChanges();
+		}
+		Assert.NotEqual(child.Ts, updated.Ts);
+
+		// The same change sent again carries a version the row no longer has.
+		using (var dc = new DC(new TornenixADB(cs)) { DeferredLoadingEnabled = false })
+		{
+			JsonConvert.DeserializeObject<CFClasse3>(json).AttachToContext(dc);
+			Assert.Throws<ChangeConflictException>(() => dc.SubmitChanges());
+		}
+
+		using (var dc = new DC(new TornenixADB(cs)))
+		{
+			var e = CFClasse3.FindByPK(dc, "A", "B", "C");
+			Assert.Equal("Rivenditori", e.Descrizione);
+			Assert.Equal(updated.Ts, e.Ts);
+			Assert.Equal("Dettaglio", CFClasse2.FindByPK(dc, "A", "B").Descrizione);
+		}
+	}
 }

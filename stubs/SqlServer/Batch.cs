@@ -429,12 +429,31 @@ namespace SqlServerStandIn
 				throw new SqlError(102, $"Incorrect syntax near '{ns[k]}'.", 15);
 			}
 			E.Exec("CREATE " + target + " (" + defs + ")");
+			string schema = temp ? "temp" : parts.Count > 2 ? E.Alias(parts[^3], string.Join(".", parts)) ?? "main" : "main";
+			string local = parts.Count > 1 && !string.IsNullOrEmpty(parts[^2]) && !parts[^2].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[^2] + "." + parts[^1] : parts[^1];
 			if (seed != null && seed != 1)
-			{
-				string schema = temp ? "temp" : parts.Count > 2 ? E.Alias(parts[^3], string.Join(".", parts)) ?? "main" : "main";
-				string local = parts.Count > 1 && !string.IsNullOrEmpty(parts[^2]) && !parts[^2].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[^2] + "." + parts[^1] : parts[^1];
 				E.Query($"INSERT INTO {Engine.Q(schema)}.sqlite_sequence (name, seq) VALUES (@n, @s)", p => p == "@n" ? local : (object)(seed.Value - 1));
-			}
+			rowVersion(schema, local);
+		}
+
+		/// <summary>
+		/// A rowversion (timestamp) column of the table gets the next value of its database's counter (@@DBTS, the one row of
+		/// the SQLite table "@@DBTS" in the same file, which the catalog leaves out) at each insert and each update of its row,
+		/// as 8 bytes: two SQLite triggers do it. Rows already there (ALTER TABLE ADD) are numbered at once.
+		/// </summary>
+		private void rowVersion(string schema, string local)
+		{
+			string s = Engine.Q(schema) + ".", t = Engine.Q(local);
+			var column = E.Query("SELECT name FROM pragma_table_info(@t, @s) WHERE type = 'timestamp'", p => p == "@t" ? local : schema).Rows.FirstOrDefault()?[0] as string;
+			if (column == null) return;
+			string c = Engine.Q(column);
+			E.Exec($"CREATE TABLE IF NOT EXISTS {s}\"@@DBTS\" (v INTEGER NOT NULL)");
+			E.Exec($"INSERT INTO {s}\"@@DBTS\" (v) SELECT 2000 WHERE NOT EXISTS (SELECT 1 FROM {s}\"@@DBTS\")");
+			string next = $"UPDATE \"@@DBTS\" SET v = v + 1; UPDATE {t} SET {c} = (SELECT tsql_convert('timestamp', v) FROM \"@@DBTS\") WHERE rowid = NEW.rowid;";
+			E.Exec($"CREATE TRIGGER IF NOT EXISTS {s}{Engine.Q(local + "." + column + ".insert")} AFTER INSERT ON {t} BEGIN {next} END");
+			// Not when the statement itself set the column (the insert trigger's own update).
+			E.Exec($"CREATE TRIGGER IF NOT EXISTS {s}{Engine.Q(local + "." + column + ".update")} AFTER UPDATE ON {t} WHEN NEW.{c} IS OLD.{c} BEGIN {next} END");
+			E.Exec($"UPDATE {s}{t} SET {c} = NULL WHERE {c} IS NULL");
 		}
 
 		/// <summary>The columns and constraints of CREATE TABLE (and of a table variable) in SQLite's form.</summary>
@@ -725,12 +744,17 @@ namespace SqlServerStandIn
 					long? seed = null;
 					E.Exec("ALTER TABLE " + table + " ADD COLUMN " + columnDef(rw, item, null, ref identity, ref seed));
 				}
+				rowVersion(alias ?? "main", local);
 				return;
 			}
 			if (ns[j].Is("DROP") && j + 1 < ns.Count && ns[j + 1].Is("COLUMN"))
 			{
 				foreach (var item in TSql.SplitComma(ns, j + 2))
+				{
+					foreach (var trigger in new[] { ".insert", ".update" })   // a rowversion column's (rowVersion)
+						E.Exec("DROP TRIGGER IF EXISTS " + Engine.Q(alias ?? "main") + "." + Engine.Q(local + "." + item[0].T.V + trigger));
 					E.Exec("ALTER TABLE " + table + " DROP COLUMN " + Engine.Q(item[0].T.V));
+				}
 				return;
 			}
 			throw SqlError.Unsupported(ns[j].T?.V.ToUpperInvariant() ?? "ALTER");

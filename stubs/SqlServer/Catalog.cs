@@ -146,7 +146,7 @@ namespace SqlServerStandIn
 			foreach (var r in rows(e, db, "SELECT type, name, sql FROM {0}.sqlite_master WHERE type IN ('table', 'view')"))
 			{
 				string name = (string)r[1];
-				if (name.StartsWith("sqlite_", StringComparison.OrdinalIgnoreCase) || (db == "temp" && !name.StartsWith("#"))) continue;
+				if (name.StartsWith("sqlite_", StringComparison.OrdinalIgnoreCase) || name == "@@DBTS" || (db == "temp" && !name.StartsWith("#"))) continue;
 				int dot = name.IndexOf('.');
 				var o = new Obj
 				{
