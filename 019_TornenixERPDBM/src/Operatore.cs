@@ -28,6 +28,21 @@ namespace Tornenix.ERP.DBM
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _Id_Filiale;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _Id_OperatoreGruppo;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private byte _WebRole;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Nome;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Cognome;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Descrizione;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Email;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _WindowsAccount;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _Gruppo;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _WinEnabled;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _WebEnabled;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _AccessGP;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private byte _DranotraWebAccess;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private byte _LastRightLevel;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _LastAccessDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Binary _Image;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ImageLen;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _RoleDesc;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntityRef<Agente> _Ref_Agente;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntityRef<CF> _Ref_CF;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private EntityRef<Filiale> _Ref_Filiale;
@@ -122,6 +137,21 @@ namespace Tornenix.ERP.DBM
 			to._Id_Filiale = changes.GetValueOrDefault("Id_Filiale", _Id_Filiale);
 			to._Id_OperatoreGruppo = changes.GetValueOrDefault("Id_OperatoreGruppo", _Id_OperatoreGruppo);
 			to._WebRole = changes.GetValueOrDefault("WebRole", _WebRole);
+			to._Nome = changes.GetValueOrDefault("Nome", _Nome);
+			to._Cognome = changes.GetValueOrDefault("Cognome", _Cognome);
+			to._Descrizione = changes.GetValueOrDefault("Descrizione", _Descrizione);
+			to._Email = changes.GetValueOrDefault("Email", _Email);
+			to._WindowsAccount = changes.GetValueOrDefault("WindowsAccount", _WindowsAccount);
+			to._Gruppo = changes.GetValueOrDefault("Gruppo", _Gruppo);
+			to._WinEnabled = changes.GetValueOrDefault("WinEnabled", _WinEnabled);
+			to._WebEnabled = changes.GetValueOrDefault("WebEnabled", _WebEnabled);
+			to._AccessGP = changes.GetValueOrDefault("AccessGP", _AccessGP);
+			to._DranotraWebAccess = changes.GetValueOrDefault("DranotraWebAccess", _DranotraWebAccess);
+			to._LastRightLevel = changes.GetValueOrDefault("LastRightLevel", _LastRightLevel);
+			to._LastAccessDate = changes.GetValueOrDefault("LastAccessDate", _LastAccessDate);
+			to._Image = changes.GetValueOrDefault("Image", _Image);
+			to._ImageLen = changes.GetValueOrDefault("ImageLen", _ImageLen);
+			to._RoleDesc = changes.GetValueOrDefault("RoleDesc", _RoleDesc);
 			return to;
 		}
 
@@ -163,10 +193,100 @@ namespace Tornenix.ERP.DBM
 			set { if (_Id_OperatoreGruppo != value) { SendPropertyChanging("Id_OperatoreGruppo", _Id_OperatoreGruppo, value); _Id_OperatoreGruppo = value; SendPropertyChanged("Id_OperatoreGruppo"); } }
 		}
 
-		[Column(Storage="_WebRole", DbType="tinyint Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		[Column(Name="Role", Storage="_WebRole", DbType="tinyint Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public byte WebRole {
 			get { return _WebRole; }
 			set { if (_WebRole != value) { SendPropertyChanging("WebRole", _WebRole, value); _WebRole = value; SendPropertyChanged("WebRole"); } }
+		}
+
+		[Column(Storage="_Nome", DbType="varchar(50) Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Nome {
+			get { return AdjustValue(_Nome, true); }
+			set { value = AdjustValue(value, true); if (_Nome != value) { SendPropertyChanging("Nome", _Nome, value); _Nome = value; SendPropertyChanged("Nome"); } }
+		}
+
+		[Column(Storage="_Cognome", DbType="varchar(50) Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Cognome {
+			get { return AdjustValue(_Cognome, true); }
+			set { value = AdjustValue(value, true); if (_Cognome != value) { SendPropertyChanging("Cognome", _Cognome, value); _Cognome = value; SendPropertyChanged("Cognome"); } }
+		}
+
+		[Column(Storage="_Descrizione", DbType="varchar(161) Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Descrizione {
+			get { return AdjustValue(_Descrizione, true); }
+			set { value = AdjustValue(value, true); if (_Descrizione != value) { SendPropertyChanging("Descrizione", _Descrizione, value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
+		}
+
+		[Column(Storage="_Email", DbType="varchar(255) Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Email {
+			get { return AdjustValue(_Email, true); }
+			set { value = AdjustValue(value, true); if (_Email != value) { SendPropertyChanging("Email", _Email, value); _Email = value; SendPropertyChanged("Email"); } }
+		}
+
+		[Column(Storage="_WindowsAccount", DbType="varchar(240) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string WindowsAccount {
+			get { return AdjustValue(_WindowsAccount, false); }
+			set { value = AdjustValue(value, false); if (_WindowsAccount != value) { SendPropertyChanging("WindowsAccount", _WindowsAccount, value); _WindowsAccount = value; SendPropertyChanged("WindowsAccount"); } }
+		}
+
+		[Column(Storage="_Gruppo", DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public bool Gruppo {
+			get { return _Gruppo; }
+			set { if (_Gruppo != value) { SendPropertyChanging("Gruppo", _Gruppo, value); _Gruppo = value; SendPropertyChanged("Gruppo"); } }
+		}
+
+		[Column(Storage="_WinEnabled", DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public bool WinEnabled {
+			get { return _WinEnabled; }
+			set { if (_WinEnabled != value) { SendPropertyChanging("WinEnabled", _WinEnabled, value); _WinEnabled = value; SendPropertyChanged("WinEnabled"); } }
+		}
+
+		[Column(Storage="_WebEnabled", DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public bool WebEnabled {
+			get { return _WebEnabled; }
+			set { if (_WebEnabled != value) { SendPropertyChanging("WebEnabled", _WebEnabled, value); _WebEnabled = value; SendPropertyChanged("WebEnabled"); } }
+		}
+
+		[Column(Storage="_AccessGP", DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public bool AccessGP {
+			get { return _AccessGP; }
+			set { if (_AccessGP != value) { SendPropertyChanging("AccessGP", _AccessGP, value); _AccessGP = value; SendPropertyChanged("AccessGP"); } }
+		}
+
+		[Column(Storage="_DranotraWebAccess", DbType="tinyint Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public byte DranotraWebAccess {
+			get { return _DranotraWebAccess; }
+			set { if (_DranotraWebAccess != value) { SendPropertyChanging("DranotraWebAccess", _DranotraWebAccess, value); _DranotraWebAccess = value; SendPropertyChanged("DranotraWebAccess"); } }
+		}
+
+		[Column(Storage="_LastRightLevel", DbType="tinyint Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public byte LastRightLevel {
+			get { return _LastRightLevel; }
+			set { if (_LastRightLevel != value) { SendPropertyChanging("LastRightLevel", _LastRightLevel, value); _LastRightLevel = value; SendPropertyChanged("LastRightLevel"); } }
+		}
+
+		[Column(Storage="_LastAccessDate", DbType="smalldatetime Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public DateTime? LastAccessDate {
+			get { return _LastAccessDate; }
+			set { if (_LastAccessDate != value) { SendPropertyChanging("LastAccessDate", _LastAccessDate, value); _LastAccessDate = value; SendPropertyChanged("LastAccessDate"); } }
+		}
+
+		[Column(Storage="_Image", DbType="varbinary(MAX) Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public Binary Image {
+			get { return _Image; }
+			set { if (_Image != value) { SendPropertyChanging("Image", _Image, value); _Image = value; SendPropertyChanged("Image"); } }
+		}
+
+		[Column(Storage="_ImageLen", DbType="int Null", CanBeNull=true, UpdateCheck=UpdateCheck.WhenChanged)]
+		public int? ImageLen {
+			get { return _ImageLen; }
+			set { if (_ImageLen != value) { SendPropertyChanging("ImageLen", _ImageLen, value); _ImageLen = value; SendPropertyChanged("ImageLen"); } }
+		}
+
+		[Column(Storage="_RoleDesc", DbType="varchar(16) Not Null", CanBeNull=false, IsDbGenerated=true, AutoSync=AutoSync.Always, UpdateCheck=UpdateCheck.Never)]
+		public string RoleDesc {
+			get { return AdjustValue(_RoleDesc, false); }
+			set { value = AdjustValue(value, false); if (_RoleDesc != value) { SendPropertyChanging("RoleDesc", _RoleDesc, value); _RoleDesc = value; SendPropertyChanged("RoleDesc"); } }
 		}
 
 		[Association(Name="FK_Operatore_Agente", Storage="_Ref_Agente", ThisKey="Cd_Agente", OtherKey="Cd_Agente", IsForeignKey=true)]

@@ -18,7 +18,7 @@ using Tornenix.ERP;
 using Tornenix.Linq.Dynamic;
 namespace Tornenix.ERP.DBM
 {
-    [global::System.Data.Linq.Mapping.Table(Name = "dbo.")]
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.OrsDO2")]
     [DbTable(Name = "dbo." + nameof(OrsDO2), PrimaryKeys = "Id_Operatore,Cd_DO")]
     [DebuggerDisplay("OrsDO2 [{Id_Operatore},{Cd_DO}] (ChangeAction: {ChangeTracker.ChangeAction}) ")]
     [Serializable()]

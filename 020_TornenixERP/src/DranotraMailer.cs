@@ -20,7 +20,7 @@ namespace Tornenix.ERP {
 		/// await is not returned to them. The recipient lists must be non-null, because Count() is
 		/// called on each one, but they may be empty.
 		/// </summary>
-		public static async void DranotraMailer_Send(Tornenix.DBM.DataContextBase dc, List<string> recipient, List<string> ccRecipient, List<string> ccnRecipient, string subject, string body, string password, List<AttchmentParams> attachmentList = null) {
+		public static async void DranotraMailer_Send(Tornenix.DBM.DataContextBase dc, List<string> recipient, List<string> ccRecipient, List<string> ccnRecipient, string subject, string body, string password = null, List<AttchmentParams> attachmentList = null) {
 			// Takes the first row tagged EmailConfig. If no row exists, the XML string is null and
 			// XDocument.Parse throws before any check runs.
 			var smtp = SmtpConfig.CreateFrom(dc.ExecuteQuery<string>("Select DataXML From dbo.ConfigData Where DataTAG = 'EmailConfig'").FirstOrDefault());

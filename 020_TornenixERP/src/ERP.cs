@@ -10,16 +10,14 @@ using Tornenix.Data.Linq;
 using Tornenix.Caching;
 using Tornenix.Web;
 using Newtonsoft.Json;
-using static Tornenix.Common;
+using Tornenix.Common;
 using Tornenix.Linq;
-using Tornenix.Converters;
 using System.Data.Linq;
 using System.Runtime.CompilerServices;
 using ADB = Tornenix.ADB;
 using Tornenix.Serialization;
 using Tornenix.Extensions;
 using System.Net.Mail;
-using Tornenix.Services;
 using System.ComponentModel;
 using System.Security.Cryptography;
 using System.Xml.XPath;
@@ -27,7 +25,6 @@ using System.Web.Mail;
 using System.Net.Mail;
 using Tornenix.Linq;
 using Tornenix.DBM;
-using Tornenix.ComponentModel;
 
 namespace Tornenix.ERP
 {
@@ -72,7 +69,7 @@ namespace Tornenix.ERP
 				var key		= $"FFX_GS_Perm_{ExecContext.Tenant}_{ExecContext.IdFirm}_{ExecContext.SessionId}";
 				// Unlike Firm and User, permissions go to LocalCache and survive across requests.
 				// Each access slides the 30-minute expiry forward.
-				var value	= LocalCache.Current.GetOrAdd(key, PermErp.Load, slidingExpirationTime: slidingExpirationTime);
+				var value	= LocalCache.Current.GetOrAdd(key, PermErp.Load, slidingExpiration: slidingExpirationTime);
 
 				return value;
 			}

@@ -1,5 +1,3 @@
-using Dranotra.Library;
-using Dranotra.Library.Libraries.Documenti;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
@@ -196,6 +194,30 @@ namespace Tornenix.ERP
                 lista.AddRange(miglioriCF(year, 5, "F"));
             }
             return Ok(lista);
+        }
+
+        /// <summary>
+        /// The top customers (cliFor "C") or suppliers ("F") by turnover in year anno: the lines of
+        /// their executive documents, summed as the item rankings sum them (gifts left out, sign of
+        /// the document type).
+        /// </summary>
+        private static List<object> miglioriCF(int anno, int top, string cliFor)
+        {
+            var righe = from dor in DC.Current.DORig
+                        join dot in DC.Current.DO on dor.Cd_DO equals dot.Cd_DO
+                        join tes in DC.Current.DOTes on dor.Id_DOTes equals tes.Id_DOTes
+                        where tes.CliFor == cliFor && tes.DataDoc.Year == anno && tes.Esecutivo == true
+                        select new { tes.Cd_CF, Descrizione = tes.Ref_CF.Descrizione, dor.Omaggio, dor.PrezzoTotaleE, dot.SegnoFatturato };
+
+            return righe.GroupBy(r => new { r.Cd_CF, r.Descrizione })
+                .Select(g => new
+                {
+                    CliFor = cliFor,
+                    g.Key.Cd_CF,
+                    g.Key.Descrizione,
+                    Fatturato = g.Sum(s => s.Omaggio == 2 || s.Omaggio == 3 ? 0 : s.PrezzoTotaleE * s.SegnoFatturato)
+                })
+                .OrderByDescending(o => o.Fatturato).Take(top).AsEnumerable().ToList<object>();
         }
 
         [SmartRwRoute]

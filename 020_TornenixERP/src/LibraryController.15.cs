@@ -1,13 +1,10 @@
-using Dranotra.Baseline.Common;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.Logic;
 using Tornenix.Web.WebApi;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using System.Web.Http.Cors;
 
 namespace Tornenix.ERP
 {

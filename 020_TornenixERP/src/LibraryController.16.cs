@@ -1,6 +1,4 @@
 using Dranotra.Baseline.Data;
-using Dranotra.Library;
-using TelsaVel.Core.Middleware;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -373,14 +371,6 @@ namespace Tornenix.ERP
                 this.FatturatoAnnoCorrente = fattAnnoCorrente;
                 this.FatturatoAnnoPrecedente = fattAnnoPrecedente;
             }
-        }
-       
-        public class InfoFatturatoCFCli
-        {
-            public int Anno;
-            public int Mese;
-            public decimal Fatturato;
-            public decimal PercWidth;
         }
 
         /// <summary>

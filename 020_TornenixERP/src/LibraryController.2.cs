@@ -1,4 +1,4 @@
-using DranotraMailer;
+using static Tornenix.ERP.DranotraMailer;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;

@@ -5,24 +5,12 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using System.Web.Http.Results;
-using Dranotra.Baseline.Common;
 using Tornenix.ADB;
 using Tornenix.Data;
-using Tornenix.Data.SqlEngine;
-using Tornenix.Data.SqlEngine.SqlServer;
-using Tornenix.ERP.ClientSide;
-using Tornenix.ERP.DataService;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.POS.XMLLegalInvoice;
-using Tornenix.ERP.XXXModel;
 using Tornenix.Extensions;
-using Tornenix.Infrastructure;
-using Tornenix.Metodi;
-using Tornenix.Metodi.Interface;
 using Tornenix.Remoting;
-using Tornenix.ServiceRequest;
 using Tornenix.Web.WebApi;
-using Tornenix.Web.WebApi.Searches;
 
 namespace Tornenix.ERP
 {
@@ -50,7 +38,7 @@ namespace Tornenix.ERP
                 #region PartialCliente solo account abilitati
                 // Counts customers that have a first agent assigned. The projection does not
                 // change the count.
-                long PartialCli
+                int PartialCli
                     =
                      DC.Current.CF.Where(w => w.ProspectCliente == false && w.Cd_CF.StartsWith("C") && w.Cd_Agente_1 != null)
                      .Select(cf => new { cliente = cf.Descrizione, id = cf.Cd_Agente_1 }).Count();
@@ -59,7 +47,7 @@ namespace Tornenix.ERP
                 #region TOTALE PARTIAL
                 // Counts every non-prospect "C" customer, assigned or not, so that Partial never
                 // exceeds it.
-                long TotalPartialcli
+                int TotalPartialcli
                    =
                    DC.Current.CF.Where(w => w.ProspectCliente == false && w.Cd_CF.StartsWith("C"))
                    .Select(cf => new { cliente = cf.Descrizione, id = cf.Cd_Agente_1 }).Count() ;

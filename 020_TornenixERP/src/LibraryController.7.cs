@@ -139,7 +139,7 @@ namespace Tornenix.ERP
                     var manifestTxt = File.ReadAllText(filePath);
                     // The physical directory is turned into an app-relative virtual path with
                     // forward slashes, and its last segment is the screen name.
-                    var screenDirPath = Path.GetDirectoryName(filePath).Replace(Configuration.WebRootPath,"~/").Replace(@"\", "/");
+                    var screenDirPath = Path.GetDirectoryName(filePath).Replace(TelsaVel.Configuration.WebRootPath,"~/").Replace(@"\", "/");
 
                     // Fields in the manifest that Manifest does not declare are ignored. A
                     // manifest with no item section, or with show set to false, is skipped.
@@ -152,9 +152,9 @@ namespace Tornenix.ERP
                         {
                             var screenName = Path.GetFileName(screenDirPath);
                             // imposto il nome del file da html che è nel manifest, oppure lascio il nome della cartella che è il nome della screen (facilita manut.).
-                            var screenDesc = (!FFX.Extensions.IsNullOrEmpty(item.text)) ? item.text : screenName;
+                            var screenDesc = (!item.text.IsNullOrEmpty()) ? item.text : screenName;
                             // imposto il tipo della screen in base alla cartella presente tra i path della screen.
-                            var screenKind = filePath.ContainsIcIc(@"\Grid") ? ScreenKind.Grid : filePath.ContainsIcIc(@"\Crud") ? ScreenKind.Crud : ScreenKind.None;
+                            var screenKind = filePath.ContainsIcIc(@"\Grid") ? ScreenKind.Grid : filePath.ContainsIcIc(@"\Crud") ? ScreenKind.Crud : ScreenKind.Other;
 
                             var screenItem = new ScreenItem
                             {
@@ -192,7 +192,7 @@ namespace Tornenix.ERP
                         var manifestTxt = File.ReadAllText(filePath);
                         // Relative href and icon values in the manifest are resolved against this
                         // virtual folder.
-                        var customPartialPath = Path.GetDirectoryName(filePath).Replace(Configuration.WebRootPath,"~/").Replace(@"\", "/");
+                        var customPartialPath = Path.GetDirectoryName(filePath).Replace(TelsaVel.Configuration.WebRootPath,"~/").Replace(@"\", "/");
 
                         var manifest = JsonConvert.DeserializeObject<Manifest>(manifestTxt, jo);
                         // leggi gli attributi della sezione item del manifest se show è true.
@@ -202,9 +202,9 @@ namespace Tornenix.ERP
                             if (item.show)
                             {
                                 // correct href path.
-                                if(!FFX.Extensions.IsNullOrEmpty(item.href)) item.href = VirtualPathUtility.Combine(customPartialPath + "/", item.href);
+                                if(!item.href.IsNullOrEmpty()) item.href = VirtualPathUtility.Combine(customPartialPath + "/", item.href);
                                 // correct icon path.
-                                if (!FFX.Extensions.IsNullOrEmpty(item.icon)) item.icon = VirtualPathUtility.Combine(customPartialPath + "/", item.icon);
+                                if (!item.icon.IsNullOrEmpty()) item.icon = VirtualPathUtility.Combine(customPartialPath + "/", item.icon);
 
                                 // aggiungo alla raccolta degli item di menu.
                                 manifestList.Add(item);

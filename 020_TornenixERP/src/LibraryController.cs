@@ -1,11 +1,8 @@
 using Tornenix.ERP.DBM;
 using Tornenix.DBM;
 using Tornenix.Extensions;
-using Tornenix.Licensing;
-using Tornenix.Log;
 using Tornenix.Remoting;
 using Tornenix.Reporting;
-using Tornenix.SINAPSY;
 using Tornenix.Web.WebApi;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

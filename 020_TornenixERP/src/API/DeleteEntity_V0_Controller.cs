@@ -6,10 +6,8 @@ using System.Web.Http.Description;
 using System.Net.Http;
 
 
-using Tornenix.Commons;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
-using Tornenix.Library.DesktopApi;
 using Tornenix.Linq;
 using Tornenix.Web.WebApi;
 

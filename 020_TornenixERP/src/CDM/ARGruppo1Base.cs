@@ -11,9 +11,9 @@ using Tornenix.ERP.CDM;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 
-namespace Tornenix.ERP.CDM
+namespace Tornenix.ERP.CDM.ARGruppo1
 {
-    public abstract class ARGruppo1Base : CdmEntity<ARGruppo1>
+    public abstract class ARGruppo1Base : CdmEntity<DBM.ARGruppo1>
     {
         public string Cd_Aliquota_A { get { return base.Entity.Cd_Aliquota_A; } set { base.Entity.Cd_Aliquota_A = value; } }
         public string Cd_Aliquota_V { get { return base.Entity.Cd_Aliquota_V; } set { base.Entity.Cd_Aliquota_V = value; } }
@@ -102,7 +102,7 @@ namespace Tornenix.ERP.CDM
         /// </summary>
         public ARGruppo1Base() : base()
         {
-            base.Entity = new ARGruppo1();
+            base.Entity = new DBM.ARGruppo1();
             initialize();
         }
 
@@ -111,7 +111,7 @@ namespace Tornenix.ERP.CDM
         /// The wrapper uses the given record itself, so changes through these properties write
         /// straight to it.
         /// </summary>
-        public ARGruppo1Base(ARGruppo1 dbmEntity) : base()
+        public ARGruppo1Base(DBM.ARGruppo1 dbmEntity) : base()
         {
             base.Entity = dbmEntity;
             initialize();
@@ -170,27 +170,27 @@ namespace Tornenix.ERP.CDM
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CGConto_AE = dc.GetValidationEntities<ARGruppo1, CGConto>(entities, "Cd_CGConto_AE", "Cd_CGConto,Descrizione");
+                result.Cd_CGConto_AE = dc.GetValidationEntities<ARGruppo1, DBM.CGConto>(entities, "Cd_CGConto_AE", "Cd_CGConto,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CGConto_AI = dc.GetValidationEntities<ARGruppo1, CGConto>(entities, "Cd_CGConto_AI", "Cd_CGConto,Descrizione");
+                result.Cd_CGConto_AI = dc.GetValidationEntities<ARGruppo1, DBM.CGConto>(entities, "Cd_CGConto_AI", "Cd_CGConto,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CGConto_VE = dc.GetValidationEntities<ARGruppo1, CGConto>(entities, "Cd_CGConto_VE", "Cd_CGConto,Descrizione");
+                result.Cd_CGConto_VE = dc.GetValidationEntities<ARGruppo1, DBM.CGConto>(entities, "Cd_CGConto_VE", "Cd_CGConto,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CGConto_VI = dc.GetValidationEntities<ARGruppo1, CGConto>(entities, "Cd_CGConto_VI", "Cd_CGConto,Descrizione");
+                result.Cd_CGConto_VI = dc.GetValidationEntities<ARGruppo1, DBM.CGConto>(entities, "Cd_CGConto_VI", "Cd_CGConto,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_VBReparto = dc.GetValidationEntities<ARGruppo1, VBReparto>(entities, "Cd_VBReparto", "Cd_VBReparto,Descrizione");
+                result.Cd_VBReparto = dc.GetValidationEntities<ARGruppo1, DBM.VBReparto>(entities, "Cd_VBReparto", "Cd_VBReparto,Descrizione");
             }
 
             return result;

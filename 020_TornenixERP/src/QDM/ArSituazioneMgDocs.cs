@@ -1,6 +1,5 @@
 using Tornenix.ERP;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.Lib;
 using Tornenix.QDM;
 using Newtonsoft.Json;
 using System;

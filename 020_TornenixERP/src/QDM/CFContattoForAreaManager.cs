@@ -3,7 +3,6 @@ namespace Tornenix.ERP.QDM {
     using Tornenix.Data;
     using Tornenix.QDM;
     using Newtonsoft.Json;
-    using Tornenix.ERP.DataModel;
     using System.Windows.Forms;
 
     /// <summary>

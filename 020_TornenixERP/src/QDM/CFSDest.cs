@@ -1,5 +1,4 @@
 using Tornenix.ERP;
-using Tornenix.ERP.Lib;
 using Tornenix.QDM;
 using Newtonsoft.Json;
 using System.Data;

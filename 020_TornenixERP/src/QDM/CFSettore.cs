@@ -1,7 +1,6 @@
 using Tornenix.QDM;
 using System;
 using System.Windows.Forms;
-using Tornenix.Globalization;
 using Newtonsoft.Json;
 using System.Data;
 

@@ -53,7 +53,7 @@ namespace Tornenix.ERP.QDM
         /// Factory column names must match the property names one for one, in the order shown.
         /// </summary>
         [Newtonsoft.Json.JsonIgnore]
-		public override string[] TordafenFactoryColumns
+		public override string[] GsgFactoryColumns
 		{
 			get
 			{

@@ -58,7 +58,7 @@ namespace Tornenix.ERP.QDM
         /// renaming a property means renaming it here too.
         /// </summary>
         [Newtonsoft.Json.JsonIgnore]
-		public override string[] TordafenFactoryColumns
+		public override string[] GsgFactoryColumns
 		{
 			get
 			{

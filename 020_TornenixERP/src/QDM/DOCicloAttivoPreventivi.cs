@@ -54,7 +54,7 @@ namespace Tornenix.ERP.QDM
         /// mapping.
         /// </summary>
         [Newtonsoft.Json.JsonIgnore]
-		public override string[] TordafenFactoryColumns
+		public override string[] GsgFactoryColumns
 		{
 			get
 			{

@@ -102,7 +102,7 @@ namespace Tornenix.ERP.QDM
         #region QDM Infrastructure
 
         [Newtonsoft.Json.JsonIgnore]
-		public override string[] TordafenFactoryColumns
+		public override string[] GsgFactoryColumns
 		{
 			get
 			{

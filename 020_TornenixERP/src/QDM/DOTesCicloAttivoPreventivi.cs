@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
-using Dranotra.Library;
 using Tornenix.Data.Linq;
 using Tornenix.ERP.DBM;
 using Tornenix.QDM;

@@ -13,10 +13,10 @@ namespace Tornenix.ERP.QDM
         /// nullable CLR type (decimal?, DateTime?), and a "not null" one maps to a plain type.
         /// Strings are reference types either way. Keep the two in step when changing a DbType.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Esercizio", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "char(4) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Esercizio", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "char(4) null")]
         public string EsAnno { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Tipo", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "char(3) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Tipo", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "char(3) not null")]
         public string Cd_DO { get; set; } = default(string);
 
         /// <summary>
@@ -24,17 +24,17 @@ namespace Tornenix.ERP.QDM
         /// "12" finds "120" but not "312". NumeroDoc and Ref_CF_Descrizione are also the
         /// quick-search columns below.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Num.", FilterMode = Tornenix.FilterMode.StartsWith, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "varchar(10) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Num.", FilterMode = Tornenix.QDM.FilterMode.StartsWith, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "varchar(10) null")]
         public string NumeroDoc { get; set; } = default(string);
 
         /// <summary>
         /// smalldatetime keeps minutes only and has a narrower range than System.DateTime. Seconds
         /// written into this column do not survive.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Data", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "smalldatetime not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Data", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "smalldatetime not null")]
         public System.DateTime DataDoc { get; set; } = default(System.DateTime);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Ragione Sociale", FilterMode = Tornenix.FilterMode.StartsWith, DbType = "varchar(80) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Ragione Sociale", FilterMode = Tornenix.QDM.FilterMode.StartsWith, DbType = "varchar(80) not null")]
         public string Ref_CF_Descrizione { get; set; } = default(string);
 
         /// <summary>
@@ -42,85 +42,85 @@ namespace Tornenix.ERP.QDM
         /// by the current culture. Filtering is disabled, so this column can only be sorted or
         /// viewed.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Totale", FilterMode = Tornenix.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "numeric(18,6) null", FormatMask = "N2")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Totale", FilterMode = Tornenix.QDM.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "numeric(18,6) null", FormatMask = "N2")]
         public decimal? Ext_DOTotali_TotDocumentoV { get; set; } = default(decimal?);
 
         /// <summary>
         /// This column and Ref_VL_Simbolo share the caption "Valuta". Only Ref_VL_Simbolo is in
         /// GsgFactoryColumns, so by default the list shows the symbol, not the code.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Valuta", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Valuta", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
         public string Cd_VL { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Agente", FilterMode = Tornenix.FilterMode.StartsWith, DbType = "varchar(80) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Agente", FilterMode = Tornenix.QDM.FilterMode.StartsWith, DbType = "varchar(80) not null")]
         public string Ref_Agente_1_Descrizione { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Pag.", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, Selected = false, DbType = "char(4) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Pag.", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, Selected = false, DbType = "char(4) null")]
         public string Cd_PG { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Da pagare", FilterMode = Tornenix.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) null", FormatMask = "N2")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Da pagare", FilterMode = Tornenix.QDM.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) null", FormatMask = "N2")]
         public decimal? Ext_DOTotali_TotaPagareV { get; set; } = default(decimal?);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Consegna", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, Selected = false, DbType = "smalldatetime null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Consegna", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, Selected = false, DbType = "smalldatetime null")]
         public System.DateTime? DataConsegna { get; set; } = default(System.DateTime?);
 
         /// <summary>
         /// The short captions "Es", "Ed", "Md" and "Pr" stand for the flags Esecutivo, IvaSospesa,
         /// Modificabile and Prelevabile.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Es", FilterMode = Tornenix.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "bit not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Es", FilterMode = Tornenix.QDM.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "bit not null")]
         public bool Esecutivo { get; set; } = default(bool);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Cli/For", FilterMode = Tornenix.FilterMode.Contains, DbType = "char(7) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Cli/For", FilterMode = Tornenix.QDM.FilterMode.Contains, DbType = "char(7) not null")]
         public string Cd_CF { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Destinazione", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "char(3) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Destinazione", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "char(3) null")]
         public string Cd_CFDest { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Cod. Con.", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Cod. Con.", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
         public string Cd_CN { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Cod. Con. Descrizione", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "varchar(50) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Cod. Con. Descrizione", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "varchar(50) not null")]
         public string Ref_CN_Descrizione { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Agente 1", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Agente 1", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
         public string Cd_Agente_1 { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Agente 2", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Agente 2", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "char(3) null")]
         public string Cd_Agente_2 { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Agente 2 Rag. Soc.", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "varchar(80) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Agente 2 Rag. Soc.", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "varchar(80) not null")]
         public string Ref_Agente_2_Descrizione { get; set; } = default(string);
 
         /// <summary>
         /// "N3" shows three of the six stored decimals: 1.08345 displays as 1.083. Filtering uses
         /// the stored value, not the displayed one.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Cambio", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) not null", FormatMask = "N3")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Cambio", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) not null", FormatMask = "N3")]
         public decimal Cambio { get; set; } = default(decimal);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Listino1", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "char(7) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Listino1", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "char(7) null")]
         public string Cd_LS_1 { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Listino2", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "char(7) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Listino2", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "char(7) null")]
         public string Cd_LS_2 { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Commessa", FilterMode = Tornenix.FilterMode.Contains, Selected = false, DbType = "varchar(20) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Commessa", FilterMode = Tornenix.QDM.FilterMode.Contains, Selected = false, DbType = "varchar(20) null")]
         public string Cd_DOSottoCommessa { get; set; } = default(string);
 
         /// <summary>
         /// These counters are smallint, mapped to short, so each holds at most 32767.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Righe", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "smallint not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Righe", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "smallint not null")]
         public short Righe { get; set; } = default(short);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Righe Ev.", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "smallint not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Righe Ev.", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "smallint not null")]
         public short RigheEvadibili { get; set; } = default(short);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Acconto", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) not null", FormatMask = "N2")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Acconto", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) not null", FormatMask = "N2")]
         public decimal AccontoV { get; set; } = default(decimal);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Abbuono", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) not null", FormatMask = "N2")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Abbuono", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "numeric(18,6) not null", FormatMask = "N2")]
         public decimal AbbuonoV { get; set; } = default(decimal);
 
         /// <summary>
@@ -128,41 +128,41 @@ namespace Tornenix.ERP.QDM
         /// not a bit flag, and it is in GsgFactoryColumns only in this class, not in the
         /// credit-note query.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "Evaso", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "smallint not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Evaso", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "smallint not null")]
         public short RigheMerceEvadibili { get; set; } = default(short);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "RigheSpesaEvadibili", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "smallint not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "RigheSpesaEvadibili", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "smallint not null")]
         public short RigheSpesaEvadibili { get; set; } = default(short);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Ed", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "bit not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Ed", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, Selected = false, DbType = "bit not null")]
         public bool IvaSospesa { get; set; } = default(bool);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Md", FilterMode = Tornenix.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "bit not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Md", FilterMode = Tornenix.QDM.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "bit not null")]
         public bool Modificabile { get; set; } = default(bool);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Pr", FilterMode = Tornenix.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "bit not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Pr", FilterMode = Tornenix.QDM.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "bit not null")]
         public bool Prelevabile { get; set; } = default(bool);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Tipo Doc.", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "char(1) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Tipo Doc.", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "char(1) not null")]
         public string TipoDocumento { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "TipoDocDesc", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, Selected = false, DbType = "varchar(50) not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "TipoDocDesc", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, Selected = false, DbType = "varchar(50) not null")]
         public string Ref_DOTipoDocumento_Descrizione { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Valuta", FilterMode = Tornenix.FilterMode.Disabled, DbType = "nvarchar(2) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Valuta", FilterMode = Tornenix.QDM.FilterMode.Disabled, DbType = "nvarchar(2) null")]
         public string Ref_VL_Simbolo { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Rif.", FilterMode = Tornenix.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "varchar(20) null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Rif.", FilterMode = Tornenix.QDM.FilterMode.Contains, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "varchar(20) null")]
         public string NumeroDocRif { get; set; } = default(string);
 
-        [Tornenix.QDM.ColumnMetadata(Caption = "Data Rif.", FilterMode = Tornenix.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "smalldatetime null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "Data Rif.", FilterMode = Tornenix.QDM.FilterMode.Default, TextAlign = System.Windows.Forms.HorizontalAlignment.Center, DbType = "smalldatetime null")]
         public System.DateTime? DataDocRif { get; set; } = default(System.DateTime?);
 
         /// <summary>
         /// Filtering is disabled, yet the column is listed in GsgFactoryColumns and kept as a plain
         /// int.
         /// </summary>
-        [Tornenix.QDM.ColumnMetadata(Caption = "DOBitMask", FilterMode = Tornenix.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "int not null")]
+        [Tornenix.QDM.ColumnMetadata(Caption = "DOBitMask", FilterMode = Tornenix.QDM.FilterMode.Disabled, TextAlign = System.Windows.Forms.HorizontalAlignment.Right, DbType = "int not null")]
         public int DOBitMask { get; set; } = default(int);
 
         /// <summary>

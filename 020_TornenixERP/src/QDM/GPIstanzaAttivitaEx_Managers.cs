@@ -5,7 +5,6 @@ namespace Tornenix.ERP.QDM {
     using Tornenix.QDM;
     using System.Linq;
     using Newtonsoft.Json;
-    using Tornenix.ERP.DataModel;
     using System.Windows.Forms;
 
     /// <summary>

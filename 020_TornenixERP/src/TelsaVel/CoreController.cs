@@ -1,3 +1,4 @@
+using Tornenix;
 using Tornenix.Remoting;
 using Tornenix.Web;
 using Tornenix.Web.WebApi;

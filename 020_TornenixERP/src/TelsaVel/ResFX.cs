@@ -5,6 +5,7 @@ using System.IO;
 using System.Data.SqlClient;
 using System.Data;
 using System.Web;
+using Tornenix;
 
 namespace TelsaVel
 {

@@ -12,7 +12,7 @@ namespace TestCallRestServices {
   {
     static string user = "testuser";
     static string pwd = "pwd";
-    static string alias = ":60000/ERP";
+    static string alias = System.Configuration.ConfigurationManager.AppSettings["alias"] ?? ":60000/ERP";
 
     /// <summary>
     /// Chiama il servizio SD001A per invocare l'elenco di utenti della

@@ -31,5 +31,16 @@ namespace Tornenix.CDM
         public override void StartTracking() { Entity.StartTracking(); }
         public override void StopTracking() { Entity.StopTracking(); }
 
+        /// <summary>
+        /// A new wrapper of the same type around a copy of the data-layer entity with the given
+        /// values applied (GetOriginalEntity passes the original ones).
+        /// </summary>
+        public override object CloneBase(Dictionary<string, object> changes)
+        {
+            var clone = (CdmEntity<TDbmEntity>)System.Activator.CreateInstance(GetType());
+            clone.Entity = (TDbmEntity)((Tornenix.DBM.Entity)(object)Entity).CloneBase(changes);
+            return clone;
+        }
+
     }
 }

@@ -94,6 +94,11 @@ namespace Tornenix.Extensions
 		public static T ParseAsEnum<T>(this string str) where T : struct => (T)Enum.Parse(typeof(T), str.Trim(), true);
 
 		/// <summary>
+		/// The text as a short; an empty text (a missing attribute read as "") or one that is not a number gives 0.
+		/// </summary>
+		public static short ToShort(this string str) => short.TryParse(str, out var value) ? value : (short)0;
+
+		/// <summary>
 		/// The UTF-16 (little endian) bytes of the string.
 		/// </summary>
 		public static byte[] GetBytes(this string str) => Encoding.Unicode.GetBytes(str);

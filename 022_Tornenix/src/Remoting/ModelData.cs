@@ -32,5 +32,12 @@ namespace Tornenix.Remoting
     public ModelData(object md, object ve = null) : base(md, ve)
     {
     }
+
+    /// <summary>
+    /// The form CDM controllers call with the model's type first; the payload is the same.
+    /// </summary>
+    public ModelData(System.Type modelType, object md, object ve = null) : this(md, ve)
+    {
+    }
   }
 }

@@ -5,8 +5,6 @@ using Tornenix.DBM;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Serialization;
-using Tornenix.Serialization.Xml;
-using Tornenix.Serialization.Xml.Binding;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
 using System;

@@ -9,7 +9,7 @@ namespace Tornenix.ERP.CDM.AR
 	/// Wrapper over the ARARMisura row, the link between an item and a unit of measure with its
 	/// conversion factor UmFatt.
 	/// </summary>
-	public abstract class ARARMisuraBase : CdmEntity<ARARMisura>
+	public abstract class ARARMisuraBase : CdmEntity<DBM.ARARMisura>
 	{
 		public System.String Cd_AR
 		{	
@@ -106,7 +106,7 @@ namespace Tornenix.ERP.CDM.AR
 
 			using (var dc = Tornenix.ERP.DBM.DC.CreateRo())
 			{
-				expando.Cd_ARMisura = dc.GetValidationEntities<ARARMisura, ARMisura>(entities, $"Cd_ARMisura", $"Cd_ARMisura,Descrizione");  
+				expando.Cd_ARMisura = dc.GetValidationEntities<ARARMisura, DBM.ARMisura>(entities, $"Cd_ARMisura", $"Cd_ARMisura,Descrizione");  
 			}
 
 			return expando;
@@ -116,7 +116,7 @@ namespace Tornenix.ERP.CDM.AR
 		/// Messages from every check are appended to the same list; a failing check does not stop
 		/// the later ones.
 		/// </summary>
-		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			messages = messages == null ? new List<string>() : messages;
 
@@ -132,7 +132,7 @@ namespace Tornenix.ERP.CDM.AR
 			return messages;
 		}
 		
-		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			// The false argument is passed the same way by every wrapper in this group.
 			Entity.AttachToContext(rwDc, false);

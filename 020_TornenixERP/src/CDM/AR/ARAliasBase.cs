@@ -9,7 +9,7 @@ namespace Tornenix.ERP.CDM.AR
 	/// Wrapper over the ARAlias row; every property reads and writes the wrapped Entity directly,
 	/// so there is no separate copy to keep in sync.
 	/// </summary>
-	public abstract class ARAliasBase : CdmEntity<ARAlias>
+	public abstract class ARAliasBase : CdmEntity<DBM.ARAlias>
 	{
 		public System.String Alias
 		{	
@@ -115,7 +115,7 @@ namespace Tornenix.ERP.CDM.AR
 			return expando;
 		} 
 	
-		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			// A null list is replaced, so callers can start a chain of checks with null and get
 			// every message back.
@@ -129,7 +129,7 @@ namespace Tornenix.ERP.CDM.AR
 			return messages;
 		}
 		
-		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			Entity.AttachToContext(rwDc, false);
 		}

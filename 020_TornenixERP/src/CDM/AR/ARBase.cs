@@ -342,8 +342,8 @@ namespace Tornenix.ERP.CDM.AR
 		/// LSArticolo and Note have no Cd_AR filter here. The abstract loader in the derived class
 		/// decides which rows belong to this article.
 		/// </summary>
-		private List<LSArticolo> loadLSArticolo(Tornenix.ERP.DBM.DC dc, Tornenix.LoadCtx loadCtx) => LoadLSArticoloEntities(dc, loadCtx);
-		private List<Note> loadNote(Tornenix.ERP.DBM.DC dc, Tornenix.LoadCtx loadCtx) => LoadNoteEntities(dc, loadCtx);
+		private List<LSArticolo> loadLSArticolo(Tornenix.ERP.DBM.DC dc, LoadCtx loadCtx) => LoadLSArticoloEntities(dc, loadCtx);
+		private List<Note> loadNote(Tornenix.ERP.DBM.DC dc, LoadCtx loadCtx) => LoadNoteEntities(dc, loadCtx);
 
 		/// <summary>
 		/// Each lookup opens its own read-only context and disposes it straight away, so no context
@@ -474,7 +474,7 @@ namespace Tornenix.ERP.CDM.AR
 		public bool ValidateCheck_CK_AR_TipoParte(List<string> messages)
 		{
 			// Only 0, 1 and 2 are accepted. For example, a value of 3 adds "CK_AR_TipoParte".
-			if ( ((int)TipoParte).In(new[] { 0, 1, 2 }) )
+			if ( ((int)TipoParte).IsIn(new[] { 0, 1, 2 }) )
 				return true;
 			messages.Add("CK_AR_TipoParte");
 			return false;

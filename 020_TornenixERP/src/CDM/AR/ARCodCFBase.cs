@@ -9,7 +9,7 @@ namespace Tornenix.ERP.CDM.AR
 	/// Wrapper over ARCodCF, a customer or supplier's own code for an item, keyed by Cd_AR and
 	/// Cd_CF.
 	/// </summary>
-	public abstract class ARCodCFBase : CdmEntity<ARCodCF>
+	public abstract class ARCodCFBase : CdmEntity<DBM.ARCodCF>
 	{
 		public System.String Cd_AR
 		{	
@@ -109,13 +109,13 @@ namespace Tornenix.ERP.CDM.AR
 
 			using (var dc = Tornenix.ERP.DBM.DC.CreateRo())
 			{
-				expando.Cd_CF = dc.GetValidationEntities<ARCodCF, CF>(entities, $"Cd_CF", $"Cd_CF,Descrizione");  
+				expando.Cd_CF = dc.GetValidationEntities<ARCodCF, DBM.CF>(entities, $"Cd_CF", $"Cd_CF,Descrizione");  
 			}
 
 			return expando;
 		} 
 	
-		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			messages = messages == null ? new List<string>() : messages;
 
@@ -131,7 +131,7 @@ namespace Tornenix.ERP.CDM.AR
 			return messages;
 		}
 		
-		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			Entity.AttachToContext(rwDc, false);
 		}

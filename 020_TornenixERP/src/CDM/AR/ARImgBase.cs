@@ -9,7 +9,7 @@ namespace Tornenix.ERP.CDM.AR
 	/// Wrapper over ARImg, an image row for an item, holding raw picture bytes, original file name
 	/// and length.
 	/// </summary>
-	public abstract class ARImgBase : CdmEntity<ARImg>
+	public abstract class ARImgBase : CdmEntity<DBM.ARImg>
 	{
 		public System.String Cd_AR
 		{	
@@ -125,7 +125,7 @@ namespace Tornenix.ERP.CDM.AR
 			return expando;
 		} 
 	
-		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			messages = messages == null ? new List<string>() : messages;
 
@@ -139,7 +139,7 @@ namespace Tornenix.ERP.CDM.AR
 			return messages;
 		}
 		
-		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			Entity.AttachToContext(rwDc, false);
 		}

@@ -8,7 +8,7 @@ namespace Tornenix.ERP.CDM.AR
 	/// <summary>
 	/// Wrapper over ARLingua, an item's description and notes in one language chosen by Id_Lingua.
 	/// </summary>
-	public abstract class ARLinguaBase : CdmEntity<ARLingua>
+	public abstract class ARLinguaBase : CdmEntity<DBM.ARLingua>
 	{
 		public System.String Cd_AR
 		{	
@@ -108,13 +108,13 @@ namespace Tornenix.ERP.CDM.AR
 
 			using (var dc = Tornenix.ERP.DBM.DC.CreateRo())
 			{
-				expando.Id_Lingua = dc.GetValidationEntities<ARLingua, Lingua>(entities, $"Id_Lingua", $"Id_Lingua,Descrizione");  
+				expando.Id_Lingua = dc.GetValidationEntities<ARLingua, DBM.Lingua>(entities, $"Id_Lingua", $"Id_Lingua,Descrizione");  
 			}
 
 			return expando;
 		} 
 	
-		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			messages = messages == null ? new List<string>() : messages;
 
@@ -125,7 +125,7 @@ namespace Tornenix.ERP.CDM.AR
 			return messages;
 		}
 		
-		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			Entity.AttachToContext(rwDc, false);
 		}

@@ -8,7 +8,7 @@ namespace Tornenix.ERP.CDM.AR
 	/// <summary>
 	/// Wrapper over ARLotto, a lot code belonging to an item.
 	/// </summary>
-	public abstract class ARLottoBase : CdmEntity<ARLotto>
+	public abstract class ARLottoBase : CdmEntity<DBM.ARLotto>
 	{
 		public System.String Cd_AR
 		{	
@@ -80,7 +80,7 @@ namespace Tornenix.ERP.CDM.AR
 			return expando;
 		} 
 	
-		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			messages = messages == null ? new List<string>() : messages;
 
@@ -91,7 +91,7 @@ namespace Tornenix.ERP.CDM.AR
 			return messages;
 		}
 		
-		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.SaveCtx saveCtx)
+		public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)
 		{
 			Entity.AttachToContext(rwDc, false);
 		}

@@ -60,6 +60,23 @@ namespace Tornenix.ERP.CDM.AR
       return LoadNote();
     }
 
+    /// <summary>
+    /// The article's rows in every price list revision, with the list's and its currency's data.
+    /// </summary>
+    protected override List<LSArticolo> LoadLSArticoloEntities(DC dc, LoadCtx loadCtx)
+    {
+      return dc.LSArticolo.Where(e => e.Cd_AR == Cd_AR).OrderBy(e => e.Id_LSRevisione).Select(e => new
+      {
+        e.Cd_AR, e.Id_LSArticolo, e.Id_LSRevisione, e.Prezzo, e.Sconto, e.Provvigione, e.Ref_LSRevisione.Cd_LS,
+        LS = e.Ref_LSRevisione.Ref_LS, VL = e.Ref_LSRevisione.Ref_LS.Ref_VL
+      }).ToList().Select(e => new LSArticolo
+      {
+        Cd_AR = e.Cd_AR, Id_LSArticolo = e.Id_LSArticolo, Id_LSRevisione = e.Id_LSRevisione, Prezzo = e.Prezzo, Sconto = e.Sconto,
+        Provvigione = e.Provvigione, Cd_LS = e.Cd_LS, Descrizione = e.LS.Descrizione, Ivato = e.LS.Ivato, TipoLS = e.LS.TipoLS,
+        Cd_VL = e.VL.Cd_VL, Simbolo = e.VL.Simbolo, VL_Decimali = e.VL.Decimali, VL_DecimaliPrzUn = e.VL.DecimaliPrzUn, PicSepPrzUn = e.VL.PicSepPrzUn
+      }).ToList();
+    }
+
     public List<Note> LoadNote()
     {
       var noteList = new List<Note>();

@@ -54,7 +54,7 @@ namespace Tornenix.ERP.CDM.AR
             // The flag is reset here because a caller-supplied context may still carry LoadAsNew
             // from an earlier duplicate load.
             loadCtx.LoadAsNew = false;
-            using (var dc = DC.CreateRw(realInstance: true))
+            using (var dc = DC.CreateRw(true))
                 return Load(dc, loadCtx, filters);
         }
         #endregion //Load
@@ -71,7 +71,7 @@ namespace Tornenix.ERP.CDM.AR
         public bool LoadAsNew(LoadCtx loadCtx)
         {
             loadCtx.LoadAsNew = true;
-            using (var dc = DC.CreateRw(realInstance: true))
+            using (var dc = DC.CreateRw(true))
                 return Load(dc, loadCtx, new RootEntityWhere() { Filter = @"1=0" });
         }
         #endregion //LoadAsNew
@@ -110,7 +110,7 @@ namespace Tornenix.ERP.CDM.AR
 
         public void Save(SaveCtx saveCtx, bool validate)
         {
-            using (var rwDc = DC.CreateRw(realInstance: true))
+            using (var rwDc = DC.CreateRw(true))
                 Save(rwDc, saveCtx, validate);
         }
 
@@ -166,7 +166,7 @@ namespace Tornenix.ERP.CDM.AR
             var AllARLotto = allAr.SelectMany(e => e.Set_ARLotto).ToList();
             var AllLSArticolo = allAr.SelectMany(e => e.Set_LSArticolo).ToList();
             var AllNote = allAr.SelectMany(e => e.Set_Note).ToList();
-            validationEntities.AR = ARBase.LoadValidationEntities(allAr);
+            validationEntities.AR = ARBase.LoadValidationEntities(allAr.Select(e => e.Entity).ToList());
             validationEntities.ARAlias = ARAliasBase.LoadValidationEntities(AllARAlias);
             validationEntities.ARARMisura = ARARMisuraBase.LoadValidationEntities(AllARARMisura);
             validationEntities.ARCodCF = ARCodCFBase.LoadValidationEntities(AllARCodCF);

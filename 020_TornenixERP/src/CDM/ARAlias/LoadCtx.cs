@@ -2,7 +2,6 @@ using Tornenix;
 using Tornenix.CDM;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
-using Tornenix.Exceptions;
 using Tornenix.Extensions;
 using System.Data.Linq;
 using System.Linq.Expressions;

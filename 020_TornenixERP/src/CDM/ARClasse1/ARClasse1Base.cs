@@ -40,16 +40,16 @@ namespace Tornenix.ERP.CDM.ARClasse1
 		internal void OnJsonDeserializedInternal(StreamingContext context)
 		{
 			// Cd_ARClasse1 (String: -3)
-			this.Cd_ARClasse1 = base.AdjustValue(this.Cd_ARClasse1, removeSpaces: false, fixLength: 3);
+			this.Cd_ARClasse1 = base.AdjustValue(this.Cd_ARClasse1, false, 3);
 
 			// Descrizione (String: 0)
-			this.Descrizione = base.AdjustValue(this.Descrizione, removeSpaces: false);
+			this.Descrizione = base.AdjustValue(this.Descrizione, false);
 
 			// Provvigione (String: 0)
-			this.Provvigione = base.AdjustValue(this.Provvigione, removeSpaces: false);
+			this.Provvigione = base.AdjustValue(this.Provvigione, false);
 
 			// Sconto (String: 0)
-			this.Sconto = base.AdjustValue(this.Sconto, removeSpaces: false);
+			this.Sconto = base.AdjustValue(this.Sconto, false);
 
 
 

@@ -77,7 +77,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 		public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
 		{
 			loadCtx.LoadAsNew = false;
-			using (var dc = DC.CreateRw(useLinFu: true))
+			using (var dc = DC.CreateRw(true))
 				return Load(dc, loadCtx, filters);
 		}
 
@@ -89,7 +89,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 		public bool LoadAsNew(LoadCtx loadCtx)
 		{
 			loadCtx.LoadAsNew = true;
-			using (var dc = DC.CreateRw(useLinFu: true))
+			using (var dc = DC.CreateRw(true))
 				return Load(dc, loadCtx, new RootEntityWhere { Filter = "1=0" });
 		}
 
@@ -125,7 +125,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 
 		public void Save(SaveCtx saveCtx, bool validate)
 		{
-			using (var rwDc = DC.CreateRw(useLinFu: true))
+			using (var rwDc = DC.CreateRw(true))
 				Save(rwDc, saveCtx, validate);
 		}
 

@@ -4,7 +4,6 @@ using System.Data.Linq;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using System.Web.Http.Cors;
 using Tornenix.CDM;
 using Tornenix.Extensions;
 using Tornenix.Remoting;

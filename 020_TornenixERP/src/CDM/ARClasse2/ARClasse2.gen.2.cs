@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using	Tornenix.ERP;
 using	Tornenix.ERP.DBM;
-using Tornenix.Mapping;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using	Tornenix.CDM;
 using Tornenix.Extensions;
 using System.Dynamic;
-using Tornenix.ERP.DBM.Validators;
 using Tornenix.DBM;
 
 namespace Tornenix.ERP.CDM.ARClasse2
@@ -83,7 +81,7 @@ namespace Tornenix.ERP.CDM.ARClasse2
 		public static dynamic LoadValidationEntities(List<ARClasse2> entities)
 		{
 			dynamic dyn = new System.Dynamic.ExpandoObject();
-			using (var dc = ERP.DBM.DC.CreateRo(multiTenant: false))
+			using (var dc = ERP.DBM.DC.CreateRo(false))
 			{
 				dyn.Cd_ARClasse1 = dc.GetValidationEntities<ARClasse2, ERP.DBM.ARClasse1>(entities, "Cd_ARClasse1", "Cd_ARClasse1,Descrizione");
 			}

@@ -1,5 +1,4 @@
 using Tornenix.CDM;
-using Tornenix.Mapping;
 using Tornenix.Serialization;
 using Tornenix.Extensions;
 using Tornenix.ERP;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Tornenix.Logging;
-using Tornenix.ERP.DBM.TableEntities;
 using System.Data.Linq;
 using Tornenix.DBM;
 
@@ -86,7 +84,7 @@ namespace Tornenix.ERP.CDM.ARClasse2
 		public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
 		{
 			loadCtx.LoadAsNew = false;
-			using (var dc = DC.CreateRw(transaction: true))
+			using (var dc = DC.CreateRw(true))
 			{
 				return Load(dc, loadCtx, filters);
 			}
@@ -100,7 +98,7 @@ namespace Tornenix.ERP.CDM.ARClasse2
 		public bool LoadAsNew(LoadCtx loadCtx)
 		{
 			loadCtx.LoadAsNew = true;
-			using (var dc = DC.CreateRw(transaction: true))
+			using (var dc = DC.CreateRw(true))
 			{
 				return Load(dc, loadCtx, new RootEntityWhere[] { new RootEntityWhere() { Filter = "1=0" } });
 			}
@@ -131,7 +129,7 @@ namespace Tornenix.ERP.CDM.ARClasse2
 
 		public void Save(SaveCtx saveCtx, bool validate)
 		{
-			using (var rwDc = DC.CreateRw(transaction: true))
+			using (var rwDc = DC.CreateRw(true))
 			{
                 Save(rwDc, saveCtx, validate);
 			}

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Data.Linq;
-using Tornenix.DBM.TableEnums;
 using Tornenix;
 using Tornenix.CDM;
 using Tornenix.Extensions;

@@ -6,8 +6,6 @@ using System.Web.Http;
 using Newtonsoft.Json;
 using System.Data.Linq;
 using System.Web.Routing;
-using Tornenix.DBM.TableEnums;
-using Tornenix.Profiler.ExtensionMethods;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;
 using Tornenix;

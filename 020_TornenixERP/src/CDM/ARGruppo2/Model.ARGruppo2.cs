@@ -5,7 +5,6 @@ using Tornenix.Extensions;
 using System.Data.Linq;
 using Tornenix.Serialization;
 using Tornenix.ERP;
-using Tornenix.Library;
 using Tornenix.CDM;
 using DM = Tornenix.ERP.DBM;
 using Tornenix.DBM;
@@ -83,7 +82,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 		public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
 		{
 			loadCtx.LoadAsNew = false;
-			using (var dc = DM.DC.CreateRw(dbStructureCheck: true))
+			using (var dc = DM.DC.CreateRw(true))
 			{
 				return Load(dc, loadCtx, filters);
 			}
@@ -105,7 +104,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 		{
 			// Si carica il mdoello come la load, ma con un filtro che restituisce 0 righe per ogni entità
 			loadCtx.LoadAsNew = true;
-			using (var dc = DM.DC.CreateRw(dbStructureCheck: true))
+			using (var dc = DM.DC.CreateRw(true))
 			{
 				return Load(dc, loadCtx, new[] { new RootEntityWhere { Filter = "1=0" } });
 			}
@@ -178,7 +177,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 		/// <param name="validate">If true, validate before saving</param>
 		public void Save(SaveCtx saveCtx, bool validate)
 		{
-			using (var rwDc = DM.DC.CreateRw(dbStructureCheck: true))
+			using (var rwDc = DM.DC.CreateRw(true))
 			{
 				Save(rwDc, saveCtx, validate);
 			}

@@ -6,7 +6,6 @@ using System.Web.Http;
 using Tornenix.DBM;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
-using Tornenix.Web.Extensions;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.CDM.ARGruppo2

@@ -1,10 +1,8 @@
 using System.Data.Linq;
 using System.Linq.Expressions;
 using System.Dynamic;
-using Tornenix.SourceGeneratorMarkers;
 using Tornenix.Extensions;
 using Tornenix.Serialization;
-using Tornenix.IO.CompressedStream;
 using Tornenix.ERP.DBM;
 
 namespace Tornenix.ERP.CDM.ARGruppo3

@@ -7,7 +7,6 @@ using System.Dynamic;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
 using Tornenix.CDM;
-using Tornenix.IO.CompressedStream;
 using Tornenix.Remoting;
 using Newtonsoft.Json;
 
@@ -45,9 +44,9 @@ namespace Tornenix.ERP.CDM.ARMarca
 		[OnDeserialized]
 		internal void OnJsonDeserializedInternal(StreamingContext context)
 		{
-			this.Cd_ARMarca = AdjustValue(this.Cd_ARMarca, nullable:false);
-			this.Descrizione = AdjustValue(this.Descrizione, nullable:false);
-			this.NoteARMarca = AdjustValue(this.NoteARMarca, nullable:true);
+			this.Cd_ARMarca = AdjustValue(this.Cd_ARMarca, false);
+			this.Descrizione = AdjustValue(this.Descrizione, false);
+			this.NoteARMarca = AdjustValue(this.NoteARMarca, true);
 			this.OnJsonDeserialized(context);
 		}
 		
@@ -115,7 +114,7 @@ namespace Tornenix.ERP.CDM.ARMarca
 		//------------------------------------------------------------
 		public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
 		{
-			Entity.AttachToContext(rwDc, attachWithOriginalValues:false);
+			Entity.AttachToContext(rwDc, false);
 		}
 	}
 }

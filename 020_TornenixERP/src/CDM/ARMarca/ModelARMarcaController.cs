@@ -8,7 +8,6 @@ using Tornenix.Web.WebApi;
 using Newtonsoft.Json;
 using Tornenix.Extensions;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.CDM.DTLoad;
 using Tornenix.Serialization;
 using System.Data.Linq;
 using System.Collections.Generic;

@@ -182,7 +182,7 @@ namespace Tornenix.ERP.CDM.ARMarca
 		protected virtual List<Tornenix.ERP.CDM.ARMarca.ARMarca> LoadARMarcaEntities(DC dc, LoadCtx loadCtx, string where)
 		{
 			var data = dc.Project<Tornenix.ERP.DBM.ARMarca, ARMarca>(where);
-			return data.ToList<ARMarca>();
+			return data.ToList();
 		}
 
 		//------------------------------------------------------------

@@ -85,8 +85,8 @@ namespace Tornenix.ERP.CDM.ARMisura
         [OnDeserialized]
         internal void OnJsonDeserializedInternal(StreamingContext context)
         {
-            Cd_ARMisura = AdjustValue(Cd_ARMisura, upperCase: false, maxLength: 2);
-            Descrizione = AdjustValue(Descrizione, upperCase: false);
+            Cd_ARMisura = AdjustValue(Cd_ARMisura, false, 2);
+            Descrizione = AdjustValue(Descrizione, false);
             OnJsonDeserialized(context);
         }
 

@@ -6,6 +6,7 @@ using Tornenix.Web.WebApi;
 using Tornenix.Remoting;
 using Tornenix.CDM;
 using Tornenix.DBM;
+using Tornenix.Extensions;
 using ItemContract = System.Object;
 using Model = Tornenix.ERP.CDM.ARMisura.Model;
 using LoadCtx = Tornenix.ERP.CDM.ARMisura.LoadCtx;

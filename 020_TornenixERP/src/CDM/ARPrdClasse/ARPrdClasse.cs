@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
 using Tornenix.DBM;
-using Dranotra.BusinessModel;
-using Dranotra.Library;
 using Tornenix.ERP.DBM;
 
 namespace Tornenix.ERP.CDM.ARPrdClasse

@@ -260,9 +260,9 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     [System.Runtime.Serialization.OnDeserialized]
     internal void OnJsonDeserializedInternal(System.Runtime.Serialization.StreamingContext context)
     {
-      Cd_ARPrdClasse = AdjustValue(Cd_ARPrdClasse, isCharNullableString: false, maxLengthIfStrict: 5);
-      Descrizione = AdjustValue(Descrizione, isCharNullableString: true);
-      NoteARPrdClasse = AdjustValue(NoteARPrdClasse, isCharNullableString: true);
+      Cd_ARPrdClasse = AdjustValue(Cd_ARPrdClasse, false, 5);
+      Descrizione = AdjustValue(Descrizione, true);
+      NoteARPrdClasse = AdjustValue(NoteARPrdClasse, true);
       OnJsonDeserialized(context);
     }
     #endregion
@@ -331,7 +331,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     #region AttachToContext
     public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
     {
-      Entity.AttachToContext(rwDc, skipAttachToChildren: false);
+      Entity.AttachToContext(rwDc, false);
     }
     #endregion AttachToContext
     #endregion

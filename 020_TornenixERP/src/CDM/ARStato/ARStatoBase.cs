@@ -1,4 +1,3 @@
-using Dranotra.Library;
 using Tornenix;
 using Tornenix.CDM;
 using Tornenix.Data.Linq;

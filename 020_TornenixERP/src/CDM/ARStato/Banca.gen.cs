@@ -2,8 +2,6 @@ using Tornenix.DBM;
 using Tornenix.CDM;
 using System.Data.Linq;
 using Tornenix.Extensions;
-using Tornenix.DBM.Expressions;
-using Tornenix.DBM.Retriever;
 using Newtonsoft.Json;
 
 using Tornenix.ERP.DBM;

@@ -1,8 +1,8 @@
-using Dranotra.BusinessModel;
 using Tornenix;
 using Tornenix.Remoting;
 using Tornenix.CDM;
 using Tornenix.DBM;
+using Tornenix.Extensions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Web.Http;
-using Dranotra.Library;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.CDM.ARStato

@@ -1,4 +1,3 @@
-using Dranotra.BusinessModel;
 using Tornenix;
 using Tornenix.Extensions;
 using Tornenix.CDM;
@@ -12,7 +11,6 @@ using System.Linq.Expressions;
 using Tornenix.Serialization;
 using Newtonsoft.Json;
 using Tornenix.DBM;
-using Dranotra.Library;
 
 namespace Tornenix.ERP.CDM.ARStato
 {

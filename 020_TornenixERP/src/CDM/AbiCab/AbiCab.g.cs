@@ -5,8 +5,6 @@ using Tornenix.DBM;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Serialization;
-using Tornenix.Serialization.Xml;
-using Tornenix.Serialization.Xml.Binding;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -101,7 +99,7 @@ namespace Tornenix.ERP.CDM.AbiCab
 		public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
         {
 			loadCtx.LoadAsNew = false;
-            using (var dc = Tornenix.ERP.DBM.DC.CreateRw(readOnly: true))
+            using (var dc = Tornenix.ERP.DBM.DC.CreateRw(true))
                 return Load(dc, loadCtx, filters);
         }
 
@@ -115,7 +113,7 @@ namespace Tornenix.ERP.CDM.AbiCab
 		public bool LoadAsNew(LoadCtx loadCtx)
         {
 			loadCtx.LoadAsNew = true;
-            using (var dc = Tornenix.ERP.DBM.DC.CreateRw(readOnly: true))
+            using (var dc = Tornenix.ERP.DBM.DC.CreateRw(true))
                 return Load(dc, loadCtx, new RootEntityWhere[]{new RootEntityWhere{
                     Filter="1=0"
                 }});
@@ -150,7 +148,7 @@ namespace Tornenix.ERP.CDM.AbiCab
 
 		public void Save(SaveCtx saveCtx, bool validate)
 		{
-			using (var dc = Tornenix.ERP.DBM.DC.CreateRw(readOnly: true))
+			using (var dc = Tornenix.ERP.DBM.DC.CreateRw(true))
 			    Save(dc, saveCtx, validate);
 		}
 

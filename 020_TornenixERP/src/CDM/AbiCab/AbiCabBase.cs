@@ -181,7 +181,7 @@ namespace Tornenix.ERP.CDM.AbiCab
 
       public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
       {
-         Entity.AttachToContext(rwDc, evenIfModified: false);
+         Entity.AttachToContext(rwDc, false);
       }
    }
    #endregion

@@ -61,7 +61,7 @@ namespace Tornenix.ERP.CDM.Agente
       
       using (DC dc = DC.CreateRo())
       {
-        ve.Cd_CF_For = dc.GetValidationEntities<Agente, CF>(entities, "Cd_CF_For", "Cd_CF,CAP,Cd_Nazione,Cd_Provincia,CodiceFiscale,Descrizione,Localita,PartitaIva,Provvigione,Sconto,TipoDitta");
+        ve.Cd_CF_For = dc.GetValidationEntities<Agente, DBM.CF>(entities, "Cd_CF_For", "Cd_CF,CAP,Cd_Nazione,Cd_Provincia,CodiceFiscale,Descrizione,Localita,PartitaIva,Provvigione,Sconto,TipoDitta");
       }
       
       return ve;

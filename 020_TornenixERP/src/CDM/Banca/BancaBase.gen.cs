@@ -6,8 +6,6 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using Tornenix.CDM;
-using Tornenix.DBM.Expressions;
-using Tornenix.DBM.Retriever;
 using Tornenix.Extensions;
 
 using Tornenix.ERP.DBM;
@@ -353,16 +351,16 @@ namespace Tornenix.ERP.CDM.Banca {
             dynamic vEs = new System.Dynamic.ExpandoObject();
             // Each lookup opens its own read-only context and disposes it before the next lookup.
             using (var dc = Tornenix.ERP.DBM.DC.CreateRo()) {
-                vEs.Cd_CGConto = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.CGConto>(entities, "Cd_CGConto", selectMember: "Cd_CGConto,Descrizione");
+                vEs.Cd_CGConto = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.CGConto>(entities, "Cd_CGConto", "Cd_CGConto,Descrizione");
             }
             using (var dc = Tornenix.ERP.DBM.DC.CreateRo()) {
-                vEs.Cd_CGConto_Portafoglio = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.CGConto>(entities, "Cd_CGConto_Portafoglio", selectMember: "Cd_CGConto,Descrizione");
+                vEs.Cd_CGConto_Portafoglio = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.CGConto>(entities, "Cd_CGConto_Portafoglio", "Cd_CGConto,Descrizione");
             }
             using (var dc = Tornenix.ERP.DBM.DC.CreateRo()) {
-                vEs.Cd_CGConto_Sbf = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.CGConto>(entities, "Cd_CGConto_Sbf", selectMember: "Cd_CGConto,Descrizione");
+                vEs.Cd_CGConto_Sbf = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.CGConto>(entities, "Cd_CGConto_Sbf", "Cd_CGConto,Descrizione");
             }
             using (var dc = Tornenix.ERP.DBM.DC.CreateRo()) {
-                vEs.Cd_Nazione = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.Nazione>(entities, "Cd_Nazione", selectMember: "Cd_Nazione,Descrizione");
+                vEs.Cd_Nazione = dc.GetValidationEntities<ERP.CDM.Banca.Banca, Tornenix.ERP.DBM.Nazione>(entities, "Cd_Nazione", "Cd_Nazione,Descrizione");
             }
             using (var dc = Tornenix.ERP.DBM.DC.CreateRo()) {
                 // Provinces are keyed by nation and province together, so both columns are matched

@@ -11,8 +11,6 @@ using Tornenix.ERP.CDM;
 using Tornenix.ERP.CDM.Banca;
 using Tornenix.Remoting;
 using Tornenix.DBM;
-using Tornenix.DBM.Expressions;
-using Tornenix.DBM.Retriever;
 using Newtonsoft.Json;
 using Tornenix.Extensions;
 using System.Data.Linq;

@@ -6,7 +6,6 @@ using System.Web.Http;
 
 using Tornenix.CDM;
 using Tornenix.DBM;
-using Tornenix.ERP.CDM.Extensions;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;

@@ -1,6 +1,5 @@
 using Tornenix.CDM;
 using Tornenix.DBM;
-using Tornenix.Runtime;
 
 
 namespace Tornenix.ERP.CDM.CACdaGruppo {

@@ -8,8 +8,6 @@ using Tornenix.CDM;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
-using Tornenix.Runtime;
-using Tornenix.ERP.CDM.Extensions;
 
 namespace Tornenix.ERP.CDM.CACdaGruppo {
     

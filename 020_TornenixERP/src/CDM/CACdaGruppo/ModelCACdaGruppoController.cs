@@ -1,7 +1,6 @@
 using Tornenix;
 using Tornenix.DBM;
 using Tornenix.CDM;
-using Tornenix.Exceptions;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;

@@ -7,6 +7,7 @@ using Tornenix.Web.WebApi;
 using Tornenix.Remoting;
 using Tornenix.ERP.CDM.CACda;
 using Tornenix.DBM;
+using Tornenix.CDM;
 using Tornenix.Extensions;
 using System.Data.Linq;
 

@@ -1,9 +1,7 @@
 using System;
-using HtmlAgilityPack;
 using System.Linq;
 using System.Web.Http;
 using System.Data.Linq;
-using System.Web.Http.Cors;
 using Tornenix.Web.WebApi;
 using Newtonsoft.Json;
 using System.Collections.Generic;
@@ -13,7 +11,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using System.Dynamic;
 using static Tornenix.Extensions.IEnumerable_Extensions;
-using static Tornenix.Extensions.ILinqQueryable_Extensions;
 using Tornenix.Remoting;
 using Tornenix.ERP.CDM.CAP;
 using Tornenix.Extensions;

@@ -10,10 +10,7 @@ using System.Runtime.Serialization;
 using System.Web.Http;
 using System.Xml.Linq;
 using EnumDbm = Tornenix.ERP.DBM;
-using EnumWeb = Tornenix.ERP.Web.Generated;
 using Newtonsoft.Json;
-using Tornenix.ERP.Web.CDM;
-using Tornenix.EDM;
 using DBM = Tornenix.ERP.DBM;
 #endregion
 // Questo codice è stato generato da un modello.

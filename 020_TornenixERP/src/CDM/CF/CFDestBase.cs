@@ -9,7 +9,7 @@ using System.Runtime.Serialization;
 namespace Tornenix.ERP.CDM.CF
 {
     // Abstract base class with data members
-    public abstract class CFDestBase : CdmEntity<CFDest>
+    public abstract class CFDestBase : CdmEntity<DBM.CFDest>
     {
 /// <summary>
 /// These contact fields live in the wrapper, not on Entity, so they are not written to the CFDest
@@ -285,11 +285,11 @@ Telefono = AdjustValue(Telefono);
 
         public CFDestBase() : base()
         {
-            Entity = new CFDest();
+            Entity = new DBM.CFDest();
             initialize();
         }
 
-        public CFDestBase(CFDest dbmEntity) : base()
+        public CFDestBase(DBM.CFDest dbmEntity) : base()
         {
             Entity = dbmEntity;
             initialize();
@@ -314,7 +314,7 @@ Telefono = AdjustValue(Telefono);
             using (var db = DC.CreateRo())
             {
                 ((dynamic)results).Cd_Agente =
-                    db.GetValidationEntities<CFDest, Agente>(entities, "Cd_Agente", "Cd_Agente,Descrizione");
+                    db.GetValidationEntities<CFDest, DBM.Agente>(entities, "Cd_Agente", "Cd_Agente,Descrizione");
             }
             using (var db = DC.CreateRo())
             {
@@ -324,29 +324,29 @@ Telefono = AdjustValue(Telefono);
             using (var db = DC.CreateRo())
             {
                 ((dynamic)results).Cd_CACda =
-                    db.GetValidationEntities<CFDest, CACda>(entities, "Cd_CACda", "Cd_CACda,Descrizione");
+                    db.GetValidationEntities<CFDest, DBM.CACda>(entities, "Cd_CACda", "Cd_CACda,Descrizione");
             }
             using (var db = DC.CreateRo())
             {
                 ((dynamic)results).Cd_CFZona =
-                    db.GetValidationEntities<CFDest, CFZona>(entities, "Cd_CFZona", "Cd_CFZona,Descrizione");
+                    db.GetValidationEntities<CFDest, DBM.CFZona>(entities, "Cd_CFZona", "Cd_CFZona,Descrizione");
             }
             using (var db = DC.CreateRo())
             {
                 ((dynamic)results).Cd_DOVettore =
-                    db.GetValidationEntities<CFDest, DOVettore>(entities, "Cd_DOVettore", "Cd_DOVettore,Descrizione");
+                    db.GetValidationEntities<CFDest, DBM.DOVettore>(entities, "Cd_DOVettore", "Cd_DOVettore,Descrizione");
             }
             using (var db = DC.CreateRo())
             {
                 ((dynamic)results).Cd_Nazione =
-                    db.GetValidationEntities<CFDest, Nazione>(entities, "Cd_Nazione", "Cd_Nazione,Descrizione");
+                    db.GetValidationEntities<CFDest, DBM.Nazione>(entities, "Cd_Nazione", "Cd_Nazione,Descrizione");
             }
             // Provinces are keyed by nation and province together, so the same province code under
             // two nations counts as two separate references.
             using (var db = DC.CreateRo())
             {
                 ((dynamic)results).Cd_Provincia =
-                    db.GetValidationEntities<CFDest, Provincia>(entities, "Cd_Nazione,Cd_Provincia", "Cd_Nazione,Cd_Provincia,Descrizione");
+                    db.GetValidationEntities<CFDest, DBM.Provincia>(entities, "Cd_Nazione,Cd_Provincia", "Cd_Nazione,Cd_Provincia,Descrizione");
             }
             return results;
         }

@@ -9,7 +9,7 @@ using System.Runtime.Serialization;
 namespace Tornenix.ERP.CDM.CF
 {
     // Abstract base class with data members
-    public abstract class CFEsenzioneBase : CdmEntity<CFEsenzione>
+    public abstract class CFEsenzioneBase : CdmEntity<DBM.CFEsenzione>
     {
         public Int32? Anno_C
         {
@@ -168,11 +168,11 @@ Protocollo = AdjustValue(Protocollo);
 
         public CFEsenzioneBase() : base()
         {
-            Entity = new CFEsenzione();
+            Entity = new DBM.CFEsenzione();
             initialize();
         }
 
-        public CFEsenzioneBase(CFEsenzione dbmEntity) : base()
+        public CFEsenzioneBase(DBM.CFEsenzione dbmEntity) : base()
         {
             Entity = dbmEntity;
             initialize();

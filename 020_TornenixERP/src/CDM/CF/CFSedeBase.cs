@@ -15,8 +15,6 @@ using Tornenix.ERP.DBM;
 using Tornenix.ERP.CDM.CF;
 using Tornenix.CDM;
 using Tornenix.DBM;
-using Tornenix.GeSim;
-using Tornenix.GeSim.GsDiagnostics;
 using Tornenix.ERP.CDM;
 
 namespace Tornenix.ERP.CDM.CF

@@ -15,8 +15,6 @@ using Tornenix.ERP.DBM;
 using Tornenix.ERP.CDM;
 using Tornenix.CDM;
 using Tornenix.DBM;
-using Tornenix.GeSim;
-using Tornenix.GeSim.GsDiagnostics;
 
 
 namespace Tornenix.ERP.CDM.CF

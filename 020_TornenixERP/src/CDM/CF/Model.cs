@@ -10,8 +10,6 @@ namespace Tornenix.ERP.CDM.CF
     using Tornenix.ERP.DBM;
     using System.IO.Compression;
     using System.Web.Configuration;
-    using Dranotra.Baseline.Configuration;
-    using Dranotra.Baseline.Diagnostics.DranotraTrace;
     using Tornenix.DBM;
     using Tornenix.Extensions;
 
@@ -89,7 +87,7 @@ namespace Tornenix.ERP.CDM.CF
             return "";
         }
 
-        protected override bool Load(DC dc, Model.LoadCtx loadCtx, params RootEntityWhere[] filters)
+        protected override bool Load(DC dc, LoadCtx loadCtx, params RootEntityWhere[] filters)
         {
             // A new record gets exactly one empty CF entry. Its CFMode and Cd_CF come from TipoCF:
             // C=1, F=2, P=3, S=4. Any other value leaves both at their defaults.
@@ -242,7 +240,7 @@ namespace Tornenix.ERP.CDM.CF
             return !this.Empty;
         }
 
-        protected override void SubmitChanges(DC rwDc, Model.SaveCtx saveCtx)
+        protected override void SubmitChanges(DC rwDc, SaveCtx saveCtx)
         {
             try
             {

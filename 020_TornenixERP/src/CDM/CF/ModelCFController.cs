@@ -14,14 +14,12 @@ using Newtonsoft.Json;
 
 using Tornenix.Data;
 using Tornenix.CDM;
-using Tornenix.CDM.Util;
 using Tornenix.Configuration;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Web.WebApi;
 using Tornenix.Remoting;
 using Tornenix.Extensions;
-using Tornenix.ERP.CDM.Util;
 
 namespace Tornenix.ERP.CDM.CF
 {

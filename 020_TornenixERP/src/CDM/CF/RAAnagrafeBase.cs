@@ -9,10 +9,7 @@ using System.Runtime.Serialization;
 using Tornenix.CDM;
 using Tornenix.Data.Linq;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.ENT.API;
-using Tornenix.ERP.WebCalls;
 using Tornenix.Extensions;
-using Dranotra.Library;
 #endregion using;
 
 namespace Tornenix.ERP.CDM.CF
@@ -407,25 +404,25 @@ namespace Tornenix.ERP.CDM.CF
       dynamic validationEntity = new ExpandoObject();
       using (var dc = DC.CreateRo())
       {
-        validationEntity.Cd_AE_Paese = dc.GetValidationEntities<RAAnagrafe, AE_Paese>(entities, "Cd_AE_Paese", "Cd_AE_Paese,Descrizione");
+        validationEntity.Cd_AE_Paese = dc.GetValidationEntities<RAAnagrafe, DBM.AE_Paese>(entities, "Cd_AE_Paese", "Cd_AE_Paese,Descrizione");
       }
       using (var dc = DC.CreateRo())
       {
-        validationEntity.Cd_Nazione_Nas = dc.GetValidationEntities<RAAnagrafe, Nazione>(entities, "Cd_Nazione_Nas", "Cd_Nazione,Descrizione");
+        validationEntity.Cd_Nazione_Nas = dc.GetValidationEntities<RAAnagrafe, DBM.Nazione>(entities, "Cd_Nazione_Nas", "Cd_Nazione,Descrizione");
       }
       using (var dc = DC.CreateRo())
       {
-        validationEntity.Cd_Nazione_Res = dc.GetValidationEntities<RAAnagrafe, Nazione>(entities, "Cd_Nazione_Res", "Cd_Nazione,Descrizione");
+        validationEntity.Cd_Nazione_Res = dc.GetValidationEntities<RAAnagrafe, DBM.Nazione>(entities, "Cd_Nazione_Res", "Cd_Nazione,Descrizione");
       }
       using (var dc = DC.CreateRo())
       {
         // Province lookups are keyed on the nation and province pair, so a province code only
         // resolves together with the nation from the same record (birth or residence).
-        validationEntity.Cd_Provincia_Nas = dc.GetValidationEntities<RAAnagrafe, Provincia>(entities, "Cd_Nazione_Nas,Cd_Provincia_Nas", "Cd_Nazione,Cd_Provincia,Descrizione");
+        validationEntity.Cd_Provincia_Nas = dc.GetValidationEntities<RAAnagrafe, DBM.Provincia>(entities, "Cd_Nazione_Nas,Cd_Provincia_Nas", "Cd_Nazione,Cd_Provincia,Descrizione");
       }
       using (var dc = DC.CreateRo())
       {
-        validationEntity.Cd_Provincia_Res = dc.GetValidationEntities<RAAnagrafe, Provincia>(entities, "Cd_Nazione_Res,Cd_Provincia_Res", "Cd_Nazione,Cd_Provincia,Descrizione");
+        validationEntity.Cd_Provincia_Res = dc.GetValidationEntities<RAAnagrafe, DBM.Provincia>(entities, "Cd_Nazione_Res,Cd_Provincia_Res", "Cd_Nazione,Cd_Provincia,Descrizione");
       }
       using (var dc = DC.CreateRo())
       {
@@ -468,7 +465,7 @@ namespace Tornenix.ERP.CDM.CF
     /// </summary>
     public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
     {
-      Entity.AttachToContext(rwDc, isNew: false);
+      Entity.AttachToContext(rwDc, false);
     }
 
     #endregion constext related;

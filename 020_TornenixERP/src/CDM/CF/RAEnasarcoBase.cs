@@ -9,10 +9,7 @@ using System.Runtime.Serialization;
 using Tornenix.CDM;
 using Tornenix.Data.Linq;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.ENT.API;
-using Tornenix.ERP.WebCalls;
 using Tornenix.Extensions;
-using Dranotra.Library;
 #endregion using;
 
 namespace Tornenix.ERP.CDM.CF
@@ -227,7 +224,7 @@ namespace Tornenix.ERP.CDM.CF
     /// </summary>
     public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
     {
-      Entity.AttachToContext(rwDc, isNew: false);
+      Entity.AttachToContext(rwDc, false);
     }
 
     #endregion constext related;

@@ -1,14 +1,13 @@
 using System;
-using HtmlAgilityPack;
 using System.Linq;
 using System.Web.Http;
 using System.Data.Linq;
 using Tornenix.Web.WebApi;
 using System.Collections.Generic;
 using Tornenix.DBM;
+using Tornenix.CDM;
 using Tornenix.ERP.DBM;
 using Tornenix.ERP.CDM.CFClasse1;
-using Tornenix.ERP.Web;
 using Tornenix.Remoting;
 using System.Net.Http;
 using Tornenix.Extensions;

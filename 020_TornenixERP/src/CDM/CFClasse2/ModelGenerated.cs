@@ -145,7 +145,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
         public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
         {
             loadCtx.LoadAsNew = false;
-            using (DC dc = ERP.DBM.DC.CreateRw(tracking: true))
+            using (DC dc = ERP.DBM.DC.CreateRw(true))
                 return this.Load(dc, loadCtx, filters);
         }
 
@@ -163,7 +163,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
         public bool LoadAsNew(LoadCtx loadCtx)
         {
             loadCtx.LoadAsNew = true;
-            using (DC dc = ERP.DBM.DC.CreateRw(tracking: true))
+            using (DC dc = ERP.DBM.DC.CreateRw(true))
                 return this.Load(dc, loadCtx,  new RootEntityWhere() { Filter = "1=0" });
         }
 
@@ -215,7 +215,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
 
         public void Save(SaveCtx saveCtx, bool validate)
         {
-            using (DC dc = ERP.DBM.DC.CreateRw(tracking: true))
+            using (DC dc = ERP.DBM.DC.CreateRw(true))
                 this.Save(dc, saveCtx, validate);
         }
 

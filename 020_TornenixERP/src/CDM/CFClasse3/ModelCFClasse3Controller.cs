@@ -4,8 +4,6 @@ using System.Linq;
 using System.Web.Http;
 using Tornenix.DBM;
 using System.Data.Linq;
-using System.Data.Linq.Expressions;
-using Tornenix.Web.Mvc;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
 using Tornenix.Remoting;

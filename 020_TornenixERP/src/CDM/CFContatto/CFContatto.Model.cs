@@ -4,7 +4,6 @@ namespace Tornenix.ERP.CDM.CFContatto {
 	using Tornenix.DBM;
 	using Tornenix.ERP.DBM;
 	using Tornenix.Extensions;
-	using Tornenix.Library;
 	using Newtonsoft.Json;
 	using System;
     using System.Collections.Generic;

@@ -1,7 +1,6 @@
 namespace Tornenix.ERP.CDM.CFContatto {
     using Tornenix;
 	using Tornenix.CDM;
-	using Tornenix.CDM.Tracking;
 	using Tornenix.DBM;
 	using Tornenix.ERP.DBM;
 	using Tornenix.Extensions;
@@ -139,26 +138,26 @@ namespace Tornenix.ERP.CDM.CFContatto {
 		#region LoadValidationEntities
             public static dynamic LoadValidationEntities(List<CFContatto> entities) {
                 dynamic ves = new ExpandoObject();
-                using (DC dc = DC.CreateRo(trackChanges: false)){
+                using (DC dc = DC.CreateRo(false)){
                     // Each lookup uses its own read-only context without change tracking. The
                     // first string gives the key columns taken from the contacts, the second the
                     // columns read back.
                     ves.Cd_CF = dc.GetValidationEntities<CFContatto, Base.CF>(entities, "Cd_CF", "Cd_CF,CAP,Descrizione");
                 }
-                using (DC dc = DC.CreateRo(trackChanges: false)){
+                using (DC dc = DC.CreateRo(false)){
                     // The destination is keyed by Cd_CF and Cd_CFDest together, since a
                     // destination code only has meaning within its customer or supplier.
                     ves.Cd_CFDest = dc.GetValidationEntities<CFContatto, Base.CFDest>(entities, "Cd_CF,Cd_CFDest", "Cd_CF,Cd_CFDest");
                 }
-                using (DC dc = DC.CreateRo(trackChanges: false)){
+                using (DC dc = DC.CreateRo(false)){
                     ves.Cd_Nazione = dc.GetValidationEntities<CFContatto, Base.Nazione>(entities, "Cd_Nazione", "Cd_Nazione");
                 }
-                using (DC dc = DC.CreateRo(trackChanges: false)){
+                using (DC dc = DC.CreateRo(false)){
                     // A province is looked up by Cd_Nazione and Cd_Provincia, so a contact's
                     // province is checked within its own country.
                     ves.Cd_Provincia = dc.GetValidationEntities<CFContatto, Base.Provincia>(entities, "Cd_Nazione,Cd_Provincia", "Cd_Nazione,Cd_Provincia");
                 }
-                using (DC dc = DC.CreateRo(trackChanges: false)){
+                using (DC dc = DC.CreateRo(false)){
                     ves.Id_CFContattoTipo = dc.GetValidationEntities<CFContatto, Base.CFContattoTipo>(entities, "Id_CFContattoTipo", "Id_CFContattoTipo,Descrizione");
                 }
                 return ves;

@@ -4,7 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Dranotra.Utility;
 using Tornenix.CDM;
 using Tornenix.ERP.DBM;
 using Tornenix.Data.Linq;

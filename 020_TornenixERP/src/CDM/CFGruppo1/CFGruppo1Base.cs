@@ -147,7 +147,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
         {
             dynamic ve = new System.Dynamic.ExpandoObject();
 
-            using (var dc = DC.CreateRo(debugLogEnabled: false))
+            using (var dc = DC.CreateRo(false))
             {
                 ve.Cd_CACda = dc.GetValidationEntities<CFGruppo1, Ent.CACda>(entities, "Cd_CACda", "Cd_CACda,Descrizione");
             }
@@ -174,7 +174,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
 
         public virtual void AttachToContext(Ent.DC rwDc, SaveCtx saveCtx)
         {
-            this.Entity.AttachToContext(rwDc, jitpk: false );
+            this.Entity.AttachToContext(rwDc, false );
         }
         #endregion        
     }

@@ -86,7 +86,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
         public Boolean Load(LoadCtx loadCtx, params Tornenix.CDM.RootEntityWhere[] filters)
         {
             loadCtx.LoadAsNew = false;
-            using (var dc = DC.CreateRw(supportDebugLog: true))
+            using (var dc = DC.CreateRw(true))
             {
                 return this.Load(dc, loadCtx, filters);
             }
@@ -105,7 +105,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
         public Boolean LoadAsNew(LoadCtx loadCtx)
         {
             loadCtx.LoadAsNew = true;
-            using (var dc = DC.CreateRw(supportDebugLog: true))
+            using (var dc = DC.CreateRw(true))
             {
                 return this.Load(dc, loadCtx, filters: new Tornenix.CDM.RootEntityWhere[] {new Tornenix.CDM.RootEntityWhere(){Filter="1=0"}});
             }
@@ -144,7 +144,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
         /// <param name="validate">Enable/Disable explicitely records validation when saving</param>
         public void Save(SaveCtx saveCtx, bool validate)
         {
-            using (var dc = DC.CreateRw(supportDebugLog: true))
+            using (var dc = DC.CreateRw(true))
             {
                 this.Save(dc, saveCtx, validate);
             }

@@ -9,7 +9,6 @@ using Tornenix.CDM;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
-using Tornenix.Runtime;
 using Tornenix.Serialization;
 using Newtonsoft.Json;
 

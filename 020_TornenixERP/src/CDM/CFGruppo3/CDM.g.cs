@@ -9,7 +9,6 @@ using System.Web;
 using Tornenix.Extensions;
 using Tornenix.CDM;
 using Newtonsoft.Json;
-using Tornenix.Data.Linq.Extensions;
 
 namespace Tornenix.ERP.CDM.CFGruppo3 {
 	public class LoadCtx : CdmLoadSaveCtx {

@@ -8,7 +8,6 @@ using Tornenix.DBM;
 using Tornenix.ERP.CDM.CFGruppo2;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
-using Tornenix.Runtime;
 using Tornenix.Web.WebApi;
 using Newtonsoft.Json;
 

@@ -8,7 +8,6 @@ using Tornenix.Extensions;
 using Newtonsoft.Json;
 using Tornenix;
 using Tornenix.Remoting;
-using Tornenix.Data.Linq.Extensions;
 using Tornenix.CDM;
 
 namespace Tornenix.ERP.CDM.CFSede

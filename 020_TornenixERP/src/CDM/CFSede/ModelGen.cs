@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System.Data.Linq;
 using Tornenix.CDM;
 using Tornenix.DBM;
-using Tornenix.Exceptions;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Serialization;
@@ -76,7 +75,7 @@ namespace Tornenix.ERP.CDM.CFSede
         {
             loadCtx.LoadAsNew = false;
 
-            using (var dc = DBM.DC.CreateRw(synchLevel2Files:true))
+            using (var dc = DBM.DC.CreateRw(true))
                 return Load(dc, loadCtx, filters);
         }
 
@@ -89,7 +88,7 @@ namespace Tornenix.ERP.CDM.CFSede
         {
             loadCtx.LoadAsNew = true;
 
-            using (var dc = DBM.DC.CreateRw(synchLevel2Files:true))
+            using (var dc = DBM.DC.CreateRw(true))
                 return Load(dc, loadCtx, new RootEntityWhere { Filter = "1=0" } );
         }
 
@@ -119,7 +118,7 @@ namespace Tornenix.ERP.CDM.CFSede
 
         public void Save(SaveCtx saveCtx, bool validate)
         {
-            using (var dc = DBM.DC.CreateRw(synchLevel2Files: true))
+            using (var dc = DBM.DC.CreateRw(true))
                 Save(dc, saveCtx, validate);
         }
 

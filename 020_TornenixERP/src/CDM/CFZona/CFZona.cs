@@ -8,10 +8,8 @@ using System.Runtime.Serialization;
 using System.Dynamic;
 using Tornenix.Linq;
 using Tornenix.Extensions;
-using Tornenix.Data.Linq.Extensions;
 using Tornenix.Data.Linq;
 using Tornenix.Serialization;
-using Tornenix.ERP.CDM.Extensions;
 using Tornenix.DBM;	                           
 
 namespace Tornenix.ERP.CDM.CFZona

@@ -57,7 +57,7 @@ namespace Tornenix.ERP.CDM.CGConto
         public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
         {
             loadCtx.LoadAsNew = false;
-            using (DC dc = DC.CreateRw(logProfiler: true))
+            using (DC dc = DC.CreateRw(true))
             {
                 return Load(dc, loadCtx, filters);
             }
@@ -71,7 +71,7 @@ namespace Tornenix.ERP.CDM.CGConto
         {
             loadCtx.LoadAsNew = true;
 
-            using (DC dc = DC.CreateRw(logProfiler: true))
+            using (DC dc = DC.CreateRw(true))
             {
                 return Load(dc, loadCtx, new RootEntityWhere { Filter = "1=0" });
             }
@@ -105,7 +105,7 @@ namespace Tornenix.ERP.CDM.CGConto
 
         public void Save(SaveCtx saveCtx, bool validate)
         {
-            using (DC dc = DC.CreateRw(logProfiler: true))
+            using (DC dc = DC.CreateRw(true))
             {
                 Save(dc, saveCtx, validate);
             }
@@ -175,7 +175,7 @@ namespace Tornenix.ERP.CDM.CGConto
 
         protected virtual List<CGConto> LoadCGContoEntities(DC dc, LoadCtx loadCtx, String where)
         {
-            return dc.Project<DBM.CGConto, CGConto>(where).ToList<CGConto>();
+            return dc.Project<DBM.CGConto, CGConto>(where).ToList();
         }
 
         protected virtual void Validate(DC rwDc, SaveCtx saveCtx)

@@ -12,11 +12,7 @@ using System.Collections.Generic;
 using Tornenix.CDM;
 using Tornenix.ERP.DBM;
 using Tornenix.DBM;
-using Tornenix.Data.Linq.Extensions;
 using Tornenix.Extensions;
-using Tornenix.Extensions.Json;
-using Tornenix.Library;
-using Tornenix.Library.Serialization;
 
 namespace Tornenix.ERP.CDM.DOAspBene
 {

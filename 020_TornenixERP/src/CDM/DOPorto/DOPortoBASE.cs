@@ -10,7 +10,6 @@ using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
 using Tornenix.CDM;
 using Tornenix.Serialization;
-using Tornenix.Serialization.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

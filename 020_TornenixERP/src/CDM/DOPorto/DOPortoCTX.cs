@@ -4,7 +4,6 @@ using Tornenix.CDM;
 using Tornenix.DBM;
 using Tornenix.Extensions;
 using Tornenix.Serialization;
-using Tornenix.Serialization.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Tornenix.ERP.DBM;

@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Tornenix.CDM;
 using Tornenix.Extensions;
-using Tornenix.IO;
 
 namespace Tornenix.ERP.CDM.DOSdTAnag
 {
@@ -74,10 +73,10 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 		/// <summary>DescByTypeSDTAnag property.</summary>
 		public string DescByTypeSDTAnag
 		{
-			get { return AdjustValue(_DescByTypeSDTAnag, nullable: false); }
+			get { return AdjustValue(_DescByTypeSDTAnag, false); }
 			set
 			{
-				value = AdjustValue(value, nullable: false);
+				value = AdjustValue(value, false);
 				if (_DescByTypeSDTAnag != value)
 				{
 					SendPropertyChanging("DescByTypeSDTAnag", _DescByTypeSDTAnag, value);
@@ -177,16 +176,16 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 			CAP = AdjustValue(CAP, true);
 
 			//Cd_DOSdTAnag
-			Cd_DOSdTAnag = AdjustValue(Cd_DOSdTAnag, nullable: false, lenght: 3);
+			Cd_DOSdTAnag = AdjustValue(Cd_DOSdTAnag, false, 3);
 
 			//Cd_Nazione
-			Cd_Nazione = AdjustValue(Cd_Nazione, nullable: true, lenght: 2);
+			Cd_Nazione = AdjustValue(Cd_Nazione, true, 2);
 
 			//Cd_Provincia
-			Cd_Provincia = AdjustValue(Cd_Provincia, nullable: true, lenght: 3);
+			Cd_Provincia = AdjustValue(Cd_Provincia, true, 3);
 
 			//DescByTypeSDTAnag
-			DescByTypeSDTAnag = AdjustValue(DescByTypeSDTAnag, nullable: false);
+			DescByTypeSDTAnag = AdjustValue(DescByTypeSDTAnag, false);
 
 			//Descrizione
 			Descrizione = AdjustValue(Descrizione, false);

@@ -1,5 +1,4 @@
 using Tornenix.ERP.DBM;
-using Tornenix.IO;
 using Tornenix.Serialization;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ namespace Tornenix.ERP.CDM.DOSped
    using Tornenix.Extensions;
    using Tornenix.Remoting;
    using Tornenix.CDM;
-   using Tornenix.Dbml;
    using Tornenix.ERP.DBM;
    using Tornenix.DBM;
 

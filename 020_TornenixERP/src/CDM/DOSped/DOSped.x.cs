@@ -6,7 +6,6 @@ namespace Tornenix.ERP.CDM.DOSped
    using System.Linq.Expressions;
    using System.Collections.Generic;
    using Tornenix.CDM;
-   using Tornenix.Dbml;
    using Tornenix.DBM;
    using Tornenix.ERP.DBM;
 

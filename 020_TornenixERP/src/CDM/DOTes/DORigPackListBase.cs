@@ -43,7 +43,7 @@ namespace Tornenix.ERP.CDM.DOTes
     internal void OnJsonDeserializedInternal(StreamingContext context)
     {
       // Normalised with upperCase false, so the case of the reference is kept as sent.
-      PackListRef = this.AdjustValue(PackListRef, upperCase: false);
+      PackListRef = this.AdjustValue(PackListRef, false);
       this.OnJsonDeserialized(context);
     }
 
@@ -111,7 +111,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
     public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, SaveCtx saveCtx) {
       // Attached as a single row, not as part of a collection.
-      Entity.AttachToContext(rwDc, isCollection: false);
+      Entity.AttachToContext(rwDc, false);
     }
   }
 }

@@ -76,27 +76,27 @@ namespace Tornenix.ERP.CDM.DOTes
     [OnDeserialized]
     internal void OnJsonDeserializedInternal(StreamingContext context)
     {
-      // Only Cd_Aliquota, Cd_CGConto and TipoRigaSpesa pass upperCase false; the other codes use
-      // AdjustValue's default case handling.
-      Cd_Aliquota = this.AdjustValue(Cd_Aliquota, upperCase: false, maxLength:3);
-      // maxLength limits each code to its column width, 3 characters for tax and currency codes,
+      // Only Cd_Aliquota, Cd_CGConto and TipoRigaSpesa pass false (not nullable); the other codes
+      // may be null.
+      Cd_Aliquota = this.AdjustValue(Cd_Aliquota, false, 3);
+      // The size fits each code to its column width, 3 characters for tax and currency codes,
       // 12 for accounts and 1 for TipoRigaSpesa.
-      Cd_Aliquota_E = this.AdjustValue(Cd_Aliquota_E, maxLength:3);
-      Cd_Aliquota_R = this.AdjustValue(Cd_Aliquota_R, maxLength:3);
+      Cd_Aliquota_E = this.AdjustValue(Cd_Aliquota_E, true, 3);
+      Cd_Aliquota_R = this.AdjustValue(Cd_Aliquota_R, true, 3);
       Cd_CACda = this.AdjustValue(Cd_CACda);
       Cd_CAFormula = this.AdjustValue(Cd_CAFormula);
-      Cd_CAVda = this.AdjustValue(Cd_CAVda, maxLength:12);
-      Cd_CGConto = this.AdjustValue(Cd_CGConto, upperCase: false, maxLength:12);
-      Cd_ReverseCharge = this.AdjustValue(Cd_ReverseCharge, maxLength:3);
+      Cd_CAVda = this.AdjustValue(Cd_CAVda, true, 12);
+      Cd_CGConto = this.AdjustValue(Cd_CGConto, false, 12);
+      Cd_ReverseCharge = this.AdjustValue(Cd_ReverseCharge, true, 3);
       Cd_SottoCommessa = this.AdjustValue(Cd_SottoCommessa);
-      Cd_VL = this.AdjustValue(Cd_VL, maxLength:3);
+      Cd_VL = this.AdjustValue(Cd_VL, true, 3);
       // Nullable dates and numbers are also passed through AdjustValue, so their empty values are
       // normalised like the strings.
       DataDoc = this.AdjustValue(DataDoc);
       Descrizione = this.AdjustValue(Descrizione);
       Id_DORigSpesa_Evade = this.AdjustValue(Id_DORigSpesa_Evade);
       ImportoEvadibileV = this.AdjustValue(ImportoEvadibileV);
-      TipoRigaSpesa = this.AdjustValue(TipoRigaSpesa, upperCase: false, maxLength:1);
+      TipoRigaSpesa = this.AdjustValue(TipoRigaSpesa, false, 1);
       // Custom code runs only after every field above is normalised.
       this.OnJsonDeserialized(context);
     }
@@ -147,51 +147,51 @@ namespace Tornenix.ERP.CDM.DOTes
       
       // Each lookup opens its own read-only context and disposes it before the next one, so no
       // query shares state with another.
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         // The third argument names the foreign key in the lines, the fourth lists the columns sent
         // to the client for the matching rows.
         validationEntities.Cd_Aliquota = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.Aliquota>(dc, entities, "Cd_Aliquota", "Cd_Aliquota,Descrizione,Aliquota1,Annuale,Cd_ReverseCharge,Cd_TipoIva,DaVentilare,DescBreve,Indetraibilita,IvaMoss,IvaSplit,Plafond,SpeseBolli,UserFlag1,Ventilazione");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         // Cd_Aliquota_E is checked against the same Aliquota table and columns as Cd_Aliquota.
         validationEntities.Cd_Aliquota_E = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.Aliquota>(dc, entities, "Cd_Aliquota_E", "Cd_Aliquota,Descrizione,Aliquota1,Annuale,Cd_ReverseCharge,Cd_TipoIva,DaVentilare,DescBreve,Indetraibilita,IvaMoss,IvaSplit,Plafond,SpeseBolli,UserFlag1,Ventilazione");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         validationEntities.Cd_CACda = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.CACda>(dc, entities, "Cd_CACda", "Cd_CACda");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         validationEntities.Cd_CAFormula = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.CAFormula>(dc, entities, "Cd_CAFormula", "Cd_CAFormula");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         validationEntities.Cd_CAVda = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.CAVda>(dc, entities, "Cd_CAVda", "Cd_CAVda");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         validationEntities.Cd_CGConto = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.CGConto>(dc, entities, "Cd_CGConto", "Cd_CGConto,ContoMerceSpesa,RATipo,RR_Enabled,SezioneBilancio");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         validationEntities.Cd_ReverseCharge = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.ReverseCharge>(dc, entities, "Cd_ReverseCharge", "Cd_ReverseCharge");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         // The lookup column on the target is Cd_DOSottoCommessa, not Cd_SottoCommessa.
         validationEntities.Cd_SottoCommessa = Cdm_Extensions.GetValidationEntities<DORigSpesa, Tornenix.ERP.DBM.DOSottoCommessa>(dc, entities, "Cd_SottoCommessa", "Cd_DOSottoCommessa,Descrizione");
       }
 
-      using (var dc = DC.CreateRo(checkObjectStates: false))
+      using (var dc = DC.CreateRo(false))
       {
         // Self reference: the evaded expense line is looked up in the same DORigSpesa table by its
         // Id.
@@ -228,7 +228,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
     public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, SaveCtx saveCtx) {
       // Attached as a single row, not as part of a collection.
-      Entity.AttachToContext(rwDc, isCollection: false);
+      Entity.AttachToContext(rwDc, false);
     }
   }
 }

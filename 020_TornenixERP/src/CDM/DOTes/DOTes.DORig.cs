@@ -1,7 +1,6 @@
 using Tornenix.CDM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
-using Tornenix.Libraries;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -849,7 +848,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_AR = dc.GetValidationEntities<DORig, AR>(entities, "Cd_AR", "Cd_AR,DBKit,Descrizione,Fittizio,MG_GiacenzaNonNegativa,MG_LottoObbligatorio,MG_MatricolaObbligatoria");
+                result.Cd_AR = dc.GetValidationEntities<DORig, DBM.AR>(entities, "Cd_AR", "Cd_AR,DBKit,Descrizione,Fittizio,MG_GiacenzaNonNegativa,MG_LottoObbligatorio,MG_MatricolaObbligatoria");
             }
 
             using (var dc = DC.CreateRo(false))
@@ -861,17 +860,17 @@ namespace Tornenix.ERP.CDM.DOTes
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_ARMisura = dc.GetValidationEntities<DORig, ARMisura>(entities, "Cd_ARMisura", "Cd_ARMisura,Descrizione");
+                result.Cd_ARMisura = dc.GetValidationEntities<DORig, DBM.ARMisura>(entities, "Cd_ARMisura", "Cd_ARMisura,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CACda = dc.GetValidationEntities<DORig, CACda>(entities, "Cd_CACda", "Cd_CACda");
+                result.Cd_CACda = dc.GetValidationEntities<DORig, DBM.CACda>(entities, "Cd_CACda", "Cd_CACda");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CAFormula = dc.GetValidationEntities<DORig, CAFormula>(entities, "Cd_CAFormula", "Cd_CAFormula");
+                result.Cd_CAFormula = dc.GetValidationEntities<DORig, DBM.CAFormula>(entities, "Cd_CAFormula", "Cd_CAFormula");
             }
 
             using (var dc = DC.CreateRo(false))
@@ -881,7 +880,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_CGConto = dc.GetValidationEntities<DORig, CGConto>(entities, "Cd_CGConto", "Cd_CGConto,ContoMerceSpesa,RATipo,RR_Enabled,SezioneBilancio");
+                result.Cd_CGConto = dc.GetValidationEntities<DORig, DBM.CGConto>(entities, "Cd_CGConto", "Cd_CGConto,ContoMerceSpesa,RATipo,RR_Enabled,SezioneBilancio");
             }
 
             using (var dc = DC.CreateRo(false))
@@ -893,12 +892,12 @@ namespace Tornenix.ERP.CDM.DOTes
             {
                 // The arrival and departure warehouses both look up MG rows but are stored
                 // separately, under Cd_MG_A and Cd_MG_P.
-                result.Cd_MG_A = dc.GetValidationEntities<DORig, MG>(entities, "Cd_MG_A", "Cd_MG,Descrizione,MG_UbicazioneObbligatoria");
+                result.Cd_MG_A = dc.GetValidationEntities<DORig, DBM.MG>(entities, "Cd_MG_A", "Cd_MG,Descrizione,MG_UbicazioneObbligatoria");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_MG_P = dc.GetValidationEntities<DORig, MG>(entities, "Cd_MG_P", "Cd_MG,Descrizione,MG_UbicazioneObbligatoria");
+                result.Cd_MG_P = dc.GetValidationEntities<DORig, DBM.MG>(entities, "Cd_MG_P", "Cd_MG,Descrizione,MG_UbicazioneObbligatoria");
             }
 
             using (var dc = DC.CreateRo(false))
@@ -910,12 +909,12 @@ namespace Tornenix.ERP.CDM.DOTes
             {
                 // A location belongs to a warehouse, so the key pairs the warehouse with the
                 // location, the arrival ones here and the departure ones below.
-                result.Cd_MGUbicazione_A = dc.GetValidationEntities<DORig, MGUbicazione>(entities, "Cd_MG_A,Cd_MGUbicazione_A", "Cd_MG,Cd_MGUbicazione,Descrizione");
+                result.Cd_MGUbicazione_A = dc.GetValidationEntities<DORig, DBM.MGUbicazione>(entities, "Cd_MG_A,Cd_MGUbicazione_A", "Cd_MG,Cd_MGUbicazione,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Cd_MGUbicazione_P = dc.GetValidationEntities<DORig, MGUbicazione>(entities, "Cd_MG_P,Cd_MGUbicazione_P", "Cd_MG,Cd_MGUbicazione,Descrizione");
+                result.Cd_MGUbicazione_P = dc.GetValidationEntities<DORig, DBM.MGUbicazione>(entities, "Cd_MG_P,Cd_MGUbicazione_P", "Cd_MG,Cd_MGUbicazione,Descrizione");
             }
 
             using (var dc = DC.CreateRo(false))
@@ -938,7 +937,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
             using (var dc = DC.CreateRo(false))
             {
-                result.Id_LSArticolo = dc.GetValidationEntities<DORig, LSArticolo>(entities, "Id_LSArticolo", "Id_LSArticolo");
+                result.Id_LSArticolo = dc.GetValidationEntities<DORig, DBM.LSArticolo>(entities, "Id_LSArticolo", "Id_LSArticolo");
             }
 
             using (var dc = DC.CreateRo(false))
@@ -950,7 +949,7 @@ namespace Tornenix.ERP.CDM.DOTes
             {
                 // Reads the same CGConto columns as Cd_CGConto, but is stored under its own name,
                 // so the two account fields do not mix.
-                result.RR_Cd_CGConto = dc.GetValidationEntities<DORig, CGConto>(entities, "RR_Cd_CGConto", "Cd_CGConto,ContoMerceSpesa,RATipo,RR_Enabled,SezioneBilancio");
+                result.RR_Cd_CGConto = dc.GetValidationEntities<DORig, DBM.CGConto>(entities, "RR_Cd_CGConto", "Cd_CGConto,ContoMerceSpesa,RATipo,RR_Enabled,SezioneBilancio");
             }
 
             return result;

@@ -4,15 +4,10 @@ using System.Web;
 using Tornenix.CDM;
 using Tornenix.DBM;
 using Tornenix.ERP.CDM;
-using Dranotra.Baseline.Common;
-using Dranotra.Baseline.Common.Bs;
-using Dranotra.Baseline.Common.Ef.Lazy;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using Tornenix.ERP.CDM.DO;
 using Tornenix.ERP.DBM;
 using System.Collections.Generic;
-using Tornenix.ERP.BLL;
 
 
 
@@ -22,7 +17,7 @@ namespace Tornenix.ERP.CDM.DOTes
     /// Wrapper over a DOTotali entity: every property reads and writes the wrapped Entity directly,
     /// so this class holds no state of its own beyond that reference.
     /// </summary>
-    public abstract class DOTotaliBase : CdmEntity<DOTotali> // Auto-generated class: is not recommended to edit
+    public abstract class DOTotaliBase : CdmEntity<DBM.DOTotali> // Auto-generated class: is not recommended to edit
     {
 
         #region Properties
@@ -118,7 +113,7 @@ namespace Tornenix.ERP.CDM.DOTes
         /// </summary>
         public DOTotaliBase()
         {
-            Entity = new DOTotali();
+            Entity = new DBM.DOTotali();
             initialize();
         }
 
@@ -126,7 +121,7 @@ namespace Tornenix.ERP.CDM.DOTes
         /// Wraps an existing entity without copying it, so changes made here go straight to that
         /// entity.
         /// </summary>
-        public DOTotaliBase(DOTotali dbmEntity)
+        public DOTotaliBase(DBM.DOTotali dbmEntity)
         {
             Entity = dbmEntity;
             initialize();

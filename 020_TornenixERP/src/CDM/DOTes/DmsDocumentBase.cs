@@ -5,10 +5,6 @@ using System.Collections.Generic;
 using System.IO.Compression;
 using System.Runtime.Serialization;
 
-using Dranotra.Baseline.Common;
-using Dranotra.Baseline.Reporting;
-using Dranotra.CDM;
-using Dranotra.Library;
 
 
 namespace Tornenix.ERP.CDM.DOTes

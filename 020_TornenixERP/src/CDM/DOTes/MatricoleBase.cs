@@ -28,12 +28,12 @@ namespace Tornenix.ERP.CDM.DOTes
     {
       // The getter adjusts too, so a value that reached the field without the setter is still
       // returned normalised.
-      get { return this.AdjustValue(_Cd_Matricola, upperCase: false); }
+      get { return this.AdjustValue(_Cd_Matricola, false); }
       set
       {
         // Adjusted before the comparison, so a value that differs only in what AdjustValue changes
         // raises no change events.
-        value = this.AdjustValue(value, upperCase: false);
+        value = this.AdjustValue(value, false);
         if (_Cd_Matricola != value)
         {
           // Changing is sent with old and new values before the field is written, and Changed
@@ -73,7 +73,7 @@ namespace Tornenix.ERP.CDM.DOTes
     {
       // Rerunning the setter on the deserialized value may raise change events if the serializer
       // wrote the value without normalising it.
-      Cd_Matricola = this.AdjustValue(Cd_Matricola, upperCase: false);
+      Cd_Matricola = this.AdjustValue(Cd_Matricola, false);
       // Overrides run last, after Cd_Matricola is normalised.
       OnJsonDeserialized(context);
     }

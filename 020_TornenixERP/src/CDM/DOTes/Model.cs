@@ -10,7 +10,6 @@ using Tornenix.ERP;
 using Tornenix.ERP.DBM;
 using Tornenix.ERP.CDM;
 using Tornenix.Extensions;
-using Tornenix.Utils;
 
 namespace Tornenix.ERP.CDM.DOTes {
 	/// <summary>

@@ -8,7 +8,6 @@ using Tornenix;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
-using Tornenix.Linq2;
 using Tornenix.Serialization;
 
 namespace Tornenix.ERP.CDM.DOVettore

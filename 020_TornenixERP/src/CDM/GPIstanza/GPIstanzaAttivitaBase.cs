@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Tornenix.CDM;
 
 namespace Tornenix.ERP.CDM.GPIstanza
 {

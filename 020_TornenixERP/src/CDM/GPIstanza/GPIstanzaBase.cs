@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using System.Web.Http;
 
 using Tornenix.CDM;
-using Tornenix.CDM.Queries;
 using DBM = Tornenix.ERP.DBM;
 using Tornenix.DBM;
 using Tornenix.Extensions;

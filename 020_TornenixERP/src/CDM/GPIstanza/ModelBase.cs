@@ -18,7 +18,6 @@ using Newtonsoft.Json.Bson;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 using System.Web;
-using Tornenix.Extensions.File;
 using Tornenix.ERP;
 using System.Xml.XPath;
 

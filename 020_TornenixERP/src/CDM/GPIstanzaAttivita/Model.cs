@@ -7,7 +7,6 @@ using Tornenix.Extensions;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Serialization;
-using Tornenix.Validation;
 
 namespace Tornenix.ERP.CDM.GPIstanzaAttivita
 {

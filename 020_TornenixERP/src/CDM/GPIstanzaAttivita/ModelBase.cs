@@ -7,7 +7,6 @@ using System.Data.Linq.SqlClient;
 using Newtonsoft.Json;
 
 using Tornenix.CDM;
-using Tornenix.Validation;
 using Tornenix.Serialization;
 using Tornenix.Extensions;
 
@@ -74,7 +73,7 @@ namespace Tornenix.ERP.CDM.GPIstanzaAttivita
     public bool Load(LoadCtx loadCtx, params RootEntityWhere[] filters)
     {
       loadCtx.LoadAsNew = false;
-      using (var dc = Dlinq.DC.CreateRw(ignoreCache: true))
+      using (var dc = Dlinq.DC.CreateRw(true))
       {
         // now load //
         return Load(dc, loadCtx, filters);
@@ -87,7 +86,7 @@ namespace Tornenix.ERP.CDM.GPIstanzaAttivita
     public bool LoadAsNew(LoadCtx loadCtx)
     {
       loadCtx.LoadAsNew = true;
-      using (var dc = Dlinq.DC.CreateRw(ignoreCache: true))
+      using (var dc = Dlinq.DC.CreateRw(true))
       {
         // now load //
         return Load(dc, loadCtx, new RootEntityWhere[]
@@ -140,7 +139,7 @@ namespace Tornenix.ERP.CDM.GPIstanzaAttivita
 
     public void Save(SaveCtx saveCtx, bool validate)
     {
-      using (var dc = Dlinq.DC.CreateRw(ignoreCache: true))
+      using (var dc = Dlinq.DC.CreateRw(true))
       {
         // now save //
         Save(dc, saveCtx, validate);

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using DranotraMailer;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;
@@ -14,7 +13,6 @@ using System.Xml.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using System.Data.Linq;
-using DranotraStringHelper;
 using Tornenix.ERP.DBM;
 using Tornenix.DBM;
 using Tornenix.CDM;
@@ -194,7 +192,7 @@ namespace Tornenix.ERP.CDM.GPIstanzaAttivita
                         {
                             emailTo.Add(sender_email);
 
-                            int id_gpmodello = 0;
+                            int? id_gpmodello = 0;
                             // id_gparea falls back to 0 when the instance is missing; the area
                             // description then falls back to an empty string unless an area with
                             // id 0 exists.

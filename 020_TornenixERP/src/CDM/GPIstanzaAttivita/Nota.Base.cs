@@ -5,8 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 
-using Dranotra.Library;
-using Dranotra.Library.Data.Linq;
 
 using Tornenix.CDM;
 using Tornenix.DBM;

@@ -143,7 +143,7 @@ namespace Tornenix.ERP.CDM.LSArticolo
 
             // Each lookup opens its own read-only context, disposed as soon as that query ends.
             using (var dc = DC.CreateRo(false))
-                result.Cd_AR = dc.GetValidationEntities<LSArticolo, AR>(entities, "Cd_AR", "Cd_AR,Descrizione");
+                result.Cd_AR = dc.GetValidationEntities<LSArticolo, DBM.AR>(entities, "Cd_AR", "Cd_AR,Descrizione");
             using (var dc = DC.CreateRo(false))
                 result.Id_LSRevisione = dc.GetValidationEntities<LSArticolo, LSRevisione>(entities, "Id_LSRevisione", "Id_LSRevisione,Cd_LS,DaData,Descrizione,Provvigione,Sconto,TipoRevisione");
 

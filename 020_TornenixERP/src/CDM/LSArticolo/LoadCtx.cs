@@ -1,6 +1,5 @@
 using Tornenix.CDM;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.IdModels;
 using Newtonsoft.Json;
 
 namespace Tornenix.ERP.CDM.LSArticolo

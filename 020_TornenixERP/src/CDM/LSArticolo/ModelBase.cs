@@ -1,6 +1,5 @@
 using Tornenix;
 using Tornenix.ERP;
-using Tornenix.Data.Linq.Where;
 using System.Collections.Generic;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.IdModels;
 
 namespace Tornenix.ERP.CDM.LSArticolo
 {

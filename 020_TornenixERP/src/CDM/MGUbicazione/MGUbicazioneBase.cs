@@ -8,13 +8,10 @@ using System.Runtime.Serialization;
 using Tornenix;
 using Tornenix.DBM;
 using Tornenix.Serialization;
-using Tornenix.Strings;
 using Tornenix.Extensions;
 using Tornenix.CDM;
 
 using dba	= Tornenix.ERP.DBM;			// shortcut to dbmodel
-using crApp = Tornenix.App;				// shortcut to current app
-using fmt	= Tornenix.Strings.Formatter<Tornenix.ERP.DBM.DC>;
 
 namespace Tornenix.ERP.CDM.MGUbicazione
 {

@@ -10,14 +10,10 @@ using Tornenix.DBM;
 using Tornenix;
 using Tornenix.Serialization;
 using Tornenix.Extensions;
-using Tornenix.Strings;
-using Tornenix.Formatting;
 using Tornenix.Reflection;
 using Tornenix.CDM;
 
 using dba 	= Tornenix.ERP.DBM;			// shortcut to dbmodel
-using crApp = Tornenix.App;				// shortcut to current app
-using fmt	= Tornenix.Strings.Formatter<Tornenix.ERP.DBM.DC>;
 
 namespace Tornenix.ERP.CDM.MGUbicazione
 {

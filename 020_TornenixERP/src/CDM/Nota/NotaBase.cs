@@ -4,7 +4,6 @@ namespace Tornenix.ERP.CDM.Nota
     using System.Collections.Generic;
     using System.Data.Linq;
     using System.Runtime.Serialization;
-    using Tornenix.Application;
     using Tornenix.CDM;
     using Tornenix.Extensions;
 
@@ -85,7 +84,7 @@ namespace Tornenix.ERP.CDM.Nota
             return messages;
         }
 
-        public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
+        public virtual void AttachToContext(DBM.DC rwDc, SaveCtx saveCtx)
         {
             this.Entity.AttachToContext(rwDc, false);
         }

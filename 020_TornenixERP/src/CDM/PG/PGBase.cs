@@ -277,7 +277,7 @@ namespace Tornenix.ERP.CDM.PG {
         public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, SaveCtx saveCtx) {
             // Attached with isRootEntity false. Each instalment is then attached separately, so
             // the whole tree enters the same context before SubmitChanges.
-            this.Entity.AttachToContext(rwDc, isRootEntity: false);
+            this.Entity.AttachToContext(rwDc, false);
             foreach (var o in this.Set_PGRata) {
                 o.AttachToContext(rwDc, saveCtx);
             }

@@ -262,7 +262,7 @@ namespace Tornenix.ERP.CDM.PG {
         /// Only the row itself is attached, since an instalment has no children of its own.
         /// </summary>
         public virtual void AttachToContext(Tornenix.ERP.DBM.DC rwDc, SaveCtx saveCtx) {
-            this.Entity.AttachToContext(rwDc, isRootEntity: false);
+            this.Entity.AttachToContext(rwDc, false);
         }
 
         #endregion //Constructors

@@ -257,7 +257,7 @@ public System.Data.Linq.Binary Ts{get { return Entity.Ts; } set { Entity.Ts = va
     }
 
     public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx) {
-      this.Entity.AttachToContext(rwDc, modify: false);
+      this.Entity.AttachToContext(rwDc, false);
     }
     #endregion
   }}

@@ -16,9 +16,7 @@ using Tornenix.Serialization;
 using Tornenix.Remoting;
 using Tornenix.Reflection;
 using Tornenix.CDM; 
-using Tornenix.Security;
 
-using crApp = Tornenix.App; 
 
 namespace Tornenix.ERP.CDM.SL
 {   

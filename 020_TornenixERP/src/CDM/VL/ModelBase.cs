@@ -10,7 +10,6 @@ using System.Data.Linq;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
-using Tornenix.DOM;
 
 namespace Tornenix.ERP.CDM.VL
 {

@@ -4,7 +4,6 @@ using System.Data.Linq;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using Dranotra.Library.Serialization;
 using Tornenix.Linq;
 using Tornenix.Extensions;
 using Tornenix.Web.WebApi;

@@ -138,7 +138,7 @@ namespace Tornenix.ERP.CDM.VL
 
       public virtual void AttachToContext(DC rwDc, SaveCtx saveCtx)
       {
-         Entity.AttachToContext(rwDc, evenIfModified: false);
+         Entity.AttachToContext(rwDc, false);
       }
    }
    #endregion

@@ -1,4 +1,5 @@
 using Tornenix.ERP.DBM;
+using Tornenix.ERP.QDM;
 using Tornenix.Web.WebApi;
 using System.Linq;
 using System.Web.Http;

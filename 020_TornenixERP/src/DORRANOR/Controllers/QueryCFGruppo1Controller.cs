@@ -1,4 +1,5 @@
 using Tornenix.ERP.DBM;
+using CFGruppo1 = Tornenix.ERP.QDM.CFGruppo1;
 using Tornenix.Web.WebApi;
 using System.Linq;
 using System.Web.Http;

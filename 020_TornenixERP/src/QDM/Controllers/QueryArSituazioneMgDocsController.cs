@@ -1,5 +1,4 @@
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.QDM.QM;
 using System.Data.Linq;
 using System.Linq;
 using System.Web.Http;

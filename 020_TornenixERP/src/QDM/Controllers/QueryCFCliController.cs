@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Http;
-using Dranotra.Utilities.Security;
 using Tornenix.ERP.DBM;
-using Tornenix.Utilities.Extensions;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.QDM.Controllers

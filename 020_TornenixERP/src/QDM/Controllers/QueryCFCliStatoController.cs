@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Http;
-using Dranotra.Utilities.Security;
 using Tornenix.Web.WebApi;
-using Tornenix.Utilities.Extensions;
 using Tornenix.ERP.DBM;
 
 namespace Tornenix.ERP.QDM.Controllers

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using Tornenix.ERP.DBM;
-using Tornenix.Web.Handlers;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.QDM.Controllers
@@ -18,7 +17,7 @@ namespace Tornenix.ERP.QDM.Controllers
         {
             // CliFor "C" is the only condition, so this set includes the rows of the Ordini and
             // Preventivi endpoints and any other TipoDocumento.
-            IQueryable<DO> dOCicloAttivo = dc.DO.Where(el => el.CliFor.Equals("C"));
+            IQueryable<DBM.DO> dOCicloAttivo = dc.DO.Where(el => el.CliFor.Equals("C"));
             // Ref_DOTipoDocumento and Ref_DOTipoCF are read inside the query, so their
             // descriptions come back with the same request.
             return dOCicloAttivo

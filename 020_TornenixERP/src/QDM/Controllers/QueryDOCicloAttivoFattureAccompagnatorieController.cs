@@ -1,15 +1,11 @@
+using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Http;
 
-using Tornenix.IO.AH;
 using Tornenix.Data.Linq;
 
-using AH = Tornenix.IO.AH;
-using L = Tornenix.IO.AH.Linq;
 using D = Tornenix.ERP.DBM;
 
-using Dranotra.Library;
-using Dranotra.Baseline.DBM;
 
 using Tornenix.Web.WebApi;
 using System.Net.Http;

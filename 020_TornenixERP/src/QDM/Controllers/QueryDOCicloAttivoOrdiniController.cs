@@ -1,5 +1,4 @@
 using Tornenix.ERP.DBM;
-using Tornenix.Web.Handlers;
 using Tornenix.Web.WebApi;
 using System;
 using System.Linq;
@@ -19,7 +18,7 @@ namespace Tornenix.ERP.QDM.Controllers
         {
             // Both conditions must hold: TipoDocumento "O" and CliFor "C". Every row here also
             // appears in the DOCicloAttivo query.
-            IQueryable<DO> dOCicloAttivoOrdini = dc.DO.Where(el => el.TipoDocumento.Equals("O") && el.CliFor.Equals("C"));
+            IQueryable<DBM.DO> dOCicloAttivoOrdini = dc.DO.Where(el => el.TipoDocumento.Equals("O") && el.CliFor.Equals("C"));
             // The projection builds the DTO inside the query, so only the listed columns and the
             // two related descriptions are read.
             return dOCicloAttivoOrdini

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using Tornenix.ERP.DBM;
-using Tornenix.Web.Handlers;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.QDM.Controllers
@@ -18,7 +17,7 @@ namespace Tornenix.ERP.QDM.Controllers
         {
             // Same CliFor "C" filter as the orders query, but with TipoDocumento "P". Changing
             // either letter changes which documents this route returns.
-            IQueryable<DO> dOCicloAttivoPreventivi = dc.DO.Where(el => el.TipoDocumento.Equals("P") && el.CliFor.Equals("C"));
+            IQueryable<DBM.DO> dOCicloAttivoPreventivi = dc.DO.Where(el => el.TipoDocumento.Equals("P") && el.CliFor.Equals("C"));
             return dOCicloAttivoPreventivi
                 .Select(e => new DOCicloAttivoPreventivi
                 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using Tornenix.ERP.DBM;
-using Tornenix.Web.Handlers;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.QDM.Controllers
@@ -19,7 +18,7 @@ namespace Tornenix.ERP.QDM.Controllers
         {
             // Only rows whose CliFor is exactly "F" pass; Equals is an exact match, so other
             // letters or values are excluded.
-            IQueryable<DO> dOCicloPassivo = dc.DO.Where(el => el.CliFor.Equals("F"));
+            IQueryable<DBM.DO> dOCicloPassivo = dc.DO.Where(el => el.CliFor.Equals("F"));
             return dOCicloPassivo
             .Select(e => new DOCicloPassivo
             {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using Tornenix.ERP.DBM;
-using Tornenix.Web.Handlers;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.QDM.Controllers
@@ -18,7 +17,7 @@ namespace Tornenix.ERP.QDM.Controllers
         {
             // Only notes whose UsedBy is exactly "DOCommessa" are returned. The match is on that
             // string, so a note with a different UsedBy value is left out.
-            IQueryable<Nota> dOCommessaNota = dc.Nota.Where(el => el.UsedBy.Equals("DOCommessa"));
+            IQueryable<DBM.Nota> dOCommessaNota = dc.Nota.Where(el => el.UsedBy.Equals("DOCommessa"));
             return dOCommessaNota
                 .Select(e => new DOCommessaNota
                 {

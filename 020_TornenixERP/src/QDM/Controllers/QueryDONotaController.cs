@@ -1,9 +1,7 @@
-using Dranotra.Baseline.Common;
 using Tornenix.ERP.DBM;
 using Tornenix.Web.WebApi;
 using System;
 using System.Data;
-using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Http;

@@ -1,8 +1,6 @@
-using Dranotra.Baseline.Common;
 using Tornenix.ERP.DBM;
 using Tornenix.Web.WebApi;
 using System.Data;
-using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Http;

@@ -1,7 +1,6 @@
 using System.Linq;
 using Tornenix.ERP.DBM;
 using System.Web.Http;
-using System.Web.Http.Cors;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.QDM.Controllers

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using System.Web.Http.Cors;
-using Dranotra.Library;
 using Tornenix.Data.Linq;
 using Tornenix.ERP;
 using Tornenix.ERP.DBM;

@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Web.Http;
 using Newtonsoft.Json.Linq;
-using Dranotra.Library.Extensions;
-using Dranotra.Library.Json;
 using Tornenix.ERP.DBM;
 using Tornenix.Web;
 using Tornenix.Web.WebApi;

@@ -8,8 +8,6 @@ using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;
 using Tornenix.ERP.DBM;
-using Tornenix.Data.Linq.Ext;
-using Tornenix.ERP.BL.BLL;
 using System.Data.Sql;
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;
@@ -17,11 +15,9 @@ using System.Dynamic;
 using Newtonsoft.Json;
 using Tornenix.Data;
 using System.Linq.Dynamic;
-using Tornenix.Extensions.Environment;
 using System.IO.Compression;
 using System.Web;
 using System.Net.Http.Headers;
-using Tornenix.ERP.Web.Models;
 using System.Xml.Linq;
 
 

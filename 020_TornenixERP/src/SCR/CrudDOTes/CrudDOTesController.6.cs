@@ -5,36 +5,10 @@ using System.Linq;
 using System.Web;
 using Tornenix.ERP.DBM;
 using DC = Tornenix.ERP.DBM.DC;
-using Tornenix.WebDataMap;
 using Tornenix.ERP.SCR.CrudCF;
-using lib = Tornenix.SOLib;
-using db = Tornenix.std.DB;
 using Arrow = Tornenix.Web.WebApi.ApiControllerBase;
-using XR = ai.app.XRouting;
 using System.Web.Http;
-using lng = Tornenix.ERP.Language.Resources.Actions;
-using res = Tornenix.ERP.Language.Resources.Global;
-using Tornenix.WebDataMap.Extender.Messages;
-using Tornenix.Extensions.Delegates;
-using Tornenix.Shared.Helpers;
-using Tornenix.ERP.Integration.Client;
-using lais = Tornenix.ERP.SCR.AisLogin;
-using mgl = Tornenix.ERP.SCR.CrudMGLotto;
-using Tornenix.ERP.SCR.CrudCI;
-using Tornenix.ERP.Integration.Provider.Backup;
-using Tornenix.ERP.Integration.Provider.Filters;
-using Tornenix.ERP.Remoting.Attributes;
 using Tornenix.Remoting;
-using TLiveMail = Tornenix.ERP.SCR.TbLiveMail;
-using add = Tornenix.ERP.ActionEngines.DOAR;
-using Tornenix.ERP.ActionEngines;
-using Tornenix.ERP.ModuleEngines.DOCV;
-using cm = Tornenix.CustomModelHelper;
-using cm2 = Tornenix.CustomModel;
-using FC = Tornenix.ERP.Integration.Provider.Filters.FilterConverter;
-using Tornenix.ERP.Integration;
-using Tornenix.ERP.ActionEngines.DOEngines.Helpers;
-using Tornenix.Common.Models.ModelTypes;
 
 namespace Tornenix.ERP.SCR.CrudDOTes
 {
@@ -102,6 +76,40 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 
 			//r1) result
 			return Ok(res);
+		}
+
+		/// <summary>
+		/// The accrual/deferral (RR) configuration cRRConfig applied at dRif: its account and the
+		/// period from dRif moved by the start and end offsets, in months ("M") or days ("G"); a
+		/// full-month offset runs from the first day of the start month to the last day of the end
+		/// month. Null when the configuration does not exist.
+		/// </summary>
+		private static RRGetDefaultsDOResultRemote RRGetConfig(string cRRConfig, DateTime dRif)
+		{
+			var cfg = DC.Current.RRConfig.Where(rr => rr.Cd_RRConfig == cRRConfig).Select(rr => new
+			{
+				rr.Cd_CGConto, CGConto_Desc = rr.Ref_CGConto.Descrizione,
+				rr.Ofs_Inizio, rr.Ofs_Inizio_Tipo, rr.Ofs_Inizio_Full, rr.Ofs_Fine, rr.Ofs_Fine_Tipo, rr.Ofs_Fine_Full
+			}).FirstOrDefault();
+			if (cfg == null)
+				return null;
+
+			DateTime move(int ofs, string tipo) => tipo == "G" ? dRif.Date.AddDays(ofs) : dRif.Date.AddMonths(ofs);
+			var inizio = move(cfg.Ofs_Inizio, cfg.Ofs_Inizio_Tipo);
+			var fine = move(cfg.Ofs_Fine, cfg.Ofs_Fine_Tipo);
+			if (cfg.Ofs_Inizio_Full && cfg.Ofs_Inizio_Tipo == "M")
+				inizio = new DateTime(inizio.Year, inizio.Month, 1);
+			if (cfg.Ofs_Fine_Full && cfg.Ofs_Fine_Tipo == "M")
+				fine = new DateTime(fine.Year, fine.Month, DateTime.DaysInMonth(fine.Year, fine.Month));
+
+			return new RRGetDefaultsDOResultRemote
+			{
+				RR_Enabled = true,
+				RR_Cd_CGConto = cfg.Cd_CGConto,
+				RR_Cd_CGConto_Desc = cfg.CGConto_Desc,
+				RR_DataInizio = inizio,
+				RR_DataFine = fine
+			};
 		}
 
 		[SmartRwRouteAttribute()]

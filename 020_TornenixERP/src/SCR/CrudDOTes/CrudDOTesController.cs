@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Http;
-using System.Web.Http.Cors;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
-using Tornenix.Web.Render;
 using Tornenix.Web.WebApi;
 
 namespace Tornenix.ERP.SCR.CrudDOTes

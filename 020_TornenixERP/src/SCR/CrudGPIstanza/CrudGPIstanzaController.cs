@@ -11,8 +11,6 @@ using System.IO.Compression;
 using Tornenix.Web.WebApi;
 using Tornenix.ERP.DBM;
 using Tornenix.Linq;
-using Tornenix.Linq.Option;
-using Tornenix.Linq.OptionShared;
 using Tornenix.Extensions;
 
 

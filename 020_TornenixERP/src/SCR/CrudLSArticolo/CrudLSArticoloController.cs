@@ -2,10 +2,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Http;
 
-using DN = Tornenix.DocumentTree;
 using Tornenix.ERP;
 using Tornenix.ERP.DBM;
-using Tornenix.Utils;
 using Tornenix.Web.WebApi;
 using Tornenix.Remoting;
 using Tornenix.Data.Linq;

@@ -1,7 +1,6 @@
 // New 
 using Tornenix;
 using Tornenix.ERP;
-using Tornenix.SCR;
 using Tornenix.Remoting;
 using System.Linq;
 using System.Web.Http;
@@ -19,11 +18,11 @@ namespace Tornenix.ERP.SCR.CrudPolicyEditor
         {
             // Excludes users with no web access and the Ditta role; higher WebRole values come
             // first, then by description.
-            var operatori = DC.Current.Operatore.Where(op => op.DranotraWebAccess > 0 && op.WebRole != (byte)RuoliDranotraWeb.Ditta)
+            var operatori = DC.Current.Operatore.Where(op => op.DranotraWebAccess > 0 && op.WebRole != (byte)Tornenix.ADB.WebRole.Ditta)
                .OrderByDescending(op => op.WebRole).ThenBy(op => op.Descrizione)
               .Select(op => new
                {
-                   op.Id_Operatore, op.Cd_Operatore, op.Descrizione, op.Role, op.RoleDesc,
+                   op.Id_Operatore, op.Cd_Operatore, op.Descrizione, Role = op.WebRole, op.RoleDesc,
                    DranotraApp = op.DranotraWebAccess > 0,
                    DranotraAppSales = op.DranotraWebAccess > 1
               });

@@ -1,9 +1,5 @@
-using Dranotra.Library.Extensions;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.Web.Core;
-using Tornenix.ERP.Web.SCR.FormEventAgenda;
 using Tornenix.Remoting;
-using Tornenix.Remoting.Serialization;
 using Tornenix.Web.WebApi;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 // New 
 using Tornenix;
 using Tornenix.ERP;
-using Tornenix.SCR;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using System.Data.SqlClient;

@@ -12,7 +12,6 @@ using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Tornenix.ERP;
 using Tornenix.ERP.DBM;
-using Tornenix.SCR;
 
 //#ec
 

@@ -6,7 +6,6 @@ using System.Web.Http;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;
 using Tornenix.ERP.DBM;
-using Tornenix.WebSvcGen;
 using Tornenix;
 using Tornenix.Extensions;
 

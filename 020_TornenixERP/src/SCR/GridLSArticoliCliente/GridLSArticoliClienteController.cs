@@ -1,7 +1,5 @@
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.DBS;
 using Tornenix.Remoting;
-using Tornenix.Remoting.Smart;
 using Tornenix.Web.WebApi;
 using System.Data.SqlClient;
 using System.Linq;
@@ -11,9 +9,6 @@ using System.Web.Http.Filters;
 using Tornenix.DBM;
 using Tornenix.Extensions;
 using Tornenix.ERP.CDM.AR;
-using Tornenix.ERP.DBM.AR;
-using Tornenix.ERP.Web.Filters;
-using Tornenix.ERP.Web.Controllers;
 
 namespace Tornenix.ERP.SCR.GridLSArticoliCliente
 {

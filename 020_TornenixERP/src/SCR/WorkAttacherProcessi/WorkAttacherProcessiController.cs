@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.Http;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
-using Tornenix.ERP.Events;
 using Tornenix.Extensions;
 using Tornenix.Remoting;
 using Newtonsoft.Json;
@@ -179,7 +178,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
         public IHttpActionResult findGPIstanza(int IdGPIstanzaAttivita)
         {
             return Ok
-            (
+            ((
                 from e in DC.Current.GPIstanzaAttivita
                 where e.Id_GPIstanzaAttivita == IdGPIstanzaAttivita 
                 let Attivita = e
@@ -187,7 +186,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
                 {
                     Id_GPIstanza = Attivita.Id_GPIstanza
                 }
-            ).FirstOrDefault();
+            ).FirstOrDefault());
         }
 
         [SmartRwRoute]
@@ -255,7 +254,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
         public IHttpActionResult findContatto(string Cd_CF)
         {
             return Ok
-            (
+            ((
                 from e in DC.Current.CFContatto
                 where e.Cd_CF == Cd_CF && e.Sequenza == 1
                 let doc = e
@@ -265,7 +264,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
                     Id_CFContatto = doc.Id_CFContatto,
                     Nome = doc.Nome
                 }
-            ).FirstOrDefault();
+            ).FirstOrDefault());
         }
 
         [SmartRwRoute]
@@ -289,7 +288,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
         public IHttpActionResult Cd_DoSottoCommessaFromGpistanza(int Id_GPIstanza, int Id_GPIstanzaAttivita)
         {
             return Ok
-            (
+            ((
                 from e in DC.Current.GPIstanzaAttivita
                 where e.Id_GPIstanza == Id_GPIstanza && e.Id_GPIstanzaAttivita == Id_GPIstanzaAttivita
                 let Gp = e
@@ -298,7 +297,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
                     Cd_DOSottoCommessa = Gp.Cd_DOSottoCommessa,
                     Cd_CFDest = Gp.Cd_CFDest
                 }
-            ).FirstOrDefault();
+            ).FirstOrDefault());
         }
 
         [SmartRwRoute]
@@ -329,7 +328,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
             else
                 noID = gpistanza.Id_CFContatto;
             return Ok
-            (
+            ((
                     from e in DC.Current.CFContatto
                     where e.Id_CFContatto == noID
                     let contatto = e
@@ -339,7 +338,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
                         Descrizione = contatto.Descrizione,
                         Nome = contatto.Nome
                     }
-            ).FirstOrDefault();
+            ).FirstOrDefault());
         }
 
         private static bool hasProcessiChildren(string Cd_CF, int? Id_GPIstanzaAttivita)

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using System.Web.Http.Cors;
 
 namespace Tornenix.ERP.WDG.SituazioneScadenze
 {
