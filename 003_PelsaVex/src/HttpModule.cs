@@ -22,6 +22,7 @@ using System.Web.Script.Serialization;
 
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra;
+using Utils = Vallarex.Calbenix.Dranotra.Utils_old;
 
 namespace PelsaVex {
 	public class HttpModule : IHttpModule {
@@ -184,7 +185,7 @@ namespace PelsaVex {
 							throw new Exception("E' necessario specificare un InitialCatalog per l'alias \"{0}\" !!".Merge(appAlias));
 						}
 					}
-					new Tornenix.Web.TornenixAuth(accountInfo => {
+					new Tornenix.Web.ErpAuth(accountInfo => {
 						string passcons = accountInfo.Password;
 						string usercons = accountInfo.Cd_Operatore;
 						dranotraUser.Authenticate(false, false, usercons, passcons);

@@ -10,9 +10,12 @@ using System.Security.Principal;
 using System.Text;
 
 using Newtonsoft.Json.Linq;
+using static Tornenix.Extensions.XElement_Extensions;
 
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra;
+using License = Vallarex.Calbenix.Dranotra.License_old;
+using UserExtraInfo = Vallarex.Calbenix.Dranotra.UserExtraInfo_old;
 
 namespace PelsaVex
 {

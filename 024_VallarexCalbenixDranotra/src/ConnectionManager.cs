@@ -29,6 +29,8 @@ namespace Vallarex.Calbenix.Dranotra
         Basic = 2,
         Mixed = 3,
         Ldapx = 4,
+        Http = 5,
+        JSON = 6,
     }
 
     /// <summary>

@@ -77,6 +77,7 @@ namespace WebHost
 		public override string GetLocalAddress() => request.LocalAddress;
 		public override int GetLocalPort() => request.LocalPort;
 		public override string GetServerName() => request.ServerName;
+		public override string GetServerVariable(string name) => name == "SERVER_SOFTWARE" ? "WebHost" : null;
 		public override string GetFilePath() => filePath;
 		public override string GetPathInfo() => pathInfo;
 		public override string GetFilePathTranslated() => MapPath(filePath);

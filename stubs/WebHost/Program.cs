@@ -3,8 +3,9 @@
 // domain with ApplicationHost and hands each request that HttpListener takes to HttpRuntime, through a worker request of
 // its own (Host.cs). Plain HTTP only: no TLS, no Windows authentication, no IIS settings beyond the site's Web.config.
 //
-//   mono WebHost.exe <site folder> <port>
+//   mono WebHost.exe <site folder> <port> [virtual directory]
 //
+// The site is the application at the virtual directory (default "/"), as an IIS application is.
 // ApplicationHost loads the host's type in the site's domain, whose assemblies come from the site's bin/: the program
 // copies itself there first. Once it listens it prints "WebHost: listening on http://localhost:<port>/"; it serves until
 // Ctrl+C (SIGINT) or SIGTERM ends it.
@@ -19,18 +20,21 @@ namespace WebHost
 {
 	public static class Program
 	{
-		static string site;
+		static string site, vdir = "/";
 		static Host host;
 		static readonly object hostLock = new object();
 
 		public static int Main(string[] args)
 		{
-			if (args.Length != 2 || !int.TryParse(args[1], out int port) || !Directory.Exists(args[0]))
+			if (args.Length < 2 || args.Length > 3 || !int.TryParse(args[1], out int port) || !Directory.Exists(args[0]))
 			{
-				Console.Error.WriteLine("usage: WebHost.exe <site folder> <port>");
+				Console.Error.WriteLine("usage: WebHost.exe <site folder> <port> [virtual directory]");
 				return 2;
 			}
-			site = Path.GetFullPath(args[0]);
+			// With a separator at its end, as IIS gives it: the site's AppDomain.BaseDirectory is this path.
+			site = Path.GetFullPath(args[0]).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			if (args.Length == 3)
+				vdir = "/" + args[2].Trim('/');
 			// As on .NET, a rooted path such as "/api/items/1" makes a relative Uri (by default Mono on Unix makes a file: Uri of it).
 			Environment.SetEnvironmentVariable("MONO_URI_DOTNETRELATIVEORABSOLUTE", "true");
 
@@ -45,7 +49,7 @@ namespace WebHost
 			var listener = new HttpListener();
 			listener.Prefixes.Add($"http://*:{port}/");
 			listener.Start();
-			Console.WriteLine($"WebHost: listening on http://localhost:{port}/ (site {site})");
+			Console.WriteLine($"WebHost: listening on http://localhost:{port}{vdir.TrimEnd('/')}/ (site {site})");
 
 			// Serves until the process ends: Mono keeps the default action of SIGINT (Ctrl+C) and SIGTERM, which end it.
 			while (true)
@@ -63,7 +67,7 @@ namespace WebHost
 			lock (hostLock)
 			{
 				if (host == null || host == failed)
-					host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", site);
+					host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), vdir, site);
 				return host;
 			}
 		}

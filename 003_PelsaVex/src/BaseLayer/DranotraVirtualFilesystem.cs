@@ -6,6 +6,7 @@ using System.Web;
 using System.Data.SqlClient;
 
 using Vallarex.Calbenix;
+using Utils = Vallarex.Calbenix.Dranotra.Utils_old;
 
 namespace PelsaVex.BaseLayer {
     /// <summary>
@@ -170,7 +171,7 @@ namespace PelsaVex.BaseLayer {
             }
             // A duplicate path is not checked here. Init avoids it by calling FileExists before
             // each insert.
-            Database.ExecuteNonQuery(SqlCreate, path.ToSqlParameter("path"), content.ToSqlParameter("content"));
+            Database.ExecuteNonQuery(SqlCreate, path.ToSqlParameter("path"), Encoding.UTF8.GetBytes(content).ToSqlParameter("content"));
         }
 
         /// <summary>

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelsaVex.Infrastructure;
 using Vallarex.Calbenix.Dranotra.SqlBuilder;
-using Vallarex.Calbenix.Dranotra.SqlBuilder.Expressions;
-using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectResults;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
-using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectStatements;
 using Vallarex.Calbenix.Dranotra;
-using WebApplication.Infrastructure.Extensions;
 using System.Data;
 using System.Data.Linq;
 

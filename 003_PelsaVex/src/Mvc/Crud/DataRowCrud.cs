@@ -7,6 +7,7 @@ using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra.SqlBuilder;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
+using Tornenix.Sme.Core.SqlBuilder.Items;
 
 namespace PelsaVex.Mvc.Crud
 {

@@ -6,6 +6,8 @@ using System.Linq;
 using Vallarex.Calbenix.Dranotra.SqlBuilder;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
+using Tornenix.Sme.Core.SqlBuilder;
+using Tornenix.Sme.Core.SqlBuilder.Items;
 
 using Vallarex.Calbenix;
 

@@ -4,6 +4,8 @@ using System.Linq;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
 using System.Reflection;
 using Vallarex.Calbenix.Dranotra.SqlBuilder;
+using Tornenix.Sme.Core.SqlBuilder;
+using Tornenix.Sme.Core.SqlBuilder.Items;
 
 namespace PelsaVex.Mvc.Crud
 {

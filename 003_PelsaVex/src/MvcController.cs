@@ -1,0 +1,39 @@
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Web.Mvc;
+using Vallarex.Calbenix.Dranotra;
+
+namespace PelsaVex
+{
+    /// <summary>
+    /// Base of the PelsaVex MVC controllers: the DranotraUser of the session (put there by PelsaVex.HttpModule) and its
+    /// persistent session data, kept for the controller's area and the client's address.
+    /// </summary>
+    public class MvcController : Controller
+    {
+        public new DranotraUser User => Session[DranotraSessName.User] as DranotraUser;
+
+        /// <summary>
+        /// The object stored under the key, or the given one when nothing is.
+        /// </summary>
+        public T DBPSessionDataGet<T>(string key, T data) where T : class, new()
+        {
+            byte[] bytes = PageCommon.DBPSessionDataGet(User, AreaName, Request.UserHostAddress, key, 0);
+            if (bytes == null)
+                return data;
+            using (var stream = new MemoryStream(bytes))
+                return (T)new BinaryFormatter().Deserialize(stream);
+        }
+
+        public void DBPSessionDataSet<T>(string key, T data) where T : class, new()
+        {
+            using (var stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, data);
+                PageCommon.DBPSessionDataSet(User, AreaName, Request.UserHostAddress, key, 0, stream.ToArray());
+            }
+        }
+
+        string AreaName => RouteData.DataTokens["area"] as string ?? "";
+    }
+}
