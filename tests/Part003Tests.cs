@@ -81,9 +81,12 @@ namespace Tests
 				foreach (var name in new[] { "Web.config", "Global.asax", Path.Combine("App_Data", "ADB.sql") })
 					File.Copy(Path.Combine(source, name), Path.Combine(folder, name));
 				File.WriteAllText(Path.Combine(folder, "Sys.Config"), $"<appSettings><add key=\"PelsaVex\" value=\"{ConnectionString}\" /></appSettings>");
+				// The site's own bin/ (its project puts the build's assemblies there), then this assembly (the tests' area) with
+				// xunit's, which it names; not the rest of the test output, whose Visual Studio SDK assemblies ASP.NET can't load.
 				string output = AppDomain.CurrentDomain.BaseDirectory;
-				foreach (var file in Directory.GetFiles(output, "*.dll").Concat(Directory.GetFiles(output, "*.exe")))
-					File.Copy(file, Path.Combine(folder, "bin", Path.GetFileName(file)));
+				foreach (var file in Directory.GetFiles(Path.Combine(source, "bin"), "*.dll")
+					.Concat(Directory.GetFiles(output, "xunit*.dll")).Append(typeof(Part003Tests).Assembly.Location))
+					File.Copy(file, Path.Combine(folder, "bin", Path.GetFileName(file)), true);
 
 				int port = Enumerable.Range(42300, 100).First(free);
 				host = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(output, "WebHost.exe")}\" \"{folder}\" {port} PelsaVex")
