@@ -276,8 +276,26 @@ namespace SqlServerStandIn
 			["information_schema.tables"] = "TABLE_CATALOG nvarchar(128) COLLATE TSQL_CI, TABLE_SCHEMA nvarchar(128) COLLATE TSQL_CI, TABLE_NAME nvarchar(128) COLLATE TSQL_CI, TABLE_TYPE varchar(10) COLLATE TSQL_CI",
 			["information_schema.columns"] = "TABLE_CATALOG nvarchar(128) COLLATE TSQL_CI, TABLE_SCHEMA nvarchar(128) COLLATE TSQL_CI, TABLE_NAME nvarchar(128) COLLATE TSQL_CI, COLUMN_NAME nvarchar(128) COLLATE TSQL_CI, ORDINAL_POSITION int, COLUMN_DEFAULT nvarchar(4000), IS_NULLABLE varchar(3), DATA_TYPE nvarchar(128) COLLATE TSQL_CI, CHARACTER_MAXIMUM_LENGTH int, NUMERIC_PRECISION tinyint, NUMERIC_SCALE int, COLLATION_NAME nvarchar(128)",
 			["information_schema.schemata"] = "CATALOG_NAME nvarchar(128) COLLATE TSQL_CI, SCHEMA_NAME nvarchar(128) COLLATE TSQL_CI, SCHEMA_OWNER nvarchar(128)",
+			["sys.syslanguages"] = "langid smallint, name nvarchar(128) COLLATE TSQL_CI, alias nvarchar(128) COLLATE TSQL_CI, lcid int, msglangid smallint",
 			["information_schema.routines"] = "SPECIFIC_CATALOG nvarchar(128), SPECIFIC_SCHEMA nvarchar(128), SPECIFIC_NAME nvarchar(128) COLLATE TSQL_CI, ROUTINE_CATALOG nvarchar(128), ROUTINE_SCHEMA nvarchar(128) COLLATE TSQL_CI, ROUTINE_NAME nvarchar(128) COLLATE TSQL_CI, ROUTINE_TYPE nvarchar(20)",
 		};
+
+		/// <summary>The languages of the server (sys.syslanguages): id, name, English name, Windows LCID, id of its messages.</summary>
+		private static readonly object[][] languages = new (long id, string name, string alias, long lcid, long msg)[]
+		{
+			(0, "us_english", "English", 1033, 1033), (1, "Deutsch", "German", 1031, 1031), (2, "Français", "French", 1036, 1036),
+			(3, "日本語", "Japanese", 1041, 1041), (4, "Dansk", "Danish", 1030, 1030), (5, "Español", "Spanish", 3082, 3082),
+			(6, "Italiano", "Italian", 1040, 1040), (7, "Nederlands", "Dutch", 1043, 1043), (8, "Norsk", "Norwegian", 2068, 2068),
+			(9, "Português", "Portuguese", 2070, 2070), (10, "Suomi", "Finnish", 1035, 1035), (11, "Svenska", "Swedish", 1053, 1053),
+			(12, "čeština", "Czech", 1029, 1029), (13, "magyar", "Hungarian", 1038, 1038), (14, "polski", "Polish", 1045, 1045),
+			(15, "română", "Romanian", 1048, 1048), (16, "hrvatski", "Croatian", 1050, 1050), (17, "slovenčina", "Slovak", 1051, 1051),
+			(18, "slovenski", "Slovenian", 1060, 1060), (19, "ελληνικά", "Greek", 1032, 1032), (20, "български", "Bulgarian", 1026, 1026),
+			(21, "русский", "Russian", 1049, 1049), (22, "Türkçe", "Turkish", 1055, 1055), (23, "British", "British English", 2057, 1033),
+			(24, "eesti", "Estonian", 1061, 1061), (25, "latviešu", "Latvian", 1062, 1062), (26, "lietuvių", "Lithuanian", 1063, 1063),
+			(27, "Português (Brasil)", "Brazilian", 1046, 1046), (28, "繁體中文", "Traditional Chinese", 1028, 1028), (29, "한국어", "Korean", 1042, 1042),
+			(30, "简体中文", "Simplified Chinese", 2052, 2052), (31, "Arabic", "Arabic", 1025, 1025), (32, "ไทย", "Thai", 1054, 1054),
+			(33, "norsk (bokmål)", "Norwegian (Bokmål)", 1044, 2068),
+		}.Select(l => new object[] { l.id, l.name, l.alias, l.lcid, l.msg }).ToArray();
 
 		/// <summary>
 		/// A catalog view (sys.databases, sys.objects, INFORMATION_SCHEMA.COLUMNS...) of database <paramref name="db"/>, filled
@@ -332,6 +350,9 @@ namespace SqlServerStandIn
 							data.Add(new object[] { dbName, o.Schema, o.Name, c.Name, (long)c.Ordinal, c.Default, c.Nullable ? "YES" : "NO", c.Type.Name,
 								c.Type.IsString || c.Type.IsBinary ? (object)(long)c.Type.Length : null, c.Type.Name == "decimal" ? (object)(long)c.Type.Precision : null,
 								c.Type.Name == "decimal" ? (object)(long)c.Type.Scale : null, c.Type.IsString ? CollationName : null });
+					break;
+				case "sys.syslanguages":
+					foreach (var l in languages) data.Add(l);
 					break;
 				case "information_schema.schemata":
 					foreach (var s in schemas(e, db)) data.Add(new object[] { dbName, s.name, "dbo" });

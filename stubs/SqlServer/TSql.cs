@@ -353,6 +353,8 @@ namespace SqlServerStandIn
 		/// <summary>The table (and columns) that OUTPUT ... INTO fills.</summary>
 		public string OutputInto;
 		private string output;
+		/// <summary>In an UPDATE's OUTPUT, the columns its SET assigns: DELETED.x of any other column is its value, unchanged.</summary>
+		private HashSet<string> outputAssigned;
 		/// <summary>The tables named, by their SQLite name, with the name as the T-SQL wrote it.</summary>
 		public readonly Dictionary<string, string> Written = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
@@ -539,12 +541,17 @@ namespace SqlServerStandIn
 						case "OUTPUT":
 						{
 							// OUTPUT inserted.x / deleted.x [INTO table]: SQLite's RETURNING, which gives the new row (the
-							// deleted one for DELETE); the rows go to the client or, with INTO, into that table.
+							// deleted one for DELETE; in an UPDATE, deleted.x of a column its SET leaves is that same value);
+							// the rows go to the client or, with INTO, into that table.
 							int j = i + 1;
 							while (j < ns.Count && !ns[j].IsAny("VALUES", "SELECT", "DEFAULT", "FROM", "WHERE", "INTO")) j++;
 							output = statementIsDelete ? "DELETED" : "INSERTED";
+							int setAt = statementIsUpdate ? ns.FindIndex(n => n.Is("SET")) : -1;
+							outputAssigned = setAt < 0 || setAt > i ? null : new HashSet<string>(TSql.SplitComma(ns, setAt + 1, i)
+								.Select(item => { int k = 0; return Chain(item, ref k)?[^1]; }).Where(c => c != null), StringComparer.OrdinalIgnoreCase);
 							var items = TSql.SplitComma(ns, i + 1, j).Select(item => Seq(item, false)).ToList();
 							output = null;
+							outputAssigned = null;
 							returning = " RETURNING " + string.Join(", ", items);
 							Returning = true;
 							i = j;
@@ -747,7 +754,8 @@ namespace SqlServerStandIn
 		{
 			if (output != null && parts.Count == 2)
 			{
-				if (!parts[0].Equals(output, StringComparison.OrdinalIgnoreCase))
+				bool unchanged = outputAssigned != null && parts[0].Equals("DELETED", StringComparison.OrdinalIgnoreCase) && !outputAssigned.Contains(parts[1]);
+				if (!parts[0].Equals(output, StringComparison.OrdinalIgnoreCase) && !unchanged)
 					throw SqlError.Unsupported(parts[0].Equals("DELETED", StringComparison.OrdinalIgnoreCase) || parts[0].Equals("INSERTED", StringComparison.OrdinalIgnoreCase) ? "OUTPUT" : parts[0]);
 				return Q(parts[1]);
 			}

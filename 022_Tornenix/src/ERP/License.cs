@@ -45,7 +45,7 @@ public static class License
 	/// </summary>
 	private static Dictionary<string, object> licenseDict = null;
 
-	private static void inizialize(System.Data.SqlClient.SqlConnection adbConnection)
+	public static void Inizialize(System.Data.SqlClient.SqlConnection adbConnection)
 	{
 		licenseDict = adbConnection.ExecDictionary<string, object>
 		(
@@ -66,7 +66,7 @@ public static class License
 			using (var connection = new System.Data.SqlClient.SqlConnection(ConfigErp.Current.GetConnectionString()))
 			{
 				connection.Open();
-				inizialize(connection);
+				Inizialize(connection);
 			}
 
 		}

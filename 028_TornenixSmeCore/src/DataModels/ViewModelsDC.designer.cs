@@ -107,6 +107,7 @@ Select * From aad.ViewModelVEColumns Where ModelName = @ModelName
         var tblColumns = vmColumns.Where(c => c.TblName == tblName).ToList();
 
         tbl.Columns.AddRange(tblColumns);
+        tblColumns.ForEach(c => c.Table = tbl);
 
         foreach (var col in tblColumns)
         {
@@ -118,6 +119,7 @@ Select * From aad.ViewModelVEColumns Where ModelName = @ModelName
         
         var relatedTbls = vmTables.Where(t => t.ParentTblName == tblName).ToList();
         tbl.RelatedTables.AddRange(relatedTbls);
+        relatedTbls.ForEach(t => t.ParentTable = tbl);
       }
 
       return viewModel;

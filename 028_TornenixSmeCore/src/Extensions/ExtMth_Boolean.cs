@@ -10,6 +10,13 @@ namespace Tornenix.Sme.Core.Extensions {
 			return useLowerCase ? value.ToString().ToLower() : value.ToString();
 		}
 
+		/// <summary>
+		/// The JavaScript literal: true or false.
+		/// </summary>
+		public static string ToJavascript(this bool value) {
+			return Tornenix.Extensions.ToJavascript_Extensions.ToJavascript(value);
+		}
+
 		public static byte ToByte(this bool value) {
 			return (byte)(value ? 1 : 0);
 		}

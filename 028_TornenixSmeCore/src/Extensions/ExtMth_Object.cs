@@ -29,5 +29,23 @@ namespace Tornenix.Sme.Core.Extensions {
 		public static bool AttributeExists<TAttribute>(this MemberInfo member) where TAttribute : System.Attribute {
 			return member.IsDefined(typeof(TAttribute), true);
 		}
+
+		/// <summary>
+		/// The member's (or type's) first attribute of the type, or null.
+		/// </summary>
+		public static TAttribute AttributeGet<TAttribute>(this MemberInfo member, bool inherit = false) where TAttribute : System.Attribute {
+			return member.GetCustomAttribute<TAttribute>(inherit);
+		}
+
+		public static bool IsNull(this object value) {
+			return Object_Extensions.IsNull(value);
+		}
+
+		/// <summary>
+		/// A parameter of the value's SQL type (DBNull for null).
+		/// </summary>
+		public static System.Data.SqlClient.SqlParameter ToSqlParameter(this object value, string parameterName, System.Data.ParameterDirection direction = System.Data.ParameterDirection.Input) {
+			return ToSqlParameter_Extensions.ObjectToSqlParameter(value, parameterName, direction);
+		}
 	}
 }

@@ -64,5 +64,51 @@ namespace Tornenix.Sme.Core.Extensions {
 		public static SqlParameter ToSqlParameter(this string value, string parameterName) {
 			return ToSqlParameter_Extensions.ToSqlParameter(value, parameterName);
 		}
+
+		public static bool EqualsIcIc(this string value, string other) {
+			return String_Extensions.EqualsIcIc(value, other);
+		}
+
+		public static bool EndsWithIcIc(this string value, string end) {
+			return String_Extensions.EndsWithIcIc(value, end);
+		}
+
+		public static bool StartsWith(this string value, string start, bool ignoreCase) {
+			return String_Extensions.StartsWith(value, start, ignoreCase);
+		}
+
+		public static string RemoveRight(this string value, int count) {
+			return String_Extensions.RemoveRight(value, count);
+		}
+
+		public static string Stuff(this string value, int start, int length, string replacement) {
+			return Vallarex.Calbenix.ExtensionMethodsString.Stuff(value, start, length, replacement);
+		}
+
+		public static bool RexIsMatch(this string value, string pattern) {
+			return Vallarex.Calbenix.ExtensionMethodsString.RexIsMatch(value, pattern);
+		}
+
+		public static string RexReplace(this string value, string pattern, string replacement) {
+			return Vallarex.Calbenix.ExtensionMethodsString.RexReplace(value, pattern, replacement);
+		}
+
+		public static string RexReplace(this string value, string pattern, string replacement, System.Text.RegularExpressions.RegexOptions options) {
+			return Vallarex.Calbenix.ExtensionMethodsString.RexReplace(value, pattern, replacement, options);
+		}
+
+		/// <summary>
+		/// The T-SQL literal of the text ('it''s'; Null for null).
+		/// </summary>
+		public static string ToTSql(this string value) {
+			return ToSqlLiteral_Extensions.ToSqlLiteral(value);
+		}
+
+		/// <summary>
+		/// "name=value&amp;", the value URL-encoded.
+		/// </summary>
+		public static string ToUrlParameter(this object value, string parameterName) {
+			return Vallarex.Calbenix.Dranotra.ExtensionMethodsToUrlParameter.ToUrlParameter(value, parameterName);
+		}
 	}
 }

@@ -26,7 +26,7 @@ namespace Tornenix.Sme.Core.MSRS
         /// Loads the report definition from a file path; the three connections are handed to data
         /// sources by catalog prefix in Initialize.
         /// </summary>
-        public RdlcHelper(string rdlFilename, SqlConnection adb, SqlConnection adw, SqlConnection pdb)
+        public RdlcHelper(string rdlFilename, SqlConnection adb, SqlConnection adw, SqlConnection pdb = null)
         {
             var rdlContent = new XmlDocument();
 
@@ -35,7 +35,7 @@ namespace Tornenix.Sme.Core.MSRS
             Initialize(rdlContent, adb, adw, pdb);
         }
 
-        public RdlcHelper(TextReader rdlContent, SqlConnection adb, SqlConnection adw, SqlConnection pdb)
+        public RdlcHelper(TextReader rdlContent, SqlConnection adb, SqlConnection adw, SqlConnection pdb = null)
         {
             var rdlDocument = new XmlDocument();
 

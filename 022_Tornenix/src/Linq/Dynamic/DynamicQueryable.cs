@@ -34,6 +34,9 @@ namespace Tornenix.Linq.Dynamic
 		public static IQueryable Take(this IQueryable source, int count)
 			=> Core.DynamicQueryableExtensions.Take(source, count);
 
+		public static IQueryable Skip(this IQueryable source, int count)
+			=> Core.DynamicQueryableExtensions.Skip(source, count);
+
 		public static int Count(this IQueryable source)
 			=> Core.DynamicQueryableExtensions.Count(source);
 

@@ -1,8 +1,8 @@
-using Tornenix.Sme.Core.Base;
-using Tornenix.Sme.Core.Enums;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.TornenixDB;
-using Tornenix.Sme.Core.Interfaces;
+using Vallarex.Calbenix.Dranotra.SqlBuilder;
+using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
+using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
 using Tornenix.Sme.Core.SqlBuilder;
 using Tornenix.Sme.Core.SqlBuilder.Items;
 using System;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Linq.Mapping;
 using System.Globalization;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
@@ -16,6 +16,7 @@ using Tornenix.Sme.Core.TornenixDB;
 using Tornenix.Sme.QDM;
 using Tornenix.Sme.Web.Http;
 using Tornenix.Sme.Web.Remoting;
+using Tornenix.ERP;
 
 namespace Tornenix.Sme.SearchGrid
 {
@@ -50,7 +51,7 @@ namespace Tornenix.Sme.SearchGrid
 				if (!res.License.IsNullOrWhiteSpace())
 				{
 					License.Inizialize(GS.ADB.Connection);
-					if (License.Evaluate(res.License))
+					if (!License.Evaluate(res.License))
 						throw new Exception("Licenza e/o modulo non attivo {0}".Merge(res.License));
 				}
 				//
@@ -427,7 +428,7 @@ namespace Tornenix.Sme.SearchGrid
 			{
 				LambdaExpression and = null;
 				foreach (LambdaExpression or in ef.Items.Select(flt => parseWhereCondition(entityType, flt)))
-					and = and == null ? or : System.Linq.Dynamic.DynamicExpression.ParseLambda(entityType, typeof(bool), "(@0(it) || @1(it))", and, or);
+					and = and == null ? or : Tornenix.Linq.Dynamic.DynamicExpression.ParseLambda(entityType, typeof(bool), "(@0(it) || @1(it))", and, or);
 				ltr.Add(and);
 			}
 
@@ -568,7 +569,7 @@ namespace Tornenix.Sme.SearchGrid
 					throw new Exception("FilterMode {0} sconosciuto (field {1})".Merge(flt.FilterMode, flt.DataField));
 			}
 			condRule = condRule.Merge(flt.DataField);
-			return System.Linq.Dynamic.DynamicExpression.ParseLambda(entityType, typeof(bool), condRule, condParam);
+			return Tornenix.Linq.Dynamic.DynamicExpression.ParseLambda(entityType, typeof(bool), condRule, condParam);
 		}
 
 

@@ -198,7 +198,7 @@ namespace Tornenix.Sme.Web
 			var	jsFile		= Path.ChangeExtension(srcFile, "js");
 
 			return	  !File.Exists(jsFile)
-                     || (compilerOptions.CompileWhen == CompileWhen.JsNotPresentOrOlder && FileEx.IsOlder(jsFile, srcFile));
+                     || (compilerOptions.CompileWhen == CompileWhen.JsNotPresentOrOlder && FileEx.IsOlderThanAny(jsFile, srcFile));
 		}
 
 		private static CompilerResult  compile(string srcFile, CompilerOptions compilerOptions, Action <string> outLog=null,  Action <string> errLog=null)

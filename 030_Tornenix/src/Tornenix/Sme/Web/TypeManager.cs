@@ -283,6 +283,14 @@ namespace Tornenix.Sme.Web
 			return "any";
 		}
 
+		/// <summary>
+		/// An enum's value travels as its number.
+		/// </summary>
+		private static string GetEnum(Type type, TypeMode typeMode, List<string> baseTypes)
+		{
+			return "number";
+		}
+
 		private static string AsUndefinedLiteral(object pVal)
 		{
 			return "null /* WARNING */";

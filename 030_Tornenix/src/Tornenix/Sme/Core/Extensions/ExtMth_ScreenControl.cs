@@ -1,5 +1,6 @@
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Web.Client.Screen;
+using Screen = Tornenix.Sme.Web.Client.Screen.Screen;
 
 namespace Tornenix.Sme.Core.Extensions
 {
@@ -22,7 +23,7 @@ namespace Tornenix.Sme.Core.Extensions
             {
                 case ControlType.Screen:
                     return new Screen(sc);
-                case ControlType.CrudScreen:
+                case ControlType.Crud_Screen:
                     return new Crud_Screen(sc);
                 case ControlType.PageSet:
                     return new PageSet(sc);

@@ -15,7 +15,7 @@ namespace Tornenix.Sme.Web.Http
 	{
 		public BaseAshx()
 		{
-			Core.DevSupport.Filter.Register(this);
+			Filter.Register(this);
 		}
 		public virtual void ProcessRequest(HttpContext context)
 		{

@@ -43,7 +43,7 @@ namespace Tornenix.Sme.Web.Http
 						var pdf = Path.GetFullPath(Path.Combine(dn, Path.GetDirectoryName(mtch)));
 						// Changes the physical path into an app-relative URL, e.g.
 						// C:\app\Scripts\x becomes ~/Scripts/x/.
-						var urlPath = pdf.Replace(lp + "\\", "~/").Replace("\\", "/") + "/";
+						var urlPath = pdf.Replace(lp + Path.DirectorySeparatorChar, "~/").Replace("\\", "/") + "/";
 						Directory.GetFiles(pdf, "*" + srcType)
 							.ForEach(
 								(fileName) =>
@@ -66,7 +66,7 @@ namespace Tornenix.Sme.Web.Http
 					else
 					{
 						var pd2 = Path.GetFullPath(Path.Combine(dn, mtch));
-						var myName2 = pd2.Replace(lp + "\\", "~/").Replace("\\", "/");
+						var myName2 = pd2.Replace(lp + Path.DirectorySeparatorChar, "~/").Replace("\\", "/");
 						if (srcType.EqualsIcIc(".js"))
 						{
 							bundleJS

@@ -99,7 +99,7 @@ namespace Tornenix.Sme.Web.Http
 						// A screen on disk compiles each .ts file to .js only when the .js is
 						// missing or older, and links to it.
 						TSC.CompileFileToFile(item, new TSC.CompilerOptions() { CompileWhen = TSC.CompileWhen.JsNotPresentOrOlder });
-						var tFileRelative = Core.Extensions.PathEx.GetRelativePath(item, screenManager.ScreenFullPath);
+						var tFileRelative = PathEx.GetRelativePath(item, screenManager.ScreenFullPath);
 						var tFileRelative2 = Path.ChangeExtension(tFileRelative.Replace("\\", "/"), ".js");
 						p += "<script type=\"text/javascript\" src=\"{0}\"></script>\n".Merge(tFileRelative2);
 					}

@@ -33,8 +33,6 @@ using Newtonsoft.Json;
 
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.TornenixDB;
-using Tornenix.Sme.Core.UI;
-using Tornenix.Sme.Core.UI.JQuery;
 using Tornenix.Sme.Web.Configuration;
 using Tornenix.Sme.QDM.ADB;
 #endregion

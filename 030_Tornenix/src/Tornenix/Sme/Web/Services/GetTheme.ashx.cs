@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using Tornenix.Sme.Web.Mvc.Extensions;
 
 namespace Tornenix.Sme.Web.Services
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Linq;
 using System.IO;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Reflection;
 using System.Web;
 
@@ -40,7 +40,7 @@ namespace Tornenix.Sme.Web.Client.Model
 						 let listOf     = Type.GetType("System.Collections.Generic.List`1")
 						 select new DynamicProperty(entityName, listOf.MakeGenericType(entityType))).ToList();
 
-		  clientModelType	= DynamicType.CreateClass(typeof(ClientModelBase), props);
+		  clientModelType	= DynamicType.Create(typeof(ClientModelBase), props);
 		}
 
 		public string  LoadFromDB(List <RootEntityWhere> filters)

@@ -1,5 +1,5 @@
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Web.Client.CS;
+using CS = Tornenix.Sme.Web;
 using System.Linq;
 
 namespace Tornenix.Sme.Web.Client.Model

@@ -1,5 +1,6 @@
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
+using Tornenix.Sme.Web.Core;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

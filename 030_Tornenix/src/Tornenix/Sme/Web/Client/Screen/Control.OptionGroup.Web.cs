@@ -5,6 +5,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
+using Tornenix.Sme.Web.Core;
 
 namespace Tornenix.Sme.Web.Client.Screen {
     /// <summary>

@@ -11,7 +11,7 @@ namespace Tornenix.Sme.Web.Client.Screen
     /// </summary>
     public class ForTest : Control
     {
-        public ForTest(Core.DataModels.ScreenControl screenItem) : base(screenItem) { }
+        public ForTest(Sme.Core.DataModels.ScreenControl screenItem) : base(screenItem) { }
 
         /// <summary>
         /// Lists only the properties that differ from their default, so an unset control yields an

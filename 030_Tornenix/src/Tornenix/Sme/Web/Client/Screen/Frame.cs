@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Tornenix.Sme.Core.Utils.Schemas;
+using Tornenix.Sme.Web.Core;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Web.UI;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Tornenix.Sme.Core.Client;
+using Tornenix.Sme.Web.Core;
 
 namespace Tornenix.Sme.Web.Client.Screen
 {

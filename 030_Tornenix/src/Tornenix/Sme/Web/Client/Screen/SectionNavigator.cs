@@ -1,16 +1,12 @@
-using Tornenix.Sme.Core.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Tornenix.Sme.Core.Utils.Schemas;
 using System.Drawing.Design;
-using Tornenix.Sme.Web.BusinessLogic.Security;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.Core.Interfaces;
 
 namespace Tornenix.Sme.Web.Client.Screen
 {

@@ -4,14 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Web.UI;
 using System.Drawing.Design;
-using Tornenix.Sme.Users;
-using Tornenix.Sme.Core.Utils;
-using Tornenix.Sme.Web.BusinessLogic.JsCode;
 using Tornenix.Sme.Core.DataModels;
-using Tornenix.Sme.Core.Utils.Schemas;
+using Tornenix.Sme.Web.Core;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.Core.Interfaces;
-using Tornenix.Sme.Web.BusinessLogic.Security;
 
 namespace Tornenix.Sme.Web.Client.Screen
 {
@@ -137,7 +132,7 @@ namespace Tornenix.Sme.Web.Client.Screen
 
         #region v
         [Category("Data")]
-        [TypeConverter(typeof(Tornenix.Sme.Core.DataMemberTypeConverter))]
+        [TypeConverter(typeof(DataMemberTypeConverter))]
         public String DataMember
         {
             get { return this.ScreenControl.DataMember; }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Tornenix.Sme.Web.Http.TornenixApp" Language="C#" %>

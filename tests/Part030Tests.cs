@@ -1,0 +1,376 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using Tornenix.Sme.Core.DataModels;
+using Tornenix.Sme.Core.DevSupport;
+using Tornenix.Sme.Core.Extensions;
+using Tornenix.Sme.Core.Mvc;
+using Tornenix.Sme.Web;
+using Tornenix.Sme.Web.Client.Model;
+using Tornenix.Sme.Web.Core;
+using Xunit;
+using Screen = Tornenix.Sme.Web.Client.Screen;
+
+namespace Tests
+{
+	/// <summary>
+	/// Part 030 (Tornenix.Sme.Web): the Sme site (apps/SmeWeb) in the web host, on two company databases and ADB_System of the
+	/// SQL Server stand-in: TornenixApp's start, its sessions (TornenixSim) and a handler, the sign-out, a screen served
+	/// through the managed request with the bundles at its markers, a page, and the search grid's licence check, which
+	/// refuses; in process, a screen kept in the database made into its handler, the view model read back from its generated
+	/// file, the screen controls' TypeScript literals and the property grid's expression editor.
+	/// </summary>
+	[Collection("SQL Server stand-in")]
+	public class Part030Tests : IClassFixture<Part030Tests.Site>
+	{
+		private readonly SqlServerFixture server;
+		private readonly Site site;
+
+		public Part030Tests(SqlServerFixture server, Site site)
+		{
+			this.server = server;
+			this.site = site;
+			site.Start(server);
+		}
+
+		/// <summary>
+		/// A copy of apps/SmeWeb whose Sys.Config names the test's SQL Server and whose bin/ holds the build's assemblies, with
+		/// a screen on disk (Tornenix/Demo), a script in the core bundle and a handler that calls the search grid's service,
+		/// served by stubs/WebHost on a free port. The companies are ADB_T030A and ADB_T030B.
+		/// </summary>
+		public sealed class Site : IDisposable
+		{
+			private readonly string folder = Path.Combine(Path.GetTempPath(), "SmeWeb-" + Guid.NewGuid().ToString("N"));
+			private readonly StringBuilder output = new StringBuilder();
+			private Process host;
+			public string Url;
+			public SqlServerFixture Server;
+
+			public static string Source([CallerFilePath] string file = "")
+				=> Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "apps", "SmeWeb");
+
+			public string Output { get { lock (output) return output.ToString(); } }
+
+			public void Start(SqlServerFixture server)
+			{
+				if (host != null) return;
+				Server = server;
+				string source = Source();
+				foreach (var db in new[] { "ADB_T030A", "ADB_T030B" })
+					run(server, "master", "Create Database " + db, Path.Combine(source, "App_Data", "ADB.sql"), db);
+				if (scalar(server, "master", "Select Count(*) From sys.databases Where name = 'ADB_System'") == 0)
+					run(server, "master", "Create Database ADB_System", Path.Combine(source, "App_Data", "ADB_System.sql"), "ADB_System");
+				run(server, "ADB_System", "Insert Into ServerInfo Values (43001, 'localhost', 'ReportServer', 'Reports')");
+
+				foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+				{
+					string relative = file.Substring(source.Length + 1);
+					if (relative.StartsWith("bin" + Path.DirectorySeparatorChar) || relative.StartsWith("obj" + Path.DirectorySeparatorChar) || relative.EndsWith(".csproj")) continue;
+					Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, relative)));
+					File.Copy(file, Path.Combine(folder, relative));
+				}
+				File.WriteAllText(Path.Combine(folder, "Sys.Config"), $"<appSettings><add key=\"SQLServer.Instance\" value=\"127.0.0.1,{server.Port}\" /><add key=\"SQLServer.Username\" value=\"t\" /><add key=\"SQLServer.Password\" value=\"t\" /></appSettings>");
+				File.AppendAllText(Path.Combine(folder, "Scripts", "References.d.ts"), "//# \"Core.js\"\n");
+				File.WriteAllText(Path.Combine(folder, "Scripts", "Core.js"), "var GS = {};\n");
+				Directory.CreateDirectory(Path.Combine(folder, "Tornenix", "Demo"));
+				File.WriteAllText(Path.Combine(folder, "Tornenix", "Demo", "Demo.ashx"), "<%@ WebHandler Language=\"C#\" Class=\"Tornenix.Sme.Web.Controls.Screen\" %>");
+				// The search grid's service is a Jrpc method of the pages' script; no Jrpc transport is in the part, so this handler calls it.
+				Directory.CreateDirectory(Path.Combine(folder, "Tests"));
+				File.WriteAllText(Path.Combine(folder, "Tests", "GetMetadata.ashx"), "<%@ WebHandler Language=\"C#\" Class=\"GetMetadata\" %>\n"
+					+ "public class GetMetadata : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {\n"
+					+ "\tpublic bool IsReusable { get { return false; } }\n"
+					+ "\tpublic void ProcessRequest(System.Web.HttpContext context) {\n"
+					+ "\t\tvar result = Tornenix.Sme.SearchGrid.Srvc.GetMetadata(context.Request.QueryString[\"gsg\"], null, null, null, null);\n"
+					+ "\t\tcontext.Response.Write(result.Error ?? result.Data.EntityName);\n\t}\n}\n");
+				Directory.CreateDirectory(Path.Combine(folder, "bin"));
+				// The site's own bin/ (its project puts the build's assemblies there), not the whole test output, whose Visual
+				// Studio SDK assemblies ASP.NET can't load.
+				string build = AppDomain.CurrentDomain.BaseDirectory;
+				foreach (var file in Directory.GetFiles(Path.Combine(source, "bin"), "*.dll"))
+					File.Copy(file, Path.Combine(folder, "bin", Path.GetFileName(file)));
+
+				int port = Enumerable.Range(43000, 10).First(free);
+				var start = new ProcessStartInfo("mono", $"\"{Path.Combine(build, "WebHost.exe")}\" \"{folder}\" {port}")
+				{
+					UseShellExecute = false,
+					RedirectStandardOutput = true,
+				};
+				start.EnvironmentVariables["MONO_IOMAP"] = "all";
+				var listening = new ManualResetEventSlim();
+				host = new Process { StartInfo = start };
+				host.OutputDataReceived += (s, e) =>
+				{
+					lock (output) output.AppendLine(e.Data);
+					if (e.Data == null || e.Data.StartsWith("WebHost: listening on")) listening.Set();
+				};
+				host.Start();
+				host.BeginOutputReadLine();
+				if (!listening.Wait(60000) || !Output.Contains("WebHost: listening on"))
+					throw new InvalidOperationException("The web host did not start: " + Output);
+				Url = $"http://localhost:{port}/";
+			}
+
+			private static void run(SqlServerFixture server, string database, string sql, string script = null, string scriptDatabase = null)
+			{
+				using (var conn = new SqlConnection(server.ConnectionString(database)))
+				{
+					conn.Open();
+					new SqlCommand(sql, conn).ExecuteNonQuery();
+				}
+				if (script != null) run(server, scriptDatabase, File.ReadAllText(script).Replace("\nGo\n", "\n"));
+			}
+
+			private static int scalar(SqlServerFixture server, string database, string sql)
+			{
+				using (var conn = new SqlConnection(server.ConnectionString(database)))
+				{
+					conn.Open();
+					return Convert.ToInt32(new SqlCommand(sql, conn).ExecuteScalar());
+				}
+			}
+
+			private static bool free(int port)
+			{
+				var probe = new TcpListener(IPAddress.Loopback, port);
+				try { probe.Start(); return true; }
+				catch (SocketException) { return false; }
+				finally { probe.Stop(); }
+			}
+
+			/// <summary>Status, body, redirect and session cookie (name=value) of a GET, without following redirects.</summary>
+			public (int Status, string Body, string Location, string Cookie) Get(string path, string cookie = null)
+			{
+				var request = (HttpWebRequest)WebRequest.Create(Url + path);
+				request.Timeout = 180000;
+				request.AllowAutoRedirect = false;
+				if (cookie != null) request.Headers[HttpRequestHeader.Cookie] = cookie;
+				HttpWebResponse response;
+				try { response = (HttpWebResponse)request.GetResponse(); }
+				catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+				using (response)
+				using (var reader = new StreamReader(response.GetResponseStream()))
+					return ((int)response.StatusCode, reader.ReadToEnd(), response.Headers["Location"], response.Headers["Set-Cookie"]?.Split(';')[0]);
+			}
+
+			/// <summary>A new session of the company: its first request gets the cookie and comes back to the same address.</summary>
+			public string NewSession(string ditta)
+			{
+				var (status, _, location, cookie) = Get("Services/GetTheme.ashx?ditta=" + ditta);
+				Assert.Equal((302, "/Services/GetTheme.ashx?ditta=" + ditta), (status, location));
+				return cookie;
+			}
+
+			public void Dispose()
+			{
+				if (host != null && !host.HasExited) host.Kill();
+				host?.WaitForExit(5000);
+				try { Directory.Delete(folder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+			}
+		}
+
+		private static string key(SqlServerFixture server, string database)
+		{
+			using (var conn = new SqlConnection(server.ConnectionString("master")))
+			{
+				conn.Open();
+				return (Convert.ToInt32(new SqlCommand($"Select Db_Id('{database}')", conn).ExecuteScalar()) ^ 0x1FA3A9B5).ToString("x8");
+			}
+		}
+
+		private object session(string database, string sessionId, string column)
+		{
+			using (var conn = new SqlConnection(server.ConnectionString(database)))
+			{
+				conn.Open();
+				return new SqlCommand($"Select {column} From asys.Sessions Where SessionId = @id", conn) { Parameters = { new SqlParameter("@id", sessionId) } }.ExecuteScalar();
+			}
+		}
+
+		#region the site: start, sessions, handlers, pages
+
+		[Fact]
+		public void Site_StartsOnTheCompanies_ASessionOfOneOfThemThenReachesTheHandler()
+		{
+			// Without a company named, TornenixSim can't choose among those TornenixApp's start listed.
+			var (status, body, _, _) = site.Get("Services/GetTheme.ashx?theme=flick");
+			Assert.Equal(400, status);
+			Assert.Contains("t030a, t030b", body);
+			Assert.Contains("Tornenix.Sme Started", site.Output);
+
+			string cookie = site.NewSession("T030A");
+			string id = cookie.Substring("Tornenix.Sme=".Length);
+			Assert.Equal(key(server, "ADB_T030A"), id.Substring(24));
+			Assert.Equal("us_english", session("ADB_T030A", id, "Language"));
+
+			var theme = site.Get("Services/GetTheme.ashx?theme=flick", cookie);
+			Assert.Equal((200, "@import url(\"/Content/themes/flick/jquery-ui-1.8.16.custom.css\");"), (theme.Status, theme.Body));
+			Assert.Equal("", site.Get("Services/GetTheme.ashx?theme=nessuno", cookie).Body);
+		}
+
+		[Fact]
+		public void Logout_EndsTheSessionInTheCompanyDatabase_ThenANewOneIsMade()
+		{
+			string cookie = site.NewSession("T030B");
+			string id = cookie.Substring("Tornenix.Sme=".Length);
+
+			var logout = site.Get("(Core)/Http/SystemRequest.ashx?vm=logout&url=/Default.aspx", cookie);
+			Assert.Equal((302, "/Services/Notifications/Logout.html?url=%2fDefault.aspx&"), (logout.Status, logout.Location));
+			Assert.Equal(new DateTime(1900, 1, 1), session("ADB_T030B", id, "LastAccess"));
+
+			var unknown = site.Get("(Core)/Http/SystemRequest.ashx?vm=boh", site.NewSession("T030B"));
+			Assert.Equal("/Services/Notifications/UnknownCmd.html?vm=boh&", unknown.Location);
+
+			var again = site.Get("Services/GetTheme.ashx?ditta=T030B", cookie);
+			Assert.Equal(302, again.Status);
+			Assert.NotEqual(cookie, again.Cookie);
+		}
+
+		[Fact]
+		public void ScreenOnDisk_IsServedThroughTheManagedRequest_WithTheCoreBundleAtItsMarker()
+		{
+			string cookie = site.NewSession("T030A");
+			var (status, body, _, _) = site.Get("Tornenix/Demo/index.aspx", cookie);
+
+			Assert.Equal(200, status);
+			Assert.Contains("<title>Demo</title>", body);
+			Assert.Contains("<script src=\"/Scripts/Core.js\"></script>", body);
+			Assert.DoesNotContain("<!--GS:", body);
+
+			Assert.Equal(302, site.Get("Tornenix/Assente/index.aspx", cookie).Status);
+		}
+
+		[Fact]
+		public void SearchGrid_WithAModuleTheLicenceLacks_IsRefused_TheStartPageListsIt()
+		{
+			using (var conn = new SqlConnection(server.ConnectionString("ADB_T030A")))
+			{
+				conn.Open();
+				new SqlCommand("Insert Into aad.SearchGrid (SearchGridName, EntityName, License, Caption) Values ('Operatori', 'Operatore', '.SGOperatori', 'Operatori')", conn).ExecuteNonQuery();
+			}
+			string cookie = site.NewSession("T030A");
+
+			Assert.Equal("Licenza e/o modulo non attivo .SGOperatori", site.Get("Tests/GetMetadata.ashx?gsg=Operatori", cookie).Body);
+			Assert.Equal("Search Grid inesistente: <Nessuna>", site.Get("Tests/GetMetadata.ashx?gsg=Nessuna", cookie).Body);
+			Assert.Contains("<li>Operatori</li>", site.Get("Default.aspx", cookie).Body);
+		}
+
+		#endregion
+
+		#region in process: screens, view models, screen controls
+
+		[Fact]
+		public void ScreenInTheDatabase_BecomesAHandlerOverTheScreenClass()
+		{
+			using (var conn = new SqlConnection(server.ConnectionString("ADB_T030B")))
+			{
+				conn.Open();
+				new SqlCommand("Insert Into aad.Screens (ScreenName, ModelName, CodeCS, CodeCSUsings) Values ('Ordini', 'Ordini', 'public int Righe { get { return 3; } }', 'using System.Linq;')", conn).ExecuteNonQuery();
+				var manager = new Screen.ScreenManager(Path.Combine(Path.GetTempPath(), "Tornenix", "Ordini"), conn, true);
+
+				Assert.True(manager.TryLoadFromDB());
+				Assert.Equal(string.Join("\n", "<%@ WebHandler Language=\"C#\" Class=\"Tornenix.Sme.Screens.Ordini\" %>", "", "using System;", "using System.Linq;", "",
+					"namespace Tornenix.Sme.Screens {", "\tpublic class Ordini : Tornenix.Sme.Web.Controls.Screen {", "\t\tpublic int Righe { get { return 3; } }", "\t}", "}", ""),
+					manager.GenerateFileAshx(new CodeWriter(null)).ToString());
+				Assert.False(new Screen.ScreenManager(Path.Combine(Path.GetTempPath(), "Tornenix", "Altro"), conn, true).TryLoadFromDB());
+			}
+		}
+
+		[Fact]
+		public void ViewModel_ReadBackFromItsGeneratedFile_IsJoinedToTheEntities()
+		{
+			var model = new ViewModel { ModelName = "Operatori" };
+			var table = new ViewModelTable { TblName = "Operatore" };
+			table.Columns.Add(new ViewModelColumn { ColName = "Cd_Operatore" });
+			table.Columns.Add(new ViewModelColumn { ColName = "Descrizione" });
+			model.Tables.Add(table);
+			string file = "/* generated */\n/*\n" + model.Serialize() + "\n*/\n";
+
+			var manager = new ViewModelManager(Path.Combine(Path.GetTempPath(), "Operatori.ts"), new SqlConnection());
+			var read = manager.LoadFromFS(file);
+
+			var root = Assert.Single(read.RootTables);
+			Assert.Equal(typeof(Tornenix.Sme.QDM.ADB.Operatore), root.EntityType);
+			Assert.Equal(new[] { "Cd_Operatore", "Descrizione", "Ts" }, root.Columns.Select(c => c.ColName));
+			Assert.Equal((short)20, root.Columns[0].ColumnExAttribute.Length);
+			Assert.Throws<Exception>(() => new ViewModelManager(Path.Combine(Path.GetTempPath(), "Vuoto.ts"), new SqlConnection()).LoadFromFS("nessun metadato"));
+		}
+
+		[Fact]
+		public void ScreenControls_WrapTheirRecords_AndGiveTheirValuesAsTypeScript()
+		{
+			var record = new ScreenControl { ControlType = ControlType.Crud_Screen, Name = "Scheda", Caption = "L'ordine" };
+			Assert.IsType<Screen.Crud_Screen>(record.AsTypedCtrl());
+			var label = new ScreenControl { ControlType = ControlType.Label, Name = "lbl", Caption = "L'ordine", Visible = "de:Model.Ok" }.As<Screen.Label>();
+
+			Assert.Equal(@"'L\'ordine'", label.ToTSExpr("Caption"));
+			Assert.Equal("<any>'de:Model.Ok'", label.ToTSExpr("Visible"));
+			label.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+			Assert.Equal("5", label.ToTSExpr("Anchor"));
+			Assert.Equal(new[] { "Name", "Caption", "Visible", "Anchor" }, label.GetOptionList().Keys);
+		}
+
+		[Fact]
+		public void DataFilter_WritesTheDynamicWhereOfItsMode()
+		{
+			Assert.Equal("Descrizione.StartsWith(@0)", new DataFilter { Field = "Descrizione", FilterType = Tornenix.Sme.Core.FilterMode.StartsWith }.ToWhere(typeof(string)));
+			Assert.Equal("", new DataFilter { Field = "Qta", FilterType = Tornenix.Sme.Core.FilterMode.StartsWith }.ToWhere(typeof(int)));
+			Assert.Equal("Qta < @0 ", new DataFilter { Field = "Qta", FilterType = Tornenix.Sme.Core.FilterMode.Less }.ToWhere(typeof(int)));
+		}
+
+		/// <summary>
+		/// The property grid's drop-down service: it shows the editor in a form, lets the test act on it and closes.
+		/// </summary>
+		private class DropDown : IWindowsFormsEditorService, IServiceProvider
+		{
+			public Action<Control> Act;
+
+			public object GetService(Type serviceType) => serviceType == typeof(IWindowsFormsEditorService) ? this : null;
+
+			public void DropDownControl(Control control)
+			{
+				using (var form = new Form())
+				{
+					form.Controls.Add(control);
+					form.Show();
+					Act(control);
+					form.Controls.Remove(control);
+				}
+			}
+
+			public void CloseDropDown() { }
+
+			public DialogResult ShowDialog(Form dialog) => DialogResult.Cancel;
+		}
+
+		[Fact]
+		public void ExpressionEditor_EditsTheExpressionOfAProperty_CancelKeepsIt()
+		{
+			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;   // WinForms needs an X display (Xvfb in CI)
+			var editor = new JavaScriptExpressionTypeEditor();
+			var service = new DropDown
+			{
+				Act = c =>
+				{
+					Assert.Equal("a+b", c.Controls.Find("textEditor", true).Single().Text);
+					c.Controls.Find("textEditor", true).Single().Text = "c*2";
+					((Button)c.Controls.Find("buttonOK", true).Single()).PerformClick();
+				}
+			};
+			Assert.Equal("{=c*2}", editor.EditValue(null, service, "{=a+b}"));
+
+			service.Act = c => ((Button)c.Controls.Find("buttonCancel", true).Single()).PerformClick();
+			Assert.Equal("{a}", editor.EditValue(null, service, "{a}"));
+		}
+
+		#endregion
+	}
+}
