@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -10,10 +12,14 @@ using System.Reflection;
 using System.Web;
 using System.Web.Http;
 using System.Web.Http.Results;
+using Dranotra.Baseline.Data;
+using Dranotra.Data.SqlServer;
+using Newtonsoft.Json.Linq;
 using Tornenix;
 using Tornenix.DBM;
 using Tornenix.ERP;
 using Tornenix.ERP.DBM;
+using Tornenix.Extensions;
 using Tornenix.QDM;
 using Tornenix.Web;
 using Xunit;
@@ -317,4 +323,395 @@ public class Part020Tests
 	}
 
 	#endregion
+}
+
+/// <summary>
+/// The Library/Model and Library/Query controllers' jobs through Dranotra.Baseline's definitions (model and query files the
+/// tests write) on the SQL Server stand-in. CacheDefinition is process-wide, so these run apart from the parallel tests
+/// (Part023Tests reads it unconfigured), on a stand-in of their own.
+/// </summary>
+[CollectionDefinition("Dranotra.Baseline definitions", DisableParallelization = true)]
+public class BaselineDefinitionsCollection : ICollectionFixture<SqlServerFixture> { }
+
+[Collection("Dranotra.Baseline definitions")]
+public class Part020DefinitionTests : IDisposable
+{
+	private readonly SqlConnection connection;
+	private readonly string folder = Path.Combine(Path.GetTempPath(), "defs020-" + Guid.NewGuid().ToString("N"));
+
+	public Part020DefinitionTests(SqlServerFixture server)
+	{
+		string database = "Erp020_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+		using (var master = new SqlConnection(server.ConnectionString("master")))
+		{
+			master.Open();
+			master.ExecNonQuery("Create Database " + database);
+		}
+		connection = new SqlConnection(server.ConnectionString(database));
+		connection.Open();
+		connection.ExecNonQuery(@"Create Table dbo.Invoice (Id_Invoice Int Identity(1,1) Not Null Primary Key, Customer NVarChar(50) Not Null, Total Decimal(9,2) Null);
+			Create Table dbo.InvoiceLine (Id_Invoice Int Not Null, Line Int Not Null, Item NVarChar(20) Not Null, Qty Decimal(9,2) Not Null,
+				Constraint PK_InvoiceLine Primary Key (Id_Invoice, Line),
+				Constraint FK_InvoiceLine_Invoice Foreign Key (Id_Invoice) References dbo.Invoice (Id_Invoice));
+			Create Table dbo.Item (Code NVarChar(20) Not Null Primary Key, Name NVarChar(50) Not Null, Price Decimal(9,2) Null);
+			Insert Into dbo.Invoice (Customer, Total) Values (N'Rossi', 3);
+			Insert Into dbo.InvoiceLine (Id_Invoice, Line, Item, Qty) Values (1, 1, N'A1', 1), (1, 2, N'B2', 2);
+			Insert Into dbo.Item (Code, Name, Price) Values (N'A1', N'Pane', 2), (N'B2', N'Panettone', 12), (N'C3', N'Vino', 9)");
+		CacheDefinition.Configure(connection.ConnectionString, () => connection);
+		cachedMetadata.SetValue(null, new Lazy<DatabaseMetadata>(metadata));
+		Directory.CreateDirectory(folder);
+	}
+
+	public void Dispose()
+	{
+		cachedMetadata.SetValue(null, null);
+		connection.Dispose();
+		Directory.Delete(folder, true);
+	}
+
+	private static readonly FieldInfo cachedMetadata = typeof(CacheDefinition).GetField("databaseMetadata", BindingFlags.NonPublic | BindingFlags.Static);
+
+	/// <summary>
+	/// What DatabaseMetadata reads from the server's catalog (sys.objects, sys.columns, sys.indexes, sys.foreign_keys, with
+	/// For Xml Path) for the tables above: the SQL Server stand-in computes none of those views, so the metadata is built
+	/// here from the same rows and handed to CacheDefinition, as the site's start would have it.
+	/// </summary>
+	private static DatabaseMetadata metadata()
+	{
+		var md = (DatabaseMetadata)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(DatabaseMetadata));
+		md.Tables = new Dictionary<string, DatabaseMetadata.TableInfo>(StringComparer.OrdinalIgnoreCase);
+		void set(object target, string method, object value) => target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new[] { value });
+		DatabaseMetadata.TableInfo table(string name, string key, params (string name, SysSystemTypes type, short length, bool nullable, bool identity)[] cols)
+		{
+			var t = new DatabaseMetadata.TableInfo(new DatabaseMetadata.TableInfo.Raw { SchemaName = "dbo", TableName = name, Type = "U" });
+			set(t, "SetColumns", cols.Select(c => new DatabaseMetadata.ColumnInfo(t, new DatabaseMetadata.ColumnInfo.Raw
+			{
+				SchemaName = "dbo", TableName = name, ColumnName = c.name, System_type_id = (byte)c.type, User_type_id = (byte)c.type, Max_length = c.length,
+				Precision = (byte)(c.type == SysSystemTypes.Decimal ? 9 : c.type == SysSystemTypes.Int ? 10 : 0), Scale = (byte)(c.type == SysSystemTypes.Decimal ? 2 : 0),
+				Is_nullable = c.nullable, Is_identity = c.identity
+			}, null)).ToArray());
+			set(t, "SetPrimaryKeys", new[] { new DatabaseMetadata.PrimaryKey(t, new DatabaseMetadata.PrimaryKey.Raw { IndexName = "PK_" + name, SchemaName = "dbo", TableName = name, IsClustered = true, IsPrimaryKey = true, Columns = key }) });
+			return md.Tables["dbo." + name] = t;
+		}
+		var invoice = table("Invoice", "Id_Invoice", ("Id_Invoice", SysSystemTypes.Int, 4, false, true), ("Customer", SysSystemTypes.Nvarchar, 100, false, false), ("Total", SysSystemTypes.Decimal, 5, true, false));
+		var line = table("InvoiceLine", "Id_Invoice,Line", ("Id_Invoice", SysSystemTypes.Int, 4, false, false), ("Line", SysSystemTypes.Int, 4, false, false),
+			("Item", SysSystemTypes.Nvarchar, 40, false, false), ("Qty", SysSystemTypes.Decimal, 5, false, false));
+		table("Item", "Code", ("Code", SysSystemTypes.Nvarchar, 40, false, false), ("Name", SysSystemTypes.Nvarchar, 100, false, false), ("Price", SysSystemTypes.Decimal, 5, true, false));
+		var fk = new DatabaseMetadata.Relation(invoice, line, new DatabaseMetadata.Relation.Raw
+		{
+			RelationName = "FK_InvoiceLine_Invoice", ParentSchema = "dbo", ParentTable = "Invoice", ParentColumns = "Id_Invoice", ChildSchema = "dbo", ChildTable = "InvoiceLine", ChildColumns = "Id_Invoice"
+		});
+		set(line, "SetForeingKeys", new[] { fk });
+		md.AllRelations = new List<DatabaseMetadata.Relation> { fk };
+		return md;
+	}
+
+	private string write(string name, string text)
+	{
+		var file = Path.Combine(folder, name);
+		File.WriteAllText(file, text);
+		return file;
+	}
+
+	private ModelDefinition invoiceModel() => ModelDefinition.Load(write("Invoice.model.xml", @"<Model>
+		<Parameters>Declare @Id_Invoice int</Parameters>
+		<Select>Select * From dbo.Invoice Where Id_Invoice = @Id_Invoice;
+			Select * From dbo.InvoiceLine Where Id_Invoice = @Id_Invoice</Select>
+		<ProcedureEnd>Update dbo.Invoice Set Total = (Select Sum(Qty) From dbo.InvoiceLine Where Id_Invoice = @Id_Invoice) Where Id_Invoice = @Id_Invoice</ProcedureEnd>
+	</Model>"));
+
+	private QueryDefinition itemsQuery() => QueryDefinition.LoadDef(write("Items.query.xml", @"<Query>
+		<From>dbo.Item i</From>
+		<Columns>
+			<Column Source_TableName=""dbo.Item"" Source_ColumnName=""Code"" Expression=""i.Code"" Caption=""Codice"" PrimaryKey=""true"" Suggest=""true"" />
+			<Column Source_TableName=""dbo.Item"" Source_ColumnName=""Name"" Expression=""i.Name"" Suggest=""true"" />
+			<Column Source_TableName=""dbo.Item"" Source_ColumnName=""Price"" Alias=""UnitPrice"" Expression=""i.Price"" Align=""2"" Filter=""Search"" />
+		</Columns>
+	</Query>"));
+
+	[Fact]
+	public void ModelLoadsItsRecordWithItsRowsNestedAndTheMetaOfEachColumn()
+	{
+		var model = invoiceModel();
+		var json = JObject.Parse(model.SerializeToJson(model.LoadData(1)));
+
+		var invoice = Assert.Single((JArray)json["data"]["invoice"]);
+		Assert.Equal("Rossi", (string)invoice["customer"]);
+		Assert.Equal(new[] { "A1", "B2" }, invoice["set_invoiceline"].Select(l => (string)l["item"]));
+		Assert.Equal("i(10)", (string)json["meta"]["invoice"]["id_invoice"]["type"]);
+		Assert.True((bool)json["meta"]["invoice"]["id_invoice"]["identity"]);
+		Assert.Equal("s(100)", (string)json["meta"]["invoice"]["customer"]["type"]);
+	}
+
+	[Fact]
+	public void NewModelRecordHasNoRowsAndTheDefaultsToFillIn()
+	{
+		var model = invoiceModel();
+		var json = JObject.Parse(model.SerializeToJson(model.LoadDataAsNew()));
+
+		Assert.Empty((JArray)json["data"]["invoice"]);
+		Assert.Equal(0, (int)json["meta"]["invoice"]["id_invoice"]["default"]);
+		Assert.False((bool)json["meta"]["invoice"]["customer"]["isnullable"]);
+		Assert.Equal("d(9,2)", (string)json["meta"]["set_invoiceline"]["qty"]["type"]);
+		Assert.Null(json["meta"]["set_invoiceline"]["id_invoice"]);
+	}
+
+	[Fact]
+	public void SavedModelWritesItsNewRecordWithItsRowsAndRunsItsEndStatementsOnTheNewKey()
+	{
+		var model = invoiceModel();
+		var ds = model.LoadJson(@"{ ""invoice"": [ { ""$rowstate"": ""Added"", ""id_invoice"": 0, ""customer"": ""Bianchi"",
+			""set_invoiceline"": [ { ""$rowstate"": ""Added"", ""line"": 1, ""item"": ""C3"", ""qty"": 4 }, { ""$rowstate"": ""Added"", ""line"": 2, ""item"": ""A1"", ""qty"": 1.5 } ] } ] }");
+
+		Assert.Equal(3, ds.Update(model.ProcedureBegin, model.ProcedureEnd, model.Parameters, null));
+
+		Assert.Equal(2, ds.Tables["dbo.Invoice"].Rows[0]["Id_Invoice"]);
+		var saved = JObject.Parse(model.SerializeToJson(model.LoadData(2)));
+		var invoice = Assert.Single((JArray)saved["data"]["invoice"]);
+		Assert.Equal(5.5m, (decimal)invoice["total"]);
+		Assert.Equal(new[] { "C3", "A1" }, invoice["set_invoiceline"].Select(l => (string)l["item"]));
+	}
+
+	[Fact]
+	public void ChangedAndDeletedModelRowsAreSavedByTheirKey()
+	{
+		var model = invoiceModel();
+		var ds = model.LoadJson(@"{ ""invoice"": [ { ""id_invoice"": 1, ""customer"": ""Rossi srl"", ""$originalvalues"": { ""customer"": ""Rossi"" },
+			""set_invoiceline"": [ { ""$rowstate"": ""Deleted"", ""line"": 2, ""item"": ""B2"", ""qty"": 2 } ] } ] }");
+
+		ds.Update(model.ProcedureBegin, model.ProcedureEnd, model.Parameters, 1);
+
+		Assert.Equal("Rossi srl", connection.ExecScalar<string>("Select Customer From dbo.Invoice Where Id_Invoice = 1"));
+		Assert.Equal(1, connection.ExecScalar<int>("Select Count(*) From dbo.InvoiceLine Where Id_Invoice = 1"));
+		Assert.Equal(1m, connection.ExecScalar<decimal>("Select Total From dbo.Invoice Where Id_Invoice = 1"));
+	}
+
+	[Fact]
+	public void ValidationEntityIsTheRowOfTheKeyGiven()
+	{
+		var row = JObject.Parse(ValidationEntity.GetVE("Item", "B2").ToJson());
+
+		Assert.Equal("Panettone", (string)row["name"]);
+		Assert.Null(ValidationEntity.GetVE("Item", "Z9"));
+	}
+
+	[Fact]
+	public void QueryRowsAreFilteredAndOrderedByTheirODataOptions()
+	{
+		var query = itemsQuery();
+		var json = JObject.Parse(query.SerializeToJson_Data(query.LoadData("UnitPrice gt 5 and startswith(Name,'P')", "Name desc")));
+
+		var items = (JArray)json["data"]["items"];
+		Assert.Equal(new[] { "B2" }, items.Select(i => (string)i["Code"]));
+		Assert.Equal(12m, (decimal)items[0]["UnitPrice"]);
+		Assert.Equal(new[] { "C3", "B2", "A1" }, ((JArray)JObject.Parse(query.SerializeToJson_Data(query.LoadData(null, "Name desc")))["data"]["items"]).Select(i => (string)i["Code"]));
+	}
+
+	[Fact]
+	public void QueryMetaNamesEachColumnWithItsTypeCaptionAndFilterMode()
+	{
+		var query = itemsQuery();
+		var meta = (JObject)JObject.Parse(query.SerializeToJson_Meta(query.LoadData(null, null)))["meta"]["items"];
+
+		Assert.Equal(new[] { "Code", "Name", "UnitPrice" }, meta.Properties().Select(p => p.Name));
+		Assert.Equal("Codice", (string)meta["Code"]["caption"]);
+		Assert.Equal("s(40)", (string)meta["Code"]["type"]);
+		Assert.Equal("d(9,2)|n", (string)meta["UnitPrice"]["type"]);
+		Assert.Equal((int)QueryDefinition.FilterMode.Search, (int)meta["Name"]["filtermode"]);
+		Assert.Equal((int)QueryDefinition.FilterMode.Search, (int)meta["UnitPrice"]["filtermode"]);
+	}
+
+	[Fact]
+	public void QuerySuggestFindsTheTextInItsSuggestColumns()
+	{
+		var query = itemsQuery();
+		var suggest = query.SerializeToJson_Suggest(query.LoadDataForSuggest("ane", "UnitPrice lt 10", 6));
+
+		Assert.Equal(new[] { "Code", "Name" }, suggest.UIColumns);
+		Assert.Equal(new[] { "Code" }, suggest.PKColumns);
+		Assert.Equal(new[] { "A1" }, JArray.Parse(suggest.Data).Select(i => (string)i["Code"]));
+		Assert.Single(JArray.Parse(query.SerializeToJson_Suggest(query.LoadDataForSuggest("P", null, 1)).Data));
+	}
+
+	[Fact]
+	public void DefinitionsRefuseWhatTheyCannotRun()
+	{
+		Assert.Equal("Only SelectStatement allowed.", Assert.Throws<Exception>(() => ModelDefinition.Load(write("Bad.model.xml",
+			"<Model><Select>Select * From dbo.Invoice; Delete From dbo.InvoiceLine</Select></Model>"))).Message);
+		Assert.ThrowsAny<Microsoft.OData.ODataException>(() => itemsQuery().LoadData("Price gt 5", null));
+	}
+}
+
+/// <summary>
+/// Part 020's site (apps/ErpWeb, with 014 as its web module) started in the web host on a company database of the SQL
+/// Server stand-in: the schema the site ships (App_Data/ADB.sql) and the test's own rows, no licence entry among them.
+/// The installed app's settings file (WAppSettings.config) names the test's database, as the installer writes it.
+/// </summary>
+[Collection("SQL Server stand-in")]
+public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
+{
+	private readonly SqlServerFixture server;
+	private readonly ErpSite site;
+
+	public Part020SiteTests(SqlServerFixture server, ErpSite site)
+	{
+		this.server = server;
+		this.site = site;
+		site.Start(server);
+	}
+
+	/// <summary>A copy of the site whose bin/ is the one apps/ErpWeb's project makes, served by stubs/WebHost on a free port.</summary>
+	public sealed class ErpSite : IDisposable
+	{
+		public const string Database = "ADB_P020";
+		public const string RestUser = "TornenixRest dGVzdHVzZXI6cHdk"; // testuser:pwd
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "ErpWeb-" + Guid.NewGuid().ToString("N"));
+		private System.Diagnostics.Process host;
+		public string Url;
+		public string ConnectionString;
+
+		private static string siteSource([System.Runtime.CompilerServices.CallerFilePath] string file = "")
+			=> Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "apps", "ErpWeb");
+
+		public void Start(SqlServerFixture server)
+		{
+			if (host != null) return;
+			ConnectionString = server.ConnectionString(Database);
+			using (var master = new System.Data.SqlClient.SqlConnection(server.ConnectionString("master")))
+			{
+				master.Open();
+				new System.Data.SqlClient.SqlCommand("Create Database " + Database, master).ExecuteNonQuery();
+			}
+			using (var conn = new System.Data.SqlClient.SqlConnection(ConnectionString))
+			{
+				conn.Open();
+				foreach (var sql in new[] {
+					File.ReadAllText(Path.Combine(siteSource(), "App_Data", "ADB.sql")),
+					// testuser, password "pwd" (its SHA-256), a REST client with web access.
+					"Insert Into Operatore (Cd_Operatore, Password, IsRestClient, DranotraWebAccess) Values ('testuser', 'A1159E9DF3670D549D04524532629F5477CEB7DEEC9B45E47E8C009506ECB2C8', 1, 1)",
+					"Insert Into Preferenza (GDPR_Enabled) Values (0)",
+					"Insert Into VL (Cd_VL, Descrizione) Values ('EUR', 'Euro')",
+					"Insert Into VL (Cd_VL, Descrizione) Values ('USD', 'Dollaro USA')",
+					"Insert Into VL (Cd_VL, Descrizione) Values ('CHF', 'Franco svizzero')" })
+					new System.Data.SqlClient.SqlCommand(sql, conn).ExecuteNonQuery();
+			}
+
+			string source = siteSource();
+			string bin = Path.GetDirectoryName(typeof(ErpSite).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == "ErpWebSite").Value);
+			Directory.CreateDirectory(Path.Combine(folder, "bin"));
+			Directory.CreateDirectory(Path.Combine(folder, "Elements", "Library"));
+			foreach (var name in new[] { "Web.config", "Global.asax", "Issue.aspx" })
+				File.Copy(Path.Combine(source, name), Path.Combine(folder, name));
+			foreach (var file in Directory.GetFiles(bin))
+				File.Copy(file, Path.Combine(folder, "bin", Path.GetFileName(file)));
+			File.WriteAllText(Path.Combine(folder, "WAppSettings.config"), $"<wappSettings sqlDb=\"{ConnectionString}\" />");
+			File.WriteAllText(Path.Combine(folder, "Elements", "Library", "hello.js"), "function hello() { return 'ciao'; }\n");
+
+			int port = Enumerable.Range(41400, 10).First(free);
+			host = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebHost.exe")}\" \"{folder}\" {port}")
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+			});
+			string line = host.StandardOutput.ReadLine();
+			if (line == null || !line.StartsWith("WebHost: listening on"))
+				throw new InvalidOperationException("The web host did not start: " + line);
+			Url = $"http://localhost:{port}/";
+		}
+
+		private static bool free(int port)
+		{
+			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, port);
+			try { probe.Start(); return true; }
+			catch (System.Net.Sockets.SocketException) { return false; }
+			finally { probe.Stop(); }
+		}
+
+		/// <summary>Status, headers and body of a request.</summary>
+		public (int Status, System.Net.WebHeaderCollection Headers, string Body) Send(string method, string path, params (string Name, string Value)[] headers)
+		{
+			var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Url + path);
+			request.Method = method;
+			request.AllowAutoRedirect = false;
+			request.Timeout = 180000;
+			foreach (var (name, value) in headers)
+				request.Headers[name] = value;
+			System.Net.HttpWebResponse response;
+			try { response = (System.Net.HttpWebResponse)request.GetResponse(); }
+			catch (System.Net.WebException e) when (e.Response != null) { response = (System.Net.HttpWebResponse)e.Response; }
+			using (response)
+			using (var reader = new StreamReader(response.GetResponseStream()))
+				return ((int)response.StatusCode, response.Headers, reader.ReadToEnd());
+		}
+
+		public void Dispose()
+		{
+			if (host != null && !host.HasExited) host.Kill();
+			host?.WaitForExit(5000);
+			try { Directory.Delete(folder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+		}
+	}
+
+	[Fact]
+	public void QueryCalledWithRestCredentialsIsSignedInThenRefusedByTheLicence()
+	{
+		var refused = site.Send("GET", "Query/VL?$select=Cd_VL,Descrizione", ("Authorization", ErpSite.RestUser));
+		var wrongPassword = site.Send("GET", "Query/VL?$select=Cd_VL,Descrizione", ("Authorization", "TornenixRest " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("testuser:pwd2"))));
+
+		// The operator is found and signed in; PermissionERP finds no licence entry and sends the request to Issue.aspx.
+		Assert.Equal("/Issue.aspx", refused.Headers["Location"]);
+		Assert.DoesNotContain("Franco", refused.Body);
+		Assert.Equal(401, wrongPassword.Status);
+		Assert.Null(wrongPassword.Headers["Location"]);
+	}
+
+	[Fact]
+	public void WebModuleServesScriptsBeforeSignInAndAnswersFailuresAsTheScriptAsks()
+	{
+		var script = site.Send("GET", "Elements/Library/hello.js.ref?v=1");
+		var missing = site.Send("GET", "Elements/Library/missing.js.ref?v=1", ("X-Requested-With", "XMLHttpRequest"));
+		var unknownMethod = site.Send("PROPFIND", "Elements/Library/hello.js.ref", ("X-Requested-With", "XMLHttpRequest"));
+
+		Assert.Equal(200, script.Status);
+		Assert.Equal("application/javascript; charset=utf-8", script.Headers["Content-Type"]);
+		Assert.Equal("function hello() { return 'ciao'; }\n", script.Body);
+		Assert.Equal(404, missing.Status);
+		var notFound = JObject.Parse(missing.Body);
+		Assert.Equal("Not Found", (string)notFound["AppErrorMessage"]);
+		Assert.Equal("AjaxException", (string)notFound["Type"]);
+		Assert.Equal(500, unknownMethod.Status);
+		Assert.Equal("InternalServerError", (string)JObject.Parse(unknownMethod.Body)["AppErrorMessage"]);
+	}
+
+	/// <summary>
+	/// The configuration of the query's data context: the stand-in's database. The ERP configuration (ConfigErp) also
+	/// runs the database's own procedure web.asp_ConfigureConnection on each connection, which no part holds.
+	/// </summary>
+	private class StandInConfig : Tornenix.Configuration.ConfigBase
+	{
+		private static string connectionString;
+
+		public StandInConfig(string folder, string cs) : base(folder) { connectionString = cs; }
+
+		protected override bool IsSolutionFolder(string path) => true;
+		protected override string GetWebAppPath(string solutionFolder) => solutionFolder + Path.DirectorySeparatorChar;
+		public override string GetConnectionString(Tornenix.Domain domain, string sqlConnectionLanguage = null, string applicationName = null) => connectionString;
+		public override string GetConnectionInitializationCommand() => null;
+	}
+
+	[Fact]
+	public void QueryControllerAnswersAnODataGetFromTheCompanyDatabase()
+	{
+		new StandInConfig(Path.GetTempPath(), site.ConnectionString);
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Query/VL", ""), new HttpResponse(new StringWriter()));
+		var controller = new Tornenix.ERP.QDM.Controllers.QueryVLController
+		{
+			Request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, "http://localhost/Query/VL?$select=Descrizione&$filter=Cd_VL ne 'USD'&$orderby=Descrizione desc"),
+		};
+
+		var answer = ((OkNegotiatedContentResult<List<object>>)controller.ActionGet("Descrizione", "Cd_VL ne 'USD'", "Descrizione desc")).Content;
+
+		Assert.Equal("[{\"Descrizione\":\"Franco svizzero\",\"Cd_VL\":\"CHF\"},{\"Descrizione\":\"Euro\",\"Cd_VL\":\"EUR\"}]",
+			Newtonsoft.Json.JsonConvert.SerializeObject(answer));
+	}
 }

@@ -21,6 +21,7 @@ using Swashbuckle.Application;
 using Swashbuckle.Swagger;
 using Tornenix.Remoting;
 using TelsaVel.Serialization;
+using Tornenix;
 
 #nullable enable
 

@@ -651,7 +651,7 @@ namespace TelsaVel
         /// FileShare.ReadWrite lets the file be read while another process holds it open for
         /// writing; a byte order mark overrides the given encoding.
         /// </summary>
-        public static String ReadAllTextNoLock(String filepath, Encoding encoding = null)
+        public static String ReadAllTextNoLock(this String filepath, Encoding encoding = null)
         {
             string text = string.Empty;
 

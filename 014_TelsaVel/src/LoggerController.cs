@@ -18,7 +18,7 @@ namespace TelsaVel
         public bool CatchAll(System.Threading.CancellationToken cancellationToken, [FromBody] string json)
         {
             // Returns false and drops the message when the tooling lock file is absent.
-            if (!File.Exists(Path.Combine(Configuration.ProjectPath, @"Tooling\Dranotra.Tooling.lock")))
+            if (!File.Exists(Path.Combine(TelsaVel.Configuration.ProjectPath, @"Tooling\Dranotra.Tooling.lock")))
                 return false;
 
             var data = JsonConvert.DeserializeObject<MyLogger.LogMessage>(json);

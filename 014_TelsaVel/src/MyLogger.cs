@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
+using Tornenix;
 
 namespace TelsaVel
 {

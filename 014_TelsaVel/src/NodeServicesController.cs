@@ -8,6 +8,7 @@ using System.Web.Http;
 using System.Web.Http.Description;
 
 using System.Net.Http;
+using Tornenix;
 
 
 

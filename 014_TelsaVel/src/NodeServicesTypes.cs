@@ -11,7 +11,7 @@ namespace TelsaVel {
 	/// Flag values are powers of two so verbs can be combined; ALL is 127.
 	/// </summary>
 	[Flags]
-	public enum Verbs			{ GET = 1, PUT = 2, POST = 4, DELETE = 8, OPTIONS = 16, HEAD = 32, PATCH = 64, ALL = GET | PUT | POST | DELETE | OPTIONS | HEAD | PATCH }
+	public enum Verbs			{ GET = 1, PUT = 2, POST = 4, DELETE = 8, OPTIONS = 16, HEAD = 32, PATCH = 64, TRACE = 128, ALL = GET | PUT | POST | DELETE | OPTIONS | HEAD | PATCH }
 	public enum DebuggingMode	{ None, Inspect, InspectBrk }
 
 	/// <summary>

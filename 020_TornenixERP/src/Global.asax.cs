@@ -11,7 +11,6 @@ using Dranotra.Baseline.Data;
 using Tornenix.DBM;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
-using TelsaVel;
 using Tornenix.Web;
 using System.IO.Compression;
 using System.Data.SqlClient;
@@ -31,7 +30,7 @@ namespace Tornenix.ERP
 	{
 		public static void Pre_Application_Start()
 		{
-			CoreModule.PreApplicationStart();
+			TelsaVel.CoreModule.PreApplicationStart();
 		}
 		protected override void Application_Start()
 		{
@@ -53,10 +52,10 @@ namespace Tornenix.ERP
 						// Both failure response types expose client and trace text; anything else
 						// yields null.
 						if (contentValue is KoResponseType t)
-							return new ClientTracesText { ClientText = t.ClientText, TracesText = t.TracesText };
+							return new TelsaVel.ClientTracesText { ClientText = t.ClientText, TracesText = t.TracesText };
 
 						if (contentValue is Ko k)
-							return new ClientTracesText { ClientText = k.ClientText, TracesText = k.TracesText };
+							return new TelsaVel.ClientTracesText { ClientText = k.ClientText, TracesText = k.TracesText };
 
 						return null;
 					},
@@ -111,32 +110,32 @@ namespace Tornenix.ERP
 
 			// Registers permissions and the extension-based file handlers, each limited to the
 			// listed HTTP verbs.
-			CoreModule.Configure((config) =>
+			TelsaVel.CoreModule.Configure((config) =>
 			{
 				config.AddPermission(new PermissionERP());
 
 				config.AddHandlerSafe(
 					(ctx, url) => url.EndsWithIcIc(".icon"),
 					new DocumentIcons(),
-					Verbs.GetOrHead
+					TelsaVel.Verbs.GET | TelsaVel.Verbs.HEAD
 					);
 
 				config.AddHandlerSafe(
 				   (ctx, url) => url.StartsWithIcIc("~/documents/"),
 				   new Documents(),
-				   Verbs.GetOrHead
+				   TelsaVel.Verbs.GET | TelsaVel.Verbs.HEAD
 				   );
 
 				config.AddHandlerSafe(
 				(ctx, url) => url.StartsWithIcIc("~/NotificationHub/"),
 				new NotificationsHub(),
-				Verbs.Delete
+				TelsaVel.Verbs.DELETE
 				);
 
 				config.AddHandlerSafe(
 				   (ctx, url) => url.EndsWithIcIc(".image"),
 				   new Images(),
-				   Verbs.Trace
+				   TelsaVel.Verbs.TRACE
 				   );
 			});
 
@@ -186,7 +185,7 @@ namespace Tornenix.ERP
 		{
 			// Error text is always looked up in English whatever the user's language.
 			using (var dc = ExecContext.CreateRoDC(false))
-				return dc.GetErrorMessage(errorId, Locales.LanguageEnum.en);
+				return dc.GetErrorMessage(errorId, Locales.LanguageEnum.English);
 		}
 	}
 	internal static class Support

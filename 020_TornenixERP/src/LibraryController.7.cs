@@ -14,7 +14,6 @@ using System.Web.UI;
 using Tornenix.ADB;
 using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
-using TelsaVel;
 using Tornenix.Remoting;
 using Tornenix.Web.WebApi;
 using Newtonsoft.Json;

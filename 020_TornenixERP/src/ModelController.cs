@@ -29,7 +29,7 @@ namespace Tornenix.ERP
     public IHttpActionResult GetVE(VE data)
     {
       var json = ValidationEntity.GetVE(data.TableName, data.PKs).ToJson();
-      FFX.MyLogger.LogInfo(Info: json, Category: "VE");
+      TelsaVel.MyLogger.LogInfo(message: json, context: "VE");
       return Ok(json);
     }
 
@@ -38,7 +38,7 @@ namespace Tornenix.ERP
     public IHttpActionResult LoadModel(LoadBody load)
     {
       var json = loadModelInternal(load.ModelName, load.NewMode, load.Condition);
-      FFX.MyLogger.LogInfo(Info: json, Category: "ModelLoad");
+      TelsaVel.MyLogger.LogInfo(message: json, context: "ModelLoad");
       return Ok(Newtonsoft.Json.Linq.JToken.Parse(json));
     }
 
@@ -47,7 +47,7 @@ namespace Tornenix.ERP
     public IHttpActionResult SaveModel(SaveBody save)
     {
       string json = string.Empty;
-      FFX.MyLogger.LogInfo(Info: save.JsonDataModel, Category: "ModelSave");
+      TelsaVel.MyLogger.LogInfo(message: save.JsonDataModel, context: "ModelSave");
       var model = loadModelDef(save.ModelName);
       var ds = model.LoadJson(save.JsonDataModel);
 

@@ -21,7 +21,7 @@ namespace Tornenix.ERP {
                                  [FromUri(Name = "$count")] bool? count = false,
                                  [FromUri(Name = "useRwDb")] bool? useRwDb = false) {
 
-      FFX.MyLogger.LogInfo(Info: HttpContext.Current.Request.RawUrl, Category: "QueryLoadData");
+      TelsaVel.MyLogger.LogInfo(message: HttpContext.Current.Request.RawUrl, context: "QueryLoadData");
 
       var qdef = getQueryDefinition(queryName);
       var dtsData = qdef.LoadData(filter, orderby);
@@ -37,7 +37,7 @@ namespace Tornenix.ERP {
       var qdef = getQueryDefinition(queryName);
       var dtsData = qdef.LoadData(null, null);
       var strMeta = qdef.SerializeToJson_Meta(dtsData);
-      FFX.MyLogger.LogInfo(Info: strMeta, Category: "QueryLoadMetadata");
+      TelsaVel.MyLogger.LogInfo(message: strMeta, context: "QueryLoadMetadata");
       return Ok(strMeta);
     }
 

@@ -8,7 +8,8 @@ namespace Tornenix
     {
         /// <summary>
         /// These private framework fields hold the read-only flags; clearing them allows runtime
-        /// changes that are otherwise rejected.
+        /// changes that are otherwise rejected. Mono has no such fields (null here) and rejects no
+        /// such change.
         /// </summary>
         private static readonly FieldInfo readOnlyCollectionField = typeof(ConfigurationElementCollection).GetField("bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
         private static readonly FieldInfo readOnlyElmentField = typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -55,7 +56,7 @@ namespace Tornenix
                 {
                     // The connection string collection is read-only after load, so the flag is
                     // cleared before Add.
-                    readOnlyCollectionField.SetValue(ConfigurationManager.ConnectionStrings, false);
+                    readOnlyCollectionField?.SetValue(ConfigurationManager.ConnectionStrings, false);
                     _connection = new ConnectionStringSettings()
                     {
                         Name = name,
@@ -70,7 +71,7 @@ namespace Tornenix
                     {
                         // Each loaded element is also locked, so its own flag must be cleared
                         // before assigning.
-                        readOnlyElmentField.SetValue(_connection, false);
+                        readOnlyElmentField?.SetValue(_connection, false);
                         _connection.ConnectionString = connString;
                         // A null provider in the external file keeps the current provider.
                         _connection.ProviderName = providerName ?? _connection.ProviderName;
@@ -85,12 +86,12 @@ namespace Tornenix
             var _connection = ConfigurationManager.ConnectionStrings[connectionStringSettings.Name];
             if (_connection == null)
             {
-                readOnlyCollectionField.SetValue(ConfigurationManager.ConnectionStrings, false);
+                readOnlyCollectionField?.SetValue(ConfigurationManager.ConnectionStrings, false);
                 ConfigurationManager.ConnectionStrings.Add(connectionStringSettings);
             }
             else
             {
-                readOnlyElmentField.SetValue(_connection, false);
+                readOnlyElmentField?.SetValue(_connection, false);
                 _connection.ConnectionString = connectionStringSettings.ConnectionString;
                 // Unlike InheritSettings, a null provider here overwrites the existing one.
                 _connection.ProviderName = connectionStringSettings.ProviderName;

@@ -78,6 +78,7 @@ namespace SqlServerStandIn
 		private void result(ResultSet rs)
 		{
 			w.ColMetadata(rs.Cols);
+			if (S.NoBrowseTable) w.BrowseInfo(rs.Cols);
 			if (!S.FmtOnly)
 				foreach (var row in rs.Rows) w.Row(rs.Cols, row);
 			w.Done((ushort)(TdsWriter.DoneMore | TdsWriter.DoneCount), TdsWriter.CmdSelect, S.FmtOnly ? 0 : rs.Rows.Count, doneToken);
@@ -311,6 +312,7 @@ namespace SqlServerStandIn
 			{
 				case "NOCOUNT": S.NoCount = on; return;
 				case "FMTONLY": S.FmtOnly = on; return;
+				case "NO_BROWSETABLE": S.NoBrowseTable = on; return;
 				case "ROWCOUNT":
 					if (t.Count == 3 && t[2].K == TK.Num && t[2].V == "0") return;
 					throw SqlError.Unsupported("ROWCOUNT");

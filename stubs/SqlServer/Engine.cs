@@ -144,6 +144,7 @@ namespace SqlServerStandIn
 				{
 					string name = names != null && i < names.Count && names[i] != null ? names[i] : raw.sqlite3_column_name(stmt, i).utf8_to_string();
 					rs.Cols.Add(new Column(name, columnType(stmt, i, rs.Rows, types != null && i < types.Count ? types[i] : null)));
+					if (Session != null && Session.NoBrowseTable && !browsing) origin(stmt, i, rs.Cols[i]);
 				}
 				return rs;
 			}
@@ -182,6 +183,27 @@ namespace SqlServerStandIn
 			if (type != null) return type;
 			return Values.TypeOf(rows.Select(r => r[i]));
 		}
+
+		/// <summary>For browse mode: the table and column a result column reads (SQLite's table "s.name" is schema s,
+		/// else dbo), whether it is in the table's primary key and whether it is its identity.</summary>
+		private void origin(sqlite3_stmt stmt, int i, Column col)
+		{
+			string table = raw.sqlite3_column_table_name(stmt, i).utf8_to_string();
+			if (table == null) return;
+			string db = raw.sqlite3_column_database_name(stmt, i).utf8_to_string();
+			col.BaseColumn = raw.sqlite3_column_origin_name(stmt, i).utf8_to_string();
+			col.BaseTable = table.Contains('.') ? table : "dbo." + table;
+			browsing = true;
+			try
+			{
+				col.Key = Query($"SELECT pk FROM pragma_table_info(@t, '{db.Replace("'", "''")}') WHERE name = @c", p => p == "@t" ? table : col.BaseColumn).Rows.FirstOrDefault()?[0] is long pk && pk > 0;
+				col.Identity = identityType(db, table, col.BaseColumn) != null;
+			}
+			finally { browsing = false; }
+		}
+
+		/// <summary>The queries that find a column's origin give none of their own.</summary>
+		private bool browsing;
 
 		private string identityType(string db, string table, string column)
 		{

@@ -3,7 +3,8 @@
 //
 // It speaks the part of the TDS protocol that SqlClient sends: pre-login (no encryption), login (any user and password;
 // the database of the connection string becomes current), SQL batches, RPC calls of sp_executesql with their parameters,
-// the begin/commit/rollback transaction requests, and ERROR tokens with SQL Server's numbers, which SqlClient raises as
+// the begin/commit/rollback transaction requests, browse mode's column information (SET NO_BROWSETABLE ON, which
+// SqlClient sends for CommandBehavior.KeyInfo), and ERROR tokens with SQL Server's numbers, which SqlClient raises as
 // SqlException. Each database is one SQLite file (<name>.sqlite) in the data folder; a batch's T-SQL is run statement by
 // statement on SQLite after a rewrite of the T-SQL forms the suite uses (TSql.cs), and the catalog (sys.databases,
 // Db_Name(), Object_Id(), DatabasePropertyEx...) is computed from the files that are there (Catalog.cs).

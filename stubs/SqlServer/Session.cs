@@ -23,7 +23,7 @@ namespace SqlServerStandIn
 		public readonly int Spid;
 		public string UserName = "", AppName = "", HostName = "", LoginDatabase = "master";
 		public string ServerName => Environment.MachineName;
-		public bool NoCount, FmtOnly;
+		public bool NoCount, FmtOnly, NoBrowseTable;
 		public int TranCount;
 		public object ScopeIdentity;
 		public long RowCount;
@@ -154,7 +154,7 @@ namespace SqlServerStandIn
 				SyncTransaction(w, false);
 			}
 			if (!Engine.InTransaction) Engine.Open(LoginDatabase);
-			NoCount = FmtOnly = false;
+			NoCount = FmtOnly = NoBrowseTable = false;
 			ScopeIdentity = null;
 			RowCount = 0;
 		}
@@ -245,7 +245,11 @@ namespace SqlServerStandIn
 					throw new SqlError(8145, $"{p.name} is not a parameter for procedure sp_executesql.");
 				v.Value = p.value == null ? null : Functions.Convert(v.Type.ToString(), p.value, null);
 			}
-			new Batch(this, w, true, vars).Run(statement);
+			// As on SQL Server, what the statement SETs (SqlClient puts CommandBehavior's FMTONLY and NO_BROWSETABLE in it)
+			// lasts until it ends.
+			(bool noCount, bool fmtOnly, bool noBrowseTable) options = (NoCount, FmtOnly, NoBrowseTable);
+			try { new Batch(this, w, true, vars).Run(statement); }
+			finally { (NoCount, FmtOnly, NoBrowseTable) = options; }
 			for (int i = 2; i < parameters.Count; i++)
 			{
 				var p = parameters[i];

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Numerics;
 using System.Text;
 
@@ -162,10 +163,33 @@ namespace SqlServerStandIn
 			foreach (var c in cols)
 			{
 				I32(0);                 // user type
-				U16(0x0009);            // nullable, updateability unknown
+				U16(c.Identity ? 0x0019 : 0x0009);   // nullable, updateability unknown (and identity)
 				c.Type.WriteTypeInfo(this);
 				BVarChar(c.Name ?? "");
 			}
+		}
+
+		/// <summary>Browse mode (SET NO_BROWSETABLE ON, which SqlClient sends for CommandBehavior.KeyInfo): TABNAME, the base
+		/// tables of the columns, then COLINFO, each column's table, key and expression flags and base name.</summary>
+		public void BrowseInfo(IList<Column> cols)
+		{
+			var tables = cols.Where(c => c.BaseTable != null).Select(c => c.BaseTable).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+			sized(0xA4, w =>
+			{
+				foreach (var t in tables) { w.U8(2); w.USVarChar(t.Substring(0, t.IndexOf('.'))); w.USVarChar(t.Substring(t.IndexOf('.') + 1)); }
+			});
+			sized(0xA5, w =>
+			{
+				for (int i = 0; i < cols.Count; i++)
+				{
+					var c = cols[i];
+					bool renamed = c.BaseColumn != null && c.BaseColumn != c.Name;
+					w.U8(i + 1);
+					w.U8(c.BaseTable == null ? 0 : tables.FindIndex(t => t.Equals(c.BaseTable, StringComparison.OrdinalIgnoreCase)) + 1);
+					w.U8((c.BaseTable == null ? 0x04 : 0) | (c.Key ? 0x08 : 0) | (renamed ? 0x20 : 0));
+					if (renamed) w.BVarChar(c.BaseColumn);
+				}
+			});
 		}
 
 		public void Row(IList<Column> cols, object[] values)
@@ -208,6 +232,10 @@ namespace SqlServerStandIn
 	{
 		public string Name;
 		public SqlType Type;
+		/// <summary>Browse mode only (SET NO_BROWSETABLE ON): the table ("schema.name") and column it reads, null for an
+		/// expression; whether it is a column of that table's primary key, and its identity.</summary>
+		public string BaseTable, BaseColumn;
+		public bool Key, Identity;
 		public Column(string name, SqlType type) { Name = name; Type = type; }
 	}
 

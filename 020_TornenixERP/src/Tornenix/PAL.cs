@@ -45,6 +45,12 @@ namespace Tornenix {
     /// <summary>Adds a property to the request's telemetry, where the host has such a service.</summary>
     public static Action<string, string> AddCustomProperty { get; set; }
 
+    /// <summary>
+    /// Logs a failure's traces to the application's telemetry: the trace listeners of its configuration (Application
+    /// Insights' listener where one is configured).
+    /// </summary>
+    public static void LogAI(string text) => System.Diagnostics.Trace.TraceError(text);
+
     public static void Init(
       Func<object> XFirm,
       Func<string, bool> XFirmSave,

@@ -55,9 +55,9 @@ namespace Tornenix.Configuration
         throw new Exception("Invalid WebAppPath inizialization: WebAppPath is null.");
       }
       // Callers concatenate relative paths onto WebAppPath, which relies on the trailing
-      // backslash.
-      if (!WebAppPath.EndsWith("\\")) {
-        throw new Exception("Invalid WebAppPath inizialization: WebAppPath must end with '\\'.");
+      // directory separator ('\' on Windows).
+      if (!WebAppPath.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+        throw new Exception($"Invalid WebAppPath inizialization: WebAppPath must end with '{Path.DirectorySeparatorChar}'.");
       }
 
       // Atomic publish: if two threads race, only the first instance becomes Current.
@@ -75,8 +75,8 @@ namespace Tornenix.Configuration
         dirToProbe = GetDirectoryName();
       }
 
-      // Walks up parent directories until a drive root like "C:\" is reached; the root itself is
-      // never tested, and UNC paths never end with ":\".
+      // Walks up parent directories until the root ("C:\" on Windows) is reached; the root itself
+      // is never tested.
       do {
         if (IsSolutionFolder(dirToProbe))
           return dirToProbe;
@@ -84,7 +84,7 @@ namespace Tornenix.Configuration
         // Sali di livello e ripeti il test
         dirToProbe = Path.GetFullPath(Path.Combine(dirToProbe, ".."));
 
-      } while (!dirToProbe.EndsWith(":\\"));
+      } while (Path.GetPathRoot(dirToProbe) != dirToProbe);
 
       return null;
     }

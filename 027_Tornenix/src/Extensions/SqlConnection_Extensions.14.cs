@@ -90,6 +90,30 @@ namespace Tornenix.Extensions
         }
 
         /// <summary>
+        /// The form whose query names its parameters (@name) and takes them as SqlParameters: its rows are
+        /// mapped to TResult as DataContext.ExecuteQuery maps them (columns to fields and properties by name),
+        /// in a list read before the connection is closed.
+        /// </summary>
+        public static IEnumerable<TResult> ExecuteQuery<TResult>(this SqlConnection conn, string query, params SqlParameter[] parameters)
+        {
+            var openIfClosed = conn.OpenIfClosed();
+            using (var dco = new GenericDataContext(conn))
+            using (var cmd = new SqlCommand(query, conn, conn.GetTransaction()))
+            {
+                cmd.Parameters.AddRange(parameters);
+                List<TResult> rm;
+                using (var reader = cmd.ExecuteReader())
+                    rm = dco.Translate<TResult>(reader).ToList();
+                cmd.Parameters.Clear();
+                if (openIfClosed)
+                {
+                    conn.Close();
+                }
+                return rm;
+            }
+        }
+
+        /// <summary>
         /// Maps the result to a new T. The class and new() constraints let the command-level helper
         /// create the instance itself. Uses no transaction and the default timeout.
         /// </summary>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Tornenix.ERP.AppERP" Language="C#" %>
