@@ -43,9 +43,12 @@ namespace Tests
 		/// A copy of apps/PelsaVexWeb whose Sys.Config names the test's company database and whose bin/ holds the build's
 		/// assemblies and this one (its controllers below), served by stubs/WebHost at /PelsaVex on a free port.
 		/// </summary>
-		public sealed class Site : IDisposable
+		public class Site : IDisposable
 		{
-			public const string Database = "ADB_P003";
+			// Another part's tests serve the site on a company database of their own (a subclass names it).
+			public readonly string Database;
+			public Site() : this("ADB_P003") { }
+			protected Site(string database) { Database = database; }
 			private readonly string folder = Path.Combine(Path.GetTempPath(), "PelsaVexWeb-" + Guid.NewGuid().ToString("N"));
 			private Process host;
 			public string Url;
@@ -78,8 +81,13 @@ namespace Tests
 				string source = siteSource();
 				Directory.CreateDirectory(Path.Combine(folder, "App_Data"));
 				Directory.CreateDirectory(Path.Combine(folder, "bin"));
-				foreach (var name in new[] { "Web.config", "Global.asax", Path.Combine("App_Data", "ADB.sql") })
-					File.Copy(Path.Combine(source, name), Path.Combine(folder, name));
+				// The site's files (the parts' views and pages too), without the build's bin/ and obj/.
+				foreach (var name in Directory.GetFiles(source, "*", SearchOption.AllDirectories).Select(f => f.Substring(source.Length + 1))
+					.Where(f => !f.StartsWith("bin" + Path.DirectorySeparatorChar) && !f.StartsWith("obj" + Path.DirectorySeparatorChar)))
+				{
+					Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, name)));
+					File.Copy(Path.Combine(source, name), Path.Combine(folder, name), true);
+				}
 				File.WriteAllText(Path.Combine(folder, "Sys.Config"), $"<appSettings><add key=\"PelsaVex\" value=\"{ConnectionString}\" /></appSettings>");
 				// The site's own bin/ (its project puts the build's assemblies there), then this assembly (the tests' area) with
 				// xunit's, which it names; not the rest of the test output, whose Visual Studio SDK assemblies ASP.NET can't load.

@@ -85,7 +85,7 @@ namespace AWF
             {
                 // The entity name is merged into the type template; an unknown name yields null,
                 // which GetContext turns into an exception.
-                return Type.GetType("Vallarex.Calbenix.Dranotra.QDM.ADB, Calbenix.Dranotra.QDM".Merge(entity));
+                return Type.GetType("Vallarex.Calbenix.Dranotra.QDM.ADB, Suite".Merge(entity));
             }
         }
 

@@ -5,13 +5,14 @@ using System.Data.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Reflection;
 using AWF.DataModel;
 using PelsaVex;
 using PelsaVex.Mvc.Crud;
 using Vallarex.Calbenix;
 using log4net;
+using static Tornenix.Extensions.ToSqlLiteral_Extensions;
 
 namespace AWF
 {
@@ -37,17 +38,18 @@ namespace AWF
             {
                 // The type is first looked up by its exact name; if that fails, every class in the
                 // assembly is searched ignoring case, so a name that differs only in letter case
-                // still resolves.
-                var t = Type.GetType("Vallarex.Calbenix.Dranotra.QDM.{0}, Calbenix.Dranotra.QDM".Merge(entity));
+                // still resolves. The data model's assembly is built into Suite beside the other parts,
+                // so only its entity namespaces are searched.
+                var t = Type.GetType("Vallarex.Calbenix.Dranotra.QDM.{0}, Suite".Merge(entity));
                 if (t != null)
                     return t;
                 
-                var entityAssembly = Assembly.Load("Calbenix.Dranotra.QDM");
+                var entityAssembly = Assembly.Load("Suite");
                 if (entityAssembly == null)
                     return null;
 
                 return entityAssembly.GetTypes()
-                    .Where(type => type.IsClass && type.Name.EqualsTo(entity, true))
+                    .Where(type => type.IsClass && (type.Namespace == "Vallarex.Calbenix.Dranotra.QDM" || type.Namespace == "Vallarex.Calbenix.Dranotra.DORRANOR") && type.Name.EqualsTo(entity, true))
                     .FirstOrDefault();
             }
             catch (Exception)
@@ -254,7 +256,7 @@ namespace AWF
 
                 // Results are cached after the first call, including an empty result, so the
                 // stored procedure runs once per helper until SaveColumns clears the cache.
-                _columns = DataContext.ExecuteQuery<SlickColumn>("Exec aad.asp_BrowserItem {0}, {1}".Merge(Entity.ToTSql(), User.IdOperatore)).ToArray();
+                _columns = DataContext.ExecuteQuery<SlickColumn>("Exec aad.asp_BrowserItem {0}, {1}".Merge(Entity.ToSqlLiteral(), User.IdOperatore)).ToArray();
                 if (_columns.Length <= 0)
                     return _columns;
                 
@@ -274,7 +276,7 @@ namespace AWF
         public void SaveColumns(SlickColumn[] columns)
         {
             const string layoutSatement = "Exec aad.asp_BrowserItem {0}, {1}, 4, 1";
-            string entitySql = Entity.ToTSql();
+            string entitySql = Entity.ToSqlLiteral();
 
             List<SlickColumn> existingColumns = DataContext.ExecuteQuery<SlickColumn>(layoutSatement.Merge(entitySql, User.IdOperatore)).ToList(); // il campo Id_UsrBrowserItem per aggiornare una colonna escludendo ad esempio usergroup
 
@@ -309,8 +311,8 @@ namespace AWF
                    continue;
 
                 sql += "Insert cus.BrowserItem (Id_BrowserItem, Level,  Id_Operatore, Width, ColOrder )\n";
-                sql += "Select                  Id_BrowserItem,     4, @Id_Operatore,   {0},      {1} \n".Merge(newWidth.ToTSql(), newPos.ToTSql());
-                sql += "From aad.BrowserItem Where BrwName = @BrwName And DataField = {0}\n\n".Merge(colUsr.dataField.ToTSql());
+                sql += "Select                  Id_BrowserItem,     4, @Id_Operatore,   {0},      {1} \n".Merge(newWidth.ToSqlLiteral(), newPos.ToSqlLiteral());
+                sql += "From aad.BrowserItem Where BrwName = @BrwName And DataField = {0}\n\n".Merge(colUsr.dataField.ToSqlLiteral());
             }
 
             if (!sql.IsEmpty())
@@ -320,7 +322,7 @@ namespace AWF
                 // rather than merged.
                 sql = ""
                       + "Begin Transaction\n\n"
-                      + "Declare @BrwName Varchar(50); Set @BrwName      = {0};\n".Merge(Entity.ToTSql())
+                      + "Declare @BrwName Varchar(50); Set @BrwName      = {0};\n".Merge(Entity.ToSqlLiteral())
                       + "Declare @Id_Operatore    Int; Set @Id_Operatore = {0};\n".Merge(User.IdOperatore)
                       + "Declare @Id_BrowserItem  Int; \n"
                       + "\n"

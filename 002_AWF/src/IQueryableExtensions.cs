@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PelsaVex.Mvc.Crud;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 
 namespace AWF

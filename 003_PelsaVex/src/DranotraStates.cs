@@ -54,6 +54,12 @@ namespace PelsaVex {
         LessOrEqual,
         NotContain,
         NotEqual,
-        NotIsEmpty
+        NotIsEmpty,
+        // A column's filter offered as a list of its values (002's Browse.FilterColumns).
+        Dropdown,
+        // Number and from-to filters of a grid column (016's ARController.Columns); None is no filter.
+        Numeric,
+        Range,
+        None = Disabled
     }
 }

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Web;
 using System.Web.Mvc;
 
 using log4net;
 
-using AWF.Utils;
 using PelsaVex.Mvc.Controllers;
 using AWF.DataModel;
 using PelsaVex.Mvc;
