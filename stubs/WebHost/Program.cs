@@ -88,8 +88,9 @@ namespace WebHost
 			catch (Exception e)
 			{
 				Console.Error.WriteLine($"WebHost: {context.Request.HttpMethod} {context.Request.RawUrl}: {e}");
+				// Mono's listener may have answered and closed the request already (411 to a POST without a length).
 				if (!output.Started)
-					context.Response.StatusCode = 500;
+					try { context.Response.StatusCode = 500; } catch (ObjectDisposedException) { }
 			}
 			finally
 			{
