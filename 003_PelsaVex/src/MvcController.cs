@@ -1,6 +1,9 @@
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.Mvc;
+using PelsaVex.Mvc.Controllers;
+using PelsaVex.Mvc.Storage;
+using PelsaVex.Mvc.Storage.PersistentStores;
 using Vallarex.Calbenix.Dranotra;
 
 namespace PelsaVex
@@ -12,6 +15,22 @@ namespace PelsaVex
     public class MvcController : Controller
     {
         public new DranotraUser User => Session[DranotraSessName.User] as DranotraUser;
+
+        /// <summary>
+        /// The company database of the session's user.
+        /// </summary>
+        public DranotraAdbDB ADB => User.ADB;
+
+        /// <summary>
+        /// The records of this area, session and user.
+        /// </summary>
+        public ModelStoreSession StoreSession => new ModelStoreSession(AreaName, Session.SessionID, User.IdOperatore);
+
+        /// <summary>
+        /// Models kept between requests in the persistent session data (ControllerStore).
+        /// </summary>
+        public ModelStore Store => store ?? (store = new ModelStore(new ControllerStore(this), new BinaryModelSerializer()));
+        ModelStore store;
 
         /// <summary>
         /// The object stored under the key, or the given one when nothing is.

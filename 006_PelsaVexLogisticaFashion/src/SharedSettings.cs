@@ -2,7 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Web;
 using System.Xml.Linq;
-using Calbenix;
+using Tornenix.Extensions;
 using Vallarex.Calbenix;
 
 namespace PelsaVex.LogisticaFashion

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using Calbenix.Dranotra.Qdm;
 using PelsaVex.LogisticaFashion.Model;
 using PelsaVex.LogisticaFashion.Cruds;
 using PelsaVex.Mvc.Controllers;
 using PelsaVex.Mvc.Crud;
-using Calbenix.XML;
 
 namespace PelsaVex.LogisticaFashion.Controllers
 {

@@ -5,6 +5,8 @@ namespace PelsaVex.LogisticaFashion.Cruds
     using Vallarex.Calbenix;
     using Vallarex.Calbenix.Dranotra.SqlBuilder;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
+    using Tornenix.Sme.Core.SqlBuilder;
+    using Tornenix.Sme.Core.SqlBuilder.Items;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
 
     public class DoCrud : ModelCrud<Do, string>
@@ -22,8 +24,8 @@ namespace PelsaVex.LogisticaFashion.Cruds
         {
             SelectQuery q = this.CreateListStatement(Page.AllPages, "D");
             // The inner join drops documents with no DODOPrel row.
-            q.From.Joins.Add(new JoinItem("DODOPrel", "P", JoinType.Inner, "P.Cd_DO", "D.Cd_DO"));
-            q.Where.Add(new WhereItem("P.Cd_DO_Prelevabile", Comparison.Equal, "@doSource"));
+            q.From.Joins.Add(new JoinItem(JoinType.InnerJoin, new TableItem("DODOPrel", "P"), new WhereItem("P.Cd_DO", Comparison.Equals, "D.Cd_DO")));
+            q.Where.Add(new WhereItem("P.Cd_DO_Prelevabile", Comparison.Equals, "@doSource"));
             q.Parameters.Add(doSource.ToSqlParameter("doSource"));
             return this.CreateResultset(q, Page.AllPages);
         }

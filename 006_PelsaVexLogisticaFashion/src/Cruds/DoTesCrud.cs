@@ -5,6 +5,8 @@ namespace PelsaVex.LogisticaFashion.Cruds
     using Vallarex.Calbenix;
     using Vallarex.Calbenix.Dranotra.SqlBuilder;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
+    using Tornenix.Sme.Core.SqlBuilder;
+    using Tornenix.Sme.Core.SqlBuilder.Items;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
 
     public class DoTesCrud : ModelCrud<DoTes, int>
@@ -49,13 +51,13 @@ namespace PelsaVex.LogisticaFashion.Cruds
 
             if (!string.IsNullOrEmpty(partnerCode))
             {
-                q.Where.Add(new WhereItem("D.Cd_CF", Comparison.Equal, "@CdCF"));
+                q.Where.Add(new WhereItem("D.Cd_CF", Comparison.Equals, "@CdCF"));
                 q.Parameters.Add(partnerCode.ToSqlParameter("CdCF"));
             }
 
             if (!string.IsNullOrEmpty(doCode))
             {
-                q.Where.Add(new WhereItem("D.Cd_Do", Comparison.Equal, "@CdDo"));
+                q.Where.Add(new WhereItem("D.Cd_Do", Comparison.Equals, "@CdDo"));
                 q.Parameters.Add(doCode.ToSqlParameter("CdDo"));
             }
 
@@ -69,11 +71,11 @@ namespace PelsaVex.LogisticaFashion.Cruds
 
                 // Only documents with RigheMerceEvadibili above zero and at least one DoDoPrel
                 // link are kept.
-                q.Where.Add(new WhereItem("RigheMerceEvadibili", Comparison.Greater, "0"));
+                q.Where.Add(new WhereItem("RigheMerceEvadibili", Comparison.GreaterThan, "0"));
                 q.From.Joins.Add(new JoinItem(
+                    JoinType.InnerJoin,
                     new TableItem(sq, "DoPrel"),
-                    JoinType.Inner,
-                    new WhereItem("D.Cd_DO", Comparison.Equal, "DoPrel.Cd_DO")));
+                    new WhereItem("D.Cd_DO", Comparison.Equals, "DoPrel.Cd_DO")));
             }
 
             return this.CreateResultset(q, page);

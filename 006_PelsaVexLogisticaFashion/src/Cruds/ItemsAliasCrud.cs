@@ -4,6 +4,8 @@ namespace PelsaVex.LogisticaFashion.Cruds
     using PelsaVex.Mvc.Crud;
     using Vallarex.Calbenix.Dranotra.SqlBuilder;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
+    using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
+    using Tornenix.Sme.Core.SqlBuilder;
 
 	public class ItemsAliasCrud : ModelCrud<ItemAlias, string>
 	{
@@ -24,7 +26,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
             SelectQuery sq = new SelectQuery(
                 this.InsertTableName,
                 "ISNULL(MAX(Riga), 0) + 1",
-                new WhereItem("Cd_AR", Comparison.Equal, "@" + this.ModelFields["Cd_AR"].ParameterName));
+                new WhereItem("Cd_AR", Comparison.Equals, "@" + this.ModelFields["Cd_AR"].ParameterName));
 
             q.Values.Add(new QueryFieldValue("Riga", sq));
             return q;

@@ -7,6 +7,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
     using Vallarex.Calbenix.Dranotra.SqlBuilder;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
+    using Tornenix.Sme.Core.SqlBuilder.Items;
 
     public class ItemsCrud : ModelCrud<Item, string>
     {
@@ -32,11 +33,11 @@ namespace PelsaVex.LogisticaFashion.Cruds
             SelectQuery aliasq = new SelectQuery(
                 "ARAlias",
                 "Cd_AR",
-                new WhereItem("Alias", Comparison.Equal, "@id"));
+                new WhereItem("Alias", Comparison.Equals, "@id"));
 
             SelectQuery q = base.CreateReadStatement(id);
             ((WhereSet)q.Where).Operator = LogicOperator.Or;
-            q.Where.Add(new WhereItem("Cd_AR", Comparison.Equal, aliasq.ToSubquery()));
+            q.Where.Add(new WhereItem("Cd_AR", Comparison.Equals, aliasq.ToSubquery()));
 
             return q;
         }
@@ -103,7 +104,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
             var q = this.CreateListStatement(Page.AllPages);
 
             q.Where.Add(new WhereInItem<int>("Id_DoTes", ids));
-            q.Where.Add(new WhereItem("QtaEvadibile", Comparison.NotEqual, "0"));
+            q.Where.Add(new WhereItem("QtaEvadibile", Comparison.NotEquals, "0"));
 
             return this.CreateResultset(q, Page.AllPages).ResultSet.ToList();
         }

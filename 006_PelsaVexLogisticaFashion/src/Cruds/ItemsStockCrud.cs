@@ -9,6 +9,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
     using Vallarex.Calbenix.Dranotra.SqlBuilder;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
+    using Tornenix.Sme.Core.SqlBuilder.Items;
 
     public class ItemsStockCrud : BaseCrud<ItemStock>
     {
@@ -94,13 +95,13 @@ namespace PelsaVex.LogisticaFashion.Cruds
 
             if (!string.IsNullOrEmpty(warehouseCode))
             {
-                sq.Where.Add(new WhereItem("Cd_MG", Comparison.Equal, "@pCd_MG"));
+                sq.Where.Add(new WhereItem("Cd_MG", Comparison.Equals, "@pCd_MG"));
                 sq.Parameters.Add(warehouseCode.ToSqlParameter("pCd_MG"));
             }
 
             if (!string.IsNullOrEmpty(itemCode))
             {
-                sq.Where.Add(new WhereItem("Cd_AR", Comparison.Equal, "@pCd_AR"));
+                sq.Where.Add(new WhereItem("Cd_AR", Comparison.Equals, "@pCd_AR"));
                 sq.Parameters.Add(itemCode.ToSqlParameter("pCd_AR"));
             }
 

@@ -6,6 +6,8 @@ namespace PelsaVex.LogisticaFashion.Cruds
     using Vallarex.Calbenix;
     using Vallarex.Calbenix.Dranotra.SqlBuilder;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
+    using Tornenix.Sme.Core.SqlBuilder;
+    using Tornenix.Sme.Core.SqlBuilder.Items;
     using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
 
     public class LocationsCrud : ModelCrud<Location, string, string>
@@ -31,16 +33,16 @@ namespace PelsaVex.LogisticaFashion.Cruds
                 // Grouping by location and item gives one row per pair, so the join does not
                 // repeat a location.
                 SelectQuery gq = new SelectQuery("MGGiacEx(@year)");
-                gq.Select.Add("Cd_MGUbicazione", "Cd_AR");
-                gq.GroupBy.Add("Cd_MGUbicazione", "Cd_AR");
+                gq.Select.Add(new[] { "Cd_MGUbicazione", "Cd_AR" });
+                gq.GroupBy.Add(new[] { "Cd_MGUbicazione", "Cd_AR" });
 
                 q.From.Joins.Add(
                     new JoinItem(
+                        JoinType.InnerJoin,
                         new TableItem(gq, "G"),
-                        JoinType.Inner,
-                        new WhereItem("G.Cd_MGUbicazione", Comparison.Equal, q.From.Table.TableNameOrAlias + ".Cd_MGUbicazione")));
+                        new WhereItem("G.Cd_MGUbicazione", Comparison.Equals, q.From.Table.TableNameOrAlias + ".Cd_MGUbicazione")));
 
-                q.Where.Add(new WhereItem("G.Cd_AR", Comparison.Equal, "@itemCode"));
+                q.Where.Add(new WhereItem("G.Cd_AR", Comparison.Equals, "@itemCode"));
                 q.Parameters.Add(itemCode.ToSqlParameter("itemCode"));
                 // The year parameter is added only here, as only the subquery uses it.
                 q.Parameters.Add(AppConfig.Shared.StockYear.ToSqlParameter("year"));

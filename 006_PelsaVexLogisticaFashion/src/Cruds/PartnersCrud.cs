@@ -8,8 +8,6 @@ using PelsaVex.Mvc.Crud;
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra.SqlBuilder;
 
-using DranotraAdbDB = Vallarex.Calbenix.Dranotra.AdbUtils.ADB;
-
 namespace PelsaVex.LogisticaFashion.Cruds
 {
     /// <summary>
@@ -29,19 +27,19 @@ namespace PelsaVex.LogisticaFashion.Cruds
         /// </summary>
         public Resultset<Partner> Search(int page, string q = null, char? partnerType = null)
         {
-            var selectQuery = new SelectQuery() { };
+            var selectQuery = new Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.SelectQuery() { };
             var myPage = new Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.Page(page, 10);
 
             selectQuery.Select.Add("CF.Cd_CF");
             selectQuery.Select.Add("CF.Descrizione");
-            selectQuery.From.Table= new Vallarex.Calbenix.Dranotra.SqlBuilder.Items.TableItem("CF","CF");
+            selectQuery.From.Table= new Tornenix.Sme.Core.SqlBuilder.Items.TableItem("CF","CF");
             selectQuery.OrderBy.Add("CF.Cd_CF");
 
             // The type filter is added to the main Where, so it is combined with the text filter
             // below rather than replacing it.
             if (partnerType != null)
             {
-                selectQuery.Where.Add(new Vallarex.Calbenix.Dranotra.SqlBuilder.Items.WhereItem("CF.TipoCF", Vallarex.Calbenix.Dranotra.SqlBuilder.Comparison.EqualTo, "@tipoCF"));
+                selectQuery.Where.Add(new Vallarex.Calbenix.Dranotra.SqlBuilder.Items.WhereItem("CF.TipoCF", Vallarex.Calbenix.Dranotra.SqlBuilder.Comparison.Equals, "@tipoCF"));
                 selectQuery.Parameters.Add(partnerType.ToSqlParameter("tipoCF"));
             }
 
@@ -49,7 +47,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
             {
                 // The code and description matches are grouped with OR so that a hit on either
                 // field qualifies, while the group as a whole still narrows the type filter.
-                var whereSet = new Vallarex.Calbenix.Dranotra.SqlBuilder.Items.WhereSet() { Operator = Vallarex.Calbenix.Dranotra.SqlBuilder.LogicOperator.OR };
+                var whereSet = new Tornenix.Sme.Core.SqlBuilder.Items.WhereSet() { Operator = Vallarex.Calbenix.Dranotra.SqlBuilder.LogicOperator.Or };
                 whereSet.Add(new Vallarex.Calbenix.Dranotra.SqlBuilder.Items.WhereItem("CF.Cd_CF", Vallarex.Calbenix.Dranotra.SqlBuilder.Comparison.Like, "@q"));
                 whereSet.Add(new Vallarex.Calbenix.Dranotra.SqlBuilder.Items.WhereItem("CF.Descrizione", Vallarex.Calbenix.Dranotra.SqlBuilder.Comparison.Like, "@q"));
                 selectQuery.Where.Add(whereSet);

@@ -4,12 +4,11 @@ using System.Linq;
 using PelsaVex.LogisticaFashion.Model;
 using PelsaVex.Mvc.Crud;
 
-using DranotraAdbDB = Vallarex.Calbenix.Dranotra.AdbUtils.ADB;
-
 using SelectQueries = Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
 using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
 using System.Data;
 using Vallarex.Calbenix.Dranotra.SqlBuilder;
+using Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries;
 
 namespace PelsaVex.LogisticaFashion.Cruds
 {
@@ -26,13 +25,13 @@ namespace PelsaVex.LogisticaFashion.Cruds
         protected override SelectQuery CreateListStatement(Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.Page page, string filter, string tableAlias = null)
         {
 
-            var aliasQuery = new SelectQuery("ARAlias", "Cd_AR", new WhereItem("Alias", Comparison.EqualTo, "@filter"));
+            var aliasQuery = new SelectQuery("ARAlias", "Cd_AR", new WhereItem("Alias", Comparison.Equals, "@filter"));
 
             var query = base.CreateListStatement(page, filter, tableAlias);
             // Setting the operator to OR makes the alias subquery an alternative to the base
             // filter conditions instead of a further restriction on them.
-            query.Where.Operator = LogicOperator.OR;
-            query.Where.Add(new WhereItem("Cd_AR", Comparison.EqualTo, aliasQuery.ToSubquery(false)));
+            query.Where.Operator = LogicOperator.Or;
+            query.Where.Add(new WhereItem("Cd_AR", Comparison.Equals, aliasQuery.ToSubquery(false)));
             return query;
         }
 

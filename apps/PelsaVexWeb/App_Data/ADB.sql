@@ -7,6 +7,14 @@ Create Table xVirtualFilesystem (
 	TimeUpd DateTime Not Null Default GetDate()
 )
 
+-- Customers and suppliers: the columns that WebServiceDemo's (011) CustomersCrud and CustomersService list, and the type
+-- (C customer, F supplier) by which LogisticaFashion (006) chooses them.
+Create Table CF (
+	Cd_CF VarChar(20) Not Null Primary Key,
+	Descrizione VarChar(80) Null,
+	TipoCF Char(1) Null
+)
+
 -- The AWF browsers (002): each browser's definition (its entity, fixed filter and order) and its standard columns.
 Create Table aad.Browser (
 	BrwName VarChar(50) Not Null Primary Key,
@@ -33,3 +41,33 @@ Create Table aad.BrowserItem (
 	Selected Bit Not Null,
 	Unique (BrwName, DataField)
 )
+
+-- LogisticaFashion (006), in the columns its pages read: items (AR), their aliases, units of measure and lots; warehouses
+-- (MG) and their locations; document types (Do) and the types each takes rows from (DODOPrel); documents (DoTes) and their
+-- rows (DoRig); the transport, carrier, shipping, delivery terms and appearance of a shipping document; ConfigData the
+-- shared settings (BaseSharedSettings) and asys.SessionData the picking lists being made (the model store). Stock is read
+-- through the function MGGiacEx, the company database's own, which is not here.
+Create Table AR (Cd_AR VarChar(20) Not Null Primary Key, Descrizione VarChar(80) Null)
+Create Table ARAlias (Cd_AR VarChar(20) Not Null, Alias VarChar(20) Not Null Primary Key, Riga Int Not Null)
+Create Table ARARMisura (Cd_AR VarChar(20) Not Null, Cd_ARMisura VarChar(2) Not Null, UMFatt Numeric(18, 8) Not Null Default 1,
+	DefaultMisura Bit Not Null Default 0, Riga Int Not Null Default 1, Primary Key (Cd_AR, Cd_ARMisura))
+Create Table ARLotto (Cd_AR VarChar(20) Not Null, Cd_ARLotto VarChar(20) Not Null, Descrizione VarChar(80) Null, Primary Key (Cd_AR, Cd_ARLotto))
+Create Table MG (Cd_MG VarChar(5) Not Null Primary Key, Descrizione VarChar(80) Null, NoteMG VarChar(Max) Null)
+Create Table MGUbicazione (Cd_MG VarChar(5) Not Null, Cd_MGUbicazione VarChar(20) Not Null, Descrizione VarChar(80) Null,
+	Primary Key (Cd_MG, Cd_MGUbicazione))
+Create Table Do (Cd_Do VarChar(3) Not Null Primary Key, Descrizione VarChar(80) Null, TipoDocumento Char(1) Not Null,
+	CliFor Char(1) Not Null, xLogisticaAbilitaDDOperatore Bit Not Null Default 0)
+Create Table DODOPrel (Cd_DO VarChar(3) Not Null, Cd_DO_Prelevabile VarChar(3) Not Null, Primary Key (Cd_DO, Cd_DO_Prelevabile))
+Create Table DoTes (Id_DoTes Int Identity(1, 1) Not Null Primary Key, Cd_Do VarChar(3) Not Null, NumeroDoc Int Not Null,
+	DataDoc DateTime Not Null, Cd_CF VarChar(20) Not Null, RigheMerceEvadibili Int Not Null Default 0)
+Create Table DoRig (Id_DoRig Int Identity(1, 1) Not Null Primary Key, Id_DoTes Int Not Null, Cd_AR VarChar(20) Null,
+	Qta Numeric(18, 8) Not Null Default 0, QtaEvadibile Numeric(18, 8) Not Null Default 0,
+	FattoreToUM1 Numeric(18, 8) Not Null Default 1, Cd_MG_A VarChar(5) Null)
+Create Table DoTrasporto (Cd_DoTrasporto VarChar(3) Not Null Primary Key, Descrizione VarChar(80) Null)
+Create Table DoVettore (Cd_DoVettore VarChar(7) Not Null Primary Key, Descrizione VarChar(80) Null)
+Create Table DoSped (Cd_DoSped VarChar(3) Not Null Primary Key, Descrizione VarChar(80) Null)
+Create Table DoPorto (Cd_DoPorto VarChar(3) Not Null Primary Key, Descrizione VarChar(80) Null)
+Create Table DoAspBene (Cd_DoAspBene VarChar(3) Not Null Primary Key, Descrizione VarChar(80) Null)
+Create Table ConfigData (Ud_ConfigData UniqueIdentifier Not Null Primary Key, DataTAG VarChar(256) Not Null, DataXML Xml Null)
+Create Table asys.SessionData (Id_Operatore Int Not Null, AreaName VarChar(100) Not Null, Terminale VarChar(100) Not Null,
+	AreaInfo VarChar(255) Not Null, IndexCol Int Not Null, Data VarBinary(Max) Null, LastAccess DateTime Not Null Default GetDate())

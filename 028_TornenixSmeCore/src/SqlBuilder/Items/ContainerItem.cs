@@ -15,6 +15,10 @@ namespace Tornenix.Sme.Core.SqlBuilder.Items
             this.Brackets = brackets;
         }
 
+        public ContainerItem(string text, SqlBrackets brackets) : this(new StringItem(text), brackets)
+        {
+        }
+
         public ISqlItem Item { get; }
         public SqlBrackets Brackets { get; }
 

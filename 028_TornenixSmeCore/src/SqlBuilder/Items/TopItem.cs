@@ -10,15 +10,15 @@ namespace Tornenix.Sme.Core.SqlBuilder.Items
     {
         public TopItem(int count)
         {
-            this.Count = count;
+            this.Value = count;
         }
 
-        public int Count { get; }
+        public int Value { get; set; }
 
         public void AppendSql(StringBuilder builder)
         {
-            if (Count > 0)
-                builder.Append(" TOP ").Append(Count);
+            if (Value > 0)
+                builder.Append(" TOP ").Append(Value);
         }
     }
 }

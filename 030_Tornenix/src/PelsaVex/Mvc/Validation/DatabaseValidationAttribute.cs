@@ -66,7 +66,7 @@ namespace PelsaVex.Mvc.Validation
             // the attribute instance, so later validations reuse it.
             if (string.IsNullOrEmpty(this.Field))
                 Field = validationContext.DisplayName;
-            SelectQuery Select = new SelectQuery(TableName, "COUNT(*)", new WhereItem(Field, Comparison.Equal, "@value"));
+            SelectQuery Select = new SelectQuery(TableName, "COUNT(*)", new WhereItem(Field, Comparison.Equals, "@value"));
             Select.Parameters.Add(Value.ToSqlParameter("value"));
             // Validation succeeds only when exactly one row matches. Both zero rows and duplicate
             // rows fail.
@@ -176,7 +176,7 @@ namespace PelsaVex.Mvc.Validation
             if (string.IsNullOrEmpty(this.MatchField))
                 MatchField = Field;
 
-            SelectQuery Select = new SelectQuery(TableName, MatchField, new WhereItem(Field, Comparison.Equal, "@value"));
+            SelectQuery Select = new SelectQuery(TableName, MatchField, new WhereItem(Field, Comparison.Equals, "@value"));
             Select.Parameters.Add(Value.ToSqlParameter("value"));
             // Any row with a non-empty MatchField value makes the value a duplicate. A matching
             // row whose MatchField is null or empty is not counted. MatchValue is kept on the

@@ -1,16 +1,36 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text;
+using Tornenix.Sme.Core.SqlBuilder;
 using Tornenix.Sme.Core.SqlBuilder.Blocks;
+using Tornenix.Sme.Core.SqlBuilder.Items;
+using Vallarex.Calbenix.Dranotra.SqlBuilder.Items;
 
 namespace Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries
 {
     /// <summary>
     /// A SELECT built from its blocks (columns, table, conditions, order) with the parameters its text names.
     /// </summary>
-    public class SelectQuery : ISqlItem, IExecutableQuery
+    public class SelectQuery : ISqlItemAndExecutableQuery
     {
         public SelectQuery() { }
+
+        /// <summary>
+        /// Every column of a table.
+        /// </summary>
+        public SelectQuery(string tableName)
+        {
+            From.Table = new TableItem(tableName);
+        }
+
+        /// <summary>
+        /// A column (or expression) of a table's rows that meet the condition.
+        /// </summary>
+        public SelectQuery(string tableName, string column, ISqlItem where) : this(tableName)
+        {
+            Select.Add(column);
+            Where.Add(where);
+        }
 
         /// <summary>
         /// Shares the blocks and parameters of the given query (the wrappers below build on it).
@@ -20,6 +40,7 @@ namespace Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries
             Select = query.Select;
             From = query.From;
             Where = query.Where;
+            GroupBy = query.GroupBy;
             OrderBy = query.OrderBy;
             Parameters = query.Parameters;
         }
@@ -27,6 +48,7 @@ namespace Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries
         public SelectBlock Select { get; } = new SelectBlock();
         public FromBlock From { get; } = new FromBlock();
         public WhereBlock Where { get; } = new WhereBlock();
+        public GroupByBlock GroupBy { get; } = new GroupByBlock();
         public OrderByBlock OrderBy { get; } = new OrderByBlock();
         public List<SqlParameter> Parameters { get; } = new List<SqlParameter>();
 
@@ -46,13 +68,29 @@ namespace Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries
         }
 
         /// <summary>
-        /// SELECT, FROM and WHERE, without the order.
+        /// SELECT, FROM, WHERE and GROUP BY, without the order.
         /// </summary>
         protected void AppendUnordered(StringBuilder builder)
         {
             Select.AppendSql(builder);
             From.AppendSql(builder);
             Where.AppendSql(builder);
+            GroupBy.AppendSql(builder);
+        }
+
+        /// <summary>
+        /// The query in round brackets, to stand as a value or a table in another; withOrderBy false leaves its order out.
+        /// </summary>
+        public ISqlItem ToSubquery(bool withOrderBy = true)
+        {
+            return new ContainerItem(withOrderBy ? this : (ISqlItem)new Unordered(this), SqlBrackets.Round);
+        }
+
+        class Unordered : ISqlItem
+        {
+            readonly SelectQuery query;
+            public Unordered(SelectQuery query) { this.query = query; }
+            public void AppendSql(StringBuilder builder) => query.AppendUnordered(builder);
         }
     }
 
