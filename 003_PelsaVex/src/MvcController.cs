@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Web;
 using System.Web.Mvc;
 using PelsaVex.Mvc.Controllers;
 using PelsaVex.Mvc.Storage;
@@ -51,6 +53,32 @@ namespace PelsaVex
                 new BinaryFormatter().Serialize(stream, data);
                 PageCommon.DBPSessionDataSet(User, AreaName, Request.UserHostAddress, key, 0, stream.ToArray());
             }
+        }
+
+        /// <summary>
+        /// The action's view rendered as a style sheet (text/css) over the model.
+        /// </summary>
+        protected ViewResult Css(object model)
+        {
+            ViewData.Model = model;
+            return new B2C.Controllers.CssViewResult { ViewData = ViewData, TempData = TempData, ViewEngineCollection = ViewEngineCollection };
+        }
+
+        /// <summary>
+        /// A file whose content the function makes only when the client's copy isn't current: the version (the row's
+        /// timestamp) is its ETag, and a request whose If-None-Match holds it is answered 304 Not Modified.
+        /// </summary>
+        protected ActionResult File(Func<Stream> content, string contentType, byte[] version, string fileDownloadName)
+        {
+            string etag = version == null ? null : "\"" + BitConverter.ToString(version).Replace("-", "") + "\"";
+            if (etag != null && etag == Request.Headers["If-None-Match"])
+                return new HttpNotModifiedResult();
+            if (etag != null)
+            {
+                Response.Cache.SetCacheability(HttpCacheability.ServerAndPrivate);
+                Response.Cache.SetETag(etag);
+            }
+            return File(content(), contentType, fileDownloadName);
         }
 
         string AreaName => RouteData.DataTokens["area"] as string ?? "";

@@ -1,3 +1,4 @@
+using System.Web;
 using System.Web.Mvc;
 using System.Text;
 

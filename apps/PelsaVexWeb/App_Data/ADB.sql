@@ -71,3 +71,19 @@ Create Table DoAspBene (Cd_DoAspBene VarChar(3) Not Null Primary Key, Descrizion
 Create Table ConfigData (Ud_ConfigData UniqueIdentifier Not Null Primary Key, DataTAG VarChar(256) Not Null, DataXML Xml Null)
 Create Table asys.SessionData (Id_Operatore Int Not Null, AreaName VarChar(100) Not Null, Terminale VarChar(100) Not Null,
 	AreaInfo VarChar(255) Not Null, IndexCol Int Not Null, Data VarBinary(Max) Null, LastAccess DateTime Not Null Default GetDate())
+
+-- Articoli and B2C (016), in the columns their models read: the items (AR) with their notes, shop description and stock,
+-- shop category, brand, groups, classes, VAT codes, discount, stock levels and lots, and the row version of each change (ts);
+-- the brands (ARMarca); the shop's categories with the number of their items and subcategories (langARCategoriaEx); the
+-- items' pictures (ARImgWeb).
+Alter Table AR Add Note_AR VarChar(Max) Null, WebDescrizione VarChar(Max) Null, WebGiacenza Numeric(18, 8) Not Null Default 0,
+	Id_ARCategoria Int Null, Cd_ARMarca VarChar(20) Null, Cd_ARGruppo1 VarChar(3) Null, Cd_ARGruppo2 VarChar(3) Null,
+	Cd_ARGruppo3 VarChar(3) Null, Cd_ARClasse1 VarChar(3) Null, Cd_ARClasse2 VarChar(3) Null, Cd_ARClasse3 VarChar(3) Null,
+	Cd_Aliquota_A VarChar(3) Null, Cd_Aliquota_V VarChar(3) Null, Sconto VarChar(20) Null,
+	ScortaMinima Numeric(18, 8) Not Null Default 0, ScortaMassima Numeric(18, 8) Not Null Default 0,
+	LottoMinimo Numeric(18, 8) Not Null Default 0, LottoRiordino Numeric(18, 8) Not Null Default 0, ts Timestamp
+Create Table ARMarca (Cd_ARMarca VarChar(20) Not Null Primary Key, Descrizione VarChar(80) Null, NoteARMarca VarChar(Max) Null, ts Timestamp)
+Create Table langARCategoriaEx (Id_ARCategoria Int Not Null Primary Key, Descrizione VarChar(80) Null, Id_ARCategoria_P Int Null,
+	ProductsCount Int Not Null Default 0, SubCategoriesCount Int Not Null Default 0, Ts Timestamp)
+Create Table ARImgWeb (Cd_AR VarChar(20) Not Null, Riga Int Not Null, Picture1Raw VarBinary(Max) Null, Ts Timestamp,
+	Primary Key (Cd_AR, Riga))

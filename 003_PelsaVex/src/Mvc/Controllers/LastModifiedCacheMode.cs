@@ -9,6 +9,8 @@ namespace PelsaVex.Mvc.Controllers {
         /// </summary>
         Etag,
         LastModified,
-        Both
+        Both,
+        // Data of the application rather than of a row (016's theme, by the time its settings were made): handled as Both.
+        FromStatic
     }
 }

@@ -1,6 +1,6 @@
 using System.Data.Linq;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Web.Mvc;
 using PelsaVex.Areas.Articoli.Controllers;
 using PelsaVex.Articoli.Models;

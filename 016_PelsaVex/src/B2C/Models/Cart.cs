@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using Calbenix;
+using Vallarex.Calbenix;
 
 namespace PelsaVex.B2C.Models
 {

@@ -1,4 +1,3 @@
-using Calbenix.Dranotra.QDM.Attributes;
 using System.Data.Linq.Mapping;
 
 namespace PelsaVex.B2C.Models

@@ -1,5 +1,4 @@
-using Calbenix.Dranotra.QDM;
-using Calbenix.Dranotra.QDM.LinqProviders;
+using Vallarex.Calbenix.Dranotra.QDM;
 using System.Data.Linq;
 
 namespace PelsaVex.B2C.Models

@@ -1,4 +1,3 @@
-using Calbenix.Dranotra.QDM.Attributes;
 using System;
 using System.Data.Linq.Mapping;
 

@@ -2,11 +2,12 @@ using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Web.Mvc;
 using log4net;
+using PelsaVex.Mvc.Crud;
 
 namespace PelsaVex.Areas.Articoli.Controllers
 {
