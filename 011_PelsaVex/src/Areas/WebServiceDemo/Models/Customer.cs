@@ -1,6 +1,5 @@
 using System;
 using PelsaVex.Mvc.Crud;
-using Vallarex.Calbenix.Dranotra.SqlBuilder.Conventions;
 
 namespace PelsaVex.Areas.WebServiceDemo.Models {
 	[Serializable]

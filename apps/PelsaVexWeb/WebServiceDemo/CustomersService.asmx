@@ -1,0 +1,1 @@
+<%@ WebService Class="PelsaVex.WebServiceDemo.CustomersService" %>
