@@ -6,6 +6,18 @@ namespace PelsaVex
     public class DranotraAdbDB : DranotraDB
     {
         public DranotraAdbDB(string connectionString) : base(connectionString) { }
+
+        /// <summary>
+        /// An image and its content type: the first row's two columns of the query, the content and the image's file name,
+        /// whose extension gives the type; no row gives an empty JPEG.
+        /// </summary>
+        public System.Tuple<byte[], string> GetImageEx(string queryText, params System.Data.SqlClient.SqlParameter[] sqlParms)
+        {
+            using (var dataReader = ExecuteReader(queryText, sqlParms))
+                return dataReader.Read()
+                    ? System.Tuple.Create(dataReader.GetSqlBytes(0).Value, System.Web.MimeMapping.GetMimeMapping(dataReader.GetString(1)))
+                    : System.Tuple.Create(new byte[0], "image/jpeg");
+        }
     }
 
     /// <summary>

@@ -283,7 +283,7 @@ namespace Rileva2 {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to SELECT ISNULL(Cd_PRisorsa, &apos;&apos;)
+        ///   Looks up a localized string similar to SELECT ISNULL(Cd_PrRisorsa, &apos;&apos;)
         ///FROM PrRLAttivita
         ///	WHERE PrRLAttivita.Cd_Operatore = @Cd_Operatore
         ///	AND Tiporilevazione in (&apos;A&apos;,&apos;I&apos;,&apos;N&apos;)		
@@ -328,16 +328,16 @@ namespace Rileva2 {
         ///	PrRlAttivita.DataOra,
         ///	PrRlAttivita.Id_PrBLAttivita,
         ///	PrRlAttivita.DataOra,
-        ///	PrAttivita.Desc_Attivita,
+        ///	PrAttivita.DescAttivita Desc_Attivita,
         ///	PrAttivita.Cd_PrAttivita,
         ///	Operatori.Cd_Operatore AS IdOperatore,
         ///	Operatori.DesOperatore AS DescOperatore,
         ///	CodPR.Cd_Attivita Cd_PrAttivita,
-        ///	PrLottiOrdini.Cd_ClasseOrdine,
-        ///	PrLottiOrdini.Cd_TipoOrdine,
+        ///	PrLottiOrdini.ClasseOrdine Cd_ClasseOrdine,
+        ///	PrLottiOrdini.TipoOrdine Cd_TipoOrdine,
         ///	PrLottiOrdini.Anno,
         ///	PrLottiOrdini.Numero,
-        ///	PrLottiOrdini.Riga,
+        ///	PrLottiOrdini.RigaOrdine Riga,
         ///	CodCR.Cd_CR Cd_CRClasseRisorsa,
         ///	CR.DescClasseRisorsa DesClasseRisorsa,
         ///	PrAttivita.Alias,

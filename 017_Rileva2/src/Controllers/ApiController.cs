@@ -5,8 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra;
-using Vallarex.Calbenix.Dranotra.Generic;
-using Vallarex.Calbenix.Dranotra.Generic.Documenti;
 using PelsaVex;
 using System.Data.SqlClient;
 using System.Data;

@@ -4,10 +4,9 @@ using System.Web;
 using System.Web.Mvc;
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra;
-using Vallarex.Calbenix.Dranotra.Generic;
-using Vallarex.Calbenix.Dranotra.Generic.Documenti;
 using PelsaVex;
 using Vallarex.Calbenix.Dranotra.QDM;
+using License = Vallarex.Calbenix.Dranotra.License_old;
 
 namespace Rileva2.Controllers
 {
