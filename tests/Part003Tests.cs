@@ -49,7 +49,7 @@ namespace Tests
 			public readonly string Database;
 			public Site() : this("ADB_P003") { }
 			protected Site(string database) { Database = database; }
-			private readonly string folder = Path.Combine(Path.GetTempPath(), "PelsaVexWeb-" + Guid.NewGuid().ToString("N"));
+			protected readonly string folder = Path.Combine(Path.GetTempPath(), "PelsaVexWeb-" + Guid.NewGuid().ToString("N"));
 			private Process host;
 			public string Url;
 			public string ConnectionString;

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra;
 using Vallarex.Calbenix.Dranotra.QDM;
-using Vallarex.Calbenix.Dranotra.PelsaVex.REnR.DAL;
+using SqlQueries = Tornenix.Sme.CastellettoBanche.SqlQueries;
 
 namespace PelsaVex.CastellettoBanche {
 	public partial class Castelletto : Page {

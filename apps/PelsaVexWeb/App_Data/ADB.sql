@@ -114,3 +114,10 @@ Create Table CR (Cd_CR VarChar(20) Not Null Primary Key, DescClasseRisorsa VarCh
 Create Table PrRisorsaImmagini (Cd_PrRisorsa VarChar(20) Not Null Primary Key, Immagine VarBinary(Max) Null, NomeFileImmagine VarChar(260) Null)
 Create Table PrRLAttivita (Id_PrRLAttivita Int Identity Primary Key, Id_PrBLAttivita Int Not Null, DataOra DateTime Not Null,
 	TipoRilevazione Char(1) Not Null, Cd_Operatore VarChar(20) Null, Cd_PrRisorsa VarChar(20) Null, NotePrRLAttivita VarChar(Max) Null)
+
+-- CastellettoBanche (004), in the columns its query (SqlQueries.Castelletto) reads: the banks with their SBF credit line
+-- (Banca), the batches of bills presented to them (SCDistinta, with their value date) and the bills (SC).
+Create Table Banca (Cd_CGConto Char(12) Not Null Primary Key, Descrizione VarChar(65) Not Null Default '', FidoSbf Numeric(18, 6) Null)
+Create Table SCDistinta (Id_SCDistinta Int Identity(1, 1) Not Null Primary Key, Cd_CGConto Char(12) Null, DataValuta SmallDateTime Null)
+Create Table SC (Id_SC Int Identity(1, 1) Not Null Primary Key, Id_SCDistinta Int Null, DataScadenza SmallDateTime Not Null,
+	ImportoE Numeric(18, 2) Not Null)
