@@ -5,7 +5,7 @@ using Vallarex.Calbenix;
 
 namespace PelsaVex.Rileva
 {
-	public class GetImageOperatore : Vallarex.RemotingServices.WebForm
+	public class GetImageOperatore : WebForm
 	{
 		protected void Page_Load(object sender, EventArgs e)
 		{
@@ -20,7 +20,7 @@ namespace PelsaVex.Rileva
 				Else
 					Select Content, MimeType From Adb_System..Image Where fullpath = '/Operatori/VoltoVuoto'
 			"
-				,"@Cd_Operatore".ToSqlParameter(Cd_Operatore));
+				,Cd_Operatore.ToSqlParameter("@Cd_Operatore"));
 		}
 	}
 }

@@ -5,7 +5,7 @@ using Vallarex.Calbenix;
 
 namespace PelsaVex.Rileva
 {
-	public class GetImageRisorsa : Vallarex.RemotingServices.WebForm
+	public class GetImageRisorsa : WebForm
 	{
 		protected void Page_Load(object sender, EventArgs e)
 		{
@@ -20,7 +20,7 @@ namespace PelsaVex.Rileva
 				Else
 					Select Content, MimeType From Adb_System..Image Where fullpath = '/Risorse/RisorsaVuota'	
 			"
-				,"@Cd_PrRisorsa".ToSqlParameter(Cd_PrRisorsa));
+				,Cd_PrRisorsa.ToSqlParameter("@Cd_PrRisorsa"));
 		}
 	}
 }

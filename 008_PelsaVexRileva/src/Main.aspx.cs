@@ -1,7 +1,4 @@
 using System.Web.UI;
-using Vallarex.RemotingServices;
-using Vallarex.DranotraManager;
-using Vallarex.DranotraManager.ControlSystem;
 
 
 namespace PelsaVex.Rileva
@@ -9,7 +6,7 @@ namespace PelsaVex.Rileva
 	/// <summary>
 	/// Empty page class; every behaviour comes from the WebForm base.
 	/// </summary>
-	public class Page : Vallarex.RemotingServices.WebForm
+	public class Page : WebForm
 	{
 	}
 }
