@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Services;
 using System.Web.Script.Serialization;
-using Calbenix;
-using Calbenix.Dranotra;
 using Vallarex.Calbenix;
 
 namespace PelsaVex.RilevaWA.Cantiere

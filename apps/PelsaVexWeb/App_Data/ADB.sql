@@ -99,3 +99,8 @@ Create Table SC (Id_SC Int Identity(1, 1) Not Null Primary Key, Id_SCDistinta In
 -- PRRisorsa); where one has none, the pages send the system database's (App_Data/ADB_System.sql).
 Create Table Operatore (Cd_Operatore VarChar(20) Not Null Primary Key, Image VarBinary(Max) Null, ImageLen Int Null)
 Create Table PRRisorsa (Cd_PRRisorsa VarChar(20) Not Null Primary Key, Image VarBinary(Max) Null, ImageLen Int Null)
+
+-- RilevaWA (009), in the columns its Cantiere page reads: the types of the hours recorded on a job site (xRCTipologia).
+-- The job sites, the records and their saving and deletion are the company database's own functions and procedures
+-- (xafn_RC_GetCommesse, xafn_RC_GetRils, xasp_RC_SaveRil, xasp_RC_DeleteRil), which are not here.
+Create Table xRCTipologia (Cd_xRCTipologia VarChar(20) Not Null Primary Key, Ordinamento Int Not Null Default 0)

@@ -1,0 +1,92 @@
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Part 009 (RilevaWA): the Cantiere page in the PelsaVex site (the web host, a company database of the SQL Server
+	/// stand-in with the types of hours below) and its web methods, called as the page's script calls them (PageMethods:
+	/// a POST of the arguments as JSON to the page's path and the method's name) once the page has loaded.
+	/// </summary>
+	[Collection("SQL Server stand-in")]
+	public class Part009Tests : IClassFixture<Part009Tests.Site009>
+	{
+		public class Site009 : Part003Tests.Site
+		{
+			public Site009() : base("ADB_P009") { }
+
+			private bool seeded;
+
+			public void Seed()
+			{
+				if (seeded) return;
+				seeded = true;
+				using (var conn = new SqlConnection(ConnectionString))
+				{
+					conn.Open();
+					new SqlCommand("Insert Into xRCTipologia (Cd_xRCTipologia, Ordinamento) Values ('VIAGGIO', 2), ('LAVORO', 1)", conn).ExecuteNonQuery();
+				}
+			}
+
+			/// <summary>Status and body of a page method call (its arguments as a JSON object).</summary>
+			public (int Status, string Body) Call(string method, string arguments)
+			{
+				var request = (HttpWebRequest)WebRequest.Create(Url + "RilevaWA/Cantiere/Cantiere.aspx/" + method);
+				request.Timeout = 180000;
+				request.Method = "POST";
+				request.ContentType = "application/json; charset=utf-8";
+				byte[] body = Encoding.UTF8.GetBytes(arguments);
+				using (var stream = request.GetRequestStream())
+					stream.Write(body, 0, body.Length);
+				HttpWebResponse response;
+				try { response = (HttpWebResponse)request.GetResponse(); }
+				catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+				using (response)
+				using (var reader = new StreamReader(response.GetResponseStream()))
+					return ((int)response.StatusCode, reader.ReadToEnd());
+			}
+		}
+
+		private readonly Site009 site;
+
+		public Part009Tests(SqlServerFixture server, Site009 site)
+		{
+			this.site = site;
+			site.Start(server);
+			site.Seed();
+			// The page's load hands its web methods the session user's company database.
+			Assert.Equal(200, site.Get("RilevaWA/Cantiere/Cantiere.aspx").Status);
+		}
+
+		[Fact]
+		public void GetTipologieListsTheTypesOfHoursOfTheCompanyDatabase()
+		{
+			var (status, body) = site.Call("GetTipologie", "{}");
+
+			Assert.Equal(200, status);
+			var types = JObject.Parse(body)["d"];
+			Assert.Equal(2, types.Count());
+			Assert.Equal(2, (int)types.First(t => (string)t["Value"] == "VIAGGIO")["Text"]);
+		}
+
+		[Theory]
+		// The job sites, the records of a job site and day, their saving and deletion are the company database's own
+		// functions and procedures, which the stand-in can't hold: each call reaches the database with its statement.
+		[InlineData("GetCommesse", "{}", "Invalid object name 'xafn_RC_GetCommesse'")]
+		[InlineData("GetRils", "{\"Cd_DOSottoCommessa\":\"C01\",\"DataOra\":\"\\/Date(1709294400000)\\/\"}", "Invalid object name 'xafn_RC_GetRils'")]
+		[InlineData("SaveRil", "{\"Id_xRCRilevazione\":null,\"DataOra\":\"\\/Date(1709294400000)\\/\",\"Cd_DOSottoCommessa\":\"C01\",\"Cd_xRCTipologia\":\"LAVORO\",\"Ore\":8}", "Could not find stored procedure 'dbo.xasp_RC_SaveRil'")]
+		[InlineData("DeleteRil", "{\"Id_xRCRilevazione\":5}", "Could not find stored procedure 'dbo.xasp_RC_DeleteRil'")]
+		public void RecordJobsRunTheCompanyDatabasesOwnFunctionsAndProcedures(string method, string arguments, string error)
+		{
+			var (status, body) = site.Call(method, arguments);
+
+			Assert.Equal(500, status);
+			Assert.Contains(error, (string)JObject.Parse(body)["Message"]);
+		}
+	}
+}
