@@ -88,6 +88,33 @@ Create Table langARCategoriaEx (Id_ARCategoria Int Not Null Primary Key, Descriz
 Create Table ARImgWeb (Cd_AR VarChar(20) Not Null, Riga Int Not Null, Picture1Raw VarBinary(Max) Null, Ts Timestamp,
 	Primary Key (Cd_AR, Riga))
 
+-- Rileva2 (017), in the columns its queries (SqlQueries.resx) and its data context read: the operators who record
+-- (OperatoriRilevazione, 018's mapping) and their names and pictures; the phases (PrBLAttivita) of the lots' order rows
+-- (PrLottiOrdini), each with its cycle code (CodPR: activity, description, product), activity (PrAttivita), product
+-- (Prodotti) and resource (PrRisorse, its class CodCR and CR, its picture); the lots' schedule; the operators' records on
+-- the phases (PrRLAttivita), which the company database's procedure asp_prrlelabora writes (not here).
+Create Table OperatoriRilevazione (Id_Operatore Int Identity Primary Key, Cd_Operatore VarChar(20) Not Null,
+	Descrizione VarChar(80) Null, Id_Filiale Int Null, Image VarBinary(Max) Null, ImageLen Int Null, Language_Id SmallInt Not Null Default 0,
+	Note_Operatore VarChar(Max) Null, NumeroOperatore TinyInt Not Null Default 0, Password VarChar(50) Null, RichiediPwd Bit Not Null Default 0)
+Create Table Operatori (Cd_Operatore VarChar(20) Not Null Primary Key, DesOperatore VarChar(80) Null)
+Create Table OperatoreImmagini (Cd_Operatore VarChar(20) Not Null Primary Key, Immagine VarBinary(Max) Null, NomeFileImmagine VarChar(260) Null)
+Create Table PrLottiOrdini (Id_PrLotti Int Not Null Primary Key, ClasseOrdine VarChar(3) Not Null, TipoOrdine VarChar(3) Not Null,
+	Anno SmallInt Not Null, Numero Int Not Null, RigaOrdine Int Not Null, Cd_Ubicazione VarChar(20) Null,
+	QUANT Numeric(18, 3) Not Null Default 0, DTEVASIONE DateTime Null, LottoGestionale VarChar(20) Null, OrdPrior Int Not Null Default 0)
+Create Table PrLottiSchedulati (Id_PrLotti Int Not Null Primary Key, data_inizio DateTime Null, Ora_inizio VarChar(5) Null)
+Create Table PrBLAttivita (Id_PrBLAttivita Int Not Null Primary Key, Id_PrLotti Int Not Null, Cd_PrRisorsa VarChar(20) Not Null,
+	StatoAttivita Char(1) Null, QuantPrevista Numeric(18, 3) Not Null Default 0, Quant_prev_scar Numeric(18, 3) Not Null Default 0,
+	DurataPrevista Int Null)
+Create Table CodPR (Id_PrBLAttivita Int Not Null Primary Key, Cd_Attivita VarChar(20) Not Null, Descrizione VarChar(80) Null, Prodotto VarChar(20) Null)
+Create Table PrAttivita (Cd_PrAttivita VarChar(20) Not Null Primary Key, Alias VarChar(20) Null, DescAttivita VarChar(80) Null)
+Create Table Prodotti (Cd_Prodotto VarChar(20) Not Null Primary Key, Desprodotto VarChar(80) Null)
+Create Table PrRisorse (Cd_PrRisorsa VarChar(20) Not Null Primary Key, DescPrRisorsa VarChar(80) Null)
+Create Table CodCR (Cd_PrRisorsa VarChar(20) Not Null Primary Key, Cd_CR VarChar(20) Not Null)
+Create Table CR (Cd_CR VarChar(20) Not Null Primary Key, DescClasseRisorsa VarChar(80) Null)
+Create Table PrRisorsaImmagini (Cd_PrRisorsa VarChar(20) Not Null Primary Key, Immagine VarBinary(Max) Null, NomeFileImmagine VarChar(260) Null)
+Create Table PrRLAttivita (Id_PrRLAttivita Int Identity Primary Key, Id_PrBLAttivita Int Not Null, DataOra DateTime Not Null,
+	TipoRilevazione Char(1) Not Null, Cd_Operatore VarChar(20) Null, Cd_PrRisorsa VarChar(20) Null, NotePrRLAttivita VarChar(Max) Null)
+
 -- CastellettoBanche (004), in the columns its query (SqlQueries.Castelletto) reads: the banks with their SBF credit line
 -- (Banca), the batches of bills presented to them (SCDistinta, with their value date) and the bills (SC).
 Create Table Banca (Cd_CGConto Char(12) Not Null Primary Key, Descrizione VarChar(65) Not Null Default '', FidoSbf Numeric(18, 6) Null)
