@@ -112,7 +112,7 @@ Create Table PrRisorse (Cd_PrRisorsa VarChar(20) Not Null Primary Key, DescPrRis
 Create Table CodCR (Cd_PrRisorsa VarChar(20) Not Null Primary Key, Cd_CR VarChar(20) Not Null)
 Create Table CR (Cd_CR VarChar(20) Not Null Primary Key, DescClasseRisorsa VarChar(80) Null)
 Create Table PrRisorsaImmagini (Cd_PrRisorsa VarChar(20) Not Null Primary Key, Immagine VarBinary(Max) Null, NomeFileImmagine VarChar(260) Null)
-Create Table PrRLAttivita (Id_PrRLAttivita Int Identity Primary Key, Id_PrBLAttivita Int Not Null, DataOra DateTime Not Null,
+Create Table PrRLAttivita (Id_PrRLAttivita Int Identity Primary Key, Id_PrBLAttivita Int Not Null, DataOra DateTime Not Null Default GetDate(),
 	TipoRilevazione Char(1) Not Null, Cd_Operatore VarChar(20) Null, Cd_PrRisorsa VarChar(20) Null, NotePrRLAttivita VarChar(Max) Null)
 
 -- CastellettoBanche (004), in the columns its query (SqlQueries.Castelletto) reads: the banks with their SBF credit line
@@ -131,3 +131,14 @@ Create Table PRRisorsa (Cd_PRRisorsa VarChar(20) Not Null Primary Key, Image Var
 -- The job sites, the records and their saving and deletion are the company database's own functions and procedures
 -- (xafn_RC_GetCommesse, xafn_RC_GetRils, xasp_RC_SaveRil, xasp_RC_DeleteRil), which are not here.
 Create Table xRCTipologia (Cd_xRCTipologia VarChar(20) Not Null Primary Key, Ordinamento Int Not Null Default 0)
+
+-- Rilevazione (010), in the columns its pages read and write: the operators' names (Operatore); the phases not yet produced
+-- (PrBLAttivita) of the work orders released to production (PrBL, Esecutivo); the single resources (PRRisorsa, not a
+-- Gruppo); the records (PrRLAttivita: a start I or an end F, with the quantities done and scrapped, at the time of their
+-- insert). The pending phases (PRPending) and the processing of the records (asp_PRRLElabora) are the company database's
+-- own function and procedure, which are not here.
+Alter Table Operatore Add Descrizione VarChar(80) Null
+Alter Table PrBLAttivita Add Id_PrBL Int Null, Prodotta Bit Not Null Default 0
+Create Table PrBL (Id_PrBL Int Not Null Primary Key, Esecutivo Bit Not Null Default 0)
+Alter Table PRRisorsa Add Gruppo Bit Not Null Default 0
+Alter Table PrRLAttivita Add InizioFine Char(1) Null, Quantita Numeric(18, 8) Not Null Default 0, Quantita_Scar Numeric(18, 8) Not Null Default 0

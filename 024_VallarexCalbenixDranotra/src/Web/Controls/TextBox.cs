@@ -18,7 +18,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls {
 		[System.ComponentModel.Category( "Dranotra" )]
 		[System.ComponentModel.DefaultValue( "" )]
 		[System.ComponentModel.Description( "FKSearch" )]
-		public string FKSelect { set; get; }
+		public string FKSelect { set; get; } = "";
 
 		public bool FKSearch(string text) {
 			throw new System.Exception( "Not yet implemented!" );

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" MasterPageFile="Master.Master" Inherits="PelsaVex.Rilevazione.Rileva3" %>
+<%@ Register TagPrefix="dranotra" Namespace="Vallarex.Calbenix.Dranotra.Web.Controls" Assembly="Suite" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+	<dranotra:TextBoxEx id="Cd_Operatore" runat="server" />
+	<dranotra:TextBoxEx id="InizioFine" runat="server" />
+	<dranotra:TextBoxEx id="vfase" runat="server" />
+	<dranotra:TextBoxEx id="vscart" runat="server" />
+	<dranotra:TextBoxEx id="vqta" runat="server" />
+	<dranotra:TextBoxEx id="vres" runat="server" />
+</asp:Content>
