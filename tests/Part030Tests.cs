@@ -47,9 +47,12 @@ namespace Tests
 		/// a screen on disk (Tornenix/Demo), a script in the core bundle and a handler that calls the search grid's service,
 		/// served by stubs/WebHost on a free port. The companies are ADB_T030A and ADB_T030B.
 		/// </summary>
-		public sealed class Site : IDisposable
+		public class Site : IDisposable
 		{
-			private readonly string folder = Path.Combine(Path.GetTempPath(), "SmeWeb-" + Guid.NewGuid().ToString("N"));
+			private readonly string[] companies;
+			public Site() : this("ADB_T030A", "ADB_T030B") { }
+			protected Site(params string[] companies) { this.companies = companies; }
+			protected readonly string folder = Path.Combine(Path.GetTempPath(), "SmeWeb-" + Guid.NewGuid().ToString("N"));
 			private readonly StringBuilder output = new StringBuilder();
 			private Process host;
 			public string Url;
@@ -65,11 +68,13 @@ namespace Tests
 				if (host != null) return;
 				Server = server;
 				string source = Source();
-				foreach (var db in new[] { "ADB_T030A", "ADB_T030B" })
+				foreach (var db in companies)
 					run(server, "master", "Create Database " + db, Path.Combine(source, "App_Data", "ADB.sql"), db);
 				if (scalar(server, "master", "Select Count(*) From sys.databases Where name = 'ADB_System'") == 0)
+				{
 					run(server, "master", "Create Database ADB_System", Path.Combine(source, "App_Data", "ADB_System.sql"), "ADB_System");
-				run(server, "ADB_System", "Insert Into ServerInfo Values (43001, 'localhost', 'ReportServer', 'Reports')");
+					run(server, "ADB_System", "Insert Into ServerInfo (IISStatus, DnsFullName, MSRSServerVDir, MSRSManagerVDir) Values (43001, 'localhost', 'ReportServer', 'Reports')");
+				}
 
 				foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
 				{

@@ -41,8 +41,8 @@ namespace Tornenix.Sme.Web.Apps.DataAnalyzer
         return null;
       return new XAttribute[]
       {
-          new XAttribute("TempMode", TempMode),
-          new XAttribute("OwcFlags", OwcFlags),
+          new XAttribute("TempMode", (int)TempMode),
+          new XAttribute("OwcFlags", (int)OwcFlags),
           new XAttribute("OwcMaxImageHeight", OwcMaxImageHeight),
       };
     }

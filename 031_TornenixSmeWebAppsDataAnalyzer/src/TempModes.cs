@@ -1,6 +1,5 @@
 using Tornenix.Sme.Core.TornenixDB;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.Core.Collections;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Web.Http;
 

@@ -31,7 +31,7 @@ namespace Tornenix.Sme.Web.Apps.Rileva
 		public static AuthorizationState Authorization(string filePath)
 		{
 			// Every path is allowed, so access control rests on the authentication scheme alone.
-			return AuthorizationState.Allowed;
+			return AuthorizationState.Authorized;
 		}
 	}
 }

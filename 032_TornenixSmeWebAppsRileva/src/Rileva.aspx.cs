@@ -13,6 +13,8 @@ using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Web.Http;
 using Tornenix.Sme.Web.Controls;
 using Tornenix.Sme.Web.Remoting;
+using Tornenix.ERP;
+using PelsaVex.Rileva;
 
 
 namespace Tornenix.Sme.Web.Apps.Rileva

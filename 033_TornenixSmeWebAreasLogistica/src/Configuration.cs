@@ -1,5 +1,4 @@
 using Tornenix.Sme.QDM.ADB;
-using Tornenix.Sme.Web.Logistica;
 using Tornenix.Sme.Web.Mvc;
 using System;
 using System.Data.Linq;
@@ -9,8 +8,9 @@ using System.Xml.Linq;
 using Tornenix.Sme.Web.Http;
 using log4net;
 using Tornenix.Sme.Core.TornenixDB;
+using Tornenix.ERP;
 using static Tornenix.Sme.Core.Extensions.ExtMth_String;
-using static Tornenix.Sme.Core.Extensions.ExtMth_ListOf;
+using static Tornenix.Extensions.ListOf_Extensions;
 
 namespace Tornenix.Sme.Web.Areas.Logistica
 {
@@ -20,7 +20,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica
 		{
 			get
 			{
-				return AuthenticationType.Forms;
+				return AuthenticationType.FORM;
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica
 					// An operator id with no matching Operatore row is blocked without a redirect.
 					if (t1 == null)
 	{
-		return AuthorizationState.Blocked;
+		return AuthorizationState.NotAuthorized;
 	}
 
 	if (t1.IsAddetto)
@@ -94,7 +94,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica
 	// The true argument ends the response here; the return below is reached only if the redirect
 	// does not stop execution.
 	GS.Response.Redirect("~/Logistica/Default/NoAccess", true);
-	return AuthorizationState.Blocked;
+	return AuthorizationState.NotAuthorized;
 
 	#endregion
 

@@ -14,13 +14,21 @@ namespace ADODB
 
 	public enum PersistFormatEnum { adPersistADTG = 0, adPersistXML = 1 }
 
+	public enum ObjectStateEnum { adStateClosed = 0, adStateOpen = 1 }
+
 	public interface Connection
 	{
 		int CommandTimeout { get; set; }
 		void Open(string ConnectionString, string UserID, string Password, int Options);
 	}
 
-	public interface Recordset
+	public interface _Recordset
+	{
+		/// <summary>The connection of an open recordset; none while it is closed.</summary>
+		object ActiveConnection { get; }
+	}
+
+	public interface Recordset : _Recordset
 	{
 		CursorLocationEnum CursorLocation { get; set; }
 		void Open(object Source, object ActiveConnection, CursorTypeEnum CursorType, LockTypeEnum LockType, int Options);
@@ -45,11 +53,18 @@ namespace ADODB
 		public int CommandTimeout { get; set; } = 30;
 
 		public void Open(string ConnectionString, string UserID, string Password, int Options) => throw AdoErrors.NoProvider();
+
+		/// <summary>An ObjectStateEnum value: never open here.</summary>
+		public int State => (int)ObjectStateEnum.adStateClosed;
+
+		public void Close() => throw AdoErrors.Closed();
 	}
 
 	public class RecordsetClass : Recordset
 	{
 		public CursorLocationEnum CursorLocation { get; set; }
+
+		public object ActiveConnection => null;
 
 		/// <summary>The suite hands in a Connection, which is never open.</summary>
 		public void Open(object Source, object ActiveConnection, CursorTypeEnum CursorType, LockTypeEnum LockType, int Options) => throw AdoErrors.Closed();

@@ -56,6 +56,10 @@ namespace SqlServerStandIn
 			fn("tsql_convert", 3, a => Convert(a[0] as string, a[1], a[2]));
 			fn("tsql_try_convert", 2, a => { try { return Convert(a[0] as string, a[1], null); } catch (SqlError) { return null; } });
 			fn("tsql_try_convert", 3, a => { try { return Convert(a[0] as string, a[1], a[2]); } catch (SqlError) { return null; } });
+			// xml's value(): the first node of the path (XQuery's simple paths are XPath's), NULL where none is.
+			fn("tsql_xml_value", 3, nulls(a => System.Xml.XPath.Extensions.XPathEvaluate(System.Xml.Linq.XDocument.Parse(Values.ToText(a[0])), Values.ToText(a[1]))
+				is System.Collections.Generic.IEnumerable<object> nodes && nodes.FirstOrDefault() is object node
+				? Convert(Values.ToText(a[2]), node is System.Xml.Linq.XAttribute at ? at.Value : node is System.Xml.Linq.XElement el ? el.Value : ((System.Xml.Linq.XText)node).Value, null) : null));
 			fn("like", 2, a => a[0] == null || a[1] == null ? null : (object)(like(Values.ToText(a[0]), null).IsMatch(Values.ToText(a[1])) ? 1L : 0L));
 			fn("like", 3, a => a[0] == null || a[1] == null ? null : (object)(like(Values.ToText(a[0]), Values.ToText(a[2])).IsMatch(Values.ToText(a[1])) ? 1L : 0L));
 

@@ -6,7 +6,8 @@
 //   "+" -> tsql_add (numbers, strings, datetime + days); ISNULL -> ifnull; CONVERT/CAST -> tsql_convert with T-SQL's types;
 //   the datepart of DATEADD/DATEDIFF/DATEPART/DATENAME -> a string; @@ROWCOUNT and the other @@ values -> the session's;
 //   SCOPE_IDENTITY() -> the session's; WITH (NOLOCK) and other table hints -> dropped; LIKE keeps T-SQL's patterns ([_],
-//   [a-z], [^x]) through a like() of its own; INSERT ... OUTPUT INSERTED.x -> RETURNING x; SELECT ... INTO #t.
+//   [a-z], [^x]) through a like() of its own; INSERT ... OUTPUT INSERTED.x -> RETURNING x; SELECT ... INTO #t; an xml
+//   column's value('path', 'type') -> tsql_xml_value.
 // What it refuses, with SQL Server's syntax error (156) saying so: WHILE loops, cursors, TRY/CATCH, MERGE, APPLY, PIVOT,
 // TOP n PERCENT / WITH TIES, UPDATE/DELETE TOP, FOR XML/JSON, CREATE PROCEDURE/FUNCTION/TRIGGER, ALTER TABLE other than
 // ADD/DROP COLUMN, IDENTITY on a column that is not the table's single primary key column.
@@ -615,6 +616,14 @@ namespace SqlServerStandIn
 					}
 					if (call)
 					{
+						// The value() method of an xml column: its path's first node, converted to the type.
+						if (parts.Count > 1 && parts[parts.Count - 1].Equals("value", StringComparison.OrdinalIgnoreCase))
+						{
+							ps.Add(operand("tsql_xml_value(" + columnRef(parts.GetRange(0, parts.Count - 1)) + ", "
+								+ string.Join(", ", TSql.SplitComma(ns[j].Kids).Select(a => Seq(a, false))) + ")"));
+							i = j + 1;
+							continue;
+						}
 						if (parts.Count > 1)
 							throw new SqlError(4121, $"Cannot find either column \"{parts[0]}\" or the user-defined function or aggregate \"{string.Join(".", parts)}\", or the name is ambiguous.");
 						ps.Add(operand(function(parts[0], ns[j])));

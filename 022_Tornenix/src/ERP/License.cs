@@ -45,6 +45,11 @@ public static class License
 	/// </summary>
 	private static Dictionary<string, object> licenseDict = null;
 
+	/// <summary>
+	/// Whether the licence entries have been read (Inizialize, or the first check).
+	/// </summary>
+	public static bool Initialized => licenseDict is not null;
+
 	public static void Inizialize(System.Data.SqlClient.SqlConnection adbConnection)
 	{
 		licenseDict = adbConnection.ExecDictionary<string, object>

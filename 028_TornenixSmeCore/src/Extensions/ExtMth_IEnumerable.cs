@@ -35,6 +35,14 @@ namespace Tornenix.Sme.Core.Extensions {
 		public static string AttributeValueOrDefault(this System.Xml.Linq.XElement element, string attributeName, string defaultValue = null) {
 			return XElement_Extensions.AttributeValueOrDefault(element, attributeName, defaultValue);
 		}
+
+		public static bool AttributeValueOrDefault(this System.Xml.Linq.XElement element, string attributeName, bool defaultValue) {
+			return XElement_Extensions.AttributeValueOrDefault(element, attributeName, defaultValue);
+		}
+
+		public static int AttributeValueOrDefault(this System.Xml.Linq.XElement element, string attributeName, int defaultValue) {
+			return XElement_Extensions.AttributeValueOrDefault(element, attributeName, defaultValue);
+		}
 	}
 
 	public static class ExtMth_NameValueCollection {

@@ -26,6 +26,25 @@ namespace Tornenix.Sme.Core.TornenixDB
 
 		public DC CreateDataContext() => new DC(this);
 
+		private Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.PreferenzaRec preferenza;
+
+		/// <summary>
+		/// The company's preferences (the first row of Preferenza: the decimals of quantities), read once, in 024's record.
+		/// </summary>
+		public Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.PreferenzaRec Preferenza
+		{
+			get
+			{
+				if (preferenza == null)
+					using (var dr = ExecuteReader("Select Top 1 DecimaliQta, DecimaliQtaDB From Preferenza"))
+					{
+						dr.Read();
+						preferenza = new Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.PreferenzaRec(Convert.ToInt32(dr[0]), Convert.ToInt32(dr[1]));
+					}
+				return preferenza;
+			}
+		}
+
 		/// <summary>
 		/// Each time the connection opens, the session's operator (id, terminal and code) is written to its
 		/// CONTEXT_INFO, where the database's own code reads who works on it.

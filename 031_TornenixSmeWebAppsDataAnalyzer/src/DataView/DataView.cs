@@ -15,6 +15,7 @@ using Tornenix.Sme.Core.TornenixDB;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Web.Http;
+using Tornenix.ERP;
 
 namespace Tornenix.Sme.Web.Apps.DataAnalyzer.DataView
 {

@@ -62,7 +62,7 @@ namespace Tornenix.Sme.Web.Apps.DataAnalyzer.DataView
             var result = CommandText;
             foreach (var p in Parameters)
             {
-                if (p.Type == ParameterTypeEnum.uninitialized)
+                if (p.Type == ParameterType.Undef)
                     throw new Exception("tentativo di utilizzo del parametro {0} nella query {1} prima che gli sia stato assegnato un valore"
                         .Merge(p.Name, Name));
 

@@ -16,6 +16,7 @@ using Tornenix.Sme.Web;
 using Tornenix.Sme.Web.Http;
 using Tornenix.Sme.Web.Http.Extensions;
 using Tornenix.Sme.Web.Mvc.Extensions;
+using Vallarex.Calbenix.Dranotra;
 
 namespace Tornenix.Sme.Web.Apps.DataAnalyzer.DataView
 {

@@ -10,9 +10,9 @@ using System.Web.Routing;
 using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.Mvc;
 using Tornenix.Sme.Web.Http;
+using Tornenix.ERP;
 using Tornenix.Sme.Web.Mvc.Controllers;
 
-using Configuration = Tornenix.Sme.Web.Mvc.Configuration;
 
 
 namespace Tornenix.Sme.Web.Areas.Logistica.Controllers

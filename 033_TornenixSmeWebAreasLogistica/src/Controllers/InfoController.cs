@@ -1,16 +1,9 @@
 using System.Web;
 using System.Web.Mvc;
-using Tornenix.Sme.Web.Models;
 using Tornenix.Sme.Web.Mvc.Controllers;
-using Tornenix.Sme.Web.Mvc.Repositories;
-using Tornenix.Sme.Models;
-using Tornenix.Sme.Web.Mvc.Labels;
-using Tornenix.Sme.Web.Helpers;
 using Tornenix.Sme.Core;
 using System.Web.Routing;
 using System.ComponentModel.DataAnnotations;
-using Tornenix.Sme.Web.DataAccessEf;
-using System.Data.Entity;
 
 namespace Tornenix.Sme.Web.Areas.Logistica.Controllers
 {

@@ -2,7 +2,6 @@ using System.Dynamic;
 using System.Linq.Expressions;
 using System.Web;
 using System.Web.Mvc;
-using Tornenix.Sme.Models;
 using Tornenix.Sme.Web.Mvc.Controllers;
 
 namespace Tornenix.Sme.Web.Areas.Logistica.Controllers

@@ -3,7 +3,8 @@ using Tornenix.Sme.Core.Mvc;
 using Tornenix.Sme.Web.Http;
 using System.Linq;
 using System.Web.Mvc;
-using System.Linq.Dynamic;
+using Tornenix.Linq.Dynamic;
+using static Tornenix.Extensions.IQueryableOf_Extensions;
 
 
 namespace Tornenix.Sme.Web.Areas.Logistica.Info

@@ -1,12 +1,9 @@
 namespace Tornenix.Sme.Web.Areas.Logistica.InterrogaArt
 {
     using Tornenix.Sme.Core.TornenixDB;
-    using Tornenix.Sme.Models.Services.Logistica;
     using Tornenix.Sme.QDM.ADB;
     using Tornenix.Sme.Web.Http;
-    using Tornenix.Sme.Web.Parsers;
     using Tornenix.Sme.Web.Remoting;
-    using Ipl.Common;
     using System;
     using System.Data;
     using System.Data.Linq;

@@ -8,7 +8,6 @@ using Tornenix.Sme.QDM.ADB;
 using Tornenix.Sme.Web.Remoting;
 using Tornenix.Sme.Web.Http;
 using Tornenix.Sme.Core;
-using Tornenix.Sme.Models.DB;
 using Tornenix.Sme.Core.TornenixDB;
 
 using log4net;

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Web.Security;
 using Tornenix.Sme.QDM.ADB;
-using Tornenix.Sme.Web.Extensions;
 using Tornenix.Sme.Web.Http;
 using Tornenix.Sme.Web.Remoting;
 using log4net;

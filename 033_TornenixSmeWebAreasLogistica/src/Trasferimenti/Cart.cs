@@ -87,14 +87,14 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
             return GS.SessionDataGet<Cart>(
                 areaName: AreaName,
                 areaInfo: AreaInfo,
-                dataSid: 0);
+                index: 0);
         }
 
         public void DBSave() {
             GS.SessionDataSet<Cart>(this,
                 areaName: AreaName,
                 areaInfo: AreaInfo,
-                dataSid: 0);
+                index: 0);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
             GS.SessionDataDel(
                 areaName: AreaName,
                 areaInfo: AreaInfo,
-                dataSid: 0);
+                index: 0);
         }
 
         public List<PickedItem> PickedItems { get; set; }

@@ -9,7 +9,6 @@ using Tornenix.Sme.Web.Remoting;
 using System.Linq.Expressions;
 using Tornenix.Sme.QDM;
 using Tornenix.Sme.QDM.ADB;
-using Tornenix.Sme.Models.Logistica;
 
 namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti
 {

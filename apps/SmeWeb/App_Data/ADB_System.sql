@@ -4,5 +4,17 @@ Create Table ServerInfo (
 	IISStatus SmallInt Not Null,           -- 0 not active, else the port of the web site
 	DnsFullName VarChar(255) Not Null,     -- the server's name in the links the site writes
 	MSRSServerVDir VarChar(255) Not Null,  -- the report server's folder
-	MSRSManagerVDir VarChar(255) Not Null  -- the report manager's folder
+	MSRSManagerVDir VarChar(255) Not Null, -- the report manager's folder
+	MsRSStatus VarChar(20) Not Null Default ''  -- '' while no report server is set up (031's navigation then hides its reports)
 )
+
+-- The pictures the pages show where a record has none (032's GetImageOperatore and GetImageRisorsa), by path.
+Create Table Image (FullPath VarChar(255) Not Null Primary Key, Content VarBinary(Max) Not Null, MimeType VarChar(100) Not Null)
+
+-- The data analyzer's navigation (031): the installation's BI elements, a tree (Ud_Parent; none at the top) of pages
+-- (TipoElem 0, Content the page's template), data views (1, Content the data view's id), report server reports (2),
+-- other reports (3) and accounting analyses (4), in Sequenza order, each for the web roles of WebRole (bits of
+-- Operatore.WebRole) and the licence's Modulo (a licence expression; none for all).
+Create Table BIElem (Ud_BIElem UniqueIdentifier Not Null Primary Key, Ud_Parent UniqueIdentifier Null, Sequenza Int Not Null Default 0,
+	TipoElem TinyInt Not Null, Titolo VarChar(100) Not Null, Descrizione1 VarChar(255) Null, Descrizione2 VarChar(255) Null,
+	Content VarChar(Max) Null, Immagine VarChar(255) Null, WebRole TinyInt Not Null Default 0, Modulo VarChar(255) Null)

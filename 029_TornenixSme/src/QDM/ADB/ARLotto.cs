@@ -1,5 +1,6 @@
 // Entity of dbo.ARLotto: the other entities and the DC of this part name it (their associations, AttachToContext) but the
-// part does not hold it; written with the members they use, column types from 019's Tornenix.ERP.DBM.ARLotto.
+// part does not hold it; written with the members they use (and the Descrizione that 033's validations read), column
+// types from 019's Tornenix.ERP.DBM.ARLotto.
 using System;
 using System.ComponentModel;
 using System.Data.Linq;
@@ -19,6 +20,7 @@ namespace Tornenix.Sme.QDM.ADB
 		private string _Cd_AR;
 		private string _Cd_ARLotto;
 		private string _Cd_CF;
+		private string _Descrizione;
 		private EntityRef<AR> _Ref_AR;
 		private EntityRef<CF> _Ref_CF;
 		private EntitySet<MGOrdImp> _Set_MGOrdImp;
@@ -82,6 +84,13 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			get { return _Cd_CF; }
 			set { if (_Cd_CF != value) { SendPropertyChanging(); _Cd_CF = value; SendPropertyChanged("Cd_CF"); } }
+		}
+
+		[Column(Storage="_Descrizione", DbType="varchar(80) Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
+		public string Descrizione
+		{
+			get { return _Descrizione; }
+			set { if (_Descrizione != value) { SendPropertyChanging(); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
 		}
 
 		[Association(Name="FK_ARLotto_AR", Storage="_Ref_AR", ThisKey="Cd_AR", OtherKey="Cd_AR", IsForeignKey=true)]

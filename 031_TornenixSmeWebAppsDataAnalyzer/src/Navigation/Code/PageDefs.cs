@@ -12,6 +12,7 @@ using Tornenix.Sme.Core.Extensions;
 using Tornenix.Sme.Core.TornenixDB;
 using Tornenix.Sme.Web.Http;
 using Tornenix.Sme.Web.Mvc.Extensions;
+using Tornenix.ERP;
 
 
 namespace Tornenix.Sme.Web.Apps.DataAnalyzer.Navigation.Code {

@@ -22,6 +22,14 @@ namespace Tornenix.Sme.Web.Http
         /// <summary>
         /// Basic: filtri IIS
         /// </summary>
-        BASE
+        BASE,
+        /// <summary>
+        /// The request must carry the session's GS token (032's Rileva application).
+        /// </summary>
+        RequireGsToken,
+        /// <summary>
+        /// The request must come from the session's signed-in operator (031's data analyzer).
+        /// </summary>
+        Full
     }
 }

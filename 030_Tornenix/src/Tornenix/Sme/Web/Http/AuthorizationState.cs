@@ -22,6 +22,10 @@ namespace Tornenix.Sme.Web.Http
         UserNotEnabledB2B,
         UserNotEnabledBI,
         WebRoleNotValid,
-        OnlyInDranotraCntx
+        OnlyInDranotraCntx,
+        /// <summary>
+        /// Every path of the application is authorized (031's data analyzer): Authorized.
+        /// </summary>
+        AllowAll = Authorized
     }
 }

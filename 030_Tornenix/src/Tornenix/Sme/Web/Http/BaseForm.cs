@@ -36,7 +36,8 @@ namespace Tornenix.Sme.Web.Http
 			Response.Clear();
 			Response.Buffer = true;
 			Response.ContentType = mimeType;
-			Response.BinaryWrite(content);
+			// No image is an empty answer (Mono's BinaryWrite refuses an empty array, which .NET writes as nothing).
+			if (content.Length > 0) Response.BinaryWrite(content);
 			Response.End();
 		}
 		protected void TransmitImageEx(string queryText, params SqlParameter[] sqlParms)
@@ -47,7 +48,8 @@ namespace Tornenix.Sme.Web.Http
 			Response.Clear();
 			Response.Buffer = true;
 			Response.ContentType = mimeType;
-			Response.BinaryWrite(content);
+			// No image is an empty answer (Mono's BinaryWrite refuses an empty array, which .NET writes as nothing).
+			if (content.Length > 0) Response.BinaryWrite(content);
 			Response.End();
 		}
 

@@ -235,10 +235,11 @@ namespace Tornenix.Sme.Web.Http
 		/// <summary>
 		/// Tells if the virtual file exists in the provider. If it's not a
 		/// virtual (generated) file, delegate the check to underlying provider
+		/// (with an app-relative path made absolute: Mono's own provider, unlike .NET's, finds only those).
 		/// </summary>
 		public override bool FileExists(string virtualPath)
 		{
-			return IsVirtualFile(virtualPath) || Previous.FileExists(virtualPath);
+			return IsVirtualFile(virtualPath) || Previous.FileExists(virtualPath.StartsWith("~") ? System.Web.VirtualPathUtility.ToAbsolute(virtualPath) : virtualPath);
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Security.Principal;
 using System.Xml.Linq;
@@ -60,6 +61,18 @@ namespace Tornenix.Sme.Web.Http
 		public IIdentity Identity => this;
 
 		public Boolean IsInRole(String role) => role.EqualsIcIc(WebRoleDesc);
+
+		/// <summary>
+		/// The operator's settings of each area (an area's Configuration builds them at its first request; null names the
+		/// request's area), kept while the session's user is; they are built at their first read.
+		/// </summary>
+		private readonly Dictionary<String, Lazy<Object>> areaSettings = new Dictionary<String, Lazy<Object>>(StringComparer.OrdinalIgnoreCase);
+
+		public Boolean HasAreaSettings(String areaName) => areaSettings.ContainsKey(areaName ?? GS.AreaName);
+
+		public void SetAreaSettings<T>(Lazy<T> settings) => areaSettings[GS.AreaName] = new Lazy<Object>(() => settings.Value);
+
+		public T GetAreaSettings<T>() => areaSettings.TryGetValue(GS.AreaName, out var settings) ? (T)settings.Value : default(T);
 	}
 
 	/// <summary>

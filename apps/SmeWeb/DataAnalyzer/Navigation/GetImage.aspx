@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="Tornenix.Sme.Web.Apps.DataAnalyzer.Navigation.GetImage" %>
