@@ -18,6 +18,15 @@ namespace PelsaVex
                     ? System.Tuple.Create(dataReader.GetSqlBytes(0).Value, System.Web.MimeMapping.GetMimeMapping(dataReader.GetString(1)))
                     : System.Tuple.Create(new byte[0], "image/jpeg");
         }
+
+        private Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.ServerInfoRec serverInfo;
+
+        /// <summary>
+        /// The installation's web and report servers (ADB_System's ServerInfo), read at first use on this connection, as 024's
+        /// older cut of the class reads them.
+        /// </summary>
+        public Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.ServerInfoRec ServerInfo
+            => serverInfo ?? (serverInfo = new Vallarex.Calbenix.Dranotra.DranotraAdbDB_old(Connection).ServerInfo);
     }
 
     /// <summary>

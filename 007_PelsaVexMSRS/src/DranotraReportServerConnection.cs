@@ -25,7 +25,7 @@ namespace PelsaVex.MSRS
         {
             get
             {
-                var user = HttpContext.Current.Session[Vallarex.Calbenix.Dranotra.DranotraSessName.User] as Vallarex.Calbenix.Dranotra.DranotraUser;
+                var user = HttpContext.Current.Session[Vallarex.Calbenix.Dranotra.DranotraSessName.User] as DranotraUser;
                 if (user != null)
                     return new Uri("http://" + user.ADB.ServerInfo.DnsFullName + "/" + user.ADB.ServerInfo.MSRSServerVDir);
                 else

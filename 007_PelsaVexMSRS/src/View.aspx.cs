@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.Reporting.WebForms;
 using Vallarex.Calbenix;
-using Vallarex.Calbenix.ExtensionMethods;
 
 namespace PelsaVex.MSRS
 {
@@ -49,7 +48,7 @@ namespace PelsaVex.MSRS
                     {
                         // redirige alla pagina ASPX di MSRS passando tutti i parametri.
                         var url = "http://" + base.ADB.ServerInfo.DnsFullName + "/" + base.ADB.ServerInfo.MSRSServerVDir;
-                            url += "/Pages/ReportViewer.aspx?/Dranotra+Evolution/" + ((Vallarex.Calbenix.Dranotra.DranotraDB)base.ADB).Name;
+                            url += "/Pages/ReportViewer.aspx?/Dranotra+Evolution/" + ((DranotraDB)base.ADB).Name;
                             url += this.Request.Url.Query.Substring(1);
                         this.Response.Redirect(url);
                     }

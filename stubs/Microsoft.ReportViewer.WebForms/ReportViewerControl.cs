@@ -3,7 +3,10 @@
 // RDL file or text) for its data set and parameter names and keeps the data sources and parameter values it is
 // given. Its processing engine is not rebuilt: Render gives "Excel" only, as a SpreadsheetML workbook with a sheet
 // per data source (its rows as they are, no report layout); other formats fail as an unknown rendering extension.
-// A server report needs a report server, which does not run here: reading its parameters fails as with no server.
+// A server report reads its parameters from its definition on the report server, whose stand-in is a folder
+// (ReportServerFolder: a file: URL, or this machine's server); elsewhere it fails as with no server. Its server is that of
+// the connection that the site's setting ReportViewerServerConnection names, unless it is set. The viewer shows a
+// server report's path and, with its parameter prompts, its parameters with their values (it renders no report).
 namespace Microsoft.Reporting.WebForms
 {
 	using System;
@@ -15,7 +18,10 @@ namespace Microsoft.Reporting.WebForms
 	using System.Security;
 	using System.Security.Policy;
 	using System.Text;
+	using System.Web.Configuration;
+	using System.Web.UI;
 	using System.Web.UI.WebControls;
+	using Microsoft.ReportingServices;
 	using System.Xml.Linq;
 
 	public enum ProcessingMode { Local, Remote }
@@ -37,6 +43,49 @@ namespace Microsoft.Reporting.WebForms
 		/// Raised by the viewer's report processing when the user follows a drillthrough link.
 		/// </summary>
 		public event DrillthroughEventHandler Drillthrough;
+
+		protected override HtmlTextWriterTag TagKey => HtmlTextWriterTag.Div;
+
+		protected override void RenderContents(HtmlTextWriter writer)
+		{
+			if (ProcessingMode != ProcessingMode.Remote || ServerReport.ReportPath == null) return;
+			writer.RenderBeginTag(HtmlTextWriterTag.H3);
+			writer.WriteEncodedText(ServerReport.ReportPath);
+			writer.RenderEndTag();
+			if (!ShowParameterPrompts) return;
+			writer.RenderBeginTag(HtmlTextWriterTag.Table);
+			foreach (var parameter in ServerReport.GetParameters())
+			{
+				writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+				writer.RenderBeginTag(HtmlTextWriterTag.Th);
+				writer.WriteEncodedText(parameter.Name);
+				writer.RenderEndTag();
+				writer.RenderBeginTag(HtmlTextWriterTag.Td);
+				writer.WriteEncodedText(string.Join(", ", parameter.Values));
+				writer.RenderEndTag();
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
+		}
+	}
+
+	/// <summary>
+	/// The report server connection of the viewers of a site, a class the setting ReportViewerServerConnection names.
+	/// </summary>
+	public interface IReportServerConnection : IReportServerCredentials
+	{
+		Uri ReportServerUrl { get; }
+	}
+
+	public interface IReportServerConnection2 : IReportServerConnection
+	{
+	}
+
+	/// <summary>
+	/// The credentials a viewer gives its report server: the stand-in's server asks for none.
+	/// </summary>
+	public interface IReportServerCredentials
+	{
 	}
 
 	public class ReportParameter
@@ -172,14 +221,35 @@ namespace Microsoft.Reporting.WebForms
 
 	public class ServerReport : Report
 	{
-		public Uri ReportServerUrl { get; set; }
+		private Uri reportServerUrl;
+
+		public Uri ReportServerUrl
+		{
+			get
+			{
+				string connection = WebConfigurationManager.AppSettings["ReportViewerServerConnection"];
+				return reportServerUrl ?? (connection == null ? null : ((IReportServerConnection)Activator.CreateInstance(Type.GetType(connection, true))).ReportServerUrl);
+			}
+			set => reportServerUrl = value;
+		}
+
 		public string ReportPath { get; set; }
 
 		/// <summary>
-		/// A server report's parameters are read from its report server, which does not answer here.
+		/// Those its definition declares, read from its report server.
 		/// </summary>
 		protected override IEnumerable<string> ParameterNames
-			=> throw new InvalidOperationException("The report server " + ReportServerUrl + " could not be reached.");
+		{
+			get
+			{
+				Uri url = ReportServerUrl;
+				string folder = url == null ? null : ReportServerFolder.LocalPath(url);
+				if (folder == null || !Directory.Exists(folder)) throw new InvalidOperationException("The report server " + url + " could not be reached.");
+				string file = Path.Combine(folder, ReportPath.TrimStart('/') + ".rdl");
+				if (!File.Exists(file)) throw new InvalidOperationException("The item '" + ReportPath + "' cannot be found.");
+				return XElement.Load(file).Descendants().Where(e => e.Name.LocalName == "ReportParameter").Select(e => (string)e.Attribute("Name")).ToList();
+			}
+		}
 	}
 
 	public class SubreportProcessingEventArgs : EventArgs

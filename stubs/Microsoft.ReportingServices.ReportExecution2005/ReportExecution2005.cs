@@ -1,10 +1,13 @@
 // Stand-in for the report server's ReportExecution2005 web service proxy (a generated SOAP client; no
 // report server runs here): only the members the suite calls. At a file: Url the server is the folder
-// beside it, holding report definitions as <report path>.rdl; at any other Url the service calls fail
-// as they do when no report server answers.
+// beside it, holding report definitions as <report path>.rdl (this machine's report server, http://localhost/...,
+// the folder ReportServerFolder names); at any other Url the service calls fail as they do when no report
+// server answers.
 namespace Microsoft.ReportingServices.ReportExecution2005
 {
     using System;
+    using System.Drawing;
+    using System.Drawing.Imaging;
     using System.Globalization;
     using System.IO;
     using System.Linq;
@@ -48,13 +51,21 @@ namespace Microsoft.ReportingServices.ReportExecution2005
         }
 
         /// <summary>
-        /// EXCEL only, as a SpreadsheetML workbook: the stand-in runs no data regions, so its one sheet holds the
-        /// report path and the parameter values the report was run with.
+        /// EXCEL, as a SpreadsheetML workbook, or IMAGE, a page of the DeviceInfo's size as an image of its OutputFormat:
+        /// the stand-in runs no data regions, so its one sheet or page holds the report path and the parameter values the
+        /// report was run with, and a StartPage after the first gives no bytes (no such page).
         /// </summary>
         public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding, out string extension, out Warning[] warnings, out string[] streamIds)
         {
             serverFolder();
-            if (format != "EXCEL") throw new NotSupportedException("The stand-in report server renders only EXCEL, not " + format + ".");
+            if (format == "IMAGE")
+            {
+                encoding = null;
+                warnings = new Warning[0];
+                streamIds = new string[0];
+                return page(XElement.Parse(deviceInfo), out mimeType, out extension);
+            }
+            if (format != "EXCEL") throw new NotSupportedException("The stand-in report server renders only EXCEL and IMAGE, not " + format + ".");
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             Func<string[], XElement> row = cells => new XElement(ss + "Row", cells.Select(c => new XElement(ss + "Cell", new XElement(ss + "Data", new XAttribute(ss + "Type", "String"), c))));
             var book = new XDocument(new XProcessingInstruction("mso-application", "progid=\"Excel.Sheet\""),
@@ -74,10 +85,40 @@ namespace Microsoft.ReportingServices.ReportExecution2005
             }
         }
 
+        /// <summary>
+        /// The page as PNG, BMP, GIF, JPEG or TIFF (IMAGE's default); EMF, which libgdiplus can't write, is refused.
+        /// </summary>
+        private byte[] page(XElement deviceInfo, out string mimeType, out string extension)
+        {
+            string outputFormat = ((string)deviceInfo.Element("OutputFormat") ?? "TIFF").ToUpperInvariant();
+            var imageFormat = new[] { ImageFormat.Png, ImageFormat.Bmp, ImageFormat.Gif, ImageFormat.Jpeg, ImageFormat.Tiff }.FirstOrDefault(f => f.ToString().ToUpperInvariant() == outputFormat);
+            if (imageFormat == null) throw new NotSupportedException("The stand-in report server draws IMAGE pages as PNG, BMP, GIF, JPEG or TIFF, not " + outputFormat + ".");
+            mimeType = "image/" + outputFormat.ToLowerInvariant();
+            extension = outputFormat.ToLowerInvariant();
+            if ((int?)deviceInfo.Element("StartPage") > 1) return new byte[0];
+            Func<string, string, int> pixels = (name, byDefault) => (int)(millimetres((string)deviceInfo.Element(name) ?? byDefault) / 25.4 * 96);
+            using (var bitmap = new Bitmap(pixels("PageWidth", "8.5in"), pixels("PageHeight", "11in")))
+            using (var graphics = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, 10))
+            using (var stream = new MemoryStream())
+            {
+                graphics.Clear(Color.White);
+                float y = pixels("MarginTop", "0in");
+                foreach (string line in new[] { reportPath }.Concat(parameterValues.Select(p => p.Name + ": " + p.Value)))
+                {
+                    graphics.DrawString(line, font, Brushes.Black, pixels("MarginLeft", "0in"), y);
+                    y += font.Height;
+                }
+                bitmap.Save(stream, imageFormat);
+                return stream.ToArray();
+            }
+        }
+
         private string serverFolder()
         {
             Uri url;
-            if (Uri.TryCreate(Url, UriKind.Absolute, out url) && url.IsFile) return Path.GetDirectoryName(url.LocalPath);
+            string local;
+            if (Uri.TryCreate(Url, UriKind.Absolute, out url) && (local = ReportServerFolder.LocalPath(url)) != null) return Path.GetDirectoryName(local);
             throw new WebException("No report server answers at " + Url + " (stand-in proxy).", WebExceptionStatus.ConnectFailure);
         }
 

@@ -3,7 +3,8 @@
 // catalog folder is a directory, a report is <path>.rdl, a shared data source <path>.rds, and an item's properties,
 // policies, data sources and parameters are kept beside it in <path>.properties.xml, .policies.xml, .datasources.xml
 // and .parameters.xml (the root's inside the folder); the catalog roles are kept in .roles.xml, written with a new
-// server's roles on first use. At any other Url the service calls fail as they do when no report server answers.
+// server's roles on first use. This machine's report server (http://localhost/...) is the folder ReportServerFolder names.
+// At any other Url the service calls fail as they do when no report server answers.
 namespace Microsoft.ReportingServices.ReportingService2010
 {
     using System;
@@ -20,6 +21,8 @@ namespace Microsoft.ReportingServices.ReportingService2010
 
         public string Url { get; set; }
         public int Timeout { get; set; } = 100000;
+        public ICredentials Credentials { get; set; }
+        public bool PreAuthenticate { get; set; }
 
         /// <summary>
         /// The folders, reports and data sources in a folder (with recursive, in its subfolders too), each folder's
@@ -217,9 +220,9 @@ namespace Microsoft.ReportingServices.ReportingService2010
 
         /// <summary>
         /// The report's parameters: those set on it, else those its definition declares (prompted where it gives a
-        /// prompt).
+        /// prompt). Its values are those of ReportExecution2005, the same type: 007 imports both namespaces.
         /// </summary>
-        public ItemParameter[] GetItemParameters(string ItemPath, string HistoryID, bool ForRendering, ParameterValue[] Values, DataSourceCredentials[] Credentials)
+        public ItemParameter[] GetItemParameters(string ItemPath, string HistoryID, bool ForRendering, ReportExecution2005.ParameterValue[] Values, DataSourceCredentials[] Credentials)
         {
             string file = itemFile(ItemPath, "Report");
             return read<ItemParameter[]>(ItemPath, ".parameters.xml") ?? rdl(File.ReadAllBytes(file)).Descendants().Where(e => e.Name.LocalName == "ReportParameter")
@@ -235,7 +238,8 @@ namespace Microsoft.ReportingServices.ReportingService2010
         private string serverFolder()
         {
             Uri url;
-            if (Uri.TryCreate(Url, UriKind.Absolute, out url) && url.IsFile && Directory.Exists(Path.GetDirectoryName(url.LocalPath))) return Path.GetDirectoryName(url.LocalPath);
+            string local;
+            if (Uri.TryCreate(Url, UriKind.Absolute, out url) && (local = ReportServerFolder.LocalPath(url)) != null && Directory.Exists(Path.GetDirectoryName(local))) return Path.GetDirectoryName(local);
             throw new WebException("No report server answers at " + Url + " (stand-in proxy).", WebExceptionStatus.ConnectFailure);
         }
 
@@ -381,10 +385,6 @@ namespace Microsoft.ReportingServices.ReportingService2010
         public string Name { get; set; }
         public string Prompt { get; set; }
         public bool PromptUser { get; set; }
-    }
-
-    public class ParameterValue
-    {
     }
 
     public class DataSourceCredentials

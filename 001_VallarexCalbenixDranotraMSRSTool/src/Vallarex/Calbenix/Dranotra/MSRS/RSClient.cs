@@ -23,5 +23,12 @@ namespace Vallarex.Calbenix.Dranotra.MSRS {
         public Role GetCatalogRole(PredefinedReportingServiceRoles role) {
             return ListRoles("Catalog", null).First(r => r.Name == _roleNames[(int)role]);
         }
+
+        /// <summary>
+        /// The items of one type ("Report", "Folder", "DataSource") in a folder, with recursive in its subfolders too.
+        /// </summary>
+        public CatalogItem[] ListChildren(string itemPath, bool recursive, string typeName) {
+            return ListChildren(itemPath, recursive).Where(i => i.TypeName == typeName).ToArray();
+        }
     }
 }
