@@ -17,11 +17,13 @@ namespace Tornenix.Sme.Web.Areas.Logistica
 			get
 			{
 				// Lazily created on first access and then reused; the null check is not locked, so
-				// concurrent first requests may each build and load an instance.
+				// concurrent first requests may each build and load an instance. It is kept once loaded:
+				// a load that fails leaves none, and the next access loads again.
 				if (current == null)
 				{
-					current = new AppConfig();
-					current.loadSavedData();
+					var loaded = new AppConfig();
+					loaded.loadSavedData();
+					current = loaded;
 				}
 
 				return current;
