@@ -7,6 +7,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Vallarex.Calbenix;
+using Tornenix.Sme.Web.Apps.DataAnalyzer;
 
 namespace PelsaVex.DataAnalyzer
 {

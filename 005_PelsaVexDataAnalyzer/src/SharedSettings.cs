@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Specialized;
 using System.Xml.Linq;
+using Tornenix.Extensions;
 using Vallarex.Calbenix;
+using Tornenix.Sme.Web.Apps.DataAnalyzer;
 
 namespace PelsaVex.DataAnalyzer {
     public class SharedSettings : BaseSharedSettings {
@@ -40,8 +42,8 @@ namespace PelsaVex.DataAnalyzer {
 
         public void SaveSettings() {
             SaveDbCfgData(new[] {
-                new XAttribute("TempMode", TempMode),
-                new XAttribute("OwcFlags", OwcFlags),
+                new XAttribute("TempMode", (int)TempMode),
+                new XAttribute("OwcFlags", (int)OwcFlags),
                 new XAttribute("OwcMaxImageHeight", OwcMaxImageHeight)
             });
         }

@@ -1,3 +1,5 @@
+using Tornenix.Sme.Web.Apps.DataAnalyzer;
+
 namespace PelsaVex.DataAnalyzer
 {
     public static class TempModes

@@ -350,6 +350,7 @@ namespace SqlServerStandIn
 				case "datetimeoffset": w.U8(0x2B); w.U8(Scale); break;
 				case "uniqueidentifier": w.U8(0x24); w.U8(16); break;
 				case "timestamp": w.U8(0xAD); w.U16(8); break;
+				case "xml": w.U8(0xF1); w.U8(0); break;   // no schema collection; its value goes as text in UTF-16, PLP
 				default:
 					if (IsBinary) { w.U8(0xA5); w.U16(plp ? 0xFFFF : Length); }
 					else { w.U8(0xE7); w.U16(plp ? 0xFFFF : Length * 2); w.Bytes(TdsWriter.Collation); }

@@ -10,10 +10,12 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
 using ADODB;
-using Calbenix;
-using CASWeb;
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.OWC;
+using static Tornenix.Extensions.ToSqlLiteral_Extensions;
+using Tornenix.Sme.Web.Apps.DataAnalyzer;
+using Tornenix.Sme.Web.Apps.DataAnalyzer.DataView;
+using License = Vallarex.Calbenix.Dranotra.License_old;
 
 namespace PelsaVex.DataAnalyzer.DataView
 {
@@ -133,7 +135,7 @@ namespace PelsaVex.DataAnalyzer.DataView
 				if (License.Evaluate(".PlayerFull>0 Or .PlayerMkt>0 Or .PlayerSales>0")) qry.CommandText = qry.CommandText.RexReplace(@"<PDB>\s*\.\s*", pg.PDB.SqlName + ".", RegexOptions.IgnoreCase);
 
 				if (rexMatchUser.IsMatch(qry.CommandText))
-					qry.CommandText = "Declare @User Integer; Set @User = " + pg.User.IdOperatore.ToTSql() + "\r\n" + qry.CommandText;
+					qry.CommandText = "Declare @User Integer; Set @User = " + pg.User.IdOperatore.ToSqlLiteral() + "\r\n" + qry.CommandText;
 
 				var aLocalQry = qry;
 				qry.Parameters = rexMatchParams.Matches(qry.CommandText).Cast<Match>()
@@ -357,7 +359,7 @@ namespace PelsaVex.DataAnalyzer.DataView
 				string strVal = objVal as string;
 
 				flt.Parm.Type = ParameterType.String;
-				flt.Parm.Value = strVal.ToTSql();
+				flt.Parm.Value = strVal.ToSqlLiteral();
 
 				htmlVal = strVal.ToHtml().Replace("'", "\\'");
 			}
@@ -366,7 +368,7 @@ namespace PelsaVex.DataAnalyzer.DataView
 				int numVal = (int)objVal;
 
 				flt.Parm.Type = ParameterType.Integer;
-				flt.Parm.Value = numVal.ToTSql();
+				flt.Parm.Value = numVal.ToSqlLiteral();
 
 				htmlVal = numVal.ToHtml();
 			}
@@ -375,7 +377,7 @@ namespace PelsaVex.DataAnalyzer.DataView
 				bool boolVal = (bool)objVal;
 
 				flt.Parm.Type = ParameterType.Boolean;
-				flt.Parm.Value = boolVal.ToTSql();
+				flt.Parm.Value = boolVal.ToSqlLiteral();
 
 				htmlVal = boolVal.ToHtml();
 			}
@@ -384,7 +386,7 @@ namespace PelsaVex.DataAnalyzer.DataView
 				DateTime dtVal = (DateTime)objVal;
 
 				flt.Parm.Type = ParameterType.Date;
-				flt.Parm.Value = dtVal.ToTSql();
+				flt.Parm.Value = dtVal.ToSqlLiteral();
 
 				htmlVal = dtVal.ToString("dd/MM/yyyy");
 			}
@@ -466,9 +468,9 @@ namespace PelsaVex.DataAnalyzer.DataView
 			switch (Type)
 			{
 				case ParameterType.String:
-					Value = htmlValue.ToTSql(); break;
+					Value = htmlValue.ToSqlLiteral(); break;
 				case ParameterType.Integer:
-					Value = int.Parse(htmlValue).ToTSql(); break;
+					Value = int.Parse(htmlValue).ToSqlLiteral(); break;
 				case ParameterType.Date:
 					Value = "'" + (htmlValue ?? string.Empty).Replace("'", "''") + "'"; break;
 				default:
@@ -537,7 +539,7 @@ namespace PelsaVex.DataAnalyzer.DataView
 			string result = this.CommandText;
 			foreach (var prm in Parameters)
 			{
-				if (prm.Type == ParameterType.Unspecified) throw new Exception("tentativo di utilizzo del parametro {0} nella query {1} prima che gli sia stato assegnato un valore".Merge(prm.Name, this.Name));
+				if (prm.Type == ParameterType.Undef) throw new Exception("tentativo di utilizzo del parametro {0} nella query {1} prima che gli sia stato assegnato un valore".Merge(prm.Name, this.Name));
 				result = result.Replace("$(" + prm.Name + ")", prm.Value);
 			}
 			return result;

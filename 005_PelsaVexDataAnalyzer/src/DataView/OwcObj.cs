@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Tornenix.Sme.Web.Apps.DataAnalyzer.DataView;
 
 namespace PelsaVex.DataAnalyzer.DataView
 {

@@ -7,15 +7,14 @@ using System.Xml.Linq;
 using System.Data;
 using System.Data.Common;
 using System.IO;
-using Calbenix.Dranotra.QDM;
 using Microsoft.Office.Interop.Owc11;
-using PelsaVex.DataAnalyzer.AppConfig;
 using ADODB;
-using Calbenix.Dranotra;
-using Calbenix;
 using System.Reflection;
 using Vallarex.Calbenix;
 using Vallarex.Calbenix.Dranotra;
+using Tornenix.Sme.Web.Apps.DataAnalyzer;
+using Tornenix.Sme.Web.Apps.DataAnalyzer.DataView;
+using static Tornenix.Sme.Web.Http.BaseForm;
 
 namespace PelsaVex.DataAnalyzer.DataView
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using Vallarex.DranotraJetCOMTypeLib;
 using System.Data.SqlClient;
-using Vallarex.ADODB;
 using Vallarex.Calbenix;
 
 namespace PelsaVex.DataAnalyzer.Navigation

@@ -142,3 +142,17 @@ Alter Table PrBLAttivita Add Id_PrBL Int Null, Prodotta Bit Not Null Default 0
 Create Table PrBL (Id_PrBL Int Not Null Primary Key, Esecutivo Bit Not Null Default 0)
 Alter Table PRRisorsa Add Gruppo Bit Not Null Default 0
 Alter Table PrRLAttivita Add InizioFine Char(1) Null, Quantita Numeric(18, 8) Not Null Default 0, Quantita_Scar Numeric(18, 8) Not Null Default 0
+
+-- DataAnalyzer (005), in the columns its pages read: the data views (DataViewAll; EngType 7, the only kind shown; the queries
+-- of SqlCommand_Xml, <Queries><Query Name="" OnADW="0|1|2">text</Query></Queries>; the page, PageLayout, XHTML with its awc:
+-- elements; the controls' layouts, Layout_Xml, <Layouts><Element Id="" ClassId="">layout</Element></Layouts>), the pictures
+-- by path (ImageExAll), the company's BI elements (BIElem, each after the installation's one of ADB_System it names,
+-- Ud_BIAfter) and those an account may not see (policy, ItemType B). Its settings are ConfigData's row of their GUID.
+Create Table DataViewAll (Ud_DataView UniqueIdentifier Not Null Primary Key, EngType Int Not Null, SqlCommand_Xml Xml Null,
+	PageLayout VarChar(Max) Null, Layout_Xml Xml Null, Modulo VarChar(255) Null)
+Create Table ImageExAll (FullPath VarChar(255) Not Null Primary Key, Content VarBinary(Max) Not Null, MimeType VarChar(100) Not Null)
+Create Table BIElem (Ud_BIElem UniqueIdentifier Not Null Primary Key, Ud_Parent UniqueIdentifier Null, Ud_BIAfter UniqueIdentifier Null,
+	Sequenza Int Not Null Default 0, TipoElem TinyInt Not Null, Titolo VarChar(100) Not Null, Descrizione1 VarChar(255) Null,
+	Descrizione2 VarChar(255) Null, Content VarChar(Max) Null, ContentParms VarChar(Max) Null, Immagine VarChar(255) Null,
+	WebRole TinyInt Not Null Default 0, Modulo VarChar(255) Null)
+Create Table policy (AccountName VarChar(100) Not Null, ItemType Char(1) Not Null, ItemName UniqueIdentifier Not Null)

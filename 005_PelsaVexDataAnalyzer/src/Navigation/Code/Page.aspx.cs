@@ -4,12 +4,12 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Web;
 using System.Web.UI.WebControls;
-using Vallarex.ADODB;
 using Vallarex.Calbenix;
 using System.Data.SqlClient;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using License = Vallarex.Calbenix.Dranotra.License_old;
 
 namespace PelsaVex.DataAnalyzer.Navigation.Code
 {
