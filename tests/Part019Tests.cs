@@ -22,7 +22,7 @@ public class Part019Tests
 	/// its provider: this one names SQL Server 2008, so commands are built with no server.
 	/// </summary>
 	[Provider(typeof(Sql2008Provider))]
-	private class OfflineDC : DC
+	internal class OfflineDC : DC
 	{
 		public OfflineDC(bool objectTrackingEnabled = false, params LambdaExpression[] expressions)
 			: base("Data Source=localhost;Initial Catalog=ADB_Test;Integrated Security=true", objectTrackingEnabled, false, expressions) { }

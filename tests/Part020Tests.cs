@@ -23,23 +23,13 @@ using Tornenix.Extensions;
 using Tornenix.QDM;
 using Tornenix.Web;
 using Xunit;
+using OfflineDC = Tests.Part019Tests.OfflineDC;
 using CdmVBReparto = Tornenix.ERP.CDM.VBReparto;
 
 namespace Tests;
 
 public class Part020Tests
 {
-	/// <summary>
-	/// The ERP data context for a server that is never reached: it names its provider, so LINQ to SQL
-	/// builds commands without opening the connection (as in Part019Tests).
-	/// </summary>
-	[Provider(typeof(Sql2008Provider))]
-	private class OfflineDC : DC
-	{
-		public OfflineDC(bool objectTrackingEnabled = false, params LambdaExpression[] expressions)
-			: base("Data Source=localhost;Initial Catalog=ADB_Test;Integrated Security=true", objectTrackingEnabled, false, expressions) { }
-	}
-
 	private static string oneLine(DbCommand cmd)
 		=> string.Join(" ", cmd.CommandText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
 

@@ -230,7 +230,7 @@ namespace Tests
 		[Fact]
 		public void Pictures_OfAnOperatorOrResource_FallBackToThePlaceholderWithoutOne()
 		{
-			exec("If Not Exists (Select * From Image Where FullPath = '/Operatori/VoltoVuoto') Insert Into Image (FullPath, Content, MimeType) Values ('/Operatori/VoltoVuoto', 0x564F4C544F, 'image/png'), ('/Risorse/RisorsaVuota', 0x524953, 'image/png')", "ADB_System");
+			exec("Delete From Image Where FullPath In ('/Operatori/VoltoVuoto', '/Risorse/RisorsaVuota') Insert Into Image (FullPath, Content, MimeType) Values ('/Operatori/VoltoVuoto', 0x564F4C544F, 'image/png'), ('/Risorse/RisorsaVuota', 0x524953, 'image/png')", "ADB_System");
 			exec("Insert Into Operatore (Cd_Operatore, Descrizione, Image, ImageLen) Values ('FOTO', 'Con foto', 0x4D494F, 3), ('NOFOTO', 'Senza foto', Null, 0)");
 			string cookie = site.NewSession("T032");
 

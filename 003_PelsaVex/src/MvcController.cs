@@ -47,13 +47,7 @@ namespace PelsaVex
         }
 
         public void DBPSessionDataSet<T>(string key, T data) where T : class, new()
-        {
-            using (var stream = new MemoryStream())
-            {
-                new BinaryFormatter().Serialize(stream, data);
-                PageCommon.DBPSessionDataSet(User, AreaName, Request.UserHostAddress, key, 0, stream.ToArray());
-            }
-        }
+            => PageCommon.DBPSessionDataSet(User, AreaName, Request.UserHostAddress, key, 0, new BinaryModelSerializer().Serialize(data));
 
         /// <summary>
         /// The action's view rendered as a style sheet (text/css) over the model.

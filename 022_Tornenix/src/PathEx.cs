@@ -169,11 +169,7 @@ namespace Tornenix
         /// The path of a file or folder relative to a base folder: "C:\a\b\c.ts" from "C:\a" gives "b\c.ts".
         /// </summary>
         public static string GetRelativePath(string path, string basePath)
-        {
-            var baseUri = new Uri(Path.GetFullPath(basePath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
-            var relative = Uri.UnescapeDataString(baseUri.MakeRelativeUri(new Uri(Path.GetFullPath(path))).ToString());
-            return relative.Replace('/', Path.DirectorySeparatorChar);
-        }
+            => MakePathRelative(Path.GetFullPath(path), Path.GetFullPath(basePath));
 
         /// <summary>
         /// Canonicalize the path

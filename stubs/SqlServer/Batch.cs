@@ -215,9 +215,9 @@ namespace SqlServerStandIn
 			foreach (var c in rs.Cols)
 				if (string.IsNullOrEmpty(c.Name)) throw new SqlError(1038, "An object or column name is missing or empty. For SELECT INTO statements, verify each column has a name.", 15);
 			string name = rw.IntoTable[^1];
-			string target = name.StartsWith("#") ? "TEMP TABLE " + Engine.Q(name) : "TABLE " + rw.TableRef(rw.IntoTable, out _, out _);
-			E.Exec("CREATE " + target + " (" + string.Join(", ", rs.Cols.Select(c => Engine.Q(c.Name) + " " + c.Type.Declaration + (c.Type.IsString ? " COLLATE TSQL_CI" : ""))) + ")");
 			string table = name.StartsWith("#") ? "temp." + Engine.Q(name) : rw.TableRef(rw.IntoTable, out _, out _);
+			string target = name.StartsWith("#") ? "TEMP TABLE " + Engine.Q(name) : "TABLE " + table;
+			E.Exec("CREATE " + target + " (" + string.Join(", ", rs.Cols.Select(c => Engine.Q(c.Name) + " " + c.Type.Declaration + (c.Type.IsString ? " COLLATE TSQL_CI" : ""))) + ")");
 			string insert = $"INSERT INTO {table} VALUES ({string.Join(", ", rs.Cols.Select((c, k) => "@c" + k))})";
 			foreach (var row in rs.Rows) E.Query(insert, p => row[int.Parse(p.Substring(2))]);
 			S.RowCount = rs.Rows.Count;

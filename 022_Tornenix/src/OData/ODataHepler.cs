@@ -17,6 +17,21 @@ namespace Tornenix.OData
 	/// turned into a predicate by ODataSemanticAstWhereVisitor; $orderby and $select go through
 	/// Dynamic LINQ.
 	/// </summary>
+	internal static class EdmPrimitiveKinds
+	{
+		/// <summary>
+		/// The OData primitive kind of each CLR type that a model's properties map.
+		/// </summary>
+		internal static readonly Dictionary<Type, EdmPrimitiveTypeKind> OfClrType = new Dictionary<Type, EdmPrimitiveTypeKind>
+		{
+			[typeof(string)] = EdmPrimitiveTypeKind.String, [typeof(char)] = EdmPrimitiveTypeKind.String, [typeof(bool)] = EdmPrimitiveTypeKind.Boolean,
+			[typeof(byte)] = EdmPrimitiveTypeKind.Byte, [typeof(short)] = EdmPrimitiveTypeKind.Int16, [typeof(int)] = EdmPrimitiveTypeKind.Int32,
+			[typeof(long)] = EdmPrimitiveTypeKind.Int64, [typeof(decimal)] = EdmPrimitiveTypeKind.Decimal, [typeof(double)] = EdmPrimitiveTypeKind.Double,
+			[typeof(float)] = EdmPrimitiveTypeKind.Single, [typeof(Guid)] = EdmPrimitiveTypeKind.Guid, [typeof(DateTime)] = EdmPrimitiveTypeKind.DateTimeOffset,
+			[typeof(DateTimeOffset)] = EdmPrimitiveTypeKind.DateTimeOffset, [typeof(TimeSpan)] = EdmPrimitiveTypeKind.Duration, [typeof(byte[])] = EdmPrimitiveTypeKind.Binary,
+		};
+	}
+
 	internal static class ODataHepler<T> where T : class
 	{
 		private static readonly Lazy<(IEdmModel model, IEdmEntityType type, IEdmEntitySet set)> model = new Lazy<(IEdmModel, IEdmEntityType, IEdmEntitySet)>(buildModel);
@@ -51,7 +66,7 @@ namespace Tornenix.OData
 			foreach (var p in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
 			{
 				var clr = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-				if (primitiveKinds.TryGetValue(clr.IsEnum ? typeof(string) : clr, out var kind))
+				if (EdmPrimitiveKinds.OfClrType.TryGetValue(clr.IsEnum ? typeof(string) : clr, out var kind))
 					type.AddStructuralProperty(p.Name, kind, !p.PropertyType.IsValueType || clr != p.PropertyType);
 			}
 			var container = new EdmEntityContainer("Tornenix.OData", "Container");
@@ -60,15 +75,6 @@ namespace Tornenix.OData
 			edmModel.AddElement(container);
 			return (edmModel, type, set);
 		}
-
-		private static readonly Dictionary<Type, EdmPrimitiveTypeKind> primitiveKinds = new Dictionary<Type, EdmPrimitiveTypeKind>
-		{
-			[typeof(string)] = EdmPrimitiveTypeKind.String, [typeof(char)] = EdmPrimitiveTypeKind.String, [typeof(bool)] = EdmPrimitiveTypeKind.Boolean,
-			[typeof(byte)] = EdmPrimitiveTypeKind.Byte, [typeof(short)] = EdmPrimitiveTypeKind.Int16, [typeof(int)] = EdmPrimitiveTypeKind.Int32,
-			[typeof(long)] = EdmPrimitiveTypeKind.Int64, [typeof(decimal)] = EdmPrimitiveTypeKind.Decimal, [typeof(double)] = EdmPrimitiveTypeKind.Double,
-			[typeof(float)] = EdmPrimitiveTypeKind.Single, [typeof(Guid)] = EdmPrimitiveTypeKind.Guid, [typeof(DateTime)] = EdmPrimitiveTypeKind.DateTimeOffset,
-			[typeof(DateTimeOffset)] = EdmPrimitiveTypeKind.DateTimeOffset, [typeof(TimeSpan)] = EdmPrimitiveTypeKind.Duration, [typeof(byte[])] = EdmPrimitiveTypeKind.Binary,
-		};
 
 		/// <summary>
 		/// The parsed tree in the node kinds ODataSemanticAstWhereVisitor visits.

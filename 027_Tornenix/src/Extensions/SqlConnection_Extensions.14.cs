@@ -98,9 +98,8 @@ namespace Tornenix.Extensions
         {
             var openIfClosed = conn.OpenIfClosed();
             using (var dco = new GenericDataContext(conn))
-            using (var cmd = new SqlCommand(query, conn, conn.GetTransaction()))
+            using (var cmd = conn.CreateCommand(query, parameters))
             {
-                cmd.Parameters.AddRange(parameters);
                 List<TResult> rm;
                 using (var reader = cmd.ExecuteReader())
                     rm = dco.Translate<TResult>(reader).ToList();

@@ -29,21 +29,11 @@ namespace Tornenix.Sme.Core.TornenixDB
 		private Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.PreferenzaRec preferenza;
 
 		/// <summary>
-		/// The company's preferences (the first row of Preferenza: the decimals of quantities), read once, in 024's record.
+		/// The company's preferences (the first row of Preferenza: the decimals of quantities), read once by 024's older cut
+		/// of the company database on this connection.
 		/// </summary>
 		public Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.PreferenzaRec Preferenza
-		{
-			get
-			{
-				if (preferenza == null)
-					using (var dr = ExecuteReader("Select Top 1 DecimaliQta, DecimaliQtaDB From Preferenza"))
-					{
-						dr.Read();
-						preferenza = new Vallarex.Calbenix.Dranotra.DranotraAdbDB_old.PreferenzaRec(Convert.ToInt32(dr[0]), Convert.ToInt32(dr[1]));
-					}
-				return preferenza;
-			}
-		}
+			=> preferenza ?? (preferenza = new Vallarex.Calbenix.Dranotra.DranotraAdbDB_old(Connection).Preferenza);
 
 		/// <summary>
 		/// Each time the connection opens, the session's operator (id, terminal and code) is written to its

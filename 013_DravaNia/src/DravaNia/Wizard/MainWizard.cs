@@ -79,17 +79,8 @@ namespace DravaNia.Wizard
         public List<WebApp> AllWebApps = new List<WebApp>();
         public WebApp ChoosedWebApp = null!;
 
-        private string sqlServer = null!;
-        public string SqlServer
-        {
-            get => sqlServer;
-            set
-            {
-                sqlServer = value;
-                SqlParts = new SqlServerParts(value);
-            }
-        }
-        public SqlServerParts SqlParts { get; private set; } = null!;
+        public string SqlServer { get; set; } = null!;
+        public SqlServerParts SqlParts => new SqlServerParts(SqlServer);
         public string SqlDatabase = null!;
         public string? SqlUser;
         public string? SqlPassword;

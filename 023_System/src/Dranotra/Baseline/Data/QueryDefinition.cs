@@ -139,6 +139,17 @@ public class QueryDefinition
     /// </summary>
     private ODataQueryOptionParser parser(string option, string text)
     {
+        var (model, type, set) = edm ??= buildModel();
+        return new ODataQueryOptionParser(model, type, set, new Dictionary<string, string> { [option] = text });
+    }
+
+    /// <summary>
+    /// The model of the query's columns, built at the first option parsed.
+    /// </summary>
+    private (IEdmModel, IEdmEntityType, IEdmEntitySet)? edm;
+
+    private (IEdmModel, IEdmEntityType, IEdmEntitySet) buildModel()
+    {
         var model = new EdmModel();
         var type = new EdmEntityType("Dranotra.Baseline.Data", name);
         foreach (var column in columns)
@@ -146,23 +157,14 @@ public class QueryDefinition
             var metaCol = CacheDefinition.DatabaseMetadata.AllColumns.FirstOrDefault(e => e.Table.TableFullName == column.Source_TableName && e.Name == column.Source_ColumnName)
                           ?? throw new Exception("Metadata of column " + column.Source_ColumnName + " cannot be null");
             var clrType = Nullable.GetUnderlyingType(metaCol.Type) ?? metaCol.Type;
-            type.AddStructuralProperty(propertyName(column), edmKinds.TryGetValue(clrType, out var kind) ? kind : EdmPrimitiveTypeKind.String, metaCol.Nullable);
+            type.AddStructuralProperty(propertyName(column), Tornenix.OData.EdmPrimitiveKinds.OfClrType.TryGetValue(clrType, out var kind) ? kind : EdmPrimitiveTypeKind.String, metaCol.Nullable);
         }
         var container = new EdmEntityContainer("Dranotra.Baseline.Data", "Container");
         var set = container.AddEntitySet(name, type);
         model.AddElement(type);
         model.AddElement(container);
-        return new ODataQueryOptionParser(model, type, set, new Dictionary<string, string> { [option] = text });
+        return (model, type, set);
     }
-
-    private static readonly Dictionary<Type, EdmPrimitiveTypeKind> edmKinds = new Dictionary<Type, EdmPrimitiveTypeKind>
-    {
-        [typeof(string)] = EdmPrimitiveTypeKind.String, [typeof(bool)] = EdmPrimitiveTypeKind.Boolean, [typeof(byte)] = EdmPrimitiveTypeKind.Byte,
-        [typeof(short)] = EdmPrimitiveTypeKind.Int16, [typeof(int)] = EdmPrimitiveTypeKind.Int32, [typeof(long)] = EdmPrimitiveTypeKind.Int64,
-        [typeof(decimal)] = EdmPrimitiveTypeKind.Decimal, [typeof(double)] = EdmPrimitiveTypeKind.Double, [typeof(float)] = EdmPrimitiveTypeKind.Single,
-        [typeof(Guid)] = EdmPrimitiveTypeKind.Guid, [typeof(DateTime)] = EdmPrimitiveTypeKind.DateTimeOffset, [typeof(DateTimeOffset)] = EdmPrimitiveTypeKind.DateTimeOffset,
-        [typeof(TimeSpan)] = EdmPrimitiveTypeKind.Duration, [typeof(byte[])] = EdmPrimitiveTypeKind.Binary,
-    };
 
     /// <summary>
     /// Which parts of a query the JSON serializer writes.
