@@ -39,11 +39,12 @@ namespace Tests
 			return JObject.Parse(body);
 		}
 
-		private JObject post(string path, object data)
+		private JObject post(string path, object data, string cookie = null)
 		{
 			using (var client = new WebClient())
 			{
 				client.Headers[HttpRequestHeader.ContentType] = "application/json";
+				if (cookie != null) client.Headers[HttpRequestHeader.Cookie] = cookie;
 				return JObject.Parse(client.UploadString(site.Url + path, JsonConvert.SerializeObject(data)));
 			}
 		}
@@ -92,6 +93,20 @@ namespace Tests
 			// Cd_ARClasse2 deleted, Descrizione updated, Sconto inserted (Selectable given by the database); ColOrder as sent.
 			Assert.Equal(new[] { "Sconto:60:1:True", "Descrizione:250:2:True" },
 				columns.Select(c => $"{c["dataField"]}:{c["width"]}:{c["ColOrder"]}:{c["selectable"]}"));
+		}
+
+		[Fact]
+		public void StandardColumnsAreSavedOnEveryRequestOfASession()
+		{
+			// The session's DranotraUser keeps its ADB from request to request; the module closes its connection after each.
+			string cookie = site.Get("AWF/Browse/VBReparto").Cookie.Split(';')[0];
+
+			foreach (var width in new[] { 70, 90 })
+			{
+				var sent = new[] { new { dataField = "Descrizione", name = "Descrizione", width } };
+				Assert.Equal("OK", (string)post("AWF/Browse/StandardColumns/VBReparto", new { columns = sent }, cookie)["result"]);
+				Assert.Equal(width, (int)get("AWF/Browse/StandardColumns/VBReparto")["data"].Single()["width"]);
+			}
 		}
 
 		[Fact]

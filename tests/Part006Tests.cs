@@ -244,6 +244,15 @@ Insert Into ConfigData (Ud_ConfigData, DataTAG, DataXML) Values ('3E2A0078-A38A-
 		}
 
 		[Fact]
+		public void PickingListFromDocumentsWithNoneSelectedGoesBackToTheListsPage()
+		{
+			var (status, _, location) = site.Send("LogisticaFashion/PickingList/CreateMode2Step1?doCode=DDT&warehouseCode=00001");
+
+			Assert.Equal((302, "/PelsaVex/LogisticaFashion/PickingList"), (status, location));
+			Assert.Contains("<h2>Picking list</h2>", page("PickingList"));
+		}
+
+		[Fact]
 		public void ConversionTakesTheShippingDataThatTheSettingsEnable()
 		{
 			string id = newPickingList("CreateMode1Step1/DDT", "customerCode=C000001&warehouseCode=00002");

@@ -81,7 +81,7 @@ namespace PelsaVex.LogisticaFashion.Controllers
 
             if (String.IsNullOrEmpty(formItemName) && doTesSelected == null)
             {
-                return RedirectToAction("Default");
+                return RedirectToAction("Index");
             }
             else
             {

@@ -58,6 +58,8 @@ namespace PelsaVex
                     connFirstAccess = false;
                     OnConnectionFirstAccess();
                 }
+                else if (autoOpenConnection)
+                    connection.OpenIfClosed();
                 return connection;
             }
         }
