@@ -3,7 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Linq;
+using HtmlScript.VSIX;
+using Microsoft.VisualStudio.Editor.Commanding;
 using TelsaVel.Extension;
+using TelsaVel.Extension.ContextMenu;
 using Xunit;
 
 namespace Tests
@@ -105,6 +108,40 @@ namespace Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void TheManifestAndTheCommandTableNameThePackagesAssetsAndCommands()
+        {
+            var asm = typeof(Configuration).Assembly;
+            XDocument Built(string file) => XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
+
+            // Visual Studio loads the dll as a MEF component (classifier, outliner, InsertGuid) and the package from its pkgdef.
+            XNamespace vsx = "http://schemas.microsoft.com/developer/vsx-schema/2011";
+            var assets = Built("source.extension.vsixmanifest").Descendants(vsx + "Asset").ToDictionary(a => (string)a.Attribute("Type"), a => (string)a.Attribute("Path"));
+            Assert.Equal("|%CurrentProject%|", assets["Microsoft.VisualStudio.MefComponent"]);
+            Assert.Equal("|%CurrentProject%;PkgdefProjectOutputGroup|", assets["Microsoft.VisualStudio.VsPackage"]);
+
+            // The table's GUIDs and ids are PackageGuids' and PackageIds'.
+            XNamespace ct = "http://schemas.microsoft.com/VisualStudio/2005-10-18/CommandTable";
+            var table = Built("TelsaVelExtension.vsct");
+            Guid PackageGuid(string name) => (Guid)asm.GetType("TelsaVel.Extension.PackageGuids").GetField(name).GetValue(null);
+            int PackageId(string name) => (int)asm.GetType("TelsaVel.Extension.PackageIds").GetField(name).GetValue(null);
+            foreach (var symbol in table.Descendants(ct + "GuidSymbol"))
+            {
+                Assert.Equal(PackageGuid((string)symbol.Attribute("name")), Guid.Parse((string)symbol.Attribute("value")));
+                foreach (var id in symbol.Elements(ct + "IDSymbol"))
+                    Assert.Equal(PackageId((string)id.Attribute("name")), Convert.ToInt32((string)id.Attribute("value"), 16));
+            }
+
+            // Its buttons are the commands that the package registers (ids 256-272 under the file, folder and project
+            // GUIDs) and InsertGuid's binding, which the key binding names; the package is ContextMenuItemPackage.
+            (Guid, int) Command(XElement e) => (PackageGuid((string)e.Attribute("guid")), PackageId((string)e.Attribute("id")));
+            var binding = typeof(InsertGuid).GetCustomAttributes(typeof(CommandBindingAttribute), false).Cast<CommandBindingAttribute>().Single();
+            var registered = from guid in new[] { "guidFile", "guidFolder", "guidProject" } from id in Enumerable.Range(256, 17) select (PackageGuid(guid), id);
+            Assert.Equal(registered.Append((Guid.Parse(binding.CommandSet), (int)binding.CommandId)).OrderBy(c => c), table.Descendants(ct + "Button").Select(Command).OrderBy(c => c));
+            Assert.Equal((Guid.Parse(binding.CommandSet), (int)binding.CommandId), Command(table.Descendants(ct + "KeyBinding").Single()));
+            Assert.Equal(typeof(ContextMenuItemPackage).GUID, PackageGuid((string)table.Descendants(ct + "Commands").Single().Attribute("package")));
         }
     }
 }

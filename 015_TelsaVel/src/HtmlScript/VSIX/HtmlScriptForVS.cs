@@ -194,7 +194,7 @@ namespace HtmlScript.VSIX
         /// </summary>
         public IEnumerable<ITagSpan<IOutliningRegionTag>> GetTags(NormalizedSnapshotSpanCollection spans)
         {
-            if (this.buffer.CurrentSnapshot is ITextSnapshot  sourceSnapshot && spans.Count != 0)
+            if (this.buffer?.CurrentSnapshot is ITextSnapshot  sourceSnapshot && spans.Count != 0)
             {
                 ITextSnapshot snapshotSpan = this.buffer.CurrentSnapshot;
                 SnapshotSpan span = spans[0];
