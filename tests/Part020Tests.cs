@@ -557,6 +557,7 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 		public const string RestUser = "TornenixRest dGVzdHVzZXI6cHdk"; // testuser:pwd
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "ErpWeb-" + Guid.NewGuid().ToString("N"));
 		private System.Diagnostics.Process host;
+		private bool systemMade;
 		public string Url;
 		public string ConnectionString;
 
@@ -584,6 +585,12 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 					"Insert Into VL (Cd_VL, Descrizione) Values ('USD', 'Dollaro USA')",
 					"Insert Into VL (Cd_VL, Descrizione) Values ('CHF', 'Franco svizzero')" })
 					new System.Data.SqlClient.SqlCommand(sql, conn).ExecuteNonQuery();
+				// The sessions' tables in ADB_System, which belongs to the server: made here (and dropped at the end) unless another test has.
+				systemMade = (int)new System.Data.SqlClient.SqlCommand("Select Count(*) From sys.databases Where name = 'ADB_System'", conn).ExecuteScalar() == 0;
+				if (systemMade) new System.Data.SqlClient.SqlCommand("Create Database ADB_System", conn).ExecuteNonQuery();
+				conn.ChangeDatabase("ADB_System");
+				if (new System.Data.SqlClient.SqlCommand("Select Object_Id('rst.Sessions')", conn).ExecuteScalar() is DBNull)
+					new System.Data.SqlClient.SqlCommand(File.ReadAllText(Path.Combine(siteSource(), "App_Data", "ADB_System.sql")), conn).ExecuteNonQuery();
 			}
 
 			string source = siteSource();
@@ -634,12 +641,72 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 				return ((int)response.StatusCode, response.Headers, reader.ReadToEnd());
 		}
 
+		/// <summary>A step of the sign-in page's handshake: the form field "handshake" posted to the page, as its script does.</summary>
+		public (int Status, string Cookie, string Body) Handshake(string value)
+		{
+			var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Url + "index.html");
+			request.Method = "POST";
+			request.ContentType = "application/x-www-form-urlencoded";
+			request.Timeout = 180000;
+			byte[] body = System.Text.Encoding.UTF8.GetBytes("handshake=" + Uri.EscapeDataString(value));
+			using (var stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
+			System.Net.HttpWebResponse response;
+			try { response = (System.Net.HttpWebResponse)request.GetResponse(); }
+			catch (System.Net.WebException e) when (e.Response != null) { response = (System.Net.HttpWebResponse)e.Response; }
+			using (response)
+			using (var reader = new StreamReader(response.GetResponseStream()))
+				return ((int)response.StatusCode, response.Headers["Set-Cookie"], reader.ReadToEnd());
+		}
+
 		public void Dispose()
 		{
 			if (host != null && !host.HasExited) host.Kill();
 			host?.WaitForExit(5000);
 			try { Directory.Delete(folder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+			if (!systemMade) return;
+			System.Data.SqlClient.SqlConnection.ClearAllPools();
+			using (var conn = new System.Data.SqlClient.SqlConnection(ConnectionString))
+			{
+				conn.Open();
+				conn.ChangeDatabase("master");
+				new System.Data.SqlClient.SqlCommand("Drop Database ADB_System", conn).ExecuteNonQuery();
+			}
 		}
+	}
+
+	[Fact]
+	public void BrowserSignsInThroughTheHandshakeAsFarAsTheSessionsStart()
+	{
+		var page = site.Send("GET", "index.html");
+		Func<string, string, JObject, JObject> credentials = (user, password, step) => { step["Username"] = user; step["Password"] = password; return step; };
+		var steps = new List<JObject> { JObject.Parse(site.Handshake("[]").Body) };
+		for (int i = 0; i < 3; i++)
+			steps.Add(JObject.Parse(site.Handshake(credentials("testuser", "wrong", steps[steps.Count - 1]).ToString()).Body));
+		var signIn = site.Handshake(credentials("testuser", "pwd", JObject.Parse(site.Handshake("[]").Body)).ToString());
+		string sessionId = System.Text.RegularExpressions.Regex.Match(signIn.Cookie ?? "", "TornenixErpSessionCookie=([0-9a-f]{32})").Groups[1].Value;
+
+		// The sign-in page: the form and its script in place of the page's markers.
+		Assert.Equal(401, page.Status);
+		Assert.Contains("name=\"Username\"", page.Body);
+		Assert.Contains("handshake=", page.Body);
+		Assert.DoesNotContain("/*%SCRIPT%*/", page.Body);
+		// Credentials asked again after each wrong password, with the captcha's image from the third.
+		Assert.All(steps, s => Assert.Equal(1, (int)s["Level"]));
+		Assert.Equal(new[] { false, false, false, true }, steps.Select(s => ((string)s["Image"]).StartsWith("data:image/png")));
+		// Signed in: the session is written, then its start runs the database's own asp_ors2Init, which the stand-in lacks.
+		Assert.Equal(500, signIn.Status);
+		using (var conn = new SqlConnection(server.ConnectionString("ADB_System")))
+		{
+			conn.Open();
+			Assert.Equal("testuser", conn.ExecScalar<string>("Select Cd_Operatore From rst.Sessions S Join ADB_P020..Operatore O On O.Id_Operatore = S.IdUser Where SessionId = @id", sessionId.ToSqlParameter("@id")));
+			// The same user under an id this site's memory doesn't hold: read from rst.Sessions.
+			conn.ExecNonQuery("Insert Into rst.Sessions (SessionId, [Database], IdUser, Language, Data) Select @copy, [Database], IdUser, Language, Data From rst.Sessions Where SessionId = @id",
+				sessionId.ToSqlParameter("@id"), new string('f', 32).ToSqlParameter("@copy"));
+		}
+		// A request of the session, and of its copy, is the operator's: the licence check sends it to Issue.aspx; an unknown one signs in.
+		Assert.Equal("/Issue.aspx", site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + sessionId)).Headers["Location"]);
+		Assert.Equal("/Issue.aspx", site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + new string('f', 32))).Headers["Location"]);
+		Assert.Equal(401, site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + new string('e', 32))).Status);
 	}
 
 	[Fact]
@@ -703,5 +770,21 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 
 		Assert.Equal("[{\"Descrizione\":\"Franco svizzero\",\"Cd_VL\":\"CHF\"},{\"Descrizione\":\"Euro\",\"Cd_VL\":\"EUR\"}]",
 			Newtonsoft.Json.JsonConvert.SerializeObject(answer));
+	}
+
+	[Fact]
+	public void CurrencyModelAndOperatorsAreReadWithEveryColumnThat019Maps()
+	{
+		new StandInConfig(Path.GetTempPath(), site.ConnectionString);
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Model/VL/CHF", ""), new HttpResponse(new StringWriter()));
+
+		var model = (Tornenix.ERP.CDM.VL.Model)((OkNegotiatedContentResult<Tornenix.Remoting.ModelData>)new Tornenix.ERP.CDM.VL.ModelVLController().Load("CHF")).Content.md;
+		List<Operatore> operators;
+		using (var dc = new DC(site.ConnectionString))
+			operators = dc.GetTable<Operatore>().ToList();
+
+		Assert.Equal(("Franco svizzero", (byte)2, false), (model.VL[0].Descrizione, model.VL[0].DecimaliPrzUn, model.VL[0].Euro));
+		Assert.NotNull(model.VL[0].Ts);
+		Assert.Equal(("testuser", false, (byte)1), (operators[0].Cd_Operatore, operators[0].Gruppo, operators[0].DranotraWebAccess));
 	}
 }

@@ -2,7 +2,8 @@
 -- their plainest form (the columns its code reads): the schema's IXTEREN version, which the start compares with the
 -- build's (AssemblyInfo.cs of 020); the licence entries (aad.License: the licence checks read them; none is ever
 -- written here); the operators with their sign-in and session columns (ErpAuth, ErpApp.fillUserErp); the firm's
--- sign-in rules (Preferenza's GDPR columns); the operators' rights on document types; the currencies (Query/VL).
+-- sign-in rules (Preferenza's GDPR columns); the operators' rights on document types; the currencies (Query/VL). The
+-- operators and the currencies also hold the columns that 019's entities map (Operatore, VL), which its reads select.
 Create Table Version (DbVersion Int Not Null, DbSubVersion Int Not Null);
 Insert Into Version (DbVersion, DbSubVersion) Values (1, 0);
 Create Table aad.License (Name VarChar(100) Not Null Primary Key, Value Sql_Variant Null);
@@ -32,8 +33,29 @@ Create Table Operatore (
 	AccountValidated Bit Not Null Default 0,
 	LastAccessDateWeb SmallDateTime Null,
 	GDPR_PasswordValidFrom SmallDateTime Null,
-	GDPR_PasswordHistory VarChar(Max) Null
+	GDPR_PasswordHistory VarChar(Max) Null,
+	Gruppo Bit Not Null Default 0,
+	WinEnabled Bit Not Null Default 0,
+	WebEnabled Bit Not Null Default 0,
+	LastRightLevel TinyInt Not Null Default 0,
+	LastAccessDate SmallDateTime Null,
+	Image VarBinary(Max) Null,
+	ImageLen Int Null
 );
 Create Table Preferenza (GDPR_Enabled Bit Not Null Default 0, GDPR_PasswordValidity Int Not Null Default 0, GDPR_AlwaysUseOtp Bit Not Null Default 0);
 Create Table OperatoreDO_DranotraWeb (Id_Operatore Int Not Null, Cd_Operatore VarChar(20) Not Null, Cd_Do Char(3) Not Null, TipoDocumento Char(1) Null, CliFor Char(1) Null, Access Int Null);
-Create Table VL (Cd_VL Char(3) Not Null Primary Key, Descrizione VarChar(30) Not Null);
+Create Table VL (
+	Cd_VL Char(3) Not Null Primary Key,
+	Decimali TinyInt Not Null Default 2,
+	DecimaliPrzUn TinyInt Not Null Default 2,
+	Descrizione VarChar(30) Not Null,
+	Euro Bit Not Null Default 0,
+	EuroCambio Numeric(18, 6) Null,
+	EuroData SmallDateTime Null,
+	PicNor VarChar(20) Null,
+	PicNorPrzUn VarChar(20) Null,
+	PicSep VarChar(20) Null,
+	PicSepPrzUn VarChar(20) Null,
+	Simbolo NChar(2) Null,
+	Ts Timestamp
+);
