@@ -56,13 +56,14 @@ namespace Tests
 		public void Navigation_ShowsTheElementsOfTheRoleAndLicence_InSequence_AnUnknownPageIsRefused()
 		{
 			const string vendite = "11111111-1111-1111-1111-111111111111", fatturato = "22222222-2222-2222-2222-222222222222";
+			// No element has a second description: the page reads it as a string all the same.
 			exec("Insert Into BIElem (Ud_BIElem, Ud_Parent, Sequenza, TipoElem, Titolo, Descrizione1, Descrizione2, Content, Immagine, WebRole) Values "
-				+ $"('{vendite}', Null, 0, 0, 'Vendite', 'Analisi delle vendite', '', 'MainPage', 'vendite.png', 32), "
-				+ $"('{fatturato}', '{vendite}', 0, 3, 'Fatturato', 'Per cliente', '', 'Fatturato.aspx', 'f.png', 32), "
-				+ "('33333333-3333-3333-3333-333333333333', Null, 1, 3, 'Provvigioni', 'Degli agenti', '', 'Provv.aspx', 'p.png', 2)", "ADB_System");
+				+ $"('{vendite}', Null, 0, 0, 'Vendite', 'Analisi delle vendite', Null, 'MainPage', 'vendite.png', 32), "
+				+ $"('{fatturato}', '{vendite}', 0, 3, 'Fatturato', 'Per cliente', Null, 'Fatturato.aspx', 'f.png', 32), "
+				+ "('33333333-3333-3333-3333-333333333333', Null, 1, 3, 'Provvigioni', 'Degli agenti', Null, 'Provv.aspx', 'p.png', 2)", "ADB_System");
 			exec("Insert Into BIElem (Ud_BIElem, Ud_Parent, Ud_BIAfter, Sequenza, TipoElem, Titolo, Descrizione1, Descrizione2, Content, Immagine, WebRole, Modulo) Values "
-				+ $"('44444444-4444-4444-4444-444444444444', '{vendite}', '{fatturato}', 0, 3, 'Margini', 'Per articolo', '', 'Margini.aspx', 'm.png', 32, Null), "
-				+ "('55555555-5555-5555-5555-555555555555', Null, Null, 0, 3, 'Magazzino', 'Dal data warehouse', '', 'Dw.aspx', 'd.png', 32, '.BI_DW')");
+				+ $"('44444444-4444-4444-4444-444444444444', '{vendite}', '{fatturato}', 0, 3, 'Margini', 'Per articolo', Null, 'Margini.aspx', 'm.png', 32, Null), "
+				+ "('55555555-5555-5555-5555-555555555555', Null, Null, 0, 3, 'Magazzino', 'Dal data warehouse', Null, 'Dw.aspx', 'd.png', 32, '.BI_DW')");
 			string cookie = signedIn("TITOLARE", 32);
 
 			// The agents' element is another role's, the warehouse's needs a licence module the licence lacks.

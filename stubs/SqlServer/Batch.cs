@@ -198,7 +198,7 @@ namespace SqlServerStandIn
 			var rw = new Rewrite(this);
 			string sql = rw.Statement(t);
 			if (rw.IntoTable != null) { selectInto(rw, sql); return; }
-			var rs = run(rw, sql, rw.Star ? null : rw.Types, rw.Star ? null : rw.Names);
+			var rs = run(rw, sql, rw.Star ? null : rw.Types(sql), rw.Star ? null : rw.Names);
 			S.RowCount = rs.Rows.Count;
 			if (rw.AssignVars.Count > 0)
 			{
@@ -211,7 +211,7 @@ namespace SqlServerStandIn
 
 		private void selectInto(Rewrite rw, string sql)
 		{
-			var rs = run(rw, sql, rw.Star ? null : rw.Types, rw.Star ? null : rw.Names);
+			var rs = run(rw, sql, rw.Star ? null : rw.Types(sql), rw.Star ? null : rw.Names);
 			foreach (var c in rs.Cols)
 				if (string.IsNullOrEmpty(c.Name)) throw new SqlError(1038, "An object or column name is missing or empty. For SELECT INTO statements, verify each column has a name.", 15);
 			string name = rw.IntoTable[^1];
@@ -230,8 +230,11 @@ namespace SqlServerStandIn
 			string sql = rw.Statement(t);
 			ushort cmd = verb == "INSERT" ? TdsWriter.CmdInsert : verb == "UPDATE" ? TdsWriter.CmdUpdate : TdsWriter.CmdDelete;
 			if (S.FmtOnly) { count(cmd, 0); return; }
+			var setVars = rw.SetVarsSelect == null ? null : run(rw, rw.SetVarsSelect, null, null);
 			var rs = run(rw, sql, null, null);
 			S.RowCount = rw.Returning ? rs.Rows.Count : rs.Changes;
+			if (setVars?.Rows.Count > 0)
+				for (int k = 0; k < rw.SetVars.Count; k++) assign(rw.SetVars[k], setVars.Rows[^1][k]);
 			if (verb == "INSERT" && rw.InsertTarget is var (alias, table)
 				&& E.Query($"SELECT sql FROM {Engine.Q(alias)}.sqlite_master WHERE type = 'table' AND name = @n", _ => table).Rows.FirstOrDefault()?[0] is string create
 				&& create.Contains("AUTOINCREMENT", StringComparison.OrdinalIgnoreCase))

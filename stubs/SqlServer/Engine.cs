@@ -167,6 +167,10 @@ namespace SqlServerStandIn
 		}
 
 		private SqlType columnType(sqlite3_stmt stmt, int i, List<object[]> rows, SqlType said)
+			=> declared(stmt, i) ?? said ?? Values.TypeOf(rows.Select(r => r[i]));
+
+		/// <summary>The type of the table column that a result column is, or null.</summary>
+		private SqlType declared(sqlite3_stmt stmt, int i)
 		{
 			string decl = raw.sqlite3_column_decltype(stmt, i).utf8_to_string();
 			if (decl != null && decl.Equals("INTEGER", StringComparison.OrdinalIgnoreCase))
@@ -179,9 +183,16 @@ namespace SqlServerStandIn
 				if (t != null) return t;
 				decl = null;
 			}
-			var type = SqlType.Parse(decl) ?? said;
-			if (type != null) return type;
-			return Values.TypeOf(rows.Select(r => r[i]));
+			return SqlType.Parse(decl);
+		}
+
+		/// <summary>The type of the table column that result column <paramref name="i"/> of <paramref name="sql"/> is, the
+		/// statement only prepared; null when it is none or does not prepare.</summary>
+		public SqlType DeclaredType(string sql, int i)
+		{
+			if (raw.sqlite3_prepare_v2(Db, sql, out sqlite3_stmt stmt, out string _) != raw.SQLITE_OK) return null;
+			try { return i < raw.sqlite3_column_count(stmt) ? declared(stmt, i) : null; }
+			finally { raw.sqlite3_finalize(stmt); }
 		}
 
 		/// <summary>For browse mode: the table and column a result column reads (SQLite's table "s.name" is schema s,

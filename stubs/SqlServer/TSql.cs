@@ -7,7 +7,7 @@
 //   the datepart of DATEADD/DATEDIFF/DATEPART/DATENAME -> a string; @@ROWCOUNT and the other @@ values -> the session's;
 //   SCOPE_IDENTITY() -> the session's; WITH (NOLOCK) and other table hints -> dropped; LIKE keeps T-SQL's patterns ([_],
 //   [a-z], [^x]) through a like() of its own; INSERT ... OUTPUT INSERTED.x -> RETURNING x; SELECT ... INTO #t; an xml
-//   column's value('path', 'type') -> tsql_xml_value.
+//   column's value('path', 'type') -> tsql_xml_value; UPDATE ... FROM's SET @variable = expr -> a SELECT before it.
 // What it refuses, with SQL Server's syntax error (156) saying so: WHILE loops, cursors, TRY/CATCH, MERGE, APPLY, PIVOT,
 // TOP n PERCENT / WITH TIES, UPDATE/DELETE TOP, FOR XML/JSON, CREATE PROCEDURE/FUNCTION/TRIGGER, ALTER TABLE other than
 // ADD/DROP COLUMN, IDENTITY on a column that is not the table's single primary key column.
@@ -342,12 +342,17 @@ namespace SqlServerStandIn
 		private readonly Batch b;
 		private Engine E => b.E;
 
-		/// <summary>For the statement's first SELECT: the type and the name of each column that the T-SQL says (null where
-		/// it does not); not given when the list has a *.</summary>
-		public List<SqlType> Types = new List<SqlType>();
+		/// <summary>For the statement's first SELECT: the expression of each column with its SQLite text (null for a plain
+		/// column, which SQLite types), and the name that the T-SQL says (null where it does not); not given when the list
+		/// has a *.</summary>
+		private readonly List<(List<Node> expr, string text)> items = new List<(List<Node> expr, string text)>();
 		public List<string> Names = new List<string>();
 		public bool Star;
 		public List<string> AssignVars = new List<string>();
+		/// <summary>An UPDATE ... FROM's SET @variable = expression items: the variables, and the SELECT of their values over
+		/// the rows it updates (read before the update; the last row's are assigned).</summary>
+		public List<string> SetVars = new List<string>();
+		public string SetVarsSelect;
 		public List<string> IntoTable;
 		public (string alias, string table)? InsertTarget;
 		public bool Returning;
@@ -712,14 +717,23 @@ namespace SqlServerStandIn
 			string where = whereAt < end ? Seq(ns.GetRange(whereAt + 1, end - whereAt - 1), false) : null;
 			string row = Q(target) + ".rowid";
 			var sets = new List<string>();
+			var values = new List<string>();
 			foreach (var item in TSql.SplitComma(ns, setAt + 1, fromAt))
 			{
+				if (item.Count > 2 && item[0].T?.K == TK.Var && item[1].Op("="))
+				{
+					b.CheckVariable(item[0].T.V);
+					SetVars.Add(item[0].T.V);
+					values.Add(Seq(item.GetRange(2, item.Count - 2), false));
+					continue;
+				}
 				int k = 0;
 				var column = Chain(item, ref k);
 				if (column == null || k >= item.Count || !item[k].Op("=")) throw SqlError.Unsupported("SET");
 				sets.Add(Q(column[^1]) + " = (SELECT " + Seq(item.GetRange(k + 1, item.Count - k - 1), false) + " " + from
 					+ " WHERE " + (where != null ? "(" + where + ") AND " : "") + row + " = \"__target\".rowid)");
 			}
+			if (values.Count > 0) SetVarsSelect = "SELECT " + string.Join(", ", values) + " " + from + (where != null ? " WHERE " + where : "");
 			return "UPDATE " + TableRef(table, out _, out _) + " AS \"__target\" SET " + string.Join(", ", sets)
 				+ " WHERE \"__target\".rowid IN (SELECT " + row + " " + from + (where != null ? " WHERE " + where : "") + ")";
 		}
@@ -865,28 +879,44 @@ namespace SqlServerStandIn
 				alias = item[^1].T.V;
 				expr = item.GetRange(0, item.Count - 1);
 			}
+			var text = Seq(expr, false);
 			if (annotate)
 			{
 				bool star = expr.Count > 0 && expr[^1].Op("*") && (expr.Count == 1 || expr[^2].Op("."));
 				Star |= star;
 				bool column = expr.All(n => !n.G && (n.T.IsName || n.Op(".")));
-				Types.Add(typeOf(expr));
+				items.Add((expr, column ? null : text));
 				Names.Add(alias ?? (column || star ? null : ""));
 			}
-			var text = Seq(expr, false);
 			return alias == null ? text : text + " AS " + Q(alias);
 		}
 
-		/// <summary>The type that an expression of a select list says: CONVERT/CAST's, or a function's known result type.</summary>
-		private SqlType typeOf(List<Node> expr)
+		/// <summary>The type that each column of the first SELECT says (null where it does not), a column it reads typed as
+		/// SQLite gives it in <paramref name="sql"/>, this statement rewritten, with the column in the expression's place.</summary>
+		public List<SqlType> Types(string sql)
+			=> items.Select((item, k) => typeOf(item.expr, item.text == null ? null : parts => E.DeclaredType(sql.Replace(item.text, columnRef(parts)), k))).ToList();
+
+		/// <summary>The type that an expression of a select list says: CONVERT/CAST's, a function's known result type, a
+		/// string literal's, a string concatenation's or CASE's of strings, or that of a column it reads (through
+		/// <paramref name="column"/>).</summary>
+		private SqlType typeOf(List<Node> expr, Func<List<string>, SqlType> column)
 		{
+			if (expr.Count == 0) return null;
 			if (expr.Count == 1 && expr[0].T?.K == TK.Var && !expr[0].T.V.StartsWith("@@")) return b.VariableType(expr[0].T.V);
 			if (expr.Count == 1 && expr[0].Is("CURRENT_TIMESTAMP")) return SqlType.DateTime;
-			if (expr.Count == 1 && expr[0].G) return typeOf(expr[0].Kids);
+			if (expr.Count == 1 && expr[0].G) return typeOf(expr[0].Kids, column);
+			if (expr.Count == 1 && expr[0].T.K == TK.Str) return new SqlType("varchar", Math.Max(expr[0].T.V.Length, 1));
+			int j = 0;
+			if (expr[0].T?.IsName == true && !expr[0].Is("NULL") && Chain(expr, ref j) is var parts && j == expr.Count && parts[^1] != "*")
+				return column?.Invoke(parts);
+			if (caseResults(expr) is List<List<Node>> results)
+				return strings(results.Where(r => !(r.Count == 1 && r[0].Is("NULL"))).Select(r => typeOf(r, column)).ToList(), false);
+			var terms = plusTerms(expr);
+			if (terms.Count > 1 && strings(terms.Select(t => typeOf(t, column)).ToList(), true) is SqlType joined) return joined;
 			int op = expr.FindIndex(1, n => n.Op("+") || n.Op("-"));
 			if (op > 0)
 			{
-				var first = typeOf(expr.GetRange(0, op));
+				var first = typeOf(expr.GetRange(0, op), column);
 				return first != null && first.Name is "datetime" or "smalldatetime" or "datetime2" ? first : null;
 			}
 			if (expr.Count != 2 || expr[0].T == null || !expr[0].T.IsName || !expr[1].G) return null;
@@ -914,9 +944,51 @@ namespace SqlServerStandIn
 				case "host_name": case "app_name": case "datename":
 					return SqlType.SysName;
 				case "scope_identity": case "ident_current": return new SqlType("decimal", 0, 38, 0);
-				case "isnull": case "coalesce": case "max": case "min": return args.Count > 0 ? typeOf(args[0]) : null;
+				case "isnull": case "coalesce": case "max": case "min": return args.Count > 0 ? typeOf(args[0], column) : null;
 				default: return null;
 			}
+		}
+
+		/// <summary>The terms that "+" joins at the top of an expression (outside CASE ... END).</summary>
+		private static List<List<Node>> plusTerms(List<Node> expr)
+		{
+			var terms = new List<List<Node>> { new List<Node>() };
+			int depth = 0;
+			foreach (var n in expr)
+			{
+				if (n.Is("CASE")) depth++;
+				else if (n.Is("END")) depth--;
+				if (depth == 0 && n.Op("+") && terms[^1].Count > 0) terms.Add(new List<Node>());
+				else terms[^1].Add(n);
+			}
+			return terms;
+		}
+
+		/// <summary>The results (after THEN and ELSE) of an expression that is one CASE ... END; null for any other.</summary>
+		private static List<List<Node>> caseResults(List<Node> expr)
+		{
+			if (!expr[0].Is("CASE") || !expr[^1].Is("END")) return null;
+			var results = new List<List<Node>>();
+			List<Node> cur = null;
+			int depth = 0;
+			for (int k = 1; k < expr.Count - 1; k++)
+			{
+				var n = expr[k];
+				if (n.Is("CASE")) depth++;
+				else if (n.Is("END") && --depth < 0) return null;
+				if (depth == 0 && n.IsAny("WHEN", "THEN", "ELSE")) { cur = n.Is("WHEN") ? null : new List<Node>(); if (cur != null) results.Add(cur); }
+				else cur?.Add(n);
+			}
+			return results;
+		}
+
+		/// <summary>SQL Server's type of strings of <paramref name="types"/>, joined by "+" or one of them (CASE): nvarchar
+		/// where one is, else varchar; null unless all are strings.</summary>
+		private static SqlType strings(List<SqlType> types, bool joined)
+		{
+			if (types.Count == 0 || types.Any(t => t == null || !t.IsString)) return null;
+			int length = types.Any(t => t.Length < 0) ? -1 : joined ? types.Sum(t => t.Length) : types.Max(t => t.Length);
+			return new SqlType(types.Any(t => t.Name is "nchar" or "nvarchar" or "ntext") ? "nvarchar" : "varchar", length > 4000 ? -1 : length);
 		}
 
 		private string function(string name, Node group)
