@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -25,9 +26,11 @@ namespace Tests
 	/// <summary>
 	/// Part 030 (Tornenix.Sme.Web): the Sme site (apps/SmeWeb) in the web host, on two company databases and ADB_System of the
 	/// SQL Server stand-in: TornenixApp's start, its sessions (TornenixSim) and a handler, the sign-out, a screen served
-	/// through the managed request with the bundles at its markers, a page, and the search grid's licence check, which
-	/// refuses; in process, a screen kept in the database made into its handler, the view model read back from its generated
-	/// file, the screen controls' TypeScript literals and the property grid's expression editor.
+	/// through the managed request with the bundles at its markers, a page, the Jrpc transport (its errors, a data reader as
+	/// JSON, a result that writes the response) and, through it, the search grid's licence check, which refuses; a report of the report server, the Castelletto
+	/// pages and the images' handler; in process,
+	/// a screen kept in the database made into its handler, the view model read back from its generated file, the screen
+	/// controls' TypeScript literals and the property grid's expression editor.
 	/// </summary>
 	[Collection("SQL Server stand-in")]
 	public class Part030Tests : IClassFixture<Part030Tests.Site>
@@ -44,7 +47,7 @@ namespace Tests
 
 		/// <summary>
 		/// A copy of apps/SmeWeb whose Sys.Config names the test's SQL Server and whose bin/ holds the build's assemblies, with
-		/// a screen on disk (Tornenix/Demo), a script in the core bundle and a handler that calls the search grid's service,
+		/// a screen on disk (Tornenix/Demo), a script in the core bundle,
 		/// served by stubs/WebHost on a free port. The companies are ADB_T030A and ADB_T030B.
 		/// </summary>
 		public class Site : IDisposable
@@ -57,6 +60,8 @@ namespace Tests
 			private Process host;
 			public string Url;
 			public SqlServerFixture Server;
+			/// <summary>The report server of the site's ServerInfo (http://localhost/ReportServer), the host's REPORT_SERVER_FOLDER.</summary>
+			public string ReportServer => Path.Combine(folder, "ReportServer");
 
 			public static string Source([CallerFilePath] string file = "")
 				=> Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "apps", "SmeWeb");
@@ -88,14 +93,6 @@ namespace Tests
 				File.WriteAllText(Path.Combine(folder, "Scripts", "Core.js"), "var GS = {};\n");
 				Directory.CreateDirectory(Path.Combine(folder, "Tornenix", "Demo"));
 				File.WriteAllText(Path.Combine(folder, "Tornenix", "Demo", "Demo.ashx"), "<%@ WebHandler Language=\"C#\" Class=\"Tornenix.Sme.Web.Controls.Screen\" %>");
-				// The search grid's service is a Jrpc method of the pages' script; no Jrpc transport is in the part, so this handler calls it.
-				Directory.CreateDirectory(Path.Combine(folder, "Tests"));
-				File.WriteAllText(Path.Combine(folder, "Tests", "GetMetadata.ashx"), "<%@ WebHandler Language=\"C#\" Class=\"GetMetadata\" %>\n"
-					+ "public class GetMetadata : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {\n"
-					+ "\tpublic bool IsReusable { get { return false; } }\n"
-					+ "\tpublic void ProcessRequest(System.Web.HttpContext context) {\n"
-					+ "\t\tvar result = Tornenix.Sme.SearchGrid.Srvc.GetMetadata(context.Request.QueryString[\"gsg\"], null, null, null, null);\n"
-					+ "\t\tcontext.Response.Write(result.Error ?? result.Data.EntityName);\n\t}\n}\n");
 				Directory.CreateDirectory(Path.Combine(folder, "bin"));
 				// The site's own bin/ (its project puts the build's assemblies there), not the whole test output, whose Visual
 				// Studio SDK assemblies ASP.NET can't load.
@@ -110,6 +107,7 @@ namespace Tests
 					RedirectStandardOutput = true,
 				};
 				start.EnvironmentVariables["MONO_IOMAP"] = "all";
+				start.EnvironmentVariables["REPORT_SERVER_FOLDER"] = ReportServer;
 				var listening = new ManualResetEventSlim();
 				host = new Process { StartInfo = start };
 				host.OutputDataReceived += (s, e) =>
@@ -151,19 +149,47 @@ namespace Tests
 				finally { probe.Stop(); }
 			}
 
-			/// <summary>Status, body, redirect and session cookie (name=value) of a GET, without following redirects.</summary>
-			public (int Status, string Body, string Location, string Cookie) Get(string path, string cookie = null)
+			/// <summary>Status, body, redirect and session cookie (name=value) of a GET (a POST of <paramref name="form"/>, url-encoded,
+			/// when given), without following redirects.</summary>
+			public (int Status, string Body, string Location, string Cookie) Get(string path, string cookie = null, string form = null)
 			{
 				var request = (HttpWebRequest)WebRequest.Create(Url + path);
 				request.Timeout = 180000;
 				request.AllowAutoRedirect = false;
 				if (cookie != null) request.Headers[HttpRequestHeader.Cookie] = cookie;
+				if (form != null)
+				{
+					request.Method = "POST";
+					request.ContentType = "application/x-www-form-urlencoded";
+					using (var body = new StreamWriter(request.GetRequestStream())) body.Write(form);
+				}
 				HttpWebResponse response;
 				try { response = (HttpWebResponse)request.GetResponse(); }
 				catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
 				using (response)
 				using (var reader = new StreamReader(response.GetResponseStream()))
 					return ((int)response.StatusCode, reader.ReadToEnd(), response.Headers["Location"], response.Headers["Set-Cookie"]?.Split(';')[0]);
+			}
+
+			/// <summary>
+			/// Status, body and content type of a Jrpc call, as the pages' script makes it: <paramref name="method"/> with the JSON array
+			/// <paramref name="args"/>, posted to the page <paramref name="path"/>.
+			/// </summary>
+			public (int Status, string Body, string ContentType) Jrpc(string path, string cookie, string method, string args)
+			{
+				var request = (HttpWebRequest)WebRequest.Create(Url + path);
+				request.Timeout = 180000;
+				request.Method = "POST";
+				request.ContentType = "text/plain; charset=utf-8";
+				request.Headers["x-dranotra-method"] = method;
+				request.Headers[HttpRequestHeader.Cookie] = cookie;
+				using (var body = new StreamWriter(request.GetRequestStream())) body.Write(args);
+				HttpWebResponse response;
+				try { response = (HttpWebResponse)request.GetResponse(); }
+				catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+				using (response)
+				using (var reader = new StreamReader(response.GetResponseStream()))
+					return ((int)response.StatusCode, reader.ReadToEnd(), response.ContentType);
 			}
 
 			/// <summary>A new session of the company: its first request gets the cookie and comes back to the same address.</summary>
@@ -197,6 +223,15 @@ namespace Tests
 			{
 				conn.Open();
 				return new SqlCommand($"Select {column} From asys.Sessions Where SessionId = @id", conn) { Parameters = { new SqlParameter("@id", sessionId) } }.ExecuteScalar();
+			}
+		}
+
+		private void exec(string database, string sql)
+		{
+			using (var conn = new SqlConnection(server.ConnectionString(database)))
+			{
+				conn.Open();
+				new SqlCommand(sql, conn).ExecuteNonQuery();
 			}
 		}
 
@@ -263,9 +298,121 @@ namespace Tests
 			}
 			string cookie = site.NewSession("T030A");
 
-			Assert.Equal("Licenza e/o modulo non attivo .SGOperatori", site.Get("Tests/GetMetadata.ashx?gsg=Operatori", cookie).Body);
-			Assert.Equal("Search Grid inesistente: <Nessuna>", site.Get("Tests/GetMetadata.ashx?gsg=Nessuna", cookie).Body);
+			Assert.Equal((200, "{\"Data\":null,\"Error\":\"Licenza e/o modulo non attivo .SGOperatori\"}", "application/json"),
+				site.Jrpc("Default.aspx", cookie, "Tornenix.Sme.SearchGrid.Srvc.GetMetadata", "[\"Operatori\", null, null, null, null]"));
+			Assert.Equal("{\"Data\":null,\"Error\":\"Search Grid inesistente: <Nessuna>\"}",
+				site.Jrpc("Default.aspx", cookie, "Tornenix.Sme.SearchGrid.Srvc.GetMetadata", "[\"Nessuna\", null, null, null, null]").Body);
 			Assert.Contains("<li>Operatori</li>", site.Get("Default.aspx", cookie).Body);
+		}
+
+		[Fact]
+		public void Jrpc_AnUnknownOrUnmarkedMethodOrAWrongCount_AnswersTheErrorWith500()
+		{
+			string cookie = site.NewSession("T030A");
+			string error(string path, string method, string args)
+			{
+				var (status, body, _) = site.Jrpc(path, cookie, method, args);
+				Assert.Equal(500, status);
+				return body;
+			}
+
+			Assert.Equal("Errore nella chiamata lato server !! (funzione 'Tornenix.Sme.SearchGrid.Srvc.Nessuno')\nIl metodo < Tornenix.Sme.SearchGrid.Srvc.Nessuno > non esiste !",
+				error("Default.aspx", "Tornenix.Sme.SearchGrid.Srvc.Nessuno", "[]"));
+			Assert.EndsWith("Il metodo < Nessuno > non esiste !", error("Default.aspx", "Nessuno", "[]"));
+			Assert.EndsWith("Il metodo < ToString > non è marcato con l'attributo Jrpc !", error("Default.aspx", "ToString", "[]"));
+			Assert.EndsWith("è stato invocato con un numero di parametri non corretto !", error("Default.aspx", "Tornenix.Sme.SearchGrid.Srvc.ViewRemove", "[\"Operatore\"]"));
+		}
+
+		[Fact]
+		public void Jrpc_AStaticServicesReader_ComesAsJson_ItsIntegerKeysBoundAsTheEntityTakesThem()
+		{
+			int id;
+			using (var conn = new SqlConnection(server.ConnectionString("ADB_T030B")))
+			{
+				conn.Open();
+				id = Convert.ToInt32(new SqlCommand("Insert Into Operatore (Cd_Operatore, Descrizione) Values ('REF1', 'Riferito') Select Scope_Identity()", conn).ExecuteScalar());
+			}
+
+			Assert.Equal((200, "{\"defs\":{\"Cd_Operatore\":null,\"Descrizione\":null},\"data\":[{\"Cd_Operatore\":\"REF1\",\"Descrizione\":\"Riferito\"}]}", "application/json"),
+				site.Jrpc("Default.aspx", site.NewSession("T030B"), "Tornenix.Sme.Web.Controls.EntityEngine.NewRef", $"[\"Operatore\", \"Cd_Operatore, Descrizione\", [{id}], null]"));
+		}
+
+		[Fact]
+		public void Jrpc_AResultThatWritesItself_IsTheResponse()
+		{
+			using (var conn = new SqlConnection(server.ConnectionString("ADB_T030B")))
+			{
+				conn.Open();
+				new SqlCommand("Insert Into Operatore (Cd_Operatore, Descrizione) Values ('ESP1', 'Esportato')", conn).ExecuteNonQuery();
+			}
+
+			var (status, body, type) = site.Jrpc("Default.aspx", site.NewSession("T030B"), "Tornenix.Sme.SearchGrid.Srvc.ExportToHtml",
+				"[\"Operatore\", null, null, [{\"ColName\": \"Nome\", \"DataField\": \"Descrizione\", \"ClrType\": \"String\"}], null, \"Operatori\"]");
+
+			Assert.Equal((200, "text/html"), (status, type));
+			Assert.Contains("<td>Esportato</td>", body);
+		}
+
+		/// <summary>
+		/// A report of the company's folder on the report server (the stand-in's folder), its parameters from the address but
+		/// User, which is the session's operator; the local-mode pages first trust the reports' code assembly, which isn't here.
+		/// </summary>
+		[Fact]
+		public void ReportServerReport_TakesItsParametersFromTheAddress_TheUserOnlyFromTheSession()
+		{
+			Directory.CreateDirectory(Path.Combine(site.ReportServer, "Dranotra Evolution", "t030a", "Vendite"));
+			File.WriteAllText(Path.Combine(site.ReportServer, "Dranotra Evolution", "t030a", "Vendite", "Fatturato.rdl"),
+				"<Report><ReportParameters><ReportParameter Name=\"Anno\" /><ReportParameter Name=\"Cd_CF\" /><ReportParameter Name=\"User\" /></ReportParameters></Report>");
+			exec("ADB_T030A", "Insert Into Operatore (Cd_Operatore, Descrizione) Values ('RPT1', 'Report')");
+			string cookie = site.NewSession("T030A");
+			exec("ADB_T030A", $"Update asys.Sessions Set Id_Operatore = (Select Id_Operatore From Operatore Where Cd_Operatore = 'RPT1'), Version = Version + 1 Where SessionId = '{cookie.Substring("Tornenix.Sme=".Length)}'");
+			string user = Convert.ToString(session("ADB_T030A", cookie.Substring("Tornenix.Sme=".Length), "Id_Operatore"));
+
+			var (status, body, _, _) = site.Get("(Core)/Http/Handlers/ViewReportRS.aspx?%2fVendite%2fFatturato&Anno=2024&Cd_CF=C000123", cookie);
+			Assert.Equal(200, status);
+			Assert.Contains("<h3>/Dranotra Evolution/t030a/Vendite/Fatturato</h3><table><tr><th>Anno</th><td>2024</td></tr><tr><th>Cd_CF</th><td>C000123</td></tr>"
+				+ $"<tr><th>User</th><td>{user}</td></tr></table>", Regex.Replace(body, @">\s+|\s+<", m => m.Value.Trim()));
+			var refused = site.Get("(Core)/Http/Handlers/ViewReportRS.aspx?%2fVendite%2fFatturato&Anno=2024&User=1", cookie);
+			Assert.Equal(500, refused.Status);
+			Assert.Contains("ViewReport.aspx: non &#232; permesso passare il parametro User.", refused.Body);
+
+			Assert.Equal(200, site.Get("(Core)/Http/Handlers/ViewReportSM.aspx", cookie).Status);
+			Assert.Equal(200, site.Get("(Core)/Http/Handlers/ViewReportLM.aspx", cookie).Status);
+			Assert.Contains("Could not load the file &#39;Calbenix.Dranotra.MSRS.Utils", site.Get("(Core)/Http/Handlers/ViewReportDB.aspx?%2fFatturato", cookie).Body);
+		}
+
+		[Fact]
+		public void CastellettoPages_ChartWhatIsLeftOfEachBanksCreditLine_AndAnswerTheirJrpcMethods()
+		{
+			exec("ADB_T030A", @"Insert Into Banca (Cd_CGConto, Descrizione, FidoSbf) Values ('B01', 'Banca Uno', 1000), ('B02', 'Banca Due', 500);
+				Insert Into SCDistinta (Cd_CGConto, DataValuta) Values ('B01', '2024-03-10'), ('B02', '2024-03-15');
+				Insert Into SC (Id_SCDistinta, DataScadenza, ImportoE) Select Id_SCDistinta, '2024-04-10', 200 From SCDistinta Where Cd_CGConto = 'B01'
+					Union All Select Id_SCDistinta, '2024-02-01', 300 From SCDistinta Where Cd_CGConto = 'B02'");
+			string cookie = site.NewSession("T030A");
+
+			var castelletto = site.Get("Formlets/CastellettoBanche/Castelletto.aspx?data=20240305", cookie).Body;
+			Assert.Contains("var dataIniziale = new Date(2024,3-1,5);", castelletto);
+			Assert.Contains("function GetCastellettoDR(dtRif  ) { return __jrpc_call('GetCastellettoDR',arguments); };", castelletto);
+			// B02's only bill is due before the date: the last bank has its header alone, with the whole line left.
+			Assert.Equal(new[] { "H B01 800", "D B01 800", "H B02 500" }, Newtonsoft.Json.Linq.JArray.Parse(site.Jrpc("Formlets/CastellettoBanche/Castelletto.aspx", cookie, "GetCastellettoDR", "[\"2024-03-01T00:00:00Z\"]").Body)
+				.Select(r => $"{r["Tipo"]} {r["Cd_CGConto"]} {(decimal)r["Disponibile"]:0}"));
+
+			var (status, grafico, _, _) = site.Get("Formlets/CastellettoBanche/Grafico.aspx?data=20240301", cookie);
+			Assert.Equal(200, status);
+			Assert.Contains("<th>Banca Uno</th><td>800.000000</td></tr>", Regex.Replace(grafico, @">\s+<", "><"));
+			Assert.DoesNotContain("Banca Due", grafico);
+		}
+
+		[Fact]
+		public void GetImage_SendsTheStoredImage_OneNotStoredIsAnEmptyJpeg()
+		{
+			exec("ADB_T030B", "Insert Into ImageExAll (FullPath, Content, MimeType) Values ('/cruscotto/logo.gif', 0x474946383961, 'image/gif')");
+			string cookie = site.NewSession("T030B");
+
+			var image = site.Get("Services/GetImage.ashx?Name=/cruscotto/logo.gif", cookie);
+			Assert.Equal((200, "GIF89a"), (image.Status, image.Body));
+			var none = site.Get("Services/GetImage.ashx?Name=/cruscotto/nessuna.gif", cookie);
+			Assert.Equal((200, ""), (none.Status, none.Body));
 		}
 
 		#endregion

@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Tornenix.Sme.Core.Serialization;
 using Tornenix.Sme.Web.Apps.DataAnalyzer;
@@ -82,6 +84,27 @@ namespace Tests
 			var unknown = site.Get("DataAnalyzer/Navigation/MainPage.aspx?PageName=Acquisti", cookie);
 			Assert.Equal(500, unknown.Status);
 			Assert.Contains("Parametro &lt;PageName&gt; non valido: non esiste una pagina con questo nome", unknown.Body);
+		}
+
+		/// <summary>
+		/// With a report server set up (ServerInfo.MsRSStatus), a report server's element opens the report page on its report.
+		/// </summary>
+		[Fact]
+		public void Navigation_AReportServersElement_OpensItsReport()
+		{
+			exec("Update ServerInfo Set MsRSStatus = 'OK'", "ADB_System");
+			exec("Insert Into BIElem (Ud_BIElem, Ud_Parent, Sequenza, TipoElem, Titolo, Descrizione1, Content, Immagine, WebRole) Values "
+				+ "('77777777-7777-7777-7777-777777777777', Null, 0, 2, 'Ordini', 'Per cliente', '/Vendite/Ordini', 'o.png', 64)");
+			Directory.CreateDirectory(Path.Combine(site.ReportServer, "Dranotra Evolution", "t031", "Vendite"));
+			File.WriteAllText(Path.Combine(site.ReportServer, "Dranotra Evolution", "t031", "Vendite", "Ordini.rdl"), "<Report />");
+			string cookie = signedIn("VENDITE", 64);
+
+			string page = site.Get("DataAnalyzer/Navigation/MainPage.aspx", cookie).Body;
+			string link = Regex.Match(page, "window.open\\(&#39;/([^&]+)&#39;").Groups[1].Value;
+			Assert.Equal("(Core)/Http/Handlers/ViewReportRS.aspx?%2fVendite%2fOrdini", link);
+			var (status, report, _, _) = site.Get(link, cookie);
+			Assert.Equal(200, status);
+			Assert.Contains("/Dranotra Evolution/t031/Vendite/Ordini", report);
 		}
 
 		[Fact]

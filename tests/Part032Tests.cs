@@ -7,6 +7,8 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Tornenix.Sme.Web.Apps.Rileva;
 using Xunit;
 
@@ -15,35 +17,16 @@ namespace Tests
 	/// <summary>
 	/// Part 032 (Sme Rileva): the Rileva application's pages in the Sme site (apps/SmeWeb/Rileva) in the web host, on the
 	/// company ADB_T032 of the SQL Server stand-in with the rows each test makes: the terminal page and its Jrpc methods (called
-	/// through a handler, as no part holds the Jrpc transport) recording runs on a production phase, the operators' list behind
-	/// the licence, the pictures and the settings page; in process, the settings' database attributes.
+	/// through the site's Jrpc transport) recording runs on a production phase, the operators' list behind the licence, the
+	/// pictures and the settings page; in process, the settings' database attributes.
 	/// </summary>
 	[Collection("SQL Server stand-in")]
 	public class Part032Tests : IClassFixture<Part032Tests.Site032>
 	{
-		/// <summary>
-		/// The Sme site with the handler Tests/Rileva.ashx: it calls the Rileva page's method <c>m</c> with the query's values
-		/// named as its parameters, and writes a value, or a reader's rows (a line each, columns joined by |).
-		/// </summary>
+		/// <summary>The Sme site on the company ADB_T032.</summary>
 		public class Site032 : Part030Tests.Site
 		{
-			public Site032() : base("ADB_T032")
-			{
-				Directory.CreateDirectory(Path.Combine(folder, "Tests"));
-				File.WriteAllText(Path.Combine(folder, "Tests", "Rileva.ashx"), "<%@ WebHandler Language=\"C#\" Class=\"RilevaCall\" %>\n"
-					+ "public class RilevaCall : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {\n"
-					+ "\tpublic bool IsReusable { get { return false; } }\n"
-					+ "\tpublic void ProcessRequest(System.Web.HttpContext context) {\n"
-					+ "\t\tvar q = context.Request.QueryString;\n"
-					+ "\t\tvar m = typeof(Tornenix.Sme.Web.Apps.Rileva.Rileva).GetMethod(q[\"m\"]);\n"
-					+ "\t\tvar args = System.Array.ConvertAll(m.GetParameters(), p => q[p.Name] == null ? null : System.Convert.ChangeType(q[p.Name], "
-					+ "System.Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType, System.Globalization.CultureInfo.InvariantCulture));\n"
-					+ "\t\tvar r = m.Invoke(new Tornenix.Sme.Web.Apps.Rileva.Rileva(), args);\n"
-					+ "\t\tvar dr = r as System.Data.IDataReader;\n"
-					+ "\t\tif (dr == null) { context.Response.Write(r); return; }\n"
-					+ "\t\tusing (dr) while (dr.Read()) { for (int i = 0; i < dr.FieldCount; i++) context.Response.Write((i > 0 ? \"|\" : \"\") + dr[i]); context.Response.Write(\"\\n\"); }\n"
-					+ "\t}\n}\n");
-			}
+			public Site032() : base("ADB_T032") { }
 		}
 
 		private readonly SqlServerFixture server;
@@ -85,14 +68,21 @@ namespace Tests
 				+ $"Insert Into PRBLAttivita (Id_PRBL, Cd_AR, Quantita) Values (Scope_Identity(), 'ART1', {quantity.ToString(CultureInfo.InvariantCulture)})\nSelect Scope_Identity()"));
 		}
 
+		/// <summary>
+		/// A Jrpc call of the terminal page's method with the values named as its parameters (in their order), through the
+		/// site's transport; its answer as text: a reader's rows (a line each, columns joined by |), or the value.
+		/// </summary>
 		private string call(string cookie, string method, params object[] args)
 		{
-			var query = new StringBuilder("Tests/Rileva.ashx?m=" + method);
-			for (int i = 0; i < args.Length; i += 2)
-				query.Append("&" + args[i] + "=" + Uri.EscapeDataString(Convert.ToString(args[i + 1] is DateTime d ? d.ToString("s") : args[i + 1], CultureInfo.InvariantCulture)));
-			var (status, body, _, _) = site.Get(query.ToString(), cookie);
+			var named = Enumerable.Range(0, args.Length / 2).ToDictionary(i => (string)args[2 * i], i => args[2 * i + 1]);
+			var values = typeof(Rileva).GetMethod(method).GetParameters().Select(p => named.TryGetValue(p.Name, out var v) ? v : null);
+			var (status, body, _) = site.Jrpc("Rileva/Rileva.aspx", cookie, method, JsonConvert.SerializeObject(values));
 			Assert.True(status == 200, body);
-			return body;
+			string text(JToken value) => value.Type == JTokenType.Null ? "" : value.Type == JTokenType.String ? (string)value : value.ToString(Formatting.None);
+			var result = JToken.Parse(body);
+			if (result is JObject reader)
+				return string.Concat(reader["data"].Select(row => string.Join("|", ((JObject)row).Properties().Select(c => text(c.Value))) + "\n"));
+			return text(result);
 		}
 
 		private static object[] run(string resource, string operatore, int phase, DateTime at, decimal quantity, decimal scrap, bool last, string notes)
@@ -125,6 +115,7 @@ namespace Tests
 			Assert.Equal(200, status);
 			Assert.Contains("function InsertAttivitaInizio(idPrBLAttivita, dataOra, tipoRilevazione, cdPrCausaleFermo, cdOperatore, cdPrRisorsa  ) { return __jrpc_call('InsertAttivitaInizio',arguments); };", body);
 			Assert.Contains("function ElencoCausaliFermo() {", body);
+			Assert.Contains("<script src=\"/Scripts/Jrpc.js\"></script>", body);
 			Assert.DoesNotContain("<!--GS:", body);
 		}
 

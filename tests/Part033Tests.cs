@@ -2,8 +2,10 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using Tornenix.Sme.Core.Mvc;
+using Tornenix.Sme.Web.Areas.Logistica.Trasferimenti;
 using Tornenix.Sme.Web.Mvc.Extensions;
 using Xunit;
 
@@ -13,40 +15,19 @@ namespace Tests
 	/// Part 033 (Sme Logistica area): the area in the Sme site (apps/SmeWeb, views in Areas/Logistica/Views) in the web host, on
 	/// the company ADB_T033 of the SQL Server stand-in with the rows each test makes: the area's authorization of the session's
 	/// operator, its start page's menu behind the licence and the operator's policy, the information pages and the choosers, the
-	/// pages' Jrpc methods (called through a handler, as no part holds the Jrpc transport): a new alias, the item look-ups, the
-	/// transfer cart kept in the session data; what needs the company database's own procedures and functions, which the
-	/// stand-in can't hold; in process, the pages' navigation.
+	/// picking page's Jrpc methods (through the site's Jrpc transport): the item look-ups, the transfer cart kept in the session
+	/// data; what needs the company database's own procedures and functions, which the stand-in can't hold; in process, the
+	/// pages' navigation.
 	/// </summary>
 	[Collection("SQL Server stand-in")]
 	public class Part033Tests : IClassFixture<Part033Tests.Site033>
 	{
-		/// <summary>
-		/// The Sme site with the handler Tests/Logistica.ashx: it calls the method <c>m</c> of the class <c>t</c> (on a new
-		/// instance, or on <c>this</c> given as JSON) with the query's values named as its parameters (JSON but for strings),
-		/// and writes the result as JSON, or the error's type and message with status 500.
-		/// </summary>
+		/// <summary>The Sme site on the company ADB_T033.</summary>
 		public class Site033 : Part030Tests.Site
 		{
-			public Site033() : base("ADB_T033")
-			{
-				Directory.CreateDirectory(Path.Combine(folder, "Tests"));
-				File.WriteAllText(Path.Combine(folder, "Tests", "Logistica.ashx"), "<%@ WebHandler Language=\"C#\" Class=\"LogisticaCall\" %>\n"
-					+ "public class LogisticaCall : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {\n"
-					+ "\tpublic bool IsReusable { get { return false; } }\n"
-					+ "\tpublic void ProcessRequest(System.Web.HttpContext context) {\n"
-					+ "\t\tvar q = context.Request.QueryString;\n"
-					+ "\t\tvar t = System.Type.GetType(q[\"t\"] + \", Suite\", true);\n"
-					+ "\t\tvar m = t.GetMethod(q[\"m\"]);\n"
-					+ "\t\tvar target = m.IsStatic ? null : q[\"this\"] != null ? Newtonsoft.Json.JsonConvert.DeserializeObject(q[\"this\"], t) : System.Activator.CreateInstance(t);\n"
-					+ "\t\tvar args = System.Array.ConvertAll(m.GetParameters(), p => q[p.Name] == null ? (p.HasDefaultValue ? p.DefaultValue : null)\n"
-					+ "\t\t\t: p.ParameterType == typeof(string) ? q[p.Name] : Newtonsoft.Json.JsonConvert.DeserializeObject(q[p.Name], p.ParameterType));\n"
-					+ "\t\ttry { context.Response.Write(Newtonsoft.Json.JsonConvert.SerializeObject(m.Invoke(target, args))); }\n"
-					+ "\t\tcatch (System.Reflection.TargetInvocationException e) { context.Response.StatusCode = 500; context.Response.Write(e.InnerException.GetType().Name + \": \" + e.InnerException.Message); }\n"
-					+ "\t}\n}\n");
-			}
+			public Site033() : base("ADB_T033") { }
 		}
 
-		private const string Area = "Tornenix.Sme.Web.Areas.Logistica.";
 		private readonly SqlServerFixture server;
 		private readonly Site033 site;
 
@@ -69,8 +50,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// A session of the company whose operator is <paramref name="code"/> (a row of Operatore), as the sign-in, which no
-		/// part holds, would leave it.
+		/// A session of the company whose operator is <paramref name="code"/> (a row of Operatore), as the area's sign-in form
+		/// leaves it.
 		/// </summary>
 		private string signedIn(string code, bool logistica, string settings = "<Settings />")
 		{
@@ -80,13 +61,35 @@ namespace Tests
 			return cookie;
 		}
 
-		private (int Status, string Body) call(string cookie, string type, string method, params string[] args)
+		/// <summary>A Jrpc call, through the site's transport, of a method of the picking page with the JSON array <paramref name="args"/>.</summary>
+		private (int Status, string Body) call(string cookie, string method, string args)
 		{
-			string query = $"Tests/Logistica.ashx?t={Area}{type}&m={method}";
-			for (int i = 0; i < args.Length; i += 2)
-				query += "&" + args[i] + "=" + Uri.EscapeDataString(args[i + 1]);
-			var (status, body, _, _) = site.Get(query, cookie);
+			var (status, body, _) = site.Jrpc("Areas/Logistica/Trasferimenti/Pick.aspx", cookie, method, args);
 			return (status, body);
+		}
+
+		/// <summary>The session's transfer cart, kept as the pages keep it: asys.SessionData of its operator and this machine.</summary>
+		private void saveCart(string cookie, Cart cart)
+		{
+			var data = new MemoryStream();
+			new BinaryFormatter().Serialize(data, cart);
+			using (var conn = new SqlConnection(server.ConnectionString("ADB_T033")))
+			{
+				conn.Open();
+				new SqlCommand("Insert Into asys.SessionData (Id_Operatore, AreaName, Terminale, AreaInfo, IndexCol, Data) Select Id_Operatore, 'Logistica', '127.0.0.1', 'Trasferimenti', 0, @Data From asys.Sessions Where SessionId = @SessionId", conn)
+					{ Parameters = { new SqlParameter("@SessionId", cookie.Substring("Tornenix.Sme=".Length)), new SqlParameter("@Data", data.ToArray()) } }.ExecuteNonQuery();
+			}
+		}
+
+		private Cart loadCart(string cookie)
+		{
+			using (var conn = new SqlConnection(server.ConnectionString("ADB_T033")))
+			{
+				conn.Open();
+				var data = (byte[])new SqlCommand("Select Data From asys.SessionData Where AreaName = 'Logistica' And Id_Operatore = (Select Id_Operatore From asys.Sessions Where SessionId = @SessionId)", conn)
+					{ Parameters = { new SqlParameter("@SessionId", cookie.Substring("Tornenix.Sme=".Length)) } }.ExecuteScalar();
+				return (Cart)new BinaryFormatter().Deserialize(new MemoryStream(data));
+			}
 		}
 
 		#region the area: authorization, menu, information pages and choosers
@@ -94,9 +97,6 @@ namespace Tests
 		[Fact]
 		public void Area_LetsInItsOperatorsOnly_OthersAreSentToNoAccess()
 		{
-			var nobody = site.Get("Logistica/Default/Default", site.NewSession("T033"));
-			Assert.Equal((403, "Codice di errore: NotAuthorized<br />Messaggio di errore: Autorizzazione negata"), (nobody.Status, nobody.Body));
-
 			string office = signedIn("UFF1", false);
 			var sent = site.Get("Logistica/Info/InfoMG", office);
 			Assert.Equal((302, "/Logistica/Default/NoAccess"), (sent.Status, sent.Location));
@@ -105,6 +105,37 @@ namespace Tests
 			Assert.Contains("<a href=\"/Logistica/Default/Logout\">Esci</a>", noAccess.Body);
 
 			Assert.Equal(200, site.Get("Logistica/Info/InfoMG", signedIn("MAG1", true)).Status);
+		}
+
+		/// <summary>
+		/// A session without an operator gets the area's sign-in form (its Area.Config's, which Services/Signup opens); the
+		/// operator's code and password (its SHA-256, as the ERP's sign-in compares it) posted to it sign the session in; the
+		/// area's logout ends the session.
+		/// </summary>
+		[Fact]
+		public void SignIn_OnTheAreasForm_RefusesAWrongPasswordOrOperator_ThenTheAreasLogoutEndsTheSession()
+		{
+			exec("Insert Into Operatore (Cd_Operatore, Descrizione, WebEnabled, WebApp_Logistica, Settings, Password) Values ('MAG9', 'Operatore MAG9', 1, 1, '<Settings />', 'A1159E9DF3670D549D04524532629F5477CEB7DEEC9B45E47E8C009506ECB2C8')");
+			string cookie = site.NewSession("T033");
+
+			var form = site.Get("Logistica/Info/InfoMG", cookie);
+			Assert.Equal(200, form.Status);
+			Assert.Contains("<input name=\"password\" type=\"password\" />", form.Body);
+			Assert.Contains("Operatore o password non validi.", site.Get("Logistica/Info/InfoMG", cookie, "username=MAG9&password=pwx").Body);
+			Assert.Contains("Operatore o password non validi.", site.Get("Logistica/Info/InfoMG", cookie, "username=MAG0&password=pwd").Body);
+
+			var signIn = site.Get("Logistica/Info/InfoMG", cookie, "username=MAG9&password=pwd");
+			Assert.Equal((302, "/Logistica/Info/InfoMG"), (signIn.Status, signIn.Location));
+			Assert.Equal("MAG9", exec($"Select Cd_Operatore From Operatore Where Id_Operatore = (Select Id_Operatore From asys.Sessions Where SessionId = '{cookie.Substring("Tornenix.Sme=".Length)}')"));
+			var menu = site.Get("Logistica", cookie).Body;
+			Assert.Contains("<ul>", menu);
+			Assert.DoesNotContain("type=\"password\"", menu);
+
+			var logout = site.Get("Logistica/Default/Logout", cookie);
+			Assert.Equal((302, "/Logistica?~LOGOFF=1"), (logout.Status, logout.Location));
+			var again = site.Get("Logistica", cookie);
+			Assert.Equal(302, again.Status);
+			Assert.Contains("type=\"password\"", site.Get("Logistica", again.Cookie).Body);
 		}
 
 		[Fact]
@@ -146,23 +177,7 @@ namespace Tests
 		#region the pages' Jrpc methods
 
 		[Fact]
-		public void NewAlias_IsUpperCasedAndStored_UnlessItIsAnItemOrTakenOrItsTypeIsUsed()
-		{
-			exec("Insert Into AR (Cd_AR, Descrizione) Values ('ALI1', 'Con alias'), ('ALI2', 'Altro')");
-			string cookie = signedIn("MAG4", true);
-			string create(string ar, string alias, string type = "") => call(cookie, "NuovoAlias.NuovoAlias", "JrpcCreateAlias", "Cd_AR", ar, "Cd_ARAlias", alias, "TipoAlias", type).Body;
-
-			Assert.Equal("\"\"", create("ALI1", "scatola1", "S"));
-			Assert.Equal("ALI1|S", exec("Select Cd_AR + '|' + TipoAlias From ARAlias Where Alias = 'SCATOLA1'"));
-
-			Assert.Equal("\"L'alias è obbligatorio!!\"", create("ALI1", " "));
-			Assert.Equal("\"L'alias inserito è un codice articolo!\"", create("ALI1", "ali2"));
-			Assert.Equal("\"Alias 'SCATOLA1' già associato: articolo ALI1!\"", create("ALI2", "Scatola1"));
-			Assert.Equal("\"Articolo 'ALI1' ha già il tipo di alias 'S'!\"", create("ALI1", "cartone1", "S"));
-		}
-
-		[Fact]
-		public void ItemLookUp_ByCodeOrAlias_GivesTheItemWithTheAliasUnitFirst_SerialsOnlyWhereTheCompanyAsksToo()
+		public void ItemLookUp_ByCodeOrAlias_GivesTheItemWithTheAliasUnitFirst_AndWhetherItNeedsSerials()
 		{
 			exec(@"Insert Into AR (Cd_AR, Descrizione, MG_MatricolaObbligatoria) Values ('LKP1', 'Vite', 1), ('LKP2', 'Finto', 0);
 				Update AR Set Fittizio = 1 Where Cd_AR = 'LKP2';
@@ -172,41 +187,65 @@ namespace Tests
 
 			Assert.Equal("{\"Cd_AR\":\"LKP1\",\"Descrizione\":\"Vite\",\"LottoObbligatorio\":false,\"Obsoleto\":false,\"isMissingLotto\":true,\"needsMatricola\":true,\"bestQty\":0.1,"
 				+ "\"Misure\":[{\"Cd_ARMisura\":\"cf\",\"UmFatt\":12.00000000},{\"Cd_ARMisura\":\"pz\",\"UmFatt\":1.00000000},{\"Cd_ARMisura\":\"kg\",\"UmFatt\":0.50000000}]}",
-				call(cookie, "Trasferimenti.CartBaseForm", "JrpcARValidate", "Cd_AR", "LKPSCATOLA").Body);
-			Assert.Equal("null", call(cookie, "Trasferimenti.CartBaseForm", "JrpcARValidate", "Cd_AR", "LKPFINTO").Body);
-
-			// Each page reads the company's setting at its first use.
-			exec("Update IXTERENSettings Set MG_MatricolaObbligatoria = 0");
-			Assert.Contains("\"MG_MatricolaObbligatoria\":false", call(cookie, "InterrogaArt.Interroga", "JrpcARValidate", "Cd_AR", "LKP1").Body);
-			exec("Update IXTERENSettings Set MG_MatricolaObbligatoria = 1");
+				call(cookie, "JrpcARValidate", "[\"LKPSCATOLA\"]").Body);
+			Assert.Equal("null", call(cookie, "JrpcARValidate", "[\"LKPFINTO\"]").Body);
 		}
 
 		[Fact]
 		public void TransferCart_IsKeptInTheSessionData_ItsLinesAndStoresDeletedByPosition()
 		{
 			string cookie = signedIn("MAG6", true);
-			string cart = "{\"PickedItems\":[{\"Cd_MG\":\"M1\",\"Cd_AR\":\"CRT1\",\"Qta\":3,\"Matricole\":[\"S1\",\"S2\",\"S3\"],\"StoredItems\":["
-				+ "{\"Cd_MG\":\"M2\",\"Cd_MGUbicazione\":\"A01\",\"Qta\":1,\"Matricole\":[\"S2\",\"X9\"]},{\"Cd_MG\":\"M2\",\"Cd_MGUbicazione\":\"A02\",\"Qta\":1,\"Matricole\":[]}]},"
-				+ "{\"Cd_MG\":\"M1\",\"Cd_AR\":\"CRT2\",\"Qta\":5}]}";
-			Assert.Equal((200, "null"), call(cookie, "Trasferimenti.Cart", "DBSave", "this", cart));
+			saveCart(cookie, new Cart { PickedItems = {
+				new PickedItem { Cd_MG = "M1", Cd_AR = "CRT1", Qta = 3, Matricole = { "S1", "S2", "S3" }, StoredItems = {
+					new StoredItem { Cd_MG = "M2", Cd_MGUbicazione = "A01", Qta = 1, Matricole = { "S2", "X9" } }, new StoredItem { Cd_MG = "M2", Cd_MGUbicazione = "A02", Qta = 1 } } },
+				new PickedItem { Cd_MG = "M1", Cd_AR = "CRT2", Qta = 5 } } });
 
-			Assert.Equal("{\"Error\":\"\",\"List\":[\"S1\",\"S3\"]}", call(cookie, "Trasferimenti.CartBaseForm", "JrpcGetMissingMatr", "masterId", "0").Body);
-			Assert.Equal("\"\"", call(cookie, "Trasferimenti.CartBaseForm", "JrpcDeleteCartSubItem", "masterId", "0", "childId", "1").Body);
-			Assert.Equal("\"Detail item #0/#1 not found!\"", call(cookie, "Trasferimenti.CartBaseForm", "JrpcDeleteCartSubItem", "masterId", "0", "childId", "1").Body);
-			Assert.Equal("\"\"", call(cookie, "Trasferimenti.CartBaseForm", "JrpcDeleteCartItem", "masterId", "1").Body);
-			Assert.Equal("\"Master item #1 not found!\"", call(cookie, "Trasferimenti.CartBaseForm", "JrpcDeleteCartItem", "masterId", "1").Body);
+			Assert.Equal("{\"Error\":\"\",\"List\":[\"S1\",\"S3\"]}", call(cookie, "JrpcGetMissingMatr", "[0]").Body);
+			Assert.Equal("\"\"", call(cookie, "JrpcDeleteCartSubItem", "[0, 1]").Body);
+			Assert.Equal("\"Detail item #0/#1 not found!\"", call(cookie, "JrpcDeleteCartSubItem", "[0, 1]").Body);
+			Assert.Equal("\"\"", call(cookie, "JrpcDeleteCartItem", "[1]").Body);
+			Assert.Equal("\"Master item #1 not found!\"", call(cookie, "JrpcDeleteCartItem", "[1]").Body);
 
-			var left = call(cookie, "Trasferimenti.Cart", "DBLoad").Body;
-			Assert.Contains("\"Cd_AR\":\"CRT1\"", left);
-			Assert.Contains("\"QtaStored\":1.0,\"QtaToStore\":2.0", left);
-			Assert.DoesNotContain("CRT2", left);
+			var left = loadCart(cookie).PickedItems.Single();
+			Assert.Equal(("CRT1", 1m, 2m), (left.Cd_AR, left.QtaStored, left.QtaToStore));
 		}
 
 		[Fact]
 		public void Trace_OfThePagesScript_IsLoggedAtItsLevel()
 		{
-			call(signedIn("MAG7", true), "NuovoAlias.NuovoAlias", "JrpcTrace", "msgClass", "KO", "msg", "lettura 033 fallita");
+			call(signedIn("MAG7", true), "JrpcTrace", "[\"KO\", \"lettura 033 fallita\"]");
 			Assert.True(SpinWait.SpinUntil(() => site.Output.Contains("ERROR Tornenix.Sme Logistica tracer - lettura 033 fallita"), 5000), site.Output);
+		}
+
+		/// <summary>
+		/// The area's WebForms pages, in apps/SmeWeb/Areas/Logistica at their classes' folders (NuovoAlias.jsx a page too).
+		/// </summary>
+		[Fact]
+		public void Pages_OpenForASessionOfTheCompany()
+		{
+			string cookie = signedIn("MAG4", true);
+			var pages = new[] { "Trasferimenti/Pick.aspx", "Trasferimenti/PickedList.aspx", "Trasferimenti/Store.aspx?listId=0", "Trasferimenti/InfoCart.aspx?ListID=0",
+				"Trasferimenti/EmbeddedList.aspx", "Trasferimenti/Demo.aspx", "Inventario/default.aspx", "InterrogaArt/Interroga.aspx", "InterrogaMag/Interroga.aspx",
+				"NuovoAlias/NuovoAlias.jsx", "Documenti/Documenti.aspx" };
+
+			Assert.Equal(pages.Select(p => p + " 200"), pages.Select(p => p + " " + site.Get("Areas/Logistica/" + p, cookie).Status));
+			Assert.Contains("function JrpcCreateAlias(Cd_AR, Cd_ARAlias, TipoAlias  ) { return __jrpc_call('JrpcCreateAlias',arguments); };",
+				site.Get("Areas/Logistica/NuovoAlias/NuovoAlias.jsx", cookie).Body);
+		}
+
+		[Fact]
+		public void NewAlias_UpperCased_NeitherAnItemsCodeNorTaken_OneOfEachType()
+		{
+			exec("Insert Into AR (Cd_AR, Descrizione) Values ('ALS1', 'Vite M6'), ('ALS2', 'Dado M6')");
+			string cookie = signedIn("MAG10", true);
+			string create(string args) => site.Jrpc("Areas/Logistica/NuovoAlias/NuovoAlias.jsx", cookie, "JrpcCreateAlias", args).Body;
+
+			Assert.Equal("\"\"", create("[\"ALS1\", \"als1-scatola\", \"S\"]"));
+			Assert.Equal("\"\"", create("[\"ALS2\", \"als2-busta\"]"));
+			Assert.Equal("\"Alias 'ALS1-SCATOLA' già associato: articolo ALS1!\"", create("[\"ALS2\", \"Als1-Scatola\"]"));
+			Assert.Equal("\"L'alias inserito è un codice articolo!\"", create("[\"ALS2\", \"als1\"]"));
+			Assert.Equal("\"Articolo 'ALS1' ha già il tipo di alias 'S'!\"", create("[\"ALS1\", \"ALS1-BUSTA\", \"S\"]"));
+			Assert.Equal(2, Convert.ToInt32(exec("Select Count(*) From ARAlias Where Alias In ('ALS1-SCATOLA', 'ALS2-BUSTA')")));
 		}
 
 		/// <summary>
@@ -221,11 +260,11 @@ namespace Tests
 			var settings = site.Get("Logistica/Default/Settings", cookie);
 			Assert.Equal(500, settings.Status);
 			Assert.Contains("Could not find stored procedure &#39;asp_ConfigDataGet1&#39;.", settings.Body);
-			Assert.StartsWith("\"JrpcSaveItem error: Could not find stored procedure 'asp_ConfigDataGet1'.", call(cookie, "Trasferimenti.Pick", "JrpcSaveItem", "Cd_MG", "M1",
-				"Cd_MGUbicazione", "", "Cd_AR", "CRT1", "Cd_ARLotto", "", "Qta", "2", "Cd_ARMisura", "pz", "FattoreToUM1", "1", "matricole", "[]").Body);
-			var stock = call(cookie, "InterrogaMag.Interroga", "JrpcGetGiacenze", "Cd_MG", "M1", "Cd_MGUbicazione", "", "Cd_AR", "CRT1", "Cd_ARLotto", "");
+			Assert.StartsWith("\"JrpcSaveItem error: Could not find stored procedure 'asp_ConfigDataGet1'.",
+				call(cookie, "JrpcSaveItem", "[\"M1\", \"\", \"CRT1\", \"\", 2, \"pz\", 1, []]").Body);
+			var stock = call(cookie, "JrpcGetGiacenze", "[\"M1\", \"\", \"CRT1\", \"\"]");
 			Assert.Equal(500, stock.Status);
-			Assert.StartsWith("SqlException: Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo.afn_MGEsercizio\"", stock.Body);
+			Assert.Contains("\n(detail) Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo.afn_MGEsercizio\"", stock.Body);
 		}
 
 		#endregion

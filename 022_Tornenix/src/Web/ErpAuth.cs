@@ -411,7 +411,7 @@ namespace Tornenix.Web {
 				return stringBuilder.ToString();
 			}
 		}
-		string passwordEncode(string password) {
+		internal static string passwordEncode(string password) {
 			// Encodifico la password per cercarla nel campo crittografato
 			using(var CSP    = new SHA256CryptoServiceProvider()) {
 				byte[] data = CSP.ComputeHash(Encoding.UTF8.GetBytes(password));

@@ -152,6 +152,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Controllers
 		[NoCache()]
 		public ActionResult Logout()
 		{
+			GS.Logout();
 			RouteValueDictionary values = new RouteValueDictionary();
 			values.Add("~LOGOFF", "1");
 			return RedirectToAction("Default", values);

@@ -130,6 +130,13 @@ Create Table aad.ScreenControls (
 	CodeTS NVarChar(Max) Null
 )
 
+-- CastellettoBanche (030's pages), in the columns its query (SqlQueries.Castelletto) reads: the banks with their SBF
+-- credit line (Banca), the batches of bills presented to them (SCDistinta, with their value date) and the bills (SC).
+Create Table Banca (Cd_CGConto Char(12) Not Null Primary Key, Descrizione VarChar(65) Not Null Default '', FidoSbf Numeric(18, 6) Null)
+Create Table SCDistinta (Id_SCDistinta Int Identity(1, 1) Not Null Primary Key, Cd_CGConto Char(12) Null, DataValuta SmallDateTime Null)
+Create Table SC (Id_SC Int Identity(1, 1) Not Null Primary Key, Id_SCDistinta Int Null, DataScadenza SmallDateTime Not Null,
+	ImportoE Numeric(18, 2) Not Null)
+
 -- Rileva (032), in the columns its pages and queries (008's SqlQueries.resx) read: the operators' pictures and whether
 -- they record production (Operatore); the resources with their picture and cycle counter (PRRisorsa); the work orders
 -- of a resource, released to production when Esecutivo (PRBL), and their phases (PRBLAttivita) with the materials each
@@ -166,13 +173,14 @@ Create Table DataViewAll (Ud_DataView UniqueIdentifier Not Null Primary Key, Eng
 Create Table policy (AccountName VarChar(240) Not Null, ItemType Char(1) Not Null, ItemName VarChar(100) Not Null)
 Create Table ImageExAll (FullPath VarChar(255) Not Null Primary Key, Content VarBinary(Max) Not Null, MimeType VarChar(100) Not Null)
 
--- Logistica (033), in the columns its area reads: the operators it lets in (WebApp_Logistica) and its terminals
+-- Logistica (033), in the columns its area reads: the operators it lets in (WebApp_Logistica), their password (the SHA-256
+-- that its sign-in form compares, as the ERP's does) and its terminals
 -- (IsTerminaleLogistica, with their IP address in Settings: <Settings><TerminaleLogistica ipaddress=""/></Settings>); the
 -- items of its start page's menu (aad.LogisticaMenuItems: the licence module that shows each, the custom ones first); the
 -- company's serial numbers setting (IXTERENSettings) and quantity decimals (Preferenza); the items (AR: every column, as
 -- the new alias page reads whole rows), their aliases, units and lots; the warehouses and their locations; and, for the
 -- choosers and information pages, customers and suppliers, their destinations, document types and units of measure.
-Alter Table Operatore Add WebEnabled Bit Not Null Default 0, WebApp_Logistica Bit Not Null Default 0
+Alter Table Operatore Add WebEnabled Bit Not Null Default 0, WebApp_Logistica Bit Not Null Default 0, Password VarChar(80) Not Null Default ''
 Create Table aad.LogisticaMenuItems (Id UniqueIdentifier Not Null Primary Key, Sequenza SmallInt Not Null, LinkText NVarChar(100) Not Null,
 	LinkIcon VarChar(255) Null, ActionName VarChar(100) Not Null, ControllerName VarChar(100) Not Null, Modulo VarChar(255) Null,
 	Custom Bit Not Null Default 0)

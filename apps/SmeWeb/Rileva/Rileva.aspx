@@ -3,6 +3,7 @@
 <html>
 <head id="Head1" runat="server">
 	<title>Rileva</title>
+	<!--GS:ReferenceCoreJS-->
 	<!--GS:AutoGenerateJrpc-->
 </head>
 <body>

@@ -63,6 +63,7 @@ namespace Tornenix.Sme.CastellettoBanche
 					row["Disponibile"] = lastDS;
 				}
 			}
+			if (lastROW != null) lastROW["Disponibile"] = lastDS;
 			return dtCas;
 		}
 

@@ -269,6 +269,12 @@ namespace Tornenix.Sme.Web.Http {
 			CompleteRequest();
 		}
 		#endregion
+		#region PreRequestHandlerExecute event
+
+		private void Application_PreRequestHandlerExecute(Object s, EventArgs e) {
+			if (!IgnoreRequest && Vallarex.Calbenix.Dranotra.HeaderUtils_old.isJrpcCall(Context)) Remoting.Jrpc.Process(Context);
+		}
+		#endregion
 		#region EndRequest event
 
 		private void Application_EndRequest(Object s, EventArgs e) {

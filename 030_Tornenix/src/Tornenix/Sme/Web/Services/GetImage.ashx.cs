@@ -31,7 +31,8 @@ namespace Tornenix.Sme.Web.Services
             // The response is buffered, so the image is sent only after the handler completes.
             response.Buffer = true;
             response.ContentType = mimeType;
-            response.BinaryWrite(content);
+            // No image is an empty answer (Mono's BinaryWrite refuses an empty array, which .NET writes as nothing).
+            if (content.Length > 0) response.BinaryWrite(content);
         }
 
         public Boolean IsReusable

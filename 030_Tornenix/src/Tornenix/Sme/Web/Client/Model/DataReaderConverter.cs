@@ -6,9 +6,16 @@ using Tornenix.Sme.Core.Extensions;
 
 namespace Tornenix.Sme.Web.Client.Model
 {
-	internal static class DataReaderConverter
+	/// <summary>
+	/// A data reader as JSON: its columns' TypeScript empty values (defs) and its rows (data).
+	/// </summary>
+	internal class DataReaderConverter : JsonConverter
 	{
-		public static void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+		public override bool CanConvert(System.Type objectType) => typeof(IDataReader).IsAssignableFrom(objectType);
+
+		public override object ReadJson(JsonReader reader, System.Type objectType, object existingValue, JsonSerializer serializer) => throw new System.NotSupportedException();
+
+		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
 		{
 			SerializeDataReader(writer, (IDataReader)value, serializer, null);
 		}
