@@ -702,11 +702,27 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 			// The same user under an id this site's memory doesn't hold: read from rst.Sessions.
 			conn.ExecNonQuery("Insert Into rst.Sessions (SessionId, [Database], IdUser, Language, Data) Select @copy, [Database], IdUser, Language, Data From rst.Sessions Where SessionId = @id",
 				sessionId.ToSqlParameter("@id"), new string('f', 32).ToSqlParameter("@copy"));
+			// Two more, last checked two minutes ago (the user's LastDbUpdate, kept in Data), the second idle longer than the session's timeout.
+			var data = JObject.Parse(conn.ExecScalar<string>("Select Data From rst.Sessions Where SessionId = @id", sessionId.ToSqlParameter("@id")));
+			data["LastDbUpdate"] = DateTime.Now.AddMinutes(-2);
+			foreach (var (copy, idle) in new[] { ('d', -2), ('c', -30) })
+				conn.ExecNonQuery("Insert Into rst.Sessions (SessionId, [Database], IdUser, Language, Data, LastAccess) Select @copy, [Database], IdUser, Language, @data, DateAdd(Minute, @idle, GetDate()) From rst.Sessions Where SessionId = @id",
+					sessionId.ToSqlParameter("@id"), new string(copy, 32).ToSqlParameter("@copy"), data.ToString().ToSqlParameter("@data"), idle.ToSqlParameter("@idle"));
 		}
 		// A request of the session, and of its copy, is the operator's: the licence check sends it to Issue.aspx; an unknown one signs in.
 		Assert.Equal("/Issue.aspx", site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + sessionId)).Headers["Location"]);
 		Assert.Equal("/Issue.aspx", site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + new string('f', 32))).Headers["Location"]);
 		Assert.Equal(401, site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + new string('e', 32))).Status);
+		// The second request of each finds it in memory, checked over a minute ago: the row is checked again. The request is
+		// counted, or the session idle past its timeout (the LastAccess before the check) is ended and the request signs in.
+		var checks = new[] { 'd', 'c' }.SelectMany(copy => new[] { 1, 2 }.Select(_ => site.Send("GET", "index.html", ("Cookie", "TornenixErpSessionCookie=" + new string(copy, 32))))).ToList();
+		Assert.Equal(new[] { "/Issue.aspx", "/Issue.aspx", "/Issue.aspx", "401" }, checks.Select(a => a.Headers["Location"] ?? a.Status.ToString()));
+		using (var conn = new SqlConnection(server.ConnectionString("ADB_System")))
+		{
+			conn.Open();
+			Assert.Equal(1, conn.ExecScalar<int>("Select RequestTotal From rst.Sessions Where SessionId = @id And LastAccess > DateAdd(Minute, -1, GetDate())", new string('d', 32).ToSqlParameter("@id")));
+			Assert.Equal(0, conn.ExecScalar<int>("Select Count(*) From rst.Sessions Where SessionId = @id", new string('c', 32).ToSqlParameter("@id")));
+		}
 	}
 
 	[Fact]

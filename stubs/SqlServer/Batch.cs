@@ -231,7 +231,11 @@ namespace SqlServerStandIn
 			ushort cmd = verb == "INSERT" ? TdsWriter.CmdInsert : verb == "UPDATE" ? TdsWriter.CmdUpdate : TdsWriter.CmdDelete;
 			if (S.FmtOnly) { count(cmd, 0); return; }
 			var setVars = rw.SetVarsSelect == null ? null : run(rw, rw.SetVarsSelect, null, null);
-			var rs = run(rw, sql, null, null);
+			// The rows before the update, by their rowid, for OUTPUT's DELETED.x of the columns it assigns.
+			if (rw.DeletedFrom != null) run(rw, $"CREATE TEMP TABLE \"__deleted\" AS SELECT rowid AS \"__rowid\", * FROM {rw.DeletedFrom}", null, null);
+			ResultSet rs;
+			try { rs = run(rw, sql, null, null); }
+			finally { if (rw.DeletedFrom != null) E.Exec("DROP TABLE temp.\"__deleted\""); }
 			S.RowCount = rw.Returning ? rs.Rows.Count : rs.Changes;
 			if (setVars?.Rows.Count > 0)
 				for (int k = 0; k < rw.SetVars.Count; k++) assign(rw.SetVars[k], setVars.Rows[^1][k]);

@@ -6,7 +6,8 @@
 //   "+" -> tsql_add (numbers, strings, datetime + days); ISNULL -> ifnull; CONVERT/CAST -> tsql_convert with T-SQL's types;
 //   the datepart of DATEADD/DATEDIFF/DATEPART/DATENAME -> a string; @@ROWCOUNT and the other @@ values -> the session's;
 //   SCOPE_IDENTITY() -> the session's; WITH (NOLOCK) and other table hints -> dropped; LIKE keeps T-SQL's patterns ([_],
-//   [a-z], [^x]) through a like() of its own; INSERT ... OUTPUT INSERTED.x -> RETURNING x; SELECT ... INTO #t; an xml
+//   [a-z], [^x]) through a like() of its own; INSERT ... OUTPUT INSERTED.x -> RETURNING x (an UPDATE's DELETED.x of a
+//   column its SET assigns -> the value in a copy of the target's rows made before it); SELECT ... INTO #t; an xml
 //   column's value('path', 'type') -> tsql_xml_value; UPDATE ... FROM's SET @variable = expr -> a SELECT before it.
 // What it refuses, with SQL Server's syntax error (156) saying so: WHILE loops, cursors, TRY/CATCH, MERGE, APPLY, PIVOT,
 // TOP n PERCENT / WITH TIES, UPDATE/DELETE TOP, FOR XML/JSON, CREATE PROCEDURE/FUNCTION/TRIGGER, ALTER TABLE other than
@@ -361,6 +362,10 @@ namespace SqlServerStandIn
 		private string output;
 		/// <summary>In an UPDATE's OUTPUT, the columns its SET assigns: DELETED.x of any other column is its value, unchanged.</summary>
 		private HashSet<string> outputAssigned;
+		private List<string> updated;
+		/// <summary>An UPDATE whose OUTPUT reads DELETED.x of a column its SET assigns: its table, whose rows (with their rowid)
+		/// the batch copies to temp."__deleted" before the update, for DELETED.x to read.</summary>
+		public string DeletedFrom;
 		/// <summary>The tables named, by their SQLite name, with the name as the T-SQL wrote it.</summary>
 		public readonly Dictionary<string, string> Written = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
@@ -547,14 +552,17 @@ namespace SqlServerStandIn
 						case "OUTPUT":
 						{
 							// OUTPUT inserted.x / deleted.x [INTO table]: SQLite's RETURNING, which gives the new row (the
-							// deleted one for DELETE; in an UPDATE, deleted.x of a column its SET leaves is that same value);
-							// the rows go to the client or, with INTO, into that table.
+							// deleted one for DELETE; in an UPDATE, deleted.x of a column its SET leaves is that same value,
+							// of one it assigns the row's value in the copy made before the update); the rows go to the
+							// client or, with INTO, into that table.
 							int j = i + 1;
 							while (j < ns.Count && !ns[j].IsAny("VALUES", "SELECT", "DEFAULT", "FROM", "WHERE", "INTO")) j++;
 							output = statementIsDelete ? "DELETED" : "INSERTED";
 							int setAt = statementIsUpdate ? ns.FindIndex(n => n.Is("SET")) : -1;
 							outputAssigned = setAt < 0 || setAt > i ? null : new HashSet<string>(TSql.SplitComma(ns, setAt + 1, i)
 								.Select(item => { int k = 0; return Chain(item, ref k)?[^1]; }).Where(c => c != null), StringComparer.OrdinalIgnoreCase);
+							int at = 1;
+							updated = statementIsUpdate ? Chain(ns, ref at) : null;
 							var items = TSql.SplitComma(ns, i + 1, j).Select(item => Seq(item, false)).ToList();
 							output = null;
 							outputAssigned = null;
@@ -777,8 +785,16 @@ namespace SqlServerStandIn
 		{
 			if (output != null && parts.Count == 2)
 			{
-				bool unchanged = outputAssigned != null && parts[0].Equals("DELETED", StringComparison.OrdinalIgnoreCase) && !outputAssigned.Contains(parts[1]);
-				if (!parts[0].Equals(output, StringComparison.OrdinalIgnoreCase) && !unchanged)
+				bool deleted = outputAssigned != null && parts[0].Equals("DELETED", StringComparison.OrdinalIgnoreCase);
+				if (deleted && outputAssigned.Contains(parts[1]))
+				{
+					// The table as RETURNING names it: without its database (SQLite refuses schema.table.column there).
+					string name = updated[^1], schema = updated.Count > 1 ? updated[^2] : null;
+					DeletedFrom = name.StartsWith("@") ? "temp." + Q(name) : TableRef(updated, out _, out _);
+					string local = string.IsNullOrEmpty(schema) || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase) ? name : schema + "." + name;
+					return $"(SELECT {Q(parts[1])} FROM temp.\"__deleted\" WHERE \"__rowid\" = {Q(local)}.rowid)";
+				}
+				if (!parts[0].Equals(output, StringComparison.OrdinalIgnoreCase) && !deleted)
 					throw SqlError.Unsupported(parts[0].Equals("DELETED", StringComparison.OrdinalIgnoreCase) || parts[0].Equals("INSERTED", StringComparison.OrdinalIgnoreCase) ? "OUTPUT" : parts[0]);
 				return Q(parts[1]);
 			}
