@@ -387,6 +387,7 @@ public class Part020DefinitionTests : IDisposable
 		var line = table("InvoiceLine", "Id_Invoice,Line", ("Id_Invoice", SysSystemTypes.Int, 4, false, false), ("Line", SysSystemTypes.Int, 4, false, false),
 			("Item", SysSystemTypes.Nvarchar, 40, false, false), ("Qty", SysSystemTypes.Decimal, 5, false, false));
 		table("Item", "Code", ("Code", SysSystemTypes.Nvarchar, 40, false, false), ("Name", SysSystemTypes.Nvarchar, 100, false, false), ("Price", SysSystemTypes.Decimal, 5, true, false));
+		table("Cambio", "Cd_VL,Data", ("Cd_VL", SysSystemTypes.Nvarchar, 6, false, false), ("Data", SysSystemTypes.Datetime, 8, false, false), ("Cambio", SysSystemTypes.Decimal, 5, false, false));
 		var fk = new DatabaseMetadata.Relation(invoice, line, new DatabaseMetadata.Relation.Raw
 		{
 			RelationName = "FK_InvoiceLine_Invoice", ParentSchema = "dbo", ParentTable = "Invoice", ParentColumns = "Id_Invoice", ChildSchema = "dbo", ChildTable = "InvoiceLine", ChildColumns = "Id_Invoice"
@@ -480,9 +481,13 @@ public class Part020DefinitionTests : IDisposable
 	public void ValidationEntityIsTheRowOfTheKeyGiven()
 	{
 		var row = JObject.Parse(ValidationEntity.GetVE("Item", "B2").ToJson());
+		// A date of the key is written into the query as ToSqlLiteral gives it ('20240410'); the row's, as a parameter.
+		connection.ExecNonQuery("Create Table dbo.Cambio (Cd_VL NVarChar(3) Not Null, Data DateTime Not Null, Cambio Decimal(9,2) Not Null, Primary Key (Cd_VL, Data));"
+			+ " Insert Into dbo.Cambio Values (N'USD', @Data, 1.08)", new SqlParameter("@Data", new DateTime(2024, 4, 10)));
 
 		Assert.Equal("Panettone", (string)row["name"]);
 		Assert.Null(ValidationEntity.GetVE("Item", "Z9"));
+		Assert.Equal(1.08m, ValidationEntity.GetVE("Cambio", "USD", new DateTime(2024, 4, 10))?["cambio"]);
 	}
 
 	[Fact]

@@ -8,7 +8,9 @@
 //   SCOPE_IDENTITY() -> the session's; WITH (NOLOCK) and other table hints -> dropped; LIKE keeps T-SQL's patterns ([_],
 //   [a-z], [^x]) through a like() of its own; INSERT ... OUTPUT INSERTED.x -> RETURNING x (an UPDATE's DELETED.x of a
 //   column its SET assigns -> the value in a copy of the target's rows made before it); SELECT ... INTO #t; an xml
-//   column's value('path', 'type') -> tsql_xml_value; UPDATE ... FROM's SET @variable = expr -> a SELECT before it.
+//   column's value('path', 'type') -> tsql_xml_value; UPDATE ... FROM's SET @variable = expr -> a SELECT before it;
+//   a string in the unseparated or ISO date form ('yyyyMMdd[ HH:mm:ss.fff]', 'yyyy-MM-dd[THH:mm:ss]') that an INSERT or SET stores into a date/time
+//   column, or that is compared with a date/time column or value -> that type's ISO text, as the stand-in keeps it.
 // What it refuses, with SQL Server's syntax error (156) saying so: WHILE loops, cursors, TRY/CATCH, MERGE, APPLY, PIVOT,
 // TOP n PERCENT / WITH TIES, UPDATE/DELETE TOP, FOR XML/JSON, CREATE PROCEDURE/FUNCTION/TRIGGER, ALTER TABLE other than
 // ADD/DROP COLUMN, IDENTITY on a column that is not the table's single primary key column.
@@ -17,6 +19,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
@@ -368,6 +371,13 @@ namespace SqlServerStandIn
 		public string DeletedFrom;
 		/// <summary>The tables named, by their SQLite name, with the name as the T-SQL wrote it.</summary>
 		public readonly Dictionary<string, string> Written = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+		/// <summary>The whole statement and, once a date string needs them, the tables it names (as SQLite names them), in
+		/// which a column that the string is compared with is found.</summary>
+		private List<Node> whole;
+		private List<string> tables;
+		/// <summary>An INSERT's target table (as SQLite names it) and its column list (null when it gives none).</summary>
+		private string insertTable;
+		private List<string> insertColumns;
 
 		private bool annotated, statementIsUpdate, statementIsDelete;
 
@@ -419,6 +429,7 @@ namespace SqlServerStandIn
 		/// <summary>Rewrites a sequence of nodes at one level of parentheses.</summary>
 		public string Seq(List<Node> ns, bool top, bool inOver = false)
 		{
+			whole ??= ns;
 			var ps = new List<Piece>();
 			string limit = null, offset = null, returning = null;
 			bool expectTable = false, tableAlias = false, inFrom = false, inSet = false, setTarget = false, selectListDone = false, dmlTarget = false;
@@ -435,7 +446,10 @@ namespace SqlServerStandIn
 						expectTable = false;
 						continue;
 					}
-					ps.Add(operand("(" + Seq(n.Kids, false, inOver) + ")"));
+					int v = i - 1;
+					while (v >= 0 && (ns[v].G || ns[v].Op(","))) v--;
+					ps.Add(operand("(" + (top && v >= 0 && ns[v].Is("VALUES") ? string.Join(", ", TSql.SplitComma(n.Kids).Select((item, k) => item.Count == 1
+						&& item[0].T?.K == TK.Str ? dateLiteral(item[0].T.V, () => insertType(k)) : Seq(item, false))) : Seq(n.Kids, false, inOver)) + ")"));
 					i++;
 					continue;
 				}
@@ -494,6 +508,8 @@ namespace SqlServerStandIn
 									InsertTarget = (E.Alias(parts.Count > 2 ? parts[^3] : null, string.Join(".", parts)) ?? "main",
 										string.IsNullOrEmpty(schema) || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[^1] : schema + "." + parts[^1]);
 								}
+								insertTable = parts == null ? null : parts[^1].StartsWith("@") ? "temp." + Q(parts[^1]) : TableRef(parts, out _, out _);
+								insertColumns = j < ns.Count && ns[j].G ? TSql.SplitComma(ns[j].Kids).Select(c => c.LastOrDefault()?.T?.V).ToList() : null;
 							}
 							continue;
 						case "WHERE": case "GROUP": case "ORDER": case "HAVING":
@@ -656,7 +672,7 @@ namespace SqlServerStandIn
 				}
 				switch (t.K)
 				{
-					case TK.Str: ps.Add(operand(Literal(t.V))); break;
+					case TK.Str: ps.Add(operand(dateLiteral(t.V, () => compared(ns, i)))); break;
 					case TK.Num: ps.Add(operand(t.V)); break;
 					case TK.Bin: ps.Add(operand("X'" + (t.V.Length % 2 == 1 ? "0" : "") + t.V + "'")); break;
 					case TK.Op:
@@ -738,7 +754,8 @@ namespace SqlServerStandIn
 				int k = 0;
 				var column = Chain(item, ref k);
 				if (column == null || k >= item.Count || !item[k].Op("=")) throw SqlError.Unsupported("SET");
-				sets.Add(Q(column[^1]) + " = (SELECT " + Seq(item.GetRange(k + 1, item.Count - k - 1), false) + " " + from
+				sets.Add(Q(column[^1]) + " = (SELECT " + (item.Count == k + 2 && item[k + 1].T?.K == TK.Str ? dateLiteral(item[k + 1].T.V, () => compared(item, k + 1))
+					: Seq(item.GetRange(k + 1, item.Count - k - 1), false)) + " " + from
 					+ " WHERE " + (where != null ? "(" + where + ") AND " : "") + row + " = \"__target\".rowid)");
 			}
 			if (values.Count > 0) SetVarsSelect = "SELECT " + string.Join(", ", values) + " " + from + (where != null ? " WHERE " + where : "");
@@ -766,6 +783,51 @@ namespace SqlServerStandIn
 		}
 
 		public static string Literal(string s) => "'" + s.Replace("'", "''") + "'";
+
+		/// <summary>A string literal; one in T-SQL's unseparated date form ('yyyyMMdd', 'yyyyMMdd HH:mm[:ss[.fff]]'), which
+		/// SQL Server reads as a date whatever the language, or in the ISO one ('yyyy-MM-dd[THH:mm:ss]'), where it meets a date/time column or value (of
+		/// <paramref name="type"/>) as that type's ISO text, as the stand-in keeps it.</summary>
+		private static string dateLiteral(string s, Func<SqlType> type)
+			=> Regex.IsMatch(s, @"^(\d{8}|\d{4}-\d\d-\d\d)([ T]\d\d:\d\d(:\d\d(\.\d{1,7})?)?)?$") && Values.TryDateTime(s, out _) && type() is SqlType t
+				&& t.Name is "date" or "datetime" or "smalldatetime" or "datetime2" ? Literal((string)Functions.Convert(t.ToString(), s, null)) : Literal(s);
+
+		/// <summary>The type that the INSERT's column <paramref name="k"/> (of its list, else of its table) declares.</summary>
+		private SqlType insertType(int k)
+			=> insertTable == null ? null : insertColumns == null ? E.DeclaredType("SELECT * FROM " + insertTable, k)
+				: k < insertColumns.Count && insertColumns[k] != null ? E.DeclaredType("SELECT " + Q(insertColumns[k]) + " FROM " + insertTable, 0) : null;
+
+		/// <summary>The type of what the string literal at <paramref name="i"/> is compared with or SET into (=, &lt;&gt;, &lt;,
+		/// &gt;, &lt;=, &gt;=, BETWEEN, on either side): the operand across the operator (a column, a variable, a function,
+		/// CONVERT), or null.</summary>
+		private SqlType compared(List<Node> ns, int i)
+		{
+			bool op(int k) => k >= 0 && k < ns.Count && (ns[k].Is("BETWEEN") || ns[k].T?.K == TK.Op && ns[k].T.V is "=" or "<>" or "!=" or "<" or ">" or "<=" or ">=" or "!<" or "!>");
+			int end = op(i - 1) ? i - 2 : i > 3 && ns[i - 1].Is("AND") && ns[i - 3].Is("BETWEEN") ? i - 4 : -1;
+			if (end > 0 && ns[end].Is("NOT")) end--;                                                   // NOT BETWEEN
+			int start = end;
+			if (end >= 0 && ns[end].G && end > 0 && ns[end - 1].T?.IsName == true) start--;      // a function's call
+			else while (start > 1 && ns[start - 1].Op(".")) start -= 2;                              // a column's parts
+			if (end < 0 && op(i + 1) && i + 2 < ns.Count)
+			{
+				int j = start = end = i + 2;
+				if (ns[j].T?.IsName == true) { Chain(ns, ref j); end = j < ns.Count && ns[j].G ? j : j - 1; }
+			}
+			return end < 0 ? null : typeOf(ns.GetRange(start, end - start + 1), parts => (tables ??= tablesOf(whole).ToList())
+				.Select(t => E.DeclaredType("SELECT " + Q(parts[^1]) + " FROM " + t, 0)).FirstOrDefault(t => t != null));
+		}
+
+		/// <summary>The tables that FROM, JOIN, UPDATE and INTO name in <paramref name="ns"/>, at any depth.</summary>
+		private IEnumerable<string> tablesOf(List<Node> ns)
+		{
+			for (int k = 0; k < ns.Count; k++)
+			{
+				int j = k + 1;
+				if (ns[k].G) foreach (var t in tablesOf(ns[k].Kids)) yield return t;
+				else if (ns[k].IsAny("FROM", "JOIN", "UPDATE", "INTO") && j < ns.Count && !ns[j].G && ns[j].T.K is TK.Word or TK.QId or TK.Var
+					&& Chain(ns, ref j) is List<string> parts && parts.Count < 4)
+					yield return parts[^1].StartsWith("@") ? "temp." + Q(parts[^1]) : TableRef(parts, out _, out _);
+			}
+		}
 
 		public static string Collation(string name)
 			=> name.IndexOf("_CS", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("_BIN", StringComparison.OrdinalIgnoreCase) >= 0 ? "TSQL_CS" : "TSQL_CI";
@@ -861,9 +923,8 @@ namespace SqlServerStandIn
 			}
 			int end = i;
 			while (end < ns.Count && !(ns[end].T != null && ns[end].T.K == TK.Word && clauseEnds.Contains(ns[end].T.V))) end++;
-			var texts = new List<string>();
-			foreach (var item in TSql.SplitComma(ns, i, end))
-				texts.Add(selectItem(item, annotate));
+			var texts = TSql.SplitComma(ns, i, end).Select((item, k) => annotate && insertTable != null && item.Count == 1 && item[0].T?.K == TK.Str
+				? dateLiteral(item[0].T.V, () => insertType(k)) : selectItem(item, annotate)).ToList();
 			ps.Add(other(string.Join(", ", texts)));
 			return end;
 		}
