@@ -122,7 +122,7 @@ namespace Tests
 				Url = $"http://localhost:{port}/";
 			}
 
-			private static void run(SqlServerFixture server, string database, string sql, string script = null, string scriptDatabase = null)
+			internal static void run(SqlServerFixture server, string database, string sql, string script = null, string scriptDatabase = null)
 			{
 				using (var conn = new SqlConnection(server.ConnectionString(database)))
 				{
@@ -132,7 +132,7 @@ namespace Tests
 				if (script != null) run(server, scriptDatabase, File.ReadAllText(script).Replace("\nGo\n", "\n"));
 			}
 
-			private static int scalar(SqlServerFixture server, string database, string sql)
+			internal static int scalar(SqlServerFixture server, string database, string sql)
 			{
 				using (var conn = new SqlConnection(server.ConnectionString(database)))
 				{
@@ -226,14 +226,7 @@ namespace Tests
 			}
 		}
 
-		private void exec(string database, string sql)
-		{
-			using (var conn = new SqlConnection(server.ConnectionString(database)))
-			{
-				conn.Open();
-				new SqlCommand(sql, conn).ExecuteNonQuery();
-			}
-		}
+		private void exec(string database, string sql) => Site.run(server, database, sql);
 
 		#region the site: start, sessions, handlers, pages
 
@@ -326,12 +319,7 @@ namespace Tests
 		[Fact]
 		public void Jrpc_AStaticServicesReader_ComesAsJson_ItsIntegerKeysBoundAsTheEntityTakesThem()
 		{
-			int id;
-			using (var conn = new SqlConnection(server.ConnectionString("ADB_T030B")))
-			{
-				conn.Open();
-				id = Convert.ToInt32(new SqlCommand("Insert Into Operatore (Cd_Operatore, Descrizione) Values ('REF1', 'Riferito') Select Scope_Identity()", conn).ExecuteScalar());
-			}
+			int id = Site.scalar(server, "ADB_T030B", "Insert Into Operatore (Cd_Operatore, Descrizione) Values ('REF1', 'Riferito') Select Scope_Identity()");
 
 			Assert.Equal((200, "{\"defs\":{\"Cd_Operatore\":null,\"Descrizione\":null},\"data\":[{\"Cd_Operatore\":\"REF1\",\"Descrizione\":\"Riferito\"}]}", "application/json"),
 				site.Jrpc("Default.aspx", site.NewSession("T030B"), "Tornenix.Sme.Web.Controls.EntityEngine.NewRef", $"[\"Operatore\", \"Cd_Operatore, Descrizione\", [{id}], null]"));
@@ -340,11 +328,7 @@ namespace Tests
 		[Fact]
 		public void Jrpc_AResultThatWritesItself_IsTheResponse()
 		{
-			using (var conn = new SqlConnection(server.ConnectionString("ADB_T030B")))
-			{
-				conn.Open();
-				new SqlCommand("Insert Into Operatore (Cd_Operatore, Descrizione) Values ('ESP1', 'Esportato')", conn).ExecuteNonQuery();
-			}
+			exec("ADB_T030B", "Insert Into Operatore (Cd_Operatore, Descrizione) Values ('ESP1', 'Esportato')");
 
 			var (status, body, type) = site.Jrpc("Default.aspx", site.NewSession("T030B"), "Tornenix.Sme.SearchGrid.Srvc.ExportToHtml",
 				"[\"Operatore\", null, null, [{\"ColName\": \"Nome\", \"DataField\": \"Descrizione\", \"ClrType\": \"String\"}], null, \"Operatori\"]");
