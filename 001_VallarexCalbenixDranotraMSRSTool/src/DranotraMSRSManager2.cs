@@ -128,8 +128,8 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 				loop = false;
 				// TOP 1 with a requery after each move: renaming changes paths in ReportRSDefs, so
 				// the loop reads one row at a time and stops only when no item with an empty
-				// DranotraGuid is left.
-				using (var rs = _adbConn.ExecuteReader(@"Select TOP 1 Path, Name From ReportRSDefs Where DranotraGuid = 0x Order By Level"))
+				// DranotraGuid is left that has not already been renamed.
+				using (var rs = _adbConn.ExecuteReader(@"Select TOP 1 Path, Name From ReportRSDefs Where DranotraGuid = 0x And Name Not Like 'x%-________-____-____-____-____________' Order By Level"))
 				{
 					while (rs.Read())
 					{
@@ -177,10 +177,10 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 		{
 			var count = 0;
 			// Only items whose identifiers are absent from the other side are paired, which
-			// catches cases the previous join does not; the path comes from the master row.
+			// catches cases the previous join does not; the path comes from the company row.
 			using (var rs = _adbConn.ExecuteReader(@"
 														Select
-															N.Path, O.DranotraGuid as OldDranotraGuid, N.DranotraGuid as NewDranotraGuid
+															O.Path, O.DranotraGuid as OldDranotraGuid, N.DranotraGuid as NewDranotraGuid
 														From
 															(Select * From 					ReportRSDefs Where DranotraGuid Not In (Select DranotraGuid From ADB_System.dbo.ReportRSDefs)) O Join
 															(Select * From ADB_System.dbo.ReportRSDefs Where DranotraGuid Not In (Select DranotraGuid From                ReportRSDefs)) N On 
