@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -68,12 +69,15 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools {
         }
 
         protected void FixFontSize(XmlNode element) {
-            // Only whole point sizes parse: "10pt" works, while "10.5pt" or a size in another unit
-            // makes int.Parse throw and stops the whole run.
-            var value = int.Parse(element.InnerText.Replace("pt", String.Empty));
+            // Whole or fractional point sizes parse; an expression or a size in another unit is
+            // left as it is.
+            double size;
+            if (!double.TryParse(element.InnerText.Replace("pt", String.Empty), NumberStyles.Float, CultureInfo.InvariantCulture, out size)) {
+                return;
+            }
             // Scales to 85% and truncates, then keeps a floor of 6pt: 10pt becomes 8pt, 7pt
             // becomes 5pt and is raised to 6pt. Running it twice shrinks the fonts twice.
-            value = (int)(value * 0.85);
+            var value = (int)(size * 0.85);
             if (value < 6) {
                 value = 6;
             }
