@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using System.Web.Caching;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Collections.Generic;
@@ -61,19 +60,16 @@ namespace AWF
                 // The key joins the database name and the context type, so each database gets its
                 // own context per entity type.
                 var cacheKey = "DataContext\\" + db.Name + "\\" + entityType.FullName;
-                // The same cached context is handed to every request that asks within the sliding
-                // window.
-                var context = (DataContext)HttpContext.Current.Cache[cacheKey];    
+                // The context is kept only for the current request, so each request gets its own.
+                var context = (DataContext)HttpContext.Current.Items[cacheKey];    
                 if (context == null)
                 {
                     // creazione manuale del dbcontext senza trasformare il metodo in generico
                     //  a valle devo fare un cast esplicito
                     context = (DataContext)Activator.CreateInstance(entityType, db);
 
-                    // Sliding expiration of ten minutes: an entry stays alive while it keeps being
-                    // read and is dropped after ten idle minutes.
-                    HttpContext.Current.Cache.Insert(
-                        cacheKey, context, null, Cache.NoAbsoluteExpiration, new TimeSpan(0, 10, 0));
+                    // The entry lives in the request's item store and is dropped when the request ends.
+                    HttpContext.Current.Items[cacheKey] = context;
 
                     _logger.Info(string.Format("DataContext created for entity '{0}' and stored to cache", cacheKey));
                 }
