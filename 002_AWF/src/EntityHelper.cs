@@ -72,9 +72,7 @@ namespace AWF
         {
             get
             {
-                // This reads Definition without a null check, so it requires that a browser
-                // definition was found.
-                if (!String.IsNullOrEmpty(Definition.OrderBy))
+                if (Definition != null && !String.IsNullOrEmpty(Definition.OrderBy))
                     return Definition.OrderBy;
                 return PrimaryKeys;
             }
@@ -115,7 +113,7 @@ namespace AWF
             var query = Table.Filter(filters, EntityColumns, EntityType);
 
             // The fixed filter from the definition is always applied after the user's filters.
-            if (!String.IsNullOrEmpty(Definition.FixedWhere))
+            if (Definition != null && !String.IsNullOrEmpty(Definition.FixedWhere))
                 query = query.Where(Definition.FixedWhere);
             
             return query;
