@@ -27,7 +27,7 @@ namespace AWF
 
                     // Utilizato la libreria www.codeplex.com/bdl 
                     //  per la dynamic linq
-                    var value = Convert.ChangeType(filter.Value, fieldType);
+                    var value = Convert.ChangeType(filter.Value, Nullable.GetUnderlyingType(fieldType) ?? fieldType);
                     // The value is passed as parameter @0 of the Dynamic LINQ predicate, so it is
                     // never spliced into the expression text.
                     query = query.Where(filter.ToWhere(fieldType, dataField), value);
