@@ -81,6 +81,7 @@ namespace AWF
             sb.Append(field);
             sb.Append("\"");
             sb.Append(" type=\"text\"");
+            sb.Append(" data-bind=\"jqueryui: { widget: 'wijtextbox' }");
             // extrabind esempio: data-bind="visible: xxx, css: xxx, click: xxx...
             if(!string.IsNullOrEmpty(extraBind))
             {
