@@ -61,7 +61,7 @@ namespace PelsaVex.BaseLayer {
 
         /// <summary>
         /// The map is keyed by application path, giving one database per application. A plain
-        /// Dictionary is not synchronized across concurrent requests.
+        /// Dictionary is not synchronized across concurrent requests, so GetDatabase locks it.
         /// </summary>
         private Dictionary<string, DranotraAdbDB> _databases = new Dictionary<string, DranotraAdbDB>();
 
@@ -186,7 +186,7 @@ namespace PelsaVex.BaseLayer {
                     virtualPath.StartsWith(HttpContext.Current.Request.ApplicationPath)) {
                     // For example, with application path "/App", "/App/Virtual/test.cshtml"
                     // becomes "/Virtual/test.cshtml". A plain StartsWith also trims "/Apple/...".
-                    virtualPath = virtualPath.Substring(HttpContext.Current.Request.ApplicationPath.Length);
+                    virtualPath = virtualPath.Substring(HttpContext.Current.Request.ApplicationPath.TrimEnd('/').Length);
             }
             return virtualPath;
         }
@@ -247,6 +247,8 @@ namespace PelsaVex.BaseLayer {
                 // applicationPath := contiene il virtualpath dell'app senza lo slash iniziale
                 string applicationPath = HttpContext.Current.Request.ApplicationPath.Substring(1);
 
+                lock(this._databases) {
+
                 //lista dei db del filesystem virtuale - uno per ogni applicazione
                 if(this._databases.ContainsKey(applicationPath)) {
 
@@ -260,9 +262,12 @@ namespace PelsaVex.BaseLayer {
 
                 // Init must come after the entry is stored. Otherwise FileExists would call back
                 // into GetDatabase with no entry and create it again.
-                Init();
+                if(this._databases[applicationPath] != null) {
+                    Init();
+                }
 
                 return this._databases[applicationPath];
+                }
             }
             return null;
         }
