@@ -55,9 +55,10 @@ namespace PelsaVex.BaseLayer {
             // Add(MemoryFile) returns the folder itself, which lets the second view be chained
             // onto the same folder.
             b2c.Add(test1).Add(new MemoryView { Name = "Test2", Content = "<h2>Test2 content</h2>", Parent = b2c });
-            // Add(MemoryFolder) returns the added child, not the parent, so areas holds the
-            // "Default" folder here rather than "Views".
-            var areas = new MemoryFolder("Views").Add(b2c);
+            // Add(MemoryFolder) returns the added child, not the parent, so areas is created
+            // first and holds the "Views" folder, with "Default" added to it.
+            var areas = new MemoryFolder("Views");
+            areas.Add(b2c);
             root.Add(areas);
             return root;
         }
