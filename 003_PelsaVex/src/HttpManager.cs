@@ -103,9 +103,6 @@ namespace PelsaVex {
 			string virtualPath = "~/Temp/Cache/" + baseName;
 			string realPath = System.IO.Path.Combine(this._tempPath, baseName);
 			string codePath = System.IO.Path.Combine(this._tempPath, codeFile);
-			context.Response.Clear();
-			context.Response.StatusCode = 404;
-			PageCommon.PageEnd();
 			if (!GetPageContent(dranotraUser, pagePath, out string pce, out string cpe)) {
 				context.Response.Clear();
 				context.Response.StatusCode = 404;
