@@ -141,7 +141,7 @@ namespace PelsaVex {
 			AuthenticationType dbAuth = (AuthenticationType)(httpAppl.Context.Session[DranotraSessName.AuthenticationMode] ?? dranotraUser.AuthenticationMode());
 			string authHeaderValue = httpAppl.Request.ServerVariables["HTTP_AUTHORIZATION"];
 			if (!dranotraUser.IsAuthenticated()) {
-				if ((int)httpAppl.Context.Session[DranotraSessName.StartupSequence] == 2) {
+				if (session.GetItem<int>(DranotraSessName.StartupSequence, 0) == 2) {
 					httpAppl.Context.Session[DranotraSessName.StartupSequence] = 3;
 				}
 				httpAppl.Context.Session[DranotraSessName.AuthenticationMode] = dbAuth;
