@@ -19,9 +19,8 @@ namespace PelsaVex
             var aa = new List<string>();
             var authenticated = false;
 			
-			// Returns false before any bind when the user name is empty or the domain is null or
-			// empty.
-			if ( userName == "" || string.IsNullOrEmpty( domain ) )
+			// Returns false before any bind when the user name or the domain is null or empty.
+			if ( string.IsNullOrEmpty( userName ) || string.IsNullOrEmpty( domain ) )
 			{
 				return false ;
 			}
