@@ -143,7 +143,7 @@ namespace PelsaVex
 			{
 				var xml = XElement.Load( new StringReader( extraInfo ) ) ;
 				var resX = int.Parse( xml.AttributeValueOrDefault( "ScreenXRes" ) ) ;
-				var resY = int.Parse( xml.AttributeValueOrDefault( "ScreenXRes" ) ) ;
+				var resY = int.Parse( xml.AttributeValueOrDefault( "ScreenYRes" ) ) ;
 				httpApplication.Context.Session[DranotraSessName.ScreenRes] = new Size( resX,resY ) ;
 				// Its presence makes HostedByDranotra true. That switches IsAuthorized to the DW
 				// licence check instead of the per-user BI limits.
