@@ -144,7 +144,7 @@ namespace PelsaVex.Mvc.Controllers
 				ts = GetValue<byte[]>(viewResult.ViewData, ETagKey) ?? GetValue<byte[]>(viewResult.Model, ETagKey);
 			}
 			if (ts == null)
-				ts = new Guid().ToByteArray();
+				ts = Guid.NewGuid().ToByteArray();
 			// Hex string without dashes, e.g. bytes 0A 1B give "0A1B".
 			return BitConverter.ToString(ts).Replace("-", "");
 		}
