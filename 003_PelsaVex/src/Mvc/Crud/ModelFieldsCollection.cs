@@ -103,7 +103,17 @@ namespace PelsaVex.Mvc.Crud
 								value = ((string)value).Trim();
 							}
 
-							item.SetValue(instance, Convert.ChangeType(value, item.FieldType));
+							Type targetType = Nullable.GetUnderlyingType(item.FieldType) ?? item.FieldType;
+							if (targetType.IsEnum)
+							{
+								value = value is string ? Enum.Parse(targetType, (string)value) : Enum.ToObject(targetType, value);
+							}
+							else
+							{
+								value = Convert.ChangeType(value, targetType);
+							}
+
+							item.SetValue(instance, value);
 						}
 						else
 						{
