@@ -88,7 +88,7 @@ namespace PelsaVex.Mvc.Helpers
     public static MvcHtmlString SelectItemFormForModal(this HtmlHelper helper)
     {
       var ret = new StringBuilder();
-      var formAddress = HttpContext.Current.Request.Params.Get("formAddress");
+      var formAddress = SameSiteAddress(HttpContext.Current.Request.Params.Get("formAddress"));
 
       ret.Append("<form action=\"");
       ret.Append(helper.AttributeEncode(formAddress ?? string.Empty));
@@ -104,6 +104,15 @@ namespace PelsaVex.Mvc.Helpers
       ret.Append("}\n");
       ret.Append("</script>");
       return MvcHtmlString.Create(ret.ToString());
+    }
+
+    private static string SameSiteAddress(string address)
+    {
+      Uri target;
+      var current = HttpContext.Current.Request.Url;
+      if (string.IsNullOrEmpty(address) || !Uri.TryCreate(current, address, out target))
+        return null;
+      return string.Equals(target.GetLeftPart(UriPartial.Authority), current.GetLeftPart(UriPartial.Authority), StringComparison.OrdinalIgnoreCase) ? target.AbsoluteUri : null;
     }
 
     public static MvcHtmlString SelectItemForm(this HtmlHelper helper, string formName = "0")
