@@ -28,8 +28,10 @@ namespace PelsaVex.Mvc.Serializers
       // Create a knockout observableArray
       ret.Append("(function (){var rs = new ko.observableArray(); with (rs) {");
 
-      // The schema comes from the first row, so an empty sequence throws here.
-      SerializeSchema(rows.First().Table.Columns.Cast<DataColumn>(), ret);
+      // The schema comes from the first row; an empty sequence yields an empty array.
+      var firstRow = rows.FirstOrDefault();
+      if (firstRow != null)
+        SerializeSchema(firstRow.Table.Columns.Cast<DataColumn>(), ret);
 
       foreach (var row in rows)
       {
@@ -163,7 +165,13 @@ namespace PelsaVex.Mvc.Serializers
       else if (colVal is DBNull)
         return "null";
       else if (colVal is byte[])
-        return BitConverter.ToString((byte[])colVal).Replace("-", ",0x");
+        return "[" + string.Join(",", ((byte[])colVal).Select(b => "0x" + b.ToString("X2", CultureInfo.InvariantCulture))) + "]";
+      else if (colVal is double)
+        return ((double)colVal).ToString("R", CultureInfo.InvariantCulture);
+      else if (colVal is float)
+        return ((float)colVal).ToString("R", CultureInfo.InvariantCulture);
+      else if (colVal is Guid)
+        return string.Format("'{0}'", ((Guid)colVal).ToString());
 
       // Any other type falls back to ToString, so the result depends on the current culture.
       return colVal.ToString();
