@@ -7,7 +7,7 @@ namespace Vallarex.Calbenix.Dranotra.SqlBuilder {
         /// </summary>
         [System.ComponentModel.Description("INNER JOIN")]
         InnerJoin,
-        [System.ComponentModel.Description("OUTER JOIN")]
+        [System.ComponentModel.Description("FULL OUTER JOIN")]
         OuterJoin,
         [System.ComponentModel.Description("LEFT JOIN")]
         LeftJoin,
@@ -53,7 +53,7 @@ namespace Vallarex.Calbenix.Dranotra.SqlBuilder {
         NotEquals,
         [System.ComponentModel.Description("NOT LIKE")]
         NotLike,
-        [System.ComponentModel.Description("NOT IS NULL")]
+        [System.ComponentModel.Description("IS NOT NULL")]
         NotIsNull,
         [System.ComponentModel.Description("NOT BETWEEN")]
         NotBetween
