@@ -627,6 +627,11 @@ namespace PelsaVex.DataAnalyzer.DataView
                   break;
               }
 
+              if (AppConfig.Shared.TempMode != TempModeEnum.TempFolder)
+              {
+                File.Delete(tmpName);
+              }
+
               // i campi hyperlink non vanno riportai sui figli, altrimenti vengono passati come hyperlink anche alle tabelle
               if (owc.DependantsOWC.Count > 0 & hyperlinkCols.Count > 0)
               {
@@ -698,6 +703,11 @@ namespace PelsaVex.DataAnalyzer.DataView
                 Cache.Insert(owc.LayoutId, chartImage2, null, System.Web.Caching.Cache.NoAbsoluteExpiration,
                   TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null);
                 break;
+            }
+
+            if (AppConfig.Shared.TempMode != TempModeEnum.TempFolder)
+            {
+              File.Delete(tmpName);
             }
 
             addedRows.AddRange(RegenOWC(owc.DependantsOWC, chart, dimInfo, xmlInfo));
