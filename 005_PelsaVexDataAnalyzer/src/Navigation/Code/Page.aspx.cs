@@ -401,7 +401,12 @@ namespace PelsaVex.DataAnalyzer.Navigation.Code
 				var pageDef = Items[i];
 				if (pageDef.Items.Count == 0 &&
 					pageDef.PageName != "MainPage")
+				{
 					Remove(pageDef);
+					foreach (var p in this)
+						p.Items.Remove(pageDef.CallerItem);
+					i = Count;
+				}
 			}
 			#endregion
 		}
