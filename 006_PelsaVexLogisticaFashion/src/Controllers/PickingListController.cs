@@ -79,7 +79,7 @@ namespace PelsaVex.LogisticaFashion.Controllers
             DoTes doTesSelected = result.ResultSet.FirstOrDefault();
             string formItemName = Request.Params.Get("formItemName");
 
-            if (String.IsNullOrEmpty(formItemName) && doTesSelected == null)
+            if (doTesSelected == null)
             {
                 return RedirectToAction("Index");
             }
