@@ -33,13 +33,14 @@ namespace Tests
 				}
 			}
 
-			/// <summary>Status and body of a page method call (its arguments as a JSON object).</summary>
-			public (int Status, string Body) Call(string method, string arguments)
+			/// <summary>Status and body of a page method call (its arguments as a JSON object), in the session of the cookie.</summary>
+			public (int Status, string Body) Call(string method, string arguments, string cookie)
 			{
 				var request = (HttpWebRequest)WebRequest.Create(Url + "RilevaWA/Cantiere/Cantiere.aspx/" + method);
 				request.Timeout = 180000;
 				request.Method = "POST";
 				request.ContentType = "application/json; charset=utf-8";
+				request.Headers[HttpRequestHeader.Cookie] = cookie;
 				byte[] body = Encoding.UTF8.GetBytes(arguments);
 				using (var stream = request.GetRequestStream())
 					stream.Write(body, 0, body.Length);
@@ -53,25 +54,41 @@ namespace Tests
 		}
 
 		private readonly Site009 site;
+		private readonly string cookie;
 
 		public Part009Tests(SqlServerFixture server, Site009 site)
 		{
 			this.site = site;
 			site.Start(server);
 			site.Seed();
-			// The page's load hands its web methods the session user's company database.
-			Assert.Equal(200, site.Get("RilevaWA/Cantiere/Cantiere.aspx").Status);
+			// The page's load hands its web methods, in its session, the session user's company database.
+			var (status, _, cookie) = site.Get("RilevaWA/Cantiere/Cantiere.aspx");
+			Assert.Equal(200, status);
+			this.cookie = cookie.Split(';')[0];
 		}
 
 		[Fact]
 		public void GetTipologieListsTheTypesOfHoursOfTheCompanyDatabase()
 		{
-			var (status, body) = site.Call("GetTipologie", "{}");
+			var (status, body) = site.Call("GetTipologie", "{}", cookie);
 
 			Assert.Equal(200, status);
 			var types = JObject.Parse(body)["d"];
 			Assert.Equal(2, types.Count());
 			Assert.Equal(2, (int)types.First(t => (string)t["Value"] == "VIAGGIO")["Text"]);
+		}
+
+		[Fact]
+		public void EachSessionKeepsItsOwnCompanyDatabase()
+		{
+			// Another session loads the page on another company database (its name after the page's path: ADB_P009B).
+			var request = (HttpWebRequest)WebRequest.Create(site.Url + "RilevaWA/Cantiere/Cantiere.aspx/P009B");
+			request.CookieContainer = new CookieContainer();
+			request.GetResponse().Dispose();
+
+			var (status, body) = site.Call("GetTipologie", "{}", cookie);
+			Assert.Equal(200, status);
+			Assert.Equal(2, JObject.Parse(body)["d"].Count());
 		}
 
 		[Theory]
@@ -83,7 +100,7 @@ namespace Tests
 		[InlineData("DeleteRil", "{\"Id_xRCRilevazione\":5}", "Could not find stored procedure 'dbo.xasp_RC_DeleteRil'")]
 		public void RecordJobsRunTheCompanyDatabasesOwnFunctionsAndProcedures(string method, string arguments, string error)
 		{
-			var (status, body) = site.Call(method, arguments);
+			var (status, body) = site.Call(method, arguments, cookie);
 
 			Assert.Equal(500, status);
 			Assert.Contains(error, (string)JObject.Parse(body)["Message"]);

@@ -13,8 +13,16 @@ namespace PelsaVex.RilevaWA.Cantiere
 {
     public class Cantiere : WebForm
     {
-        static DranotraAdbDB DB_Handler;
-        static DranotraUser oUser;
+        static DranotraAdbDB DB_Handler
+        {
+            get { return (DranotraAdbDB)HttpContext.Current.Session["Cantiere_DB_Handler"]; }
+            set { HttpContext.Current.Session["Cantiere_DB_Handler"] = value; }
+        }
+        static DranotraUser oUser
+        {
+            get { return (DranotraUser)HttpContext.Current.Session["Cantiere_oUser"]; }
+            set { HttpContext.Current.Session["Cantiere_oUser"] = value; }
+        }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -22,7 +30,7 @@ namespace PelsaVex.RilevaWA.Cantiere
             oUser = User;
         }
 
-        [WebMethod, System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
+        [WebMethod(EnableSession = true), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
         public static dynamic GetCommesse()
         {
             List<dynamic> lista = new List<dynamic>();
@@ -36,7 +44,7 @@ namespace PelsaVex.RilevaWA.Cantiere
             return lista;
         }
 
-        [WebMethod, System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
+        [WebMethod(EnableSession = true), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
         public static dynamic GetTipologie()
         {
             List<dynamic> lista = new List<dynamic>();
@@ -50,7 +58,7 @@ namespace PelsaVex.RilevaWA.Cantiere
             return lista;
         }
 
-        [WebMethod, System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
+        [WebMethod(EnableSession = true), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
         public static dynamic GetRils(string Cd_DOSottoCommessa, DateTime DataOra)
         {
             List<dynamic> lista = new List<dynamic>();
@@ -67,7 +75,7 @@ namespace PelsaVex.RilevaWA.Cantiere
             return lista;
         }
 
-        [WebMethod, System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
+        [WebMethod(EnableSession = true), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
         public static dynamic SaveRil(object Id_xRCRilevazione
             , DateTime DataOra
             , string Cd_DOSottoCommessa
@@ -92,7 +100,7 @@ namespace PelsaVex.RilevaWA.Cantiere
             };
         }
 
-        [WebMethod, System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
+        [WebMethod(EnableSession = true), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = false)]
         public static dynamic DeleteRil(int Id_xRCRilevazione)
         {
             List<SqlParameter> p = new List<SqlParameter>();
