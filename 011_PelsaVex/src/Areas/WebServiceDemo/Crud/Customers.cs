@@ -8,6 +8,10 @@ namespace PelsaVex.Areas.WebServiceDemo.Crud
     [XmlRoot("Customers")]
     public class Customers : List<Customer>
     {
+        public Customers()
+        {
+        }
+
         public Customers(IEnumerable<Customer> customers)
         {
             // A null customers argument throws ArgumentNullException from AddRange.
