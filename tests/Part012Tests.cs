@@ -107,8 +107,8 @@ public class Part012Tests
 		Assert.Equal(75, "2cm".ToPixels());
 		Assert.Equal(3779, "1m".ToPixels());
 		Assert.Equal(96, "2,54cm".ToPixels());
-		// A pica counts as 72 points here.
-		Assert.Equal(96, "1pc".ToPixels());
+		// A pica is 12 points, a sixth of an inch.
+		Assert.Equal(16, "1pc".ToPixels());
 		Assert.Equal(15, "15".ToPixels());
 	}
 

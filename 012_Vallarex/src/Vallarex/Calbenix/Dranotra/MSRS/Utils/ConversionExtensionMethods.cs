@@ -35,9 +35,9 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Utils
                 case "ft": // 864 / 1.00000 foot
                     if (isArea) return Math.Round(d * Math.Pow(863.9999999998968, 2), precision);
                     return Math.Round(d * 863.9999999998968, precision);
-                case "pc": // 72 points
-                    if (isArea) return Math.Round(d * Math.Pow(72, 2), precision);
-                    return Math.Round(d * (72 / 1.0), precision);
+                case "pc": // 12 points
+                    if (isArea) return Math.Round(d * Math.Pow(12, 2), precision);
+                    return Math.Round(d * (12 / 1.0), precision);
             }
             // An unrecognised unit gives 0 rather than an exception, so a typo silently becomes a
             // zero size.
