@@ -169,13 +169,15 @@ namespace Vallarex.Calbenix {
             foreach (SqlParameter parm in sqlParms) cmd.Parameters.Add(parm);
 
             //Se la connection è chiusa la rende volatile
-            if (cmd.Connection.OpenIfClosed()) behavior = behavior | CommandBehavior.CloseConnection;
+            bool volatileConnection = cmd.Connection.OpenIfClosed();
+            if (volatileConnection) behavior = behavior | CommandBehavior.CloseConnection;
 
-            // A connection opened here is not closed in finally, because the reader still needs
-            // it. CloseConnection ties it to the reader, so the caller must dispose the reader to
-            // release it.
+            // A connection opened here is closed in finally only when no reader was returned,
+            // because the reader still needs it. CloseConnection ties it to the reader, so the
+            // caller must dispose the reader to release it.
+            SqlDataReader reader = null;
             try {
-                return cmd.ExecuteReader(behavior);
+                return reader = cmd.ExecuteReader(behavior);
 
 
             } catch (SqlException e) {
@@ -183,6 +185,7 @@ namespace Vallarex.Calbenix {
 
             } finally {
                 cmd.Parameters.Clear();
+                if (volatileConnection && reader == null) cmd.Connection.Close();
             }
         }
 
