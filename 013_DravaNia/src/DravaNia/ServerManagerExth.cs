@@ -62,7 +62,7 @@ namespace DravaNia
             Application application = serverManager.ApplicationFind(applicationAlias, siteId);
             if (application == null)
             {
-                serverManager.SiteFind(siteId).Applications.Add(applicationAlias, physicalPath);
+                serverManager.SiteFind(siteId).Applications.Add(applicationAlias[0] == '/' ? applicationAlias : "/" + applicationAlias, physicalPath);
             }
             else
             {
