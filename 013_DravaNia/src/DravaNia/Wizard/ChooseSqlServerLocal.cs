@@ -135,6 +135,7 @@ namespace DravaNia.Wizard
 					"Non riesco a connettermi al server " + server + " che è attualmente configurato come server della WebApp in aggiornamento." :
 					"Non trovo nel server " + server + " la ditta " + ditta + " che è attualmente configurata come ditta della WebApp in aggiornamento."
 					);
+				this.btnNext.Enabled = false;
 				// Next stays disabled, so an upgrade cannot go on with an unreachable server or a
 				// missing company.
 				return;
