@@ -140,10 +140,18 @@ namespace DravaNia.Wizard
 			{
 				await Task.Run(() =>
 				{
-					svc.Start();
-					// Waits at most 10 seconds; the status is read again below whatever the
-					// outcome.
-					svc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(10.0));
+					try
+					{
+						svc.Start();
+						// Waits at most 10 seconds; the status is read again below whatever the
+						// outcome.
+						svc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(10.0));
+					}
+					catch (SystemException)
+					{
+						// Start fails with InvalidOperationException, the wait with the service
+						// TimeoutException; either way the status read below reports it.
+					}
 				});
 			}
 			st = svc.Status;
