@@ -145,15 +145,15 @@ namespace DravaNia
         }
 
         /// <summary>
-        /// AllowDecimalPoint alone rejects a leading sign, thousands separators and exponents, so
-        /// "-1.5" or "1,000.5" return the default while "1.5" parses; the invariant culture makes
+        /// AllowDecimalPoint with AllowLeadingSign rejects thousands separators and exponents, so
+        /// "1,000.5" returns the default while "1.5" and "-1.5" parse; the invariant culture makes
         /// the dot the only decimal separator on any server.
         /// </summary>
         public static decimal AttributeValueOrDefault(this XElement xml, XName attributeName, decimal defaultValue)
         {
             decimal v;
             var attr = xml.Attribute(attributeName);
-            if (attr == null || !decimal.TryParse(attr.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out v))
+            if (attr == null || !decimal.TryParse(attr.Value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -162,14 +162,14 @@ namespace DravaNia
         }
 
         /// <summary>
-        /// Same parsing rules as the decimal overload: "2.5" parses, "-2.5" and "2.5E3" return the
-        /// default.
+        /// The float number style accepts a leading sign and an exponent, so "2.5", "-2.5" and
+        /// "2.5E3" parse.
         /// </summary>
         public static double AttributeValueOrDefault(this XElement xml, XName attributeName, double defaultValue)
         {
             double v;
             var attr = xml.Attribute(attributeName);
-            if (attr == null || !double.TryParse(attr.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out v))
+            if (attr == null || !double.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -181,7 +181,7 @@ namespace DravaNia
         {
             float v;
             var attr = xml.Attribute(attributeName);
-            if (attr == null || !float.TryParse(attr.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out v))
+            if (attr == null || !float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -320,14 +320,13 @@ namespace DravaNia
         }
 
         /// <summary>
-        /// Like the non-nullable decimal overload, only an unsigned value with an optional dot
-        /// parses.
+        /// Same parsing rules as the non-nullable overloads.
         /// </summary>
         public static decimal? AttributeValueOrDefault(this XElement xml, XName attributeName, decimal? defaultValue)
         {
             decimal v;
             var attr = xml.Attribute(attributeName);
-            if (attr == null || !decimal.TryParse(attr.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out v))
+            if (attr == null || !decimal.TryParse(attr.Value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -339,7 +338,7 @@ namespace DravaNia
         {
             double v;
             var attr = xml.Attribute(attributeName);
-            if (attr == null || !double.TryParse(attr.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out v))
+            if (attr == null || !double.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -351,7 +350,7 @@ namespace DravaNia
         {
             float v;
             var attr = xml.Attribute(attributeName);
-            if (attr == null || !float.TryParse(attr.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out v))
+            if (attr == null || !float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
