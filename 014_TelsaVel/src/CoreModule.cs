@@ -313,9 +313,9 @@ namespace TelsaVel
 
                     if (!PAL.IsCalledByWebJob(request))
                     {
-                        // DecodeIfNeeded is async void and is not awaited. The request content can
-                        // therefore still be replaced after base.SendAsync has already started.
-                        GZipContent.DecodeIfNeeded(request);
+                        // DecodeIfNeeded is awaited, so the request content is replaced before
+                        // base.SendAsync starts.
+                        await GZipContent.DecodeIfNeeded(request);
                     }
 
                     response = await base.SendAsync(request, cancellationToken);
@@ -353,7 +353,7 @@ namespace TelsaVel
                 /// A request with Content-Encoding gzip gets new content that decompresses on read.
                 /// All of its headers are copied except Content-Encoding.
                 /// </summary>
-                public async static void DecodeIfNeeded(HttpRequestMessage request)
+                public async static Task DecodeIfNeeded(HttpRequestMessage request)
                 {
                     var contentEncoding = request.Content.Headers.ContentEncoding;
 
