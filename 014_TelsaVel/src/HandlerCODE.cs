@@ -124,9 +124,13 @@ namespace TelsaVel {
 						var data	= Encoding.UTF8.GetBytes(minified);
 
 						using (var inStream = new MemoryStream(data))
-						using (var outStream = File.Create(targetFullPath))
+						using (var outStream = File.Create(targetFullPath + ".tmp"))
 						using (var gzip = new GZipStream(outStream, CompressionMode.Compress))
 							inStream.CopyTo(gzip);
+
+						// The finished file is moved into place so it never appears half-written.
+						File.Delete(targetFullPath);
+						File.Move(targetFullPath + ".tmp", targetFullPath);
 					}
 		}
 
