@@ -103,7 +103,14 @@ namespace TelsaVel
                         while (!token.IsCancellationRequested)
                         {
                             var action = queue.Take(token);
-                            action(client);
+                            try
+                            {
+                                action(client);
+                            }
+                            catch (SocketException)
+                            {
+                                // A failed send drops this message; the loop keeps serving the queue.
+                            }
                         }
                     }
                 });
