@@ -9,7 +9,7 @@ namespace TelsaVel {
 	internal static class TaskExtensions {
 		public static Task OrThrowOnCancellation(this Task task, CancellationToken cancellationToken) {
 			if (!task.IsCompleted) {
-				return task.ContinueWith(_ => { }, cancellationToken, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				return task.ContinueWith(t => t.Wait(), cancellationToken, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 
 			return task;
