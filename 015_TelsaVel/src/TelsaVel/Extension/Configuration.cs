@@ -253,6 +253,7 @@ namespace TelsaVel.Extension
                     };
 
 
+                    bool started = false;
                     try
                     {
                         if (redirectOutputToVS)
@@ -260,7 +261,7 @@ namespace TelsaVel.Extension
                             process.OutputDataReceived += stdOutReceive;
                         }
                         process.ErrorDataReceived += stdErrReceive;
-                        process.Start();
+                        started = process.Start();
 
                         if (redirectOutputToVS)
                             process.BeginOutputReadLine();
@@ -286,15 +287,16 @@ namespace TelsaVel.Extension
                     }
                     catch (Exception)
                     {
-                        // On failure, the handlers are detached and the process tree is forcibly
-                        // ended before the exception is rethrown.
+                        // On failure, the handlers are detached and any started process tree is
+                        // forcibly ended before the exception is rethrown.
                         if (redirectOutputToVS)
                         {
                             process.OutputDataReceived -= stdOutReceive;
                         }
                         process.ErrorDataReceived -= stdErrReceive;
 
-                        EndProcessTree(process);
+                        if (started)
+                            EndProcessTree(process);
                         throw;
                     }
                 }
