@@ -150,10 +150,13 @@ namespace TelsaVel.Extension.ContextMenu
                     ? EnvDte.Current.SelectedItems.Item(1)
                     : null;
 
-            // With no selection or a multiple selection nothing is updated, so each command keeps
-            // the visibility and text it last had.
+            // With no selection or a multiple selection the command is hidden, so no entry of an
+            // earlier item stays visible.
             if (selectedItem == null)
+            {
+                ((OleMenuCommand)s).Visible = false;
                 return;
+            }
 
             // Matching runs only when the selection changes; each of the up to 51 commands fires
             // this handler per menu opening, and all of them share the cached list.
