@@ -48,9 +48,9 @@ namespace TelsaVel.Extension
                 if (slnPath != string.Empty)
                 {
                     var configFilePattern = "Commands.xml"; //Only XML Files
-                    // The file list is found on the first call and then kept; files added later
-                    // are not picked up.
-                    ConfigurationFiles = ConfigurationFiles ?? Directory.EnumerateFiles(slnFolderPath, configFilePattern, SearchOption.AllDirectories).ToList();
+                    // The file list is found again on every call, so it always matches the
+                    // current solution.
+                    ConfigurationFiles = Directory.EnumerateFiles(slnFolderPath, configFilePattern, SearchOption.AllDirectories).ToList();
                     if (ConfigurationFiles.Any())
                     {
                         // Merge all configurations
