@@ -16,11 +16,10 @@ namespace TelsaVel.Extensions
 				if (stream == null)
 					throw new Exception($"Embedded Resource \"{resourceName}\" not found!");
 
-				using (var ms = new MemoryStream())
-				{
-					stream.CopyTo(ms);
-					return Image.FromStream(ms);
-				}
+				// The image reads from this stream for its whole lifetime, so it stays open.
+				var ms = new MemoryStream();
+				stream.CopyTo(ms);
+				return Image.FromStream(ms);
 			}
 		}
 	}
