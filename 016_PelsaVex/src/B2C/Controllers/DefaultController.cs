@@ -98,7 +98,7 @@ namespace PelsaVex.B2C.Controllers
             CartItem item = FindCartProduct(id);
             if (item != null)
             {
-                item.Quantity++;
+                item.Quantity += quantity.HasValue && quantity >= 1 ? quantity.Value : 1;
             }
             else
             {
@@ -241,7 +241,18 @@ namespace PelsaVex.B2C.Controllers
                 : empty;
 
             var stream = new MemoryStream();
-            img.Save(stream, ImageFormat.Png);
+            if (img == empty)
+            {
+                lock (empty)
+                {
+                    img.Save(stream, ImageFormat.Png);
+                }
+            }
+            else
+            {
+                img.Save(stream, ImageFormat.Png);
+                img.Dispose();
+            }
             stream.Position = 0;
             return stream;
         }
