@@ -69,18 +69,23 @@ namespace PelsaVex.B2C.Models
         {
             // Image.FromStream reads from the stream lazily, so the stream must stay open until
             // the image has been drawn.
-            Image srcImage = Image.FromStream(new MemoryStream(data));
-            Image target = CreateImage(dstSize);
-            Rectangle rectangle = CalculateDestinationRectangle(srcImage.Size, dstSize, alignment, mode);
+            using (MemoryStream stream = new MemoryStream(data))
+            using (Image srcImage = Image.FromStream(stream))
+            {
+                Image target = CreateImage(dstSize);
+                Rectangle rectangle = CalculateDestinationRectangle(srcImage.Size, dstSize, alignment, mode);
 
-            Graphics g = Graphics.FromImage(target);
-            // Fills the whole canvas, so any area the scaled picture leaves uncovered shows
-            // Background.
-            g.Clear(Background);
-            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-            g.DrawImage(srcImage, rectangle);
+                using (Graphics g = Graphics.FromImage(target))
+                {
+                    // Fills the whole canvas, so any area the scaled picture leaves uncovered shows
+                    // Background.
+                    g.Clear(Background);
+                    g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                    g.DrawImage(srcImage, rectangle);
+                }
 
-            return target;
+                return target;
+            }
         }
 
         internal Image CreateImage(Size dstSize)
