@@ -85,6 +85,12 @@ namespace Rileva2
             sb.Append(" name=\"" + field + "\"");            
             sb.Append(" type=\"text\"");
             sb.Append(" data-widget=\"wijtextbox\"");
+
+            if (!string.IsNullOrEmpty(extraBind))
+            {
+                sb.Append(" data-bind=\"" + extraBind + "\"");
+            }
+
             sb.Append("/>");
             sb.Append("</div>");
 
