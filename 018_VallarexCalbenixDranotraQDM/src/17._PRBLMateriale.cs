@@ -103,10 +103,10 @@ _pk[1] = Id_PRBLAttivita;
         {
             get
             {
-                // No trimming and no null-to-empty conversion here, unlike the other codes:
-                // trailing blanks from a fixed-width column reach callers and the ARMisura join
-                // unchanged.
-                return this._Cd_ARMisura;
+                // Trimmed, with null read as empty, like the other codes.
+                if (this._Cd_ARMisura != null)
+                    return this._Cd_ARMisura.TrimEnd();
+                return string.Empty;
             }
             set
             {
@@ -120,10 +120,10 @@ _pk[1] = Id_PRBLAttivita;
         {
             get
             {
-                // Returned without TrimEnd, so any trailing padding stays in the value used by the
+                // Returned with TrimEnd, so trailing padding does not reach the value used by the
                 // MG and MGUbicazione links.
                 if (this._Cd_MG != null)
-                    return this._Cd_MG;
+                    return this._Cd_MG.TrimEnd();
                 return string.Empty;
             }
             set
