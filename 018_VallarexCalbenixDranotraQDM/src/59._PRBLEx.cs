@@ -67,13 +67,15 @@ namespace Vallarex.Calbenix.Dranotra.QDM
         {
             get
             {
-                // Throws NullReferenceException if the column is NULL, because unlike NotePRBL
-                // there is no null check; the setter likewise throws on a null value.
-                return this._Cd_PRRisorsa.TrimEnd();
+                // As with NotePRBL, a NULL column is read back as an empty string; the setter
+                // stores a null value as NULL.
+                if (this._Cd_PRRisorsa != null)
+                    return this._Cd_PRRisorsa.TrimEnd();
+                return string.Empty;
             }
             set
             {
-                this._Cd_PRRisorsa = value.TrimEnd();
+                this._Cd_PRRisorsa = (value == null ? null : value.TrimEnd());
             }
         }
         
