@@ -100,9 +100,10 @@ _pk[1] = Id_PRBLAttivita;
         {
             get
             {
-                // Passed through as stored: may be null and may carry trailing blanks, unlike the
-                // trimmed codes around it.
-                return this._Cd_ARMisura;
+                // Trimmed, with null read as empty, like the other codes.
+                if (this._Cd_ARMisura != null)
+                    return this._Cd_ARMisura.TrimEnd();
+                return string.Empty;
             }
             set
             {
@@ -116,9 +117,9 @@ _pk[1] = Id_PRBLAttivita;
         {
             get
             {
-                // Null becomes empty string on read, but no trimming is applied to this code.
+                // Null becomes empty string on read, and trailing padding is trimmed.
                 if (this._Cd_MG != null)
-                    return this._Cd_MG;
+                    return this._Cd_MG.TrimEnd();
                 return string.Empty;
             }
             set
@@ -263,15 +264,17 @@ _pk[1] = Id_PRBLAttivita;
         
         private string _Ds_AR;
         /// <summary>
-        /// Throws NullReferenceException when the item description is NULL, since neither accessor
-        /// checks for null.
+        /// A NULL item description reads back as empty string; the setter does not check for
+        /// null.
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Ds_AR", IsDbGenerated=true)]
         public string Ds_AR
         {
             get
             {
-                return this._Ds_AR.TrimEnd();
+                if (this._Ds_AR != null)
+                    return this._Ds_AR.TrimEnd();
+                return string.Empty;
             }
             set
             {
