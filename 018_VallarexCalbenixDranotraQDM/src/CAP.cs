@@ -61,8 +61,8 @@ namespace Vallarex.Calbenix.Dranotra.QDM
               get
               {
                   // Trailing blanks from fixed-width storage are trimmed in both directions. A
-                  // null stored value is not guarded here.
-                  return this._CAP1.TrimEnd();
+                  // null stored value is returned as an empty string.
+                  return (this._CAP1 == null) ? global::System.String.Empty : this._CAP1.TrimEnd();
               }
               set
               {
@@ -120,7 +120,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
           {
               get
               {
-                  return this._Descrizione.TrimEnd();
+                  return (this._Descrizione == null) ? global::System.String.Empty : this._Descrizione.TrimEnd();
               }
               set
               {
