@@ -60,7 +60,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
               {
                   // Trims trailing blanks on read and write, so values compare equal regardless of
                   // padding.
-                  return this._Descrizione.TrimEnd();
+                  return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
               }
               set
               {
