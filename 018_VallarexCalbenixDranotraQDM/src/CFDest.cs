@@ -240,10 +240,10 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		[Column(Name="Descrizione", Storage="_Descrizione")]
 		public string Descrizione
 		{
-			// Descrizione must never be null. Both the getter and the setter call TrimEnd without
-			// a null check, so a null in the row or a null assigned throws NullReferenceException.
-			get { return _Descrizione.TrimEnd(); }
-			set { _Descrizione = value.TrimEnd(); }
+			// Descrizione is trimmed on get and set. A null in the row reads back as an empty
+			// string, and a null assigned is stored as null.
+			get { return _Descrizione == null ? String.Empty : _Descrizione.TrimEnd(); }
+			set { _Descrizione = value == null ? null : value.TrimEnd(); }
 		}
 
 		/// <summary>
