@@ -442,13 +442,13 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				// Unlike the optional text fields, there is no null mapping here. The getter and
-				// setter call TrimEnd directly on the stored value.
-				return this._Cd_AbiCab.TrimEnd();
+				// A null stored value reads as an empty string. Otherwise the getter and setter
+				// call TrimEnd on the value.
+				return this._Cd_AbiCab == null ? string.Empty : this._Cd_AbiCab.TrimEnd();
 			}
 			set
 			{
-				this._Cd_AbiCab = value.TrimEnd();
+				this._Cd_AbiCab = value == null ? null : value.TrimEnd();
 			}
 		}
 
