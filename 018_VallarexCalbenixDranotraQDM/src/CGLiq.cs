@@ -47,12 +47,12 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				// Throws on null, both when reading and when writing.
-				return this._Descrizione.TrimEnd();
+				// Trims trailing spaces, both when reading and when writing; null stays null.
+				return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
 			}
 			set
 			{
-				this._Descrizione = value.TrimEnd();
+				this._Descrizione = value == null ? null : value.TrimEnd();
 			}
 		}
 		
