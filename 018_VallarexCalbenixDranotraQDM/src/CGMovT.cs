@@ -1246,7 +1246,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		}
 		
 		/// <summary>
-		/// Stored and returned after TrimEnd, with no null-to-empty mapping, unlike the other text
+		/// Stored and returned after TrimEnd; a null reads as an empty string, like the other text
 		/// columns.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Provvigione_1", Storage="_Provvigione_1")]
@@ -1254,13 +1254,13 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				return this._Provvigione_1.TrimEnd(null);
+				return (this._Provvigione_1 == null ? String.Empty : this._Provvigione_1.TrimEnd(null));
 			}
 			set
 			{
 				// The trimmed value is stored as is. An empty or all-blank input is kept as "",
 				// not turned into null.
-				this._Provvigione_1 = value.TrimEnd(null);
+				this._Provvigione_1 = (value == null ? null : value.TrimEnd(null));
 			}
 		}
 		
@@ -1269,11 +1269,11 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				return this._Provvigione_2.TrimEnd(null);
+				return (this._Provvigione_2 == null ? String.Empty : this._Provvigione_2.TrimEnd(null));
 			}
 			set
 			{
-				this._Provvigione_2 = value.TrimEnd(null);
+				this._Provvigione_2 = (value == null ? null : value.TrimEnd(null));
 			}
 		}
 		
