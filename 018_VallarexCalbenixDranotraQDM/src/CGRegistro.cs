@@ -118,18 +118,17 @@ namespace Vallarex.Calbenix.Dranotra.QDM
         {
             get
             {
-                // Throws NullReferenceException when the column was loaded as null.
-                return this._Descrizione.TrimEnd();
+                // Returns null when the column was loaded as null.
+                return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
             }
             set
             {
                 
-                // A null value throws here, before any assignment, so Descrizione cannot be set to
-                // null through the property.
-                if ((this._Descrizione != value.TrimEnd()))
+                // A null value is stored as null.
+                if ((this._Descrizione != (value == null ? null : value.TrimEnd())))
                 {
 
-                    this._Descrizione = value.TrimEnd();
+                    this._Descrizione = value == null ? null : value.TrimEnd();
 
                 }
             }
