@@ -60,16 +60,16 @@ namespace Vallarex.Calbenix.Dranotra.QDM
         {
             get
             {
-                // Throws when the column is null. The setter likewise throws on a null value.
-                return this._Descrizione.TrimEnd();
+                // Returns null when the column is null. The setter likewise accepts a null value.
+                return (this._Descrizione == null ? null : this._Descrizione.TrimEnd());
             }
             set
             {
                 
-                if ((this._Descrizione != value.TrimEnd()))
+                if ((this._Descrizione != (value == null ? null : value.TrimEnd())))
                 {
 
-                    this._Descrizione = value.TrimEnd();
+                    this._Descrizione = (value == null ? null : value.TrimEnd());
 
                 }
             }
