@@ -51,7 +51,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				return this._Descrizione.TrimEnd();
+				return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
 			}
 			set
 			{
