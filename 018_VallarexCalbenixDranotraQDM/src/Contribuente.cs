@@ -154,16 +154,16 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
 		}
 		
 		/// <summary>
-		/// Primary key. Unlike the other text columns it has no null check in either direction.
-		/// Both getter and setter call TrimEnd, so a null value, whether assigned or loaded,
-		/// throws. An empty string is kept as "" and is not turned into null.
+		/// Primary key. Unlike the other text columns its setter has no null check.
+		/// The setter calls TrimEnd, so assigning null throws; the getter gives null while no
+		/// key is set. An empty string is kept as "" and is not turned into null.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cd_Contribuente", Name="Cd_Contribuente", IsPrimaryKey=true)]
 		public string Cd_Contribuente
 		{
 			get
 			{
-				return this._Cd_Contribuente.TrimEnd();
+				return (this._Cd_Contribuente == null ? null : this._Cd_Contribuente.TrimEnd());
 			}
 			set
 			{
