@@ -70,11 +70,11 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				return this._PackListRef.TrimEnd();
+				return this._PackListRef == null ? null : this._PackListRef.TrimEnd();
 			}
 			set
 			{
-				this._PackListRef = value.TrimEnd();
+				this._PackListRef = value == null ? null : value.TrimEnd();
 			}
 		}
 
