@@ -110,7 +110,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				return this._Descrizione.TrimEnd();
+				return ((string)(this._Descrizione == null ? string.Empty : this._Descrizione.TrimEnd()));
 			}
 			set
 			{
