@@ -328,17 +328,15 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				// There is no null check on either side. The field must be non-null before the
-				// first read, and the setter must never receive null, otherwise TrimEnd throws
-				// NullReferenceException. Trailing blanks are removed, as from a fixed-width
-				// column: "0123   " becomes "0123".
-				return this._Cd_AbiCab.TrimEnd();
+				// A null field reads as "", and a null value is stored as null. Trailing blanks
+				// are removed, as from a fixed-width column: "0123   " becomes "0123".
+				return (this._Cd_AbiCab != null) ? this._Cd_AbiCab.TrimEnd() : string.Empty;
 			}
 			set
 			{
 				if ((this._Cd_AbiCab != value))
 				{
-					this._Cd_AbiCab = value.TrimEnd();
+					this._Cd_AbiCab = (value == null) ? null : value.TrimEnd();
 				}
 			}
 		}
@@ -833,7 +831,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 				if ((this._Cd_DOSottoCommessa != value))
 				{
 					// The null test comes before TrimEnd, so null is accepted here, unlike
-					// Cd_AbiCab and ScontoCassa.
+					// ScontoCassa.
 					this._Cd_DOSottoCommessa = (((value == null) 
 								|| (value == string.Empty)) 
 								? null 
@@ -1755,7 +1753,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		}
 		
 		/// <summary>
-		/// Like Cd_AbiCab, this column is trimmed with no null check. Both the field and any
+		/// This column is trimmed with no null check. Both the field and any
 		/// assigned value must be non-null.
 		/// </summary>
 		[Column(Name="ScontoCassa", Storage="_ScontoCassa")]
