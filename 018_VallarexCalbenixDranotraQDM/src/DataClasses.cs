@@ -636,13 +636,13 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				// There is no null guard here, unlike the other string columns, so the value is
-				// trimmed as loaded or assigned.
-				return this._Descrizione.TrimEnd();
+				// A null value reads back as an empty string; otherwise the value is trimmed as
+				// loaded or assigned.
+				return (this._Descrizione != null) ? this._Descrizione.TrimEnd() : string.Empty;
 			}
 			set
 			{
-				this._Descrizione = value.TrimEnd();
+				this._Descrizione = (value != null) ? value.TrimEnd() : null;
 			}
 		}
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="FK_DOPorto_INTRAConsegna", Storage="_Ref_IntraConsegna", ThisKey="Cd_IntraConsegna", OtherKey="Cd_IntraConsegna", IsForeignKey=true)]
