@@ -1810,11 +1810,18 @@ return key;
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_WebB2CStyle", Name="WebB2CStyle")]
 		public string WebB2CStyle
 		{
-			// Unlike the other trimmed text properties, this getter has no null branch and trims
-			// the stored value directly.
+			// Like the other trimmed text properties, this getter returns an empty string for a
+			// stored null and trims any other stored value.
 			get
 			{
-				return this._WebB2CStyle.TrimEnd();
+				if ((this._WebB2CStyle != null))
+				{
+					return this._WebB2CStyle.TrimEnd();
+				}
+				else
+				{
+					return string.Empty;
+				}
 			}
 			// The setter trims the incoming value without mapping null or "" to null. An empty
 			// string is therefore stored as "".
