@@ -43,7 +43,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
             {
                 // Trims trailing spaces on read and on write. Like the other Descrizione
                 // properties, it has no branch that maps empty to null.
-                return this._Descrizione.TrimEnd();
+                return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
             }
             set
             {
