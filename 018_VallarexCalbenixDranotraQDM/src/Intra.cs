@@ -605,10 +605,9 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Sorgente", Storage="_Sorgente", IsDbGenerated=true)]
 		public string Sorgente {
 			get {
-				// Unlike the other strings, this has no null guard. It throws
-				// NullReferenceException if the field is null, for example on a new instance
-				// before insert.
-				return this._Sorgente.TrimEnd();
+				// Trimmed like NumeroDoc. A null field, for example on a new instance before
+				// insert, reads back as an empty string.
+				return this._Sorgente == null ? string.Empty : this._Sorgente.TrimEnd();
 			}
 			set {
 				if ((this._Sorgente != value)) {
