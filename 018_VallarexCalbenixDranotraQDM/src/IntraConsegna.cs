@@ -43,13 +43,13 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Descrizione", Storage="_Descrizione")]
 		public string Descrizione {
 			get {
-				// No null guard. A null description throws on read, and also on write through
-				// TrimEnd.
-				return this._Descrizione.TrimEnd();
+				// A null description stays null on read, and also on write; otherwise it is
+				// trimmed through TrimEnd.
+				return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
 			}
 			set {
 				if ((this._Descrizione != value)) {
-					this._Descrizione = value.TrimEnd();
+					this._Descrizione = value == null ? null : value.TrimEnd();
 				}
 			}
 		}
