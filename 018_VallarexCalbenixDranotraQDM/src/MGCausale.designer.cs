@@ -1438,11 +1438,11 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			{
 				get
 				{
-					return this._Descrizione.TrimEnd(new char[0]);
+					return (this._Descrizione ?? string.Empty).TrimEnd(new char[0]);
 				}
 				set
 				{
-					this._Descrizione = value.TrimEnd(new char[0]);
+					this._Descrizione = (value == null) ? null : value.TrimEnd(new char[0]);
 				}
 			}
 			
