@@ -70,13 +70,20 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{ 
 			get 
 			{ 
-				// The resource code has no null mapping. Reading it unset, or assigning null,
-				// throws.
-				return this._Cd_PRRisorsa.TrimEnd();
+				// Reading the resource code unset returns an empty string, and null is stored
+				// as null.
+				if((this._Cd_PRRisorsa != null)) 
+				{ 
+					return this._Cd_PRRisorsa.TrimEnd();
+				} 
+				else 
+				{ 
+					return string.Empty; 
+				} 
 			} 
 			set 
 			{ 
-				_Cd_PRRisorsa = value.TrimEnd();
+				if (value == null) _Cd_PRRisorsa = null; else _Cd_PRRisorsa = value.TrimEnd();
 			} 
 		} 
 		
