@@ -113,9 +113,8 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				// Throws NullReferenceException if the column was loaded as null, since TrimEnd is
-				// called without a check.
-				return this._DayTypeName.TrimEnd();
+				// Returns null if the column was loaded as null or no name has been set.
+				return this._DayTypeName == null ? null : this._DayTypeName.TrimEnd();
 			}
 			set
 			{
