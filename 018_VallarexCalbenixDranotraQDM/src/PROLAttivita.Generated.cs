@@ -226,17 +226,19 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
 		public string Cd_MG {
 			get {
 				if ((this._Cd_MG != null)) {
-					return this._Cd_MG;
+					return this._Cd_MG.TrimEnd();
 				}
 				return string.Empty;
 			}
 			set {
-				// Unlike the other optional codes, this one is not trimmed on either side, so
-				// padded values pass through unchanged. Cd_MG is also part of the composite key
-				// used by Ref_MgUbicazione, so a value with trailing spaces may fail to match the
-				// location row.
+				// Like the other optional codes, this one is trimmed on both sides, so trailing
+				// padding is removed. Cd_MG is also part of the composite key used by
+				// Ref_MgUbicazione, so it must match the location row without trailing spaces.
 				if (string.IsNullOrEmpty(value)) {
 					value = null;
+				}
+				if ((value != null)) {
+					value = value.TrimEnd();
 				}
 				this._Cd_MG = value;
 			}
