@@ -54,11 +54,9 @@ namespace Vallarex.Calbenix.Dranotra.QDM
         [Column(Name = "Cd_PRRisorsa", Storage = "_Cd_PRRisorsa")]
         public string Cd_PRRisorsa
         {
-            // Unlike the other string columns there is no null guard, so reading or assigning a
-            // null resource code throws NullReferenceException; set a value before reading and
-            // never assign null.
-            get { return _Cd_PRRisorsa.TrimEnd(); }
-            set { _Cd_PRRisorsa = value.TrimEnd(); }
+            // A null resource code reads as an empty string, and assigning null stores null.
+            get { return _Cd_PRRisorsa != null ? _Cd_PRRisorsa.TrimEnd() : string.Empty; }
+            set { _Cd_PRRisorsa = value != null ? value.TrimEnd() : null; }
         }
 
         [Column(Name = "Data", Storage = "_Data")]
