@@ -390,15 +390,18 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		}
 		
 		/// <summary>
-		/// Database-generated and filled on read. The getter and setter call TrimEnd without a null
-		/// check, so they throw if the value is null.
+		/// Database-generated and filled on read. The getter returns an empty string when the value
+		/// is null; the setter calls TrimEnd without a null check, so it throws if given null.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Ds_AR", Storage="_Ds_AR", IsDbGenerated=true)]
 		public string Ds_AR
 		{
 			get
 			{
-				return this._Ds_AR.TrimEnd();
+                if (this._Ds_AR != null)
+                    return this._Ds_AR.TrimEnd();
+
+                return string.Empty;
 			}
 			set
 			{
