@@ -61,7 +61,9 @@ namespace PelsaVex
 		public string ExecuteRecordSetXS(string stmt, params string[] parms)
 		{
 			StreamClass streamClass = new StreamClass();
-			this.ExecuteRecordSet(stmt, parms).Save(streamClass, PersistFormatEnum.adPersistXML);
+			Recordset recordSet = this.ExecuteRecordSet(stmt, parms);
+			recordSet.Save(streamClass, PersistFormatEnum.adPersistXML);
+			((ConnectionClass)recordSet.ActiveConnection).Close();
 			return streamClass.ReadText(-1);
 		}
 
@@ -71,7 +73,9 @@ namespace PelsaVex
 		public byte[] ExecuteRecordSetBS(string stmt, params string[] parms)
 		{
 			StreamClass streamClass = new StreamClass();
-			this.ExecuteRecordSet(stmt, parms).Save(streamClass, PersistFormatEnum.adPersistADTG);
+			Recordset recordSet = this.ExecuteRecordSet(stmt, parms);
+			recordSet.Save(streamClass, PersistFormatEnum.adPersistADTG);
+			((ConnectionClass)recordSet.ActiveConnection).Close();
 			return (byte[])streamClass.Read(-1);
 		}
 	}
