@@ -164,8 +164,8 @@ namespace PelsaVex
                 DataSource = server,
                 MultipleActiveResultSets = true,
                 IntegratedSecurity = (userId == null),
-                UserID = userId,
-                Password = password,
+                UserID = userId ?? String.Empty,
+                Password = password ?? String.Empty,
                 PersistSecurityInfo = true
             };
             connection = new SqlConnection(builder.ConnectionString);
