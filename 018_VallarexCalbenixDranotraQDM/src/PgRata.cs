@@ -132,15 +132,15 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Descrizione", Storage="_Descrizione")]
 		public string Descrizione 
 		{ 
-			// There is no null check here, unlike the code columns. Reading before a value is set,
-			// or setting null, throws NullReferenceException.
+			// Like the code columns, reading a null field returns an empty string; setting null
+			// stores null.
 			get 
 			{ 
-				return this._Descrizione.TrimEnd();
+				return this._Descrizione == null ? string.Empty : this._Descrizione.TrimEnd();
 			} 
 			set 
 			{ 
-				_Descrizione = value.TrimEnd();
+				_Descrizione = value == null ? null : value.TrimEnd();
 			} 
 		} 
 		
