@@ -39,15 +39,15 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			get
 			{
 				// Returns the description with trailing whitespace removed. A null stored value
-				// reaches TrimEnd directly.
-				return this._Descrizione.TrimEnd();
+				// is returned as null.
+				return this._Descrizione == null ? null : this._Descrizione.TrimEnd();
 			}
 			set
 			{
 				if ((this._Descrizione != value))
 				{
 					// Only trailing whitespace is stripped. Leading spaces are kept.
-					this._Descrizione = value.TrimEnd();
+					this._Descrizione = value == null ? null : value.TrimEnd();
 				}
 			}
 		}
