@@ -52,12 +52,12 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
             {
-				// No null guard here, unlike Note_SL: a NULL Descrizione throws on read.
-				return this._Descrizione.TrimEnd();
+				// A NULL Descrizione reads as an empty string.
+				return (this._Descrizione != null) ? this._Descrizione.TrimEnd() : string.Empty;
 			}
 			set
             {
-				this._Descrizione = value.TrimEnd();
+				this._Descrizione = (value != null) ? value.TrimEnd() : null;
 			}
 		}
 		
