@@ -305,19 +305,18 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		}
 		
 		/// <summary>
-		/// No null check on read or write. A null stored or assigned value throws
-		/// NullReferenceException at TrimEnd.
+		/// A null stored value reads as an empty string, and a null assignment is kept as null.
 		/// </summary>
 		[Column(Name="Ds_AR", Storage="_Ds_AR", IsDbGenerated=true)]
 		public string Ds_AR
 		{
 			get
 			{
-				return this._Ds_AR.TrimEnd();
+				return this._Ds_AR == null ? string.Empty : this._Ds_AR.TrimEnd();
 			}
 			set
 			{
-				this._Ds_AR = value.TrimEnd();
+				this._Ds_AR = value == null ? null : value.TrimEnd();
 			}
 		}
 		
