@@ -657,17 +657,17 @@ public class VBConfigurazione
 
     /// <summary>
     /// Trailing spaces are stripped both on read and on write, so a fixed-width column padded to
-    /// e.g. "10    " comes back as "10". Unlike the code columns, a null here is not converted and
-    /// reaches TrimEnd.
+    /// e.g. "10    " comes back as "10". Like the code columns, a null here reads as an empty
+    /// string.
     /// </summary>
     private string _ScontoRiga;
     [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ScontoRiga")]
     public string ScontoRiga
     {
-        get { return _ScontoRiga.TrimEnd(); }
+        get { return (_ScontoRiga != null) ? _ScontoRiga.TrimEnd() : String.Empty; }
         set
         {
-            _ScontoRiga = value.TrimEnd();
+            _ScontoRiga = (value != null) ? value.TrimEnd() : null;
         }
  
     }
