@@ -55,15 +55,17 @@ public class AE_Carica : global::Tornenix.DBM.DbmEntity {
 	}
 	
 	public static global::Tornenix.ERP.DBM.AE_Carica FindByPK(DC dc, string Cd_AE_Carica, string extraWhere = null) { 
-		return findByPK(dc, Cd_AE_Carica).FirstOrDefault();
+		IQueryable query = findByPK(dc, Cd_AE_Carica);
+		if (extraWhere != null) query = query.Where(extraWhere);
+		return query.Cast<global::Tornenix.ERP.DBM.AE_Carica>().FirstOrDefault();
 	}
 	
 	/// <summary>
-	/// The extraWhere argument is not passed on by this overload or the one taking object[].
+	/// extraWhere is passed on with the key.
 	/// </summary>
-	public static global::Tornenix.ERP.DBM.AE_Carica FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_AE_Carica); } 
+	public static global::Tornenix.ERP.DBM.AE_Carica FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_AE_Carica, extraWhere); } 
 	
-	public static global::Tornenix.ERP.DBM.AE_Carica FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks)); }
+	public static global::Tornenix.ERP.DBM.AE_Carica FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks), extraWhere); }
 	
 	public static object FindByPK(DC dc, string projection, string Cd_AE_Carica, string extraWhere = null) {
 		IQueryable query = findByPK(dc, Cd_AE_Carica);
