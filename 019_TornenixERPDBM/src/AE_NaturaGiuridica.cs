@@ -111,18 +111,21 @@ namespace Tornenix.ERP.DBM
 		public static AE_NaturaGiuridica FindByPK(DC dc, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
 			var query = findByPK(dc, Cd_AE_NaturaGiuridica); 
+			if (extraWhere != null)
+			{
+				return ((IQueryable)query).Where(extraWhere).Cast<AE_NaturaGiuridica>().FirstOrDefault();
+			}
 			return query.FirstOrDefault();
 		}
 		
 		public static AE_NaturaGiuridica FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			var query = findByPK(dc, pk.Cd_AE_NaturaGiuridica); 
-			return query.FirstOrDefault();
+			return FindByPK(dc, pk.Cd_AE_NaturaGiuridica, extraWhere);
 		}
 		
 		public static AE_NaturaGiuridica FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new AE_NaturaGiuridica.PK(pks, dc));
+			return FindByPK(dc, new AE_NaturaGiuridica.PK(pks, dc), extraWhere);
 		}
 		public static object FindByPK(DC dc, string projection, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
