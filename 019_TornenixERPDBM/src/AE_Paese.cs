@@ -284,17 +284,20 @@ namespace Tornenix.ERP.DBM
 
         public static AE_Paese FindByPK(DC dc, string Cd_AE_Paese, string extraWhere = null)
         {
-            return findByPK(dc, Cd_AE_Paese).FirstOrDefault();
+            if (extraWhere == null) return findByPK(dc, Cd_AE_Paese).FirstOrDefault();
+            IQueryable q = findByPK(dc, Cd_AE_Paese);
+            q = q.Where(extraWhere);
+            return q.Cast<AE_Paese>().FirstOrDefault();
         }
 
         public static AE_Paese FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_AE_Paese);
+            return FindByPK(dc, pk.Cd_AE_Paese, extraWhere);
         }
 
         public static AE_Paese FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_AE_Paese, string extraWhere = null)
