@@ -199,11 +199,11 @@ namespace Tornenix.ERP.DBM
 
         #region FindByPK
         /// <summary> Restituisce il Model che corrisponde alla chiave. </summary>
-        public static AR FindByPK(DC dc, string Cd_AR, string extraWhere = null) => findByPK(dc, Cd_AR).FirstOrDefault();
+        public static AR FindByPK(DC dc, string Cd_AR, string extraWhere = null) => extraWhere == null ? findByPK(dc, Cd_AR).FirstOrDefault() : ((IQueryable<AR>)findByPK(dc, Cd_AR).Where(extraWhere)).FirstOrDefault();
         /// <summary> Restituisce il Model che corrisponde alla chiave. </summary>
-        public static AR FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_AR);
+        public static AR FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_AR, extraWhere);
         /// <summary> Restituisce il Model che corrisponde alla chiave. </summary>
-        public static AR FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+        public static AR FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
         /// <summary> Restituisce la projection indicata (come new anonymous object) che corrisponde alla chiave. </summary>
         public static object FindByPK(DC dc, string projection, string Cd_AR, string extraWhere = null)
         {
