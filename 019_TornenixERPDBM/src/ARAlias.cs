@@ -162,9 +162,13 @@ namespace Tornenix.ERP.DBM
 		/// </param>
 		public static ARAlias FindByPK(DC dc, string Alias, string extraWhere = null)
 		{
-			// The extraWhere argument is accepted for signature symmetry but is not applied by
-			// this overload or by the overloads that forward to it.
-			return findByPK(dc, Alias).FirstOrDefault();
+			// The extraWhere argument, when given, is merged with the key filter.
+			var q = findByPK(dc, Alias);
+			if (extraWhere != null)
+			{
+				q = q.Where(extraWhere);
+			}
+			return q.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -178,7 +182,7 @@ namespace Tornenix.ERP.DBM
 		/// </param>
 		public static ARAlias FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Alias, null);
+			return FindByPK(dc, pk.Alias, extraWhere);
 		}
 
 		/// <summary>
@@ -194,7 +198,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// Only pks[0] is read, and it is converted with Convert.ToString, so a null element
 			// yields an empty alias rather than an exception.
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>
