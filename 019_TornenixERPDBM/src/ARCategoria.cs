@@ -128,13 +128,17 @@ namespace Tornenix.ERP.DBM {
 			));
 		}
 		public static ARCategoria FindByPK(DC dc, int Id_ARCategoria, string extraWhere = null) {
-			return findByPK(dc, Id_ARCategoria).FirstOrDefault();
+			IQueryable<ARCategoria> query = findByPK(dc, Id_ARCategoria);
+			if(extraWhere != null) {
+				query = ((IQueryable)query).Where(extraWhere).Cast<ARCategoria>();
+			}
+			return query.FirstOrDefault();
 		}
 		public static ARCategoria FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_ARCategoria);
+			return FindByPK(dc, pk.Id_ARCategoria, extraWhere);
 		}
 		public static ARCategoria FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}		
 
 		public static object FindByPK(DC dc, string projection, int Id_ARCategoria, string extraWhere = null) {
