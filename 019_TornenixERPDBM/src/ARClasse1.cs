@@ -123,7 +123,12 @@ namespace Tornenix.ERP.DBM
 		/// <param name="extraWhere">Filtro dinamico aggiuntivo.</param>
 		public static ARClasse1 FindByPK(DC dc, string Cd_ARClasse1, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_ARClasse1).FirstOrDefault();
+			var query = findByPK(dc, Cd_ARClasse1);
+
+			if (extraWhere != null)
+				query = ((IQueryable)query).Where(extraWhere).Cast<ARClasse1>();
+
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -132,7 +137,7 @@ namespace Tornenix.ERP.DBM
 		/// <param name="extraWhere">Filtro dinamico aggiuntivo.</param>
     public static ARClasse1 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-		  return FindByPK(dc, pk.Cd_ARClasse1);
+		  return FindByPK(dc, pk.Cd_ARClasse1, extraWhere);
 		}
 
 	/// <summary>
@@ -142,7 +147,7 @@ namespace Tornenix.ERP.DBM
     /// <param name="extraWhere">Filtro dinamico aggiuntivo.</param>
     public static ARClasse1 FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     /// <summary>
