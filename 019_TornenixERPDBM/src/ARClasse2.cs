@@ -221,7 +221,9 @@ namespace Tornenix.ERP.DBM {
         /// <param name="Cd_ARClasse2">Valore del parametro Cd_ARClasse2.</param>
         /// <returns>Entità richiesta oppure Nothing.</returns>
         public static ARClasse2 FindByPK(DC dc, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null) {
-            return findByPK(dc, Cd_ARClasse1, Cd_ARClasse2).FirstOrDefault();
+            IQueryable query = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.Cast<ARClasse2>().FirstOrDefault();
         }
 
 
@@ -234,7 +236,7 @@ namespace Tornenix.ERP.DBM {
         /// <param name="extraWhere">[Facoltativo] Filtro di tipo SQL/DLinq.</param>
         /// <returns>Entità richiesta oppure Nothing.</returns>
         public static ARClasse2 FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2);
+            return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2, extraWhere);
         }
 
         /// <summary>
@@ -248,7 +250,7 @@ namespace Tornenix.ERP.DBM {
         public static ARClasse2 FindByPK(DC dc, object[] pks, string extraWhere = null) {
             // The array must hold at least two elements, in key order: Cd_ARClasse1, then
             // Cd_ARClasse2.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>
