@@ -139,17 +139,20 @@ namespace Tornenix.ERP.DBM
 
 		public static ARClasse3 FindByPK(DC dc, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3).FirstOrDefault();
+			IQueryable q = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
+			return q.Cast<ARClasse3>().FirstOrDefault();
 		}
 
 		public static ARClasse3 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2, pk.Cd_ARClasse3, null);
+			return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2, pk.Cd_ARClasse3, extraWhere);
 		}
 
 		public static ARClasse3 FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		/// <summary>
