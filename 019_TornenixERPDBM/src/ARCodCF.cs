@@ -174,20 +174,22 @@ namespace Tornenix.ERP.DBM
 
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload; only the two key values filter
-        /// the query.
+        /// extraWhere, when given, is applied as a Dynamic LINQ filter in addition to the two key
+        /// values.
         /// </summary>
         public static ARCodCF FindByPK(DC dc, string Cd_AR, string Cd_CF, string extraWhere = null) {
             IQueryable<ARCodCF> q = findByPK(dc, Cd_AR, Cd_CF);
 
+            if (extraWhere != null) q = (IQueryable<ARCodCF>)((IQueryable)q).Where(extraWhere);
+
             return q.FirstOrDefault();
         }
         /// <summary>
-        /// extraWhere is dropped here as well.
+        /// extraWhere is passed on to the key overload.
         /// </summary>
-        public static ARCodCF FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_AR, pk.Cd_CF);
+        public static ARCodCF FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_AR, pk.Cd_CF, extraWhere);
 
-        public static ARCodCF FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+        public static ARCodCF FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
 
         public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_CF, string extraWhere = null) {
