@@ -112,9 +112,9 @@ namespace Tornenix.ERP.DBM {
 			return dc.ARCodFE.Where(e => e.Id_ARCodFE == Id_ARCodFE);
 		}
 
-		public static ARCodFE FindByPK(DC dc, int Id_ARCodFE, string extraWhere = null) { return findByPK(dc, Id_ARCodFE).FirstOrDefault(); }
-		public static ARCodFE FindByPK(DC dc, PK pk, string extraWhere = null) { return ARCodFE.FindByPK(dc, pk.Id_ARCodFE, extraWhere: null); }
-		public static ARCodFE FindByPK(DC dc, object[] pks, string extraWhere = null) { return ARCodFE.FindByPK(dc, new PK(pks, dc), extraWhere: null); }
+		public static ARCodFE FindByPK(DC dc, int Id_ARCodFE, string extraWhere = null) { return extraWhere == null ? findByPK(dc, Id_ARCodFE).FirstOrDefault() : ((IQueryable)findByPK(dc, Id_ARCodFE)).Where(extraWhere).Cast<ARCodFE>().FirstOrDefault(); }
+		public static ARCodFE FindByPK(DC dc, PK pk, string extraWhere = null) { return ARCodFE.FindByPK(dc, pk.Id_ARCodFE, extraWhere: extraWhere); }
+		public static ARCodFE FindByPK(DC dc, object[] pks, string extraWhere = null) { return ARCodFE.FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere); }
 
 		/// <summary>
 		/// Projection and extraWhere are Dynamic LINQ strings; the projection is applied before the
