@@ -104,17 +104,19 @@ namespace Tornenix.ERP.DBM
 
 		public static ARCostoDB FindByPK(DC dc, string Cd_MGEsercizio, string TipoCosto, string extraWhere = null) 
 		{
-			return findByPK(dc, Cd_MGEsercizio, TipoCosto).FirstOrDefault<ARCostoDB>();
+			IQueryable query = findByPK(dc, Cd_MGEsercizio, TipoCosto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.Cast<ARCostoDB>().FirstOrDefault<ARCostoDB>();
 		}
 	
 		public static ARCostoDB FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-		    return FindByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto);
+		    return FindByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, extraWhere);
 		}
 
 		public static ARCostoDB FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-		    return FindByPK(dc, new PK(pks, dc));
+		    return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, String projection, string Cd_MGEsercizio, string TipoCosto, string extraWhere = null)
