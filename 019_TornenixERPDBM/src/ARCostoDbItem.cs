@@ -133,16 +133,19 @@ namespace Tornenix.ERP.DBM
 		}
 		public static ARCostoDbItem FindByPK(DC dc, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR).FirstOrDefault();
+			IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
+			return q.Cast<ARCostoDbItem>().FirstOrDefault();
 		}
 		public static ARCostoDbItem FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return findByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, pk.Cd_AR).FirstOrDefault();
+			return FindByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, pk.Cd_AR, extraWhere);
 		}
 		public static ARCostoDbItem FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			var pk = new PK(pks, dc);
-			return findByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, pk.Cd_AR).FirstOrDefault();
+			return FindByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, pk.Cd_AR, extraWhere);
 		}
 		public static object FindByPK(DC dc, string projection, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
 		{
