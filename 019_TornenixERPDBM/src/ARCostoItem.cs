@@ -171,18 +171,20 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static global::Tornenix.ERP.DBM.ARCostoItem FindByPK(global::Tornenix.ERP.DBM.DC dc, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
         {
-            // Returns null when no row has this key.
-            return findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR).FirstOrDefault();
+            // Returns null when no row has this key or the row does not match extraWhere.
+            IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
+            if (extraWhere != null) q = q.Where(extraWhere);
+            return q.Cast<global::Tornenix.ERP.DBM.ARCostoItem>().FirstOrDefault();
         }
 
         public static global::Tornenix.ERP.DBM.ARCostoItem FindByPK(global::Tornenix.ERP.DBM.DC dc, global::Tornenix.ERP.DBM.ARCostoItem.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, pk.Cd_AR);
+            return FindByPK(dc, pk.Cd_MGEsercizio, pk.TipoCosto, pk.Cd_AR, extraWhere);
         }
 
         public static global::Tornenix.ERP.DBM.ARCostoItem FindByPK(global::Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new global::Tornenix.ERP.DBM.ARCostoItem.PK(pks, dc));
+            return FindByPK(dc, new global::Tornenix.ERP.DBM.ARCostoItem.PK(pks, dc), extraWhere);
         }
         
         public static object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
