@@ -107,17 +107,19 @@ namespace Tornenix.ERP.DBM
 
 		public static ARExtraInfo FindByPK(DC dc, string Cd_ARExtraInfo, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_ARExtraInfo).FirstOrDefault();
+			IQueryable query = findByPK(dc, Cd_ARExtraInfo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.Cast<ARExtraInfo>().FirstOrDefault();
 		}
 
 		public static ARExtraInfo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_ARExtraInfo, (string)null);
+			return FindByPK(dc, pk.Cd_ARExtraInfo, extraWhere);
 		}
 
 		public static ARExtraInfo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), (string)null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>
