@@ -11,7 +11,7 @@ namespace Tornenix.ERP.DBM
     /// and the min and max bounds describe how a value is entered and checked.
     /// </summary>
     [global::System.Data.Linq.Mapping.Table(Name = "web.ARExtraInfoEx")]
-    [DbTable(Name = "web.ARExtraInfoEx", IsView = true, PrimaryKeys = "Cd_ARExtraInfoEx")]
+    [DbTable(Name = "web.ARExtraInfoEx", IsView = true, PrimaryKeys = "Cd_ARExtraInfo")]
     public class ARExtraInfoEx
     {
         /// <summary>
