@@ -231,23 +231,25 @@ namespace Tornenix.ERP.DBM {
         /// Trova un ARGruppo1 utilizzando la chiave primaria.
         /// </summary>
         public static ARGruppo1 FindByPK(DC dc, string Cd_ARGruppo1, string extraWhere = null) {
-            // The extraWhere parameter is not applied in this overload or in the typed overloads
-            // that forward to it. Only the projection overloads filter on it.
-            return findByPK(dc,Cd_ARGruppo1).FirstOrDefault();
+            // The extraWhere parameter is applied as a Dynamic LINQ filter on top of the key.
+            IQueryable q = findByPK(dc,Cd_ARGruppo1);
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
+            return q.Cast<ARGruppo1>().FirstOrDefault();
         }
 
         /// <summary>
         /// Trova un ARGruppo1 utilizzando la chiave primaria.
         /// </summary>
         public static ARGruppo1 FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_ARGruppo1);
+            return FindByPK(dc, pk.Cd_ARGruppo1, extraWhere);
         }
 
         /// <summary>
         /// Trova un ARGruppo1 utilizzando la chiave primaria sotto forma di array di oggetti ordinati come sulla struttura ( [0]=Cd_ARGruppo1).
         /// </summary>
         public static ARGruppo1 FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new PK(pks,dc));
+            return FindByPK(dc, new PK(pks,dc), extraWhere);
         }
 
         /// <summary>
