@@ -129,20 +129,22 @@ namespace Tornenix.ERP.DBM
 		public static ARGruppo2 FindByPK(DC dc, string Cd_ARGruppo1, string Cd_ARGruppo2, string extraWhere = null)
 		{
 			// Returns null when no row has this key.
-			return findByPK(dc, Cd_ARGruppo1, Cd_ARGruppo2).FirstOrDefault();
+			IQueryable query = findByPK(dc, Cd_ARGruppo1, Cd_ARGruppo2);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.Cast<ARGruppo2>().FirstOrDefault();
 		}
 
 		/// <summary>FindByPK con pk tipizzata</summary>
 		public static ARGruppo2 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return ARGruppo2.FindByPK(dc, pk.Cd_ARGruppo1, pk.Cd_ARGruppo2);
+			return ARGruppo2.FindByPK(dc, pk.Cd_ARGruppo1, pk.Cd_ARGruppo2, extraWhere);
 		}
 			
 		/// <summary>FindByPK con chiavi come array di oggetti</summary>
 		public static ARGruppo2 FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// Builds the key from the array, in order Cd_ARGruppo1, Cd_ARGruppo2.
-			return ARGruppo2.FindByPK(dc, new PK(pks, dc));
+			return ARGruppo2.FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>FindByPK con projection, con pk letterali</summary>
