@@ -229,9 +229,14 @@ namespace Tornenix.ERP.DBM
             string extraWhere = null
             )
         {
-            // The extraWhere argument is accepted but not applied in this overload; only the key
-            // decides the result.
-            return findByPK(dc,Cd_ARGruppo1, Cd_ARGruppo2, Cd_ARGruppo3).FirstOrDefault();
+            // The extraWhere argument, when given, is applied on top of the key filter, as in the
+            // other overloads.
+            IQueryable<ARGruppo3> query = findByPK(dc,Cd_ARGruppo1, Cd_ARGruppo2, Cd_ARGruppo3);
+            if (extraWhere != null)
+            {
+                return ((IQueryable)query).Where(extraWhere).Cast<ARGruppo3>().FirstOrDefault();
+            }
+            return query.FirstOrDefault();
         }
 
         public static ARGruppo3 FindByPK(DC dc, PK pk, string extraWhere = null)
