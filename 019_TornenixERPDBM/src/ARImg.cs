@@ -132,17 +132,24 @@ namespace Tornenix.ERP.DBM
     public static ARImg FindByPK(DC dc, int Id_ARImg, string extraWhere = null)  // Generato da: DBM.T4.Entity.FindByPK.tt
     {
       // The result is null when no row has this key.
-      return findByPK(dc, Id_ARImg).FirstOrDefault();
+      IQueryable<ARImg> query = findByPK(dc, Id_ARImg);
+
+      if (extraWhere != null)
+      {
+        query = query.Where(extraWhere).Cast<ARImg>();
+      }
+
+      return query.FirstOrDefault();
     }
 
     public static ARImg FindByPK(DC dc, ARImg.PK pk, string extraWhere = null)  // Generato da: DBM.T4.Entity.FindByPK.tt
     {
-      return FindByPK(dc, pk.Id_ARImg);
+      return FindByPK(dc, pk.Id_ARImg, extraWhere);
     }
 
     public static ARImg FindByPK(DC dc, object[] pks, string extraWhere = null)  // Generato da: DBM.T4.Entity.FindByPK.tt
     {
-      return FindByPK(dc, new ARImg.PK(pks, dc));
+      return FindByPK(dc, new ARImg.PK(pks, dc), extraWhere);
     }
 
       public static object FindByPK(DC dc, string projection, int Id_ARImg, string extraWhere = null)  // Generato da: DBM.T4.Entity.FindByPK.tt
