@@ -197,14 +197,14 @@ namespace Tornenix.ERP.DBM
 		
 		public static ARMGUbicazione FindByPK(DC dc, PK pk, string extraWhere=null)
 		{
-			// The extraWhere argument is not passed on; this overload always calls with null.
-			return FindByPK(dc, pk.Cd_AR, pk.Cd_MG, pk.Cd_MGUbicazione, null);
+			// The extraWhere argument is passed on together with the key parts.
+			return FindByPK(dc, pk.Cd_AR, pk.Cd_MG, pk.Cd_MGUbicazione, extraWhere);
 		}
 
 		public static ARMGUbicazione FindByPK(DC dc, object[] pks, string extraWhere=null)
 		{
-			// The extraWhere argument is dropped here as well, so only the key is matched.
-			return FindByPK(dc, new PK(pks,dc), null);
+			// The extraWhere argument is passed on here as well.
+			return FindByPK(dc, new PK(pks,dc), extraWhere);
 		}
 		
 		private static IQueryable<ARMGUbicazione> findByPK(DC dc, string Cd_AR, string Cd_MG, string Cd_MGUbicazione)
@@ -222,6 +222,9 @@ namespace Tornenix.ERP.DBM
 			IQueryable<ARMGUbicazione> query;
 			
 			query = findByPK(dc, Cd_AR,Cd_MG,Cd_MGUbicazione);
+			
+			if (extraWhere != null)
+				query = (IQueryable<ARMGUbicazione>)((IQueryable)query).Where(extraWhere);
 			
 			return query.FirstOrDefault();
 			    
