@@ -97,7 +97,9 @@ namespace Tornenix.ERP.DBM
 
         public static ARMarca FindByPK(DC dc, string Cd_ARMarca, string extraWhere = null)
         {
-			return findByPK(dc, Cd_ARMarca).FirstOrDefault();
+			IQueryable q = findByPK(dc, Cd_ARMarca);
+			if (extraWhere != null) { q = q.Where(extraWhere); }
+			return q.Cast<ARMarca>().FirstOrDefault();
 		}
 
         public static ARMarca FindByPK(DC dc, PK pk, string extraWhere = null)
@@ -107,7 +109,7 @@ namespace Tornenix.ERP.DBM
         
         public static ARMarca FindByPK(DC dc, Object[] pks, string extraWhere = null)
         {
-			return ARMarca.FindByPK(dc, new PK(pks, dc));
+			return ARMarca.FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_ARMarca, string extraWhere = null)
