@@ -98,17 +98,19 @@ namespace Tornenix.ERP.DBM
 		
 		
 	    /// <summary>
-	    /// extraWhere is accepted here but not applied; only the overloads that take a projection
-	    /// use it.
+	    /// extraWhere, when given, is applied as a dynamic LINQ filter on top of the key.
 	    /// </summary>
 	    public static Tornenix.ERP.DBM.AROther FindByPK(DC dc, string Cd_AROther, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_AROther).FirstOrDefault();
+			IQueryable linq = findByPK(dc, Cd_AROther);
+			if (extraWhere != null)
+				linq = linq.Where(extraWhere);
+			return linq.Cast<Tornenix.ERP.DBM.AROther>().FirstOrDefault();
 		}
 
 		public static Tornenix.ERP.DBM.AROther FindByPK(DC dc, Tornenix.ERP.DBM.AROther.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_AROther);
+			return FindByPK(dc, pk.Cd_AROther, extraWhere);
 		}
 		
 		/// <summary>
@@ -116,7 +118,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static Tornenix.ERP.DBM.AROther FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new Tornenix.ERP.DBM.AROther.PK(pks, dc));
+			return FindByPK(dc, new Tornenix.ERP.DBM.AROther.PK(pks, dc), extraWhere);
 		}
 		
 		/// <summary>
