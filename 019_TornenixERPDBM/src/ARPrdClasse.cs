@@ -111,18 +111,23 @@ namespace Tornenix.ERP.DBM
 
     public static ARPrdClasse FindByPK(DC dc, string Cd_ARPrdClasse, string extraWhere = null)
       {
-      return findByPK(dc, Cd_ARPrdClasse).FirstOrDefault();
+      IQueryable<ARPrdClasse> query = findByPK(dc, Cd_ARPrdClasse);
+      if (extraWhere != null)
+        {
+        query = (IQueryable<ARPrdClasse>)((IQueryable)query).Where(extraWhere);
+        }
+      return query.FirstOrDefault();
       }
 
 
     public static ARPrdClasse FindByPK(DC dc, PK pk, string extraWhere = null)
       {
-      return FindByPK(dc, pk.Cd_ARPrdClasse);
+      return FindByPK(dc, pk.Cd_ARPrdClasse, extraWhere);
       }
 
     public static ARPrdClasse FindByPK(DC dc, object[] pks, string extraWhere = null)
       {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
       }
 
     public static object FindByPK(DC dc, string projection, string Cd_ARPrdClasse, string extraWhere = null)
