@@ -124,15 +124,15 @@ public class ARStato : DbmEntity {
 	/// before it executes.
 	/// </summary>
 	private static IQueryable<ARStato>      findByPK(DC dc, string Cd_ARStato)														 { return from e in dc.ARStato where e.Cd_ARStato == Cd_ARStato select e; }
-	public  static ARStato                  FindByPK(DC dc, string Cd_ARStato, string extraWhere=null)								 { return findByPK(dc, Cd_ARStato).FirstOrDefault(); }
+	public  static ARStato                  FindByPK(DC dc, string Cd_ARStato, string extraWhere=null)								 { IQueryable e = findByPK(dc, Cd_ARStato);  if (extraWhere!=null) e = e.Where(extraWhere);  return (ARStato)e.ToList<object>().FirstOrDefault(); }
 	/// <summary>
 	/// Only the key field of the PK object is used.
 	/// </summary>
-	public  static ARStato                  FindByPK(DC dc, PK pk, string extraWhere=null)											 { return FindByPK(dc, pk.Cd_ARStato); }
+	public  static ARStato                  FindByPK(DC dc, PK pk, string extraWhere=null)											 { return FindByPK(dc, pk.Cd_ARStato, extraWhere); }
 	/// <summary>
 	/// Only the first element of pks is read, turned into a string, so an empty array throws.
 	/// </summary>
-	public  static ARStato                  FindByPK(DC dc, object[] pks, string extraWhere=null)									 { return FindByPK(dc, new PK(pks, dc)); }
+	public  static ARStato                  FindByPK(DC dc, object[] pks, string extraWhere=null)									 { return FindByPK(dc, new PK(pks, dc), extraWhere); }
 	/// <summary>
 	/// The projection goes through the dynamic "new(...)" select, so a malformed field list fails
 	/// only when the query runs.
