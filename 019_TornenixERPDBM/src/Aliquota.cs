@@ -331,18 +331,20 @@ namespace Tornenix.ERP.DBM
 		{
 			// FirstOrDefault returns null for an unknown code. The key is unique, so at most one
 			// row can match.
-			return findByPK(dc, Cd_Aliquota).FirstOrDefault();
+			global::System.Linq.IQueryable query = findByPK(dc, Cd_Aliquota);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.Cast<Aliquota>().FirstOrDefault();
 		}
 
 		public static Aliquota FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_Aliquota);
+			return FindByPK(dc, pk.Cd_Aliquota, extraWhere);
 		}
 
 		public static Aliquota FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// The key array is turned into a PK, and only its first element is used.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_Aliquota, string extraWhere = null)
