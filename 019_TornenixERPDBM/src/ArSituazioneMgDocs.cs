@@ -31,8 +31,8 @@ namespace Tornenix.ERP.DBM
         public string Cd_CF { get; set; }
 
         /// <summary>
-        /// Cd_Do is the only mapped key, and several lines of one document can share it. Rows with
-        /// equal keys may be treated as the same entity.
+        /// Cd_Do and Id_DoRig together form the mapped key, since several lines of one document can
+        /// share Cd_Do. Rows with equal keys may be treated as the same entity.
         /// </summary>
         [ColumnAttribute(DbType = "varchar(8) Not Null", IsPrimaryKey = true)]
         public string Cd_Do { get; set; } //  PRIMARY KEY
@@ -63,7 +63,7 @@ namespace Tornenix.ERP.DBM
         /// Both ids are nullable, so a row may come with no document line or no document head
         /// attached.
         /// </summary>
-        [ColumnAttribute(DbType = "int Null", CanBeNull = true)]
+        [ColumnAttribute(DbType = "int Null", CanBeNull = true, IsPrimaryKey = true)]
         public int? Id_DoRig { get; set; }
 
         [ColumnAttribute(DbType = "int Null", CanBeNull = true)]
