@@ -111,15 +111,19 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static BUCausale FindByPK(DC dc, string Cd_BUCausale, string extraWhere = null) {
-			return findByPK(dc, Cd_BUCausale).FirstOrDefault();
+			IQueryable q = findByPK(dc, Cd_BUCausale);
+			if (extraWhere != null) {
+				q = q.Where(extraWhere);
+			}
+			return q.Cast<BUCausale>().FirstOrDefault();
 		}
 
 		public static BUCausale FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_BUCausale);
+			return FindByPK(dc, pk.Cd_BUCausale, extraWhere);
 		}
 
 		public static BUCausale FindByPK(DC dc, Object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_BUCausale, string extraWhere = null) {
