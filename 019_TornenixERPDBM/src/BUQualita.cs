@@ -133,22 +133,21 @@ namespace Tornenix.ERP.DBM
 
 		public static BUQualita FindByPK(Took.DC dc, string Cd_BUQualita, string extraWhere = null)
 		{
-            // Returns null when no row has this key. The extraWhere argument is not applied on
-            // this path.
-            return findByPK(dc, Cd_BUQualita).FirstOrDefault();
+            // Returns null when no row has this key or the extra filter excludes it.
+            return (BUQualita)FindByPK(dc, (string)null, Cd_BUQualita, extraWhere);
 		}
 
 		public static BUQualita FindByPK(Took.DC dc, PK pk, string extraWhere = null)
 		{
-            // Passes only the key, so extraWhere is dropped here as well.
-            return FindByPK(dc, pk.Cd_BUQualita);
+            // Passes the key and extraWhere on.
+            return FindByPK(dc, pk.Cd_BUQualita, extraWhere);
 		}
 
 		public static BUQualita FindByPK(Took.DC dc, object[] pks, string extraWhere = null)
 		{
 			// Only the first element of pks is read; an empty array throws when the key is built.
 			var pk	= new Took.BUQualita.PK(pks, dc);
-			return FindByPK(dc, pk);
+			return FindByPK(dc, pk, extraWhere);
 		}
 
 
