@@ -181,15 +181,17 @@ namespace Tornenix.ERP.DBM {
 		}
 		#region 1
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload; only the key filters the query.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static Banca FindByPK(DC dc, string Cd_CGConto, string extraWhere = null) {
-			return findByPK(dc, Cd_CGConto).FirstOrDefault();
+			var query = findByPK(dc, Cd_CGConto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		#endregion 1
 		#region 2
 		public static Banca FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CGConto);
+			return FindByPK(dc, pk.Cd_CGConto, extraWhere);
 		}
 #pragma warning disable 612,618
 		public static new Banca FindByPK(DC dc, object[] pks, string extraWhere = null) {
@@ -699,7 +701,7 @@ namespace Tornenix.ERP.DBM {
 						// back-link update on the previous CGConto does not loop back into this
 						// setter with a stale value.
 						this._Ref_CGConto.Entity = null;
-						previousValue.Ext_Banca = this;
+						previousValue.Ext_Banca = null;
 					}
 					this._Ref_CGConto.Entity = value;
 					if ((value != null)) {
