@@ -136,7 +136,7 @@ namespace Tornenix.ERP.DBM
 
         private static IQueryable<BudgetDimension> findByPK(DC dc, String Cd_BudgetDimension) => dc.BudgetDimension.Where(e => e.Cd_BudgetDimension == Cd_BudgetDimension);
 
-        public static BudgetDimension FindByPK(DC dc, String Cd_BudgetDimension, string extraWhere = null) => findByPK(dc, Cd_BudgetDimension).FirstOrDefault();
+        public static BudgetDimension FindByPK(DC dc, String Cd_BudgetDimension, string extraWhere = null) => (BudgetDimension)FindByPK(dc, null, Cd_BudgetDimension, extraWhere);
 
         public static BudgetDimension FindByPK(DC dc, BudgetDimension.PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_BudgetDimension, extraWhere);
 
@@ -554,7 +554,7 @@ namespace Tornenix.ERP.DBM
         /// since the database regenerates it on every write.
         /// </summary>
         [ColumnEx(Length = 8, SqlUserTypeId = 189)]
-        [Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, UpdateCheck = UpdateCheck.Never, IsVersion = true)]
+        [Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, AutoSync = AutoSync.Always, UpdateCheck = UpdateCheck.Never, IsVersion = true)]
         public Binary Ts
         {
             get => this._Ts;
