@@ -211,9 +211,14 @@ namespace Tornenix.ERP.DBM {
 		/// <returns>Un oggetto CACda.</returns>
 		public static DBM.CACda FindByPK(DC dc, string Cd_CACda, string extraWhere = null)
 		{
-			// extraWhere is accepted but not applied in this overload; only the primary key
-			// filters the result.
-			return findByPK(dc, Cd_CACda).FirstOrDefault();
+			// extraWhere, when given, is applied as a further Dynamic LINQ filter on top of the
+			// primary key.
+			IQueryable<CACda> query = findByPK(dc, Cd_CACda);
+			if (extraWhere != null)
+			{
+				query = ((IQueryable)query).Where(extraWhere).Cast<CACda>();
+			}
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -225,7 +230,7 @@ namespace Tornenix.ERP.DBM {
 		/// <returns>Un oggetto CACda.</returns>
 		public static DBM.CACda FindByPK(DC dc, DBM.CACda.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CACda);
+			return FindByPK(dc, pk.Cd_CACda, extraWhere);
 		}
 
 		/// <summary>
@@ -238,7 +243,7 @@ namespace Tornenix.ERP.DBM {
 		public static DBM.CACda FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// Only the first element of the array is read; see the PK(object[]) constructor.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>
