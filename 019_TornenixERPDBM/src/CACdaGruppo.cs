@@ -106,7 +106,9 @@ namespace Tornenix.ERP.DBM {
 			int Id_CACdaGruppo,
 			string extraWhere = null
 		) {
-			return findByPK(dc, Id_CACdaGruppo).FirstOrDefault();
+			IQueryable _query = findByPK(dc, Id_CACdaGruppo);
+			if (extraWhere != null) _query = _query.Where(extraWhere);
+			return _query.Cast<CACdaGruppo>().FirstOrDefault();
 		}
 		public static CACdaGruppo FindByPK(DC dc, PK pk, string extraWhere = null) {
 			return FindByPK(
