@@ -100,17 +100,20 @@ namespace Tornenix.ERP.DBM
 
     public static CAFormulaMis FindByPK(DC dc, int Id_CAFormulaMis, string extraWhere = null)
     {
-        return findByPK(dc, Id_CAFormulaMis).FirstOrDefault();
+        Linq::IQueryable q = findByPK(dc, Id_CAFormulaMis);
+        if(extraWhere != null)
+          q = q.Where(extraWhere);
+        return (CAFormulaMis)q.ToList<object>().FirstOrDefault();
     }
 
     public static CAFormulaMis FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_CAFormulaMis);
+      return FindByPK(dc, pk.Id_CAFormulaMis, extraWhere);
     }
 
     public static CAFormulaMis FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     public static object FindByPK(DC dc, string projection, int Id_CAFormulaMis, string extraWhere = null)
