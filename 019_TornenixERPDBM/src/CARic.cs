@@ -147,8 +147,10 @@ namespace Tornenix.ERP.DBM
     /// <returns></returns>
     public static CARic FindByPK(DC dc, Guid Ud_CARic, string extraWhere = null)
     {
-      // Returns null when no row has the key.
-      return findByPK(dc, Ud_CARic).FirstOrDefault();
+      // Returns null when no row matches the key and the filter.
+      IQueryable q = findByPK(dc, Ud_CARic);
+      if (extraWhere != null) q = q.Where(extraWhere);
+      return q.Cast<CARic>().FirstOrDefault();
     }
 
     /// <summary>
