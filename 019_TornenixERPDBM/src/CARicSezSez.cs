@@ -97,11 +97,13 @@ namespace Tornenix.ERP.DBM
       , string extraWhere = null
     ) {
       // Returns null when no node has this key.
-      return findByPK(dc, Ud_CARicSezSez).FirstOrDefault();
+      System.Linq.IQueryable q = findByPK(dc, Ud_CARicSezSez);
+      if (extraWhere != null) q = q.Where(extraWhere);
+      return q.Cast<CARicSezSez>().FirstOrDefault();
     }
     
     public static CARicSezSez FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Ud_CARicSezSez);
+      return FindByPK(dc, pk.Ud_CARicSezSez, extraWhere);
     }
     
     public static CARicSezSez FindByPK(
@@ -109,7 +111,7 @@ namespace Tornenix.ERP.DBM
       ,System.Object[] pks
       , string extraWhere = null
     ) {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
     
     public static System.Object FindByPK(
