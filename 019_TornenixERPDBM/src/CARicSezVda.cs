@@ -310,7 +310,12 @@ namespace Tornenix.ERP.DBM
 		/// <returns></returns>
 		public static CARicSezVda FindByPK(DC dc, Guid Ud_CARicSezVda, string extraWhere = null)
 		{
-			var item = findByPK(dc, Ud_CARicSezVda)
+			IQueryable q = findByPK(dc, Ud_CARicSezVda);
+
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
+
+			var item = q.Cast<CARicSezVda>()
 				.FirstOrDefault();
 
 			return item;
@@ -320,6 +325,7 @@ namespace Tornenix.ERP.DBM
 		{
 			return FindByPK(dc, 
 				pk.Ud_CARicSezVda 
+				, extraWhere
 			);
 		}
 
