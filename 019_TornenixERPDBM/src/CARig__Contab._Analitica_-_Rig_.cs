@@ -158,7 +158,9 @@ namespace Tornenix.ERP.DBM
           string extraWhere = null
       )
       {
-        return findByPK(dc, Id_CARig).FirstOrDefault();
+        IQueryable r = findByPK(dc, Id_CARig);
+        if (extraWhere != null) r = r.Where(extraWhere);
+        return r.Cast<CARig>().FirstOrDefault();
       }
 
       public static CARig FindByPK
