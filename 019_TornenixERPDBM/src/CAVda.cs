@@ -181,18 +181,21 @@ namespace Tornenix.ERP.DBM
 		/// <summary>Cerca il record tramite primary key.</summary>
 		public static CAVda FindByPK(DC dc, string Cd_CAVda, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CAVda)
+			var query = findByPK(dc, Cd_CAVda);
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 		/// <summary>Variante di Find ByPK impiegando un oggetto di tipo PK.</summary>
 		public static CAVda FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CAVda);
+			return FindByPK(dc, pk.Cd_CAVda, extraWhere);
 		}
 		/// <summary>Variante di Find ByPK impiegando un array di object [].</summary>
 		public static CAVda FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		/// <summary>Cerca il record tramite primary key.</summary>
 		public static object FindByPK(DC dc, string projection, string Cd_CAVda, string extraWhere = null)
