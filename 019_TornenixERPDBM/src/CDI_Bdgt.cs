@@ -107,13 +107,17 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CDI_Bdgt FindByPK(DC dc, int Id_CDI_Bdgt, string extraWhere = null)
 		{
-			// extraWhere is accepted here but not applied; only the key filter reaches the query.
-			return findByPK(dc, Id_CDI_Bdgt).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			if (extraWhere == null)
+				return findByPK(dc, Id_CDI_Bdgt).FirstOrDefault();
+			IQueryable query = findByPK(dc, Id_CDI_Bdgt);
+			query = query.Where(extraWhere);
+			return (CDI_Bdgt)query.ToList<object>().FirstOrDefault();
 		}
 		
-		public static CDI_Bdgt FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_CDI_Bdgt);
+		public static CDI_Bdgt FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_CDI_Bdgt, extraWhere);
 		
-		public static CDI_Bdgt FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+		public static CDI_Bdgt FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
 		/// <summary>
 		/// Scarica l'entità. Ritorna null se non trova nulla.
