@@ -100,20 +100,22 @@ namespace Tornenix.ERP.DBM
         /// <summary>Find CDI_Data by PK</summary>
         public static CDI_Data FindByPK(global::Tornenix.ERP.DBM.DC dc, int Id_CDI_Data, string extraWhere = null)
         {
-            // Returns null when no row has this key.
-            return findByPK(dc, Id_CDI_Data).FirstOrDefault();
+            // Returns null when no row has this key or when extraWhere excludes it.
+            global::System.Linq.IQueryable query = findByPK(dc, Id_CDI_Data);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.Cast<CDI_Data>().FirstOrDefault();
         }
         /// <summary>Find CDI_Data by PK</summary>
         public static CDI_Data FindByPK(global::Tornenix.ERP.DBM.DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CDI_Data);
+            return FindByPK(dc, pk.Id_CDI_Data, extraWhere);
         }
         /// <summary>Find CDI_Data by PK</summary>
         public static CDI_Data FindByPK(global::Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
         {
             // The array goes through PK, so its first element is converted to int before the
             // lookup.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
         /// <summary>Find CDI_Data by PK</summary>
