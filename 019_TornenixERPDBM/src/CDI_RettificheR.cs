@@ -162,21 +162,23 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload; only the key filters.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CDI_RettificheR FindByPK(DC dc, int Id_CDI_RettificheR, string extraWhere = null)
 		{
-			return findByPK(dc, Id_CDI_RettificheR).FirstOrDefault();
+			var query = findByPK(dc, Id_CDI_RettificheR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CDI_RettificheR FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_CDI_RettificheR);
+			return FindByPK(dc, pk.Id_CDI_RettificheR, extraWhere);
 		}
 
 		public static CDI_RettificheR FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>
@@ -514,8 +516,8 @@ namespace Tornenix.ERP.DBM
 			set
 			{
 				// Unlike the header reference, a simulation points back to a single record through
-				// Ext_CDI_RettificheR, so both the old and the new simulation are given this
-				// record rather than a set being updated.
+				// Ext_CDI_RettificheR, so the old simulation's back-reference is cleared and the new
+				// simulation is given this record rather than a set being updated.
 				CDI_Simulazione entity = _Ref_CDI_Simulazione.Entity;
 				if (entity != value || !_Ref_CDI_Simulazione.HasLoadedOrAssignedValue)
 				{
@@ -523,7 +525,7 @@ namespace Tornenix.ERP.DBM
 					if (entity!=null)
 					{
 						_Ref_CDI_Simulazione.Entity = null;
-						entity.Ext_CDI_RettificheR = this;
+						entity.Ext_CDI_RettificheR = null;
 					}
 					_Ref_CDI_Simulazione.Entity = value;
 					if (value != null)
