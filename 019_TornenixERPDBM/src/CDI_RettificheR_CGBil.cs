@@ -115,16 +115,16 @@ namespace Tornenix.ERP.DBM
         public static CDI_RettificheR_CGBil FindByPK(DC dc, int Id_CDI_RettificheR_CGBil, string extraWhere = null)
         {
             // FirstOrDefault returns null when no row has this key.
-            return findByPK(dc, Id_CDI_RettificheR_CGBil).FirstOrDefault();
+            return (CDI_RettificheR_CGBil)FindByPK(dc, null, Id_CDI_RettificheR_CGBil, extraWhere);
         }
         public static CDI_RettificheR_CGBil FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CDI_RettificheR_CGBil);
+            return FindByPK(dc, pk.Id_CDI_RettificheR_CGBil, extraWhere);
         }
         public static CDI_RettificheR_CGBil FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // The array is converted with the same single-key rules as PK(object[]).
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_CDI_RettificheR_CGBil, string extraWhere = null)
