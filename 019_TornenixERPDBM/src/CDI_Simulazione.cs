@@ -94,20 +94,21 @@ namespace Tornenix.ERP.DBM
     public static CDI_Simulazione FindByPK(DC dc, string Cd_CDI_Simulazione, string extraWhere = null)
     {
       var q = CDI_Simulazione.findByPK(dc, Cd_CDI_Simulazione);
+      if (extraWhere != null) q = (IQueryable<CDI_Simulazione>)q.Where(extraWhere);
       return q.FirstOrDefault();
     }
     
     /// <summary>Ritorna il riferimento dell'oggetto individuato tramite la chiave primaria. [T4:M012]</summary>
     public static CDI_Simulazione FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Cd_CDI_Simulazione);
+      return FindByPK(dc, pk.Cd_CDI_Simulazione, extraWhere);
     }
     
     /// <summary>Ritorna il riferimento dell'oggetto individuato tramite la chiave primaria. [T4:M013]</summary>
     public static CDI_Simulazione FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
       var pk2 = new PK(pks, dc);
-      return FindByPK(dc, pk2);
+      return FindByPK(dc, pk2, extraWhere);
     }
     
     /// <summary>Ritorna l'oggetto specificatonei campi project individuato tramite la chiave primaria. [T4:M015]</summary>
