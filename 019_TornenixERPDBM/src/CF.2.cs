@@ -29,12 +29,12 @@ namespace Tornenix.ERP.DBM
 
 	public void NoteSet2NoteXml() 
 	{
-		 // Only notes whose change action is Update are kept; if none are marked, NoteXML is left
+		 // Notes whose change action is Delete are dropped; if no note has changed, NoteXML is left
 		 // untouched.
-		 var Deletes = _Set_CFNote.Where(n => n.ChangeTracker.ChangeAction == System.Data.Linq.ChangeAction.Update).ToList(); 
-		if (Deletes.Count == 0) return; 
+		 var Deletes = _Set_CFNote.Where(n => n.ChangeTracker.ChangeAction != System.Data.Linq.ChangeAction.Delete).ToList(); 
+		if (!_Set_CFNote.Any(n => n.ChangeTracker.ChangeAction != System.Data.Linq.ChangeAction.None)) return; 
 		
-		 // Notes with an empty or null value are dropped; when every updated note is empty the
+		 // Notes with an empty or null value are dropped; when every remaining note is empty the
 		 // whole NoteXML is cleared to null.
 		 var Notas = Deletes.Where(n => !(n.Value.IsNullOrEmpty())).ToList(); 
 		if(Notas.Count == 0)
@@ -311,9 +311,11 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CF FindByPK(DC dc,  String Cd_CF, String extraWhere = null)
 		{
-			// The extraWhere argument is not applied in this overload; at most the first matching
-			// row is returned, or null when none exists.
-			return findByPK(dc, Cd_CF).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter; at most the first
+			// matching row is returned, or null when none exists.
+			var query = findByPK(dc, Cd_CF);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -321,8 +323,8 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CF FindByPK(DC dc, CF.PK pk, String extraWhere = null)
 		{
-			// The extra filter is dropped here and null is passed on.
-			return FindByPK(dc, pk.Cd_CF, null);
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, pk.Cd_CF, extraWhere);
 		}
 
 		/// <summary>
@@ -330,7 +332,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CF FindByPK(DC dc, object[] pks, String extraWhere = null)
 		{
-			return FindByPK(dc, new CF.PK(pks, dc), null);
+			return FindByPK(dc, new CF.PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>
