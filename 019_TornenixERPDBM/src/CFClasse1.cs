@@ -257,15 +257,19 @@ namespace Tornenix.ERP.DBM
 
 		static public CFClasse1 FindByPK(DC dc,  string Cd_CFClasse1, string extraWhere=null)
 		{
-			return findByPK(dc, Cd_CFClasse1).FirstOrDefault();
+			IQueryable query = findByPK(dc, Cd_CFClasse1);
+			if(extraWhere != null)  query = query.Where(extraWhere);
+			return (CFClasse1)query.ToList<object>().FirstOrDefault();
 		}
 		public static CFClasse1 FindByPK(DC dc, PK pk, string extraWhere=null)
 		{
-			return findByPK(dc, pk.Cd_CFClasse1).FirstOrDefault();
+			var query = findByPK(dc, pk.Cd_CFClasse1);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CFClasse1 FindByPK(DC dc, object[] pks, string extraWhere=null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		static public object FindByPK(DC dc, string projection, string Cd_CFClasse1, string extraWhere=null)
