@@ -262,9 +262,9 @@ namespace Tornenix.ERP.DBM
 
         public static CFClasse3 FindByPK(DC dc, string Cd_CFClasse1, string Cd_CFClasse2, string Cd_CFClasse3, string extraWhere = null)
         {
-            return
-            findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3).
-            FirstOrDefault();
+            IQueryable res = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3);
+            if (extraWhere != null) res = res.Where(extraWhere);
+            return res.Cast<CFClasse3>().FirstOrDefault();
 
         }
 
