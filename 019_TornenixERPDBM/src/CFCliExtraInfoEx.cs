@@ -11,7 +11,7 @@ namespace Tornenix.ERP.DBM
     /// two in step when adding columns.
     /// </summary>
     [global::System.Data.Linq.Mapping.Table(Name = "web.CFCliExtraInfoEx")]
-    [DbTable(Name = "web.CFCliExtraInfoEx", IsView = true, PrimaryKeys = "Cd_CFCliExtraInfo")]
+    [DbTable(Name = "web.CFCliExtraInfoEx", IsView = true, PrimaryKeys = "Cd_CFExtraInfo")]
     public class CFCliExtraInfoEx
     {
         /// <summary>
