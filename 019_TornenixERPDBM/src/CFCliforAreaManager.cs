@@ -26,7 +26,7 @@ namespace Tornenix.ERP.DBM
         /// <summary>
         /// Nullable on the C# side, so a row with no operator reads as null rather than zero.
         /// </summary>
-        [ColumnAttribute(DbType = "int null", CanBeNull = false)]
+        [ColumnAttribute(DbType = "int null", CanBeNull = true)]
         public int? Operatore { get; set; }
 
         [ColumnAttribute(DbType = "varchar(80) Not Null", CanBeNull = false)]
