@@ -211,9 +211,10 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static CFContatto FindByPK(DC dc, string Cd_CF, int Id_CFContatto, string extraWhere = null) {
-			// extraWhere is accepted but not applied in this overload; only the projection
-			// overloads use it.
-			return findByPK(dc, Cd_CF, Id_CFContatto).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			IQueryable e = findByPK(dc, Cd_CF, Id_CFContatto);
+			if(extraWhere != null) e = e.Where(extraWhere);
+			return (CFContatto)e.ToList<object>().FirstOrDefault();
 		}
 
 		public static CFContatto FindByPK(DC dc, PK pk, string extraWhere = null) {
@@ -221,8 +222,8 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static CFContatto FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			// Goes through the PK overload, so any extraWhere passed here is dropped.
-			return FindByPK(dc, new PK(pks, dc));
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_CF, int Id_CFContatto, string extraWhere = null) {
