@@ -110,8 +110,9 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static CFContattoTipo? FindByPK(DC dc, System.Int32 Id_CFContattoTipo, string? extraWhere = null) {
-			return findByPK(dc, Id_CFContattoTipo)
-				.FirstOrDefault();
+			IQueryable q = findByPK(dc, Id_CFContattoTipo);
+			if (extraWhere != null) q = q.Where(extraWhere);
+			return (CFContattoTipo?)q.ToList<object>().FirstOrDefault();
 		}
 
 		/// <summary>
@@ -120,8 +121,8 @@ namespace Tornenix.ERP.DBM {
 		/// <param name="pk"></param>
 		/// <returns></returns>	
 		public static CFContattoTipo? FindByPK(DC dc,  PK pk, string? extraWhere = null) {
-			// This overload passes only the key value and does not forward extraWhere.
-			return FindByPK(dc, pk.Id_CFContattoTipo);
+			// This overload passes the key value and forwards extraWhere.
+			return FindByPK(dc, pk.Id_CFContattoTipo, extraWhere);
 		}
 
 		/// <summary>
@@ -131,7 +132,7 @@ namespace Tornenix.ERP.DBM {
 		/// <returns></returns>	
 		public static CFContattoTipo? FindByPK(DC dc, System.Object[] pks, string? extraWhere = null) {
 			// The key is read from the first array element, converted to Int32.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 
