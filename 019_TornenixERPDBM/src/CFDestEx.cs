@@ -23,28 +23,28 @@ namespace Tornenix.ERP.DBM
         /// The type strings use a tab between size and nullability, which the declared text keeps
         /// as is.
         /// </summary>
-        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = true)]
         public string Cellulare { get; set; }
 
-        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = true)]
         public string Telefono { get; set; }
 
-        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = true)]
         public string Email { get; set; }
 
         /// <summary>
         /// Contact person name, up to 182 characters.
         /// </summary>
-        [ColumnAttribute(DbType = "varchar(182)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(182)\tNull", CanBeNull = true)]
         public string PersonaRiferimento { get; set; }
 
-        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(20)\tNull", CanBeNull = true)]
         public string Fax { get; set; }
 
-        [ColumnAttribute(DbType = "varchar(60)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(60)\tNull", CanBeNull = true)]
         public string Localita { get; set; }
 
-        [ColumnAttribute(DbType = "varchar(80)\tNull", CanBeNull = false)]
+        [ColumnAttribute(DbType = "varchar(80)\tNull", CanBeNull = true)]
         public string Indirizzo { get; set; }
 
     }
