@@ -114,6 +114,8 @@ namespace Tornenix.ERP.DBM
         public static CFEsenzione FindByPK(DC dc, int Id_CFEsenzione, string extraWhere = null)
         {
 			// FirstOrDefault returns null when no row has this Id.
+			if (extraWhere != null)
+				return (CFEsenzione)((IQueryable)findByPK(dc, Id_CFEsenzione)).Where(extraWhere).ToList<object>().FirstOrDefault();
 			var e = findByPK(dc, Id_CFEsenzione).FirstOrDefault();
             return e;
 		}
@@ -123,7 +125,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static CFEsenzione FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CFEsenzione);
+            return FindByPK(dc, pk.Id_CFEsenzione, extraWhere);
         }
 
         /// <summary>
@@ -131,7 +133,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static CFEsenzione FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_CFEsenzione, string extraWhere = null)
