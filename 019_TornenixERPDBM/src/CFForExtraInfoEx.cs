@@ -11,7 +11,7 @@ namespace Tornenix.ERP.DBM
     /// three classes in step when adding columns.
     /// </summary>
     [global::System.Data.Linq.Mapping.Table(Name = "web.CFForExtraInfoEx")]
-    [DbTable(Name = "web.CFForExtraInfoEx", IsView = true, PrimaryKeys = "Cd_CFForExtraInfo")]
+    [DbTable(Name = "web.CFForExtraInfoEx", IsView = true, PrimaryKeys = "Cd_CFExtraInfo")]
     public class CFForExtraInfoEx
     {
         /// <summary>
