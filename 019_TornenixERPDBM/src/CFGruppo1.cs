@@ -156,7 +156,9 @@ namespace Tornenix.ERP.DBM {
 
 		public static CFGruppo1 FindByPK(DC dc, System.String Cd_CFGruppo1, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CFGruppo1)
+			IQueryable query = findByPK(dc, Cd_CFGruppo1);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.Cast<CFGruppo1>()
 				.FirstOrDefault();
 		}
 
