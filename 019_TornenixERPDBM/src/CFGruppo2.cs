@@ -110,12 +110,14 @@ namespace Tornenix.ERP.DBM
 		public static CFGruppo2 FindByPK(DC dc, String Cd_CFGruppo1, String Cd_CFGruppo2, String extraWhere=null)
 		{
 			var entity = findByPK(dc,Cd_CFGruppo1,Cd_CFGruppo2);
+			if (extraWhere!=null) entity = (IQueryable<CFGruppo2>)((IQueryable)entity).Where(extraWhere);
 			return (CFGruppo2)entity.FirstOrDefault();
 		}
 		
 		public static CFGruppo2 FindByPK(DC dc, CFGruppo2.PK pk, String extraWhere=null)
 		{
 			var entity = findByPK(dc,pk.Cd_CFGruppo1,pk.Cd_CFGruppo2);
+			if (extraWhere != null) entity = entity.Where(extraWhere);
 			return (CFGruppo2)entity.FirstOrDefault();
 		}
 		
@@ -125,6 +127,7 @@ namespace Tornenix.ERP.DBM
 			// Cd_CFGruppo2. Each value goes through Convert.ToString, so a null entry becomes an
 			// empty string rather than an exception.
 			var entity = findByPK(dc,Convert.ToString(pks[0]),Convert.ToString(pks[1]));
+			if (extraWhere != null) entity = entity.Where(extraWhere);
 			return (CFGruppo2)entity.FirstOrDefault();
 		}
 		
