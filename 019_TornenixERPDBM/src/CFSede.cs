@@ -871,17 +871,19 @@ namespace Tornenix.ERP.DBM
 
         public static CFSede FindByPK(DC dc, string Cd_CF, string Cd_CFSede, string extraWhere = null)
         {
-            return findByPK(dc, Cd_CF, Cd_CFSede).FirstOrDefault();
+            IQueryable x = findByPK(dc, Cd_CF, Cd_CFSede);
+            if (extraWhere != null) { x = x.Where(extraWhere); }
+            return x.Cast<CFSede>().FirstOrDefault();
         }
 
         public static CFSede FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_CF, pk.Cd_CFSede);
+            return FindByPK(dc, pk.Cd_CF, pk.Cd_CFSede, extraWhere);
         }
 
         public static CFSede FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_CF, string Cd_CFSede, string extraWhere = null)
