@@ -148,9 +148,10 @@ namespace Tornenix.ERP.DBM
 		/// <returns>CFSettore o NULL</returns>
 		public static CFSettore FindByPK(DC dc, String Cd_CFSettore, String extraWhere = null)
 		{
-			// Only the key filter is applied; FirstOrDefault returns null when no row has this
-			// code.
+			// The key filter and the optional extraWhere are applied; FirstOrDefault returns null
+			// when no row matches.
 			var query = findByPK(dc, Cd_CFSettore);
+			if (extraWhere != null) query = (IQueryable<CFSettore>)((IQueryable)query).Where(extraWhere);
 			return query.FirstOrDefault();
 		}
 
@@ -164,7 +165,7 @@ namespace Tornenix.ERP.DBM
 		/// <returns>CFSettore o NULL</returns>
 		public static CFSettore FindByPK(DC dc, CFSettore.PK pk, String extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CFSettore, null);		
+			return FindByPK(dc, pk.Cd_CFSettore, extraWhere);		
 		}
 
 		
@@ -178,7 +179,7 @@ namespace Tornenix.ERP.DBM
 		public static CFSettore FindByPK(DC dc, Object[] pks, String extraWhere = null)
 		{
 			// The key array is converted through PK, so only its first element counts.
-			return FindByPK(dc, new CFSettore.PK(pks, dc), null);
+			return FindByPK(dc, new CFSettore.PK(pks, dc), extraWhere);
 		} 
 
 
