@@ -100,7 +100,12 @@ namespace Tornenix.ERP.DBM {
 		// _FN_FindByPKC (beg)
 		// config.cfg -> findByPK<PK>-classic
 		public static CFZona FindByPK(DC dc, string Cd_CFZona, string extraWhere = null) {
-			return findByPK(dc, Cd_CFZona).FirstOrDefault();
+			IQueryable query = findByPK(dc, Cd_CFZona);
+			// apply extra-where
+			if (extraWhere != null) {
+				query = query.Where(extraWhere);
+			}
+			return query.Cast<CFZona>().FirstOrDefault();
 		}
 		public static CFZona FindByPK(DC dc, PK pk, string extraWhere = null) {
 			return FindByPK(dc, pk.Cd_CFZona, extraWhere);
