@@ -150,15 +150,19 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static CGBil FindByPK(DC dc, string Cd_CGBil, int Id_CGBilTassonomia, string extraWhere = null) {
-			return findByPK(dc,Cd_CGBil, Id_CGBilTassonomia).FirstOrDefault();
+			IQueryable qry = findByPK(dc,Cd_CGBil, Id_CGBilTassonomia);
+			if (extraWhere != null) {
+				qry = qry.Where(extraWhere);
+			}
+			return qry.Cast<CGBil>().FirstOrDefault();
 		}
 
 		public static CGBil FindByPK(DC dc, CGBil.PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CGBil, pk.Id_CGBilTassonomia);
+			return FindByPK(dc, pk.Cd_CGBil, pk.Id_CGBilTassonomia, extraWhere);
 		}
 
 		public static CGBil FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new CGBil.PK(pks));
+			return FindByPK(dc, new CGBil.PK(pks), extraWhere);
 		}
 
 		/// <summary>
