@@ -99,16 +99,20 @@ namespace Tornenix.ERP.DBM {
 	
 		public static CGBilTassonomia FindByPK(DC dc, int Id_CGBilTassonomia, string extraWhere = null) {
 			var q = findByPK(dc, Id_CGBilTassonomia);
+			
+			if (extraWhere != null) {
+				q = (IQueryable<CGBilTassonomia>)((IQueryable)q).Where(extraWhere);
+			}
 		
 			return q.FirstOrDefault();
 		}
 	
 		public static CGBilTassonomia FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CGBilTassonomia);
+			return FindByPK(dc, pk.Id_CGBilTassonomia, extraWhere);
 		}
 	
 		public static CGBilTassonomia FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 	
 		public static object FindByPK(DC dc, string projection, int Id_CGBilTassonomia, string extraWhere = null) {
