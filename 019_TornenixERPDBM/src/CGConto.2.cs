@@ -245,20 +245,25 @@ namespace Tornenix.ERP.DBM
 
 		public static CGConto FindByPK(DC dc, string Cd_CGConto, string extraWhere=null)
 		{
-			return findByPK(dc, Cd_CGConto).FirstOrDefault();
+			if(extraWhere == null)
+				return findByPK(dc, Cd_CGConto).FirstOrDefault();
+
+			IQueryable q = findByPK(dc, Cd_CGConto);
+			q = q.Where(extraWhere);
+			return (CGConto)q.ToList<object>().FirstOrDefault();
 		}
 
 		public static CGConto FindByPK(DC dc, PK pk, string extraWhere=null)
 		{
 			// Only the code is taken from the PK, and the lookup uses the key alone.
-			return FindByPK(dc, pk.Cd_CGConto);
+			return FindByPK(dc, pk.Cd_CGConto, extraWhere);
 		}
 
 		public static CGConto FindByPK(DC dc, object[] pks, string extraWhere=null)
 		{
 			// Here the key array is turned into a PK with the live context, unlike PkToWhere,
 			// which uses none.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_CGConto, string extraWhere=null)
