@@ -187,17 +187,19 @@ namespace Tornenix.ERP.DBM
 		}
 		public static CGContoParc FindByPK(DC dc, int Id_CGContoParc, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{
-            // extraWhere is ignored in this overload; only the key filter is applied.
-            return findByPK(dc, Id_CGContoParc).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter.
+            IQueryable q = findByPK(dc, Id_CGContoParc);
+            if (extraWhere != null) q = q.Where(extraWhere);
+            return q.Cast<CGContoParc>().FirstOrDefault();
 		}
 		public static CGContoParc FindByPK(DC dc, PK pk, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{
-			// The PK and object[] overloads pass null and do not forward extraWhere.
-			return FindByPK(dc, pk.Id_CGContoParc, null);
+			// The PK and object[] overloads forward extraWhere.
+			return FindByPK(dc, pk.Id_CGContoParc, extraWhere);
 		}
 		public static CGContoParc FindByPK(DC dc, object[] pks, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 
