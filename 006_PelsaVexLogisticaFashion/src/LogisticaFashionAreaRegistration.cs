@@ -96,6 +96,11 @@ namespace PelsaVex.LogisticaFashion
             builder.Append(" type=\"text\"");
             builder.Append(" data-widget=\"wijtextbox\"");
 
+            if (!string.IsNullOrEmpty(extraBind))
+            {
+                builder.Append(" data-bind=\"" + extraBind + "\"");
+            }
+
             builder.Append("/>");
 
             builder.Append("</div>");
