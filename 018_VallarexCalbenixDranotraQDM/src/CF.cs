@@ -410,16 +410,16 @@ namespace Vallarex.Calbenix.Dranotra.QDM {
         /// <summary>
         /// Marked as DB-generated, so LINQ to SQL does not send this member on insert and reads the
         /// column back from the database instead. It has no empty-to-null mapping: "" stays "", and
-        /// trailing white space is removed on both read and write.
+        /// trailing white space is removed on both read and write. A null reads as "".
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cd_AbiCab", Name="Cd_AbiCab", IsDbGenerated=true)]
         public string Cd_AbiCab {
             get {
-                return this._Cd_AbiCab.TrimEnd(null);
+                return this._Cd_AbiCab == null ? string.Empty : this._Cd_AbiCab.TrimEnd(null);
             }
             set  {
                 if ((this._Cd_AbiCab != value)) {
-                        this._Cd_AbiCab = value.TrimEnd(null);
+                        this._Cd_AbiCab = value == null ? null : value.TrimEnd(null);
                 }
             }
         }

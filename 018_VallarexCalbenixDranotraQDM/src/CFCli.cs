@@ -412,9 +412,9 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 		{
 			get
 			{
-				// There is no null fallback here, unlike the optional columns. A read with no
-				// value loaded throws, and so does assigning null.
-				return this._Cd_AbiCab.TrimEnd();
+				// A null stored value reads as an empty string, and a null assigned is stored as
+				// null.
+				return this._Cd_AbiCab == null ? string.Empty : this._Cd_AbiCab.TrimEnd();
 			}
 			set
 			{
@@ -423,7 +423,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 					// Trailing blanks are cut before storing. Example: "12345 " becomes "12345".
 					// Assigning "12345 " over a stored "12345" passes the inequality check but
 					// leaves the same text.
-					this._Cd_AbiCab = value.TrimEnd();
+					this._Cd_AbiCab = value == null ? null : value.TrimEnd();
 				}
 			}
 		}

@@ -212,12 +212,12 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			get
 			{
 				// Trimmed on read for the same reason as the setter: values loaded from the
-				// database do not pass through the setter.
-				return this._Cd_AbiCab.TrimEnd();
+				// database do not pass through the setter. A null reads as an empty string.
+				return this._Cd_AbiCab == null ? string.Empty : this._Cd_AbiCab.TrimEnd();
 			}
 			set
 			{
-				this._Cd_AbiCab = value.TrimEnd();
+				this._Cd_AbiCab = value == null ? null : value.TrimEnd();
 			}
 		}
 
