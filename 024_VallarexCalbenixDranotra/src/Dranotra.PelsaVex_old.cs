@@ -155,7 +155,7 @@ if(!dranotraUser.IsAuthenticated()) {
 	// REM  --------------------------------------------------------------------------
 	// REM  Check WWW-Authenticate header.
 	string  authorization   = httpAppl.Request.ServerVariables["HTTP_AUTHORIZATION"];
-	if((int) httpAppl.Context.Session[DranotraSessName.StartupSequence] == 2) {
+	if(session.GetItem(DranotraSessName.StartupSequence, 0) == 2) {
 		// REM   Riforzo Autenticazione se Chiamata con AppLogonPacket REM 
 		httpAppl.Context.Session[DranotraSessName.StartupSequence] = 3;
 		authorization	= null;

@@ -139,8 +139,7 @@ namespace Vallarex.Calbenix.Dranotra
         // Throws if an attribute is missing or not numeric, so a malformed extra-info document
         // aborts user creation.
         int gx = int.Parse(userExtraInfo.AttributeValueOrDefault("ScreenXRes"));
-        // This line also reads ScreenXRes, so the stored height equals the width.
-        int gy = int.Parse(userExtraInfo.AttributeValueOrDefault("ScreenXRes"));
+        int gy = int.Parse(userExtraInfo.AttributeValueOrDefault("ScreenYRes"));
 
         httpApplication.Context.Session[DranotraSessName.ScreenRes] = new Size(gx, gy);
 
