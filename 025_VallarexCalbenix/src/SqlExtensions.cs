@@ -181,6 +181,8 @@ namespace Vallarex.Calbenix
             }
             catch (SqlException e)
             {
+                // No reader owns a connection this call opened: close it here.
+                if (wasClosed) cmd.Connection.Close();
                 throw new Exception(formatSqlServerError(e));
             }
             finally
