@@ -176,11 +176,11 @@ namespace Tornenix.Extensions
 
 			decimal parsedValue;
 
-			// AllowDecimalPoint admits no sign, exponent or whitespace, so "-1.5" or " 2" falls
+			// A sign and a decimal point are admitted, no exponent or whitespace, so " 2" falls
 			// back to the default; the point must be "." whatever the current culture.
 			if (!decimal.TryParse(
 					splitString,
-					NumberStyles.AllowDecimalPoint,
+					NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign,
 					CultureInfo.InvariantCulture,
 					out parsedValue))
 			{
@@ -196,11 +196,11 @@ namespace Tornenix.Extensions
 
 			double parsedValue;
 
-			// Same parse rules as the decimal overload, so negative values and exponent forms such
-			// as "1e3" fall back to the default.
+			// The float style admits a sign and an exponent, as the attribute's writer gives them
+			// ("-1.5", "1E-05").
 			if (attribute != null && double.TryParse(
 				attribute.Value,
-				NumberStyles.AllowDecimalPoint,
+				NumberStyles.Float,
 				CultureInfo.InvariantCulture,
 				out parsedValue))
 			{
@@ -218,7 +218,7 @@ namespace Tornenix.Extensions
 
 			if (attribute != null && float.TryParse(
 					attribute.Value,
-					NumberStyles.AllowDecimalPoint,
+					NumberStyles.Float,
 					CultureInfo.InvariantCulture,
 					out parsedValue))
 			{
@@ -429,7 +429,7 @@ namespace Tornenix.Extensions
 
 			if (decimal.TryParse(
 					splitString,
-					NumberStyles.AllowDecimalPoint,
+					NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign,
 					CultureInfo.InvariantCulture,
 					out var parsedValue2))
 			{
@@ -449,7 +449,7 @@ namespace Tornenix.Extensions
 
 			if (attribute != null && double.TryParse(
 				attribute.Value,
-				NumberStyles.AllowDecimalPoint,
+				NumberStyles.Float,
 				CultureInfo.InvariantCulture,
 				out var parsedValue2))
 			{
@@ -465,7 +465,7 @@ namespace Tornenix.Extensions
 
 			if (attribute != null && float.TryParse(
 					attribute.Value,
-					NumberStyles.AllowDecimalPoint,
+					NumberStyles.Float,
 					CultureInfo.InvariantCulture,
 					out var parsedValue2))
 			{
