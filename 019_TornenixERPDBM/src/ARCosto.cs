@@ -185,9 +185,11 @@ namespace Tornenix.ERP.DBM {
 		public static ARCosto FindByPK(DC dc,
             string Cd_MGEsercizio, string TipoCosto,
 			string extraWhere = null) {
+      var query = findByPK(dc, 
+            Cd_MGEsercizio, TipoCosto);
+      if (extraWhere != null) query = query.Where(extraWhere);
       return 
-				findByPK(dc, 
-            Cd_MGEsercizio, TipoCosto)
+				query
         .FirstOrDefault();
       }
     
@@ -202,7 +204,7 @@ namespace Tornenix.ERP.DBM {
       // The PK overload forwards the two key fields in order, fiscal year first.
       return 
           FindByPK(dc,  
-              pk.Cd_MGEsercizio, pk.TipoCosto);
+              pk.Cd_MGEsercizio, pk.TipoCosto, extraWhere);
 			}
                   
                       
@@ -216,7 +218,7 @@ namespace Tornenix.ERP.DBM {
 			string extraWhere = null) {
       return 
           FindByPK(dc, 
-          new PK(pks, dc));
+          new PK(pks, dc), extraWhere);
 			}
     
       

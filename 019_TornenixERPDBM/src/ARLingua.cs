@@ -187,27 +187,28 @@ where
 			string Cd_AR, 
 			string extraWhere = null)
 		{
-			// extraWhere is never applied here; only the two key values filter the query.
-			return findByPK(dc, 
+			// extraWhere, when given, is applied on top of the key filter.
+			var q = findByPK(dc, 
 			              Id_Lingua, 
-			              Cd_AR).FirstOrDefault();
+			              Cd_AR);
+			if (extraWhere != null) q = q.Where(extraWhere);
+			return q.FirstOrDefault();
 		}
 		
 		/// <summary>
-		/// extraWhere is accepted but not passed on, so this overload always ignores it. The same
-		/// is true of the object[] overload below.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static ARLingua FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			return FindByPK(dc, 
 			              pk.Id_Lingua,				
-			              pk.Cd_AR, (string)null);
+			              pk.Cd_AR, extraWhere);
 		}
 		
 		public static ARLingua FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			return FindByPK(dc,
-			              new PK(pks, dc), (string)null);
+			              new PK(pks, dc), extraWhere);
 		}
 		
 		/// <summary>

@@ -108,15 +108,14 @@ namespace Tornenix.ERP.DBM {
 			=> dc.ARLotto.Where(e => e.Cd_AR==Cd_AR && e.Cd_ARLotto==Cd_ARLotto);
 
 		/// <summary>
-		/// extraWhere is accepted but not used by this overload or the PK and object[] overloads
-		/// below; only the projection overloads apply it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static ARLotto    FindByPK(DC dc, string Cd_AR,string Cd_ARLotto, string extraWhere=null)
-			=>                                                   findByPK(dc,Cd_AR, Cd_ARLotto).FirstOrDefault();
+			=>                                                   (extraWhere == null ? findByPK(dc,Cd_AR, Cd_ARLotto) : findByPK(dc,Cd_AR, Cd_ARLotto).Where(extraWhere)).FirstOrDefault();
 		public static ARLotto    FindByPK(DC dc, PK pk, string extraWhere=null)
-			=> FindByPK(dc, pk.Cd_AR,pk.Cd_ARLotto, null);
+			=> FindByPK(dc, pk.Cd_AR,pk.Cd_ARLotto, extraWhere);
 		public static ARLotto    FindByPK(DC dc, object[] pks, string extraWhere=null)
-			=> FindByPK(dc, new PK(pks, dc), null);
+			=> FindByPK(dc, new PK(pks, dc), extraWhere);
 	
 		public static object     FindByPK(DC dc, string projection, string Cd_AR,string Cd_ARLotto, string extraWhere=null) {
 			IQueryable q = findByPK(dc, Cd_AR,Cd_ARLotto);

@@ -126,19 +126,23 @@ namespace Tornenix.ERP.DBM
         public static ARMatricola FindByPK(DC dc, string Cd_AR, string Cd_ARMatricola, string extraWhere = null)
         {
             // Returns null when no row has this key.
-            var entity = findByPK(dc, Cd_AR, Cd_ARMatricola).FirstOrDefault();
+            var query = findByPK(dc, Cd_AR, Cd_ARMatricola);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            var entity = query.FirstOrDefault();
             return entity;
         }
 
         public static ARMatricola FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return findByPK(dc, pk.Cd_AR, pk.Cd_ARMatricola).FirstOrDefault();
+            var query = findByPK(dc, pk.Cd_AR, pk.Cd_ARMatricola);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static ARMatricola FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // pks is read positionally, element 0 being Cd_AR and element 1 Cd_ARMatricola.
-            return FindByPK(dc, new PK(pks, dc), (string)null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_ARMatricola, string extraWhere = null)

@@ -126,7 +126,9 @@ namespace Tornenix.ERP.DBM
 		/// <param name="Cd_ARMisura">Codice dell'unità di misura.</param>
 		public static ARMisura FindByPK(DC dc, string Cd_ARMisura, string extraWhere = null) {
 			// Returns null when no row has this key.
-			return findByPK(dc, Cd_ARMisura).FirstOrDefault();
+			var query = findByPK(dc, Cd_ARMisura);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -135,7 +137,7 @@ namespace Tornenix.ERP.DBM
 		/// <param name="dc">L'istanza del context.</param>
 		/// <param name="pk">La chiave di ricerca.</param>
 		public static ARMisura FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_ARMisura);
+			return FindByPK(dc, pk.Cd_ARMisura, extraWhere);
 		}
 
 		/// <summary>
@@ -146,7 +148,7 @@ namespace Tornenix.ERP.DBM
 		public static ARMisura FindByPK(DC dc, object[] pks, string extraWhere = null) {
 			// Only the first element of pks is used and converted to a string; an empty array
 			// throws.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -169,21 +169,23 @@ namespace Tornenix.ERP.DBM
 		} 
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in the overloads that return an entity.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static AbiCab FindByPK(DC dc, int Id_AbiCab, string extraWhere = null)
 		{ 
-			return findByPK(dc, Id_AbiCab).FirstOrDefault();
+			var query = findByPK(dc, Id_AbiCab);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static AbiCab FindByPK(DC dc, AbiCab.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_AbiCab);
+			return FindByPK(dc, pk.Id_AbiCab, extraWhere);
 		}
 
 		public static AbiCab FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new AbiCab.PK(pks, dc));
+			return FindByPK(dc, new AbiCab.PK(pks, dc), extraWhere);
 		}
  
 		/// <summary>

@@ -224,17 +224,18 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is taken but never used by this overload or by the two overloads that call
-        /// it; only the projection overloads apply it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static Agente FindByPK(DC dc, string Cd_Agente, string extraWhere = null)
         {
-            return findByPK(dc, Cd_Agente).FirstOrDefault();
+            var query = findByPK(dc, Cd_Agente);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static Agente FindByPK(DC dc, Agente.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_Agente);
+            return FindByPK(dc, pk.Cd_Agente, extraWhere);
         }
 
         public static Agente FindByPK(DC dc, object[] pks, string extraWhere = null)

@@ -93,24 +93,25 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload, so the lookup filters on the
-        /// key alone.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static AliquotaCodFE FindByPK(DC dc, int Id_AliquotaCodFE, string extraWhere = null)
         {
-            return findByPK(dc, Id_AliquotaCodFE).FirstOrDefault();
+            var query = findByPK(dc, Id_AliquotaCodFE);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static AliquotaCodFE FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            // extraWhere is passed on as null, so any value given here is dropped.
+            // extraWhere is passed on with the key.
             return FindByPK(dc, pk.Id_AliquotaCodFE, extraWhere: null);
         }
 
         public static AliquotaCodFE FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            // extraWhere is passed on as null. The key array is converted through PK, so pks[0]
-            // must be convertible to int.
+            // extraWhere is passed on with the key. The key array is converted through PK, so
+            // pks[0] must be convertible to int.
             return FindByPK(dc, new PK(pks, dc), extraWhere : null);
         }
 

@@ -140,8 +140,9 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static Attributo FindByPK(DC dc, Int32 Id_Attributo, string extraWhere = null)
         {
-            // Per ora 'extraWhere' non è supportato
-            return findByPK(dc, Id_Attributo).FirstOrDefault();
+            var query = findByPK(dc, Id_Attributo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>

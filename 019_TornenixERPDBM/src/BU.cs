@@ -206,12 +206,13 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is not applied in this overload or in the two that call it; only the key
-        /// filters.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static BU FindByPK(DC dc, String Cd_BU, String extraWhere = null)
         {
-            return findByPK(dc, Cd_BU).FirstOrDefault();
+            var query = findByPK(dc, Cd_BU);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static BU FindByPK(DC dc, PK pk, String extraWhere = null)

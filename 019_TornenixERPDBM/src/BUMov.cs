@@ -68,17 +68,18 @@ namespace Tornenix.ERP.DBM {
 
 		static public BUMov FindByPK(DC dc, int Id_BUMov, string extraWhere = null)
 		{ 
-			// In this overload extraWhere is never applied, so only the primary key filters the
-			// row; the projection overloads are the ones that append it.
-			return findByPK(dc, Id_BUMov).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_BUMov);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		static public BUMov FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_BUMov);
+			return FindByPK(dc, pk.Id_BUMov, extraWhere);
 		}
 
 		static public BUMov FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		static public object FindByPK(DC dc, string projection, int Id_BUMov, string extraWhere = null) { 
 			// Projection and extraWhere are Dynamic LINQ strings inserted straight into the query

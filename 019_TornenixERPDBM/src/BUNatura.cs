@@ -133,22 +133,24 @@ namespace Tornenix.ERP.DBM
 
 		public static BUNatura FindByPK(Took.DC dc, string Cd_BUNatura, string extraWhere = null)
 		{
-            // Returns null when no row has this key. The extraWhere argument is not applied on
-            // this path.
-            return findByPK(dc, Cd_BUNatura).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter. Returns null when no row
+            // has this key.
+            var query = findByPK(dc, Cd_BUNatura);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
 		}
 
 		public static BUNatura FindByPK(Took.DC dc, PK pk, string extraWhere = null)
 		{
-            // Passes only the key, so extraWhere is dropped here as well.
-            return FindByPK(dc, pk.Cd_BUNatura);
+            // extraWhere is passed on with the key.
+            return FindByPK(dc, pk.Cd_BUNatura, extraWhere);
 		}
 
 		public static BUNatura FindByPK(Took.DC dc, object[] pks, string extraWhere = null)
 		{
 			// Only the first element of pks is read; an empty array throws when the key is built.
 			var pk	= new Took.BUNatura.PK(pks, dc);
-			return FindByPK(dc, pk);
+			return FindByPK(dc, pk, extraWhere);
 		}
 
 

@@ -186,20 +186,22 @@ namespace Tornenix.ERP.DBM
 		/// <summary>Trova (utilizzando l'esecuzione differita) una singola istanza secondo la chiave primaria.</summary>
 		public static Budget FindByPK (DC dc, bool CicloAttivo, string Cd_Budget, string extraWhere = null)
 		{
-			// The extraWhere argument takes no part in this lookup.
-			return findByPK (dc, CicloAttivo, Cd_Budget).FirstOrDefault ();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK (dc, CicloAttivo, Cd_Budget);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault ();
 		}
 		
 		/// <summary>Trova (utilizzando l'esecuzione differita) una singola istanza secondo la chiave primaria contenuta nella variabile pk.</summary>
 		public static Budget FindByPK (DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK (dc, pk.CicloAttivo, pk.Cd_Budget);
+			return FindByPK (dc, pk.CicloAttivo, pk.Cd_Budget, extraWhere);
 		}
 		
 		/// <summary>Trova (utilizzando l'esecuzione differita) una singola istanza secondo la chiave primaria contenuta nell'array pks.</summary>
 		public static Budget FindByPK (DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK (dc, new PK (pks, dc));
+			return FindByPK (dc, new PK (pks, dc), extraWhere);
 		}
 		
 		/// <summary>Trova (utilizzando l'esecuzione immediata) una singola istanza secondo la chiave primaria, contenete solo i campi indicati in projection.</summary>

@@ -144,22 +144,23 @@ namespace Tornenix.ERP.DBM
 
 		public static BudgetRevision FindByPK(DC dc, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string extraWhere = null)
 		{
-			// This overload ignores extraWhere.
+			// extraWhere, when given, is applied on top of the key filter.
 			var e = findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision);
+			if (extraWhere != null) e = e.Where(extraWhere);
 			return e.FirstOrDefault();
 		}
 
 		public static BudgetRevision FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.CicloAttivo, pk.Cd_Budget, pk.Anno, pk.Revision);
+			return FindByPK(dc, pk.CicloAttivo, pk.Cd_Budget, pk.Anno, pk.Revision, extraWhere);
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not passed on here.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static BudgetRevision FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string extraWhere = null)

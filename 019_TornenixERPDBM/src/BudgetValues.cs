@@ -182,15 +182,17 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static BudgetValues FindByPK(DC dc, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string Key1, string Key2, byte Mese, string extraWhere = null) {
-			return findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision, Key1, Key2, Mese).FirstOrDefault();
+			var query = findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision, Key1, Key2, Mese);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static BudgetValues FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.CicloAttivo, pk.Cd_Budget, pk.Anno, pk.Revision, pk.Key1, pk.Key2, pk.Mese);
+			return FindByPK(dc, pk.CicloAttivo, pk.Cd_Budget, pk.Anno, pk.Revision, pk.Key1, pk.Key2, pk.Mese, extraWhere);
 		}
 
 		public static BudgetValues FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string Key1, string Key2, byte Mese, string extraWhere = null) {

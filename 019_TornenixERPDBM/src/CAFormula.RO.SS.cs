@@ -232,7 +232,7 @@ namespace Tornenix.ERP.DBM
         /// <summary>
         ///  timestamp
         /// </summary>
-        [Column(Storage = "_Ts", DbType = @"timestamp Null", IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, IsVersion = true, AutoSync = AutoSync.OnInsert)]
+        [Column(Storage = "_Ts", DbType = @"timestamp Null", IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, IsVersion = true, AutoSync = AutoSync.Always)]
         [ColumnEx(Length = 8, SqlUserTypeId = 189)]
         public System.Data.Linq.Binary Ts
         {
@@ -672,19 +672,20 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static CAFormula FindByPK(DC dc, string Cd_CAFormula, string extraWhere = null)
         {
-            // extraWhere is accepted by these typed overloads but never applied, so the lookup
-            // filters on the key alone.
-            return findByPK(dc, Cd_CAFormula).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter.
+            var query = findByPK(dc, Cd_CAFormula);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CAFormula FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_CAFormula );
+            return FindByPK(dc, pk.Cd_CAFormula, extraWhere );
         }
     
         public static CAFormula FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
     
         /// <summary>

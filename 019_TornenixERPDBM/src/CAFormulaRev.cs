@@ -75,22 +75,23 @@ DaData=daData;
           return dc.CAFormulaRev.Where(e=>e.Cd_CAFormula==Cd_CAFormula && e.DaData==DaData);
         }
    /// <summary>
-   /// The extra filter is accepted but not applied here; the result depends only on the two key
-   /// values.
+   /// extraWhere, when given, is applied on top of the key filter.
    /// </summary>
    public static CAFormulaRev FindByPK(DC dc, string Cd_CAFormula, DateTime DaData, string extraWhere = null)
         {   
-               return findByPK(dc,Cd_CAFormula,DaData).FirstOrDefault();
+               var query = findByPK(dc,Cd_CAFormula,DaData);
+               if (extraWhere != null) query = query.Where(extraWhere);
+               return query.FirstOrDefault();
         }
    /// <summary>
-   /// Passes null as the extra filter, so any filter given by the caller does not reach the query.
+   /// extraWhere is passed on with the key.
    /// </summary>
-   public static CAFormulaRev FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_CAFormula, pk.DaData, null);
+   public static CAFormulaRev FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_CAFormula, pk.DaData, extraWhere);
    /// <summary>
    /// The array is read positionally: element 0 becomes the formula code and element 1 the start
    /// date.
    /// </summary>
-   public  static CAFormulaRev FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), null);
+   public  static CAFormulaRev FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
     /// <summary>
     /// Projection and extra filter are dynamic LINQ strings applied after the key filter, so the

@@ -114,15 +114,17 @@ using Newtonsoft.Json;
 		
 		
 		/// <summary>
-		/// extraWhere is accepted here but not applied; only the key filters the query. The result
-		/// is null when no row has this Id_CAP.
+		/// extraWhere, when given, is applied on top of the key filter. The result is null when no
+		/// row has this Id_CAP.
 		/// </summary>
 		public static CAP FindByPK(
 			DC dc,
 			int Id_CAP,
 			string extraWhere = null
 		) {
-		    return findByPK(dc, Id_CAP).FirstOrDefault();
+		    var query = findByPK(dc, Id_CAP);
+		    if (extraWhere != null) query = query.Where(extraWhere);
+		    return query.FirstOrDefault();
 		}
 		
 		
@@ -131,7 +133,7 @@ using Newtonsoft.Json;
 			CAP.PK pk,
 			string extraWhere = null
 		) {
-		    return FindByPK(dc, pk.Id_CAP);
+		    return FindByPK(dc, pk.Id_CAP, extraWhere);
 		}
 		
 		
@@ -140,7 +142,7 @@ using Newtonsoft.Json;
 			object[] pks,
 			string extraWhere = null
 		) {
-		    return FindByPK(dc, new PK(pks, dc));
+		    return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		

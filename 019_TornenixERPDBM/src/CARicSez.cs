@@ -118,11 +118,13 @@ namespace Tornenix.ERP.DBM
 		}
 		
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload; only the key narrows the query.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CARicSez FindByPK(DC dc, global::System.Guid Ud_CARicSez, string extraWhere = null)
 		{
-			return findByPK(dc, Ud_CARicSez).FirstOrDefault();
+			var query = findByPK(dc, Ud_CARicSez);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CARicSez FindByPK(DC dc, PK pk, string extraWhere = null)

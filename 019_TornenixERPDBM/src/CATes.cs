@@ -247,9 +247,10 @@ public class CATes: DbmEntity, ISqlIdentity
 	/// </summary>
 	static public CATes FindByPK(DC dc, int Id_CATes, string extraWhere = null)
 	{
-		// The extraWhere parameter is accepted but not applied in this overload or in the typed-PK
-		// and array overloads that delegate to it.
-		return findByPK(dc, Id_CATes).FirstOrDefault();
+		// extraWhere, when given, is applied on top of the key filter.
+		var query = findByPK(dc, Id_CATes);
+		if (extraWhere != null) query = query.Where(extraWhere);
+		return query.FirstOrDefault();
 	}
 
 	/// <summary>
@@ -257,7 +258,7 @@ public class CATes: DbmEntity, ISqlIdentity
 	/// </summary>
 	static public CATes FindByPK(DC dc, PK pk, string extraWhere = null)
 	{
-		return FindByPK(dc, pk.Id_CATes);
+		return FindByPK(dc, pk.Id_CATes, extraWhere);
 	}
 
 	/// <summary>
@@ -265,7 +266,7 @@ public class CATes: DbmEntity, ISqlIdentity
 	/// </summary>
 	static public CATes FindByPK(DC dc, object[] pks, string extraWhere = null)
 	{
-		return FindByPK(dc, new PK(pks, dc));
+		return FindByPK(dc, new PK(pks, dc), extraWhere);
 	}
 
 	/// <summary>

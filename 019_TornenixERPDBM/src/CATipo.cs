@@ -81,11 +81,11 @@ namespace Tornenix.ERP.DBM
     private static IQueryable<CATipo> findByPK(DC dc, String Cd_CATipo) => dc.CATipo.Where(e => e.Cd_CATipo == Cd_CATipo);
 
     /// <summary>
-    /// extraWhere is accepted but never applied here; only the projection overloads use it.
+    /// extraWhere, when given, is applied on top of the key filter.
     /// </summary>
-    public static CATipo FindByPK(DC dc, String Cd_CATipo, String extraWhere = null) => findByPK(dc, Cd_CATipo).FirstOrDefault();
-    public static CATipo FindByPK(DC dc, PK pk, String extraWhere = null) => FindByPK(dc, pk.Cd_CATipo);
-    public static CATipo FindByPK(DC dc, object[] pks, String extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+    public static CATipo FindByPK(DC dc, String Cd_CATipo, String extraWhere = null) => (extraWhere == null ? findByPK(dc, Cd_CATipo) : findByPK(dc, Cd_CATipo).Where(extraWhere)).FirstOrDefault();
+    public static CATipo FindByPK(DC dc, PK pk, String extraWhere = null) => FindByPK(dc, pk.Cd_CATipo, extraWhere);
+    public static CATipo FindByPK(DC dc, object[] pks, String extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
     public static Object FindByPK(DC dc, String projection, String Cd_CATipo, String extraWhere = null)
     {

@@ -264,18 +264,20 @@ namespace Tornenix.ERP.DBM
 
         public static CAVdaGruppo FindByPK(DC dc, Int32 Id_CAVdaGruppo, string extraWhere = null)
         {
-            // The extraWhere argument is accepted but not used by these overloads.
-            return findByPK(dc, Id_CAVdaGruppo).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter.
+            var query = findByPK(dc, Id_CAVdaGruppo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CAVdaGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CAVdaGruppo, null);
+            return FindByPK(dc, pk.Id_CAVdaGruppo, extraWhere);
         }
 
         public static CAVdaGruppo FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

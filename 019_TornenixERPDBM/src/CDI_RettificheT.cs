@@ -97,20 +97,21 @@ namespace Tornenix.ERP.DBM
     public static CDI_RettificheT FindByPK(DC dc, int Id_CDI_RettificheT, string extraWhere = null)
     {
       var q = CDI_RettificheT.findByPK(dc, Id_CDI_RettificheT);
+      if (extraWhere != null) q = q.Where(extraWhere);
       return q.FirstOrDefault();
     }
     
     /// <summary>Ritorna il riferimento dell'oggetto individuato tramite la chiave primaria. [T4:M012]</summary>
     public static CDI_RettificheT FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_CDI_RettificheT);
+      return FindByPK(dc, pk.Id_CDI_RettificheT, extraWhere);
     }
     
     /// <summary>Ritorna il riferimento dell'oggetto individuato tramite la chiave primaria. [T4:M013]</summary>
     public static CDI_RettificheT FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
       var pk2 = new PK(pks, dc);
-      return FindByPK(dc, pk2);
+      return FindByPK(dc, pk2, extraWhere);
     }
     
     /// <summary>Ritorna l'oggetto specificatonei campi project individuato tramite la chiave primaria. [T4:M015]</summary>

@@ -100,17 +100,17 @@ using global::Tornenix.DBM.Attributes;
         /// Retrieves CFClasse2 by PK
         /// </summary>
         public static CFClasse2 FindByPK(DC dc, String Cd_CFClasse1, String Cd_CFClasse2, String extraWhere = null) =>
-            findByPK(dc, Cd_CFClasse1, Cd_CFClasse2).FirstOrDefault();
+            (extraWhere == null ? findByPK(dc, Cd_CFClasse1, Cd_CFClasse2) : findByPK(dc, Cd_CFClasse1, Cd_CFClasse2).Where(extraWhere)).FirstOrDefault();
         /// <summary>
         /// Retrieves CFClasse2 by PK
         /// </summary>
         public static CFClasse2 FindByPK(DC dc, PK pk, String extraWhere = null) =>
-            FindByPK(dc, pk.Cd_CFClasse1, pk.Cd_CFClasse2, null);
+            FindByPK(dc, pk.Cd_CFClasse1, pk.Cd_CFClasse2, extraWhere);
         /// <summary>
         /// Retrieves CFClasse2 by Pk
         /// </summary>
         public static CFClasse2 FindByPK(DC dc, Object[] pks, String extraWhere = null) =>
-            FindByPK(dc, new PK(pks, dc), null);
+            FindByPK(dc, new PK(pks, dc), extraWhere);
         
         /// <summary>
         /// Retrieves a projection by PK

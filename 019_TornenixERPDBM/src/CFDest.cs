@@ -1221,7 +1221,9 @@ namespace Tornenix.ERP.DBM {
         public static CFDest FindByPK(DC dc, string Cd_CF, string Cd_CFDest, string extraWhere=null) {
             // The primary key matches at most one row. FirstOrDefault returns null when none
             // exists.
-            return findByPK(dc, Cd_CF, Cd_CFDest).FirstOrDefault();
+            var query = findByPK(dc, Cd_CF, Cd_CFDest);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -1229,7 +1231,7 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static CFDest FindByPK(DC dc, PK pk, string extraWhere=null) {
             // Lookup uses only the two key fields.
-            return FindByPK(dc, pk.Cd_CF, pk.Cd_CFDest, null);
+            return FindByPK(dc, pk.Cd_CF, pk.Cd_CFDest, extraWhere);
         }
 
         /// <summary>
@@ -1238,7 +1240,7 @@ namespace Tornenix.ERP.DBM {
         public static CFDest FindByPK(DC dc, Object[] pks, string extraWhere = null) {
             // The array must hold Cd_CF at index 0 and Cd_CFDest at index 1. Each element goes
             // through Convert.ToString, and fewer than two elements throws.
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

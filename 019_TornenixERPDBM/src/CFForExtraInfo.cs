@@ -143,19 +143,20 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// The extraWhere argument is accepted but not passed on by this overload and the two below
-		/// it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CFForExtraInfo FindByPK(DC dc, string Cd_CFForExtraInfo, string extraWhere = null) {
-			return findByPK(dc, Cd_CFForExtraInfo).FirstOrDefault();
+			var query = findByPK(dc, Cd_CFForExtraInfo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CFForExtraInfo FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CFForExtraInfo);
+			return FindByPK(dc, pk.Cd_CFForExtraInfo, extraWhere);
 		}
 
 		public static CFForExtraInfo FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		//--------------------------------------------------------------------

@@ -91,22 +91,23 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload; only the projection overloads
-		/// apply it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CFGrpR FindByPK(DC dc, int Id_CFGrpT, int Id_CFGrpR, string extraWhere = null) 
 		{
-			return findByPK(dc, Id_CFGrpT, Id_CFGrpR).FirstOrDefault();
+			var query = findByPK(dc, Id_CFGrpT, Id_CFGrpR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CFGrpR FindByPK(DC dc, PK pk, string extraWhere = null) 
 		{
-			return FindByPK(dc, pk.Id_CFGrpT, pk.Id_CFGrpR);
+			return FindByPK(dc, pk.Id_CFGrpT, pk.Id_CFGrpR, extraWhere);
 		}
 
 		public static CFGrpR FindByPK(DC dc, object[] pks, string extraWhere = null) 
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_CFGrpT, int Id_CFGrpR, string extraWhere = null)

@@ -77,20 +77,22 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload. Only the two key values filter
-        /// the result.
+        /// extraWhere, when given, is applied on top of the key filter. Only the two key values
+        /// filter the result.
         /// </summary>
         public static global::Tornenix.ERP.DBM.CFGrpR_TC FindByPK(global::Tornenix.ERP.DBM.DC dc, int Id_CFGrpT, int Id_CFGrpR_TC, string extraWhere = null)
         {
-            return findByPK(dc, Id_CFGrpT, Id_CFGrpR_TC).FirstOrDefault();
+            var query = findByPK(dc, Id_CFGrpT, Id_CFGrpR_TC);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
-        /// extraWhere is passed on as null, so any filter the caller supplies has no effect.
+        /// extraWhere is passed on with the key.
         /// </summary>
         public static global::Tornenix.ERP.DBM.CFGrpR_TC FindByPK(global::Tornenix.ERP.DBM.DC dc, global::Tornenix.ERP.DBM.CFGrpR_TC.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CFGrpT, pk.Id_CFGrpR_TC, null);
+            return FindByPK(dc, pk.Id_CFGrpT, pk.Id_CFGrpR_TC, extraWhere);
         }
 
         /// <summary>
@@ -99,7 +101,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static global::Tornenix.ERP.DBM.CFGrpR_TC FindByPK(global::Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new global::Tornenix.ERP.DBM.CFGrpR_TC.PK(pks, dc), null);
+            return FindByPK(dc, new global::Tornenix.ERP.DBM.CFGrpR_TC.PK(pks, dc), extraWhere);
         }
 
         public static global::System.Object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_CFGrpT, int Id_CFGrpR_TC, string extraWhere = null)

@@ -99,22 +99,23 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload or in the PK and object[]
-        /// overloads that call it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static CFGrpT FindByPK(DC dc, int Id_CFGrpT, string extraWhere = null)
         {
-            return findByPK(dc, Id_CFGrpT).FirstOrDefault();
+            var query = findByPK(dc, Id_CFGrpT);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CFGrpT FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CFGrpT);
+            return FindByPK(dc, pk.Id_CFGrpT, extraWhere);
         }
 
         public static CFGrpT FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_CFGrpT, string extraWhere = null)

@@ -169,8 +169,7 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but ignored by the overloads that return a typed entity; only the
-		/// projection overloads apply it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CFGruppo3 FindByPK(
 			DC dc, 
@@ -179,8 +178,10 @@ namespace Tornenix.ERP.DBM
 			string Cd_CFGruppo3 ,
 			string extraWhere = null)
 		{
+			var query = findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			return 
-				findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3).FirstOrDefault();
+				query.FirstOrDefault();
 		}
 
 		public static CFGruppo3 FindByPK(
@@ -192,7 +193,7 @@ namespace Tornenix.ERP.DBM
 				dc,				
 				pk.Cd_CFGruppo1 ,
 				pk.Cd_CFGruppo2 ,
-				pk.Cd_CFGruppo3 );
+				pk.Cd_CFGruppo3, extraWhere );
 		}
 		
 		public static CFGruppo3 FindByPK(
@@ -204,7 +205,7 @@ namespace Tornenix.ERP.DBM
 			// string by Convert.ToString, so a null becomes an empty string.
 			return FindByPK(
 				dc,
-				new CFGruppo3.PK(pks, dc));
+				new CFGruppo3.PK(pks, dc), extraWhere);
 		}
 		
 		public static Object FindByPK(
@@ -609,7 +610,7 @@ namespace Tornenix.ERP.DBM
 		}
 		
 		[ColumnEx(SqlUserTypeId = 189, Length = 8)]
-		[Column(Storage="_Ts", DbType="timestamp Null", IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, IsVersion=true, AutoSync=AutoSync.OnInsert)]
+		[Column(Storage="_Ts", DbType="timestamp Null", IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, IsVersion=true, AutoSync=AutoSync.Always)]
 		public Binary Ts
 		{
 			get

@@ -132,20 +132,21 @@ namespace Tornenix.ERP.DBM {
       return dc.CFPeriodoEscluso.Where(e => e.Cd_CF == Cd_CF && e.TipoRata == TipoRata && e.MeseInizio == MeseInizio && e.GiornoInizio == GiornoInizio && e.MeseFine == MeseFine && e.GiornoFine == GiornoFine);
     }
     /// <summary>
-    /// extraWhere is not applied here; only the six key fields filter the query.
+    /// extraWhere, when given, is applied on top of the key filter.
     /// </summary>
     public static CFPeriodoEscluso FindByPK(DC dc, string Cd_CF, string TipoRata, byte MeseInizio, byte GiornoInizio, byte MeseFine, byte GiornoFine, string extraWhere = null) {
-      return findByPK(dc, Cd_CF, TipoRata, MeseInizio, GiornoInizio, MeseFine, GiornoFine).FirstOrDefault();
+      var query = findByPK(dc, Cd_CF, TipoRata, MeseInizio, GiornoInizio, MeseFine, GiornoFine);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     /// <summary>
-    /// This overload and the object[] one do not pass extraWhere on, so it is ignored on these
-    /// paths.
+    /// extraWhere is passed on with the key.
     /// </summary>
     public static CFPeriodoEscluso FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Cd_CF, pk.TipoRata, pk.MeseInizio, pk.GiornoInizio, pk.MeseFine, pk.GiornoFine);
+      return FindByPK(dc, pk.Cd_CF, pk.TipoRata, pk.MeseInizio, pk.GiornoInizio, pk.MeseFine, pk.GiornoFine, extraWhere);
     }
     public static CFPeriodoEscluso FindByPK(DC dc, object[] pks, string extraWhere = null) {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
     #endregion    
     

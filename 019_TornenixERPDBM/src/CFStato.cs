@@ -211,15 +211,14 @@ namespace Tornenix.ERP.DBM {
             e.Cd_CFStato == Cd_CFStato
              select e;
         public static CFStato FindByPK(DC dc, string TipoCF, string Cd_CFStato, string extraWhere = null) 
-            => findByPK(dc, TipoCF, Cd_CFStato).FirstOrDefault();
+            => (extraWhere == null ? findByPK(dc, TipoCF, Cd_CFStato) : findByPK(dc, TipoCF, Cd_CFStato).Where(extraWhere)).FirstOrDefault();
         /// <summary>
-        /// The extraWhere argument is not passed on by these typed overloads; only the projection
-        /// overloads apply it.
+        /// extraWhere is passed on with the key.
         /// </summary>
         public static CFStato FindByPK(DC dc, PK pk, string extraWhere = null) 
-            => FindByPK(dc, pk.TipoCF, pk.Cd_CFStato, null);
+            => FindByPK(dc, pk.TipoCF, pk.Cd_CFStato, extraWhere);
         public static CFStato FindByPK(DC dc, object[] pks, string extraWhere = null) 
-            => FindByPK(dc, new PK(pks, dc: dc), null);
+            => FindByPK(dc, new PK(pks, dc: dc), extraWhere);
         /// <summary>
         /// The projection is applied before extraWhere. The extra filter therefore runs on the
         /// projected shape and can only name fields the projection includes.

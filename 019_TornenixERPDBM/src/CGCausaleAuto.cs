@@ -168,16 +168,18 @@ namespace Tornenix.ERP.DBM {
         /// FindByPK (Default: *, Original: *)
         /// </summary>
         public static CGCausaleAuto FindByPK(DC dc, int Id_CGCausaleAuto, string extraWhere = null) {
-            // The extraWhere parameter is accepted but not applied in this overload.
-            return findByPK(dc, Id_CGCausaleAuto).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter.
+            var query = findByPK(dc, Id_CGCausaleAuto);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
         /// FindByPK (Default: *, Original: *)
         /// </summary>
         public static CGCausaleAuto FindByPK(DC dc, PK pk, string extraWhere = null) {
-            // extraWhere is not forwarded here; null is passed instead.
-            return FindByPK(dc, pk.Id_CGCausaleAuto, null);
+            // extraWhere is passed on with the key.
+            return FindByPK(dc, pk.Id_CGCausaleAuto, extraWhere);
         }
 
         /// <summary>
@@ -187,7 +189,7 @@ namespace Tornenix.ERP.DBM {
         public static CGCausaleAuto FindByPK(DC dc, object[] pks, string extraWhere = null) {
             // The array is decoded by PK, which reads only pks[0] and converts it with
             // Convert.ToInt32. An empty array throws, and a non-numeric value fails conversion.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
 

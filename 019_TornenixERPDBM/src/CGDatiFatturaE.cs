@@ -168,23 +168,25 @@ namespace Tornenix.ERP.DBM
 			, string extraWhere = null
 			)
 		{
-			return findByPK(dc
+			var query = findByPK(dc
 				, Id_CGDatiFatturaE
-				).FirstOrDefault();
+				);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CGDatiFatturaE FindByPK(DC dc, PK pk
 			, string extraWhere = null
 			)
 		{
-			return FindByPK(dc, pk.Id_CGDatiFatturaE);
+			return FindByPK(dc, pk.Id_CGDatiFatturaE, extraWhere);
 		}
 		
 		public static CGDatiFatturaE FindByPK(DC dc, object[] pks
 			, string extraWhere = null
 			)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc

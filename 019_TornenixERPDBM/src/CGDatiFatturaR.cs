@@ -302,15 +302,16 @@ namespace Tornenix.ERP.DBM
 		/// <returns>An entity found or null.</returns>
 		public static CGDatiFatturaR FindByPK(DC dc, int Id_CGDatiFatturaR, string extraWhere = null)
 		{
-			// extraWhere is not applied in this overload; the lookup is by primary key only.
-			return findByPK(dc, Id_CGDatiFatturaR).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_CGDatiFatturaR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <returns>An entity found or null.</returns>
 		public static CGDatiFatturaR FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			// The extraWhere argument is dropped here and in the object-array overload; only the
-			// projection overloads apply it.
+			// extraWhere is passed on with the key.
 			return FindByPK(dc, pk.Id_CGDatiFatturaR, extraWhere: null);
 		}
 

@@ -212,17 +212,19 @@ namespace Tornenix.ERP.DBM
         public static CGDatiFatturaT FindByPK(DC dc, int Id_CGDatiFatturaT, string extraWhere = null)
         {
             // Returns null when no row has this id.
-            return findByPK(dc, Id_CGDatiFatturaT).FirstOrDefault();
+            var query = findByPK(dc, Id_CGDatiFatturaT);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CGDatiFatturaT FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CGDatiFatturaT);
+            return FindByPK(dc, pk.Id_CGDatiFatturaT, extraWhere);
         }
 
         public static CGDatiFatturaT FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_CGDatiFatturaT, string extraWhere = null)

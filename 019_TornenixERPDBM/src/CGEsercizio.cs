@@ -164,12 +164,14 @@ namespace Tornenix.ERP.DBM
        /// </summary>
        public static CGEsercizio FindByPK(DC dc, string Cd_CGEsercizio, string extraWhere = null)
        {
-           return findByPK(dc, Cd_CGEsercizio).FirstOrDefault();
+           var query = findByPK(dc, Cd_CGEsercizio);
+           if (extraWhere != null) query = query.Where(extraWhere);
+           return query.FirstOrDefault();
        }
 
        public static CGEsercizio FindByPK(DC dc, CGEsercizio.PK pk, string extraWhere = null)
        {
-           return FindByPK(dc, pk.Cd_CGEsercizio);
+           return FindByPK(dc, pk.Cd_CGEsercizio, extraWhere);
        }
 
        /// <summary>
@@ -177,7 +179,7 @@ namespace Tornenix.ERP.DBM
        /// </summary>
        public static CGEsercizio FindByPK(DC dc, object[] pks, string extraWhere = null)
        {
-           return FindByPK(dc, new PK(pks, dc));
+           return FindByPK(dc, new PK(pks, dc), extraWhere);
        }
 
 

@@ -518,7 +518,9 @@ namespace Tornenix.ERP.DBM {
         /// <summary>Find a record for the CGLiq table by primary key.</summary>
         public static CGLiq FindByPK(DC dc, String Cd_CGLiq, string extraWhere = null) {
             // FirstOrDefault returns null when no row has this key.
-            return findByPK(dc, Cd_CGLiq).FirstOrDefault();
+            var query = findByPK(dc, Cd_CGLiq);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>Find a record for the CGLiq table by primary key.</summary>

@@ -121,17 +121,19 @@ namespace Tornenix.ERP.DBM {
         /// Questo metodo viene invocato quando il Model viene istanziato in seguito ad un \'Find\'.
         /// </summary>
         public static CGLiqCTAnno FindByPK(DC dc, int Id_CGLiqCtAnno, string extraWhere = null) {
-            // Only the key is used here: extraWhere is accepted but not applied. Returns null when
-            // no row has the key.
-            return findByPK(dc, Id_CGLiqCtAnno).FirstOrDefault<CGLiqCTAnno>();
+            // extraWhere, when given, is applied on top of the key filter. Returns null when no row
+            // has the key.
+            var query = findByPK(dc, Id_CGLiqCtAnno);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault<CGLiqCTAnno>();
         }
         
         public static CGLiqCTAnno FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return CGLiqCTAnno.FindByPK(dc, pk.Id_CGLiqCtAnno, null);
+            return CGLiqCTAnno.FindByPK(dc, pk.Id_CGLiqCtAnno, extraWhere);
         }
         
         public static CGLiqCTAnno FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return CGLiqCTAnno.FindByPK(dc, new CGLiqCTAnno.PK(pks, dc), null);
+            return CGLiqCTAnno.FindByPK(dc, new CGLiqCTAnno.PK(pks, dc), extraWhere);
         }
         
         /// <summary>

@@ -250,7 +250,9 @@ namespace Tornenix.ERP.DBM
 
         public static CGLiqCTPeriodo FindByPK(DC dc, Int32 Id_CGLiqCtAnno, Byte Periodo, string extraWhere = null)
         {
-            return findByPK(dc, Id_CGLiqCtAnno, Periodo)
+            var query = findByPK(dc, Id_CGLiqCtAnno, Periodo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                     .FirstOrDefault();
         }
 

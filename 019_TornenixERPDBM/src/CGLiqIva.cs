@@ -129,8 +129,10 @@ namespace Tornenix.ERP.DBM
 			, String extraWhere = null)
 		{
 			// Returns null when no row has this id.
-			return findByPK(dc, Id_CGLiqIva
-				).FirstOrDefault();
+			var query = findByPK(dc, Id_CGLiqIva
+				);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -141,7 +143,7 @@ namespace Tornenix.ERP.DBM
 		public static CGLiqIva FindByPK(DC dc, CGLiqIva.PK pk
 			, String extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_CGLiqIva
+			return FindByPK(dc, pk.Id_CGLiqIva, extraWhere
 				);
 		}
 		/// <summary>
@@ -152,7 +154,7 @@ namespace Tornenix.ERP.DBM
 		public static CGLiqIva FindByPK(DC dc, Object[] pks
 			, String extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc)
+			return FindByPK(dc, new PK(pks, dc), extraWhere
 				);
 		}
 

@@ -381,14 +381,15 @@ namespace Tornenix.ERP.DBM
       #region Strong Type FindByPK
 
       /// <summary>
-      /// extraWhere is accepted here but not applied, so this overload returns the row matching the
-      /// year alone.
+      /// extraWhere, when given, is applied on top of the key filter.
       /// </summary>
       public static CGLiqIva02 FindByPK(DC dc, int Sez1_1_Anno, string extraWhere = null)
       {
          // findByPK keeps the filter in the IQueryable, so FirstOrDefault runs as a single SQL
          // query. The result is null when no row has that year.
-         return findByPK(dc, Sez1_1_Anno)
+         var q = findByPK(dc, Sez1_1_Anno);
+         if (extraWhere != null) q = q.Where(extraWhere);
+         return q
           .FirstOrDefault();
       }
 
@@ -397,7 +398,7 @@ namespace Tornenix.ERP.DBM
       /// </summary>
       public static CGLiqIva02 FindByPK(DC dc, PK pk, string extraWhere = null)
       {
-         return FindByPK(dc, pk.Sez1_1_Anno);
+         return FindByPK(dc, pk.Sez1_1_Anno, extraWhere);
       }
       
       /// <summary>
@@ -406,7 +407,7 @@ namespace Tornenix.ERP.DBM
       /// </summary>
       public static CGLiqIva02 FindByPK(DC dc, object[] pks, string extraWhere = null)
       {
-         return FindByPK(dc, new PK(pks, dc));
+         return FindByPK(dc, new PK(pks, dc), extraWhere);
       }
       #endregion
 

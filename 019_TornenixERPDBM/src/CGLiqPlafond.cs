@@ -194,15 +194,16 @@ namespace Tornenix.ERP.DBM {
 		// --------------------- FindByPK PLAIN ------------------
 
 		static public CGLiqPlafond FindByPK(DC dc, int Id_CGLiqPlafond, string extraWhere = null) {
-			// extraWhere is accepted but not applied in these plain overloads; only the key
-			// filters the row.
-			return findByPK(dc, Id_CGLiqPlafond).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_CGLiqPlafond);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		static public CGLiqPlafond FindByPK(DC dc, CGLiqPlafond.PK pk, string extraWhere = null) {
-			return CGLiqPlafond.FindByPK(dc, pk.Id_CGLiqPlafond);
+			return CGLiqPlafond.FindByPK(dc, pk.Id_CGLiqPlafond, extraWhere);
 		}
 		static public CGLiqPlafond FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new CGLiqPlafond.PK(pks, dc));
+			return FindByPK(dc, new CGLiqPlafond.PK(pks, dc), extraWhere);
 		}
 
 		// --------------------- FindByPK PROJECTION ------------------

@@ -128,23 +128,24 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// This overload also ignores extraWhere and filters only by key. It returns null when no
-		/// row matches.
+		/// extraWhere, when given, is applied on top of the key filter. It returns null when no row
+		/// matches.
 		/// </summary>
 		static public CGLiqPlafondS FindByPK(DC dc, int Id_CGLiqPlafondS, string extraWhere = null) {
-			return findByPK(dc, Id_CGLiqPlafondS).FirstOrDefault();
+			var query = findByPK(dc, Id_CGLiqPlafondS);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		static public CGLiqPlafondS FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, Convert.ToInt32(pk.Id_CGLiqPlafondS), null);
+			return FindByPK(dc, Convert.ToInt32(pk.Id_CGLiqPlafondS), extraWhere);
 		}
 
 		/// <summary>
-		/// The extraWhere argument is passed on as null here and in the other entity-returning
-		/// overloads, so a filter given by the caller has no effect on the lookup.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		static public CGLiqPlafondS FindByPK(DC dc, Object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		static public object FindByPK(DC dc, string projection, int Id_CGLiqPlafondS, string extraWhere = null) {

@@ -134,21 +134,22 @@ namespace Tornenix.ERP.DBM {
 		/// <param name="Id_CGLiqRighe">Id_CGLiqRighe.</param>
 		/// <returns>Entity con la Chiave Primaria specificata o null.</returns>
 		public static CGLiqRighe FindByPK(DC dc, System.Int32 Id_CGLiqRighe, string extraWhere = null) {
-			// extraWhere is accepted but not applied in this overload, nor in the PK and object[]
-			// overloads that delegate to it.
-			return findByPK(dc, Id_CGLiqRighe).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_CGLiqRighe);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		/// <summary>Ritorna la Entity con la Chiave Primaria specificata o null .</summary>
 		/// <param name="dc">DataContext creato tramite il costruttore DC().</param>
 		/// <param name="pk">Chiave Primaria di riferimento.</param>
 		/// <returns>Entity con la Chiave Primaria specificata o null.</returns>
 		public static CGLiqRighe FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CGLiqRighe);
+			return FindByPK(dc, pk.Id_CGLiqRighe, extraWhere);
 		}
 		/// <param name="pks">Chiave Primaria (object[1]) di riferimento.</param>
 		/// <returns>Entity con la Chiave Primaria specificata o null</returns>
 		public static CGLiqRighe FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>Ritorna la proiezione della Entity con la Chiave Primaria specificata o null.</summary>

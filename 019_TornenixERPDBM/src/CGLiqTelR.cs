@@ -232,7 +232,9 @@ namespace Tornenix.ERP.DBM
     public static CGLiqTelR FindByPK(DC dc, int Id_CGLiqTelR, string extraWhere = null)
     {
       // FindByPK returns null when no row has this id.
-      return findByPK(dc, Id_CGLiqTelR).FirstOrDefault();
+      var query = findByPK(dc, Id_CGLiqTelR);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static CGLiqTelR FindByPK(DC dc, PK pk, string extraWhere = null)

@@ -890,17 +890,19 @@ namespace Tornenix.ERP.DBM
 
 		public static CGLiqTelT FindByPK(DC dc, int Id_CGLiqTelT, string extraWhere = null)
 		{
-				return findByPK(dc, Id_CGLiqTelT).FirstOrDefault();
+				var query = findByPK(dc, Id_CGLiqTelT);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return query.FirstOrDefault();
 		}
 
 		public static CGLiqTelT FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_CGLiqTelT, null);
+			return FindByPK(dc, pk.Id_CGLiqTelT, extraWhere);
 		}
 
 		public static CGLiqTelT FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_CGLiqTelT, string extraWhere = null)

@@ -135,13 +135,15 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public static CGLiqTotale FindByPK(DC dc, Int32 Id_CGLiqTotale, String extraWhere=null) {
-			return findByPK(dc, Id_CGLiqTotale).FirstOrDefault();
+			var query = findByPK(dc, Id_CGLiqTotale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CGLiqTotale FindByPK(DC dc, CGLiqTotale.PK pk, String extraWhere=null) {
-			return FindByPK(dc, pk.Id_CGLiqTotale);
+			return FindByPK(dc, pk.Id_CGLiqTotale, extraWhere);
 		}
 		public static CGLiqTotale FindByPK(DC dc, object[] pks, String extraWhere=null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -89,20 +89,21 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but never applied in this overload or in the two that delegate to
-		/// it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CGMastro1 FindByPK(DC dc, string Cd_CGMastro1, string extraWhere = null) {
-			return findByPK(dc, Cd_CGMastro1)
+			var query = findByPK(dc, Cd_CGMastro1);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
 		public static CGMastro1 FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CGMastro1);
+			return FindByPK(dc, pk.Cd_CGMastro1, extraWhere);
 		}
 
 		public static CGMastro1 FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_CGMastro1, string extraWhere = null) {

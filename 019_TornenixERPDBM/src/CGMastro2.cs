@@ -137,19 +137,20 @@ namespace Tornenix.ERP.DBM
 			
 			public static CGMastro2 FindByPK(DC dc, string Cd_CGMastro2, string extraWhere = null)
 			{
-				// extraWhere is accepted but never applied by this overload; only the projection
-				// overloads use it.
-				return findByPK(dc, Cd_CGMastro2).FirstOrDefault();
+				// extraWhere, when given, is applied on top of the key filter.
+				var query = findByPK(dc, Cd_CGMastro2);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return query.FirstOrDefault();
 			}
 
 			public static CGMastro2 FindByPK(DC dc, CGMastro2PK pk, string extraWhere = null)
 			{
-				return FindByPK(dc, pk.Cd_CGMastro2, null);
+				return FindByPK(dc, pk.Cd_CGMastro2, extraWhere);
 			}
 
 			public static CGMastro2 FindByPK(DC dc, object[] pks, string extraWhere = null)
 			{
-				return FindByPK(dc, new CGMastro2.PK(pks, dc), null);
+				return FindByPK(dc, new CGMastro2.PK(pks, dc), extraWhere);
 			}
 
 

@@ -278,8 +278,10 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CGMastro3 FindByPK (DC dc, string Cd_CGMastro3, string extraWhere = null)
 		{
+			var query = findByPK (dc, Cd_CGMastro3);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			return
-				findByPK (dc, Cd_CGMastro3)
+				query
 				.FirstOrDefault ();
 		}
 		
@@ -292,7 +294,7 @@ namespace Tornenix.ERP.DBM
 		public static CGMastro3 FindByPK (DC dc, CGMastro3.PK pk, string extraWhere = null)
 		{
 			return
-				FindByPK (dc, pk.Cd_CGMastro3);
+				FindByPK (dc, pk.Cd_CGMastro3, extraWhere);
 		}
 		
 		/// <summary>
@@ -305,7 +307,7 @@ namespace Tornenix.ERP.DBM
 		public static CGMastro3 FindByPK (DC dc, object [] pks, string extraWhere = null)
 		{
 			return
-				FindByPK (dc, new PK (pks, dc));
+				FindByPK (dc, new PK (pks, dc), extraWhere);
 		}
 		
 		/// <summary>

@@ -185,7 +185,9 @@ namespace Tornenix.ERP.DBM
         /// <returns>An instance of <see cref="CGMastro4"/>.</returns>
 		public static CGMastro4 FindByPK(DC dc, string Cd_CGMastro4, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CGMastro4).FirstOrDefault();
+			var query = findByPK(dc, Cd_CGMastro4);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
         /// <summary>Finds and returns an instance of <see cref="CGMastro4"/>, by primary key.</summary>
@@ -195,7 +197,7 @@ namespace Tornenix.ERP.DBM
         /// <returns>An instance of <see cref="CGMastro4"/>.</returns>
 		public static CGMastro4 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CGMastro4, null);
+			return FindByPK(dc, pk.Cd_CGMastro4, extraWhere);
 		}
 		
         /// <summary>Finds and returns an instance of <see cref="CGMastro4"/>, by primary key.</summary>

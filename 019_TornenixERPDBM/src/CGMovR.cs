@@ -462,7 +462,9 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static CGMovR FindByPK(DC dc, int Id_CGMovR, string extraWhere = null)
         {
-            return findByPK(dc, Id_CGMovR).FirstOrDefault();
+            var query = findByPK(dc, Id_CGMovR);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -471,7 +473,7 @@ namespace Tornenix.ERP.DBM
         public static CGMovR FindByPK(DC dc, CGMovR.PK pk, string extraWhere = null)
         {
             // This delegates to the int overload using the key's single field.
-            return FindByPK(dc, pk.Id_CGMovR);
+            return FindByPK(dc, pk.Id_CGMovR, extraWhere);
         }
 
         /// <summary>
@@ -481,7 +483,7 @@ namespace Tornenix.ERP.DBM
         {
             // The key is built from the object array with the data context. It therefore expects
             // one element convertible to Id_CGMovR.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -248,12 +248,13 @@ namespace Tornenix.ERP.DBM {
 	
 		public static CGMovT FindByPK(DC dc, int Id_CGMovT, string extraWhere = null) {
 			var qry = findByPK(dc, Id_CGMovT);
+			if (extraWhere != null) qry = qry.Where(extraWhere);
 			return qry.FirstOrDefault();
 		}
 
 		public static CGMovT FindByPK(DC dc, PK pk, string extraWhere = null) {
 			return FindByPK(dc,
-				Id_CGMovT: pk.Id_CGMovT
+				Id_CGMovT: pk.Id_CGMovT, extraWhere: extraWhere
 			);
 		}
 		
@@ -261,7 +262,7 @@ namespace Tornenix.ERP.DBM {
 		/// Turns the raw key values into a PK using dc before the lookup.
 		/// </summary>
 		public static CGMovT FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, (new PK(pks, dc)));
+			return FindByPK(dc, (new PK(pks, dc)), extraWhere);
 		}
 		
 		/// <summary>

@@ -100,11 +100,13 @@ namespace Tornenix.ERP.DBM
         }
         
         /// <summary>
-        /// extraWhere is accepted for a matching signature but never applied in this overload.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static CGMovT_NumProt FindByPK(DC dc, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere=null)
         {
-            return findByPK(dc, Cd_CN, NumProt, Year_DtReg).FirstOrDefault();
+            var query = findByPK(dc, Cd_CN, NumProt, Year_DtReg);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         public static CGMovT_NumProt FindByPK(DC dc, PK pk, string extraWhere=null)
@@ -114,8 +116,8 @@ namespace Tornenix.ERP.DBM
         
         public static CGMovT_NumProt FindByPK(DC dc, object[] pks, string extraWhere=null)
         {
-            // extraWhere is not passed on, so it has no effect through this overload.
-            return FindByPK(dc, new PK(pks));
+            // extraWhere is passed on with the key.
+            return FindByPK(dc, new PK(pks), extraWhere);
         }
         
         public static object FindByPK(DC dc, string projection, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere=null)

@@ -154,7 +154,9 @@ namespace Tornenix.ERP.DBM
         public static CGRegistro FindByPK(DC dc, string Cd_CGRegistro, string extraWhere = null)
         {
             // Cd_CGRegistro is the whole primary key, so at most one row can match.
-            return findByPK(dc, Cd_CGRegistro).FirstOrDefault();
+            var query = findByPK(dc, Cd_CGRegistro);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -163,7 +165,7 @@ namespace Tornenix.ERP.DBM
         public static CGRegistro FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             // The typed PK overloads forward only its Cd_CGRegistro field.
-            return FindByPK(dc, pk.Cd_CGRegistro, null);
+            return FindByPK(dc, pk.Cd_CGRegistro, extraWhere);
         }
 
         /// <summary>
@@ -171,7 +173,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static CGRegistro FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -142,9 +142,11 @@ namespace Tornenix.ERP.DBM {
             
         public static CGRic FindByPK(DC dc, 
                       System.Guid Ud_CGRic, string extraWhere = null) {
+            var query = findByPK(dc,
+                    Ud_CGRic);
+            if (extraWhere != null) query = query.Where(extraWhere);
             var result = 
-                findByPK(dc,
-                    Ud_CGRic).FirstOrDefault();
+                query.FirstOrDefault();
             return result;
         }
         

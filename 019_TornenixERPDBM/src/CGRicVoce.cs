@@ -186,23 +186,24 @@ namespace Tornenix.ERP.DBM {
         public static CGRicVoce FindByPK(DC dc, Guid Ud_CGRicVoce, string extraWhere = null) {
             // The filter runs on the primary key, so there is at most one row; when none matches,
             // null is returned.
-            return findByPK(dc, Ud_CGRicVoce).FirstOrDefault();
+            var query = findByPK(dc, Ud_CGRicVoce);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
         /// Returns the CGRicVoce instance with Ud_CGRicVoce Property values equals to the supplied pk Property values.
         /// </summary>
         public static CGRicVoce FindByPK(DC dc, PK pk, string extraWhere = null) {
-            // The extraWhere argument is dropped here: this overload and the object[] overload
-            // both pass null down.
-            return FindByPK(dc, pk.Ud_CGRicVoce, null);
+            // extraWhere is passed on with the key.
+            return FindByPK(dc, pk.Ud_CGRicVoce, extraWhere);
         }
 
         /// <summary>
         /// Returns the CGRicVoce instance with Ud_CGRicVoce Property values equals to the supplied pk Property values.
         /// </summary>
         public static CGRicVoce FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

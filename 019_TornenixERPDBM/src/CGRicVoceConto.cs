@@ -218,6 +218,7 @@ namespace Tornenix.ERP.DBM {
 				DC dc, Int32 Id_CGRicVoceConto, String extraWhere = null) {
 			IQueryable<CGRicVoceConto> query = findByPK(dc, 
 				Id_CGRicVoceConto);
+			if (extraWhere != null) query = query.Where(extraWhere);
 
 			return query.FirstOrDefault();
 		}
@@ -226,12 +227,12 @@ namespace Tornenix.ERP.DBM {
 		/// The lookup uses only the key value carried by the PK.
 		/// </summary>
 		public static CGRicVoceConto FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CGRicVoceConto
+			return FindByPK(dc, pk.Id_CGRicVoceConto, extraWhere
 			);
 		}
 
 		public static CGRicVoceConto FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(

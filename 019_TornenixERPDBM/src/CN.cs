@@ -206,17 +206,19 @@ namespace Tornenix.ERP.DBM
 		
 		public static CN FindByPK(DC dc, string Cd_CN, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CN).FirstOrDefault();
+			var query = findByPK(dc, Cd_CN);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		} // FindByPK(DC dc, string Cd_CN)
 
 		public static CN FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CN);
+			return FindByPK(dc, pk.Cd_CN, extraWhere);
 		} // FindByPK(DC dc, PK pk)
 
 		public static CN FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		} // FindByPK(DC dc, object[] pks)
 
 		public static object FindByPK(DC dc, string projection, string Cd_CN, string extraWhere = null)

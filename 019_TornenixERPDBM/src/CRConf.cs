@@ -183,12 +183,13 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// Returns null when no row has this key. The extraWhere argument is accepted but not
-		/// applied by this overload.
+		/// extraWhere, when given, is applied on top of the key filter. Returns null when no row
+		/// has this key.
 		/// </summary>
 		public static CRConf FindByPK(DC dc, int Id_CRConf, string extraWhere = null)
 		{
 			IQueryable<CRConf> query = findByPK(dc, Id_CRConf);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			
 			CRConf res=query.FirstOrDefault();
 			
@@ -201,11 +202,11 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not passed on, so only the key filters the row.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static CRConf FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc)); 
+			return FindByPK(dc, new PK(pks, dc), extraWhere); 
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_CRConf, string extraWhere = null)

@@ -150,9 +150,10 @@ namespace Tornenix.ERP.DBM
       Int32 Id_CRImpI, 
       string extraWhere = null)
     {
-      // extraWhere is accepted but not applied here; only the primary key filters the query, so
-      // the row comes back whatever extraWhere says.
-      return findByPK(dc, Id_CRImpI).FirstOrDefault();
+      // extraWhere, when given, is applied on top of the key filter.
+      var q = findByPK(dc, Id_CRImpI);
+      if (extraWhere != null) q = q.Where(extraWhere);
+      return q.FirstOrDefault();
     }
 
     public static CRImpI FindByPK(DC dc, PK pk, string extraWhere = null)

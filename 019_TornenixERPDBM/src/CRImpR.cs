@@ -349,8 +349,10 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CRImpR FindByPK(DC dc, System.Int32 Id_CRImpR, string extraWhere = null)
 		{			
- 			// FindByPK with an id ignores extraWhere and returns null when no row matches.
- 			return findByPK(dc, Id_CRImpR).FirstOrDefault();
+ 			// extraWhere, when given, is applied on top of the key filter.
+ 			var query = findByPK(dc, Id_CRImpR);
+ 			if (extraWhere != null) query = query.Where(extraWhere);
+ 			return query.FirstOrDefault();
 		}
 		
 		/// <summary>
@@ -360,8 +362,8 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CRImpR FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			// The extraWhere argument is not passed on, so it has no effect in this overload.
-			return CRImpR.FindByPK(dc, pk.Id_CRImpR);
+			// extraWhere is passed on with the key.
+			return CRImpR.FindByPK(dc, pk.Id_CRImpR, extraWhere);
 		}
 
 		
@@ -372,7 +374,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static CRImpR FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{			 
-			return CRImpR.FindByPK(dc, new PK(pks, dc));
+			return CRImpR.FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 

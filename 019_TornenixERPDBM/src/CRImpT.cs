@@ -197,17 +197,19 @@ namespace Tornenix.ERP.DBM
 
 		public static CRImpT FindByPK(DC dc, Int32 Id_CRImpT, string extraWhere = null)
 		{
-			return findByPK(dc, Id_CRImpT).FirstOrDefault();
+			var query = findByPK(dc, Id_CRImpT);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CRImpT FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_CRImpT);
+			return FindByPK(dc, pk.Id_CRImpT, extraWhere);
 		}
 
 		public static CRImpT FindByPK(DC dc, Object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks,dc));
+			return FindByPK(dc, new PK(pks,dc), extraWhere);
 		}
 
 		public static Object FindByPK(DC dc, string projection, Int32 Id_CRImpT, string extraWhere = null)

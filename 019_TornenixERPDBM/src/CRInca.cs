@@ -190,22 +190,23 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload or in those that forward to it;
-        /// only the projection overloads filter with it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static CRInca FindByPK(DC dc, Int32 Id_CRInca, string extraWhere = null)
         {
-            return findByPK(dc, Id_CRInca).FirstOrDefault();
+            var query = findByPK(dc, Id_CRInca);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CRInca FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CRInca);
+            return FindByPK(dc, pk.Id_CRInca, extraWhere);
         }
 
         public static CRInca FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK

@@ -97,17 +97,18 @@ namespace Tornenix.ERP.DBM {
 			return dc.CRRegi.Where(e => e.Id_CRRegi == Id_CRRegi);
 		}
 		/// <summary>
-		/// extraWhere is accepted but not applied on this path; only the projection overloads use
-		/// it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CRRegi FindByPK(DC dc, int Id_CRRegi, string extraWhere = null) {
-			return findByPK(dc, Id_CRRegi).FirstOrDefault();
+			var query = findByPK(dc, Id_CRRegi);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CRRegi FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CRRegi);
+			return FindByPK(dc, pk.Id_CRRegi, extraWhere);
 		}
 		public static CRRegi FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		public static object FindByPK(DC dc, string projection, int Id_CRRegi, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CRRegi); 

@@ -80,7 +80,9 @@ namespace  Tornenix.ERP.DBM {
     }
     
     public static CRRegiAliq FindByPK(DC dc, int Id_CRRegiAliq, string extraWhere=null) {
-      return findByPK(dc,Id_CRRegiAliq)
+      var query = findByPK(dc,Id_CRRegiAliq);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query
              .FirstOrDefault();
     }
     

@@ -100,18 +100,20 @@ namespace Tornenix.ERP.DBM {
 		// ***** Find per chiave primaria - 1 * PK - (NO-PAGING).
 		public static CRRegiInca FindByPK(DC dc
 , int Id_CRRegiInca		, string extraWhere = null) { //FindMethod_PK.T
-			// extraWhere is accepted but ignored in this overload and the ones that forward to it.
-			return findByPK(dc, Id_CRRegiInca).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_CRRegiInca);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		// ***** Find per chiave primaria - 1 * PK - (NO-PAGING).
 		public static CRRegiInca FindByPK(DC dc, PK pk, string extraWhere = null) { //FindMethod_PK.T
-			return FindByPK(dc, pk.Id_CRRegiInca, null);
+			return FindByPK(dc, pk.Id_CRRegiInca, extraWhere);
 		}
 
 		// ***** Find per chiave primaria - 1a PK - (NO-PAGING).
 		public static CRRegiInca FindByPK(DC dc, object[] pks, string extraWhere = null) { //FindMethod_PK.T
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		// ***** Find per chiave primaria con proiezione gestita dal chiamante - 1 * PK - (NO-PAGING).

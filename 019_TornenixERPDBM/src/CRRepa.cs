@@ -124,19 +124,21 @@ namespace Tornenix.ERP.DBM
 
         public static CRRepa FindByPK(DC dc, int Id_CRRepa, string extraWhere = null)
         {
-            return findByPK(dc, Id_CRRepa).FirstOrDefault();
+            var query = findByPK(dc, Id_CRRepa);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
 
         public static CRRepa FindByPK(DC dc, CRRepa.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CRRepa);
+            return FindByPK(dc, pk.Id_CRRepa, extraWhere);
         }
 
 
         public static CRRepa FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new CRRepa.PK(pks, dc));
+            return FindByPK(dc, new CRRepa.PK(pks, dc), extraWhere);
         }
         
         

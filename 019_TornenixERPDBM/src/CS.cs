@@ -508,18 +508,22 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// Returns null when no asset has this code. The extraWhere argument is not applied by this
-		/// overload.
+		/// extraWhere, when given, is applied on top of the key filter. Returns null when no asset
+		/// has this code.
 		/// </summary>
 		public static CS FindByPK(DC dc, string Cd_CS, string extraWhere = null)
 		{
-			CS CS1 = findByPK(dc, Cd_CS).FirstOrDefault();
+			var query = findByPK(dc, Cd_CS);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			CS CS1 = query.FirstOrDefault();
 			return CS1;
 		}
 
 		public static CS FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			CS CS1 = findByPK(dc, pk.Cd_CS).FirstOrDefault();
+			var query = findByPK(dc, pk.Cd_CS);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			CS CS1 = query.FirstOrDefault();
 			return CS1;
 		}
 
@@ -527,7 +531,9 @@ namespace Tornenix.ERP.DBM
 		{
 			// Only the first array element is read, converted with Convert.ToString; an empty
 			// array throws IndexOutOfRangeException.
-			CS CS1 = findByPK(dc, System.Convert.ToString(pks[0])).FirstOrDefault();
+			var query = findByPK(dc, System.Convert.ToString(pks[0]));
+			if (extraWhere != null) query = query.Where(extraWhere);
+			CS CS1 = query.FirstOrDefault();
 			return CS1;
 		}
 

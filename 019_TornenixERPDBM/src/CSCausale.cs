@@ -187,19 +187,21 @@ namespace Tornenix.ERP.DBM
 
 		public static CSCausale FindByPK(DC dc, string Cd_CSCausale, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CSCausale).FirstOrDefault();
+			var query = findByPK(dc, Cd_CSCausale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 
 		public static CSCausale FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CSCausale);
+			return FindByPK(dc, pk.Cd_CSCausale, extraWhere);
 		}
 
 
 		public static CSCausale FindByPK(DC dc, Object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		#endregion

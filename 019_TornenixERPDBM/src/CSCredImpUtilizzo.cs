@@ -242,22 +242,23 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not applied in this overload or in the two typed overloads
-		/// below, which pass null on.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static CSCredImpUtilizzo FindByPK(DC dc,
 			Int32 Id_CSCredImpUtilizzo, string extraWhere = null) {
-			return findByPK(dc, Id_CSCredImpUtilizzo).FirstOrDefault();
+			var query = findByPK(dc, Id_CSCredImpUtilizzo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CSCredImpUtilizzo FindByPK(DC dc,
 			PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CSCredImpUtilizzo, null);
+			return FindByPK(dc, pk.Id_CSCredImpUtilizzo, extraWhere);
 		}
 
 		public static CSCredImpUtilizzo FindByPK(DC dc,
 			Object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

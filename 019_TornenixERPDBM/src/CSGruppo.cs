@@ -168,7 +168,9 @@ namespace Tornenix.ERP.DBM
 		{
 			// The key is the primary key, so at most one row matches. FirstOrDefault returns null
 			// when the code is not found.
-			return findByPK(dc, Cd_CSGruppo).FirstOrDefault();
+			var query = findByPK(dc, Cd_CSGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CSGruppo FindByPK(DC dc, PK pk, string extraWhere = null)

@@ -217,17 +217,19 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted here but never applied, so this overload always filters by key
-		/// alone. It returns null when no row has that id.
+		/// extraWhere, when given, is applied on top of the key filter. It returns null when no row
+		/// has that id.
 		/// </summary>
 		static public CSMov FindByPK( DC dc, int Id_CSMov, string extraWhere = null)
 		{
-			return findByPK( dc, Id_CSMov).FirstOrDefault();
+			var query = findByPK( dc, Id_CSMov);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		static public CSMov FindByPK( DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK( dc, pk.Id_CSMov);
+			return FindByPK( dc, pk.Id_CSMov, extraWhere);
 		}
 
 		/// <summary>
@@ -236,7 +238,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		static public CSMov FindByPK( DC dc, Object[] pks, string extraWhere = null)
 		{
-			return FindByPK( dc, new CSMov.PK( pks, dc));
+			return FindByPK( dc, new CSMov.PK( pks, dc), extraWhere);
 		}
 
 		#endregion FindByPK - New Style

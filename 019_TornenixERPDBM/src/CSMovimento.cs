@@ -263,6 +263,7 @@ namespace Tornenix.ERP.DBM
     static public CSMovimento FindByPK(DC dc, int Id_CSMovimento, string extraWhere = null)
     {
       var r = findByPK(dc, Id_CSMovimento);
+      if (extraWhere != null) r = Linq.Dynamic.DynamicQueryable.Where(r, extraWhere);
 
       return r.FirstOrDefault();
     }
@@ -271,6 +272,7 @@ namespace Tornenix.ERP.DBM
     static public CSMovimento FindByPK(DC dc, CSMovimento.PK pk, string extraWhere = null)
     {
       var r = findByPK(dc, pk.Id_CSMovimento);
+      if (extraWhere != null) r = Linq.Dynamic.DynamicQueryable.Where(r, extraWhere);
 
       return r.FirstOrDefault();
     }
@@ -278,7 +280,7 @@ namespace Tornenix.ERP.DBM
     //-----------------------------------------------------------------------
     static public CSMovimento FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return CSMovimento.FindByPK(dc, new CSMovimento.PK(pks, dc));
+      return CSMovimento.FindByPK(dc, new CSMovimento.PK(pks, dc), extraWhere);
     }
 
     //-----------------------------------------------------------------------

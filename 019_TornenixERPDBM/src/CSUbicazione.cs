@@ -122,18 +122,19 @@ namespace Tornenix.ERP.DBM
 
 		public static CSUbicazione FindByPK(DC dc, string Cd_CSUbicazione, string extraWhere = null)
 		{
-			var e = findByPK(dc, Cd_CSUbicazione);  
+			var e = findByPK(dc, Cd_CSUbicazione);
+			if (extraWhere != null) e = e.Where(extraWhere);  
 			return e.FirstOrDefault();
  		}
 
 		public static CSUbicazione FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CSUbicazione);
+			return FindByPK(dc, pk.Cd_CSUbicazione, extraWhere);
 		}
 
 		public static CSUbicazione FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_CSUbicazione, string extraWhere = null)

@@ -186,15 +186,17 @@ namespace Tornenix.ERP.DBM
 		public static Contribuente FindByPK(DC dc, string Cd_Contribuente, string extraWhere = null)
 		{
 			// When no row has this key, the result is null.
-			return findByPK(dc, Cd_Contribuente).FirstOrDefault();
+			var query = findByPK(dc, Cd_Contribuente);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static Contribuente FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_Contribuente);
+			return FindByPK(dc, pk.Cd_Contribuente, extraWhere);
 		}
 		public static Contribuente FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		#endregion //FindByPK
 		#region FindByPK*() Projection read [2022-02-15 03:40+0]

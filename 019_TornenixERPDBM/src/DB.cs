@@ -125,17 +125,19 @@ namespace Tornenix.ERP.DBM
 
 		public static DB FindByPK (DC dc, string Cd_AR, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_AR).FirstOrDefault();
+			var query = findByPK(dc, Cd_AR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		} // FindByPK
 
 		public static DB FindByPK (DC dc, DB.PK pk, string extraWhere = null )
 		{
-			return FindByPK( dc, pk.Cd_AR); 
+			return FindByPK( dc, pk.Cd_AR, extraWhere); 
 		} // FindByPK
 
 		public static DB FindByPK (DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK( dc, new DB.PK(pks, dc)); 
+			return FindByPK( dc, new DB.PK(pks, dc), extraWhere); 
 		} // FindByPK
 
 		public static object FindByPK (DC dc, string projection, string Cd_AR, string extraWhere = null)
@@ -434,7 +436,7 @@ namespace Tornenix.ERP.DBM
 					if ((previousValue != null))
 					{
 						this._Ref_AR.Entity = null;
-						previousValue.Ext_DB = this;
+						previousValue.Ext_DB = null;
 					} // if ((previousValue != null))
 					this._Ref_AR.Entity = value;
 					if ((value != null))

@@ -199,7 +199,9 @@ namespace Tornenix.ERP.DBM
         /// </summary>
 		static public DBCiclo FindByPK(DC dc, int Id_DBCiclo, string extraWhere = null)
 		{ 
-            return findByPK(dc, Id_DBCiclo).FirstOrDefault();
+            var query = findByPK(dc, Id_DBCiclo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
 		} 
 
         /// <summary>
@@ -207,7 +209,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
 		static public DBCiclo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{ 
-			return FindByPK(dc, pk.Id_DBCiclo);
+			return FindByPK(dc, pk.Id_DBCiclo, extraWhere);
 		} 
 
         /// <summary>
@@ -215,7 +217,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
 		static public DBCiclo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{ 
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		} 
         
         /// <summary>

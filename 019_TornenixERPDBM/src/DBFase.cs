@@ -248,22 +248,24 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted for symmetry with the other overloads but is not applied here.
-        /// The lookup uses only the key and returns null when no row matches.
+        /// extraWhere, when given, is applied on top of the key filter. The lookup uses only the
+        /// key and returns null when no row matches.
         /// </summary>
         public static DBFase FindByPK(DC dc, int Id_DBFase, string extraWhere = null)
         {
-            return findByPK(dc, Id_DBFase).FirstOrDefault();
+            var query = findByPK(dc, Id_DBFase);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static DBFase FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_DBFase);
+            return FindByPK(dc, pk.Id_DBFase, extraWhere);
         }
 
         public static DBFase FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -112,21 +112,23 @@ namespace Tornenix.ERP.DBM
     /// </summary>
     public static DBFaseMateriale FindByPK(DC dc, int Id_DBFaseMateriale, string extraWhere = null)
     {
-		return findByPK(dc, Id_DBFaseMateriale).FirstOrDefault();
+		var query = findByPK(dc, Id_DBFaseMateriale);
+		if (extraWhere != null) query = query.Where(extraWhere);
+		return query.FirstOrDefault();
     }
     /// <summary>
     /// Execute SELECT *
     /// </summary>
     public static DBFaseMateriale FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-		return FindByPK(dc, pk.Id_DBFaseMateriale);
+		return FindByPK(dc, pk.Id_DBFaseMateriale, extraWhere);
     }
     /// <summary>
     /// Execute SELECT *
     /// </summary>
     public static DBFaseMateriale FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-		return FindByPK(dc, new PK(pks, dc));
+		return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     /// <summary>

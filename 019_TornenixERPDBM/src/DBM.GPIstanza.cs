@@ -115,20 +115,21 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static GPIstanza FindByPK(DC dc, int Id_GPIstanza, string extraWhere = null)
 		{
-			// The extraWhere argument is ignored in the typed overloads. Only the projection
-			// overloads apply it.
-			return findByPK(dc, Id_GPIstanza).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_GPIstanza);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
 		/// FindByPK (by Primary Keys) implemented by DataContext
 		/// </summary>
-	    public static GPIstanza FindByPK(DC dc, GPIstanza.PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_GPIstanza, null); }
+	    public static GPIstanza FindByPK(DC dc, GPIstanza.PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_GPIstanza, extraWhere); }
 
 		/// <summary>
 		/// FindByPK (by Primary Keys) implemented by DataContext
 		/// </summary>
-		public static GPIstanza FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks, dc), null); }
+		public static GPIstanza FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks, dc), extraWhere); }
 
 		/// <summary>
 		/// FindByPK (by Primary Keys) with Projection implemented by DataContext

@@ -120,17 +120,19 @@ namespace Tornenix.ERP.DBM
         public static PRCausaleFermo FindByPK(DC dc, string Cd_PRCausaleFermo, string extraWhere = null)
         {
             // Returns null when no row has this key.
-            return findByPK(dc, Cd_PRCausaleFermo).FirstOrDefault();
+            var query = findByPK(dc, Cd_PRCausaleFermo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static PRCausaleFermo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_PRCausaleFermo, null);
+            return FindByPK(dc, pk.Cd_PRCausaleFermo, extraWhere);
         }
 
         public static PRCausaleFermo FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -105,17 +105,19 @@ namespace Tornenix.ERP.DBM
         public static PRCausaleScarto FindByPK(DC dc, string Cd_PRCausaleScarto, string extraWhere = null)
         {
             // Returns null if the key is not found.
-            return findByPK(dc, Cd_PRCausaleScarto).FirstOrDefault();
+            var query = findByPK(dc, Cd_PRCausaleScarto);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static PRCausaleScarto FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_PRCausaleScarto, null);
+            return FindByPK(dc, pk.Cd_PRCausaleScarto, extraWhere);
         }
 
         public static PRCausaleScarto FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -148,17 +148,19 @@ namespace Tornenix.ERP.DBM
 
         public static DBMateriale FindByPK(DC dc, int Id_DBMateriale, string extraWhere=null) 
         { 
-            return findByPK(dc, Id_DBMateriale).FirstOrDefault(); 
+            var query = findByPK(dc, Id_DBMateriale);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault(); 
         }
         
         public static DBMateriale FindByPK(DC dc, PK pk, string extraWhere=null)
         {
-            return DBMateriale.FindByPK(dc, pk.Id_DBMateriale, null); 
+            return DBMateriale.FindByPK(dc, pk.Id_DBMateriale, extraWhere); 
         }
         
         public static DBMateriale FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return DBMateriale.FindByPK(dc, new PK(pks), null); 
+            return DBMateriale.FindByPK(dc, new PK(pks), extraWhere); 
         }
    
 

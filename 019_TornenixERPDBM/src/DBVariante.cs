@@ -256,11 +256,11 @@ namespace Tornenix.ERP.DBM
 		private static IQueryable<DBVariante> findByPK(DC dc, int Id_DBVariante) { return dc.DBVariante.Where(e => e.Id_DBVariante == Id_DBVariante); }
 		
 		/// <summary>Trova l'entita per PK</summary>
-		public static DBVariante FindByPK(DC dc, int Id_DBVariante, string extraWhere = null) { return findByPK(dc, Id_DBVariante).FirstOrDefault(); }
+		public static DBVariante FindByPK(DC dc, int Id_DBVariante, string extraWhere = null) { var query = findByPK(dc, Id_DBVariante); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
 		
-		public static DBVariante FindByPK(DC dc, PK pk, string extraWhere = null) { return DBVariante.FindByPK(dc, pk.Id_DBVariante); } 
+		public static DBVariante FindByPK(DC dc, PK pk, string extraWhere = null) { return DBVariante.FindByPK(dc, pk.Id_DBVariante, extraWhere); } 
 		
-		public static DBVariante FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pk: pks)); } 
+		public static DBVariante FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pk: pks), extraWhere); } 
 		
 		/// <summary>Trova l'entita per PK con proiezione specifica (nomi separati dal carattere virgola)</summary>
 		public static object FindByPK(DC dc, string projection, int Id_DBVariante, string extraWhere = null)

@@ -181,7 +181,9 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static global::Tornenix.ERP.DBM.OrsAgente2 FindByPK(DC dc, int Id_Operatore, string Cd_Agente, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Operatore, Cd_Agente).FirstOrDefault();
+			var query = findByPK(dc, Id_Operatore, Cd_Agente);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -189,7 +191,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static global::Tornenix.ERP.DBM.OrsAgente2 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Operatore, pk.Cd_Agente);
+			return FindByPK(dc, pk.Id_Operatore, pk.Cd_Agente, extraWhere);
 		}
 
 		/// <summary>
@@ -198,7 +200,7 @@ namespace Tornenix.ERP.DBM
 		public static global::Tornenix.ERP.DBM.OrsAgente2 FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			PK pk = new PK(pks, dc);
-			return FindByPK(dc, pk.Id_Operatore, pk.Cd_Agente);
+			return FindByPK(dc, pk.Id_Operatore, pk.Cd_Agente, extraWhere);
 		}
 
 		/// <summary>
@@ -635,7 +637,9 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static global::Tornenix.ERP.DBM.OrsCF2 FindByPK(DC dc, int Id_Operatore, string Cd_CF, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Operatore, Cd_CF).FirstOrDefault();
+			var query = findByPK(dc, Id_Operatore, Cd_CF);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -643,7 +647,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static global::Tornenix.ERP.DBM.OrsCF2 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Operatore, pk.Cd_CF);
+			return FindByPK(dc, pk.Id_Operatore, pk.Cd_CF, extraWhere);
 		}
 
 		/// <summary>
@@ -652,7 +656,7 @@ namespace Tornenix.ERP.DBM
 		public static global::Tornenix.ERP.DBM.OrsCF2 FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			PK pk = new PK(pks, dc);
-			return FindByPK(dc, pk.Id_Operatore, pk.Cd_CF);
+			return FindByPK(dc, pk.Id_Operatore, pk.Cd_CF, extraWhere);
 		}
 
 		/// <summary>

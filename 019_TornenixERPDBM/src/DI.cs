@@ -256,18 +256,20 @@ namespace Tornenix.ERP.DBM
 
 		public static DI FindByPK(DC dc, int Id_DI, string extraWhere = null)
 		{
-			return findByPK(dc, Id_DI).FirstOrDefault();
+			var query = findByPK(dc, Id_DI);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static DI FindByPK(DC dc, DI.PK pk, string extraWhere = null)
 		{
-			return DI.FindByPK(dc, pk.Id_DI);
+			return DI.FindByPK(dc, pk.Id_DI, extraWhere);
 		}
 
 		public static DI FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// The array goes through PK, which reads only the first element as the Id_DI.
-			return DI.FindByPK(dc, new DI.PK(pks, dc));
+			return DI.FindByPK(dc, new DI.PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -777,7 +777,9 @@ namespace Tornenix.ERP.DBM {
     /// <returns>The Linq2SQL instance on success; otherwise null.</returns>
     public static DO FindByPK(DC dc, String Cd_DO, String extraWhere=null) {
       // FirstOrDefault executes the query and returns null when no row has this Cd_DO.
-      return findByPK(dc, Cd_DO).FirstOrDefault();
+      var q = findByPK(dc, Cd_DO);
+      if (extraWhere != null) q = q.Where(extraWhere);
+      return q.FirstOrDefault();
     }
 
     /// <summary>Find all instance using the specified PK as an Linq2SQL instance.</summary>

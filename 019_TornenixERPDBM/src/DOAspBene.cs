@@ -150,7 +150,9 @@ namespace Tornenix.ERP.DBM
         /// <param name="dc">Il data context.</param>
         public static DOAspBene FindByPK(DC dc, string Cd_DOAspBene, string extraWhere = null)
         {
-            return findByPK(dc, Cd_DOAspBene).FirstOrDefault();
+            var query = findByPK(dc, Cd_DOAspBene);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -159,7 +161,7 @@ namespace Tornenix.ERP.DBM
         /// <param name="dc">The data context.</param>
         public static DOAspBene FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_DOAspBene);
+            return FindByPK(dc, pk.Cd_DOAspBene, extraWhere);
         }
 
         /// <summary>
@@ -169,7 +171,7 @@ namespace Tornenix.ERP.DBM
         public static DOAspBene FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // Only the first element of pks is used, converted to string.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

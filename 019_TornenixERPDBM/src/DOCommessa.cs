@@ -175,11 +175,13 @@ namespace Tornenix.ERP.DBM
         }
         public static DOCommessa FindByPK(DC dc, string Cd_DOCommessa, string extraWhere = null)
         {
-            return findByPK(dc, Cd_DOCommessa).FirstOrDefault();
+            var query = findByPK(dc, Cd_DOCommessa);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static DOCommessa FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_DOCommessa);
+            return FindByPK(dc, pk.Cd_DOCommessa, extraWhere);
         }
         public static new DOCommessa FindByPK(DC dc, object[] pks, string extraWhere = null)
         {

@@ -99,9 +99,9 @@ namespace Tornenix.ERP.DBM
         public static string ToDLinqWhere(ResourceId resourceId, string extraFilter = null) => new PK(resourceId).ToDLinqWhere(extraFilter);
         public static Expression<Func<DODB, bool>> PkToWhere (object[] pks) => new PK(pks).ToWhere();
         private static IQueryable<DODB> findByPK(DC dc, int Id_DODB) => from e in dc.DODB where e.Id_DODB == Id_DODB select e;
-        public static DODB FindByPK(DC dc, int Id_DODB, string extraWhere = null) => findByPK(dc, Id_DODB).FirstOrDefault();
-        public static DODB FindByPK(DC dc, PK pk, string extraWhere = null) => DODB.FindByPK(dc, pk.Id_DODB);
-        public static DODB FindByPK(DC dc, object[] pks, string extraWhere = null) => DODB.FindByPK(dc, new PK(pks, dc));
+        public static DODB FindByPK(DC dc, int Id_DODB, string extraWhere = null) => (extraWhere == null ? findByPK(dc, Id_DODB) : findByPK(dc, Id_DODB).Where(extraWhere)).FirstOrDefault();
+        public static DODB FindByPK(DC dc, PK pk, string extraWhere = null) => DODB.FindByPK(dc, pk.Id_DODB, extraWhere);
+        public static DODB FindByPK(DC dc, object[] pks, string extraWhere = null) => DODB.FindByPK(dc, new PK(pks, dc), extraWhere);
         public static object FindByPK(DC dc, string projection, int Id_DODB, string extraWhere = null)
         {
             // The projection string is parsed by the dynamic LINQ Select into an anonymous

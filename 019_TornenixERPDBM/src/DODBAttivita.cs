@@ -106,17 +106,19 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static DODBAttivita FindByPK(DC dc, int Id_DODBAttivita, string extraWhere = null)
 		{
-			 return findByPK(dc,Id_DODBAttivita).FirstOrDefault();
+			 var query = findByPK(dc,Id_DODBAttivita);
+			 if (extraWhere != null) query = query.Where(extraWhere);
+			 return query.FirstOrDefault();
 		}
 
 		public static DODBAttivita FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return DODBAttivita.FindByPK(dc, pk.Id_DODBAttivita, null);
+			return DODBAttivita.FindByPK(dc, pk.Id_DODBAttivita, extraWhere);
 		}
 
 		public static DODBAttivita FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return DODBAttivita.FindByPK(dc, new PK(pks,dc), null);
+			return DODBAttivita.FindByPK(dc, new PK(pks,dc), extraWhere);
 		}
 
 		/// <summary>

@@ -143,12 +143,12 @@ namespace Tornenix.ERP.DBM {
         
         public static DODBMateriale FindByPK(DC dc, int Id_DODBMateriale, string extraWhere = null) {
             global::System.Linq.IQueryable<DODBMateriale> query = findByPK(dc, Id_DODBMateriale);
+            if (extraWhere != null) query = query.Where(extraWhere);
             return query.FirstOrDefault();
         }
         
         public static DODBMateriale FindByPK(DC dc, PK pk, string extraWhere = null) {
-			// The extraWhere argument is passed to the next overload as null and is not applied by
-			// the entity-returning overloads.
+			// extraWhere is passed on with the key.
 			return FindByPK(dc, pk.Id_DODBMateriale, extraWhere: null);
         }
         

@@ -85,21 +85,21 @@ namespace Tornenix.ERP.DBM {
 		}
 		
 		/// <summary>
-		/// extraWhere is taken but not used by this overload or by the two below that forward to
-		/// it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static DODOPrel FindByPK(DC dc, string Cd_DO, string Cd_DO_Prelevabile, string extraWhere = null) {
 
 			var result = findByPK(dc, Cd_DO, Cd_DO_Prelevabile);
+			if (extraWhere != null) result = result.Where(extraWhere);
 			return result.FirstOrDefault();
 		}
 		
 		public static DODOPrel FindByPK(DC dc, PK pk, string extraWhere = null) {
-			   return FindByPK(dc, pk.Cd_DO, pk.Cd_DO_Prelevabile);
+			   return FindByPK(dc, pk.Cd_DO, pk.Cd_DO_Prelevabile, extraWhere);
 		}
 
 		public static DODOPrel FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			   return FindByPK(dc, new PK(pks, dc));
+			   return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc, string projection, string Cd_DO, string Cd_DO_Prelevabile, string extraWhere = null) {

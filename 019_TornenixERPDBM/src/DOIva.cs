@@ -147,18 +147,20 @@ namespace Tornenix.ERP.DBM {
     }
 
     public static DOIva FindByPK(DC dc, int Id_DOIva, string extraWhere = null) {
-      return findByPK(dc, Id_DOIva).FirstOrDefault();
+      var query = findByPK(dc, Id_DOIva);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     //id/2/pk1:DOIva::int
 
     public static DOIva FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Id_DOIva);
+      return FindByPK(dc, pk.Id_DOIva, extraWhere);
     }
 
     public static DOIva FindByPK(DC dc, object[] pks, string extraWhere = null) {
       // Only pks[0] is read, converted with Convert.ToInt32. An empty array throws
       // IndexOutOfRangeException.
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
     //obj:DOIva::[+pk1]
 

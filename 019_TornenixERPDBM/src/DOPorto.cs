@@ -89,22 +89,24 @@ public class DOPorto : DbmEntity
 
 		public static DOPorto FindByPK(DC dc, string Cd_DOPorto, string extraWhere = null)
 		{
-			var data = findByPK(dc, Cd_DOPorto).FirstOrDefault();
+			var query = findByPK(dc, Cd_DOPorto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			var data = query.FirstOrDefault();
 			return data;
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not passed on to the string overload, which never uses it
-		/// either. No extra filter is applied in this FindByPK family.
+		/// extraWhere is passed on with the key. No extra filter is applied in this FindByPK
+		/// family.
 		/// </summary>
 		public static DOPorto FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_DOPorto, null);
+			return FindByPK(dc, pk.Cd_DOPorto, extraWhere);
 		}
 
 		public static DOPorto FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -45,17 +45,18 @@ namespace Tornenix.ERP.DBM {
         }
 
         /// <summary>
-        /// extraWhere is accepted but never applied by the typed overloads; only the projection and
-        /// reader overloads use it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static DORig FindByPK(DC dc, Int32 Id_DOTes, Int32 Id_DORig, String extraWhere = null) {
-            return findByPK(dc, Id_DOTes, Id_DORig).FirstOrDefault();
+            var query = findByPK(dc, Id_DOTes, Id_DORig);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static DORig FindByPK(DC dc, PK pk, String extraWhere = null) {
-            return FindByPK(dc, pk.Id_DOTes, pk.Id_DORig);
+            return FindByPK(dc, pk.Id_DOTes, pk.Id_DORig, extraWhere);
         }
         public static DORig FindByPK(DC dc, Object[] pks, String extraWhere = null) {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static Object FindByPK(DC dc, String projection, Int32 Id_DOTes, Int32 Id_DORig, String extraWhere = null) {

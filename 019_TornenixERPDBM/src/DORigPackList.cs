@@ -75,9 +75,9 @@ namespace Tornenix.ERP.DBM
 
 		static IQueryable<DORigPackList> findByPK(DC dc, Int32 Id_DORigPackList) => dc.DORigPackList.Where(e => e.Id_DORigPackList == Id_DORigPackList);
 
-		public static DORigPackList FindByPK(DC dc, Int32 Id_DORigPackList, string extraWhere = null) => findByPK(dc, Id_DORigPackList).FirstOrDefault();
-		public static DORigPackList FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_DORigPackList);
-		public static DORigPackList FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+		public static DORigPackList FindByPK(DC dc, Int32 Id_DORigPackList, string extraWhere = null) => (extraWhere == null ? findByPK(dc, Id_DORigPackList) : findByPK(dc, Id_DORigPackList).Where(extraWhere)).FirstOrDefault();
+		public static DORigPackList FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_DORigPackList, extraWhere);
+		public static DORigPackList FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
 		public static object FindByPK(DC dc, string projection, Int32 Id_DORigPackList, string extraWhere = null)
 		{

@@ -84,7 +84,9 @@ namespace Tornenix.ERP.DBM {
       public static DOSdTAnag FindByPK(DC dc, string Cd_DOSdTAnag, string extraWhere = null)
       {
          // Returns null when no row has this code.
-         return findByPK(dc , Cd_DOSdTAnag).FirstOrDefault();
+         var query = findByPK(dc , Cd_DOSdTAnag);
+         if (extraWhere != null) query = query.Where(extraWhere);
+         return query.FirstOrDefault();
       }
 
       /// <summary>
@@ -92,7 +94,7 @@ namespace Tornenix.ERP.DBM {
       /// </summary>
       public static DOSdTAnag FindByPK(DC dc, PK pk, string extraWhere = null)
       {
-         return FindByPK(dc, pk.Cd_DOSdTAnag);
+         return FindByPK(dc, pk.Cd_DOSdTAnag, extraWhere);
       }
 
       /// <summary>
@@ -101,7 +103,7 @@ namespace Tornenix.ERP.DBM {
       public static DOSdTAnag FindByPK(DC dc, object[] pks, string extraWhere = null)
       {
          // Only the first element of pks is used as the key.
-         return FindByPK(dc, new PK(pks, dc));
+         return FindByPK(dc, new PK(pks, dc), extraWhere);
       }
 
       /// <summary>

@@ -197,8 +197,7 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied on this path; it returns the whole entity or null
-        /// when no row has the key.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         static public DOSottoCommessa FindByPK(
             DC dc,
@@ -206,12 +205,14 @@ namespace Tornenix.ERP.DBM
             string extraWhere = null
             )
         {
-            return
-                findByPK
+            var query = findByPK
                 (
                     dc: dc,
                     Cd_DOSottoCommessa: Cd_DOSottoCommessa
-                ).FirstOrDefault();
+                );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return
+                query.FirstOrDefault();
         }
 
         static public DOSottoCommessa FindByPK(
@@ -224,7 +225,7 @@ namespace Tornenix.ERP.DBM
                 DOSottoCommessa.FindByPK
                 (
                     dc: dc,
-                    Cd_DOSottoCommessa: pk.Cd_DOSottoCommessa
+                    Cd_DOSottoCommessa: pk.Cd_DOSottoCommessa, extraWhere: extraWhere
                 );
         }
 
@@ -238,7 +239,7 @@ namespace Tornenix.ERP.DBM
                 DOSottoCommessa.FindByPK
                 (
                     dc: dc,
-                    pk: new DOSottoCommessa.PK(pks, dc)
+                    pk: new DOSottoCommessa.PK(pks, dc), extraWhere: extraWhere
                 );
         }
 

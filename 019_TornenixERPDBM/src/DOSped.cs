@@ -138,16 +138,18 @@ public class DOSped: Tornenix.DBM.DbmEntity
 	}
 	public static DOSped FindByPK(DC dc, string Cd_DOSped, string extraWhere = null)
 	{
-		// extraWhere is accepted but not applied in this overload; only the key filters the query.
-		return findByPK(dc,Cd_DOSped).FirstOrDefault(); 
+		// extraWhere, when given, is applied on top of the key filter.
+		var q = findByPK(dc,Cd_DOSped);
+		if (extraWhere != null) q = q.Where(extraWhere);
+		return q.FirstOrDefault(); 
 	}
 	public static DOSped FindByPK(DC dc, PK pk, string extraWhere = null)
 	{
-		return FindByPK(dc, pk.Cd_DOSped);
+		return FindByPK(dc, pk.Cd_DOSped, extraWhere);
 	}
 	public static DOSped FindByPK(DC dc, object[] pks, string extraWhere = null)
 	{
-		return FindByPK(dc, new PK(pks, dc));
+		return FindByPK(dc, new PK(pks, dc), extraWhere);
 	}
 	public static object FindByPK(DC dc, string projection, string Cd_DOSped, string extraWhere = null)
 	{

@@ -108,14 +108,14 @@ namespace Tornenix.ERP.DBM
         private static IQueryable<DOSpesa> findByPK(DC dc, string Cd_DO, string Cd_DOSpesa) => dc.DOSpesa.Where(e => e.Cd_DO == Cd_DO && e.Cd_DOSpesa == Cd_DOSpesa);
 
         /// <summary>
-        /// extraWhere is accepted here but not applied; only the two key parts filter the query.
-        /// Returns null when no row matches.
+        /// extraWhere, when given, is applied on top of the key filter. Returns null when no row
+        /// matches.
         /// </summary>
-        public static DOSpesa FindByPK(DC dc, string Cd_DO, string Cd_DOSpesa, string extraWhere = null) => findByPK(dc, Cd_DO, Cd_DOSpesa).FirstOrDefault();
+        public static DOSpesa FindByPK(DC dc, string Cd_DO, string Cd_DOSpesa, string extraWhere = null) => (extraWhere == null ? findByPK(dc, Cd_DO, Cd_DOSpesa) : findByPK(dc, Cd_DO, Cd_DOSpesa).Where(extraWhere)).FirstOrDefault();
 
-        public static DOSpesa FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_DO, pk.Cd_DOSpesa);
+        public static DOSpesa FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Cd_DO, pk.Cd_DOSpesa, extraWhere);
 
-        public static DOSpesa FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+        public static DOSpesa FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
         public static object FindByPK(DC dc, string projection, string Cd_DO, string Cd_DOSpesa, string extraWhere = null)
         {

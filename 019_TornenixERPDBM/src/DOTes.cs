@@ -188,16 +188,22 @@ private static IQueryable<DOTes> findByPK(DC dc, int Id_DOTes)
 }
 public static DOTes FindByPK(DC dc, int Id_DOTes, string extraWhere = null) {
    // This returns null when no document has this id.
-   return findByPK(dc , Id_DOTes).FirstOrDefault();
+   var query = findByPK(dc , Id_DOTes);
+   if (extraWhere != null) query = query.Where(extraWhere);
+   return query.FirstOrDefault();
 }
 public static DOTes FindByPK(DC dc, DOTes.PK pk, string extraWhere = null) {
-   return findByPK(dc , pk.Id_DOTes).FirstOrDefault();
+   var query = findByPK(dc , pk.Id_DOTes);
+   if (extraWhere != null) query = query.Where(extraWhere);
+   return query.FirstOrDefault();
 }
 public static DOTes FindByPK(DC dc, object[] pks, string extraWhere = null) {
 	// The key array is converted to a typed key first. Its single element must convert to the int
 	// Id_DOTes.
 	PK pk = new PK(pks, dc); 
-   return findByPK(dc , pk.Id_DOTes).FirstOrDefault();
+   var query = findByPK(dc , pk.Id_DOTes);
+   if (extraWhere != null) query = query.Where(extraWhere);
+   return query.FirstOrDefault();
 }
 public static object FindByPK(DC dc, string projection, int Id_DOTes, string extraWhere = null) {
 	System.Linq.IQueryable result = findByPK(dc, Id_DOTes);

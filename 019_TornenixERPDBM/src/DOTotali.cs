@@ -275,17 +275,18 @@ namespace Tornenix.ERP.DBM {
 		///  Ritorna una {DOTotali} dal database passando i valori di PkValues (null non è consentito)
 		/// </summary>
 		public static DOTotali FindByPK(DC dc, int Id_DOTes, string extraWhere = null) {
-			// Returns null when no row has this id. extraWhere is accepted but is not applied in
-			// this overload.
-			return findByPK(dc, Id_DOTes).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_DOTes);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static DOTotali FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_DOTes);
+			return FindByPK(dc, pk.Id_DOTes, extraWhere);
 		}
 
 		public static DOTotali FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

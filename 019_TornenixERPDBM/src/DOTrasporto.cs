@@ -90,17 +90,19 @@ namespace Tornenix.ERP.DBM
 
         public static DOTrasporto FindByPK(DC dc, string Cd_DOTrasporto, string extraWhere = null)
         {
-            return findByPK(dc, Cd_DOTrasporto).FirstOrDefault();
+            var query = findByPK(dc, Cd_DOTrasporto);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static DOTrasporto FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_DOTrasporto);
+            return FindByPK(dc, pk.Cd_DOTrasporto, extraWhere);
         }
 
         public static DOTrasporto FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
 

@@ -207,15 +207,17 @@ namespace Tornenix.ERP.DBM {
       }
 
       /// <summary>
-      /// Returns null when no row matches. In this overload and the other typed ones, extraWhere is
-      /// accepted but never applied.
+      /// extraWhere, when given, is applied on top of the key filter. Returns null when no row
+      /// matches.
       /// </summary>
       public static DOVettore FindByPK(DC dc, string Cd_DOVettore, string extraWhere = null) {
-         return findByPK(dc, Cd_DOVettore).FirstOrDefault();
+         var query = findByPK(dc, Cd_DOVettore);
+         if (extraWhere != null) query = query.Where(extraWhere);
+         return query.FirstOrDefault();
       }
 
       public static DOVettore FindByPK(DC dc, DOVettore.PK pk, string extraWhere = null) {
-         return DOVettore.FindByPK(dc, pk.Cd_DOVettore);
+         return DOVettore.FindByPK(dc, pk.Cd_DOVettore, extraWhere);
       }
 
       /// <summary>
@@ -223,7 +225,7 @@ namespace Tornenix.ERP.DBM {
       /// IndexOutOfRangeException.
       /// </summary>
       public static DOVettore FindByPK(DC dc, object[] pks, string extraWhere = null) {
-         return DOVettore.FindByPK(dc, new DOVettore.PK(pks, dc));
+         return DOVettore.FindByPK(dc, new DOVettore.PK(pks, dc), extraWhere);
       }
 
       // --------------------

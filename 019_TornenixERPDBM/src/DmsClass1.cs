@@ -80,11 +80,12 @@ namespace Tornenix.ERP.DBM {
         }
 
         /// <summary>
-        /// The extraWhere argument is not applied by this overload; only the key filter reaches the
-        /// query, and an unknown key returns null.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static DmsClass1 FindByPK(DC dc, int Id_DmsClass1, string extraWhere = null) {		            
-            return findByPK(dc, Id_DmsClass1).FirstOrDefault();
+            var query = findByPK(dc, Id_DmsClass1);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static DmsClass1 FindByPK(DC dc, PK pk, string extraWhere = null) {
@@ -96,7 +97,7 @@ namespace Tornenix.ERP.DBM {
         }
 
         public static DmsClass1 FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return DmsClass1.FindByPK(dc, new PK(pks, dc));		
+            return DmsClass1.FindByPK(dc, new PK(pks, dc), extraWhere);		
         }
 
         public static object FindByPK(DC dc, string projection, int Id_DmsClass1, string extraWhere = null) {		            

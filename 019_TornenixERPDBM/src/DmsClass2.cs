@@ -102,21 +102,23 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied by this overload or the two that follow.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static DmsClass2 FindByPK(DC dc, int Id_DmsClass1, int Id_DmsClass2, string extraWhere = null)
 		{
-			return findByPK(dc, Id_DmsClass1, Id_DmsClass2).FirstOrDefault();
+			var query = findByPK(dc, Id_DmsClass1, Id_DmsClass2);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static DmsClass2 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_DmsClass1, pk.Id_DmsClass2);
+			return FindByPK(dc, pk.Id_DmsClass1, pk.Id_DmsClass2, extraWhere);
 		}
 
 		public static DmsClass2 FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

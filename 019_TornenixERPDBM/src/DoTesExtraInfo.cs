@@ -107,17 +107,19 @@ namespace Tornenix.ERP.DBM
         public static DoTesExtraInfo FindByPK(DC dc, string Cd_DoTesExtraInfo, string extraWhere = null)
         {
             // Returns null when no row has this code.
-            return findByPK(dc, Cd_DoTesExtraInfo).FirstOrDefault();
+            var query = findByPK(dc, Cd_DoTesExtraInfo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static DoTesExtraInfo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_DoTesExtraInfo);
+            return FindByPK(dc, pk.Cd_DoTesExtraInfo, extraWhere);
         }
 
         public static DoTesExtraInfo FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

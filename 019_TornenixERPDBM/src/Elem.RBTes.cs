@@ -137,14 +137,16 @@ namespace Tornenix.ERP.DBM {
 			return dc.RBTes.Where(e => e.Id_RBTes == Id_RBTes);
 		}
 		/// <summary>
-		/// extraWhere is accepted here but not used. Only the key filters the result.
+		/// extraWhere, when given, is applied on top of the key filter. Only the key filters the
+		/// result.
 		/// </summary>
 		public static RBTes FindByPK(DC dc, Int32 Id_RBTes, string extraWhere = null) {
 			var result = findByPK(dc, Id_RBTes);
+			if (extraWhere != null) result = result.Where(extraWhere);
 			return result.FirstOrDefault();
 		}
-		public static RBTes FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_RBTes); }
-		public static RBTes FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks, dc)); }
+		public static RBTes FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_RBTes, extraWhere); }
+		public static RBTes FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks, dc), extraWhere); }
 		/// <summary>
 		/// The projection is built as "new(" + projection + ")" and passed, together with
 		/// extraWhere, as Dynamic LINQ text. Both are parsed as expressions, not as values.

@@ -124,7 +124,9 @@ namespace Tornenix.ERP.DBM
 		/// </returns>
 		public static SCDistinta FindByPK(DC dc, global::System.Int32 Id_SCDistinta, string extraWhere = null)
 		{
-			return findByPK(dc, Id_SCDistinta).FirstOrDefault();
+			var query = findByPK(dc, Id_SCDistinta);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -147,7 +149,7 @@ namespace Tornenix.ERP.DBM
 		public static SCDistinta FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// The array is turned into a typed key, and the lookup then runs on Id_SCDistinta.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

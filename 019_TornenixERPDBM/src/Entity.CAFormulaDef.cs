@@ -145,18 +145,20 @@ namespace Tornenix.ERP.DBM
 		
 		public static CAFormulaDef FindByPK(DC dc, System.Int32 Id_CAFormulaRev, System.String Cd_CACda, System.String extraWhere = null)
 		{
-			return findByPK(dc, Id_CAFormulaRev, Cd_CACda).FirstOrDefault();
+			var query = findByPK(dc, Id_CAFormulaRev, Cd_CACda);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CAFormulaDef FindByPK(DC dc, PK pk, System.String extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_CAFormulaRev, pk.Cd_CACda);
+			return FindByPK(dc, pk.Id_CAFormulaRev, pk.Cd_CACda, extraWhere);
 		}
 		
 		public static CAFormulaDef FindByPK(DC dc, System.Object[] pks, System.String extraWhere = null)
 		{
 			var pk = new PK(pks, dc);
-			return FindByPK(dc, pk.Id_CAFormulaRev, pk.Cd_CACda);
+			return FindByPK(dc, pk.Id_CAFormulaRev, pk.Cd_CACda, extraWhere);
 		}
 		
 		public static System.Object FindByPK(DC dc, System.String projection, System.Int32 Id_CAFormulaRev, System.String Cd_CACda, System.String extraWhere = null)

@@ -123,23 +123,24 @@ public class F24Comune : DbmEntity
 	// Where clause is produced by SqlML
 	public static F24Comune FindByPK(DC dc, String Cd_F24Comune, String extraWhere = null)
 	{
-		// extraWhere is not used by this overload or by the PK and Object[] overloads that call
-		// it.
-		return findByPK(dc, Cd_F24Comune).FirstOrDefault();
+		// extraWhere, when given, is applied on top of the key filter.
+		var query = findByPK(dc, Cd_F24Comune);
+		if (extraWhere != null) query = query.Where(extraWhere);
+		return query.FirstOrDefault();
 	}
 
 	// Find entity by primary key
 	// Where clause is produced by SqlML
 	public static F24Comune FindByPK(DC dc, PK pk, String extraWhere = null)
 	{
-		return FindByPK(dc, pk.Cd_F24Comune);
+		return FindByPK(dc, pk.Cd_F24Comune, extraWhere);
 	}
 
 	// Find entity by primary key
 	// Where clause is produced by SqlML
 	public static F24Comune FindByPK(DC dc, Object[] pks, String extraWhere = null)
 	{
-		return FindByPK(dc, new PK(pks, dc));
+		return FindByPK(dc, new PK(pks, dc), extraWhere);
 	}
 
 	// Find projection by primary key

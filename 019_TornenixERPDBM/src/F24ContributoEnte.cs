@@ -112,13 +112,15 @@ namespace Tornenix.ERP.DBM
 
         public static F24ContributoEnte FindByPK(DC dc, string Cd_F24ContributoEnte, string extraWhere = null)
         {
-            return findByPK(dc, Cd_F24ContributoEnte).FirstOrDefault();
+            var query = findByPK(dc, Cd_F24ContributoEnte);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
 
         public static F24ContributoEnte FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_F24ContributoEnte);
+            return FindByPK(dc, pk.Cd_F24ContributoEnte, extraWhere);
         }
 
 
@@ -127,7 +129,7 @@ namespace Tornenix.ERP.DBM
             // The object array is converted to a PK first, so all overloads end at the single
             // string-key query.
             var pk = new PK(pks, dc);
-            return FindByPK(dc, pk);
+            return FindByPK(dc, pk, extraWhere);
         }
 
 

@@ -107,7 +107,9 @@ namespace Tornenix.ERP.DBM
         public static F24ContributoInps FindByPK(DC dc,
             string Cd_F24ContributoInps, string extraWhere = null)
         {
-            return findByPK(dc, Cd_F24ContributoInps).FirstOrDefault();
+            var query = findByPK(dc, Cd_F24ContributoInps);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static F24ContributoInps FindByPK(DC dc,
             PK pk, string extraWhere = null)

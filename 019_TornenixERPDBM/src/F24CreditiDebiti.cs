@@ -166,37 +166,38 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied by this overload.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static F24CreditiDebiti FindByPK(DC dc,
             int Id_F24CreditiDebiti,
             string extraWhere = null)
         {
-            return findByPK(dc,
+            var query = findByPK(dc,
                 Id_F24CreditiDebiti
-            ).FirstOrDefault();
+            );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
-        /// This overload passes null on, so any extraWhere given here is dropped.
+        /// extraWhere is passed on with the key.
         /// </summary>
         public static F24CreditiDebiti FindByPK(DC dc, PK pk,
             string extraWhere = null)
         {
             return FindByPK(dc,
                 pk.Id_F24CreditiDebiti,
-                null
+                extraWhere
             );
         }
 
         /// <summary>
-        /// Converts the raw key array through PK. As in the overload above, extraWhere is not
-        /// forwarded.
+        /// extraWhere is passed on with the key. Converts the raw key array through PK.
         /// </summary>
         public static F24CreditiDebiti FindByPK(DC dc, object[] pks,
             string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

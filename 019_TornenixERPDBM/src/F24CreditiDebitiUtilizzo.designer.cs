@@ -108,21 +108,23 @@ namespace Tornenix.ERP.DBM {
 		/// <returns>Istanza dell'entità richiesta oppure null se l'entità non è stata trovata.</returns>
 		public static F24CreditiDebitiUtilizzo FindByPK(DC dc, int Id_F24CreditiDebitiUtilizzo, string extraWhere= null)
 		{
-			return findByPK(dc, Id_F24CreditiDebitiUtilizzo).FirstOrDefault();
+			var query = findByPK(dc, Id_F24CreditiDebitiUtilizzo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		/// <summary>Questo metodo estrae una entità di tipo F24CreditiDebitiUtilizzo dal datacontext Fornendo la PK dell'entità.</summary>
 		/// <returns>Istanza dell'entità richiesta oppure null se l'entità non è stata trovata.</returns>
 		public static F24CreditiDebitiUtilizzo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_F24CreditiDebitiUtilizzo);
+			return FindByPK(dc, pk.Id_F24CreditiDebitiUtilizzo, extraWhere);
 		}
 		
 		/// <summary>Questo metodo estrae una entità di tipo F24CreditiDebitiUtilizzo dal datacontext Fornendo la PK dell'entità.</summary>
 		/// <returns>Istanza dell'entità richiesta oppure null se l'entità non è stata trovata.</returns>
 		public static F24CreditiDebitiUtilizzo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		/// <summary>Questo metodo estrae una entità di tipo F24CreditiDebitiUtilizzo dal datacontext Fornendo la PK dell'entità.</summary>

@@ -155,19 +155,20 @@ namespace Tornenix.ERP.DBM {
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied in the typed overloads; only the projection
-        /// overloads use it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static F24Delega FindByPK(DC dc, Int32 Id_F24Delega, string extraWhere = null) {
-            return findByPK(dc, Id_F24Delega).FirstOrDefault();
+            var query = findByPK(dc, Id_F24Delega);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static F24Delega FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Id_F24Delega);
+            return FindByPK(dc, pk.Id_F24Delega, extraWhere);
         }
         
         public static F24Delega FindByPK(DC dc, Object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
  
         /// <summary>

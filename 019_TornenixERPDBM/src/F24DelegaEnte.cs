@@ -155,12 +155,12 @@ namespace Tornenix.ERP.DBM {
     /// <summary>
     /// The query targets the primary key, so FirstOrDefault returns the single match or null.
     /// </summary>
-    public static F24DelegaEnte FindByPK(DC dc, int Id_F24DelegaEnte, string extraWhere = null) => findByPK(dc, Id_F24DelegaEnte).FirstOrDefault();
-    public static F24DelegaEnte FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_F24DelegaEnte);
+    public static F24DelegaEnte FindByPK(DC dc, int Id_F24DelegaEnte, string extraWhere = null) => (extraWhere == null ? findByPK(dc, Id_F24DelegaEnte) : findByPK(dc, Id_F24DelegaEnte).Where(extraWhere)).FirstOrDefault();
+    public static F24DelegaEnte FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_F24DelegaEnte, extraWhere);
     /// <summary>
     /// The object array holds the key value at index 0 and is converted by the PK constructor.
     /// </summary>
-    public static F24DelegaEnte FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+    public static F24DelegaEnte FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
     public static object FindByPK(DC dc, string projection, int Id_F24DelegaEnte, string extraWhere = null) {
       IQueryable q = findByPK(dc, Id_F24DelegaEnte);

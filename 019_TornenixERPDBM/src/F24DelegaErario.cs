@@ -515,27 +515,28 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but never applied in this overload. The result is the first row
+		/// extraWhere, when given, is applied on top of the key filter. The result is the first row
 		/// with the given key, or null when none matches.
 		/// </summary>
 		public static F24DelegaErario FindByPK(DC dc, int Id_F24DelegaErario, string extraWhere = null)
 		{
 			var query = findByPK(dc, Id_F24DelegaErario);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			return query.FirstOrDefault();
 		}
 
 		/// <summary>
-		/// The caller's extraWhere is dropped, and null is passed on instead.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static F24DelegaErario FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_F24DelegaErario, null);
+			return FindByPK(dc, pk.Id_F24DelegaErario, extraWhere);
 		}
 
 		public static F24DelegaErario FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			var pk = new PK(pks, dc);
-			return FindByPK(dc, pk, null);
+			return FindByPK(dc, pk, extraWhere);
 		}
 
 		/// <summary>

@@ -210,8 +210,10 @@ namespace Tornenix.ERP.DBM {
                Int32 Id_F24DelegaInail, string extraWhere = null) {
 
          // Returns null when no row has this key.
-         return findByPK(dc, 
-               Id_F24DelegaInail).FirstOrDefault();
+         var query = findByPK(dc, 
+               Id_F24DelegaInail);
+         if (extraWhere != null) query = query.Where(extraWhere);
+         return query.FirstOrDefault();
 
       }
 
@@ -220,7 +222,7 @@ namespace Tornenix.ERP.DBM {
       /// </summary>
       public static F24DelegaInail FindByPK(DC dc, PK pk, string extraWhere = null) {
          return FindByPK(dc, 
-                  pk.Id_F24DelegaInail, null);
+                  pk.Id_F24DelegaInail, extraWhere);
 
       }
 
@@ -228,7 +230,7 @@ namespace Tornenix.ERP.DBM {
       /// Find one entity by partitioning key
       /// </summary>
       public static F24DelegaInail FindByPK(DC dc, object[] pks, string extraWhere = null) {
-         return FindByPK(dc, new PK(pks, dc), null);
+         return FindByPK(dc, new PK(pks, dc), extraWhere);
       }
 
 

@@ -204,9 +204,11 @@ namespace Tornenix.ERP.DBM {
 		/// 
 		/// </summary>
 		public static F24DelegaInps FindByPK(DC dc, int Id_F24DelegaInps, string extraWhere = null) {
-			// extraWhere is accepted but ignored here. The lookup filters only by key and returns
-			// null when no row matches.
-			return findByPK(dc, Id_F24DelegaInps).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter. The lookup filters only
+			// by key and returns null when no row matches.
+			var query = findByPK(dc, Id_F24DelegaInps);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		//-------------------------------------------------
@@ -231,9 +233,8 @@ namespace Tornenix.ERP.DBM {
 		/// </example>
 		/// </summary>
 		public static F24DelegaInps FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			// Converts the raw key array into a PK and delegates to the typed overload. extraWhere
-			// is not forwarded, so it has no effect on this overload's result.
-			return FindByPK(dc, new PK(pks, dc));
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		//-------------------------------------------------

@@ -201,6 +201,7 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static F24DelegaRegione FindByPK(DC dc, int Id_F24DelegaRegione, string extraWhere = null) {
 			var q = findByPK(dc, Id_F24DelegaRegione);
+			if (extraWhere != null) q = q.Where(extraWhere);
 			var result = q.FirstOrDefault();
 			return result;
 		}

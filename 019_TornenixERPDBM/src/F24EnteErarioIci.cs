@@ -183,23 +183,24 @@ namespace Tornenix.ERP.DBM
 			         .Where(e=> e.Cd_F24EnteErarioIci == Cd_F24EnteErarioIci);
 		}
         /// <summary>
-        /// extraWhere is accepted for a uniform signature but is not applied in this overload or in
-        /// the two strongly typed overloads below.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static F24EnteErarioIci FindByPK(DC dc, String Cd_F24EnteErarioIci, string extraWhere = null)
         {
-            return findByPK(dc, Cd_F24EnteErarioIci)
+            var query = findByPK(dc, Cd_F24EnteErarioIci);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                 .FirstOrDefault();
         }
 
 		public static F24EnteErarioIci FindByPK(DC dc, F24EnteErarioIci.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_F24EnteErarioIci);
+			return FindByPK(dc, pk.Cd_F24EnteErarioIci, extraWhere);
 		}
 
 		public static F24EnteErarioIci FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new F24EnteErarioIci.PK(pks, dc));
+			return FindByPK(dc, new F24EnteErarioIci.PK(pks, dc), extraWhere);
 		}
         public static object FindByPK(DC dc, string projection, String Cd_F24EnteErarioIci, string extraWhere = null)
         {

@@ -109,15 +109,17 @@ namespace Tornenix.ERP.DBM
 
 		public static F24EntePrevidenziale FindByPK(DC dc, string Cd_F24EntePrevidenziale, string extraWhere=null)
 		{
-		    return findByPK(dc, Cd_F24EntePrevidenziale).FirstOrDefault();
+		    var query = findByPK(dc, Cd_F24EntePrevidenziale);
+		    if (extraWhere != null) query = query.Where(extraWhere);
+		    return query.FirstOrDefault();
 		}
 		public static F24EntePrevidenziale FindByPK(DC dc, F24EntePrevidenziale.PK pk, string extraWhere=null)
 		{
-		    return FindByPK(dc, pk.Cd_F24EntePrevidenziale, null);
+		    return FindByPK(dc, pk.Cd_F24EntePrevidenziale, extraWhere);
 		}
 		public static F24EntePrevidenziale FindByPK(DC dc, object[] pks, string extraWhere=null)
 		{
-		    return FindByPK(dc, new PK(pks, dc), null);
+		    return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_F24EntePrevidenziale, string extraWhere=null)

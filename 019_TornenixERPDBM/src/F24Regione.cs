@@ -138,7 +138,9 @@ namespace Tornenix.ERP.DBM
             , string extraWhere = null)
         {
             // Returns null when no row has this code.
-            return findByPK(dc, Cd_F24Regione)
+            var query = findByPK(dc, Cd_F24Regione);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                 .FirstOrDefault();
         }
 
@@ -146,13 +148,13 @@ namespace Tornenix.ERP.DBM
             , string extraWhere = null)
         {
             // Only the code carried by the PK object is used for the lookup.
-            return FindByPK(dc, pk.Cd_F24Regione, null);
+            return FindByPK(dc, pk.Cd_F24Regione, extraWhere);
         }
         public static F24Regione FindByPK(Tornenix.ERP.DBM.DC dc, object[] pks
             , string extraWhere = null)
         {
             // Only the first element of pks is read, through PK(object[]).
-            return FindByPK(dc, new PK(pks), null);
+            return FindByPK(dc, new PK(pks), extraWhere);
         }
 
         /// 

@@ -130,7 +130,9 @@ namespace Tornenix.ERP.DBM
         public static F24SedeEnpals FindByPK(Tornenix.ERP.DBM.DC dc, string Cd_F24SedeEnpals
             , string extraWhere = null)
         {
-            return findByPK(dc, Cd_F24SedeEnpals)
+            var query = findByPK(dc, Cd_F24SedeEnpals);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                 .FirstOrDefault();
         }
 
@@ -138,12 +140,12 @@ namespace Tornenix.ERP.DBM
             , string extraWhere = null)
         {
             // Only the PK's code is passed on.
-            return FindByPK(dc, pk.Cd_F24SedeEnpals, null);
+            return FindByPK(dc, pk.Cd_F24SedeEnpals, extraWhere);
         }
         public static F24SedeEnpals FindByPK(Tornenix.ERP.DBM.DC dc, object[] pks
             , string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks), null);
+            return FindByPK(dc, new PK(pks), extraWhere);
         }
 
         /// 

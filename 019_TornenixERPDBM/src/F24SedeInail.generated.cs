@@ -129,17 +129,19 @@ namespace Tornenix.ERP.DBM
 
 		public static Tornenix.ERP.DBM.F24SedeInail FindByPK(Tornenix.ERP.DBM.DC dc, string Cd_F24SedeInail, string extraWhere = null)
 		{
-			return findByPK( dc,  Cd_F24SedeInail).FirstOrDefault();
+			var query = findByPK( dc,  Cd_F24SedeInail);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static Tornenix.ERP.DBM.F24SedeInail FindByPK(Tornenix.ERP.DBM.DC dc, Tornenix.ERP.DBM.F24SedeInail.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc,  pk.Cd_F24SedeInail);
+			return FindByPK(dc,  pk.Cd_F24SedeInail, extraWhere);
 		}
 
 		public static Tornenix.ERP.DBM.F24SedeInail FindByPK(Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new F24SedeInail.PK(pks, dc));
+			return FindByPK(dc, new F24SedeInail.PK(pks, dc), extraWhere);
 		}
 
 
@@ -320,7 +322,7 @@ namespace Tornenix.ERP.DBM
 		/// concurrency, so callers should not assign it for new rows.
 		/// </summary>
 		[global::Tornenix.DBM.Attributes.ColumnEx(Length=8, SqlUserTypeId=189)]
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Ts", DbType="timestamp Not Null", CanBeNull=false, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, IsVersion=true, AutoSync=AutoSync.OnInsert)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Ts", DbType="timestamp Not Null", CanBeNull=false, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, IsVersion=true, AutoSync=AutoSync.Always)]
 		public Binary Ts
 		{
 			get

@@ -98,10 +98,12 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied by this overload; only the key filter is used.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static F24Ufficio FindByPK(DC dc, string Cd_F24Ufficio, string extraWhere = null) {			
-			return findByPK(dc, Cd_F24Ufficio).FirstOrDefault();
+			var query = findByPK(dc, Cd_F24Ufficio);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static F24Ufficio FindByPK(DC dc, F24Ufficio.PK pk, string extraWhere = null) {

@@ -94,7 +94,9 @@ namespace Tornenix.ERP.DBM {
     /// Returns null when no row has this code.
     /// </summary>
     public static FFTipologia FindByPK(DC dc, string Cd_FFTipologia, string extraWhere= null) {
-      return findByPK(dc, Cd_FFTipologia).FirstOrDefault();
+      var query = findByPK(dc, Cd_FFTipologia);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     public static FFTipologia FindByPK(DC dc, PK pk, string extraWhere= null) {
       return FindByPK(dc, pk.Cd_FFTipologia, extraWhere);

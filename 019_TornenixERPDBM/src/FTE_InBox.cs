@@ -85,11 +85,11 @@ namespace Tornenix.ERP.DBM
 				e.IdFatturaRX == IdFatturaRX);
 		}
 		public static FTE_InBox FindByPK(DC dc, Int32 IdFatturaRX, string extraWhere = null) =>
-			findByPK(dc, IdFatturaRX).FirstOrDefault();
+			(extraWhere == null ? findByPK(dc, IdFatturaRX) : findByPK(dc, IdFatturaRX).Where(extraWhere)).FirstOrDefault();
 		public static FTE_InBox FindByPK(DC dc, PK pk, string extraWhere = null) =>
-			FindByPK(dc, pk.IdFatturaRX);
+			FindByPK(dc, pk.IdFatturaRX, extraWhere);
 		public static FTE_InBox FindByPK(DC dc, Object[] pks, string extraWhere = null) =>
-			FindByPK(dc, new PK(pks, dc));
+			FindByPK(dc, new PK(pks, dc), extraWhere);
 		public static Object FindByPK(DC dc, string projection, Int32 IdFatturaRX, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, IdFatturaRX);

@@ -146,7 +146,9 @@ namespace Tornenix.ERP.DBM
         }
 
         public static FTE_Suggest FindByPK(DC dc, string Cd_CF_For, string Tipo, string extraWhere = null) {
-            return findByPK(dc, Cd_CF_For, Tipo).FirstOrDefault();
+            var query = findByPK(dc, Cd_CF_For, Tipo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static FTE_Suggest FindByPK(DC dc, PK pk, string extraWhere = null){
             return FindByPK(dc, pk.Cd_CF_For, pk.Tipo, extraWhere);

@@ -263,7 +263,9 @@ namespace Tornenix.ERP.DBM
         public static FactoringConfig FindByPK(DC dc, int Id_FactoringConfig, string extraWhere =null)
 		{
 			// Null when no row has this key.
-			return findByPK(dc, Id_FactoringConfig).FirstOrDefault();
+			var query = findByPK(dc, Id_FactoringConfig);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
         /// <summary>
@@ -274,13 +276,13 @@ namespace Tornenix.ERP.DBM
         /// <returns></returns>
         public static FactoringConfig FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_FactoringConfig);
+			return FindByPK(dc, pk.Id_FactoringConfig, extraWhere);
 		}
 
         public static FactoringConfig FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// Only the first element of pks is used. See PK(object[]).
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 
@@ -930,7 +932,7 @@ namespace Tornenix.ERP.DBM
 		/// <summary>
 		/// Model: timestamp NULL
 		/// </summary>
-		[Column(Storage="_Ts", DbType="timestamp Null", AutoSync=AutoSync.OnInsert, IsDbGenerated=true, UpdateCheck=UpdateCheck.Always, IsVersion=true)]
+		[Column(Storage="_Ts", DbType="timestamp Null", AutoSync=AutoSync.Always, IsDbGenerated=true, UpdateCheck=UpdateCheck.Always, IsVersion=true)]
 		[Tornenix.DBM.Attributes.ColumnEx(Length=8, SqlUserTypeId=189)]
 		public Binary Ts
 		{

@@ -202,13 +202,15 @@ namespace Tornenix.ERP.DBM {
 			return dc.FactoringProject.Where(e => e.Numero == Numero);
 		}
 		public static FactoringProject FindByPK(DC dc, string Numero, string extraWhere = null) {
-			return findByPK(dc, Numero).FirstOrDefault();
+			var query = findByPK(dc, Numero);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static FactoringProject FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Numero);
+			return FindByPK(dc, pk.Numero, extraWhere);
 		}
 		public static FactoringProject FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		public static object FindByPK(DC dc, string projection, string Numero, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Numero);

@@ -142,23 +142,24 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The extraWhere argument is accepted but not applied in this overload or in the two that
-        /// follow.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static Filiale FindByPK(DC dc, int Id_Filiale, string extraWhere = null)
         {
-            return findByPK(dc, Id_Filiale)
+            var query = findByPK(dc, Id_Filiale);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                         .FirstOrDefault();
         }
         
         public static Filiale FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_Filiale, null);
+            return FindByPK(dc, pk.Id_Filiale, extraWhere);
         }
 
         public static Filiale FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_Filiale, string extraWhere = null)

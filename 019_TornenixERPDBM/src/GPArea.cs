@@ -113,20 +113,21 @@ namespace Tornenix.ERP.DBM
 
 		public static GPArea FindByPK(DC dc, int Id_GPArea, string extraWhere = null)
 		{
-			// Only this overload and the projected ones reach the database; the extraWhere
-			// argument is accepted here but never applied, so callers get the row by key alone.
-			return findByPK(dc, Id_GPArea)
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_GPArea);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
 		public static GPArea FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_GPArea);
+			return FindByPK(dc, pk.Id_GPArea, extraWhere);
 		}
 
 		public static GPArea FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 

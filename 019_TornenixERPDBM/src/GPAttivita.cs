@@ -216,17 +216,19 @@ namespace Tornenix.ERP.DBM {
     // Find
     public static GPAttivita FindByPK(global::Tornenix.ERP.DBM.DC dc, int Id_GPAttivita, string extraWhere = null) {
       // Returns null when no row has this key.
-      return findByPK(dc, Id_GPAttivita).FirstOrDefault();
+      var query = findByPK(dc, Id_GPAttivita);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     // Find
     public static GPAttivita FindByPK(global::Tornenix.ERP.DBM.DC dc, PK pk, string extraWhere = null) {
       // Only the key value inside pk is used for the lookup.
-      return FindByPK(dc, pk.Id_GPAttivita, null);
+      return FindByPK(dc, pk.Id_GPAttivita, extraWhere);
     }
     // Find
     public static GPAttivita FindByPK(global::Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null) {
       // The array is converted through PK, so only its first element matters.
-      return FindByPK(dc, new PK(pks, dc), null);
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     // Find a partire dalla PK e ritorna un oggetto projetto come specificato

@@ -111,9 +111,10 @@ namespace Tornenix.ERP.DBM
 		/// <returns>The entity</returns>
 		public static GPEmail FindByPK(DC dc, int Id_GPEmail, string extraWhere = null)
 		{
-			// The extraWhere argument is accepted but never applied here; only the key filter
-			// runs, so the result is at most the single row with that key, or null.
-			return findByPK(dc, Id_GPEmail).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_GPEmail);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static GPEmail FindByPK(DC dc, GPEmail.PK pk, string extraWhere = null)

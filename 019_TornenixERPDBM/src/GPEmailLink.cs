@@ -149,17 +149,19 @@ namespace Tornenix.ERP.DBM
 		public static GPEmailLink FindByPK(DC dc, Int32 Id_GPEmailLink, string extraWhere = null)
 		{
 			// Returns null when no row has this key.
-			return (GPEmailLink)findByPK(dc, Id_GPEmailLink).FirstOrDefault();
+			var query = findByPK(dc, Id_GPEmailLink);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return (GPEmailLink)query.FirstOrDefault();
 		}
 
 		public static GPEmailLink FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return (GPEmailLink)FindByPK(dc, pk.Id_GPEmailLink);
+			return (GPEmailLink)FindByPK(dc, pk.Id_GPEmailLink, extraWhere);
 		}
 
 		public static GPEmailLink FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return (GPEmailLink)FindByPK(dc, new PK(pks, dc));
+			return (GPEmailLink)FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, Int32 Id_GPEmailLink, string extraWhere = null)

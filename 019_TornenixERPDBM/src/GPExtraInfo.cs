@@ -112,7 +112,9 @@ namespace Tornenix.ERP.DBM
     public static GPExtraInfo FindByPK(DC dc, int Id_GPExtraInfo, string extraWhere = null)
     {
       // The key is unique, so this yields at most one entity. A missing key gives null.
-      return (GPExtraInfo)findByPK(dc, Id_GPExtraInfo).FirstOrDefault();
+      var query = findByPK(dc, Id_GPExtraInfo);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return (GPExtraInfo)query.FirstOrDefault();
     }
 
     /// <summary>Ricerca per Chiave.</summary>
@@ -121,7 +123,7 @@ namespace Tornenix.ERP.DBM
     /// <param name="extraWhere">Opzionale: Where aggiuntiva in Dynamic LINQ.</param>
     public static GPExtraInfo FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return GPExtraInfo.FindByPK(dc, pk.Id_GPExtraInfo);
+      return GPExtraInfo.FindByPK(dc, pk.Id_GPExtraInfo, extraWhere);
     }
 
     /// <summary>Ricerca per Chiave.</summary>
@@ -130,7 +132,7 @@ namespace Tornenix.ERP.DBM
     /// <param name="extraWhere">Opzionale: Where aggiuntiva in Dynamic LINQ.</param>
     public static GPExtraInfo FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return GPExtraInfo.FindByPK(dc, new PK(pks, dc));
+      return GPExtraInfo.FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     /// <summary>Ricerca per Chiave e ritorna la <paramref name="projection" /> richiesta.</summary>

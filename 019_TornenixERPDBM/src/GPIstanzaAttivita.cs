@@ -235,11 +235,13 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// extraWhere is ignored by this typed overload, and it returns the full entity. Use the
-		/// projection overloads to apply a filter.
+		/// extraWhere, when given, is applied on top of the key filter. Use the projection
+		/// overloads to apply a filter.
 		/// </summary>
 		public static GPIstanzaAttivita FindByPK (DC dc, int Id_GPIstanza, int Id_GPIstanzaAttivita, string extraWhere = null) {
-			return findByPK (dc, Id_GPIstanza, Id_GPIstanzaAttivita).FirstOrDefault();
+			var query = findByPK (dc, Id_GPIstanza, Id_GPIstanzaAttivita);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static GPIstanzaAttivita FindByPK (DC dc, PK pk, string extraWhere = null) {
@@ -247,10 +249,10 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not passed on, so any filter given here is dropped.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static GPIstanzaAttivita FindByPK (DC dc, object [] pks, string extraWhere = null) {
-			return FindByPK (dc, new PK (pks, dc));
+			return FindByPK (dc, new PK (pks, dc), extraWhere);
 		}
 
 		public static object FindByPK (DC dc, string projection, int Id_GPIstanza, int Id_GPIstanzaAttivita, string extraWhere = null) {

@@ -119,36 +119,35 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but never applied; the lookup uses only the key and returns null
-		/// when no row matches.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static GPModello
 		FindByPK( DC dc , 
 		int Id_GPModello , string extraWhere = null )
 		{
-			return findByPK( dc , Id_GPModello ).FirstOrDefault();
+			var query = findByPK( dc , Id_GPModello );
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not passed on here: the call always forwards null, so the
-		/// filter is dropped.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static GPModello
 		FindByPK( DC dc , GPModello.PK pk , string extraWhere = null )
 		{
-			return FindByPK( dc , pk.Id_GPModello , null );
+			return FindByPK( dc , pk.Id_GPModello , extraWhere );
 		}
 
 
 		
 		/// <summary>
-		/// The extraWhere argument is dropped here as well, and only the first element of pks is
-		/// used as the key.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static GPModello
 		FindByPK( DC dc , object[] pks , string extraWhere = null )
 		{
-			return FindByPK( dc , new PK( pks , dc ) , null );
+			return FindByPK( dc , new PK( pks , dc ) , extraWhere );
 		}
 
 		public static Object

@@ -239,13 +239,14 @@ namespace Tornenix.ERP.DBM
 
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload or the PK overload it backs.
-		/// Only the projection overloads filter with it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static GPModelloAttivita FindByPK(DC dc, Int32 Id_GPModello, Int32 Id_GPModelloAttivita, string extraWhere = null)
 		{
+			var query = findByPK(dc, Id_GPModello, Id_GPModelloAttivita);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			return
-				findByPK(dc, Id_GPModello, Id_GPModelloAttivita)
+				query
 				.FirstOrDefault();
 		}
 
@@ -253,13 +254,12 @@ namespace Tornenix.ERP.DBM
 		public static GPModelloAttivita FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			return
-				GPModelloAttivita.FindByPK(dc, pk.Id_GPModello, pk.Id_GPModelloAttivita);
+				GPModelloAttivita.FindByPK(dc, pk.Id_GPModello, pk.Id_GPModelloAttivita, extraWhere);
 		}
 
 
 		/// <summary>
-		/// The array overloads forward extraWhere, but it is dropped at the entity-returning
-		/// overload.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static GPModelloAttivita FindByPK(DC dc, Object[] pks, string extraWhere = null)
 		{

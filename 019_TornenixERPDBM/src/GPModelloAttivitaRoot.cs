@@ -143,14 +143,14 @@ namespace Tornenix.ERP.DBM
 				select	e;
 
 		/// <summary>
-		/// Here extraWhere is accepted but not applied, unlike in the projection overloads below.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static GPModelloAttivitaRoot FindByPK(DC dc, int Id_GPModello, int Id_GPModelloAttivitaRoot, string extraWhere = null)
-			=> findByPK(dc, Id_GPModello, Id_GPModelloAttivitaRoot).FirstOrDefault();
+			=> (extraWhere == null ? findByPK(dc, Id_GPModello, Id_GPModelloAttivitaRoot) : findByPK(dc, Id_GPModello, Id_GPModelloAttivitaRoot).Where(extraWhere)).FirstOrDefault();
 		public static GPModelloAttivitaRoot FindByPK(DC dc, PK pk, string extraWhere = null)
-			=> FindByPK(dc, pk.Id_GPModello, pk.Id_GPModelloAttivitaRoot);
+			=> FindByPK(dc, pk.Id_GPModello, pk.Id_GPModelloAttivitaRoot, extraWhere);
 		public static GPModelloAttivitaRoot FindByPK(DC dc, object[] pks, string extraWhere = null)
-			=> FindByPK(dc, new PK(pks, dc));
+			=> FindByPK(dc, new PK(pks, dc), extraWhere);
 
 		public static object FindByPK(DC dc, string projection, int Id_GPModello, int Id_GPModelloAttivitaRoot, string extraWhere = null)
 		{

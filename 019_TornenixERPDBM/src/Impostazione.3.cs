@@ -229,6 +229,7 @@ namespace Tornenix.ERP.DBM
 		public static Impostazione FindByPK(DC dc, string Cd_Impostazione, string extraWhere = null)
 		{
 			var query = findByPK(dc, Cd_Impostazione);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// Cd_Impostazione is the primary key, so the query yields at most one row;
 			// FirstOrDefault returns null when none exists.
 			return query.FirstOrDefault();
@@ -236,12 +237,12 @@ namespace Tornenix.ERP.DBM
 		
 		public static Impostazione FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_Impostazione, (string)null);
+			return FindByPK(dc, pk.Cd_Impostazione, extraWhere);
 		}
 		
 		public static Impostazione FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), (string)null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc, string projection, string Cd_Impostazione, string extraWhere = null)

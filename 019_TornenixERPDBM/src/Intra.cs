@@ -360,7 +360,9 @@ namespace Tornenix.ERP.DBM
         public static Intra FindByPK(DC dc, int Id_Intra, string extraWhere = null)
         {
             // This returns null when no row has this Id_Intra.
-            return findByPK(dc, Id_Intra)
+            var query = findByPK(dc, Id_Intra);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                 .FirstOrDefault();
         }
 

@@ -108,20 +108,22 @@ namespace Tornenix.ERP.DBM
         /// <summary> Find IntraConsegna bye PK (Optimized SqlCommand). </summary>            
         public static IntraConsegna FindByPK(DC dc, String Cd_IntraConsegna, String extraWhere=null)
         {
-            return findByPK(dc, Cd_IntraConsegna).FirstOrDefault();
+            var query = findByPK(dc, Cd_IntraConsegna);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         /// <summary> Returns FindByPK(dc, pk... )"/> </summary>  
         public static IntraConsegna FindByPK(DC dc, IntraConsegna.PK pk, String extraWhere=null)
         {
-            return FindByPK(dc, pk.Cd_IntraConsegna);            
+            return FindByPK(dc, pk.Cd_IntraConsegna, extraWhere);            
         }
         
         public static IntraConsegna FindByPK(DC dc, object[] pks, String extraWhere=null)
         {
             // The key is built from element 0 of the array.
             IntraConsegna.PK pk = new IntraConsegna.PK(pks, dc);
-            return FindByPK(dc, pk);
+            return FindByPK(dc, pk, extraWhere);
         }        
 
         /// <summary> Find by PK (Optimized SqlCommand), projectioning with a comma-separated "Field" list (dynamic select with foreach parent fields). </summary>            

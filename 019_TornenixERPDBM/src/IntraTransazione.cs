@@ -99,18 +99,20 @@ namespace Tornenix.ERP.DBM {
         public static IntraTransazione FindByPK(DC dc, string Cd_IntraTransazione, string extraWhere = null) {
             
             
-            return findByPK(dc, Cd_IntraTransazione).FirstOrDefault();
+            var query = findByPK(dc, Cd_IntraTransazione);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         public static IntraTransazione FindByPK(DC dc, PK pk, string extraWhere = null) {
 
     
-            return FindByPK(dc, pk.Cd_IntraTransazione, null);
+            return FindByPK(dc, pk.Cd_IntraTransazione, extraWhere);
         }
         
         public static IntraTransazione FindByPK(DC dc, object[] pks, string extraWhere = null) {
     
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
         

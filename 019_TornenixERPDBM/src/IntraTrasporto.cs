@@ -91,18 +91,20 @@ namespace Tornenix.ERP.DBM {
         public static IntraTrasporto FindByPK(DC dc, string Cd_IntraTrasporto, string extraWhere = null) {
             
             
-            return findByPK(dc, Cd_IntraTrasporto).FirstOrDefault();
+            var query = findByPK(dc, Cd_IntraTrasporto);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         public static IntraTrasporto FindByPK(DC dc, PK pk, string extraWhere = null) {
 
     
-            return FindByPK(dc, pk.Cd_IntraTrasporto, null);
+            return FindByPK(dc, pk.Cd_IntraTrasporto, extraWhere);
         }
         
         public static IntraTrasporto FindByPK(DC dc, object[] pks, string extraWhere = null) {
     
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
         

@@ -205,7 +205,9 @@ namespace Tornenix.ERP.DBM
         {
 			// Matching is on the adjusted seven-character code, and the result is null when no row
 			// matches.
-			return dc.LS.Where(e => (e.Cd_LS == Cd_LS)).FirstOrDefault();
+			var query = dc.LS.Where(e => (e.Cd_LS == Cd_LS));
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
         }       
 
         /// <summary>
@@ -213,7 +215,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static LS FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-			return FindByPK(dc, pk.Cd_LS);
+			return FindByPK(dc, pk.Cd_LS, extraWhere);
         }
 
         /// <summary>
@@ -223,7 +225,7 @@ namespace Tornenix.ERP.DBM
         {
 			// The array is turned into a PK first, so the same single-element rules as the PK
 			// array constructor apply here.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

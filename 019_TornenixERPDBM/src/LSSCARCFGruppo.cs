@@ -177,17 +177,19 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload, and the PK and object[]
-		/// overloads pass null anyway. Returns null when no row matches.
+		/// extraWhere, when given, is applied on top of the key filter. Returns null when no row
+		/// matches.
 		/// </summary>
 		public static LSSCARCFGruppo FindByPK(DC dc, int Id_LSScARCFGruppo, string extraWhere = null)
 		{
-			return findByPK(dc, Id_LSScARCFGruppo).FirstOrDefault();
+			var query = findByPK(dc, Id_LSScARCFGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static LSSCARCFGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_LSScARCFGruppo, null);
+			return FindByPK(dc, pk.Id_LSScARCFGruppo, extraWhere);
 		}
 		
 		/// <summary>
@@ -196,7 +198,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static LSSCARCFGruppo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -252,7 +252,9 @@ namespace Tornenix.ERP.DBM
         /// <param name="extraWhere">Ulteriore filtro dichiarativo da aggiungere alla query (sintassi Dlinq)</param>
         public static LSSCCFARGruppo FindByPK(DC dc, int Id_LSScCFARGruppo, string extraWhere = null)
         {
-            return findByPK(dc, Id_LSScCFARGruppo).FirstOrDefault();
+            var query = findByPK(dc, Id_LSScCFARGruppo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -261,7 +263,7 @@ namespace Tornenix.ERP.DBM
         /// <param name="extraWhere">Ulteriore filtro dichiarativo da aggiungere alla query (sintassi Dlinq)</param>
         public static LSSCCFARGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_LSScCFARGruppo);
+            return FindByPK(dc, pk.Id_LSScCFARGruppo, extraWhere);
         }
 
         /// <summary>
@@ -270,7 +272,7 @@ namespace Tornenix.ERP.DBM
         /// <param name="extraWhere">Ulteriore filtro dichiarativo da aggiungere alla query (sintassi Dlinq)</param>
         public static LSSCCFARGruppo FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

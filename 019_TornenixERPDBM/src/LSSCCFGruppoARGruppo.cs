@@ -139,17 +139,18 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static LSSCCFGruppoARGruppo FindByPK(DC dc, int Id_LSScCFGruppoARGruppo, string extraWhere = null) {
-			// extraWhere is not applied in this overload or in the PK and object[] overloads that
-			// forward to it. Only the projection overloads filter by it.
-			return findByPK(dc, Id_LSScCFGruppoARGruppo).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_LSScCFGruppoARGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static LSSCCFGruppoARGruppo FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_LSScCFGruppoARGruppo);
+			return FindByPK(dc, pk.Id_LSScCFGruppoARGruppo, extraWhere);
 		}
 
 		public static LSSCCFGruppoARGruppo FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_LSScCFGruppoARGruppo, string extraWhere = null) {
@@ -573,7 +574,7 @@ namespace Tornenix.ERP.DBM {
 		}
 		
 		[ColumnEx(Length = 8, SqlUserTypeId = 189)]
-		[Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, IsVersion = true, AutoSync = AutoSync.OnInsert)]
+		[Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, IsVersion = true, AutoSync = AutoSync.Always)]
 		public Binary Ts {
 			get { return this._Ts; }
 			set {

@@ -190,9 +190,10 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static LSScAgenteARGruppo FindByPK(DC dc, int Id_LSScAgenteARGruppo, string extraWhere = null)
 		{
-			// extraWhere is accepted but not applied in this overload or in the PK and object[]
-			// overloads that forward to it.
-			return findByPK(dc, Id_LSScAgenteARGruppo).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_LSScAgenteARGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -200,7 +201,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static LSScAgenteARGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_LSScAgenteARGruppo);
+			return FindByPK(dc, pk.Id_LSScAgenteARGruppo, extraWhere);
 		}
 
 		/// <summary>
@@ -208,7 +209,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static LSScAgenteARGruppo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -326,12 +326,13 @@ namespace Tornenix.ERP.DBM
 		}
 		
 		/// <summary>
-		/// The extraWhere argument is accepted but never applied in this overload; only the key
-		/// filter is used, so the result is null when no row has this id.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static LSScaglione FindByPK(DC dc, int Id_LSScaglione, string extraWhere = null)
 		{
-			return findByPK(dc, Id_LSScaglione)
+			var query = findByPK(dc, Id_LSScaglione);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				
 				.FirstOrDefault();
 		}

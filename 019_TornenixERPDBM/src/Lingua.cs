@@ -240,9 +240,10 @@ namespace Tornenix.ERP.DBM
     /// </summary>
     public static Lingua FindByPK(DC dc, Int16 Id_Lingua, string extraWhere = null)
     {
-      // extraWhere is accepted here and by the overloads that delegate here but is never applied
-      // to the query.
-      var el = findByPK(dc, Id_Lingua)
+      // extraWhere, when given, is applied on top of the key filter.
+      var q = findByPK(dc, Id_Lingua);
+      if (extraWhere != null) q = q.Where(extraWhere);
+      var el = q
         .FirstOrDefault();
 
       return el;
@@ -250,12 +251,12 @@ namespace Tornenix.ERP.DBM
 
     public static Lingua FindByPK(DC dc, Lingua.PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_Lingua);
+      return FindByPK(dc, pk.Id_Lingua, extraWhere);
     } // FindByPK
 
     public static Lingua FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     } // FindByPK
 
     /// <summary>

@@ -183,17 +183,19 @@ namespace Tornenix.ERP.DBM
 		)
 		{
 			// The key is unique, so FirstOrDefault yields the single match or null.
-			return findByPK(dc, Cd_MG).FirstOrDefault();
+			var query = findByPK(dc, Cd_MG);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static MG FindByPK(DC dc, MG.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_MG);
+			return FindByPK(dc, pk.Cd_MG, extraWhere);
 		}
 		
 		public static MG FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new MG.PK(pks, dc));
+			return FindByPK(dc, new MG.PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK

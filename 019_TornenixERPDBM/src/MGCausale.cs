@@ -365,18 +365,20 @@ namespace Tornenix.ERP.DBM
         public static MGCausale FindByPK(DC dc, string Cd_MGCausale, string extraWhere = null)
         {
             // This returns null when no row has the given key.
-            return findByPK(dc, Cd_MGCausale).FirstOrDefault();
+            var query = findByPK(dc, Cd_MGCausale);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static MGCausale FindByPK(DC dc, MGCausale.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_MGCausale);
+            return FindByPK(dc, pk.Cd_MGCausale, extraWhere);
         }
 
         public static MGCausale FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // The raw key values are turned into a PK using the given context before the lookup.
-            return FindByPK(dc, new MGCausale.PK(pks, dc));
+            return FindByPK(dc, new MGCausale.PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_MGCausale, string extraWhere = null)

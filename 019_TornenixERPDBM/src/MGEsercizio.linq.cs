@@ -121,20 +121,19 @@ namespace Tornenix.ERP.DBM {
 
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload or in the PK and array overloads
-        /// that forward to it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static MGEsercizio FindByPK(DC dc, string Cd_MGEsercizio, string extraWhere = null)
-        { return findByPK(dc, Cd_MGEsercizio).FirstOrDefault(); }
+        { var query = findByPK(dc, Cd_MGEsercizio); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
 
         public static MGEsercizio FindByPK(DC dc, PK0 pk, string extraWhere = null)
-        { return FindByPK(dc, pk.Cd_MGEsercizio); }
+        { return FindByPK(dc, pk.Cd_MGEsercizio, extraWhere); }
 
         /// <summary>
         /// Only the first array element is used as the code.
         /// </summary>
         public static MGEsercizio FindByPK(DC dc, object[] pks, string extraWhere = null)
-        { return FindByPK(dc, new PK0(pks, dc)); }
+        { return FindByPK(dc, new PK0(pks, dc), extraWhere); }
 
 
         /// <summary>

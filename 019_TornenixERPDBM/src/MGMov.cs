@@ -297,14 +297,16 @@ namespace Tornenix.ERP.DBM {
         /// Returns null when no row has this key.
         /// </summary>
         public static MGMov FindByPK(DC dc, int Id_MGMov, string extraWhere = null) {
-            return findByPK(dc, Id_MGMov).FirstOrDefault();
+            var query = findByPK(dc, Id_MGMov);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         /// <summary>
         /// pk must not be null. Only its Id_MGMov field is used.
         /// </summary>
         public static MGMov FindByPK(DC dc, MGMov.PK pk, string extraWhere = null) {
-            return MGMov.FindByPK(dc, pk.Id_MGMov, null);
+            return MGMov.FindByPK(dc, pk.Id_MGMov, extraWhere);
         }
         
         /// <summary>
@@ -312,7 +314,7 @@ namespace Tornenix.ERP.DBM {
         /// both work.
         /// </summary>
         public static MGMov FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return MGMov.FindByPK(dc, new PK(pks, dc), null);
+            return MGMov.FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
         /// <summary>

@@ -158,17 +158,19 @@ namespace Tornenix.ERP.DBM  {
 
 		/// <summary>Fetch the instance from the database using the specified PK.</summary>
 		public static MGMovInt FindByPK(DC dc, Int32 Id_MGMovInt, string extraWhere = null) {
-			return findByPK(dc, Id_MGMovInt).FirstOrDefault();
+			var query = findByPK(dc, Id_MGMovInt);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>Fetch the instance from the database using the specified PK in a strongly typed data structure.</summary>
 		public static MGMovInt FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_MGMovInt);
+			return FindByPK(dc, pk.Id_MGMovInt, extraWhere);
 		}
 
 		/// <summary>Fetch the instance from the database using the specified PK array.</summary>
 		public static MGMovInt FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, Int32 Id_MGMovInt, string extraWhere = null) {

@@ -196,17 +196,19 @@ namespace Tornenix.ERP.DBM
 		public static MGOrdImp FindByPK(DC dc, Int32 Id_MGOrdImp, String extraWhere = null)
 		{
 			// Returns null when no row has this key.
-			return (from e in dc.MGOrdImp where e.Id_MGOrdImp == Id_MGOrdImp select e).FirstOrDefault();
+			var query = from e in dc.MGOrdImp where e.Id_MGOrdImp == Id_MGOrdImp select e;
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		} 
 
 		public static MGOrdImp FindByPK(DC dc, PK pk, String extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_MGOrdImp);
+			return FindByPK(dc, pk.Id_MGOrdImp, extraWhere);
 		}
 
 		public static MGOrdImp FindByPK(DC dc, Object[] pks, String extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks));
+			return FindByPK(dc, new PK(pks), extraWhere);
 		}
 
 		/// <summary>

@@ -158,20 +158,21 @@ public int Id_Nota;
 		}
 		
 		/// <summary>
-		/// extraWhere is accepted for a uniform signature, but this overload and the two that
-		/// forward to it never apply it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static Nota FindByPK(DC dc, int Id_Nota, string extraWhere = null) {
-			return findByPK(dc, Id_Nota).FirstOrDefault();
+			var query = findByPK(dc, Id_Nota);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static Nota FindByPK(DC dc, PK pk, string extraWhere = null) {
 			return FindByPK(dc, 
-				pk.Id_Nota				);
+				pk.Id_Nota, extraWhere				);
 		}
 		
 		public static Nota FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks));
+			return FindByPK(dc, new PK(pks), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null) {

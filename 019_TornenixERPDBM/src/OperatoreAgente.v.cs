@@ -208,9 +208,11 @@ namespace Tornenix.ERP.DBM
                                 int Id_Operatore, string Cd_Agente,
                                 string extraWhere = null)
         {
-            return findByPK(dc,
+            var query = findByPK(dc,
                                Id_Operatore, Cd_Agente
-).FirstOrDefault();
+);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static OperatoreAgente FindByPK(DC dc, PK pk, string extraWhere = null)
         {

@@ -202,9 +202,11 @@ namespace Tornenix.ERP.DBM
                                 int Id_Operatore, string Cd_CF,
                                 string extraWhere = null)
         {
-            return findByPK(dc,
+            var query = findByPK(dc,
                                Id_Operatore, Cd_CF
-).FirstOrDefault();
+);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static OperatoreCF FindByPK(DC dc, PK pk, string extraWhere = null)
         {

@@ -123,22 +123,23 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted but not applied in this overload or the two that forward to it;
-        /// only the key filter is used.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static OperatoreDO FindByPK(DC dc, int Id_Operatore, String Cd_DO, string extraWhere = null)
         {
-            return findByPK(dc, Id_Operatore, Cd_DO).FirstOrDefault();
+            var query = findByPK(dc, Id_Operatore, Cd_DO);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static OperatoreDO FindByPK(DC dc, OperatoreDO.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_Operatore, pk.Cd_DO);
+            return FindByPK(dc, pk.Id_Operatore, pk.Cd_DO, extraWhere);
         }
 
         public static OperatoreDO FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_Operatore, String Cd_DO, string extraWhere = null)

@@ -136,13 +136,15 @@ namespace Tornenix.ERP.DBM {
             public static OperatoreGPArea FindByPK(DC dc, int Id_Operatore, int Id_GPArea, string extraWhere = null) {
                 // Returns null when no row has this key. The extraWhere argument plays no part in
                 // the lookup.
-                return findByPK(dc, Id_Operatore, Id_GPArea).FirstOrDefault();
+                var query = findByPK(dc, Id_Operatore, Id_GPArea);
+                if (extraWhere != null) query = query.Where(extraWhere);
+                return query.FirstOrDefault();
             }
             /// <summary>
             /// Ricerca tramite primary key
             /// </summary>
             public static OperatoreGPArea FindByPK(DC dc, PK pk, string extraWhere = null) {
-                return FindByPK(dc, pk.Id_Operatore, pk.Id_GPArea, null);
+                return FindByPK(dc, pk.Id_Operatore, pk.Id_GPArea, extraWhere);
             }
 
             /// <summary>
@@ -151,7 +153,7 @@ namespace Tornenix.ERP.DBM {
             public static OperatoreGPArea FindByPK(DC dc, object[] pks, string extraWhere = null) {
                 // The array goes through the PK(object[]) conversion, so a null element becomes 0
                 // before the lookup.
-                return FindByPK(dc, new PK(pks, dc), null);
+                return FindByPK(dc, new PK(pks, dc), extraWhere);
             }
 
             /// <summary>

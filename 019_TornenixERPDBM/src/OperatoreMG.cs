@@ -122,21 +122,24 @@ namespace Tornenix.ERP.DBM {
             /// Ricerca tramite primary key
             /// </summary>
             public static OperatoreMG FindByPK(DC dc, int Id_Operatore, string Cd_MG, string extraWhere = null) {
-                // Returns null when no row matches. The extraWhere argument is not applied.
-                return findByPK(dc, Id_Operatore, Cd_MG).FirstOrDefault();
+                // extraWhere, when given, is applied on top of the key filter. Returns null when no
+                // row matches.
+                var query = findByPK(dc, Id_Operatore, Cd_MG);
+                if (extraWhere != null) query = query.Where(extraWhere);
+                return query.FirstOrDefault();
             }
             /// <summary>
             /// Ricerca tramite primary key
             /// </summary>
             public static OperatoreMG FindByPK(DC dc, PK pk, string extraWhere = null) {
-                return FindByPK(dc, pk.Id_Operatore, pk.Cd_MG, null);
+                return FindByPK(dc, pk.Id_Operatore, pk.Cd_MG, extraWhere);
             }
 
             /// <summary>
             /// Ricerca tramite primary key
             /// </summary>
             public static OperatoreMG FindByPK(DC dc, object[] pks, string extraWhere = null) {
-                return FindByPK(dc, new PK(pks, dc), null);
+                return FindByPK(dc, new PK(pks, dc), extraWhere);
             }
 
             /// <summary>

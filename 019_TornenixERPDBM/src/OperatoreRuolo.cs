@@ -161,11 +161,13 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static OperatoreRuolo FindByPK(DC dc, Int32 Id_Operatore, Int32 Id_Ruolo, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Operatore, Id_Ruolo).FirstOrDefault();
+			var query = findByPK(dc, Id_Operatore, Id_Ruolo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static OperatoreRuolo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Operatore, pk.Id_Ruolo);
+			return FindByPK(dc, pk.Id_Operatore, pk.Id_Ruolo, extraWhere);
 		}
 		/// <summary>
 		/// The array is converted through PK, so its values may be any type System.Convert can turn
@@ -173,7 +175,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static OperatoreRuolo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		// Projection

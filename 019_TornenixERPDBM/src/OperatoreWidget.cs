@@ -148,11 +148,13 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static OperatoreWidget FindByPK(DC dc, Int32 Id_Operatore, Guid Ud_Widget, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Operatore, Ud_Widget).FirstOrDefault();
+			var query = findByPK(dc, Id_Operatore, Ud_Widget);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static OperatoreWidget FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Operatore, pk.Ud_Widget);
+			return FindByPK(dc, pk.Id_Operatore, pk.Ud_Widget, extraWhere);
 		}
 		/// <summary>
 		/// The array goes through PK, which converts the first element to Int32 and the second to
@@ -160,7 +162,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static OperatoreWidget FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		// Projection

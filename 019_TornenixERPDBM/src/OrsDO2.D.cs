@@ -65,12 +65,11 @@ namespace Tornenix.ERP.DBM
                     select e;
         }
         /// <summary>
-        /// In this overload and the ones that delegate to it, extraWhere is accepted but not
-        /// applied.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
-        public static OrsDO2 FindByPK(DC dc, int Id_Operatore, string Cd_DO, string extraWhere = null) => findByPK( dc, Id_Operatore, Cd_DO).FirstOrDefault();
-        public static OrsDO2 FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_Operatore , pk.Cd_DO);
-        public static OrsDO2 FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc));
+        public static OrsDO2 FindByPK(DC dc, int Id_Operatore, string Cd_DO, string extraWhere = null) => (extraWhere == null ? findByPK( dc, Id_Operatore, Cd_DO) : findByPK( dc, Id_Operatore, Cd_DO).Where(extraWhere)).FirstOrDefault();
+        public static OrsDO2 FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_Operatore , pk.Cd_DO, extraWhere);
+        public static OrsDO2 FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
         public static object FindByPK(DC dc, string projection, int Id_Operatore, string Cd_DO, string extraWhere = null)
         {

@@ -688,23 +688,24 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// Returns null when no row matches. extraWhere is accepted but not applied in this
-		/// overload or in the two that delegate to it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static PG FindByPK(DC dc, String Cd_PG, string extraWhere = null)
 		{
-			var ret = findByPK(dc, Cd_PG).FirstOrDefault();
+			var query = findByPK(dc, Cd_PG);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			var ret = query.FirstOrDefault();
 			return ret;
 		}
 
 		public static PG FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_PG);
+			return FindByPK(dc, pk.Cd_PG, extraWhere);
 		}
 
 		public static PG FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{			
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, String Cd_PG, string extraWhere = null)

@@ -72,15 +72,17 @@ namespace Tornenix.ERP.DBM {
     }
 
     public static PGRata FindByPK(DC dc, int Id_PGRata, string extraWhere = null) {
-      return findByPK(dc, Id_PGRata).FirstOrDefault();
+      var query = findByPK(dc, Id_PGRata);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static PGRata FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Id_PGRata);
+      return FindByPK(dc, pk.Id_PGRata, extraWhere);
     }
 
     public static PGRata FindByPK(DC dc, object[] pks, string extraWhere = null) {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     public static object FindByPK(DC dc, string projection, int Id_PGRata, string extraWhere = null) {

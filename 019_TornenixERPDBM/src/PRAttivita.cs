@@ -161,15 +161,17 @@ namespace Tornenix.ERP.DBM
         }
         public static PRAttivita FindByPK(DC dc, string Cd_PRAttivita, string extraWhere = null)
         {
-            return findByPK(dc, Cd_PRAttivita).FirstOrDefault(); 
+            var query = findByPK(dc, Cd_PRAttivita);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault(); 
         }
         public static PRAttivita FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_PRAttivita, null);  
+            return FindByPK(dc, pk.Cd_PRAttivita, extraWhere);  
         }
         public static PRAttivita FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_PRAttivita, string extraWhere = null)

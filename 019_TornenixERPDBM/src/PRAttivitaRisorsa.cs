@@ -159,18 +159,20 @@ namespace Tornenix.ERP.DBM
 		
 		public static PRAttivitaRisorsa FindByPK(DC dc, int Id_PRAttivitaRisorsa, string extraWhere = null)
 		{
-			return (PRAttivitaRisorsa)findByPK(dc, Id_PRAttivitaRisorsa).FirstOrDefault();
+			var query = findByPK(dc, Id_PRAttivitaRisorsa);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return (PRAttivitaRisorsa)query.FirstOrDefault();
 		}
 
 		public static PRAttivitaRisorsa FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			// Delegates to the int overload using the key field of pk.
-			return FindByPK(dc, pk.Id_PRAttivitaRisorsa, null);
+			return FindByPK(dc, pk.Id_PRAttivitaRisorsa, extraWhere);
 		}
 
 		public static PRAttivitaRisorsa FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_PRAttivitaRisorsa, string extraWhere = null)

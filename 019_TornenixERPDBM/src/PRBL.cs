@@ -118,19 +118,21 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// The extraWhere parameter is accepted here but not used in the lookup. Only the key takes
-		/// part in the query.
+		/// extraWhere, when given, is applied on top of the key filter. Only the key takes part in
+		/// the query.
 		/// </summary>
 		public static PRBL FindByPK(DC dc, int Id_PRBL, string extraWhere = null) {
-			return findByPK(dc, Id_PRBL).FirstOrDefault();
+			var query = findByPK(dc, Id_PRBL);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static PRBL FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_PRBL, null);
+			return FindByPK(dc, pk.Id_PRBL, extraWhere);
 		}
 
 		public static PRBL FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc, string projection, int Id_PRBL, string extraWhere = null) {

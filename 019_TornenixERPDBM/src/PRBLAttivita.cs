@@ -179,30 +179,31 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The extraWhere argument is not applied in this overload; only the key filters the query,
-        /// and null is returned when no row matches.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static PRBLAttivita FindByPK(DC dc, int Id_PRBLAttivita, string extraWhere = null)
         {
+            var query = findByPK
+                    (dc,
+                        Id_PRBLAttivita);
+            if (extraWhere != null) query = query.Where(extraWhere);
             return 
                 
-                findByPK
-                    (dc,
-                        Id_PRBLAttivita)
+                query
                 .FirstOrDefault();
         }
 
         /// <summary>
-        /// Only the key is passed on; extraWhere is dropped.
+        /// extraWhere is passed on with the key.
         /// </summary>
         public static PRBLAttivita FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_PRBLAttivita);
+            return FindByPK(dc, pk.Id_PRBLAttivita, extraWhere);
         }
 
         public static PRBLAttivita FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -216,6 +216,7 @@ namespace Tornenix.ERP.DBM {
         /// <returns>The entity found or null.</returns>
         public static global::Tornenix.ERP.DBM.PRBLMateriale FindByPK(global::Tornenix.ERP.DBM.DC dc, int Id_PRBLAttivita, int Id_PRBLMateriale, string extraWhere = null) {
             var query = PRBLMateriale.findByPK(dc, Id_PRBLAttivita, Id_PRBLMateriale);
+            if (extraWhere != null) query = query.Where(extraWhere);
             return query.FirstOrDefault();
         }
 

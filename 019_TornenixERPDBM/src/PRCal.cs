@@ -160,7 +160,9 @@ namespace Tornenix.ERP.DBM
 			string extraWhere = null
 			)
 		{
-			return findByPK(dc, Cd_PRCal)
+			var query = findByPK(dc, Cd_PRCal);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 		public static PRCal FindByPK(DC dc,
@@ -168,14 +170,14 @@ namespace Tornenix.ERP.DBM
 			string extraWhere = null
 			)
 		{
-			return FindByPK(dc, pk.Cd_PRCal); 
+			return FindByPK(dc, pk.Cd_PRCal, extraWhere); 
 		} 
 		public static PRCal FindByPK(DC dc,
 			object[] pks,
 			string extraWhere = null
 			)
 		{
-			return FindByPK(dc, new PK(pks, dc)); 
+			return FindByPK(dc, new PK(pks, dc), extraWhere); 
 		} 
 
 		public static object FindByPK(DC dc,

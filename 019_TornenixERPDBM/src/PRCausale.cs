@@ -220,18 +220,20 @@ namespace Tornenix.ERP.DBM
 
 		public static PRCausale FindByPK(DC dc, int Id_PRCausale, string extraWhere = null)
 		{
-			// extraWhere is not used by this overload or by the two below it that delegate to it.
-			return findByPK(dc, Id_PRCausale).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_PRCausale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static PRCausale FindByPK(DC dc, PRCausale.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_PRCausale);
+			return FindByPK(dc, pk.Id_PRCausale, extraWhere);
 		}
 
 		public static PRCausale FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return PRCausale.FindByPK(dc, new PRCausale.PK(pks, dc));
+			return PRCausale.FindByPK(dc, new PRCausale.PK(pks, dc), extraWhere);
 		}
 
 

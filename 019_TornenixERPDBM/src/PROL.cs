@@ -263,19 +263,20 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		static public PROL FindByPK(DC dc, int Id_PROL, string extraWhere = null/*enhancement*/)
 		{
-		    // The extraWhere argument is accepted but not applied in this overload.
+		    // extraWhere, when given, is applied on top of the key filter.
 		    var iQueryable = findByPK(dc, Id_PROL);
+		    if (extraWhere != null) iQueryable = iQueryable.Where(extraWhere);
 		    return iQueryable.FirstOrDefault();
 		}
 
 		static public PROL FindByPK(DC dc, PROL.PK pk, string extraWhere = null/*enhancement*/)
 		{
-			return PROL.FindByPK(dc,pk.Id_PROL);
+			return PROL.FindByPK(dc,pk.Id_PROL, extraWhere);
 		}
 
 		static public PROL FindByPK(DC dc, object[] pks, string extraWhere = null/*enhancement*/)
 		{
-			return PROL.FindByPK(dc, new PROL.PK(pks,dc));
+			return PROL.FindByPK(dc, new PROL.PK(pks,dc), extraWhere);
 		}
 
 
@@ -792,7 +793,7 @@ namespace Tornenix.ERP.DBM
 		/// <summary>
 		/// SqlUserTypeId=189, SqlUserTypeName='timestamp'
 		/// </summary>
-		[Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, UpdateCheck = UpdateCheck.WhenChanged, IsVersion = true, AutoSync = AutoSync.OnInsert)]
+		[Column(Storage = "_Ts", DbType = "timestamp Not Null", CanBeNull = false, IsDbGenerated = true, UpdateCheck = UpdateCheck.WhenChanged, IsVersion = true, AutoSync = AutoSync.Always)]
 		[ColumnEx(Length = 8, SqlUserTypeId = 189)]
 		public Binary Ts
 		{

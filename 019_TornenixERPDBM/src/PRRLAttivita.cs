@@ -153,22 +153,23 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static PRRLAttivita FindByPK(DC dc, int Id_PRRLAttivita, string extraWhere = null)
 		{
 				var qry = findByPK(dc, Id_PRRLAttivita);
+				if (extraWhere != null) qry = qry.Where(extraWhere);
 				return qry.FirstOrDefault();
 		}
 
 		public static PRRLAttivita FindByPK(DC dc, PRRLAttivita.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_PRRLAttivita, null);
+			return FindByPK(dc, pk.Id_PRRLAttivita, extraWhere);
 		}
 
 		public static PRRLAttivita FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PRRLAttivita.PK(pks, dc), null);
+			return FindByPK(dc, new PRRLAttivita.PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_PRRLAttivita, string extraWhere = null)

@@ -305,7 +305,9 @@ namespace Tornenix.ERP.DBM
        /// <returns>PRRisorsa</returns>
        public static PRRisorsa FindByPK(DC dc, string Cd_PRRisorsa, string extraWhere = null)
        {
-           return findByPK(dc, Cd_PRRisorsa).FirstOrDefault();
+           var query = findByPK(dc, Cd_PRRisorsa);
+           if (extraWhere != null) query = query.Where(extraWhere);
+           return query.FirstOrDefault();
        }
 
 
@@ -316,7 +318,7 @@ namespace Tornenix.ERP.DBM
        /// <returns>PRRisorsa</returns>
        public static PRRisorsa FindByPK(DC dc, PRRisorsa.PK pk, string extraWhere = null)
        {
-           return FindByPK(dc, pk.Cd_PRRisorsa);
+           return FindByPK(dc, pk.Cd_PRRisorsa, extraWhere);
        }
 
        
@@ -327,7 +329,7 @@ namespace Tornenix.ERP.DBM
        /// <returns>PRRisorsa</returns>
        public static PRRisorsa FindByPK(DC dc, object[] pks, string extraWhere = null)
        {
-           return FindByPK(dc, new PK(pks, dc));
+           return FindByPK(dc, new PK(pks, dc), extraWhere);
        }
 
 

@@ -100,18 +100,22 @@ public partial class PRRisorsaCal : DbmEntity, ISqlIdentity {
     /// <param name="dc">DataContext. Useremo DC per evitare conflitti con la classe DC statica.</param>
     /// <param name="Id_PRRisorsaCal">Valore chiave.</param>
     public static PRRisorsaCal FindByPK( DC dc, int Id_PRRisorsaCal, string extraWhere = null ) {
-        return findByPK( dc, Id_PRRisorsaCal ).FirstOrDefault();
+        var query = findByPK( dc, Id_PRRisorsaCal );
+        if (extraWhere != null) query = query.Where(extraWhere);
+        return query.FirstOrDefault();
     }
 
     /// <summary>Ricerca (SELECT) eseguibile per la PK.</summary>
     /// <param name="dc">DataContext. Useremo DC per evitare conflitti con la classe DC statica.</param>
     /// <param name="pk">PK dell'oggetto da ricercare.</param>
     public static PRRisorsaCal FindByPK( DC dc, PRRisorsaCal.PK pk, string extraWhere = null ) {
-        return findByPK( dc, pk.Id_PRRisorsaCal ).FirstOrDefault();
+        var query = findByPK( dc, pk.Id_PRRisorsaCal );
+        if (extraWhere != null) query = query.Where(extraWhere);
+        return query.FirstOrDefault();
     }
 
     public static PRRisorsaCal FindByPK( DC dc, object[] pks, string extraWhere = null ) {
-        return FindByPK( dc, new PK( pks, dc ) );
+        return FindByPK( dc, new PK( pks, dc ), extraWhere );
     }
 
     /// <summary>Ricerca (SELECT) eseguibile per la chiave, con in più una qualsiasi SELECT ed una WHERE.</summary>

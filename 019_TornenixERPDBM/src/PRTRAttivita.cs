@@ -129,14 +129,13 @@ namespace Tornenix.ERP.DBM
         
         
         /// <summary>
-        /// extraWhere is accepted but not passed on in these overloads; only the projection
-        /// overloads use it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
-        public static PRTRAttivita FindByPK(DC dc, int Id_PRTRAttivita, string extraWhere = null) { return findByPK(dc, Id_PRTRAttivita).FirstOrDefault(); }
+        public static PRTRAttivita FindByPK(DC dc, int Id_PRTRAttivita, string extraWhere = null) { var query = findByPK(dc, Id_PRTRAttivita); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
         
-        public static PRTRAttivita FindByPK(DC dc, PRTRAttivita.PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_PRTRAttivita); }
+        public static PRTRAttivita FindByPK(DC dc, PRTRAttivita.PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_PRTRAttivita, extraWhere); }
 
-        public static PRTRAttivita FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PRTRAttivita.PK(pks, dc)); }
+        public static PRTRAttivita FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PRTRAttivita.PK(pks, dc), extraWhere); }
 
 
         #region Metodi FindByPK/1/a  (projection)

@@ -893,14 +893,16 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// The extraWhere argument is not used by this overload. Only the key filters the result,
-		/// which is null when no row matches.
+		/// extraWhere, when given, is applied on top of the key filter. Only the key filters the
+		/// result, which is null when no row matches.
 		/// </summary>
 		public static PRTRMateriale FindByPK(DC dc
 			, Int32 Id_PRTRMateriale
 		, string extraWhere = null)
 		{
-			return findByPK(dc, Id_PRTRMateriale).FirstOrDefault();
+			var query = findByPK(dc, Id_PRTRMateriale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static PRTRMateriale FindByPK(DC dc, PK pk, string extraWhere = null)

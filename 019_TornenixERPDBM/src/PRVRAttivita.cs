@@ -267,9 +267,11 @@ namespace Tornenix.ERP.DBM
 		/// <param name="extraWhere">Where aggiuntivo (dinamic Linq)</param>
 		public static PRVRAttivita FindByPK(DC dc, int Id_PRVRAttivita, string extraWhere = null)
 		{
-			// Only the key filter is applied here. The extraWhere parameter takes no part in this
-			// lookup.
-			return findByPK(dc, Id_PRVRAttivita).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter. Only the key filter is
+			// applied here.
+			var query = findByPK(dc, Id_PRVRAttivita);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -280,7 +282,7 @@ namespace Tornenix.ERP.DBM
 		/// <param name="extraWhere">Where aggiuntivo (dinamic Linq)</param>
 		public static PRVRAttivita FindByPK(DC dc, PRVRAttivita.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_PRVRAttivita);
+			return FindByPK(dc, pk.Id_PRVRAttivita, extraWhere);
 		}
 
 		/// <summary>
@@ -292,7 +294,7 @@ namespace Tornenix.ERP.DBM
 		public static PRVRAttivita FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			// Only the first element of pks is used, converted to int.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -202,17 +202,19 @@ namespace Tornenix.ERP.DBM
         }
         public static PRVRMateriale FindByPK(DC dc, int Id_PRVRMateriale, string extraWhere = null)
         {
-          return findByPK(dc, Id_PRVRMateriale).FirstOrDefault();
+          var query = findByPK(dc, Id_PRVRMateriale);
+          if (extraWhere != null) query = query.Where(extraWhere);
+          return query.FirstOrDefault();
         }
 
         public static PRVRMateriale FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-          return FindByPK(dc, pk.Id_PRVRMateriale, null);
+          return FindByPK(dc, pk.Id_PRVRMateriale, extraWhere);
         }
 
         public static PRVRMateriale FindByPK(DC dc, Object[] pks, string extraWhere = null)
         {
-          return FindByPK(dc, new PK(pks, dc), null);
+          return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static Object FindByPK(DC dc, string projection, int Id_PRVRMateriale, string extraWhere = null)

@@ -80,15 +80,17 @@ namespace Tornenix.ERP.DBM {
 			return dc.PRVRScarto.Where(e => e.Id_PRVRAttivita == Id_PRVRAttivita && e.Cd_PRCausaleScarto == Cd_PRCausaleScarto);
 		}
 		public static PRVRScarto FindByPK(DC dc, int Id_PRVRAttivita, string Cd_PRCausaleScarto, string extraWhere = null) {
-			// extraWhere is accepted but not applied in this overload.
-			return findByPK(dc, Id_PRVRAttivita, Cd_PRCausaleScarto).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_PRVRAttivita, Cd_PRCausaleScarto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static PRVRScarto FindByPK(DC dc, PK pk, string extraWhere = null) {
-			// extraWhere is not passed on from this overload.
-			return FindByPK(dc, pk.Id_PRVRAttivita, pk.Cd_PRCausaleScarto);
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, pk.Id_PRVRAttivita, pk.Cd_PRCausaleScarto, extraWhere);
 		}
 		public static PRVRScarto FindByPK(DC dc, object[] pks, string extraWhere = null)  {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 

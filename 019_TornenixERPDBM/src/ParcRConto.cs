@@ -140,22 +140,24 @@ namespace Tornenix.ERP.DBM {
 		/// Carica da database l'oggetto per i valori delle chiavi primarie specificate.
 		/// </summary>
 		public static ParcRConto FindByPK(DC dc, int Id_ParcRConto, string extraWhere=null) {
-			// extraWhere is ignored by this overload and by the ones that call it.
-			return findByPK(dc, Id_ParcRConto).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Id_ParcRConto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		/// <summary>
 		/// Carica da database l'oggetto per i valori delle chiavi primarie specificate.
 		/// </summary>
 		public static ParcRConto FindByPK(DC dc, ParcRConto.PK pk, string extraWhere=null) {
-			return FindByPK(dc, pk.Id_ParcRConto, null);
+			return FindByPK(dc, pk.Id_ParcRConto, extraWhere);
 		}
 		
 		/// <summary>
 		/// Carica da database l'oggetto per i valori delle chiavi primarie specificate.
 		/// </summary>
 		public static ParcRConto FindByPK(DC dc, object[] pks, string extraWhere=null) {
-			return FindByPK(dc, new ParcRConto.PK(pks, dc), null);
+			return FindByPK(dc, new ParcRConto.PK(pks, dc), extraWhere);
 		}
 		#endregion
 		

@@ -124,17 +124,19 @@ namespace Tornenix.ERP.DBM
 
 		public static ParcT FindByPK(DC dc, string Cd_ParcT, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_ParcT).FirstOrDefault();
+			var query = findByPK(dc, Cd_ParcT);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static ParcT FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_ParcT);
+			return FindByPK(dc, pk.Cd_ParcT, extraWhere);
 		}
 
 		public static ParcT FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks), null);
+			return FindByPK(dc, new PK(pks), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_ParcT, string extraWhere = null)

@@ -154,21 +154,23 @@ namespace Tornenix.ERP.DBM
 		}
 
         /// <summary>
-        /// extraWhere is accepted but never applied here; only the key filters the result.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static Peppol_Order FindByPK(DC dc, string DocumentFileName, string extraWhere = null)
 		{
-			return findByPK(dc, DocumentFileName).FirstOrDefault();
+			var query = findByPK(dc, DocumentFileName);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
         public static Peppol_Order FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.DocumentFileName);
+			return FindByPK(dc, pk.DocumentFileName, extraWhere);
 		}
 
         public static Peppol_Order FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks));
+			return FindByPK(dc, new PK(pks), extraWhere);
 		}
 		
         /// <summary>

@@ -96,18 +96,20 @@ namespace Tornenix.ERP.DBM
 			int Id_PeriodoEscluso,
 			string extraWhere = null)
 		{
-			// extraWhere is accepted but not applied in this overload.
-			return findByPK(dc, 
-						Id_PeriodoEscluso).FirstOrDefault();					
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, 
+						Id_PeriodoEscluso);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();					
 
 		}
 
 		public static PeriodoEscluso FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_PeriodoEscluso, extraWhere); } 
 		
 		/// <summary>
-		/// Builds the PK from the first element of pks. The extraWhere argument is not passed on.
+		/// extraWhere is passed on with the key. Builds the PK from the first element of pks.
 		/// </summary>
-		public static PeriodoEscluso FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks, dc)); }
+		public static PeriodoEscluso FindByPK(DC dc, object[] pks, string extraWhere = null) { return FindByPK(dc, new PK(pks, dc), extraWhere); }
 		#endregion
 		
 		#region FindByPK - ritorna una proiezione dei campi come object

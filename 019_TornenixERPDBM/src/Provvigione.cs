@@ -163,22 +163,23 @@ namespace Tornenix.ERP.DBM {
 
         /// <summary>Find Entity using the Primary Key.</summary>
         public static Provvigione FindByPK(DC dc, int Id_Provvigione, string extraWhere = null) {
-            // extraWhere is accepted but not applied here, nor in the PK and object[] overloads
-            // that forward to this one. Only the overloads that take a projection add it to the
-            // query.
-            return System.Linq.Queryable.FirstOrDefault(findByPK(dc, Id_Provvigione));
+            // extraWhere, when given, is applied on top of the key filter. Only the overloads that
+            // take a projection add it to the query.
+            var q = findByPK(dc, Id_Provvigione);
+            if (extraWhere != null) q = q.Where(extraWhere);
+            return System.Linq.Queryable.FirstOrDefault(q);
         }
 
         /// <summary>Find Entity using the Primary Key.</summary>
         public static Provvigione FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Id_Provvigione);
+            return FindByPK(dc, pk.Id_Provvigione, extraWhere);
         }
 
         /// <summary>Find Entity using the Primary Key.</summary>
         public static Provvigione FindByPK(DC dc, object[] pks, string extraWhere = null) {
             // Only the first element of pks is read and passed to Convert.ToInt32. An empty array
             // fails there.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>Find Entity using the Primary Key and optional extra filter.</summary>

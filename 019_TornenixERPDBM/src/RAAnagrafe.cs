@@ -128,15 +128,17 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static RAAnagrafe FindByPK(DC dc, string Cd_CF, string extraWhere = null) {
-			return findByPK(dc, Cd_CF).FirstOrDefault();
+			var query = findByPK(dc, Cd_CF);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static RAAnagrafe FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CF);
+			return FindByPK(dc, pk.Cd_CF, extraWhere);
 		}
 
 		public static RAAnagrafe FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>
@@ -806,7 +808,7 @@ namespace Tornenix.ERP.DBM {
 				SendPropertyChanging("Ref_CF");
 				if (previousValue != null) {
 					_Ref_CF.Entity = null;
-					previousValue.Ext_RAAnagrafe = this;
+					previousValue.Ext_RAAnagrafe = null;
 				}
 				_Ref_CF.Entity = value;
 				if (value != null) {

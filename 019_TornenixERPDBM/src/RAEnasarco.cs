@@ -119,6 +119,7 @@ namespace Tornenix.ERP.DBM {
         #region public static RAEnasarco FindByPK(DC dc, Int32 Id_RAEnasarco, string extraWhere = null)
         public static RAEnasarco FindByPK(DC dc, Int32 Id_RAEnasarco, string extraWhere = null) {
             IQueryable<RAEnasarco> query = findByPK(dc, Id_RAEnasarco);
+            if (extraWhere != null) query = query.Where(extraWhere);
             // This returns null when no record has the given Id.
             RAEnasarco result = query.FirstOrDefault();
             return result;
@@ -127,14 +128,14 @@ namespace Tornenix.ERP.DBM {
         
         #region public static RAEnasarco FindByPK(DC dc, RAEnasarco.PK pk, string extraWhere = null)
         public static RAEnasarco FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Id_RAEnasarco);
+            return FindByPK(dc, pk.Id_RAEnasarco, extraWhere);
         }
         #endregion
         
         #region public static RAEnasarco FindByPK(DC dc, object[] pks, string extraWhere = null)
         public static RAEnasarco FindByPK(DC dc, object[] pks, string extraWhere = null) {
             PK pk = new PK(pks, dc);
-            return FindByPK(dc, pk);
+            return FindByPK(dc, pk, extraWhere);
         }
         #endregion
         
@@ -412,10 +413,10 @@ namespace Tornenix.ERP.DBM {
         #region public Binary Ts
         /// <summary>
         /// Ts is the row version that LINQ to SQL generates in the database and uses for optimistic
-        /// concurrency. It is filled back after insert.
+        /// concurrency. It is filled back after insert and update.
         /// </summary>
         [ColumnEx(Length = 8, SqlUserTypeId = 189)]
-        [Column(Storage = "_Ts", DbType = "timestamp Null", IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, IsVersion = true, AutoSync = AutoSync.OnInsert)]
+        [Column(Storage = "_Ts", DbType = "timestamp Null", IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, IsVersion = true, AutoSync = AutoSync.Always)]
         public Binary Ts {
             get { return _Ts; }
             set {

@@ -141,23 +141,24 @@ namespace Tornenix.ERP.DBM
 			return dc.RAMovR.Where(e => e.Id_RAMovR == Id_RAMovR );
 		}
 		/// <summary>
-		/// extraWhere is accepted but not applied by this overload or the PK and object[] overloads
-		/// that delegate to it; only the projection overloads filter with it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static RAMovR FindByPK(DC dc, int Id_RAMovR, string extraWhere = null)
 		{
-			return findByPK(dc, Id_RAMovR).FirstOrDefault();
+			var query = findByPK(dc, Id_RAMovR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static RAMovR FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_RAMovR);
+			return FindByPK(dc, pk.Id_RAMovR, extraWhere);
 		}
 
 		public static RAMovR FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 
-			return FindByPK(dc, new PK(pks));
+			return FindByPK(dc, new PK(pks), extraWhere);
 		}
 
 		/// <summary>

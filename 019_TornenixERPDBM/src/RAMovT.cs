@@ -238,19 +238,21 @@ namespace Tornenix.ERP.DBM {
         public static RAMovT FindByPK(DC dc, int Id_RAMovT, string extraWhere = null)
         {
             // Returns null when no row has this id.
-            return findByPK(dc, Id_RAMovT).FirstOrDefault();
+            var query = findByPK(dc, Id_RAMovT);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static RAMovT FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_RAMovT);
+            return FindByPK(dc, pk.Id_RAMovT, extraWhere);
         }
 
         public static RAMovT FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // Only pks[0] is used and it is converted with Convert.ToInt32. An empty array throws,
             // and any extra elements are ignored.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_RAMovT, string extraWhere = null)

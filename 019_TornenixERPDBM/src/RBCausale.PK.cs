@@ -72,8 +72,10 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static RBCausale FindByPK(DC dc, string CD_RBCausale, string extraWhere = null)
         {
-            // extraWhere is accepted here but not applied; only the projected overloads apply it.
-            return findByPK(dc, CD_RBCausale).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter.
+            var query = findByPK(dc, CD_RBCausale);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -82,7 +84,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static RBCausale FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.CD_RBCausale);
+            return FindByPK(dc, pk.CD_RBCausale, extraWhere);
         }
 
         // #FindByPKoTa
@@ -93,7 +95,7 @@ namespace Tornenix.ERP.DBM
         public static RBCausale FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // Only pks[0] is read, converted with Convert.ToString; an empty array throws.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         // #FindByPKpoT

@@ -210,22 +210,24 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is ignored in this overload and in the two that forward to it; only the
-		/// projection overloads apply it. Returns null when no row matches.
+		/// extraWhere, when given, is applied on top of the key filter. Returns null when no row
+		/// matches.
 		/// </summary>
 		public static RBCausaleConto FindByPK(DC dc, Int32 Id_RBCausaleConto, string extraWhere = null)
 		{
-			return findByPK(dc, Id_RBCausaleConto).FirstOrDefault();
+			var query = findByPK(dc, Id_RBCausaleConto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static RBCausaleConto FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_RBCausaleConto);
+			return FindByPK(dc, pk.Id_RBCausaleConto, extraWhere);
 		}
 
 		public static RBCausaleConto FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 

@@ -203,21 +203,22 @@ namespace Tornenix.ERP.DBM
 
 		public static RBRig FindByPK(DC dc, int Id_RBRig, string extraWhere = null)
 		{
-		    // extraWhere is accepted for signature symmetry but not applied in this overload or
-		    // the PK and array overloads that delegate to it.
-		    return findByPK(dc, Id_RBRig).FirstOrDefault();
+		    // extraWhere, when given, is applied on top of the key filter.
+		    var query = findByPK(dc, Id_RBRig);
+		    if (extraWhere != null) query = query.Where(extraWhere);
+		    return query.FirstOrDefault();
 		}
 
 		public static RBRig FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_RBRig);
+			return FindByPK(dc, pk.Id_RBRig, extraWhere);
 		}
 
 		public static RBRig FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
 			PK pk = new PK(pks, dc);
 
-			return FindByPK(dc, pk);
+			return FindByPK(dc, pk, extraWhere);
 		}
 
 		#endregion

@@ -189,23 +189,25 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static RBRigAgg FindByPK(Tornenix.ERP.DBM.DC dc, int Id_RBRigAgg, string extraWhere = null)
         {
-            return findByPK(dc
+            var query = findByPK(dc
                            	,
                             Id_RBRigAgg
-                           )
+                           );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                           .FirstOrDefault();
         }
 
         public static RBRigAgg FindByPK(Tornenix.ERP.DBM.DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_RBRigAgg);
+            return FindByPK(dc, pk.Id_RBRigAgg, extraWhere);
         }
 
         public static RBRigAgg FindByPK(Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
         {
             // The array is converted through PK, so the same rules apply: only the first element
             // is read and it must convert to Int32.
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
         public static object FindByPK(

@@ -137,19 +137,21 @@ namespace Tornenix.ERP.DBM
 
         public static RRConfig FindByPK(DC dc, string Cd_RRConfig, string extraWhere = null)
         {
-            // The extraWhere parameter is not used in this overload. Only the key filters the
+            // extraWhere, when given, is applied on top of the key filter. Only the key filters the
             // query.
-            return findByPK(dc, Cd_RRConfig).FirstOrDefault();
+            var q = findByPK(dc, Cd_RRConfig);
+            if (extraWhere != null) q = q.Where(extraWhere);
+            return q.FirstOrDefault();
         }
 
         public static RRConfig FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_RRConfig, null);
+            return FindByPK(dc, pk.Cd_RRConfig, extraWhere);
         }
 
         public static RRConfig FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -165,21 +165,22 @@ namespace Tornenix.ERP.DBM
             => dc.RRInfra.Where(e => e.Id_RRInfra == Id_RRInfra);
 		
 		/// <summary>
-		/// extraWhere is ignored in this overload and the PK overload. Only the projection
-		/// overloads apply it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static RRInfra FindByPK(DC dc, int Id_RRInfra, string extraWhere = null)
 		{
-			return findByPK(dc, Id_RRInfra).FirstOrDefault();
+			var query = findByPK(dc, Id_RRInfra);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static RRInfra FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_RRInfra);
+			return FindByPK(dc, pk.Id_RRInfra, extraWhere);
 		}		
 		
 		public static RRInfra FindByPK(DC dc, object[] pks, string extraWhere = null)
-			=> FindByPK(dc, new PK(pks, dc));
+			=> FindByPK(dc, new PK(pks, dc), extraWhere);
 
 		public static object FindByPK(DC dc, string projection, int Id_RRInfra, string extraWhere = null)
 		{

@@ -846,7 +846,9 @@ namespace Tornenix.ERP.DBM
         public static RRRig FindByPK(DC dc, int Id_RRRig, string extraWhere = null)
         {
             // Returns null when no row has the key.
-            return findByPK(dc, Id_RRRig).FirstOrDefault();
+            var query = findByPK(dc, Id_RRRig);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static RRRig FindByPK(DC dc, PK pk, string extraWhere = null)
         {

@@ -268,23 +268,24 @@ namespace Tornenix.ERP.DBM
 
 
 		/// <summary>
-		/// extraWhere is accepted but not applied in this overload or the two below that forward to
-		/// it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static RRTes FindByPK(DC dc, int Id_RRTes, string extraWhere = null)
 		{
-      RRTes Temp = findByPK(dc, Id_RRTes).FirstOrDefault();
+      var query = findByPK(dc, Id_RRTes);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      RRTes Temp = query.FirstOrDefault();
       return Temp;
 		}
 
 		public static RRTes FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-      return FindByPK(dc, pk.Id_RRTes, null);
+      return FindByPK(dc, pk.Id_RRTes, extraWhere);
 		}
 
 		public static RRTes FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-      return FindByPK(dc, new PK(pks , dc), null);
+      return FindByPK(dc, new PK(pks , dc), extraWhere);
     }
 
 

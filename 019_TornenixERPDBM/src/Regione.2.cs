@@ -155,11 +155,12 @@ namespace Tornenix.ERP.DBM
 			String Cd_Regione,
 			String extraWhere = null)
 		{
-			// extraWhere is accepted but not applied by this overload or by the two that delegate
-			// to it. Only the projection variants filter with it.
-			return findByPK(dc,
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc,
 				Cd_Nazione,
-				Cd_Regione).FirstOrDefault();
+				Cd_Regione);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static Regione FindByPK(
@@ -169,7 +170,7 @@ namespace Tornenix.ERP.DBM
 		{
 			return FindByPK(dc,
 				pk.Cd_Nazione,
-				pk.Cd_Regione);
+				pk.Cd_Regione, extraWhere);
 		}
 		
 		public static Regione FindByPK(
@@ -178,7 +179,7 @@ namespace Tornenix.ERP.DBM
 			String extraWhere = null)
 		{
 			return FindByPK(dc,
-				new Regione.PK(pks, dc));
+				new Regione.PK(pks, dc), extraWhere);
 		}
 		#endregion
 

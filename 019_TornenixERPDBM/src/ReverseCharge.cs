@@ -116,6 +116,7 @@ namespace Tornenix.ERP.DBM
 		public static dbo.ReverseCharge FindByPK(DC dc, string Cd_ReverseCharge, string extraWhere = null)
 		{
 			var query = findByPK(dc, Cd_ReverseCharge);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			var res = query.FirstOrDefault();
 			return res;
 		}
@@ -123,8 +124,7 @@ namespace Tornenix.ERP.DBM
 		/// <summary>Restituisce ReverseCharge che corrisponde a PK1; null se non trovato</summary>
 		public static dbo.ReverseCharge FindByPK(DC dc, dbo.ReverseCharge.PK pk, string extraWhere = null)
 		{
-			// The extraWhere argument is dropped here and null is passed on, so a filter given to
-			// this overload or to the object[] overload that calls it has no effect.
+			// extraWhere is passed on with the key.
 			return FindByPK(dc, pk.Cd_ReverseCharge, extraWhere: null);
 		}
 

@@ -117,21 +117,22 @@ namespace Tornenix.ERP.DBM
 
 		public static Ruolo FindByPK(DC dc, int Id_Ruolo, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Ruolo).FirstOrDefault();
+			var query = findByPK(dc, Id_Ruolo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static Ruolo FindByPK(DC dc, Ruolo.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Ruolo, null);
+			return FindByPK(dc, pk.Id_Ruolo, extraWhere);
 		}
 
 		/// <summary>
-		/// extraWhere is not passed on by this overload or by the other plain FindByPK overloads;
-		/// only the projection overloads apply it.
+		/// extraWhere is passed on with the key.
 		/// </summary>
 		public static Ruolo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_Ruolo, string extraWhere = null)

@@ -348,7 +348,9 @@ namespace Tornenix.ERP.DBM
  *  \return SC.
  */        public static SC FindByPK(DC dc, int Id_SC, string extraWhere = null)
         {
-            return findByPK(dc, Id_SC).FirstOrDefault();
+            var query = findByPK(dc, Id_SC);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -361,7 +363,7 @@ namespace Tornenix.ERP.DBM
  *  \return SC.
  */        public static SC FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_SC);
+            return FindByPK(dc, pk.Id_SC, extraWhere);
         }
 
         /// <summary>
@@ -374,7 +376,7 @@ namespace Tornenix.ERP.DBM
  *  \return SC.
  */        public static SC FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks));
+            return FindByPK(dc, new PK(pks), extraWhere);
         }
 
         /// <summary>

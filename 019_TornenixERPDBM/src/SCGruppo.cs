@@ -153,17 +153,19 @@ namespace Tornenix.ERP.DBM
 
 		public static SCGruppo FindByPK(DC dc, int Id_SCGruppo, string extraWhere = null)
 		{
-			return findByPK(dc, Id_SCGruppo).FirstOrDefault();
+			var query = findByPK(dc, Id_SCGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static SCGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_SCGruppo, (string)null);
+			return FindByPK(dc, pk.Id_SCGruppo, extraWhere);
 		}
 
 		public static SCGruppo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), (string)null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc, string projection, int Id_SCGruppo, string extraWhere = null)

@@ -140,22 +140,23 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied on this path. Only the projection overloads use
-		/// it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		static public SCPrevista FindByPK(DC dc, Int32 Id_SCPrevista, String extraWhere=null)
 		{
-			return findByPK(dc, Id_SCPrevista).FirstOrDefault();
+			var query = findByPK(dc, Id_SCPrevista);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		static public SCPrevista FindByPK(DC dc, SCPrevista.PK pk, String extraWhere=null)
 		{
-			return FindByPK(dc, pk.Id_SCPrevista);
+			return FindByPK(dc, pk.Id_SCPrevista, extraWhere);
 		}
 
 		static public SCPrevista FindByPK(DC dc, Object[] pks, String extraWhere=null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		static public Object FindByPK(DC dc, String projection, Int32 Id_SCPrevista, String extraWhere=null)

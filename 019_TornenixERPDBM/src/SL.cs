@@ -106,7 +106,9 @@ namespace Tornenix.ERP.DBM {
 		/// Ricerca dalla chiave primaria (PK).
 		/// </summary>
 		public static SL FindByPK(DC dc, System.String Cd_SL, string extraWhere = null) {
-			return findByPK(dc, Cd_SL).FirstOrDefault<SL>();
+			var query = findByPK(dc, Cd_SL);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault<SL>();
 			// Restituisco la prima riga, anche se ce ne dovesse essere più di una
 		}
 
@@ -114,14 +116,14 @@ namespace Tornenix.ERP.DBM {
 		/// Ricerca dalla chiave primaria (PK).
 		/// </summary>
 		public static SL FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_SL);
+			return FindByPK(dc, pk.Cd_SL, extraWhere);
 		}
 
 		/// <summary>
 		/// Ricerca dalla chiave primaria (PK).
 		/// </summary>
 		public static SL FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		#endregion
 

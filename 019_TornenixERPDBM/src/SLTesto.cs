@@ -130,27 +130,29 @@ namespace Tornenix.ERP.DBM {
 		/// <param name="dc">DataContext-7 instance to use.</param>
 		/// <param name="Cd_SL">Value of the &quot;Cd_SL&quot; part of the PK.</param>
 		/// <param name="Sollecito">Value of the &quot;Sollecito&quot; part of the PK.</param>
-		/// <param name="extraWhere">Not applied.</param>
+		/// <param name="extraWhere">Dynamic linq extra where clause, eg 'Eliminato = false'.</param>
 		/// <returns>A SLTesto instance or <i>null</i> if no record was found.</returns>
 		public static SLTesto FindByPK(DC dc, string Cd_SL, byte Sollecito, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_SL, Sollecito).FirstOrDefault();
+			var query = findByPK(dc, Cd_SL, Sollecito);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		/// <summary>
 		/// Retrieve a single instance of SLTesto by specifing its composite PK.
 		/// </summary>
 		/// <param name="dc">DataContext-7 instance to use.</param>
 		/// <param name="pk">Instance of the PK class (see SLTesto.PK).</param>
-		/// <param name="extraWhere">Not applied.</param>
+		/// <param name="extraWhere">Dynamic linq extra where clause, eg 'Eliminato = false'.</param>
 		/// <returns>A SLTesto instance or <i>null</i> if no record was found.</returns>
 		public static SLTesto FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			// The extraWhere argument is ignored on this path, as the summary states.
-			return FindByPK(dc, pk.Cd_SL, pk.Sollecito, null);
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, pk.Cd_SL, pk.Sollecito, extraWhere);
 		}
 		public static SLTesto FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_SL, byte Sollecito, string extraWhere = null)

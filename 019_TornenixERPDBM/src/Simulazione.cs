@@ -103,15 +103,17 @@ namespace Tornenix.ERP.DBM {
         }
 
         public static Simulazione FindByPK(DC dc, string Cd_Simulazione, string extraWhere = null) {
-            return findByPK(dc, Cd_Simulazione).FirstOrDefault();
+            var query = findByPK(dc, Cd_Simulazione);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static Simulazione FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_Simulazione);
+            return FindByPK(dc, pk.Cd_Simulazione, extraWhere);
         }
 
         public static Simulazione FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

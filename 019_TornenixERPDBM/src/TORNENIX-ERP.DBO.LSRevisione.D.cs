@@ -198,7 +198,8 @@ namespace Tornenix.ERP.DBM
 		public static LSRevisione FindByPK(DC dc, int Id_LSRevisione, string extraWhere = null)
 		{
 
-			var toRet1 = findByPK(dc, Id_LSRevisione); 
+			var toRet1 = findByPK(dc, Id_LSRevisione);
+			if (extraWhere != null) toRet1 = toRet1.Where(extraWhere); 
 
 		
 			// Returns null when no row has this key.
@@ -209,14 +210,14 @@ namespace Tornenix.ERP.DBM
 		#region FindByPK<PK>
 		public static LSRevisione FindByPK(DC dc, LSRevisione.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_LSRevisione);
+			return FindByPK(dc, pk.Id_LSRevisione, extraWhere);
 		}
 		#endregion 
 
 		#region FindByPK<object[]>
 		public static LSRevisione FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new Tornenix.ERP.DBM.LSRevisione.PK(pks, dc));
+			return FindByPK(dc, new Tornenix.ERP.DBM.LSRevisione.PK(pks, dc), extraWhere);
 		}
 		#endregion 
 

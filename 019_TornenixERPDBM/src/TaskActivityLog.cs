@@ -212,7 +212,8 @@ namespace Tornenix.ERP.DBM
 		public static TaskActivityLog FindByPK(DC dc, int Id_TaskActivityLog, string extraWhere = null)
 		{
 			IQueryable<TaskActivityLog> q = findByPK(dc, Id_TaskActivityLog);
-			// The extraWhere parameter is not applied on this path. Only the key filters the
+			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere, when given, is applied on top of the key filter. Only the key filters the
 			// query, and it returns null when no row has this id.
 			return q.FirstOrDefault();
 		}
@@ -223,8 +224,8 @@ namespace Tornenix.ERP.DBM
 		/// <param name="extraWhere">Una stringa nella sintassi DLinq da utilizzarsi eventualmente nella clausola Where.</param>
 		public static TaskActivityLog FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			// extraWhere is not passed on, so the int overload runs without it.
-			return FindByPK(dc, pk.Id_TaskActivityLog);
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, pk.Id_TaskActivityLog, extraWhere);
 		}
 		
 		
@@ -233,7 +234,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// The array goes through the PK(object[]) rule: only the first element is used, and it
 			// is converted to int.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		

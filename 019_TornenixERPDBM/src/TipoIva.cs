@@ -119,7 +119,9 @@ namespace Tornenix.ERP.DBM {
     /// </summary>
     /// <param name="dc">Il DataContext da utilizzare</param>
     public static TipoIva FindByPK(DC dc, string Cd_TipoIva, string extraWhere = null) {
-      return findByPK(dc, Cd_TipoIva).FirstOrDefault();
+      var query = findByPK(dc, Cd_TipoIva);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     
     /// <summary>
@@ -127,7 +129,7 @@ namespace Tornenix.ERP.DBM {
     /// </summary>
     /// <param name="dc">Il DataContext da utilizzare</param>
     public static TipoIva FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Cd_TipoIva );
+      return FindByPK(dc, pk.Cd_TipoIva, extraWhere );
     }
     
     /// <summary>
@@ -135,7 +137,7 @@ namespace Tornenix.ERP.DBM {
     /// </summary>
     /// <param name="dc">Il DataContext da utilizzare</param>
     public static TipoIva FindByPK(DC dc, object[] pks, string extraWhere = null) {
-      return FindByPK(dc, new PK(pks, dc) );
+      return FindByPK(dc, new PK(pks, dc), extraWhere );
     }
     #endregion
     #region Finder per PK, restituisce proiezione

@@ -201,19 +201,20 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is ignored in this overload and in the typed overloads that forward to it.
-        /// Only the projection overloads apply it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static TipoIvaReverseCharge FindByPK( DC dc, string Cd_TipoIva, byte TipoFattura_R, string extraWhere = null ) {
-            return findByPK( dc, Cd_TipoIva, TipoFattura_R ).FirstOrDefault();
+            var query = findByPK( dc, Cd_TipoIva, TipoFattura_R );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static TipoIvaReverseCharge FindByPK( DC dc, PK pk, string extraWhere = null ) {
-          return TipoIvaReverseCharge.FindByPK( dc, pk.Cd_TipoIva, pk.TipoFattura_R );
+          return TipoIvaReverseCharge.FindByPK( dc, pk.Cd_TipoIva, pk.TipoFattura_R, extraWhere );
         }
 
         public static TipoIvaReverseCharge FindByPK( DC dc, object[] pks, string extraWhere = null ) {
-            return TipoIvaReverseCharge.FindByPK( dc, new PK( pks, dc ) );
+            return TipoIvaReverseCharge.FindByPK( dc, new PK( pks, dc ), extraWhere );
         }
 
         /// <summary>

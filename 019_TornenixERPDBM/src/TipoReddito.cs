@@ -237,16 +237,18 @@ namespace Tornenix.ERP.DBM {
         }
 
         /// <summary>
-        /// extraWhere is accepted here but not applied; the lookup filters by code only.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static TipoReddito FindByPK(DC dc, string Cd_TipoReddito, string extraWhere = null) {
-            return findByPK(dc, Cd_TipoReddito).FirstOrDefault();
+            var query = findByPK(dc, Cd_TipoReddito);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static TipoReddito FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_TipoReddito);
+            return FindByPK(dc, pk.Cd_TipoReddito, extraWhere);
         }
         public static TipoReddito FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         /// <summary>

@@ -139,23 +139,24 @@ namespace Tornenix.ERP.DBM {
         /// Return a single value, or null, given the primary, reading all columns
         /// </summary>
         public static CFCliExtraInfo FindByPK(DC dc, string Cd_CFCliExtraInfo, string extraWhere = null) {
-            // extraWhere is not used by this overload or by the PK and array overloads that
-            // forward to it.
-            return findByPK(dc, Cd_CFCliExtraInfo).FirstOrDefault();
+            // extraWhere, when given, is applied on top of the key filter.
+            var query = findByPK(dc, Cd_CFCliExtraInfo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         /// <summary>
         /// Return a single value, or null, given the primary, reading all columns
         /// </summary>
         public static CFCliExtraInfo FindByPK(DC dc, CFCliExtraInfo.PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_CFCliExtraInfo, null);
+            return FindByPK(dc, pk.Cd_CFCliExtraInfo, extraWhere);
         }
         
         /// <summary>
         /// Return a single value, or null, given the primary, reading all columns
         /// </summary>
         public static CFCliExtraInfo FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new CFCliExtraInfo.PK(pks, dc), null);
+            return FindByPK(dc, new CFCliExtraInfo.PK(pks, dc), extraWhere);
         }
         
         /// <summary>

@@ -497,17 +497,19 @@ namespace Tornenix.ERP.DBM
         {
             // Returns null when no row has this key. Only one row can match, because the filter is
             // on the primary key.
-            return findByPK(dc, Id_ARImgWeb).FirstOrDefault();
+            var query = findByPK(dc, Id_ARImgWeb);
+            if (extraWhere != null) query = global::Tornenix.Linq.Dynamic.DynamicQueryable.Where(query, extraWhere, new object[0]);
+            return query.FirstOrDefault();
         }
 
         public static global::Tornenix.ERP.DBM.ARImgWeb FindByPK(global::Tornenix.ERP.DBM.DC dc, PK pk, string extraWhere = null)
         {
-            return global::Tornenix.ERP.DBM.ARImgWeb.FindByPK(dc, pk.Id_ARImgWeb, null);
+            return global::Tornenix.ERP.DBM.ARImgWeb.FindByPK(dc, pk.Id_ARImgWeb, extraWhere);
         }
 
         public static global::Tornenix.ERP.DBM.ARImgWeb FindByPK(global::Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
 
         public static object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_ARImgWeb, string extraWhere = null)

@@ -125,22 +125,23 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// extraWhere is accepted but not applied by this overload or the PK and object[] overloads
-		/// that forward to it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static FTELog FindByPK(DC dc, int Id_FTELog, string extraWhere = null)
 		{
-			return findByPK(dc, Id_FTELog).FirstOrDefault();
+			var query = findByPK(dc, Id_FTELog);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static FTELog FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_FTELog);
+			return FindByPK(dc, pk.Id_FTELog, extraWhere);
 		}
 
 		public static FTELog FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -544,8 +544,9 @@ namespace Tornenix.ERP.DBM
             int Id_ParcR,
             string extraWhere = null
         ) =>
-            global::System.Linq.Queryable.FirstOrDefault(findByPK(dc,
-                                                                 Id_ParcR));
+            global::System.Linq.Queryable.FirstOrDefault(extraWhere == null ? findByPK(dc,
+                                                                 Id_ParcR) : findByPK(dc,
+                                                                 Id_ParcR).Where(extraWhere));
 
         /// <summary>
         /// Carica un ParcR in base al proprio PK.
@@ -558,7 +559,7 @@ namespace Tornenix.ERP.DBM
             PK pk,
             string extraWhere = null
         ) =>
-            FindByPK(dc, pk.Id_ParcR);
+            FindByPK(dc, pk.Id_ParcR, extraWhere);
 
         /// <summary>
         /// Carica un ParcR in base al proprio PK.
@@ -571,7 +572,7 @@ namespace Tornenix.ERP.DBM
             object[] pks,
             string extraWhere = null
         ) =>
-            FindByPK(dc, new PK(pks, dc));
+            FindByPK(dc, new PK(pks, dc), extraWhere);
 
         /// <summary>
         /// Carica una classe in base al proprio PK.

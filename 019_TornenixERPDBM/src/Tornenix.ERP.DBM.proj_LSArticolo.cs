@@ -105,15 +105,17 @@ namespace Tornenix.ERP.DBM
 		#region [--- PK Method: FindByPK() ---]
 		public static LSArticolo FindByPK(DC dc, int Id_LSArticolo, string extraWhere = null)
 		{
-			return findByPK(dc, Id_LSArticolo).FirstOrDefault();
+			var query = findByPK(dc, Id_LSArticolo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static LSArticolo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_LSArticolo);
+			return FindByPK(dc, pk.Id_LSArticolo, extraWhere);
 		}
 		public static LSArticolo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		#endregion
 

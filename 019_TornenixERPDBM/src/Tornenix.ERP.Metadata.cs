@@ -210,15 +210,17 @@ namespace Tornenix.ERP.DBM {
         }
         
         /// <summary>
-        /// extraWhere is not applied in this overload. For a filtered lookup, use the overloads
-        /// that take a projection.
+        /// extraWhere, when given, is applied on top of the key filter. For a filtered lookup, use
+        /// the overloads that take a projection.
         /// </summary>
         public static Provincia FindByPK(DC dc, string Cd_Nazione, string Cd_Provincia, string extraWhere = null) {
-            return findByPK(dc, Cd_Nazione, Cd_Provincia).FirstOrDefault();
+            var query = findByPK(dc, Cd_Nazione, Cd_Provincia);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         
         public static Provincia FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_Nazione, pk.Cd_Provincia, null);
+            return FindByPK(dc, pk.Cd_Nazione, pk.Cd_Provincia, extraWhere);
         }
         
         /// <summary>
@@ -226,7 +228,7 @@ namespace Tornenix.ERP.DBM {
         /// second.
         /// </summary>
         public static Provincia FindByPK(DC dc, object[] pks, string extraWhere = null) {
-            return FindByPK(dc, new PK(pks, dc), null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         
         /// <summary>

@@ -122,17 +122,19 @@ namespace Tornenix.ERP.DBM
 
 		public static Tributo FindByPK(DC dc, System.String Cd_Tributo, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_Tributo).FirstOrDefault();
+			var query = findByPK(dc, Cd_Tributo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static Tributo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_Tributo, (string)null);
+			return FindByPK(dc, pk.Cd_Tributo, extraWhere);
 		}
 
 		public static Tributo FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		/// <summary>

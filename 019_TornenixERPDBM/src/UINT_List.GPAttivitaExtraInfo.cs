@@ -115,17 +115,18 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is accepted for symmetry but ignored by the typed overloads; only the
-        /// projected overloads apply it.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static GPAttivitaExtraInfo FindByPK(DC dc, global::System.Int32 Id_GPAttivita, global::System.Int32 Id_GPExtraInfo, string extraWhere = null)
         {
-          return findByPK(dc, Id_GPAttivita, Id_GPExtraInfo).FirstOrDefault<GPAttivitaExtraInfo>();
+          var query = findByPK(dc, Id_GPAttivita, Id_GPExtraInfo);
+          if (extraWhere != null) query = query.Where(extraWhere);
+          return query.FirstOrDefault<GPAttivitaExtraInfo>();
         }
     
         public static GPAttivitaExtraInfo FindByPK(DC dc, GPAttivitaExtraInfo.PK pk, string extraWhere = null)
         {
-          return GPAttivitaExtraInfo.FindByPK(dc, pk.Id_GPAttivita, pk.Id_GPExtraInfo);
+          return GPAttivitaExtraInfo.FindByPK(dc, pk.Id_GPAttivita, pk.Id_GPExtraInfo, extraWhere);
         }
     
         public static GPAttivitaExtraInfo FindByPK(DC dc, object[] pks, string extraWhere = null)

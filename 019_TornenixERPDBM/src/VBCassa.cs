@@ -417,9 +417,9 @@ namespace Tornenix.ERP.DBM
 		/// <returns></returns>
 		public static VBCassa FindByPK(DC dc, string Cd_VBCassa, string extraWhere = null)
 		{
-			// The single-row lookup filters on the key only; the extraWhere argument is not passed
-			// to the query.
+			// extraWhere, when given, is applied on top of the key filter.
 			var q = findByPK(dc, Cd_VBCassa);
+			if (extraWhere != null) q = q.Where(extraWhere);
 			return q.FirstOrDefault();
 		}
 
@@ -431,8 +431,8 @@ namespace Tornenix.ERP.DBM
 		/// <returns></returns>
 		public static VBCassa FindByPK(DC dc, VBCassa.PK pk, string extraWhere = null)
 		{
-			// The extraWhere argument is not passed on from this overload either.
-			return FindByPK(dc, pk.Cd_VBCassa);
+			// extraWhere is passed on with the key.
+			return FindByPK(dc, pk.Cd_VBCassa, extraWhere);
 		}
 
 		/// <summary>
@@ -445,7 +445,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// The array is turned into a key through PK(object[]), so a null first element is
 			// looked up as an empty string.
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 

@@ -294,21 +294,22 @@ namespace Tornenix.ERP.DBM
 
     public static VBCliente FindByPK(DC dc, string Cd_VBCliente, string extraWhere = null)
     {
-      var r = findByPK(dc, Cd_VBCliente)
+      var query = findByPK(dc, Cd_VBCliente);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      var r = query
         .FirstOrDefault();
       return r;
     }
     /// <summary>
-    /// extraWhere is accepted but not passed on, so these overloads always filter by primary key
-    /// only.
+    /// extraWhere is passed on with the key.
     /// </summary>
     public static VBCliente FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Cd_VBCliente);
+      return FindByPK(dc, pk.Cd_VBCliente, extraWhere);
     }
     public static VBCliente FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pks, dc));
+      return FindByPK(dc, new PK(pks, dc), extraWhere);
     }
 
     /// <summary>

@@ -207,7 +207,9 @@ namespace Tornenix.ERP.DBM {
 		public static VBReparto FindByPK(DC dc, string Cd_VBReparto, string extraWhere = null)
 		{
 			// FirstOrDefault returns null when no department has the code.
-			return findByPK(dc, Cd_VBReparto).FirstOrDefault();
+			var query = findByPK(dc, Cd_VBReparto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
         /// <summary>
@@ -217,7 +219,7 @@ namespace Tornenix.ERP.DBM {
         /// <param name="extraWhere">Filtro extra se da aggiungere alla query di base, se <c>null</c> non è applicato. </param>
         public static VBReparto FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_VBReparto);
+            return FindByPK(dc, pk.Cd_VBReparto, extraWhere);
         }
 
         /// <summary>
@@ -227,7 +229,7 @@ namespace Tornenix.ERP.DBM {
         /// <param name="extraWhere">Filtro extra se da aggiungere alla query di base, se <c>null</c> non è applicato. </param>
         public static VBReparto FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		/// <summary>
 		/// Restituisce come oggetto anonimo i valori campi indicati nell'azione di join con l'entità impostata in base ai valori chiave passati per parametro.

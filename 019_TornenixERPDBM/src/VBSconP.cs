@@ -128,22 +128,23 @@ namespace Tornenix.ERP.DBM {
 		} // findByPK
 
 		/// <summary>
-		/// The extraWhere argument is accepted but not applied in this overload or in the PK and
-		/// array overloads that delegate to it; only the projection overloads use it.
+		/// extraWhere, when given, is applied on top of the key filter.
 		/// </summary>
 		public static VBSconP FindByPK(DC dc, global::System.Int32 Id_VBSconP, string extraWhere = null)
 		{ 
-			return findByPK(dc, Id_VBSconP).FirstOrDefault();
+			var query = findByPK(dc, Id_VBSconP);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		} // FindByPK 
 
 		public static VBSconP FindByPK(DC dc, VBSconP.PK pk, string extraWhere = null)
 		{ 
-			return FindByPK(dc, pk.Id_VBSconP);
+			return FindByPK(dc, pk.Id_VBSconP, extraWhere);
 		} // FindByPK 
 
 		public static VBSconP FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{ 
-			return FindByPK(dc, new VBSconP.PK(pks, dc));
+			return FindByPK(dc, new VBSconP.PK(pks, dc), extraWhere);
 		} // FindByPK 
 		
 		public static object FindByPK(DC dc, string projection, global::System.Int32 Id_VBSconP, string extraWhere = null)

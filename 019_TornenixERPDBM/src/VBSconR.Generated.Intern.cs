@@ -125,14 +125,14 @@ namespace Tornenix.ERP.DBM {
 
     /*El "extraWhere" se utiliza de manera especifica desde clases o funcionalidad concreta, no genéricamente.*/
     public static VBSconR FindByPK(Tornenix.ERP.DBM.DC dc, int Id_VBSconR, string extraWhere = null)
-    { return findByPK(dc, Id_VBSconR).FirstOrDefault(); }
+    { var query = findByPK(dc, Id_VBSconR); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
     /// <summary>
     /// Only the key field of the PK is used.
     /// </summary>
     public static VBSconR FindByPK(Tornenix.ERP.DBM.DC dc, Tornenix.ERP.DBM.VBSconR.PK pk, string extraWhere = null)
-    { return FindByPK(dc, pk.Id_VBSconR); }
+    { return FindByPK(dc, pk.Id_VBSconR, extraWhere); }
     public static VBSconR FindByPK(Tornenix.ERP.DBM.DC dc, object[] pks, string extraWhere = null)
-    { return FindByPK(dc, new PK(pks, dc)); }
+    { return FindByPK(dc, new PK(pks, dc), extraWhere); }
 
     public static object FindByPK(Tornenix.ERP.DBM.DC dc, string projection, int Id_VBSconR, string extraWhere = null)
     { 

@@ -160,14 +160,17 @@ namespace Tornenix.ERP.DBM
 
 		public static VL FindByPK(DC dc, String Cd_VL, string extraWhere=null)
 		{
-			// extraWhere is accepted but not passed on; only the key decides which record is
-			// returned.
-			return findByPK(dc, Cd_VL).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Cd_VL);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static VL FindByPK(DC dc, PK pk, string extraWhere=null)
 		{
-			return findByPK(dc, pk.Cd_VL).FirstOrDefault();
+			var query = findByPK(dc, pk.Cd_VL);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -176,7 +179,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static VL FindByPK(DC dc, object[] pks, string extraWhere=null)
 		{
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 
 		/// <summary>

@@ -95,19 +95,21 @@ namespace Tornenix.ERP.DBM
 		/// <summary>Reperimento istanza.</summary>
 		public static VLFixing FindByPK(DC dc, string Cd_VL,System.DateTime Data, string extraWhere = null)
 		{
-		    return findByPK(dc,Cd_VL,Data).FirstOrDefault();
+		    var query = findByPK(dc,Cd_VL,Data);
+		    if (extraWhere != null) query = query.Where(extraWhere);
+		    return query.FirstOrDefault();
 		}
 		
 		/// <summary>Reperimento istanza.</summary>
 		public static VLFixing FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-		    return FindByPK(dc,pk.Cd_VL,pk.Data);
+		    return FindByPK(dc,pk.Cd_VL,pk.Data, extraWhere);
 		}
 		
 		/// <summary>Reperimento istanza.</summary>
 		public static VLFixing FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-		    return FindByPK(dc,new PK(pks, dc));
+		    return FindByPK(dc,new PK(pks, dc), extraWhere);
 		}
 		
 		
@@ -129,8 +131,7 @@ namespace Tornenix.ERP.DBM
 				query = query.Where(extraWhere);
 			}
 			
-			// This returns null when no row matches. extraWhere is not applied by the
-			// entity-returning FindByPK overloads.
+			// This returns null when no row matches.
 			return query.ToList<object>().FirstOrDefault();
 		}
 		

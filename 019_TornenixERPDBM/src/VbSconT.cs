@@ -271,7 +271,9 @@ namespace Tornenix.ERP.DBM
         public static VBSconT FindByPK(DC dc, int Id_VBSconT, string extraWhere = null)
         {
             // Returns null when no row has this key.
-            return findByPK(dc, Id_VBSconT).FirstOrDefault();
+            var query = findByPK(dc, Id_VBSconT);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>

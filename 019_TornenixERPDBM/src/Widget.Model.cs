@@ -176,9 +176,11 @@ namespace Tornenix.ERP.DBM
 
 	    public static Widget FindByPK(DC dc, string Nome, string extraWhere = null) 
         {
-			// The primary key means at most one row matches; FirstOrDefault returns null when none
-			// does. extraWhere is accepted but not applied in this overload.
-			var result = findByPK(dc, Nome).FirstOrDefault();
+			// extraWhere, when given, is applied on top of the key filter. The primary key means at
+			// most one row matches;
+			var query = findByPK(dc, Nome);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			var result = query.FirstOrDefault();
 			return result;
     	}
 	

@@ -176,17 +176,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static AE_NaturaGiuridica FindByPK(DC dc, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_AE_NaturaGiuridica).FirstOrDefault();
+			var query = findByPK(dc, Cd_AE_NaturaGiuridica);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static AE_NaturaGiuridica FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_AE_NaturaGiuridica);
+			return FindByPK(dc, pk.Cd_AE_NaturaGiuridica, extraWhere);
 		}
 
         public static AE_NaturaGiuridica FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
 		public static object FindByPK(DC dc, string projection, string Cd_AE_NaturaGiuridica, string extraWhere = null)

@@ -152,18 +152,20 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static  CAP FindByPK(DC dc, int Id_CAP, string extraWhere = null)
 		{
-			return findByPK(dc, Id_CAP).FirstOrDefault();
+			var query = findByPK(dc, Id_CAP);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 
 		public static  CAP FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return  FindByPK(dc,   pk.Id_CAP);
+			return  FindByPK(dc,   pk.Id_CAP, extraWhere);
 		}
 
 		public static  CAP FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-		return FindByPK(dc, new PK(pk));
+		return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static Object FindByPK(DC dc, string projection, int Id_CAP, string extraWhere = null)

@@ -218,15 +218,17 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		#region FindByPK
 		public static CARig FindByPK(DC dc, int Id_CARig, string extraWhere=null) {
-			return findByPK(dc, Id_CARig).FirstOrDefault();
+			var query = findByPK(dc, Id_CARig);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 			public static CARig FindByPK(DC dc, PK pk, string extraWhere=null) {
-				return FindByPK(dc, pk.Id_CARig);
+				return FindByPK(dc, pk.Id_CARig, extraWhere);
 			}
 
 			public static CARig FindByPK(DC dc, object[] pk, string extraWhere=null) {
-				return FindByPK(dc, new PK(pk));
+				return FindByPK(dc, new PK(pk), extraWhere);
 			}
 		#endregion FindByPK
 

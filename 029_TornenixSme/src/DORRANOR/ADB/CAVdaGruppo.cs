@@ -205,18 +205,20 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static CAVdaGruppo FindByPK(DC dc, int Id_CAVdaGruppo, string extraWhere = null)
         {
-			return findByPK(dc, Id_CAVdaGruppo)
+			var query = findByPK(dc, Id_CAVdaGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
         }
 
         public static CAVdaGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CAVdaGruppo);
+            return FindByPK(dc, pk.Id_CAVdaGruppo, extraWhere);
         }
 
         public static CAVdaGruppo FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_CAVdaGruppo, string extraWhere = null)

@@ -104,15 +104,17 @@ namespace Tornenix.Sme.QDM.ADB {
 			return dc.CGRegistro.Where(e => e.Cd_CGRegistro == Cd_CGRegistro);
 		}
 		public static CGRegistro FindByPK(DC dc, string Cd_CGRegistro, string extraWhere=null) {
-			return findByPK(dc, Cd_CGRegistro).FirstOrDefault();
+			var query = findByPK(dc, Cd_CGRegistro);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 
 		public static CGRegistro FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CGRegistro);
+			return FindByPK(dc, pk.Cd_CGRegistro, extraWhere);
 		}
 		public static CGRegistro FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		#region FindEx

@@ -200,17 +200,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string Cd_CSGruppo, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CSGruppo).FirstOrDefault();
+			var query = findByPK(dc, Cd_CSGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, Tornenix.Sme.QDM.ADB.CSGruppo.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CSGruppo);
+			return FindByPK(dc, pk.Cd_CSGruppo, extraWhere);
 		}
 
 		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new Tornenix.Sme.QDM.ADB.CSGruppo.PK(pk));
+			return FindByPK(dc, new Tornenix.Sme.QDM.ADB.CSGruppo.PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)

@@ -122,15 +122,17 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
     
     // Static Select methods
     public static DBCiclo FindByPK(DC dc, int Id_DBCiclo, string extraWhere = null) { 
-         return findByPK(dc, Id_DBCiclo).FirstOrDefault();
+         var query = findByPK(dc, Id_DBCiclo);
+         if (extraWhere != null) query = query.Where(extraWhere);
+         return query.FirstOrDefault();
     }
 
 	public static DBCiclo FindByPK(DC dc, PK pk, string extraWhere = null) {
-		return FindByPK(dc, pk.Id_DBCiclo, null);
+		return FindByPK(dc, pk.Id_DBCiclo, extraWhere);
 	}
 
 	public static DBCiclo FindByPK(DC dc, object[] pk, string extraWhere = null) {
-		return FindByPK(dc, new PK(pk), null);
+		return FindByPK(dc, new PK(pk), extraWhere);
 	}
 
 	/// <summary>

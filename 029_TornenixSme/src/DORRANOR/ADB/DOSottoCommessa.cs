@@ -254,18 +254,20 @@ namespace Tornenix.Sme.QDM.ADB
         static public DOSottoCommessa FindByPK(DC dc, String Cd_DOSottoCommessa, String extraWhere=null)
         {
             // Returns null when no row has this key.
-            return findByPK(dc: dc, Cd_DOSottoCommessa: Cd_DOSottoCommessa)
+            var query = findByPK(dc: dc, Cd_DOSottoCommessa: Cd_DOSottoCommessa);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                 .FirstOrDefault();
         }
 
         static public DOSottoCommessa FindByPK(DC dc, DOSottoCommessa.PK pk, String extraWhere=null)
         {
-            return FindByPK(dc: dc, Cd_DOSottoCommessa: pk.Cd_DOSottoCommessa);
+            return FindByPK(dc: dc, Cd_DOSottoCommessa: pk.Cd_DOSottoCommessa, extraWhere: extraWhere);
         }
 
         static public DOSottoCommessa FindByPK(DC dc, object[] pk, String extraWhere=null)
         {
-            return FindByPK(dc: dc, pk: new DOSottoCommessa.PK(pk));
+            return FindByPK(dc: dc, pk: new DOSottoCommessa.PK(pk), extraWhere: extraWhere);
         }
 
         /// <summary>

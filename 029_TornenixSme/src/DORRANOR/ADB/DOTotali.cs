@@ -222,15 +222,17 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Looks up a row by its key. Returns null when no row matches.
 		/// </summary>
 		public static DOTotali FindByPK(DC dc, int Id_DOTes, string extraWhere = null)  {
-			return findByPK(dc, Id_DOTes).FirstOrDefault();
+			var query = findByPK(dc, Id_DOTes);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		 
 		public static DOTotali FindByPK(DC dc, DOTotali.PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_DOTes);
+			return FindByPK(dc, pk.Id_DOTes, extraWhere);
 		}
 
 		public static DOTotali FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc, string projection, int Id_DOTes, string extraWhere = null)  {
@@ -1362,7 +1364,7 @@ namespace Tornenix.Sme.QDM.ADB {
 					if ((previousValue != null))
 					{
 						this._Ref_DOTes.Entity = null;
-						previousValue.Ext_DOTotali = this;
+						previousValue.Ext_DOTotali = null;
 					}
 
 					this._Ref_DOTes.Entity = value;

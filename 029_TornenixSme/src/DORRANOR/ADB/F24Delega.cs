@@ -294,7 +294,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static F24Delega FindByPK(DC dc, int Id_F24Delega, string extraWhere = null)
 		{
 			// Null when no record has this key.
-			return findByPK(dc, Id_F24Delega).FirstOrDefault();
+			var query = findByPK(dc, Id_F24Delega);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static F24Delega FindByPK(DC dc, PK pk, string extraWhere = null)

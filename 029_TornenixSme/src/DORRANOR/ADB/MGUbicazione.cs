@@ -228,17 +228,19 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static MGUbicazione FindByPK(DC dc, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null)
     {
-      return findByPK(dc, Cd_MG, Cd_MGUbicazione).FirstOrDefault();
+      var query = findByPK(dc, Cd_MG, Cd_MGUbicazione);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static MGUbicazione FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Cd_MG, pk.Cd_MGUbicazione, null);
+      return FindByPK(dc, pk.Cd_MG, pk.Cd_MGUbicazione, extraWhere);
     }
 
     public static MGUbicazione FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk), null);
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     /// <summary>

@@ -302,7 +302,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns>Istanza individuata (o null).</returns>
         public static Nazione FindByPK(DC dc, string Cd_Nazione, string extraWhere = null)
         {
-            return findByPK(dc, Cd_Nazione).FirstOrDefault();
+            var query = findByPK(dc, Cd_Nazione);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -327,7 +329,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns>Istanza individuata (o null).</returns>
         public static Nazione FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

@@ -251,7 +251,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static PRCal FindByPK(DC dc, string Cd_PRCal, string extraWhere = null)
 		{
 			// The key is unique, so at most one row matches; null means no calendar has this code.
-			var q = findByPK(dc, Cd_PRCal).FirstOrDefault();
+			var query = findByPK(dc, Cd_PRCal);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			var q = query.FirstOrDefault();
 
 			return q;
 		}
@@ -263,7 +265,7 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static PRCal FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_PRCal, string extraWhere = null)

@@ -122,9 +122,9 @@ namespace Tornenix.Sme.QDM.ADB
 			return dc.PRCausaleScarto.Where(e => e.Cd_PRCausaleScarto == Cd_PRCausaleScarto);
 		}
 		
-		public static PRCausaleScarto FindByPK(DC dc, String Cd_PRCausaleScarto, string extraWhere = null) { return findByPK(dc, Cd_PRCausaleScarto).FirstOrDefault(); }
-		public static PRCausaleScarto FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_PRCausaleScarto); }
-		public static PRCausaleScarto FindByPK(DC dc, Object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk)); }
+		public static PRCausaleScarto FindByPK(DC dc, String Cd_PRCausaleScarto, string extraWhere = null) { var query = findByPK(dc, Cd_PRCausaleScarto); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
+		public static PRCausaleScarto FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_PRCausaleScarto, extraWhere); }
+		public static PRCausaleScarto FindByPK(DC dc, Object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
 		public static Object FindByPK(DC dc, string projection, String Cd_PRCausaleScarto, string extraWhere = null)
 		{
 			IQueryable pks = findByPK(dc, Cd_PRCausaleScarto);

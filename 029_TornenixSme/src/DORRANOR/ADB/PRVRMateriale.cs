@@ -262,6 +262,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
 			// This returns null when no row has this key.
 			IQueryable<PRVRMateriale> qry = findByPK(dc, Id_PRVRMateriale);
+			if (extraWhere != null) qry = qry.Where(extraWhere);
 			return qry.FirstOrDefault();
 		}
 		/// <summary>
@@ -271,7 +272,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="extraWhere">Condizione da accodare in AND alla chiave primaria.</param>
 		public static PRVRMateriale FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-			return FindByPK(dc, pk.Id_PRVRMateriale);
+			return FindByPK(dc, pk.Id_PRVRMateriale, extraWhere);
 		}
 		/// <summary>
 		/// Cerca nel database un'istanza con la chiave primaria specificata.
@@ -280,7 +281,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="extraWhere">Condizione da accodare in AND alla chiave primaria.</param>
 		public static PRVRMateriale FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -123,18 +123,20 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static PRVRScarto FindByPK(DC dc, string Cd_PRCausaleScarto,Int32 Id_PRVRAttivita, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_PRCausaleScarto,Id_PRVRAttivita)
+			var query = findByPK(dc, Cd_PRCausaleScarto,Id_PRVRAttivita);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
 		public static PRVRScarto FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_PRCausaleScarto,pk.Id_PRVRAttivita, null);
+			return FindByPK(dc, pk.Cd_PRCausaleScarto,pk.Id_PRVRAttivita, extraWhere);
 		}
 
 		public static PRVRScarto FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_PRCausaleScarto,Int32 Id_PRVRAttivita, string extraWhere = null)

@@ -320,19 +320,21 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		public static Provvigione FindByPK(DC dc, int Id_Provvigione, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Provvigione).FirstOrDefault();
+			var query = findByPK(dc, Id_Provvigione);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static Provvigione FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			return FindByPK(dc, 
 				pk.Id_Provvigione, 
-			null);
+			extraWhere);
 		}
 
 		public static Provvigione FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 

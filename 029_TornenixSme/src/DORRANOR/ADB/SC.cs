@@ -737,17 +737,19 @@ namespace Tornenix.Sme.QDM.ADB
         public static SC FindByPK(DC dc, int Id_SC, string extraWhere = null)
         {
             // Returns null when no row has this key.
-            return findByPK(dc, Id_SC).FirstOrDefault();
+            var query = findByPK(dc, Id_SC);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static SC FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc , pk.Id_SC , null );
+            return FindByPK(dc , pk.Id_SC , extraWhere );
         }
 
         public static SC FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc , new PK(pk) , null );
+            return FindByPK(dc , new PK(pk) , extraWhere );
         }
 
         /// <summary>

@@ -129,17 +129,19 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static SCGruppo FindByPK(DC dc, Int32 Id_SCGruppo, string extraWhere = null)
         {
-            return findByPK(dc, Id_SCGruppo).FirstOrDefault();
+            var query = findByPK(dc, Id_SCGruppo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static SCGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_SCGruppo);
+            return FindByPK(dc, pk.Id_SCGruppo, extraWhere);
         }
 
         public static SCGruppo FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

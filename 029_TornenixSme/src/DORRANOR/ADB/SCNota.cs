@@ -122,17 +122,19 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static SCNota FindByPK(DC dc, Int32 Id_Nota, string extraWhere = null)
         {
-            return findByPK(dc, Id_Nota).FirstOrDefault();
+            var query = findByPK(dc, Id_Nota);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static SCNota FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_Nota);
+            return FindByPK(dc, pk.Id_Nota, extraWhere);
         }
 
         public static SCNota FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

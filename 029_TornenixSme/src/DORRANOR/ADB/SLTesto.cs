@@ -178,6 +178,7 @@ namespace Tornenix.Sme.QDM.ADB
     public static SLTesto FindByPK(DC dc, string Cd_SL, byte Sollecito, string extraWhere = null)
     {
       var result = findByPK(dc, Cd_SL, Sollecito);
+      if (extraWhere != null) result = result.Where(extraWhere);
       // The full primary key is matched, so there is at most one row. The result is null when none
       // is found.
       return result.FirstOrDefault();

@@ -436,17 +436,19 @@ namespace Tornenix.Sme.QDM.ADB
 			public static VBCassa FindByPK(DC dc, string Cd_VBCassa, string extraWhere = null)
 			{
 				// Returns null when no row has this code.
-				return findByPK(dc, Cd_VBCassa).FirstOrDefault();
+				var query = findByPK(dc, Cd_VBCassa);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return query.FirstOrDefault();
 			}
 			public static VBCassa FindByPK(DC dc, PK pk, string extraWhere = null)
 			{
-				return FindByPK(dc, pk.Cd_VBCassa);
+				return FindByPK(dc, pk.Cd_VBCassa, extraWhere);
 			}
 			public static VBCassa FindByPK(DC dc, object[] pk, string extraWhere = null)
 			{
 				// The array goes through PK(object[]), so the same rules on length and element
 				// type apply.
-				return FindByPK(dc, new PK(pk));
+				return FindByPK(dc, new PK(pk), extraWhere);
 			}
 			
 			/// SELECT <projection> FROM x WHERE pk=<pk> [and <extraWhere>] or NULL (ritorna il primo record della projection) 

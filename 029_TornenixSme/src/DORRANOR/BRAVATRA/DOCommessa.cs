@@ -261,7 +261,9 @@ namespace Tornenix.Sme.QDM.ADB
         public static DOCommessa FindByPK(DC dc, string Cd_DOCommessa, string extraWhere = null)
         {
             // This returns null when no row has this key.
-            return findByPK(dc, Cd_DOCommessa).FirstOrDefault();
+            var query = findByPK(dc, Cd_DOCommessa);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>

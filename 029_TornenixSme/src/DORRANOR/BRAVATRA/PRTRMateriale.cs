@@ -1000,17 +1000,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static PRTRMateriale FindByPK(DC dc, int Id_PRTRMateriale, string extraWhere = null)
 		{
-			return findByPK(dc, Id_PRTRMateriale).FirstOrDefault();
+			var query = findByPK(dc, Id_PRTRMateriale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static PRTRMateriale FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_PRTRMateriale, null);
+			return FindByPK(dc, pk.Id_PRTRMateriale, extraWhere);
 		}
 
 		public static PRTRMateriale FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

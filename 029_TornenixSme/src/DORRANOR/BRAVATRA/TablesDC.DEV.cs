@@ -244,7 +244,9 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static CARicSez FindByPK(DC dc, System.Guid Ud_CARicSez, string extraWhere = null)
         {
-            return System.Linq.Queryable.FirstOrDefault(findByPK(dc, Ud_CARicSez));
+            var query = findByPK(dc, Ud_CARicSez);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return System.Linq.Queryable.FirstOrDefault(query);
         }
 
         public static CARicSez FindByPK(DC dc, CARicSez.PK pk, string extraWhere = null)

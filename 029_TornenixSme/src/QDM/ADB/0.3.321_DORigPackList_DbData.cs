@@ -214,20 +214,22 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static DORigPackList FindByPK( DC dc, int Id_DORigPackList, string extraWhere = null ) {
-			var result = findByPK( dc, Id_DORigPackList).FirstOrDefault();
+			var query = findByPK( dc, Id_DORigPackList);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			var result = query.FirstOrDefault();
 
 			return result;
 		}
 
 		public static DORigPackList FindByPK( DC dc, PK pk, string extraWhere = null ) {
-			var result = FindByPK( dc, pk.Id_DORigPackList, null );
+			var result = FindByPK( dc, pk.Id_DORigPackList, extraWhere );
 
 			return result;
 		}
 
 		public static DORigPackList FindByPK( DC dc, object[] pk, string extraWhere = null ) {
 			var pkStrong = new PK( pk );
-			var result = FindByPK( dc, pkStrong, null );
+			var result = FindByPK( dc, pkStrong, extraWhere );
 
 			return result;
 		}

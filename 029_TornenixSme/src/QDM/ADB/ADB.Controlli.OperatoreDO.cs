@@ -221,7 +221,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static OperatoreDO FindByPK(DC dc, string Cd_DO, int Id_Operatore, string extraWhere = null)
 		{
 			// Null when no row matches the key.
-			return findByPK(dc, Cd_DO, Id_Operatore).FirstOrDefault();
+			var query = findByPK(dc, Cd_DO, Id_Operatore);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 
@@ -231,14 +233,14 @@ namespace Tornenix.Sme.QDM.ADB
 		public static OperatoreDO FindByPK(DC dc, OperatoreDO.PK pk, string extraWhere = null)
 		{ 
 			 // (Primary Key Property\Parameter) -----------------------------------------
-			return FindByPK(dc, pk.Cd_DO, pk.Id_Operatore, null);
+			return FindByPK(dc, pk.Cd_DO, pk.Id_Operatore, extraWhere);
 		}
 		/// <summary>
 		/// Overload di FindByPK utilizzando PK generico
 		/// </summary>
 		public static OperatoreDO FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		#endregion
 

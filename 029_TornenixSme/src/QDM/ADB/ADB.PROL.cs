@@ -216,15 +216,17 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static PROL FindByPK(DC dc, int Id_PROL, string extraWhere = null) {
-			return findByPK(dc, Id_PROL).FirstOrDefault();
+			var query = findByPK(dc, Id_PROL);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static PROL FindByPK(DC dc, PROL.PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_PROL, null);
+			return FindByPK(dc, pk.Id_PROL, extraWhere);
 		}
 
 		public static PROL FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PROL.PK(pk), null);
+			return FindByPK(dc, new PROL.PK(pk), extraWhere);
 		}
 
 		public static Object FindByPK(DC dc, string projection, int Id_PROL, string extraWhere = null) {

@@ -306,17 +306,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static VBCliente FindByPK(DC dc, string Cd_VBCliente, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_VBCliente).FirstOrDefault();
+			var query = findByPK(dc, Cd_VBCliente);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static VBCliente FindByPK(DC dc, VBCliente.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_VBCliente);
+			return FindByPK(dc, pk.Cd_VBCliente, extraWhere);
 		}
 
 		public static VBCliente FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_VBCliente, string extraWhere = null)

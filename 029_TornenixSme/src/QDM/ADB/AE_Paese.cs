@@ -266,7 +266,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <returns>Istanza della tabella, oppure null.</returns>
 		public static AE_Paese FindByPK( DC dc, string Cd_AE_Paese, string extraWhere = null )
 		{
-			return findByPK( dc, Cd_AE_Paese ).FirstOrDefault();
+			var query = findByPK( dc, Cd_AE_Paese );
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static AE_Paese FindByPK( DC dc, AE_Paese.PK pk, string extraWhere = null )

@@ -290,17 +290,19 @@ _Ts =  _Ts ?? new Binary (new byte[8]);
 
         public static AR FindByPK(DC dc, string Cd_AR, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_AR).FirstOrDefault();
+			var query = findByPK(dc, Cd_AR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
         }
         public static AR FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_AR);
+			return FindByPK(dc, pk.Cd_AR, extraWhere);
         }
         public static AR FindByPK (DC dc, object [] pk, string extraWhere = null)
 		{
             // The array must hold the key values in the order of PK.Columns, with one entry for
             // Cd_AR.
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
 

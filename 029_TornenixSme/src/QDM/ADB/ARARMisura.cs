@@ -176,17 +176,19 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		public static ARARMisura FindByPK(DC dc, string Cd_AR, string Cd_ARMisura, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_AR, Cd_ARMisura).FirstOrDefault();
+			var query = findByPK(dc, Cd_AR, Cd_ARMisura);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static ARARMisura FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_AR, pk.Cd_ARMisura, null);
+			return FindByPK(dc, pk.Cd_AR, pk.Cd_ARMisura, extraWhere);
 		}
 		
 		public static ARARMisura FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		
 		/// <summary>

@@ -198,6 +198,7 @@ e.Alias == Alias
 
     public static ARAlias FindByPK(DC dc, string Alias, string extraWhere = null) {
         var ie = findByPK(dc, Alias);
+        if (extraWhere != null) ie = ie.Where(extraWhere);
         return ie.FirstOrDefault();
     }
     /// <summary>Find by PK using PK object.</summary>

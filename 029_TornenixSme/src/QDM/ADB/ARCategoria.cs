@@ -371,17 +371,19 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static ARCategoria FindByPK(DC dc, int Id_ARCategoria, string extraWhere = null)
         {
-            return (findByPK(dc, Id_ARCategoria)).FirstOrDefault();
+            var query = findByPK(dc, Id_ARCategoria);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return (query).FirstOrDefault();
         }
 
         public static ARCategoria FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_ARCategoria);
+            return FindByPK(dc, pk.Id_ARCategoria, extraWhere);
         }
 
         public static ARCategoria FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_ARCategoria, string extraWhere = null)

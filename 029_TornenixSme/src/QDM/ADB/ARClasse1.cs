@@ -133,15 +133,17 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static ARClasse1 FindByPK(DC dc, string Cd_ARClasse1, string extraWhere = null)
         {
-            return findByPK(dc, Cd_ARClasse1).FirstOrDefault();
+            var query = findByPK(dc, Cd_ARClasse1);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static ARClasse1 FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return ARClasse1.FindByPK(dc, pk.Cd_ARClasse1, null);
+            return ARClasse1.FindByPK(dc, pk.Cd_ARClasse1, extraWhere);
         }
         public static ARClasse1 FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return ARClasse1.FindByPK(dc, new PK(pk), null);
+            return ARClasse1.FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string extraWhere = null)

@@ -144,17 +144,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 	public static ARClasse2 FindByPK(DC dc, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null)
 	{
-		return findByPK(dc, Cd_ARClasse1, Cd_ARClasse2).FirstOrDefault();
+		var query = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2);
+		if (extraWhere != null) query = query.Where(extraWhere);
+		return query.FirstOrDefault();
 	}
 
 	public static ARClasse2 FindByPK(DC dc, PK pk, string extraWhere = null)
 	{
-		return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2);
+		return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2, extraWhere);
 	}
 
 	public static ARClasse2 FindByPK(DC dc, object[] pk, string extraWhere = null)
 	{
-		return FindByPK(dc, new PK(pk));
+		return FindByPK(dc, new PK(pk), extraWhere);
 	}
 
 	public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null)

@@ -383,15 +383,17 @@ namespace Tornenix.Sme.QDM.ADB {
         }
 
 		public static ARClasse3 FindByPK(DC dc, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null) {
-			return findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3).FirstOrDefault();
+			var query = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static ARClasse3 FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2, pk.Cd_ARClasse3);
+			return FindByPK(dc, pk.Cd_ARClasse1, pk.Cd_ARClasse2, pk.Cd_ARClasse3, extraWhere);
 		}
 		public static ARClasse3 FindByPK(DC dc, object[] pk, string extraWhere = null) {
 			// The array needs at least three elements, all strings, in the order Cd_ARClasse1,
 			// Cd_ARClasse2, Cd_ARClasse3. Otherwise the PK constructor throws.
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null) {

@@ -114,9 +114,9 @@ public object PK0 => new PK(this.Cd_AR, this.Cd_CF);
 public PK PK1 => new PK(this.Cd_AR, this.Cd_CF);
 public object[] PK2 => new object[] { this.Cd_AR, this.Cd_CF };
 private static IQueryable<ARCodCF> findByPK(DC dc, string Cd_AR, string Cd_CF) {return dc.ARCodCF.Where(e => e.Cd_AR == Cd_AR && e.Cd_CF == Cd_CF);}
-public static ARCodCF FindByPK(DC dc, string Cd_AR, string Cd_CF, string extraWhere = null) {return findByPK(dc, Cd_AR, Cd_CF).FirstOrDefault();}
-public static ARCodCF FindByPK(DC dc, PK pk, string extraWhere = null) {return FindByPK(dc, pk.Cd_AR, pk.Cd_CF);}
-public static ARCodCF FindByPK(DC dc, object[] pk, string extraWhere = null) {return FindByPK(dc, new PK(pk));}
+public static ARCodCF FindByPK(DC dc, string Cd_AR, string Cd_CF, string extraWhere = null) {var query = findByPK(dc, Cd_AR, Cd_CF); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault();}
+public static ARCodCF FindByPK(DC dc, PK pk, string extraWhere = null) {return FindByPK(dc, pk.Cd_AR, pk.Cd_CF, extraWhere);}
+public static ARCodCF FindByPK(DC dc, object[] pk, string extraWhere = null) {return FindByPK(dc, new PK(pk), extraWhere);}
 /// <summary>
 /// The projection is wrapped in "new(...)", so it is a comma-separated member list. extraWhere is
 /// applied after the projection, so it can only name projected members. The result is the first

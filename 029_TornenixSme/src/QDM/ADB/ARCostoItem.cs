@@ -67,17 +67,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static ARCostoItem FindByPK(DC dc, string Cd_AR, string Cd_MGEsercizio, string TipoCosto, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_AR, Cd_MGEsercizio, TipoCosto).FirstOrDefault();
+			var query = findByPK(dc, Cd_AR, Cd_MGEsercizio, TipoCosto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static ARCostoItem FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_AR, pk.Cd_MGEsercizio, pk.TipoCosto);
+			return FindByPK(dc, pk.Cd_AR, pk.Cd_MGEsercizio, pk.TipoCosto, extraWhere);
 		}
 
 		public static ARCostoItem FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_MGEsercizio, string TipoCosto, string extraWhere = null)

@@ -164,17 +164,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static ARImg FindByPK(DC dc, int Id_ARImg, string extraWhere = null)
 		{
-			return findByPK(dc, Id_ARImg).FirstOrDefault();
+			var query = findByPK(dc, Id_ARImg);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static ARImg FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_ARImg, null);
+			return FindByPK(dc, pk.Id_ARImg, extraWhere);
 		}
 
 		public static ARImg FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		#endregion
 

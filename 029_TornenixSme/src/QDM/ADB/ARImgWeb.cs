@@ -152,15 +152,17 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static ARImgWeb FindByPK(DC dc, int Id_ARImgWeb, string extraWhere = null)
 		{
-			return findByPK(dc, Id_ARImgWeb).FirstOrDefault();
+			var query = findByPK(dc, Id_ARImgWeb);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static ARImgWeb FindByPK(DC dc, ARImgWeb.PK pk, string extraWhere = null)
 		{
-			 return FindByPK(dc, pk.Id_ARImgWeb);
+			 return FindByPK(dc, pk.Id_ARImgWeb, extraWhere);
 		}
 		public static ARImgWeb FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			 return FindByPK(dc, new PK(pk));
+			 return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_ARImgWeb, string extraWhere = null)

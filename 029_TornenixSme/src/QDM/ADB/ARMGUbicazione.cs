@@ -170,7 +170,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns></returns>
         public static ARMGUbicazione FindByPK(DC dc, string Cd_AR, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null)
         {
-            var qy = findByPK(dc, Cd_AR, Cd_MG, Cd_MGUbicazione).FirstOrDefault();
+            var query = findByPK(dc, Cd_AR, Cd_MG, Cd_MGUbicazione);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            var qy = query.FirstOrDefault();
             return qy;
         }
 
@@ -183,7 +185,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns></returns>
         public static ARMGUbicazione FindByPK(DC dc, ARMGUbicazione.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_AR, pk.Cd_MG, pk.Cd_MGUbicazione, null);
+            return FindByPK(dc, pk.Cd_AR, pk.Cd_MG, pk.Cd_MGUbicazione, extraWhere);
 
         }
 
@@ -196,7 +198,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns></returns>
         public static ARMGUbicazione FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new ARMGUbicazione.PK((object[])pk), null);
+            return FindByPK(dc, new ARMGUbicazione.PK((object[])pk), extraWhere);
         }
 
         /// <summary>

@@ -121,15 +121,17 @@ namespace Tornenix.Sme.QDM.ADB {
     }
     
     public static ARMarca FindByPK(DC dc, String Cd_ARMarca, String extraWhere = null) {
-      return findByPK(dc, Cd_ARMarca).FirstOrDefault();
+      var query = findByPK(dc, Cd_ARMarca);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     
     public static ARMarca FindByPK(DC dc, PK pk, String extraWhere = null) {
-      return FindByPK(dc, pk.Cd_ARMarca);
+      return FindByPK(dc, pk.Cd_ARMarca, extraWhere);
     }
     
     public static ARMarca FindByPK(DC dc, object[] pk, String extraWhere = null) {
-      return FindByPK(dc, new PK(pk));
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
     
     /// <summary>Query LINQ/Dynamic con uno o piu' elementi nella <see cref="System.Linq.Dynamic.DynamicQueryable.Select(IQueryable, String, Object[])"/>.</summary>

@@ -328,7 +328,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// <param name="extraWhere">Aggiunge le condizioni (DynamicLinq) al Where per Primary Key in AND</param>
         public static ARNota FindByPK(DC dc, int Id_Nota, string extraWhere = null)
         {
-            var _item = findByPK(dc, Id_Nota).FirstOrDefault();
+            var query = findByPK(dc, Id_Nota);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            var _item = query.FirstOrDefault();
             return _item;
         }
 
@@ -338,7 +340,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// <param name="extraWhere">Aggiunge le condizioni (DynamicLinq) al Where per Primary Key in AND</param>
         static public ARNota FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_Nota);
+            return FindByPK(dc, pk.Id_Nota, extraWhere);
         }
 
         /// <summary>
@@ -348,7 +350,7 @@ namespace Tornenix.Sme.QDM.ADB
         static public ARNota FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
             var pkId = new PK(pk);
-            return FindByPK(dc, pkId.Id_Nota);
+            return FindByPK(dc, pkId.Id_Nota, extraWhere);
         }
 
         /// <summary>

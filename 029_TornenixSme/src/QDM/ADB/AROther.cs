@@ -166,15 +166,17 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static AROther FindByPK(DC dc, string Cd_AROther, string extraWhere = null) {
-			return findByPK(dc, Cd_AROther).FirstOrDefault();
+			var query = findByPK(dc, Cd_AROther);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static AROther FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_AROther);
+			return FindByPK(dc, pk.Cd_AROther, extraWhere);
 		}
 
 		public static AROther FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -138,17 +138,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static ARPrdClasse FindByPK(DC dc, string Cd_ARPrdClasse, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_ARPrdClasse).FirstOrDefault();
+			var query = findByPK(dc, Cd_ARPrdClasse);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static ARPrdClasse FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_ARPrdClasse);
+			return FindByPK(dc, pk.Cd_ARPrdClasse, extraWhere);
 		}
 		
 		public static ARPrdClasse FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_ARPrdClasse, string extraWhere = null)

@@ -77,17 +77,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static AbiCab FindByPK(DC dc, int Id_AbiCab, string extraWhere = null)
 		{
-			return findByPK(dc, Id_AbiCab).FirstOrDefault();
+			var query = findByPK(dc, Id_AbiCab);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static AbiCab FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_AbiCab, null);
+			return FindByPK(dc, pk.Id_AbiCab, extraWhere);
 		}
 
 		public static AbiCab FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_AbiCab, string extraWhere = null)

@@ -132,18 +132,20 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Returns null when no agent has this code.
 		/// </summary>
 		public static Agente FindByPK(DC dc, string Cd_Agente, string extraWhere = null) {
-			return findByPK(dc, Cd_Agente).FirstOrDefault();
+			var query = findByPK(dc, Cd_Agente);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static Agente FindByPK(DC dc, Agente.PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_Agente, (string)null);
+			return FindByPK(dc, pk.Cd_Agente, extraWhere);
 		}
 
 		/// <summary>
 		/// Only pk[0] is used, and it must be a string.
 		/// </summary>
 		public static Agente FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk), (string)null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

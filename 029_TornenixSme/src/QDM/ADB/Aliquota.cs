@@ -285,16 +285,18 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Returns null when no row has this code.
 		/// </summary>
 		public static Aliquota FindByPK(DC dc, string Cd_Aliquota, string extraWhere = null) {
-			return (findByPK(dc, Cd_Aliquota)
+			var query = findByPK(dc, Cd_Aliquota);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return (query
 				).FirstOrDefault();
 		}
 
 		public static Aliquota FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_Aliquota);
+			return FindByPK(dc, pk.Cd_Aliquota, extraWhere);
 		}
 
 		public static Aliquota FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -260,17 +260,19 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <summary> Ricerca entità CACda per chiave primaria</summary>
         public static CACda FindByPK(DC dc, string Cd_CACda, string extraWhere=null) {
             // Returns null when no row has this key.
-            return findByPK(dc, Cd_CACda).FirstOrDefault();
+            var query = findByPK(dc, Cd_CACda);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>Ricerca entità CACda per chiave primaria</summary>
         public static CACda FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_CACda);
+            return FindByPK(dc, pk.Cd_CACda, extraWhere);
         }
 
         /// <summary>Ricerca entità CACda per chiave primaria</summary>
         public static CACda FindByPK(DC dc, object[] pk, string extraWhere = null) {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary> Ricerca entità CACda per chiave primaria e restituisce un elenco di tipo dinamico.

@@ -161,7 +161,7 @@ namespace Tornenix.Sme.QDM.ADB
 			return dc.CAFormulaDef.Where(e => e.Cd_CACda == Cd_CACda && e.Id_CAFormulaRev == Id_CAFormulaRev);
 		}
 
-		public static CAFormulaDef FindByPK(DC dc, string Cd_CACda, int Id_CAFormulaRev, string extraWhere = null) { return findByPK(dc, Cd_CACda, Id_CAFormulaRev).FirstOrDefault(); }
+		public static CAFormulaDef FindByPK(DC dc, string Cd_CACda, int Id_CAFormulaRev, string extraWhere = null) { var query = findByPK(dc, Cd_CACda, Id_CAFormulaRev); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
 		public static CAFormulaDef FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_CACda, pk.Id_CAFormulaRev, extraWhere); }
 		public static CAFormulaDef FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
 

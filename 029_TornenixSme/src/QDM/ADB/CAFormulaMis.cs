@@ -172,7 +172,9 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static CAFormulaMis FindByPK(DC dc, Int32 Id_CAFormulaMis, String extraWhere = null)
     {
-      return findByPK(dc, Id_CAFormulaMis).FirstOrDefault();
+      var query = findByPK(dc, Id_CAFormulaMis);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     /// <summary>
@@ -181,7 +183,7 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static CAFormulaMis FindByPK(DC dc, PK pk, String extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_CAFormulaMis);
+      return FindByPK(dc, pk.Id_CAFormulaMis, extraWhere);
     }
 
     /// <summary>
@@ -191,7 +193,7 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static CAFormulaMis FindByPK(DC dc, object[] pk, String extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk));
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     /// <summary>

@@ -141,17 +141,21 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static CAFormulaRev FindByPK(DC dc, string Cd_CAFormula, DateTime DaData, string extraWhere = null)
         {
-            return findByPK(dc, Cd_CAFormula, DaData).FirstOrDefault();
+            var query = findByPK(dc, Cd_CAFormula, DaData);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CAFormulaRev FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return findByPK(dc, pk.Cd_CAFormula, pk.DaData).FirstOrDefault();
+            var query = findByPK(dc, pk.Cd_CAFormula, pk.DaData);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CAFormulaRev FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk), null);
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_CAFormula, DateTime DaData, string extraWhere = null)

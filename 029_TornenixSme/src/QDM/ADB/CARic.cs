@@ -246,15 +246,17 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 		public static CARic FindByPK(DC dc, System.Guid Ud_CARic, string extraWhere = null)
 		{
-			return findByPK(dc, Ud_CARic).FirstOrDefault();
+			var query = findByPK(dc, Ud_CARic);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CARic FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Ud_CARic);
+			return FindByPK(dc, pk.Ud_CARic, extraWhere);
 		}
 		public static CARic FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, System.Guid Ud_CARic, string extraWhere = null)

@@ -164,19 +164,21 @@ namespace Tornenix.Sme.QDM.ADB
         
         public static CARicSezSez FindByPK(DC dc, System.Guid Ud_CARicSezSez, string extraWhere = null)
         {
-            return findByPK(dc, Ud_CARicSezSez).FirstOrDefault();
+            var query = findByPK(dc, Ud_CARicSezSez);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CARicSezSez FindByPK(DC dc, CARicSezSez.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, (System.Guid)pk.Ud_CARicSezSez);
+            return FindByPK(dc, (System.Guid)pk.Ud_CARicSezSez, extraWhere);
         }
 
         public static CARicSezSez FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
             // An empty array throws IndexOutOfRangeException, and a first element that is not a
             // Guid throws InvalidCastException.
-            return FindByPK(dc, (System.Guid)pk[0]);
+            return FindByPK(dc, (System.Guid)pk[0], extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, System.Guid Ud_CARicSezSez, string extraWhere = null)

@@ -360,11 +360,11 @@ namespace Tornenix.Sme.QDM.ADB
 		static IQueryable<CARicSezVda> findByPK(DC dc, System.Guid Ud_CARicSezVda) 
 			=> from e in dc.CARicSezVda where e.Ud_CARicSezVda == Ud_CARicSezVda select e;
 		public static CARicSezVda FindByPK(DC dc, System.Guid Ud_CARicSezVda, string extraWhere = null)
-			=> findByPK(dc, Ud_CARicSezVda).FirstOrDefault();
+			=> (extraWhere == null ? findByPK(dc, Ud_CARicSezVda) : findByPK(dc, Ud_CARicSezVda).Where(extraWhere)).FirstOrDefault();
 		public static CARicSezVda FindByPK(DC dc, PK pk, string extraWhere = null)
-			=> FindByPK(dc, pk.Ud_CARicSezVda);
+			=> FindByPK(dc, pk.Ud_CARicSezVda, extraWhere);
 		public static CARicSezVda FindByPK(DC dc, object[] pk, string extraWhere = null)
-			=> FindByPK(dc, new PK(pk));
+			=> FindByPK(dc, new PK(pk), extraWhere);
 		public static object FindByPK(DC dc, string projection, System.Guid Ud_CARicSezVda, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Ud_CARicSezVda);
 			// The projection is a Dynamic LINQ field list. For example, "Cd_CAVda, Ts" yields

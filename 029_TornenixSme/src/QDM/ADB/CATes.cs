@@ -202,8 +202,10 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 		public static CATes FindByPK(DC dc, int Id_CATes, string extraWhere = null)
 		{
+			var query = findByPK(dc, Id_CATes);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			return 
-				findByPK(dc, Id_CATes)
+				query
 				.FirstOrDefault();
 		}
 

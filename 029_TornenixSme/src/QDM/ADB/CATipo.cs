@@ -159,7 +159,9 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <returns>Entità trovata, oppure null</returns>
         public static CATipo FindByPK(DC dc, string Cd_CATipo, string extraWhere = null)
         {
-            return findByPK(dc, Cd_CATipo).FirstOrDefault();
+            var query = findByPK(dc, Cd_CATipo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -172,7 +174,7 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <returns>Entità trovata, oppure null</returns>
         public static CATipo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_CATipo);
+            return FindByPK(dc, pk.Cd_CATipo, extraWhere);
         }
 
         /// <summary>
@@ -185,7 +187,7 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <returns>Entità trovata, oppure null</returns>
         public static CATipo FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using System.Xml.Linq;
 using Tornenix.Sme.Core;
 using Tornenix.Sme.Core.DataModels;
 using Tornenix.Sme.Core.Extensions;
+using Tornenix.Linq.Dynamic;
 using Newtonsoft.Json;
 
 // ReSharper disable once CheckNamespace
@@ -404,7 +405,9 @@ namespace Tornenix.Sme.QDM.ADB
         {
             // The query runs at FirstOrDefault. Cd_CF is the whole key, so at most one row can
             // match.
-            return findByPK(dc, Cd_CF).FirstOrDefault();
+            var q = findByPK(dc, Cd_CF);
+            if (extraWhere != null) q = q.Where(extraWhere);
+            return q.FirstOrDefault();
         }
 
         /// <summary>

@@ -11,12 +11,12 @@ public partial class CF : Tornenix.Sme.IEntity<Tornenix.Sme.QDM.ADB.CF>, Torneni
 	//────────────────────────────────────────────────────────────────────────────
 	public static Tornenix.Sme.QDM.ADB.CF FindByPK(DC dc, Tornenix.Sme.QDM.ADB.CF.PK pk, string extraWhere = null)
 	{
-		return Tornenix.Sme.QDM.ADB.CF.FindByPK(dc, pk.Cd_CF, (string)null);
+		return Tornenix.Sme.QDM.ADB.CF.FindByPK(dc, pk.Cd_CF, extraWhere);
 	}
 
 	public static Tornenix.Sme.QDM.ADB.CF FindByPK(DC dc, object[] pk, string extraWhere = null)
 	{
-		return Tornenix.Sme.QDM.ADB.CF.FindByPK(dc, new Tornenix.Sme.QDM.ADB.CF.PK(pk), (string)null);
+		return Tornenix.Sme.QDM.ADB.CF.FindByPK(dc, new Tornenix.Sme.QDM.ADB.CF.PK(pk), extraWhere);
 	}
 
 	public static object FindByPK(DC dc, string projection, string Cd_CF, string extraWhere = null)

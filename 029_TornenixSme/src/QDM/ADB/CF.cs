@@ -308,21 +308,20 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public void NoteSet2NoteXml()
 		{
-			// Only notes whose tracker reports Update take part. Unchanged notes are left out, so
-			// the rebuilt NoteXML holds just the updated ones and replaces whatever NoteXML held
-			// before.
+			// Every note but the deleted ones takes part, so the rebuilt NoteXML holds the whole
+			// list as it now stands.
 			var notes = _Set_CFNote.
-								Where(n => n._ChangeTracker.ChangeAction == ChangeAction.Update).
+								Where(n => n._ChangeTracker.ChangeAction != ChangeAction.Delete).
 								ToList();
 
-			// If no note was updated, NoteXML is left exactly as it was, not cleared.
-			if (notes.Count == 0) { return; }
+			// If no note has changed, NoteXML is left exactly as it was, not cleared.
+			if (!_Set_CFNote.Any(n => n._ChangeTracker.ChangeAction != ChangeAction.None)) { return; }
 
-			// Updated notes with a value that IsNullOrEmpty flags are dropped, so blanking a note
+			// Notes with a value that IsNullOrEmpty flags are dropped, so blanking a note
 			// removes its row.
 			notes = notes.Where(n => !(n.Value.IsNullOrEmpty())).ToList();
 
-			// Notes were updated but all of them came out blank. NoteXML is set to null rather
+			// Notes have changed but all of them came out blank. NoteXML is set to null rather
 			// than to an empty "rows" element.
 			if (notes.Count == 0)
 			{
@@ -332,7 +331,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 			// Rows are sorted by Id_Nota, so the output does not depend on the list order. Each
 			// row carries the note text as content and the id in a "nota" attribute. For example,
-			// updated notes (3,"b"), (1,"a") and (2,"") give <rows><row nota="1">a</row><row
+			// notes (3,"b"), (1,"a") and (2,"") give <rows><row nota="1">a</row><row
 			// nota="3">b</row></rows>.
 			XElement newNotes =
 						new XElement("rows", notes.OrderBy(n => n.Id_Nota).Select(n => new XElement("row", new Object[] { n.Value, new XAttribute("nota", n.Id_Nota) })));
@@ -345,7 +344,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		/// <summary>
 		/// The getter hands out the live list, so callers change its items rather than replacing
-		/// it. NoteSet2NoteXml only picks up items whose tracker says Update.
+		/// it. NoteSet2NoteXml leaves out items whose tracker says Delete.
 		/// </summary>
 		public List<XMLNota> Set_CFNote
 		{

@@ -214,17 +214,19 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		public static CFClasse1 FindByPK(DC dc, string Cd_CFClasse1, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CFClasse1).FirstOrDefault();
+			var query = findByPK(dc, Cd_CFClasse1);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CFClasse1 FindByPK(DC dc, CFClasse1.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CFClasse1);
+			return FindByPK(dc, pk.Cd_CFClasse1, extraWhere);
 		}
 		
 		public static CFClasse1 FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new CFClasse1.PK(pk));
+			return FindByPK(dc, new CFClasse1.PK(pk), extraWhere);
 		}
 
 

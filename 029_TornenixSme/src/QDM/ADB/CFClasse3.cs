@@ -223,7 +223,9 @@ namespace Tornenix.Sme.QDM.ADB {
                 string extraWhere = null
                 ) {
             // Returns null when no row has this key.
-            return (from QQE in findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3) select QQE).FirstOrDefault();
+            var query = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return (from QQE in query select QQE).FirstOrDefault();
         }
 
 
@@ -236,7 +238,7 @@ namespace Tornenix.Sme.QDM.ADB {
                 string extraWhere = null
                 ) {
             // A null pk throws NullReferenceException.
-            return FindByPK(dc, pk.Cd_CFClasse1, pk.Cd_CFClasse2, pk.Cd_CFClasse3);
+            return FindByPK(dc, pk.Cd_CFClasse1, pk.Cd_CFClasse2, pk.Cd_CFClasse3, extraWhere);
         }
 
         /// <summary>
@@ -247,7 +249,7 @@ namespace Tornenix.Sme.QDM.ADB {
                 object[] pk,
                 string extraWhere = null
                 ) {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
 

@@ -175,7 +175,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <returns>Returns the first instance of CFCliNota found.</returns>
 		public static CFCliNota FindByPK(DC dc, int Id_Nota, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Nota)
+			var query = findByPK(dc, Id_Nota);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
@@ -188,7 +190,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <returns>Returns the first instance of CFCliNota found.</returns>
 		public static CFCliNota FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Nota, null);
+			return FindByPK(dc, pk.Id_Nota, extraWhere);
 		}
 
 		/// <summary>
@@ -200,7 +202,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <returns>Returns the first instance of CFCliNota found.</returns>
 		public static CFCliNota FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

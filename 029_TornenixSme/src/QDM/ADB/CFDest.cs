@@ -362,18 +362,20 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
 		/// </summary>
 		public static CFDest FindByPK(DC dc, String Cd_CF, String Cd_CFDest, String extraWhere = null)
 		{
-			return findByPK(dc, Cd_CF, Cd_CFDest).FirstOrDefault();
+			var query = findByPK(dc, Cd_CF, Cd_CFDest);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		
 		public static CFDest FindByPK(DC dc, PK pk, String extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CF, pk.Cd_CFDest, null);
+			return FindByPK(dc, pk.Cd_CF, pk.Cd_CFDest, extraWhere);
 		}
 		
 		public static CFDest FindByPK(DC dc, object[] pk, String extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		#endregion
 		

@@ -157,18 +157,20 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>Trova per PK.</summary>
 		public static CFEsenzione FindByPK(DC dc, string Cd_CF, DateTime DataFine, DateTime DataInizio, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CF, DataFine, DataInizio)
+			var query = findByPK(dc, Cd_CF, DataFine, DataInizio);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
 		/// <summary>Trova per PK.</summary>
 		public static CFEsenzione FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CF, pk.DataFine, pk.DataInizio, null);
+			return FindByPK(dc, pk.Cd_CF, pk.DataFine, pk.DataInizio, extraWhere);
 		}
 
 		/// <summary>Trova per PK.</summary>
 		public static CFEsenzione FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>Trova per PK con una proiezione di campi.</summary>

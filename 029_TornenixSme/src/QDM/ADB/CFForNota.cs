@@ -132,13 +132,15 @@ namespace Tornenix.Sme.QDM.ADB {
         }
 
         public static CFForNota FindByPK(DC dc, System.Int32 Id_Nota, string extraWhere = null) {
-            return findByPK(dc, Id_Nota).FirstOrDefault();
+            var query = findByPK(dc, Id_Nota);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static CFForNota FindByPK(DC dc, CFForNota.PK pk, string extraWhere = null) {
-            return CFForNota.FindByPK(dc, pk.Id_Nota);
+            return CFForNota.FindByPK(dc, pk.Id_Nota, extraWhere);
         }
         public static CFForNota FindByPK(DC dc, object[] pk, string extraWhere = null) {
-            return CFForNota.FindByPK(dc, new PK(pk));
+            return CFForNota.FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

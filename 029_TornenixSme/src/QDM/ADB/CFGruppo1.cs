@@ -126,17 +126,19 @@ namespace Tornenix.Sme.QDM.ADB
 		//-----------------------------------------------------------------------------------------------------------------
 		public static CFGruppo1 FindByPK(DC dc, string Cd_CFGruppo1, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CFGruppo1).FirstOrDefault();
+			var query = findByPK(dc, Cd_CFGruppo1);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		//-----------------------------------------------------------------------------------------------------------------
 		public static CFGruppo1 FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return CFGruppo1.FindByPK(dc, pk.Cd_CFGruppo1);
+			return CFGruppo1.FindByPK(dc, pk.Cd_CFGruppo1, extraWhere);
 		}
 		//-----------------------------------------------------------------------------------------------------------------
 		public static CFGruppo1 FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		//-----------------------------------------------------------------------------------------------------------------

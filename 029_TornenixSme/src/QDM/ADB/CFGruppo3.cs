@@ -284,7 +284,9 @@ public static CFGruppo3 FindByPK(
 				, string extraWhere = null
 			)
 {
-	return findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3).FirstOrDefault();
+	var query = findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3);
+	if (extraWhere != null) query = query.Where(extraWhere);
+	return query.FirstOrDefault();
 }
 
 public static CFGruppo3 FindByPK(
@@ -293,13 +295,13 @@ public static CFGruppo3 FindByPK(
 {
 	return FindByPK(dc, pk.Cd_CFGruppo1,
 			 pk.Cd_CFGruppo2,
-			 pk.Cd_CFGruppo3, (string)null);
+			 pk.Cd_CFGruppo3, extraWhere);
 }
 
 public static CFGruppo3 FindByPK(DC dc
 , object[] pk, string extraWhere = null)
 {
-	return FindByPK(dc, new PK(pk), (string)null);
+	return FindByPK(dc, new PK(pk), extraWhere);
 }
 
 public static object FindByPK(

@@ -178,17 +178,19 @@ namespace Tornenix.Sme.QDM.ADB
 		public static CFPeriodoEscluso FindByPK(DC dc, string Cd_CF, byte GiornoFine, byte GiornoInizio, byte MeseFine, byte MeseInizio, string TipoRata, string extraWhere = null)
 		{
 			// si crea la query
-			return findByPK(dc, Cd_CF, GiornoFine, GiornoInizio, MeseFine, MeseInizio, TipoRata).FirstOrDefault();
+			var q = findByPK(dc, Cd_CF, GiornoFine, GiornoInizio, MeseFine, MeseInizio, TipoRata);
+			if (extraWhere != null) q = q.Where(extraWhere);
+			return q.FirstOrDefault();
 		}		
 		
 		public static CFPeriodoEscluso FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CF, pk.GiornoFine, pk.GiornoInizio, pk.MeseFine, pk.MeseInizio, pk.TipoRata);			
+			return FindByPK(dc, pk.Cd_CF, pk.GiornoFine, pk.GiornoInizio, pk.MeseFine, pk.MeseInizio, pk.TipoRata, extraWhere);			
 		}
 
 		public static CFPeriodoEscluso FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);			
+			return FindByPK(dc, new PK(pk), extraWhere);			
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_CF, byte GiornoFine, byte GiornoInizio, byte MeseFine, byte MeseInizio, string TipoRata, string extraWhere = null)

@@ -104,17 +104,19 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		public static CGCausale FindByPK(DC dc, string Cd_CGCausale, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CGCausale).FirstOrDefault();
+			var query = findByPK(dc, Cd_CGCausale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CGCausale FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CGCausale, null);
+			return FindByPK(dc, pk.Cd_CGCausale, extraWhere);
 		}
 			
 		public static CGCausale FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		#region ALTRE VERSIONI

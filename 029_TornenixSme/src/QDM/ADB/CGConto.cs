@@ -644,7 +644,9 @@ namespace Tornenix.Sme.QDM.ADB
         {
             // FirstOrDefault gives null when no row matches. Since the key is the whole primary
             // key, there is never more than one.
-            CGConto rowObject = CGConto.findByPK(dc, Cd_CGConto).FirstOrDefault();
+            var query = CGConto.findByPK(dc, Cd_CGConto);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            CGConto rowObject = query.FirstOrDefault();
             return rowObject;
         }
 
@@ -654,7 +656,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static CGConto FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return CGConto.FindByPK(dc, pk.Cd_CGConto);
+            return CGConto.FindByPK(dc, pk.Cd_CGConto, extraWhere);
         }
 
         /// <summary>
@@ -662,7 +664,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static CGConto FindByPK(DC dc, Object[] pk, string extraWhere = null)
         {
-            return CGConto.FindByPK(dc, new PK(pk));
+            return CGConto.FindByPK(dc, new PK(pk), extraWhere);
         }
                           
         public static Object FindByPK(DC dc, String projection, string Cd_CGConto, string extraWhere = null) 

@@ -115,13 +115,15 @@ namespace Tornenix.Sme.QDM.ADB {
 			return dc.CGLiqCTAnno.Where(e => e.Id_CGLiqCtAnno==Id_CGLiqCtAnno);
 		}
 		public static CGLiqCTAnno FindByPK(DC dc, int Id_CGLiqCtAnno, string extraWhere=null) {
-			return findByPK(dc, Id_CGLiqCtAnno).FirstOrDefault();
+			var query = findByPK(dc, Id_CGLiqCtAnno);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CGLiqCTAnno FindByPK(DC dc, PK pk, string extraWhere=null) {
-			return FindByPK(dc, pk.Id_CGLiqCtAnno);
+			return FindByPK(dc, pk.Id_CGLiqCtAnno, extraWhere);
 		}
 		public static CGLiqCTAnno FindByPK(DC dc, object[] pk, string extraWhere=null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		public static object FindByPK(DC dc, string projection, int Id_CGLiqCtAnno, string extraWhere=null) {
 			IQueryable q = findByPK(dc, Id_CGLiqCtAnno);

@@ -136,19 +136,21 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <summary>Ricerca record.</summary>
         public static CGLiqCTPeriodo FindByPK(DC dc, int Id_CGLiqCtAnno,byte Periodo, string extraWhere=null)
         {
-            return findByPK(dc, Id_CGLiqCtAnno,Periodo).FirstOrDefault();
+            var query = findByPK(dc, Id_CGLiqCtAnno,Periodo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>Ricerca record.</summary>
         public static CGLiqCTPeriodo FindByPK(DC dc, PK pk, string extraWhere=null)
         {
-            return FindByPK(dc, pk.Id_CGLiqCtAnno,pk.Periodo, (string)null);
+            return FindByPK(dc, pk.Id_CGLiqCtAnno,pk.Periodo, extraWhere);
         }
 
         /// <summary>Ricerca record.</summary>
         public static CGLiqCTPeriodo FindByPK(DC dc, object[] pk, string extraWhere=null)
         {
-            return FindByPK(dc, new PK(pk), (string)null);
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

@@ -397,15 +397,17 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Returns null when no row has this key.
 		/// </summary>
 		public static CGLiqIva FindByPK(DC dc, int Id_CGLiqIva, string extraWhere = null) {
-			return findByPK(dc,Id_CGLiqIva).FirstOrDefault();
+			var query = findByPK(dc,Id_CGLiqIva);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CGLiqIva FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc,pk.Id_CGLiqIva);
+			return FindByPK(dc,pk.Id_CGLiqIva, extraWhere);
 		}
 
 		public static CGLiqIva FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		 		
 		public static object FindByPK(DC dc, string projection, int Id_CGLiqIva, string extraWhere = null) {

@@ -187,6 +187,7 @@ namespace Tornenix.Sme.QDM.ADB
 		public static CGLiqIva02 FindByPK(DC dc, int Sez1_1_Anno, string extraWhere = null)
 		{
 			var query = findByPK(dc, Sez1_1_Anno);
+			if (extraWhere != null) query = query.Where(extraWhere);
 
 			return query.FirstOrDefault();
 		}
@@ -196,7 +197,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static CGLiqIva02 FindByPK(DC dc , PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Sez1_1_Anno, null);
+			return FindByPK(dc, pk.Sez1_1_Anno, extraWhere);
 		}
 
 		/// <summary>
@@ -205,7 +206,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static CGLiqIva02 FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <returns> An AnonymousType object </returns>

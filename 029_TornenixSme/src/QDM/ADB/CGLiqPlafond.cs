@@ -198,18 +198,20 @@ namespace Tornenix.Sme.QDM.ADB
       public static CGLiqPlafond FindByPK(DC dc, int Id_CGLiqPlafond, string extraWhere = null)
       {
          // Returns null when no row has this key.
-         return findByPK(dc, Id_CGLiqPlafond).FirstOrDefault();
+         var query = findByPK(dc, Id_CGLiqPlafond);
+         if (extraWhere != null) query = query.Where(extraWhere);
+         return query.FirstOrDefault();
       }
 
       public static CGLiqPlafond FindByPK(DC dc, CGLiqPlafond.PK pk, string extraWhere = null)
       {
-         return FindByPK(dc, pk.Id_CGLiqPlafond);
+         return FindByPK(dc, pk.Id_CGLiqPlafond, extraWhere);
       }
 
       public static CGLiqPlafond FindByPK(DC dc, object[] pk, string extraWhere = null)
       {
          // The array must be in the order of PK.Columns, which has a single entry.
-         return FindByPK(dc, new CGLiqPlafond.PK(pk));
+         return FindByPK(dc, new CGLiqPlafond.PK(pk), extraWhere);
       }
 
       /// <summary>

@@ -133,17 +133,19 @@ namespace Tornenix.Sme.QDM.ADB
 			int Id_CGLiqPlafondS, string extraWhere = null )
 		{
 			// The query returns null when no row has this key.
-			return findByPK( dc, Id_CGLiqPlafondS ).FirstOrDefault();
+			var q = findByPK( dc, Id_CGLiqPlafondS );
+			if (extraWhere != null) q = q.Where(extraWhere);
+			return q.FirstOrDefault();
 		}
 
 		public static CGLiqPlafondS FindByPK( DC dc, PK pk, string extraWhere = null )
 		{
-			return FindByPK( dc, pk.Id_CGLiqPlafondS, null );
+			return FindByPK( dc, pk.Id_CGLiqPlafondS, extraWhere );
 		}
 
 		public static CGLiqPlafondS FindByPK( DC dc, object[] pk, string extraWhere = null )
 		{
-			return FindByPK(dc, new PK(pk), null );
+			return FindByPK(dc, new PK(pk), extraWhere );
 		}
 
 		public static object FindByPK( DC dc, string projection,

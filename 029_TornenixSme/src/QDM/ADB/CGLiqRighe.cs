@@ -188,19 +188,21 @@ namespace Tornenix.Sme.QDM.ADB {
                 , int Id_CGLiqRighe
                 , string extraWhere = null
                 ) {
-            return findByPK(dc
+            var query = findByPK(dc
                             , Id_CGLiqRighe
-                        )
+                        );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                     .FirstOrDefault();
         }
         public static CGLiqRighe FindByPK(DC dc, PK pk, string extraWhere = null) {
             return FindByPK(dc
-                            , pk.Id_CGLiqRighe
+                            , pk.Id_CGLiqRighe, extraWhere
                             );
 
         }
         public static CGLiqRighe FindByPK(DC dc, object[] pk, string extraWhere = null) {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc

@@ -164,16 +164,18 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static CGMastro2 FindByPK(DC dc, string Cd_CGMastro2, string extraWhere = null)
     {
-      return findByPK(dc,Cd_CGMastro2)
+      var query = findByPK(dc,Cd_CGMastro2);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query
             .FirstOrDefault();
     }
     public static CGMastro2 FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc,pk.Cd_CGMastro2);
+      return FindByPK(dc,pk.Cd_CGMastro2, extraWhere);
     }
     public static CGMastro2 FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc,new PK(pk));
+      return FindByPK(dc,new PK(pk), extraWhere);
     }
 
     /// <summary>

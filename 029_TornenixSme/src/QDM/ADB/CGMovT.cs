@@ -339,12 +339,14 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static CGMovT FindByPK( DC dc,int Id_CGMovT, string extraWhere = null)
 		{
-			return findByPK( dc, Id_CGMovT).FirstOrDefault();
+			var query = findByPK( dc, Id_CGMovT);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 					
 		}
 		public static CGMovT FindByPK( DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK( dc, pk.Id_CGMovT);
+			return FindByPK( dc, pk.Id_CGMovT, extraWhere);
 					
 		}
 		/// <summary>
@@ -352,7 +354,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static CGMovT FindByPK( DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK( dc, new PK( pk));
+			return FindByPK( dc, new PK( pk), extraWhere);
 					
 		}
 		

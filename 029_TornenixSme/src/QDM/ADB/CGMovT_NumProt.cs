@@ -243,17 +243,19 @@ namespace Tornenix.Sme.QDM.ADB
 		public static CGMovT_NumProt FindByPK(DC dc, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere = null)
 		{
 			// Returns an entity tracked by dc, or null when no row matches.
-			return findByPK(dc, Cd_CN, NumProt, Year_DtReg).FirstOrDefault();
+			var query = findByPK(dc, Cd_CN, NumProt, Year_DtReg);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CGMovT_NumProt FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CN, pk.NumProt, pk.Year_DtReg);
+			return FindByPK(dc, pk.Cd_CN, pk.NumProt, pk.Year_DtReg, extraWhere);
 		}
 		
 		public static CGMovT_NumProt FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		
 		#endregion

@@ -234,8 +234,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Ricerca "LINQ puro" su chiave primaria ('Upserter interno').
 		/// </summary>
 		public static CGOver3000C FindByPK(DC dc, string Cd_CGOver3000C, string extraWhere = null) {
-			// extraWhere ignorato
-			return findByPK(dc, Cd_CGOver3000C)
+			// extraWhere, when given, is applied on top of the key filter.
+			var query = findByPK(dc, Cd_CGOver3000C);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
@@ -245,7 +247,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static CGOver3000C FindByPK(DC dc, CGOver3000C.PK pk, string extraWhere = null) {
 			return FindByPK(dc,
-				pk.Cd_CGOver3000C);
+				pk.Cd_CGOver3000C, extraWhere);
 		}
 
 		/// <summary>
@@ -254,7 +256,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static CGOver3000C FindByPK(DC dc, object[] pk, string extraWhere = null) {
 			return FindByPK(dc,
-				new CGOver3000C.PK(pk));
+				new CGOver3000C.PK(pk), extraWhere);
 		}
 
 		/// <summary>

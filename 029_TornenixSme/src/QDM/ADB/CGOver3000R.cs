@@ -292,11 +292,13 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Returns null when no row has this id.
 		/// </summary>
 		public static CGOver3000R FindByPK(DC dc, int Id_CGOver3000R, string extraWhere = null) {
-			return findByPK(dc, Id_CGOver3000R).FirstOrDefault();
+			var query = findByPK(dc, Id_CGOver3000R);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static CGOver3000R FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CGOver3000R);
+			return FindByPK(dc, pk.Id_CGOver3000R, extraWhere);
 		}
 
 		/// <summary>
@@ -304,7 +306,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// empty array throws on the index.
 		/// </summary>
 		public static CGOver3000R FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

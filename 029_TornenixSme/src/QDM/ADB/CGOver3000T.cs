@@ -291,17 +291,19 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static CGOver3000T FindByPK(DC dc, int Id_CGOver3000T, string extraWhere = null)
         {
-            return findByPK(dc, Id_CGOver3000T).FirstOrDefault();
+            var query = findByPK(dc, Id_CGOver3000T);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CGOver3000T FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_CGOver3000T, (string)null);
+            return FindByPK(dc, pk.Id_CGOver3000T, extraWhere);
         }
 
         public static CGOver3000T FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk), (string)null);
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_CGOver3000T, string extraWhere = null)

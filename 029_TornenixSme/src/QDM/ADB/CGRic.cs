@@ -172,19 +172,21 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static CGRic FindByPK( DC dc, System.Guid Ud_CGRic, String extraWhere = null )
         {
-            return findByPK( dc, Ud_CGRic ).FirstOrDefault();
+            var query = findByPK( dc, Ud_CGRic );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static CGRic FindByPK( DC dc, PK pk, String extraWhere = null )
         {
-            return FindByPK( dc, pk.Ud_CGRic );
+            return FindByPK( dc, pk.Ud_CGRic, extraWhere );
         }
 
         public static CGRic FindByPK( DC dc, Object[] pk, String extraWhere = null )
         {
             var pksql = new PK( pk );
 
-            return FindByPK( dc, pksql.Ud_CGRic );
+            return FindByPK( dc, pksql.Ud_CGRic, extraWhere );
         }
 
         public static object FindByPK( DC dc, String projection, System.Guid Ud_CGRic, String extraWhere = null )

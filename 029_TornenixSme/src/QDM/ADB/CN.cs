@@ -259,18 +259,20 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static CN FindByPK(DC dc, string Cd_CN, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CN).FirstOrDefault();
+			var query = findByPK(dc, Cd_CN);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 
 		public static CN FindByPK(DC dc, CN.PK pk, string extraWhere = null)
 		{
-			return CN.FindByPK(dc, pk.Cd_CN, null);
+			return CN.FindByPK(dc, pk.Cd_CN, extraWhere);
 		}
 
 		public static CN FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return CN.FindByPK(dc, new CN.PK(pk), null);
+			return CN.FindByPK(dc, new CN.PK(pk), extraWhere);
 		}
 
 

@@ -472,7 +472,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		static public CS FindByPK(DC dc, string Cd_CS, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CS).FirstOrDefault();
+			var query = findByPK(dc, Cd_CS);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -480,7 +482,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		static public CS FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_CS, null);
+			return FindByPK(dc, pk.Cd_CS, extraWhere);
 		}
 
 		/// <summary>
@@ -488,7 +490,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		static public CS FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

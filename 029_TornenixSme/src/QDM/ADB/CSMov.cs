@@ -985,13 +985,15 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// when no row has this Id.
 		/// </summary>
 		public static CSMov FindByPK(DC dc, int Id_CSMov, string extraWhere = null) {
-			return findByPK(dc, Id_CSMov).FirstOrDefault();
+			var query = findByPK(dc, Id_CSMov);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CSMov FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_CSMov);
+			return FindByPK(dc, pk.Id_CSMov, extraWhere);
 		}
 		public static CSMov FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary>
 		/// Projection and extraWhere are Dynamic LINQ strings. The filter is applied after the

@@ -339,7 +339,9 @@ namespace Tornenix.Sme.QDM.ADB
         public static Contribuente FindByPK(DC dc, string Cd_Contribuente, string extraWhere = null)
         {
 			// FirstOrDefault gives null when no row has this key.
-			return findByPK(dc, Cd_Contribuente).FirstOrDefault();
+			var query = findByPK(dc, Cd_Contribuente);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 

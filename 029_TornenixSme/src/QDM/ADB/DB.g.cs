@@ -160,17 +160,19 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static DB FindByPK(DC dc, String Cd_AR, string extraWhere = null)
     {
-      return findByPK(dc, Cd_AR).FirstOrDefault();
+      var query = findByPK(dc, Cd_AR);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static DB FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Cd_AR);
+      return FindByPK(dc, pk.Cd_AR, extraWhere);
     }
 
     public static DB FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk));
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     public static object FindByPK(DC dc, string projection, String Cd_AR, string extraWhere = null)
@@ -384,7 +386,7 @@ namespace Tornenix.Sme.QDM.ADB
           if (previousValue != null)
           {
             this._Ref_AR.Entity = null;
-            previousValue.Ext_DB = this; 
+            previousValue.Ext_DB = null; 
           }
           this._Ref_AR.Entity = value;
           if (value != null)

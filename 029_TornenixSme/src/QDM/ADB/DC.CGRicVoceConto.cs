@@ -163,19 +163,21 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>Estrae un'entità dato il suo valore di PK, restituisce null se non trovata</summary>
 		public static CGRicVoceConto FindByPK(DC dc, Int32 Id_CGRicVoceConto, String extraWhere = null)	
 		{
-			return findByPK(dc, Id_CGRicVoceConto).FirstOrDefault();
+			var query = findByPK(dc, Id_CGRicVoceConto);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>Estrae un'entità dato il suo valore di PK, restituisce null se non trovata</summary>
 		public static CGRicVoceConto FindByPK(DC dc, PK pk, String extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_CGRicVoceConto);
+			return FindByPK(dc, pk.Id_CGRicVoceConto, extraWhere);
 		}
 
 		/// <summary>Estrae un'entità dato il suo valore di PK, restituisce null se non trovata</summary>
 		public static CGRicVoceConto FindByPK(DC dc, object[] pk, String extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 

@@ -798,7 +798,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="dc">DataContext</param>
 		public static F24DelegaErario FindByPK(DC dc, int Id_F24DelegaErario, string extraWhere = null)
 		{
-			return findByPK(dc, Id_F24DelegaErario).FirstOrDefault();
+			var query = findByPK(dc, Id_F24DelegaErario);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 				
@@ -808,7 +810,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="dc">DataContext</param>
 		public static F24DelegaErario FindByPK(DC dc, F24DelegaErario.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_F24DelegaErario);
+			return FindByPK(dc, pk.Id_F24DelegaErario, extraWhere);
 		}
 
 		/// <summary>
@@ -817,7 +819,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="dc">DataContext</param>
 		public static F24DelegaErario FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new F24DelegaErario.PK(pk), null);
+			return FindByPK(dc, new F24DelegaErario.PK(pk), extraWhere);
 		}
 		
 		

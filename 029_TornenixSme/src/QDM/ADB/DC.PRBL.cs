@@ -142,7 +142,9 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static PRBL FindByPK(DC dc, int Id_PRBL, string extraWhere = null)
     {
-      return findByPK(dc, Id_PRBL).FirstOrDefault();
+      var query = findByPK(dc, Id_PRBL);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static PRBL FindByPK(DC dc, PK pk, string extraWhere = null)

@@ -179,7 +179,9 @@ namespace Tornenix.Sme.QDM.ADB {
     }
     public static PRTRAttivita FindByPK(DC dc, int Id_PRTRAttivita, string extraWhere = null)
     {
-      return findByPK(dc, Id_PRTRAttivita).FirstOrDefault();
+      var query = findByPK(dc, Id_PRTRAttivita);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static PRTRAttivita FindByPK(DC dc, PK pk, string extraWhere = null)

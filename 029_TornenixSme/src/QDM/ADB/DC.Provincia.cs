@@ -242,8 +242,10 @@ namespace Tornenix.Sme.QDM.ADB
 			string Cd_Provincia,
 			string extraWhere = null)
 		{
-			return findByPK(dc, Cd_Nazione, 
-				Cd_Provincia)
+			var query = findByPK(dc, Cd_Nazione, 
+				Cd_Provincia);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}		
 
@@ -254,13 +256,13 @@ namespace Tornenix.Sme.QDM.ADB
 			string extraWhere = null)
 		{
 			return FindByPK (dc, pk.Cd_Nazione, 
-				pk.Cd_Provincia);
+				pk.Cd_Provincia, extraWhere);
 		}
 		
 		public static Provincia FindByPK (DC dc, object[] pk,
 			string extraWhere = null)
 		{
-			return FindByPK (dc, new PK(pk));
+			return FindByPK (dc, new PK(pk), extraWhere);
 		}
 		
 		/// <summary>

@@ -139,19 +139,21 @@ namespace Tornenix.Sme.QDM.ADB
     /// <param name="extraWhere">Eventuale ulteriore filtro da applicare alla query.</param>
     public static SCPrevista FindByPK(DC dc, int Id_SCPrevista, string extraWhere = null)
     {
-      return findByPK(dc, Id_SCPrevista).FirstOrDefault();
+      var query = findByPK(dc, Id_SCPrevista);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     /// <summary>Cerca ed eventualmente restituisce un'entità a partire dalla specificata PK.</summary>
     /// <param name="extraWhere">Eventuale ulteriore filtro da applicare alla query.</param>
     public static SCPrevista FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_SCPrevista, (string)null);
+      return FindByPK(dc, pk.Id_SCPrevista, extraWhere);
     }
     /// <summary>Cerca ed eventualmente restituisce un'entità a partire dalla specificata PK.</summary>
     /// <param name="extraWhere">Eventuale ulteriore filtro da applicare alla query.</param>
     public static SCPrevista FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk), (string)null);
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     /// <summary>Cerca ed eventualmente restituisce un'oggetto proiezione a partire dalla specificata PK.</summary>

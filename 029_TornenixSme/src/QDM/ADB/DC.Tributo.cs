@@ -225,17 +225,19 @@ namespace Tornenix.Sme.QDM.ADB
     public static Tributo FindByPK(DC dc, string Cd_Tributo, string extraWhere = null)
     {
       // Null when no row has this key. The key lookup always compares the whole code.
-      return findByPK(dc, Cd_Tributo).FirstOrDefault();
+      var query = findByPK(dc, Cd_Tributo);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static Tributo FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Cd_Tributo);
+      return FindByPK(dc, pk.Cd_Tributo, extraWhere);
     }
 
     public static Tributo FindByPK(DC dc, Object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk));
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     /// <summary>

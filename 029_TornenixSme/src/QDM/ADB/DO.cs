@@ -573,20 +573,22 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DO FindByPK(DC dc, string Cd_DO, string extraWhere = null)
 		{
 			// Returns null when no row has this key.
-			return findByPK(dc, Cd_DO).FirstOrDefault();
+			var query = findByPK(dc, Cd_DO);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		[DebuggerNonUserCode]
 		public static DO FindByPK(DC dc, DO.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_DO);
+			return FindByPK(dc, pk.Cd_DO, extraWhere);
 		}
 
 		[DebuggerNonUserCode]
 		public static DO FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
 			// Goes through PK(object[]), so only element 0 is read and it must be a string.
-			return FindByPK(dc, new DO.PK(pk));
+			return FindByPK(dc, new DO.PK(pk), extraWhere);
 		}
 
 		[DebuggerNonUserCode]

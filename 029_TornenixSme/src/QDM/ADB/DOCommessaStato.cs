@@ -193,7 +193,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static DOCommessaStato FindByPK(DC dc, string Cd_DOCommessaStato, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_DOCommessaStato).FirstOrDefault();
+			var query = findByPK(dc, Cd_DOCommessaStato);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -201,7 +203,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static DOCommessaStato FindByPK(DC dc, DOCommessaStato.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_DOCommessaStato);
+			return FindByPK(dc, pk.Cd_DOCommessaStato, extraWhere);
 		}
 
 		/// <summary>
@@ -209,7 +211,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static DOCommessaStato FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new DOCommessaStato.PK(pk));
+			return FindByPK(dc, new DOCommessaStato.PK(pk), extraWhere);
 		}
 
 		/// <summary>

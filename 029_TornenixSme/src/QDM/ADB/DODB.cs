@@ -256,17 +256,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static DODB FindByPK(DC dc, int Id_DODB, string extraWhere = null)
 		{
-			return findByPK(dc, Id_DODB).FirstOrDefault();
+			var query = findByPK(dc, Id_DODB);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static DODB FindByPK(DC dc, DODB.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_DODB, null);
+			return FindByPK(dc, pk.Id_DODB, extraWhere);
 		}
 
 		public static DODB FindByPK(DC dc, Object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new DODB.PK(pk), null);
+			return FindByPK(dc, new DODB.PK(pk), extraWhere);
 		}
 
 		/// <summary>

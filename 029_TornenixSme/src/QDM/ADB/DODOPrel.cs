@@ -129,15 +129,17 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 		public static DODOPrel FindByPK(DC dc, String Cd_DO, String Cd_DO_Prelevabile, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_DO, Cd_DO_Prelevabile).FirstOrDefault();
+			var query = findByPK(dc, Cd_DO, Cd_DO_Prelevabile);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static DODOPrel FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_DO, pk.Cd_DO_Prelevabile, null);
+			return FindByPK(dc, pk.Cd_DO, pk.Cd_DO_Prelevabile, extraWhere);
 		}
 		public static DODOPrel FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, String projection, String Cd_DO, String Cd_DO_Prelevabile, string extraWhere = null)

@@ -662,17 +662,19 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <param name="Id_DOIva">PK: Id_DOIva</param>
 		/// <returns>DOIva instance matching PK from the DOIva table.</returns>
 		public static DOIva FindByPK(DC dc, Int32 Id_DOIva, string extraWhere = null) {
-			return findByPK(dc, Id_DOIva).FirstOrDefault();
+			var query = findByPK(dc, Id_DOIva);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		/// <param name="pk">A PK structure.</param>
 		/// <returns>DOIva instance matching PK from the DOIva table.</returns>
 		public static DOIva FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_DOIva);
+			return FindByPK(dc, pk.Id_DOIva, extraWhere);
 		}
 		/// <param name="pk">A array representing a PK.</param>
 		/// <returns>DOIva instance matching PK from the DOIva table.</returns>
 		public static DOIva FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -237,15 +237,17 @@ namespace Tornenix.Sme.QDM.ADB {
 
         #region public     : FindByPK( [DataContext] dc, ... [, Where linq] )  returns Entity
         public static DOPorto FindByPK(DC dc, string Cd_DOPorto, string extraWhere = null) {
-            return findByPK(dc, Cd_DOPorto)
+            var query = findByPK(dc, Cd_DOPorto);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query
                 .FirstOrDefault();
         }
         public static DOPorto FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Cd_DOPorto);
+            return FindByPK(dc, pk.Cd_DOPorto, extraWhere);
         }
         public static DOPorto FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
         #endregion
         #region public     : FindByPK( [DataContext] dc, string projection, ... [, Where linq] )  returns New - Value Anonymous

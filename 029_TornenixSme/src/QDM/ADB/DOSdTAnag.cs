@@ -205,9 +205,11 @@ namespace Tornenix.Sme.QDM.ADB
                 ,string extraWhere = null
             )
         {
+            var query = findByPK(dc, Cd_DOSdTAnag);
+            if (extraWhere != null) query = query.Where(extraWhere);
             return
             (
-                findByPK(dc, Cd_DOSdTAnag)
+                query
             ).FirstOrDefault();
         }
 

@@ -135,18 +135,20 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary> Pk - select. If not found returns NULL </summary>
 		public static DOSpesa FindByPK(DC dc,string Cd_DO, string Cd_DOSpesa, string extraWhere=null)
 		{
-				return findByPK(dc,Cd_DO, Cd_DOSpesa).FirstOrDefault();
+				var query = findByPK(dc,Cd_DO, Cd_DOSpesa);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return query.FirstOrDefault();
 		}
 
 		/// <summary> PK Select </summary>
 		public static DOSpesa FindByPK(DC dc, DOSpesa.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_DO, pk.Cd_DOSpesa,null);
+			return FindByPK(dc, pk.Cd_DO, pk.Cd_DOSpesa,extraWhere);
 		}	
 		/// <summary> PK Select </summary>
 		public static DOSpesa FindByPK(DC dc, Object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new DOSpesa.PK(pk),null);
+			return FindByPK(dc, new DOSpesa.PK(pk),extraWhere);
 		}
 
 		/// <summary> Projection. PK - select. If not found returns NULL. Projection is like i.e. "new(Id, Name)". DO NOT USE extraWhere parameter</summary>

@@ -466,6 +466,7 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DOTes FindByPK(DC dc, int Id_DOTes, string extraWhere = null)
 		{
 			var query = findByPK(dc, Id_DOTes);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// Null when no header has that key.
 			return query.FirstOrDefault();
 		}
@@ -475,7 +476,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static DOTes FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_DOTes, null);
+			return FindByPK(dc, pk.Id_DOTes, extraWhere);
 		}
 
 		/// <summary>
@@ -484,7 +485,7 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DOTes FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
 			// pk must hold a boxed int at index 0; see PK(object[]).
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -91,18 +91,20 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static DOVettore FindByPK(DC dc, string Cd_DOVettore, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_DOVettore).FirstOrDefault();
+			var query = findByPK(dc, Cd_DOVettore);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static DOVettore FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			
-			return FindByPK(dc, pk.Cd_DOVettore);
+			return FindByPK(dc, pk.Cd_DOVettore, extraWhere);
 		}
 		
 		public static DOVettore FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 
 		}
 		

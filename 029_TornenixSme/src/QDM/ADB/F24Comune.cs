@@ -151,18 +151,20 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static F24Comune FindByPK(DC dc, String Cd_F24Comune, string extraWhere = null)
         {
-            F24Comune r = findByPK(dc, Cd_F24Comune).FirstOrDefault();
+            var query = findByPK(dc, Cd_F24Comune);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            F24Comune r = query.FirstOrDefault();
             return r;
         }
 
         public static F24Comune FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_F24Comune);
+            return FindByPK(dc, pk.Cd_F24Comune, extraWhere);
         }
 
         public static F24Comune FindByPK(DC dc, Object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

@@ -120,17 +120,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static F24ContributoEnte FindByPK(DC dc, string Cd_F24ContributoEnte, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_F24ContributoEnte).FirstOrDefault();
+			var query = findByPK(dc, Cd_F24ContributoEnte);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static F24ContributoEnte FindByPK(DC dc, F24ContributoEnte.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_F24ContributoEnte);
+			return FindByPK(dc, pk.Cd_F24ContributoEnte, extraWhere);
 		}
 
 		public static F24ContributoEnte FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new F24ContributoEnte.PK(pk));
+			return FindByPK(dc, new F24ContributoEnte.PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_F24ContributoEnte, string extraWhere = null)

@@ -264,19 +264,21 @@ namespace Tornenix.Sme.QDM.ADB
         public static F24CreditiDebiti FindByPK(DC dc, int Id_F24CreditiDebiti, string extraWhere = null)
         {
             // Returns null when no row has this key.
-            return findByPK(dc, Id_F24CreditiDebiti).FirstOrDefault();
+            var query = findByPK(dc, Id_F24CreditiDebiti);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static F24CreditiDebiti FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_F24CreditiDebiti);
+            return FindByPK(dc, pk.Id_F24CreditiDebiti, extraWhere);
         }
 
         public static F24CreditiDebiti FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
             // pk[0] must be a boxed int. Any other type throws InvalidCastException, and an empty
             // array throws IndexOutOfRangeException.
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_F24CreditiDebiti, string extraWhere = null)

@@ -231,13 +231,15 @@ namespace Tornenix.Sme.QDM.ADB {
 			return from row in dc.F24DelegaEnte where row.Id_F24DelegaEnte == Id_F24DelegaEnte	select row;
 		}
 		public static F24DelegaEnte FindByPK(DC dc, int Id_F24DelegaEnte, string extraWhere = null) {
-			return findByPK(dc, Id_F24DelegaEnte).FirstOrDefault();
+			var query = findByPK(dc, Id_F24DelegaEnte);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static F24DelegaEnte FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_F24DelegaEnte);
+			return FindByPK(dc, pk.Id_F24DelegaEnte, extraWhere);
 		}
 		public static F24DelegaEnte FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		public static object FindByPK(DC dc, string projection, int Id_F24DelegaEnte, string extraWhere = null) {
 			IQueryable query =findByPK(dc, Id_F24DelegaEnte) ;

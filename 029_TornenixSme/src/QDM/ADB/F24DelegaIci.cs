@@ -275,13 +275,14 @@ namespace Tornenix.Sme.QDM.ADB
         public static F24DelegaIci FindByPK(DC dc, int Id_F24DelegaIci, string extraWhere = null)
         {
             var q = findByPK(dc, Id_F24DelegaIci);
+            if (extraWhere != null) q = q.Where(extraWhere);
             // Returns null when no row has this key.
             return q.FirstOrDefault();
         }
         //ritorna fullRow
         public static F24DelegaIci FindByPK(DC dc, F24DelegaIci.PK pk, string extraWhere = null)
         {
-            return F24DelegaIci.FindByPK(dc, pk.Id_F24DelegaIci, null);
+            return F24DelegaIci.FindByPK(dc, pk.Id_F24DelegaIci, extraWhere);
         }
         //ritorna fullRow
         public static F24DelegaIci FindByPK(DC dc, object[] pk, string extraWhere = null)
@@ -289,7 +290,7 @@ namespace Tornenix.Sme.QDM.ADB
             // PK(object[]) unboxes pk[0] straight to int. A null array throws
             // NullReferenceException, an empty array throws IndexOutOfRangeException, and a boxed
             // long or string throws InvalidCastException.
-            return F24DelegaIci.FindByPK(dc, new PK(pk), null);
+            return F24DelegaIci.FindByPK(dc, new PK(pk), extraWhere);
         }
         
         //ritorna projezione    

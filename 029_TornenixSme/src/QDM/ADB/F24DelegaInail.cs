@@ -242,20 +242,22 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static F24DelegaInail FindByPK(DC dc, int Id_F24DelegaInail, string extraWhere = null)
     {
-      F24DelegaInail retv = findByPK(dc, Id_F24DelegaInail).FirstOrDefault();
+      var query = findByPK(dc, Id_F24DelegaInail);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      F24DelegaInail retv = query.FirstOrDefault();
       return retv;
     }
 
     public static F24DelegaInail FindByPK(DC dc, PK pk, string extraWhere = null)
     {
       // The int overload does the lookup. FirstOrDefault returns null when no row has this key.
-      F24DelegaInail retv = F24DelegaInail.FindByPK(dc, pk.Id_F24DelegaInail, null);
+      F24DelegaInail retv = F24DelegaInail.FindByPK(dc, pk.Id_F24DelegaInail, extraWhere);
       return retv;
     }
 
     public static F24DelegaInail FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      F24DelegaInail retv = F24DelegaInail.FindByPK(dc, new PK(pk), null);
+      F24DelegaInail retv = F24DelegaInail.FindByPK(dc, new PK(pk), extraWhere);
       return retv;
     }
     #endregion

@@ -244,7 +244,9 @@ namespace Tornenix.Sme.QDM.ADB
         public static F24DelegaInps FindByPK(DC dc, int Id_F24DelegaInps, string extraWhere=null)
         {
 			// Returns null when no row has this Id.
-			return F24DelegaInps.findByPK(dc, Id_F24DelegaInps)
+			var query = F24DelegaInps.findByPK(dc, Id_F24DelegaInps);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 		public static F24DelegaInps FindByPK(DC dc, F24DelegaInps.PK pk, string extraWhere=null)

@@ -264,7 +264,9 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <param name="extraWhere">Where aggiuntivo da applicare alla ricerca.</param>
 		/// <returns>Ritorna l'elenco contenente le istanze individuate (solo nessuna o una).</returns>
 		public static F24DelegaRegione FindByPK(DC dc, int Id_F24DelegaRegione, string extraWhere = null) {
-			return findByPK(dc, Id_F24DelegaRegione).FirstOrDefault();
+			var query = findByPK(dc, Id_F24DelegaRegione);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -275,7 +277,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <param name="extraWhere">Where aggiuntivo da applicare alla ricerca.</param>
 		/// <returns>Ritorna l'elenco contenente le istanze individuate (solo nessuna o una).</returns>
 		public static F24DelegaRegione FindByPK(DC dc, PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_F24DelegaRegione, null);
+			return FindByPK(dc, pk.Id_F24DelegaRegione, extraWhere);
 		}
 
 		/// <summary>
@@ -286,7 +288,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <param name="extraWhere">Where aggiuntivo da applicare alla ricerca.</param>
 		/// <returns>Ritorna l'elenco contenente le istanze individuate (solo nessuna o una).</returns>
 		public static F24DelegaRegione FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -221,7 +221,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static F24EntePrevidenziale FindByPK(DC dc, string Cd_F24EntePrevidenziale, string extraWhere = null)
         {
-            return findByPK(dc, Cd_F24EntePrevidenziale).FirstOrDefault();
+            var query = findByPK(dc, Cd_F24EntePrevidenziale);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -230,7 +232,7 @@ namespace Tornenix.Sme.QDM.ADB
         public static F24EntePrevidenziale FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             // The key's single column is taken from the PK instance, so pk must not be null.
-            return FindByPK(dc, pk.Cd_F24EntePrevidenziale, null);
+            return FindByPK(dc, pk.Cd_F24EntePrevidenziale, extraWhere);
         }
 
         /// <summary>
@@ -238,7 +240,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static F24EntePrevidenziale FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk), null);
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

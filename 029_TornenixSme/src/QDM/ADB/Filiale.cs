@@ -156,14 +156,16 @@ namespace Tornenix.Sme.QDM.ADB {
         public static Filiale FindByPK(DC dc, int Id_Filiale, string extraWhere = null) {
             // Yields at most one row because Id_Filiale is the primary key, and null when none
             // matches.
-            return findByPK(dc, Id_Filiale).FirstOrDefault();
+            var query = findByPK(dc, Id_Filiale);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static Filiale FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Id_Filiale);
+            return FindByPK(dc, pk.Id_Filiale, extraWhere);
         }
         public static Filiale FindByPK(DC dc, object[] pk, string extraWhere = null) {
             // Each element must be a boxed int, because unboxing any other type throws.
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_Filiale, string extraWhere = null) {

@@ -92,7 +92,9 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static CACdaGruppo FindByPK(DC dc, int Id_CACdaGruppo, string extraWhere = null)
     {
-      return findByPK(dc, Id_CACdaGruppo).FirstOrDefault();
+      var query = findByPK(dc, Id_CACdaGruppo);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     /// <summary>
@@ -100,7 +102,7 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static CACdaGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_CACdaGruppo);
+      return FindByPK(dc, pk.Id_CACdaGruppo, extraWhere);
     }
 
     /// <summary>
@@ -108,7 +110,7 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static CACdaGruppo FindByPK(DC dc, Object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk));
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     /// <summary>

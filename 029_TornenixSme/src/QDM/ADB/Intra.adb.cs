@@ -404,15 +404,17 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static Intra FindByPK(DC dc, int Id_Intra, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Intra).FirstOrDefault();
+			var query = findByPK(dc, Id_Intra);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static Intra FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Intra, null);
+			return FindByPK(dc, pk.Id_Intra, extraWhere);
 		}
 		public static Intra FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary>
 		/// extraWhere is applied after the projection, so it must name members of the projected

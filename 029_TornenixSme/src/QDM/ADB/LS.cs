@@ -270,15 +270,17 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 		public static LS FindByPK(DC dc, string Cd_LS, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_LS).FirstOrDefault();
+			var query = findByPK(dc, Cd_LS);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static LS FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return LS.FindByPK(dc, pk.Cd_LS );
+			return LS.FindByPK(dc, pk.Cd_LS, extraWhere );
 		}
 		public static LS FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return LS.FindByPK(dc, new PK(pk));
+			return LS.FindByPK(dc, new PK(pk), extraWhere);
 		}
 		// Vesion with partial data loading
 		public static object FindByPK(DC dc, string projection, string Cd_LS, string extraWhere = null)

@@ -181,7 +181,9 @@ namespace Tornenix.Sme.QDM.ADB {
         /// </summary>
         /// <param name="dc">DataContext</param>
         public static LSArticolo FindByPK(DC dc, String Cd_AR, Int32 Id_LSRevisione, string extraWhere = null) {
-            return findByPK(dc, Cd_AR, Id_LSRevisione).FirstOrDefault();
+            var query = findByPK(dc, Cd_AR, Id_LSRevisione);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -199,7 +201,7 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <param name="dc">DataContext</param>
         /// <param name="pk">PK preventivamente costruita in array di Object. Deve essere castabile nei valori definiti in PK</param>
         public static LSArticolo FindByPK(DC dc, Object[] pk, string extraWhere = null) {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

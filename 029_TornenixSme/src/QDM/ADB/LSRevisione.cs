@@ -193,13 +193,13 @@ namespace Tornenix.Sme.QDM.ADB
 			=> dc.LSRevisione.Where(e => e.Id_LSRevisione == Id_LSRevisione);
 			
 		public static LSRevisione FindByPK(DC dc, global::System.Int32 Id_LSRevisione, string extraWhere = null)
-			=> findByPK(dc, Id_LSRevisione).FirstOrDefault();
+			=> (extraWhere == null ? findByPK(dc, Id_LSRevisione) : findByPK(dc, Id_LSRevisione).Where(extraWhere)).FirstOrDefault();
 			
 		public static LSRevisione FindByPK(DC dc, PK pk, string extraWhere = null)
-			=> FindByPK(dc, pk.Id_LSRevisione, null);
+			=> FindByPK(dc, pk.Id_LSRevisione, extraWhere);
 
 		public static LSRevisione FindByPK(DC dc, object[] pk, string extraWhere = null)
-			=> FindByPK(dc, new PK(pk), null);
+			=> FindByPK(dc, new PK(pk), extraWhere);
 
 		// PROJECTION: FindByPK
 

@@ -253,7 +253,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static LSSCARCFGruppo FindByPK(DC dc, int Id_LSScARCFGruppo, string extraWhere = null)
 		{
 			// Returns null when no row has that key.
-			var obj = findByPK(dc, Id_LSScARCFGruppo).FirstOrDefault();
+			var query = findByPK(dc, Id_LSScARCFGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			var obj = query.FirstOrDefault();
 			return obj;
 		}
 
@@ -263,12 +265,12 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static LSSCARCFGruppo FindByPK(DC dc, LSSCARCFGruppo.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_LSScARCFGruppo, (string)null);
+			return FindByPK(dc, pk.Id_LSScARCFGruppo, extraWhere);
 		}
 
 		public static LSSCARCFGruppo FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new LSSCARCFGruppo.PK(pk), (string)null);
+			return FindByPK(dc, new LSSCARCFGruppo.PK(pk), extraWhere);
 		}
 
 		#endregion 

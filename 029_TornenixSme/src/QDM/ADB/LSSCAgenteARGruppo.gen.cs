@@ -190,13 +190,15 @@ namespace Tornenix.Sme.QDM.ADB
 					select e;}
         
         public static LSSCAgenteARGruppo FindByPK(DC dc, int Id_LSScAgenteARGruppo, string extraWhere = null){
-				return findByPK(dc, Id_LSScAgenteARGruppo).FirstOrDefault();}
+				var query = findByPK(dc, Id_LSScAgenteARGruppo);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return query.FirstOrDefault();}
         
         public static LSSCAgenteARGruppo FindByPK(DC dc, PK pk, string extraWhere = null){
-				return FindByPK(dc, pk.Id_LSScAgenteARGruppo);}
+				return FindByPK(dc, pk.Id_LSScAgenteARGruppo, extraWhere);}
         
         public static LSSCAgenteARGruppo FindByPK(DC dc, object[] pk, string extraWhere = null){
-				return FindByPK(dc, new PK(pk));}
+				return FindByPK(dc, new PK(pk), extraWhere);}
         
         public static object FindByPK(DC dc, string projection, int Id_LSScAgenteARGruppo, string extraWhere = null)
         {

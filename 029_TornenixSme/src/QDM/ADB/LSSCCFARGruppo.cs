@@ -687,19 +687,21 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static LSSCCFARGruppo FindByPK(DC dc, int Id_LSScCFARGruppo, string extraWhere = null)
 		{
-			return findByPK(dc, Id_LSScCFARGruppo).FirstOrDefault();
+			var query = findByPK(dc, Id_LSScCFARGruppo);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		/// <summary>Ritorna l'oggetto LSSCCFARGruppo che ha il valore della chiave primaria corrispondente al parametro pk.
 		/// </summary>
 		public static LSSCCFARGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return LSSCCFARGruppo.FindByPK(dc, pk.Id_LSScCFARGruppo);
+			return LSSCCFARGruppo.FindByPK(dc, pk.Id_LSScCFARGruppo, extraWhere);
 		}
 		/// <summary>Ritorna l'oggetto LSSCCFARGruppo che ha il valore della chiave primaria corrispondente al parametro pk.
 		/// </summary>
 		public static LSSCCFARGruppo FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return LSSCCFARGruppo.FindByPK(dc, new PK(pk));
+			return LSSCCFARGruppo.FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary>Ritorna un <see cref="ViewModel" /> della projection richiesta che ha il valore della chiave primaria corrispondente.
 		/// Es: projection: "Prop1,Prop2"

@@ -173,15 +173,17 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static LSScaglione FindByPK(DC dc, Int32 Id_LSScaglione, string extraWhere = null)
 		{
-			return findByPK(dc, Id_LSScaglione).FirstOrDefault();
+			var query = findByPK(dc, Id_LSScaglione);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static LSScaglione FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_LSScaglione, null);
+			return FindByPK(dc, pk.Id_LSScaglione, extraWhere);
 		}
 		public static LSScaglione FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -141,7 +141,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// <param name="Id_Lingua">Parte di chiave primaria.</param>
         public static Lingua FindByPK(DC dc, short Id_Lingua, string extraWhere = null)
         {
-            return findByPK(dc, Id_Lingua).FirstOrDefault();
+            var query = findByPK(dc, Id_Lingua);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -151,7 +153,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// <param name="pk">Chiave composta da sostituire alle parti di chiave primaria.</param>
         public static Lingua FindByPK(DC dc, Lingua.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_Lingua);
+            return FindByPK(dc, pk.Id_Lingua, extraWhere);
         }
 
         /// <summary>
@@ -161,7 +163,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// <param name="pk">Chiave composta da sostituire alle parti di chiave primaria.</param>
         public static Lingua FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary>

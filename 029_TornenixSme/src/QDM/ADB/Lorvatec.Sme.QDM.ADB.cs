@@ -140,15 +140,16 @@ namespace Tornenix.Sme.QDM.ADB
     public static CGRicVoce FindByPK(DC dc, System.Guid Ud_CGRicVoce, string extraWhere = null)
     {
       var it = findByPK(dc, Ud_CGRicVoce);
+      if (extraWhere != null) it = it.Where(extraWhere);
       return it.FirstOrDefault(); 
     }
     
     public static CGRicVoce FindByPK(DC dc, CGRicVoce.PK pk, string extraWhere = null)
-    { return FindByPK(dc, pk.Ud_CGRicVoce);}
+    { return FindByPK(dc, pk.Ud_CGRicVoce, extraWhere);}
     
 
     public static CGRicVoce FindByPK(DC dc, object[] pk, string extraWhere = null)
-    { return FindByPK(dc, new CGRicVoce.PK(pk));}
+    { return FindByPK(dc, new CGRicVoce.PK(pk), extraWhere);}
     
     public static object FindByPK(DC dc, string projection, System.Guid Ud_CGRicVoce, string extraWhere = null)
     {

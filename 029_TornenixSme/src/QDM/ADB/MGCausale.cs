@@ -97,23 +97,25 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
 		/// <summary>
-		/// extraWhere is accepted here so the overloads share one signature. Returns null when no
-		/// row has the code.
+		/// extraWhere, when given, is applied on top of the key filter. Returns null when no row
+		/// has the code.
 		/// </summary>
 		public static MGCausale FindByPK(DC dc, string Cd_MGCausale, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_MGCausale).FirstOrDefault();
+			var query = findByPK(dc, Cd_MGCausale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static MGCausale FindByPK(DC dc, MGCausale.PK pk, string extraWhere = null)
 		{
-			return MGCausale.FindByPK(dc, pk.Cd_MGCausale);
+			return MGCausale.FindByPK(dc, pk.Cd_MGCausale, extraWhere);
 		}
 
 		public static MGCausale FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
 			// The array is turned into a PK, so it must hold the key values in PK.Columns order.
-			return MGCausale.FindByPK(dc, new MGCausale.PK(pk));
+			return MGCausale.FindByPK(dc, new MGCausale.PK(pk), extraWhere);
 		}
 
 		/***********************************************************/

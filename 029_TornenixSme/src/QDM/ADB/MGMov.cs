@@ -312,17 +312,19 @@ namespace Tornenix.Sme.QDM.ADB
 			public static MGMov FindByPK(DC dc, int Id_MGMov, string extraWhere = null)
 			{
 				// Returns null when no row has this id.
-				return findByPK(dc, Id_MGMov).FirstOrDefault();
+				var query = findByPK(dc, Id_MGMov);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return query.FirstOrDefault();
 			}
 
 			public static MGMov FindByPK(DC dc, PK pk, string extraWhere = null)
 			{
-				return FindByPK(dc, pk.Id_MGMov, null);
+				return FindByPK(dc, pk.Id_MGMov, extraWhere);
 			}
 
 			public static MGMov FindByPK(DC dc, object[] pk, string extraWhere = null)
 			{
-				return FindByPK(dc, new PK(pk), null);
+				return FindByPK(dc, new PK(pk), extraWhere);
 			}
 
 			/// <summary>

@@ -153,17 +153,19 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		public static MGMovDes FindByPK(DC dc, byte Id_MGMovDes, string extraWhere = null)
 		{
-			return findByPK(dc, Id_MGMovDes).FirstOrDefault();
+			var query = findByPK(dc, Id_MGMovDes);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static MGMovDes FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_MGMovDes);
+			return FindByPK(dc, pk.Id_MGMovDes, extraWhere);
 		}
 		
 		public static MGMovDes FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		
 		public static object FindByPK(DC dc, string projection, byte Id_MGMovDes, string extraWhere = null)

@@ -244,15 +244,16 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary> Cerca una Entity utilizzando i singoli valori che compongono la chiave primaria.</summary>
         public static MGMovInt FindByPK(DC dc, Int32 Id_MGMovInt, string extraWhere = null) {
             var q = findByPK(dc, Id_MGMovInt);
+            if (extraWhere != null) q = q.Where(extraWhere);
             return q.FirstOrDefault();
         }
         /// <summary> Cerca una Entity utilizzando una istanza della Classe PK che contiene i valori che compongono la chiave primaria.</summary>
         public static MGMovInt FindByPK(DC dc, PK pk, string extraWhere = null) { 
-            return FindByPK(dc, pk.Id_MGMovInt);
+            return FindByPK(dc, pk.Id_MGMovInt, extraWhere);
         }
         /// <summary> Cerca una Entity utilizzando un array di object che contiene i valori che compongono la chiave primaria.</summary>
         public static MGMovInt FindByPK(DC dc, object[] pk, string extraWhere = null) { 
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         /// <summary> Cerca una Entity utilizzando i singoli valori che compongono la chiave primaria.</summary>

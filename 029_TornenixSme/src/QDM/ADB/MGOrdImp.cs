@@ -246,15 +246,17 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static MGOrdImp FindByPK(DC dc, int Id_MGOrdImp, string extraWhere = null) {
-			return findByPK(dc, Id_MGOrdImp).FirstOrDefault();
+			var query = findByPK(dc, Id_MGOrdImp);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static MGOrdImp FindByPK(DC dc, MGOrdImp.PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Id_MGOrdImp, (string)null);
+			return FindByPK(dc, pk.Id_MGOrdImp, extraWhere);
 		}
 
 		public static MGOrdImp FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new MGOrdImp.PK(pk), (string)null);
+			return FindByPK(dc, new MGOrdImp.PK(pk), extraWhere);
 		}
 
 		/// <summary>

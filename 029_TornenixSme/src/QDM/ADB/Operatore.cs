@@ -309,18 +309,19 @@ namespace Tornenix.Sme.QDM.ADB {
     /// <summary>Cerca l'istanza tramite la sua chiave primaria</summary>
     public static Operatore FindByPK(DC dc, int Id_Operatore, string extraWhere = null) {
       var e = findByPK(dc, Id_Operatore);
+      if (extraWhere != null) e = e.Where(extraWhere);
       // Returns null when no row has this key.
       return e.FirstOrDefault();
     }
 
     /// <summary>Cerca l'istanza tramite la sua chiave primaria</summary>
     public static Operatore FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Id_Operatore);
+      return FindByPK(dc, pk.Id_Operatore, extraWhere);
     }
 
     /// <summary>Cerca l'istanza tramite la sua chiave primaria</summary>
     public static Operatore FindByPK(DC dc, object[] pk, string extraWhere = null) {
-      return FindByPK(dc, new PK(pk));
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     /// <summary>Esegue una query in proiezione, restituendo un oggetto "anonymous" e non un'instanza di tipo <see cref="Operatore"/>.</summary>

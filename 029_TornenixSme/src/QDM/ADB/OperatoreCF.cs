@@ -135,13 +135,15 @@ namespace Tornenix.Sme.QDM.ADB
 		public static OperatoreCF FindByPK(DC dc,string Cd_CF,int Id_Operatore,string extraWhere = null )
 		{
 			// Returns null when no row matches.
-			return findByPK(dc,Cd_CF,Id_Operatore).FirstOrDefault();
+			var query = findByPK(dc,Cd_CF,Id_Operatore);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static OperatoreCF FindByPK(DC dc, PK pk, string extraWhere = null ){
-			return FindByPK(dc, pk.Cd_CF,pk.Id_Operatore);
+			return FindByPK(dc, pk.Cd_CF,pk.Id_Operatore, extraWhere);
 		}
 		public static OperatoreCF FindByPK(DC dc, Object[] pk, string extraWhere = null ){
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		public static Object FindByPK(DC dc, string projection, string Cd_CF,int Id_Operatore,string extraWhere = null )
 		{

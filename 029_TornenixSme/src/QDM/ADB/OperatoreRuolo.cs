@@ -356,7 +356,9 @@ namespace Tornenix.Sme.QDM.ADB
         public static OperatoreRuolo FindByPK(DC dc, int Id_Operatore, int Id_Ruolo, string extraWhere = null)
         {
             // Returns null when no row has this key pair.
-            return findByPK(dc, Id_Operatore, Id_Ruolo).FirstOrDefault();
+            var query = findByPK(dc, Id_Operatore, Id_Ruolo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         /// <summary> Cerca un'entità conb la chiave primaria fornita ed eventuale filtro ed eventuali modifiche di projection</summary>
         /// <param name="dc">DataContext con il quale eseguire la select</param>
@@ -364,12 +366,12 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns>Un oggetto di tipo T con i campi definiti in projection con all'interno i dati della riga</returns>
 		public static OperatoreRuolo FindByPK(DC dc, OperatoreRuolo.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Operatore, pk.Id_Ruolo, null);
+			return FindByPK(dc, pk.Id_Operatore, pk.Id_Ruolo, extraWhere);
 		}
 		
 		public static OperatoreRuolo FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary> Cerca un'entità conb la chiave primaria fornita ed eventuale filtro ed eventuali modifiche di projection</summary>
         /// <param name="dc">DataContext con il quale eseguire la select</param>

@@ -179,15 +179,17 @@ namespace Tornenix.Sme.QDM.ADB {
 
   public static PRAttivita FindByPK(DC dc, string Cd_PRAttivita, string extraWhere = null) {
    // Returns null when no row has this code.
-   return findByPK(dc, Cd_PRAttivita).FirstOrDefault();
+   var query = findByPK(dc, Cd_PRAttivita);
+   if (extraWhere != null) query = query.Where(extraWhere);
+   return query.FirstOrDefault();
   }
 
   public static PRAttivita FindByPK(DC dc, PK pk, string extraWhere = null) {
-   return FindByPK(dc, pk.Cd_PRAttivita);
+   return FindByPK(dc, pk.Cd_PRAttivita, extraWhere);
   }
 
   public static PRAttivita FindByPK(DC dc, object[] pk, string extraWhere = null) {
-   return FindByPK(dc, new PK(pk));
+   return FindByPK(dc, new PK(pk), extraWhere);
   }
 
   public static object FindByPK(DC dc, string projection, string Cd_PRAttivita, string extraWhere = null) {

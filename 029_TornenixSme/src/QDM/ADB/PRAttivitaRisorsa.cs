@@ -94,6 +94,7 @@ namespace Tornenix.Sme.QDM.ADB
             int Id_PRAttivitaRisorsa, string extraWhere = null)
         {
             IQueryable<PRAttivitaRisorsa> query = findByPK(dc , Id_PRAttivitaRisorsa);
+            if (extraWhere != null) query = query.Where(extraWhere);
 
             return query.FirstOrDefault();
         }
@@ -101,13 +102,13 @@ namespace Tornenix.Sme.QDM.ADB
         public static PRAttivitaRisorsa FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             // Unwraps the key and looks up by its single column.
-            return FindByPK(dc , pk.Id_PRAttivitaRisorsa, null);
+            return FindByPK(dc , pk.Id_PRAttivitaRisorsa, extraWhere);
         }
 
         public static PRAttivitaRisorsa FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
             // The array must hold the key as a boxed int in position 0; see PK(object[]).
-            return FindByPK(dc , new PK(pk), null);
+            return FindByPK(dc , new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection,

@@ -260,16 +260,18 @@ namespace Tornenix.Sme.QDM.ADB {
 		
 		public static PRBLAttivita FindByPK(DC dc, int Id_PRBLAttivita, string extraWhere = null) {
 			// Returns null when no row has this key.
-			return findByPK(dc, Id_PRBLAttivita).FirstOrDefault();
+			var query = findByPK(dc, Id_PRBLAttivita);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static PRBLAttivita FindByPK(DC dc, PK pk, string extraWhere = null) {
 			// pk must not be null; its field is read directly.
-			return FindByPK(dc, pk.Id_PRBLAttivita);
+			return FindByPK(dc, pk.Id_PRBLAttivita, extraWhere);
 		}
 		
 		public static PRBLAttivita FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		
 		// DynamicQueryable

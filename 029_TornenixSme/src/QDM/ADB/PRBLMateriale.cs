@@ -248,15 +248,17 @@ namespace Tornenix.Sme.QDM.ADB {
     /// Returns null when no row matches.
     /// </summary>
     public static PRBLMateriale FindByPK(DC dc, int Id_PRBLMateriale, int Id_PRBLAttivita, string extraWhere = null) {
-      return findByPK(dc, Id_PRBLMateriale, Id_PRBLAttivita).FirstOrDefault();
+      var query = findByPK(dc, Id_PRBLMateriale, Id_PRBLAttivita);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
     
     public static PRBLMateriale FindByPK(DC dc, PK pk, string extraWhere = null) {
-      return FindByPK(dc, pk.Id_PRBLMateriale, pk.Id_PRBLAttivita, null);
+      return FindByPK(dc, pk.Id_PRBLMateriale, pk.Id_PRBLAttivita, extraWhere);
     }
     
     public static PRBLMateriale FindByPK(DC dc, Object[] pk, string extraWhere = null) {
-      return FindByPK(dc, new PK(pk), null);
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     public static Object FindByPK(DC dc, string projection, int Id_PRBLMateriale, int Id_PRBLAttivita, string extraWhere = null) {

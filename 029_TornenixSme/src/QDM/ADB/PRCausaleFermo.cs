@@ -90,17 +90,19 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static PRCausaleFermo FindByPK(DC dc, string Cd_PRCausaleFermo, string extraWhere = null)
         {
-            return findByPK(dc, Cd_PRCausaleFermo).FirstOrDefault();
+            var query = findByPK(dc, Cd_PRCausaleFermo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
  
         public static PRCausaleFermo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_PRCausaleFermo);
+            return FindByPK(dc, pk.Cd_PRCausaleFermo, extraWhere);
         }
 
         public static PRCausaleFermo FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
  
         public static object FindByPK(DC dc, string projection, string Cd_PRCausaleFermo, string extraWhere = null)

@@ -285,15 +285,17 @@ private static IQueryable<PRRLAttivita> findByPK(DC dc , int Id_PRRLAttivita ) {
 /// Returns null when no row has this key.
 /// </summary>
 public static PRRLAttivita FindByPK(DC dc, int Id_PRRLAttivita, string extraWhere = null) {
-    return PRRLAttivita.findByPK(dc: dc, Id_PRRLAttivita: Id_PRRLAttivita).FirstOrDefault();
+    var query = PRRLAttivita.findByPK(dc: dc, Id_PRRLAttivita: Id_PRRLAttivita);
+    if (extraWhere != null) query = query.Where(extraWhere);
+    return query.FirstOrDefault();
 } // FindByPK
 public static PRRLAttivita FindByPK(DC dc, PRRLAttivita.PK pk, string extraWhere = null) {
     return FindByPK(
-        dc: dc, Id_PRRLAttivita: pk.Id_PRRLAttivita
+        dc: dc, Id_PRRLAttivita: pk.Id_PRRLAttivita, extraWhere: extraWhere
     );
 } // FindByPK
 public static PRRLAttivita FindByPK(DC dc, object[] pk, string extraWhere = null) {
-    return FindByPK(dc, new PRRLAttivita.PK(pk));
+    return FindByPK(dc, new PRRLAttivita.PK(pk), extraWhere);
 } // FindByPK
 /// <summary>
 /// projection is the body of a Dynamic LINQ "new(...)", for example "DataOra, Quantita". Without it

@@ -169,12 +169,14 @@ namespace Tornenix.Sme.QDM.ADB
 		public static PRRisorsa FindByPK(DC dc, string Cd_PRRisorsa, string extraWhere = null)
         {
             // Returns null when no row has this code.
-            return findByPK(dc, Cd_PRRisorsa).FirstOrDefault();
+            var query = findByPK(dc, Cd_PRRisorsa);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static PRRisorsa FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_PRRisorsa);
+            return FindByPK(dc, pk.Cd_PRRisorsa, extraWhere);
         }
 
         /// <summary>
@@ -182,7 +184,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public static PRRisorsa FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
         
         public static object FindByPK(DC dc, string projection, string Cd_PRRisorsa, string extraWhere = null)

@@ -178,7 +178,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name='extraWhere'>E' un filtro extra dinamico</param>
 		public static PRRisorsaCal FindByPK(DC dc, int Id_PRRisorsaCal, string extraWhere = null)
 		{
-			return findByPK(dc, Id_PRRisorsaCal).FirstOrDefault();
+			var query = findByPK(dc, Id_PRRisorsaCal);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		/// <summary>
 		/// Restituisce il record associato alla PrimaryKey
@@ -187,7 +189,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name='extraWhere'>E' un filtro extra dinamico</param>
 		public static PRRisorsaCal FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_PRRisorsaCal, null);
+			return FindByPK(dc, pk.Id_PRRisorsaCal, extraWhere);
 		}
 		/// <summary>
 		/// Restituisce il record associato alla PrimaryKey
@@ -196,7 +198,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name='extraWhere'>E' un filtro extra dinamico</param>
 		public static PRRisorsaCal FindByPK(DC dc, Object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary>
 		/// Restituisce il record associato alla PrimaryKey

@@ -169,14 +169,16 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static CGMastro3 FindByPK(DC dc, String Cd_CGMastro3, string extraWhere = null) {
-			return findByPK(dc, Cd_CGMastro3).FirstOrDefault();
+			var query = findByPK(dc, Cd_CGMastro3);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CGMastro3 FindByPK(DC dc, CGMastro3.PK pk, string extraWhere = null) {
-			return FindByPK(dc, pk.Cd_CGMastro3, null);
+			return FindByPK(dc, pk.Cd_CGMastro3, extraWhere);
 		}
 
 		public static CGMastro3 FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return FindByPK(dc, new CGMastro3.PK(pk), null);
+			return FindByPK(dc, new CGMastro3.PK(pk), extraWhere);
 		}
 
 

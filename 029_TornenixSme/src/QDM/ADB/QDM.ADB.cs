@@ -288,17 +288,19 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static TipoIva FindByPK(DC dc, string Cd_TipoIva, string extraWhere = null)
         {
-            return findByPK(dc, Cd_TipoIva).FirstOrDefault();
+            var query = findByPK(dc, Cd_TipoIva);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static TipoIva FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_TipoIva);
+            return FindByPK(dc, pk.Cd_TipoIva, extraWhere);
         }
 
         public static TipoIva FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_TipoIva, string extraWhere = null)

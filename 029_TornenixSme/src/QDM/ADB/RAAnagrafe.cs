@@ -431,7 +431,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns></returns>
         public static RAAnagrafe FindByPK(DC dc, string Cd_CF, string extraWhere = null)
         {
-            return findByPK(dc, Cd_CF).FirstOrDefault();
+            var query = findByPK(dc, Cd_CF);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -445,7 +447,7 @@ namespace Tornenix.Sme.QDM.ADB
         public static RAAnagrafe FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             // A null pk throws NullReferenceException here, before any query is built.
-            return FindByPK(dc, pk.Cd_CF);
+            return FindByPK(dc, pk.Cd_CF, extraWhere);
         }
 
         /// <summary>
@@ -460,7 +462,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             // This goes through PK(object[]), so the same rules for the array apply: only the
             // first element counts and it must be a string.
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         #endregion

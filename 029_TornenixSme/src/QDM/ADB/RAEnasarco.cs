@@ -188,7 +188,9 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static RAEnasarco FindByPK(DC dc, Int32 Id_RAEnasarco, string extraWhere = null) {
 			// Returns null when no row has this key.
-			return findByPK(dc, Id_RAEnasarco).FirstOrDefault();			
+			var query = findByPK(dc, Id_RAEnasarco);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();			
 		} // FindByPK
 
 		/// <summary>
@@ -197,14 +199,14 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static RAEnasarco FindByPK(DC dc, RAEnasarco.PK pk, string extraWhere = null) {
 			// The same key lookup, taking the id from the key object. A null pk throws
 			// NullReferenceException.
-			return RAEnasarco.FindByPK(dc, pk.Id_RAEnasarco, null);
+			return RAEnasarco.FindByPK(dc, pk.Id_RAEnasarco, extraWhere);
 		} // FindByPK
 
 		/// <summary>
 		/// RAEnasarco.FindByPK, search by PK (key values).
 		/// </summary>
 		public static RAEnasarco FindByPK(DC dc, object[] pk, string extraWhere = null) {
-			return RAEnasarco.FindByPK(dc, new RAEnasarco.PK(pk), null);
+			return RAEnasarco.FindByPK(dc, new RAEnasarco.PK(pk), extraWhere);
 		} // FindByPK
 
 		/// <summary>

@@ -168,7 +168,9 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static RAMovR FindByPK(DC dc, int Id_RAMovR, string extraWhere = null)
         {
-            return findByPK(dc, Id_RAMovR).FirstOrDefault();
+            var query = findByPK(dc, Id_RAMovR);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static RAMovR FindByPK(DC dc, RAMovR.PK pk, string extraWhere = null)
         {

@@ -294,7 +294,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static RAMovT FindByPK(DC dc, int Id_RAMovT, string extraWhere = null)
 		{
 			// This returns null when no row has the key.
-			return findByPK(dc, Id_RAMovT).FirstOrDefault();
+			var query = findByPK(dc, Id_RAMovT);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -302,7 +304,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static RAMovT FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_RAMovT);
+			return FindByPK(dc, pk.Id_RAMovT, extraWhere);
 		}
 
 		/// <summary>
@@ -310,7 +312,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static RAMovT FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		/// <summary>

@@ -136,16 +136,18 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static RRConfig FindByPK(DC dc, string Cd_RRConfig, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_RRConfig).FirstOrDefault();
+			var query = findByPK(dc, Cd_RRConfig);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static RRConfig FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Cd_RRConfig);
+			return FindByPK(dc, pk.Cd_RRConfig, extraWhere);
 		}
 		public static RRConfig FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 

@@ -199,17 +199,19 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
     /// </summary>
     public static RRRig FindByPK (DC dc, Int32 Id_RRRig, string extraWhere = null)
     {
-        return findByPK (dc, Id_RRRig).FirstOrDefault();
+        var query = findByPK (dc, Id_RRRig);
+        if (extraWhere != null) query = query.Where(extraWhere);
+        return query.FirstOrDefault();
     }
 
     public static RRRig FindByPK (DC dc, PK pk, string extraWhere = null)
     {
-        return FindByPK (dc, pk.Id_RRRig, null);
+        return FindByPK (dc, pk.Id_RRRig, extraWhere);
     }
 
     public static RRRig FindByPK (DC dc, object[] pk, string extraWhere = null)
     {
-        return FindByPK (dc, new PK(pk), null);
+        return FindByPK (dc, new PK(pk), extraWhere);
     }
 
     /// <summary>

@@ -139,19 +139,21 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static RRTes FindByPK(DC dc, Int32 Id_RRTes, string extraWhere = null)
 		{
-			return findByPK(dc, Id_RRTes).FirstOrDefault();
+			var query = findByPK(dc, Id_RRTes);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public static RRTes FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			return FindByPK (dc,
-				  pk.Id_RRTes
+				  pk.Id_RRTes, extraWhere
 			);
 		}
 
 		public static RRTes FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk));
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 

@@ -142,14 +142,16 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		/// <summary> FindByPK col tipaggio esplicito </summary>
 		public static Regione FindByPK(DC dc,string Cd_Nazione,string Cd_Regione,string extraWhere=null) {
-			return findByPK(dc,Cd_Nazione,Cd_Regione).FirstOrDefault();
+			var query = findByPK(dc,Cd_Nazione,Cd_Regione);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary> FindByPK col tipaggio esplicito </summary>
-		public static Regione FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc,pk.Cd_Nazione,pk.Cd_Regione); 
+		public static Regione FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc,pk.Cd_Nazione,pk.Cd_Regione, extraWhere); 
 
 		/// <summary> Find con chiave come array (con duplice tipaggio) </summary>
-		public static Regione FindByPK(DC dc, object[] pk, string extraWhere = null) => FindByPK(dc, new PK(pk));
+		public static Regione FindByPK(DC dc, object[] pk, string extraWhere = null) => FindByPK(dc, new PK(pk), extraWhere);
 
 		/// <summary> FindByPK ritorna un oggetto con solo i campi indicati in projection </summary>
 		public static object FindByPK(DC dc, string projection,string Cd_Nazione,string Cd_Regione,string extraWhere=null) {

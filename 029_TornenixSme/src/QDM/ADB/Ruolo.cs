@@ -217,18 +217,18 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary>
         /// Restituisce l'istanza di Ruolo che abbia il valore di Id_Ruolo specificato.
         /// </summary>
-        public static Ruolo FindByPK(DC dc, int Id_Ruolo, string extraWhere = null) => findByPK(dc, Id_Ruolo).FirstOrDefault();
+        public static Ruolo FindByPK(DC dc, int Id_Ruolo, string extraWhere = null) => (extraWhere == null ? findByPK(dc, Id_Ruolo) : findByPK(dc, Id_Ruolo).Where(extraWhere)).FirstOrDefault();
         
         /// <summary>
         /// Restituisce l'istanza di Ruolo che abbia il valore del PK specificato.
         /// </summary>
-        public static Ruolo FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_Ruolo);
+        public static Ruolo FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_Ruolo, extraWhere);
         
         /// <summary>
         /// Restituisce l'istanza di Ruolo che abbia il valore del PK specificato.
         /// Formato del PK: object[] { Id_Ruolo }
         /// </summary>
-        public static Ruolo FindByPK(DC dc, object[] pk, string extraWhere = null) => FindByPK(dc, new PK(pk));
+        public static Ruolo FindByPK(DC dc, object[] pk, string extraWhere = null) => FindByPK(dc, new PK(pk), extraWhere);
 
 
         /// <summary>

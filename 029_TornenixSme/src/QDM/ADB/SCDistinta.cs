@@ -302,7 +302,9 @@ namespace Tornenix.Sme.QDM.ADB
 			/// <summary>FindByPK (Trova il singolo record dalla ChiavePrimaria)</summary>
 			public static SCDistinta FindByPK(DC dc, Int32 Id_SCDistinta, string extraWhere = null)
 			{
-				return  findByPK(dc, Id_SCDistinta).FirstOrDefault();
+				var query = findByPK(dc, Id_SCDistinta);
+				if (extraWhere != null) query = query.Where(extraWhere);
+				return  query.FirstOrDefault();
 			}
 
 			/// <summary>FindByPK (Trova il singolo record dalla ChiavePrimaria)</summary>

@@ -124,9 +124,9 @@ namespace Tornenix.Sme.QDM.ADB
       var ps = new {Cd_SL};
       return dc.SL.Where(e => e.Cd_SL == ps.Cd_SL);
     }
-    public static SL FindByPK(DC dc, System.String Cd_SL, string extraWhere = null) { return findByPK(dc, Cd_SL).FirstOrDefault(); }
-    public static SL FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_SL, null); }
-    public static SL FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), null); }
+    public static SL FindByPK(DC dc, System.String Cd_SL, string extraWhere = null) { var query = findByPK(dc, Cd_SL); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
+    public static SL FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_SL, extraWhere); }
+    public static SL FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
 
     /// <summary>
     /// The projection is wrapped for Dynamic LINQ, so "Cd_SL, Descrizione" becomes "new(Cd_SL,

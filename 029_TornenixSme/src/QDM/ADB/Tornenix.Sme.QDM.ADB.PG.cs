@@ -232,17 +232,19 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static PG FindByPK(DC dc, string Cd_PG, string extraWhere = null)
     {
-      return findByPK(dc, Cd_PG).FirstOrDefault();
+      var query = findByPK(dc, Cd_PG);
+      if (extraWhere != null) query = query.Where(extraWhere);
+      return query.FirstOrDefault();
     }
 
     public static PG FindByPK(DC dc, PG.PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Cd_PG, null);
+      return FindByPK(dc, pk.Cd_PG, extraWhere);
     }
 
     public static PG FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk), null);
+      return FindByPK(dc, new PK(pk), extraWhere);
     }
 
     public static object FindByPK(DC dc, string projection, string Cd_PG, string extraWhere = null)

@@ -139,7 +139,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static AgenteNota FindByPK(DC dc, int Id_Nota, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Nota).FirstOrDefault();
+			var query = findByPK(dc, Id_Nota);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -147,7 +149,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static AgenteNota FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc: dc, Id_Nota: pk.Id_Nota);
+			return FindByPK(dc: dc, Id_Nota: pk.Id_Nota, extraWhere: extraWhere);
 		}
 
 		/// <summary>
@@ -155,7 +157,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static AgenteNota FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc: dc, pk: new PK(pk));
+			return FindByPK(dc: dc, pk: new PK(pk), extraWhere: extraWhere);
 		}
 
 		/// <summary>

@@ -211,17 +211,19 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		public static VBReparto FindByPK(DC dc, string Cd_VBReparto, string extraWhere = null)
 		{
-		    return findByPK(dc, Cd_VBReparto).FirstOrDefault();
+		    var query = findByPK(dc, Cd_VBReparto);
+		    if (extraWhere != null) query = query.Where(extraWhere);
+		    return query.FirstOrDefault();
 		}
 		
 		public static VBReparto FindByPK(DC dc, VBReparto.PK pk, string extraWhere = null)
 		{
-		    return FindByPK(dc, pk.Cd_VBReparto);
+		    return FindByPK(dc, pk.Cd_VBReparto, extraWhere);
 		}
 
         public static VBReparto FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new VBReparto.PK(pk));
+            return FindByPK(dc, new VBReparto.PK(pk), extraWhere);
         }
 				
 		// BROWSE

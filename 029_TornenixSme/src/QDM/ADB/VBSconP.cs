@@ -118,7 +118,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// Parametri chiave della tabella. Possono essere 'PK', int Id_VBSconP.
 		/// <param name="extraWhere">non utilizzato.</param>
 		/// <returns>un oggetto VBSconP.</returns>
-		public static VBSconP FindByPK(DC dc, int Id_VBSconP, string extraWhere = null) { return findByPK(dc, Id_VBSconP).FirstOrDefault(); }
+		public static VBSconP FindByPK(DC dc, int Id_VBSconP, string extraWhere = null) { var query = findByPK(dc, Id_VBSconP); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
 		/// <summary>
 		/// Carica la Entity richiesta.
 		/// Il mapping viene caricato nel contesto corrente.
@@ -127,7 +127,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="pk">Parametri chiave della tabella come tipo PK.</param>
 		/// <param name="extraWhere">non utilizzato.</param>
 		/// <returns>un oggetto VBSconP.</returns>
-		public static VBSconP FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_VBSconP, null); }
+		public static VBSconP FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Id_VBSconP, extraWhere); }
 		/// <summary>
 		/// Carica la Entity richiesta.
 		/// Il mapping viene caricato nel contesto corrente.
@@ -136,7 +136,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name="pk">Parametri chiave della tabella come oggetto[].</param>
 		/// <param name="extraWhere">non utilizzato.</param>
 		/// <returns>un oggetto VBSconP.</returns>
-		public static VBSconP FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), null); }
+		public static VBSconP FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
 		/// <summary>
 		/// Carica un oggetto con il ProjectedType specificato.
 		/// </summary>

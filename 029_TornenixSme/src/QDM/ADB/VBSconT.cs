@@ -226,19 +226,21 @@ namespace Tornenix.Sme.QDM.ADB
         public static VBSconT FindByPK(Context.DC dc, Int32 Id_VBSconT, string extraWhere = null)
         {
             // Returns null when no row has this key.
+            var query = findByPK(dc, Id_VBSconT);
+            if (extraWhere != null) query = query.Where(extraWhere);
             return
-                findByPK(dc, Id_VBSconT)
+                query
                 .FirstOrDefault();
         }
         public static VBSconT FindByPK(Context.DC dc, PK pk, string extraWhere = null)
         {
             return
-                FindByPK(dc, pk.Id_VBSconT);
+                FindByPK(dc, pk.Id_VBSconT, extraWhere);
         }
         public static VBSconT FindByPK(Context.DC dc, object[] pk, string extraWhere = null)
         {
             return
-                FindByPK(dc, new PK(pk));
+                FindByPK(dc, new PK(pk), extraWhere);
         }
         public static object FindByPK(Context.DC dc, string projection, Int32 Id_VBSconT, string extraWhere = null)
         {

@@ -294,18 +294,19 @@ namespace Tornenix.Sme.QDM.ADB
         public static VL FindByPK(DC dc, string Cd_VL, string extraWhere = null)
         {
             var query = findByPK(dc, Cd_VL);
+            if (extraWhere != null) query = query.Where(extraWhere);
             // Returns null when no row has this code.
             return query.FirstOrDefault();
         }
         
         public static VL FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_VL);
+            return FindByPK(dc, pk.Cd_VL, extraWhere);
         }
         
         public static VL FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
         
         /// <summary>

@@ -145,16 +145,18 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static VLFixing FindByPK(DC dc, string Cd_VL, DateTime Data, string extraWhere = null)
         {
-            return findByPK(dc, Cd_VL, Data).FirstOrDefault();
+            var query = findByPK(dc, Cd_VL, Data);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static VLFixing FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_VL, pk.Data);
+            return FindByPK(dc, pk.Cd_VL, pk.Data, extraWhere);
         }
         public static VLFixing FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, string Cd_VL, DateTime Data, string extraWhere = null)

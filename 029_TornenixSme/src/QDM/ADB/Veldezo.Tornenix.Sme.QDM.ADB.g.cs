@@ -128,13 +128,15 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static MG FindByPK(DC dc, string Cd_MG, string extraWhere=null) {
-			return findByPK(dc, Cd_MG).FirstOrDefault();
+			var query = findByPK(dc, Cd_MG);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static MG FindByPK(DC dc, global::Tornenix.Sme.QDM.ADB.MG.PK pk, string extraWhere=null) {
-			return FindByPK(dc, pk.Cd_MG, null);
+			return FindByPK(dc, pk.Cd_MG, extraWhere);
 		}
 		public static MG FindByPK(DC dc, object[] pk, string extraWhere=null) {
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, string Cd_MG, string extraWhere=null) {

@@ -687,12 +687,14 @@ private EntitySet<CATes> _Set_CATes;
 		/// </summary>
 		public static CGMovR FindByPK(DC dc, Int32 Id_CGMovR, string extraWhere=null)
 		{
-			return findByPK(dc, Id_CGMovR).FirstOrDefault();
+			var query = findByPK(dc, Id_CGMovR);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CGMovR FindByPK(DC dc, PK pk, string extraWhere=null)
 		{
-			return FindByPK(dc, pk.Id_CGMovR, null);
+			return FindByPK(dc, pk.Id_CGMovR, extraWhere);
 		}
 		
 		/// <summary>
@@ -700,7 +702,7 @@ private EntitySet<CATes> _Set_CATes;
 		/// </summary>
 		public static CGMovR FindByPK(DC dc, Object[] pk, string extraWhere=null)
 		{
-			return FindByPK(dc, new PK(pk), null);
+			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		
 		/// <summary>

@@ -271,17 +271,19 @@ public class CFClasse2 : IEntity<CFClasse2>, INotifyPropertyChanging, INotifyPro
   public static CFClasse2 FindByPK(DC dc, String Cd_CFClasse1, String Cd_CFClasse2, String extraWhere = null)
   {
     // Returns null when no row matches.
-    return findByPK(dc, Cd_CFClasse1, Cd_CFClasse2).FirstOrDefault();  
+    var query = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2);
+    if (extraWhere != null) query = query.Where(extraWhere);
+    return query.FirstOrDefault();  
   }
 
   public static CFClasse2 FindByPK(DC dc, PK pk, String extraWhere = null)
   {
-    return FindByPK(dc, pk.Cd_CFClasse1, pk.Cd_CFClasse2);
+    return FindByPK(dc, pk.Cd_CFClasse1, pk.Cd_CFClasse2, extraWhere);
   }     
 
   public static CFClasse2 FindByPK(DC dc, Object[] pk, String extraWhere = null)
   {
-    return FindByPK(dc, new PK(pk));
+    return FindByPK(dc, new PK(pk), extraWhere);
   }     
 
 

@@ -158,14 +158,16 @@ namespace Tornenix.Sme.QDM.ADB {
         }
 
         public static CGMastro1 FindByPK(DC dc, string Cd_CGMastro1, String extraWhere = null) {
-            return findByPK(dc, Cd_CGMastro1).FirstOrDefault();
+            var query = findByPK(dc, Cd_CGMastro1);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static CGMastro1 FindByPK(DC dc, PK pk, String extraWhere = null) {
-            return FindByPK(dc, pk.Cd_CGMastro1, (string) null);
+            return FindByPK(dc, pk.Cd_CGMastro1, extraWhere);
         }
 
         public static CGMastro1 FindByPK(DC dc, object[] pk, String extraWhere = null) {
-            return FindByPK(dc, new PK(pk), (string) null);
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
        public static object FindByPK(DC dc, String projection, string Cd_CGMastro1, String extraWhere = null) {

@@ -177,7 +177,9 @@ namespace Tornenix.Sme.QDM.ADB
 		private static IQueryable<CGMastro4> findByPK(DC dc, string Cd_CGMastro4) { return dc.CGMastro4.Where(e => e.Cd_CGMastro4==Cd_CGMastro4); }
 		public static CGMastro4 FindByPK(DC dc, string Cd_CGMastro4, string extraWhere = null)
 		{
-			return findByPK(dc, Cd_CGMastro4: Cd_CGMastro4).FirstOrDefault();
+			var query = findByPK(dc, Cd_CGMastro4: Cd_CGMastro4);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static CGMastro4 FindByPK(DC dc, PK pk, string extraWhere = null) { return CGMastro4.FindByPK(dc, Cd_CGMastro4: pk.Cd_CGMastro4, extraWhere: null); }
 		public static CGMastro4 FindByPK(DC dc, object[] pk, string extraWhere = null) { return CGMastro4.FindByPK(dc, new PK(pk), extraWhere: null); }

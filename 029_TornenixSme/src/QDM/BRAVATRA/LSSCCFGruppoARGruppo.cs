@@ -341,7 +341,9 @@ namespace Tornenix.Sme.QDM.ADB
         public static LSSCCFGruppoARGruppo FindByPK(DC dc, int Id_LSScCFGruppoARGruppo, string extraWhere = null)
         {
             // Returns null when no row has this key.
-            return findByPK(dc, Id_LSScCFGruppoARGruppo).FirstOrDefault();
+            var query = findByPK(dc, Id_LSScCFGruppoARGruppo);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -350,7 +352,7 @@ namespace Tornenix.Sme.QDM.ADB
         public static LSSCCFGruppoARGruppo FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             // A null pk throws NullReferenceException here.
-            return FindByPK(dc, pk.Id_LSScCFGruppoARGruppo);
+            return FindByPK(dc, pk.Id_LSScCFGruppoARGruppo, extraWhere);
         }
 
         /// <summary>
@@ -360,7 +362,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             // This overload goes through PK(object[]), so it has the same rule: pk[0] must be a
             // boxed int.
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
         #endregion
 

@@ -158,7 +158,9 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <returns>Elemento MGEsercizio, se presente.</returns>
         public static MGEsercizio FindByPK( DC dc, string Cd_MGEsercizio, string extraWhere = null ) {
             // Returns null when no row has the code.
-            return findByPK( dc, Cd_MGEsercizio ).FirstOrDefault();
+            var query = findByPK( dc, Cd_MGEsercizio );
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -169,7 +171,7 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <param name="extraWhere">Espressione Linq "C#" dell'eventuale condizione aggiuntiva da utilizzare nella query.</param>
         /// <returns>Elemento MGEsercizio, se presente.</returns>
         public static MGEsercizio FindByPK( DC dc, PK pk, string extraWhere = null ) {
-            return FindByPK( dc, pk.Cd_MGEsercizio, null );
+            return FindByPK( dc, pk.Cd_MGEsercizio, extraWhere );
         }
 
         /// <summary>
@@ -180,7 +182,7 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <param name="extraWhere">Espressione Linq "C#" dell'eventuale condizione aggiuntiva da utilizzare nella query.</param>
         /// <returns>Elemento MGEsercizio, se presente.</returns>
         public static MGEsercizio FindByPK( DC dc, object[] pk, string extraWhere = null ) {
-            return FindByPK( dc, new PK( pk ), null );
+            return FindByPK( dc, new PK( pk ), extraWhere );
         }
 
         /// <summary>

@@ -128,16 +128,18 @@ namespace Tornenix.Sme.QDM.ADB
         }
         public static OperatoreAgente FindByPK(DC dc, string Cd_Agente, int Id_Operatore, string extraWhere = null)
         {
-            return findByPK(dc, Cd_Agente, Id_Operatore).FirstOrDefault();
+            var query = findByPK(dc, Cd_Agente, Id_Operatore);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
         public static OperatoreAgente FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Cd_Agente, pk.Id_Operatore, null);
+            return FindByPK(dc, pk.Cd_Agente, pk.Id_Operatore, extraWhere);
         }
         /// <summary>
         /// The array must hold Cd_Agente at index 0 and Id_Operatore at index 1.
         /// </summary>
-        public static OperatoreAgente FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), null); }
+        public static OperatoreAgente FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
         /// <summary>
         /// The projection is Dynamic LINQ inserted into "new(...)". For example, "Cd_Agente, Ts"
         /// yields an object with just those two members. extraWhere runs after the projection, so

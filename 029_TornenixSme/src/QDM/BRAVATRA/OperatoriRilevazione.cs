@@ -526,15 +526,17 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static OperatoriRilevazione FindByPK(DC dc, int Id_Operatore, string extraWhere = null) {
             // Returns null when no row has this key.
-            return findByPK(dc, Id_Operatore).FirstOrDefault();
+            var query = findByPK(dc, Id_Operatore);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         public static OperatoriRilevazione FindByPK(DC dc, PK pk, string extraWhere = null) {
-            return FindByPK(dc, pk.Id_Operatore);
+            return FindByPK(dc, pk.Id_Operatore, extraWhere);
         }
 
         public static OperatoriRilevazione FindByPK(DC dc, object[] pk, string extraWhere = null) {
-            return FindByPK(dc, new PK(pk));
+            return FindByPK(dc, new PK(pk), extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_Operatore, string extraWhere = null) {

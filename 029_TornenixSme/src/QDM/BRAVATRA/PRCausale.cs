@@ -203,15 +203,17 @@ namespace Tornenix.Sme.QDM.ADB
 		public static PRCausale FindByPK(DC dc, int Id_PRCausale, string extraWhere = null)
 		{
 			// Returns null when no row has this key.
-			return findByPK(dc, Id_PRCausale).FirstOrDefault();
+			var query = findByPK(dc, Id_PRCausale);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static PRCausale FindByPK(DC dc, PRCausale.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_PRCausale, null);
+			return FindByPK(dc, pk.Id_PRCausale, extraWhere);
 		}
 		public static PRCausale FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PRCausale.PK(pk), null);
+			return FindByPK(dc, new PRCausale.PK(pk), extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_PRCausale, string extraWhere = null)

@@ -183,7 +183,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static PeriodoEscluso FindByPK( DC dc, int Id_PeriodoEscluso, string extraWhere = null )
 		{
-			return findByPK( dc, Id_PeriodoEscluso ).FirstOrDefault();
+			var query = findByPK( dc, Id_PeriodoEscluso );
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		public static PeriodoEscluso FindByPK( DC dc, PeriodoEscluso.PK pk, string extraWhere = null )
 		{

@@ -201,7 +201,9 @@ namespace Tornenix.Sme.QDM.ADB {
         }
         // Basic fetch for class ARMisura
         public static ARMisura FindByPK(DC dc, String Cd_ARMisura, string extraWhere = null) {
-            return findByPK(dc, Cd_ARMisura).FirstOrDefault();
+            var query = findByPK(dc, Cd_ARMisura);
+            if (extraWhere != null) query = query.Where(extraWhere);
+            return query.FirstOrDefault();
         }
 
         // Basic fetch for class ARMisura

@@ -125,7 +125,9 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static DONota FindByPK(DC dc, int Id_Nota, string extraWhere = null)
 		{
-			return findByPK(dc, Id_Nota)
+			var query = findByPK(dc, Id_Nota);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query
 				.FirstOrDefault();
 		}
 
