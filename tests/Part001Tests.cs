@@ -154,5 +154,15 @@ namespace Tests
             Assert.Equal(client.GetItemDefinition("/Dranotra Evolution/Acme/Sales"), File.ReadAllBytes(Path.Combine(back, "Sales.rdl")));
             Assert.Equal(client.GetItemDefinition("/Dranotra Evolution/Acme/Sub/Stock"), File.ReadAllBytes(Path.Combine(back, "Sub", "Stock.rdl")));
         }
+
+        [Fact]
+        public void FontFixShrinksFractionalSizesAndLeavesExpressions()
+        {
+            var parser = new DranotraRdlParser(Rdl.Replace("10pt", "10.5pt").Replace("7pt", "=Parameters!Size.Value"));
+            parser.FixFontSize();
+
+            Assert.Equal(new[] { "8pt", "=Parameters!Size.Value", "8pt" },
+                XElement.Parse(parser.ToString()).Descendants().Where(e => e.Name.LocalName == "FontSize").Select(e => e.Value));
+        }
     }
 }

@@ -149,5 +149,27 @@ namespace Tests
 			Assert.Equal("new(Cd_ARClasse2,Ref_ARClasse1.Descrizione As Ref_ARClasse1_Descrizione,PrimaryKey2)", select);
 			Assert.Equal("Prima", row.GetType().GetProperty("Ref_ARClasse1_Descrizione").GetValue(row));
 		}
+
+		[Fact]
+		public void FilterOnANullableColumnKeepsTheRowsOfItsValue()
+		{
+			var rows = new[] { new ARCategoria { Id_ARCategoria = 2, Id_ARCategoria_P = 1 }, new ARCategoria { Id_ARCategoria = 3 } }.AsQueryable();
+			var columns = new[] { new SlickColumn { dataField = "Id_ARCategoria_P" } };
+			var filters = new[] { new DataFilter { Field = "Id_ARCategoria_P", Value = "1", FilterType = PelsaVex.FilterMode.GreaterOrEqual } };
+
+			var filtered = (IQueryable)typeof(EntityHelper).Assembly.GetType("AWF.IQueryableExtensions").GetMethod("Filter")
+				.Invoke(null, new object[] { rows, filters, columns, typeof(ARCategoria) });
+
+			Assert.Equal(new[] { 2 }, filtered.Cast<ARCategoria>().Select(c => c.Id_ARCategoria));
+		}
+
+		[Fact]
+		public void TextboxIsAWidgetInputWithTheExtraBinding()
+		{
+			var html = new System.Web.Mvc.HtmlHelper(new System.Web.Mvc.ViewContext(), new System.Web.Mvc.ViewPage());
+
+			Assert.Equal("<div class=\"editor-field\"><input id=\"Qta\" name=\"Qta\" type=\"text\" data-bind=\"jqueryui: { widget: 'wijtextbox' }, value: Qta\"/></div>",
+				UrlExtension.TextboxDiv(html, "Qta", "value: Qta").ToString());
+		}
 	}
 }

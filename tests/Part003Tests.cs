@@ -24,9 +24,10 @@ namespace Tests
 {
 	/// <summary>
 	/// Part 003 (PelsaVex base): the PelsaVex site (apps/PelsaVexWeb) in the web host, on a company database of the SQL
-	/// Server stand-in: PelsaVex.HttpModule making the session's DranotraUser, a CrudController listing a page of a table,
-	/// a view served by the virtual file system through the view engine, and the sign-in, which the licence refuses
-	/// first; in process, the CRUD model's paging and filters and the JSON and Knockout serializers.
+	/// Server stand-in: PelsaVex.HttpModule making the session's DranotraUser (also on a request with the Dranotra logon
+	/// key), a CrudController listing a page of a table, the ETag of a page without a row version, a view served by the
+	/// virtual file system through the view engine, and the sign-in, which the licence refuses first; in process, the CRUD
+	/// model's paging and filters and the JSON and Knockout serializers.
 	/// </summary>
 	[Collection("SQL Server stand-in")]
 	public class Part003Tests : IClassFixture<Part003Tests.Site>
@@ -151,6 +152,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RequestWithTheDranotraLogonKeyOnANewSessionIsServed()
+		{
+			// The logon key of a site that isn't bound to a local SQL Server: the session's user comes from Sys.Config.
+			var (status, body, _) = site.Get("Part003/Articoli/List?page=2&~x-dranotra-logon=1");
+
+			Assert.Equal(200, status);
+			Assert.Equal(new[] { "A11", "A12" }, JObject.Parse(body)["Items"].Select(i => (string)i["Cd_AR"]));
+		}
+
+		[Fact]
+		public void PageWithoutARowVersionIsNotAnsweredNotModified()
+		{
+			string etag;
+			using (var first = WebRequest.Create(site.Url + "Part003/Articoli/Ora").GetResponse())
+				etag = first.Headers[HttpResponseHeader.ETag];
+			var again = (HttpWebRequest)WebRequest.Create(site.Url + "Part003/Articoli/Ora");
+			again.Headers[HttpRequestHeader.IfNoneMatch] = etag;
+
+			// Without a Ts the action's data can't be known unchanged, so the client gets the page again, not 304.
+			using (var second = (HttpWebResponse)again.GetResponse())
+				Assert.Equal(HttpStatusCode.OK, second.StatusCode);
+		}
+
+		[Fact]
 		public void ViewKeptInTheVirtualFilesystemIsFoundAndRenderedByTheViewEngine()
 		{
 			using (var conn = new SqlConnection(site.ConnectionString))
@@ -264,8 +289,8 @@ namespace Tests.Part003Site
 	}
 
 	/// <summary>
-	/// A CrudController over the Articolo table of the session user's ADB, a view of the virtual file system, and the
-	/// user's sign-in.
+	/// A CrudController over the Articolo table of the session user's ADB, a page cached by its ETag, a view of the virtual
+	/// file system, and the user's sign-in.
 	/// </summary>
 	public class ArticoliController : CrudController<string>
 	{
@@ -283,6 +308,9 @@ namespace Tests.Part003Site
 			ViewBag.Codice = id;
 			return View();
 		}
+
+		[LastModifiedCache]
+		public ActionResult Ora() => Content(DateTime.Now.ToString("o"));
 
 		public ActionResult Accedi(string utente, string password)
 		{

@@ -250,6 +250,9 @@ Insert Into ConfigData (Ud_ConfigData, DataTAG, DataXML) Values ('3E2A0078-A38A-
 
 			Assert.Equal((302, "/PelsaVex/LogisticaFashion/PickingList"), (status, location));
 			Assert.Contains("<h2>Picking list</h2>", page("PickingList"));
+			// Also as the form comes back from the warehouse chosen in its list.
+			(status, _, location) = site.Send("LogisticaFashion/PickingList/CreateMode2Step1?doCode=DDT", "formItemName=warehouseCode&formItemValue=00001");
+			Assert.Equal((302, "/PelsaVex/LogisticaFashion/PickingList"), (status, location));
 		}
 
 		[Fact]

@@ -166,4 +166,32 @@ public class Part014Tests
 			Directory.Delete(folder, true);
 		}
 	}
+
+	[Fact]
+	public void LoggerKeepsSendingToTheToolingAfterASendFails()
+	{
+		var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p014-log-" + Guid.NewGuid().ToString("N"), "Tooling")).Parent.FullName;
+		File.WriteAllText(Path.Combine(folder, "Tooling", "Dranotra.Tooling.lock"), "");
+		TelsaVel.Configuration.SetPaths(folder, folder);
+		try
+		{
+			// The Tooling's lock file is there but nothing listens: the first line is refused, the send after it fails.
+			MyLogger.LogWarn("P014", "first");
+			Thread.Sleep(300);
+			MyLogger.LogWarn("P014", "second");
+			Thread.Sleep(300);
+			using (var tooling = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 7071)))
+			{
+				tooling.Client.ReceiveTimeout = 5000;
+				MyLogger.LogWarn("P014", "third");
+				var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+				Assert.Contains("\"Message\":\"third\"", System.Text.Encoding.UTF8.GetString(tooling.Receive(ref from)));
+			}
+		}
+		finally
+		{
+			TelsaVel.Configuration.SetPaths(null, null);
+			Directory.Delete(folder, true);
+		}
+	}
 }

@@ -111,6 +111,17 @@ namespace Tests
         }
 
         [Fact]
+        public async Task ACommandThatCannotStartFailsWithItsOwnError()
+        {
+            var dir = Path.GetTempPath();
+            var run = Load("<MenuCommand><MenuCommand><File><MenuItem Text='Missing' Command='p015-no-such-command' /></File></MenuCommand></MenuCommand>").FileActions[0].Commands[0]
+                .ProcessVars(ItemType.File, dir, "Shop", dir, "Order.cs", "Order.cs", Path.Combine(dir, "Order.cs"), "Debug");
+
+            // The package's message box shows this failure: the command that could not be started.
+            await Assert.ThrowsAsync<System.ComponentModel.Win32Exception>(() => run.ExecuteAsync(null, dir));
+        }
+
+        [Fact]
         public void TheManifestAndTheCommandTableNameThePackagesAssetsAndCommands()
         {
             var asm = typeof(Configuration).Assembly;

@@ -220,6 +220,8 @@ namespace Tests
 			Assert.Equal("OK", (string)getJson("B2C/Default/AddToCart/A01")["Response"]);
 			getJson("B2C/Default/AddToCart/a01");
 			getJson("B2C/Default/AddToCart/A02?quantity=3");
+			getJson("B2C/Default/AddToCart/a02?quantity=2");
+			Assert.Contains("<td>A02</td><td>B0020 - Dado esagonale M4</td><td>5.00</td>", site.Get("B2C/Default/Cart").Body);
 			var unknown = getJson("B2C/Default/AddToCart/ZZZ");
 			Assert.Equal(("FAILED", "Prodotto non trovato"), ((string)unknown["Response"], (string)unknown["Description"]));
 			Assert.Equal("2.56", (string)getJson("B2C/Default/ChangeQuantity?code=A02&qta=2.555")["Qta"]);

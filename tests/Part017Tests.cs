@@ -219,6 +219,7 @@ Insert Into OperatoreImmagini (Cd_Operatore, Immagine, NomeFileImmagine) Values 
 			Assert.Equal("<div class=\"editor-field\" style=\"width: 80px\"><input id=\"Qta\" name=\"Qta\" type=\"text\" data-widget=\"wijtextbox\"/></div>",
 				html.TextboxDiv("Qta", 80).ToString());
 			Assert.DoesNotContain("style", html.TextboxDiv("Qta").ToString());
+			Assert.Contains("data-widget=\"wijtextbox\" data-bind=\"value: Qta\"/>", html.TextboxDiv("Qta", "value: Qta").ToString());
 		}
 	}
 }

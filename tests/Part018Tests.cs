@@ -29,6 +29,8 @@ public class Part018Tests
 	private class OfflineDB : DranotraDB
 	{
 		public OfflineDB(string catalog = "ADB_Test") : base("Data Source=localhost;Initial Catalog=" + catalog + ";Integrated Security=true") { }
+
+		public OfflineDB(string server, string catalog, string userId, string password) : base(server, catalog, userId, password) { }
 	}
 
 	/// <summary>
@@ -87,6 +89,15 @@ public class Part018Tests
 		db.AutoOpenConnection = true;
 		var ex = Assert.Throws<ApplicationException>(() => db.AutoOpenConnection = false);
 		Assert.Equal("La property .AutoOpenConnection può solo essere impostata a true.", ex.Message);
+	}
+
+	[Fact]
+	public void EmptyUserAndPasswordOpenTheCompanyDatabaseWithWindowsAuthentication()
+	{
+		var builder = new SqlConnectionStringBuilder(new OfflineDB("localhost", "ADB_X01", "", "").Connection.ConnectionString);
+
+		Assert.True(builder.IntegratedSecurity);
+		Assert.Equal("ADB_X01", builder.InitialCatalog);
 	}
 }
 

@@ -46,5 +46,29 @@ namespace Tests
 				Assert.Null(AE_Carica.FindByPK(dc, "03"));
 			}
 		}
+
+		[Fact]
+		public void LookupByKeyAppliesTheExtraFilter()
+		{
+			using (var master = new SqlConnection(server.ConnectionString("master")))
+			{
+				master.Open();
+				master.ExecNonQuery("Create Database Erp019Filter");
+			}
+			string cs = server.ConnectionString("Erp019Filter");
+			using (var conn = new SqlConnection(cs))
+			{
+				conn.Open();
+				conn.ExecNonQuery("Create Table dbo.AE_Carica (Cd_AE_Carica Char(2) Not Null Primary Key, Descrizione VarChar(Max) Not Null)");
+				conn.ExecNonQuery("Insert Into dbo.AE_Carica Values ('02', 'Curatore')");
+			}
+
+			using (var dc = new DC(cs))
+			{
+				Assert.Equal("Curatore", AE_Carica.FindByPK(dc, "02", "Descrizione == \"Curatore\"").Descrizione);
+				Assert.Null(AE_Carica.FindByPK(dc, "02", "Descrizione == \"Liquidatore\""));
+				Assert.Null(AE_Carica.FindByPK(dc, new object[] { "02" }, "Descrizione == \"Liquidatore\""));
+			}
+		}
 	}
 }

@@ -213,5 +213,18 @@ public class Part019Tests
 		Assert.Equal(new[] { "CK_MGCausale_PP" }, messages);
 	}
 
+	[Fact]
+	public void BankMovedToAnotherAccountLeavesTheOldAccountWithoutABank()
+	{
+		var oldConto = new CGConto("C1");
+		var newConto = new CGConto("C2");
+		var banca = new Banca { Ref_CGConto = oldConto };
+
+		banca.Ref_CGConto = newConto;
+
+		Assert.Null(oldConto.Ext_Banca);
+		Assert.Same(banca, newConto.Ext_Banca);
+	}
+
 	#endregion
 }
