@@ -16,7 +16,7 @@ namespace Tests
 		public Part019SqlServerTests(SqlServerFixture server) { this.server = server; }
 
 		[Fact]
-		public void SubmittedEntityIsWrittenInItsOwnTransactionAndFoundByItsKey()
+		public void SubmittedEntityIsWrittenInItsOwnTransactionAndFoundByItsKeyAndTheExtraFilter()
 		{
 			using (var master = new SqlConnection(server.ConnectionString("master")))
 			{
@@ -44,27 +44,7 @@ namespace Tests
 				Assert.Equal("Curatore", found.Descrizione);
 				Assert.Equal(2, dc.AE_Carica.Count());
 				Assert.Null(AE_Carica.FindByPK(dc, "03"));
-			}
-		}
-
-		[Fact]
-		public void LookupByKeyAppliesTheExtraFilter()
-		{
-			using (var master = new SqlConnection(server.ConnectionString("master")))
-			{
-				master.Open();
-				master.ExecNonQuery("Create Database Erp019Filter");
-			}
-			string cs = server.ConnectionString("Erp019Filter");
-			using (var conn = new SqlConnection(cs))
-			{
-				conn.Open();
-				conn.ExecNonQuery("Create Table dbo.AE_Carica (Cd_AE_Carica Char(2) Not Null Primary Key, Descrizione VarChar(Max) Not Null)");
-				conn.ExecNonQuery("Insert Into dbo.AE_Carica Values ('02', 'Curatore')");
-			}
-
-			using (var dc = new DC(cs))
-			{
+				// The extra filter is applied on top of the key, by the key's overloads too.
 				Assert.Equal("Curatore", AE_Carica.FindByPK(dc, "02", "Descrizione == \"Curatore\"").Descrizione);
 				Assert.Null(AE_Carica.FindByPK(dc, "02", "Descrizione == \"Liquidatore\""));
 				Assert.Null(AE_Carica.FindByPK(dc, new object[] { "02" }, "Descrizione == \"Liquidatore\""));
