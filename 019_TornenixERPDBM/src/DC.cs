@@ -791,7 +791,7 @@ namespace Tornenix.ERP.DBM
         [Function(Name = "dbo.DORigSpesa_Defaults", IsComposable = true)]
         private IQueryable<DORigSpesaDefaultsResult> doRigSpesaDefaultsIQueryable([Parameter(DbType = "varchar(3)")] string cdDO, [Parameter(DbType = "char(1)")] string tipoRigaSpesa, [Parameter(DbType = "char(7)")] string cdCF, [Parameter(DbType = "varchar(3)")] string cdCFDest)
         {
-            return this.CreateMethodCallQuery<DORigSpesaDefaultsResult>(this, (MethodInfo)MethodInfo.GetCurrentMethod(), tipoRigaSpesa, cdDO, cdCF, cdCFDest);
+            return this.CreateMethodCallQuery<DORigSpesaDefaultsResult>(this, (MethodInfo)MethodInfo.GetCurrentMethod(), cdDO, tipoRigaSpesa, cdCF, cdCFDest);
         }
         /// <summary>
         /// Null inputs become an exempt amount of 0, a rate of 1 and 2 decimals before the call.
