@@ -325,9 +325,18 @@ namespace Tornenix.ERP.DBM
 			// enabled. A read also makes HasLoadedOrAssignedValue true, and after that the
 			// TipoDocumento setter refuses any change.
 			get { return _Ref_DOTipoDocumento.Entity; }
-			// Assigning here, even assigning null, counts as an assigned value, so after this call
-			// TipoDocumento can no longer change.
-			set { _Ref_DOTipoDocumento.Entity = value; }
+			// Assigning here copies the type's code into TipoDocumento (null for null).
+			set
+			{
+				DOTipoDocumento previousValue = _Ref_DOTipoDocumento.Entity;
+				if (previousValue != value || !_Ref_DOTipoDocumento.HasLoadedOrAssignedValue)
+				{
+					this.SendPropertyChanging("Ref_DOTipoDocumento");
+					_Ref_DOTipoDocumento.Entity = value;
+					_TipoDocumento = value != null ? value.TipoDocumento : null;
+					this.SendPropertyChanged("Ref_DOTipoDocumento");
+				}
+			}
 		}
 	}
 }
