@@ -38,8 +38,8 @@ namespace Tornenix.ERP.DBM
         public bool Ciphered { get;  set; }
         [Column(CanBeNull = false, DbType ="varchar(50) Not Null")]
         public string ComputerName { get;  set; }
-        [Column(CanBeNull = false, DbType = "varbinary(max) Null")]
-        public string Content { get;  set; }
+        [Column(CanBeNull = true, DbType = "varbinary(max) Null")]
+        public byte[] Content { get;  set; }
         /// <summary>
         /// ContentSize and FileSize are separate bigint columns mapped to long, so sizes above two
         /// gigabytes still fit without overflow.
@@ -133,6 +133,6 @@ namespace Tornenix.ERP.DBM
         [Column(CanBeNull = false, DbType = "bit Not Null")]
         public bool Use4Peppol { get;  set; }
         [Column(CanBeNull = false, DbType = "timestamp Not Null")]
-        public DateTime Ts { get;  set; }
+        public byte[] Ts { get;  set; }
     }
 }
