@@ -449,7 +449,20 @@ namespace Tornenix.ERP.DBM
 		public PGPartenza Ref_PGPartenza
 		{
 			get { return _Ref_PGPartenza.Entity; }
-			set { _Ref_PGPartenza.Entity = value; }
+			set
+			{
+				var previousValue = _Ref_PGPartenza.Entity;
+				if (((previousValue != value) || (_Ref_PGPartenza.HasLoadedOrAssignedValue == false)))
+				{
+					SendPropertyChanging("Ref_PGPartenza");
+					_Ref_PGPartenza.Entity = value;
+					if ((value != null))
+					{
+						_Partenza = value.Partenza;
+					}
+					SendPropertyChanged("Ref_PGPartenza");
+				}
+			}
 		}
 
 		[JsonIgnore]
