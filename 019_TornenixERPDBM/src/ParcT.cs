@@ -270,10 +270,11 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// Identity column. It has no Column mapping here, so it is not the LINQ to SQL key;
-		/// Cd_ParcT is.
+		/// Identity column. The database generates it and it is read back after an insert. It is
+		/// not the LINQ to SQL key; Cd_ParcT is.
 		/// </summary>
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56)]
+		[Column(Storage="_Id_ParcT", DbType="Int NOT NULL IDENTITY", IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.OnInsert)]
 		public int Id_ParcT
 		{
 			get { return this._Id_ParcT; }
@@ -308,6 +309,7 @@ namespace Tornenix.ERP.DBM
 		}
     
 		[ColumnEx(Length=1, Precision=1, SqlUserTypeId=104, DefaultTS="false")]
+		[Column(DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public bool ContiTransitori
 		{
 			get { return this._ContiTransitori; }
@@ -338,6 +340,7 @@ namespace Tornenix.ERP.DBM
 		}
     
 		[ColumnEx(Length=1, Precision=1, SqlUserTypeId=104, DefaultTS="false")]
+		[Column(DbType="bit Not Null", CanBeNull=false, UpdateCheck=UpdateCheck.WhenChanged)]
 		public bool IncassoImmediato
 		{
 			get { return this._IncassoImmediato; }
