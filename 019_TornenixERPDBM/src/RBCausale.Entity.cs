@@ -74,6 +74,7 @@ namespace Tornenix.ERP.DBM
 
             #region database mapping properties and relevant methods*
                 [ColumnEx(Length = 4, SqlUserTypeId = 56, Precision = 10)]
+                [Column(Storage = "_Id_RBCausale", DbType = "int Not Null IDENTITY", IsDbGenerated = true, AutoSync = AutoSync.OnInsert, UpdateCheck = UpdateCheck.Never)]
                 public int Id_RBCausale
                 {
                     get => _Id_RBCausale;
