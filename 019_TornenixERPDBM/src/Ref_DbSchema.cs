@@ -342,10 +342,10 @@ namespace Tornenix.ERP.DBM
         /// <summary>
         /// Int32? lets a due date that has no accounting entry load with a null id.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(CanBeNull = false, DbType = "int null")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(CanBeNull = true, DbType = "int null")]
         public  System.Int32?   Id_CGMovT { get; set; }
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(CanBeNull = false, DbType = "int null")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(CanBeNull = true, DbType = "int null")]
         public  System.Int32?   Id_DOTes { get; set; }
         
         [global::System.Data.Linq.Mapping.ColumnAttribute(CanBeNull = false, DbType = "char(7) Not Null")]
