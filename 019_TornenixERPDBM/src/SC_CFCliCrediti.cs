@@ -42,11 +42,11 @@ namespace Tornenix.ERP.DBM
         /// Id_CGMovT and Id_DOTes are both nullable, so a receivable may link to either one or to
         /// neither.
         /// </summary>
-        [Column(CanBeNull = false, DbType = "int null")]
+        [Column(CanBeNull = true, DbType = "int null")]
         public int? Id_CGMovT { get; set; }
-        [Column(CanBeNull = false, DbType = "int null")]
+        [Column(CanBeNull = true, DbType = "int null")]
         public int? Id_DOTes { get; set; }
-        [Column(CanBeNull = false, DbType = "char(3) Null")]
+        [Column(CanBeNull = true, DbType = "char(3) Null")]
         public string id_Agente { get; set; }
     }
 }
