@@ -56,6 +56,7 @@ namespace Tornenix.ERP.DBM {
         private string _Cd_TipoReddito;
 
         [ColumnEx(Length = 500, SqlUserTypeId = 167)]
+        [Column(DbType = "varchar(500)", UpdateCheck = UpdateCheck.WhenChanged)]
         public string Descrizione {
             get => AdjustValue(_Descrizione, true);
             set {
