@@ -1198,8 +1198,10 @@ namespace Tornenix.ERP.API {
                 var query =
                 @"DELETE FROM SC Where Id_DoTes = @Id_DoTes";
 
-                // If this statement throws, control jumps to the catch and the DoTes delete below
-                // is never attempted.
+                // Both deletes run in one transaction on the request's connection. If this
+                // statement throws, control jumps to the catch and the DoTes delete below is never
+                // attempted.
+                ExecContext.GetDC(false).TransactionBegin();
                 ExecContext.GetDC(false)
                              .SqlConnection
                              .ExecNonQuery(query,
@@ -1209,17 +1211,19 @@ namespace Tornenix.ERP.API {
                 var query2 =
                 @"DELETE FROM DoTes Where Id_DoTes = @Id_DoTes";
 
-                // This runs as a separate ExecNonQuery call. When it throws, the SC rows removed
-                // by the first call stay removed and the caller receives the error text.
+                // This runs as a separate ExecNonQuery call. When it throws, the catch rolls the
+                // SC delete back and the caller receives the error text.
                 ExecContext.GetDC(false)
                              .SqlConnection
                              .ExecNonQuery(query2,
                                                   pk1.ToSqlParameter("@Id_DoTes"));
+                ExecContext.GetDC(false).TransactionCommit();
 
 
             }
             catch (Exception ex)
             {
+                if (ExecContext.GetDC(false).Transaction != null) ExecContext.GetDC(false).TransactionRollback();
                 return Ok(!string.IsNullOrWhiteSpace(ex.Message) ? ex.Message : "Error!");
             }
 
@@ -1268,6 +1272,7 @@ namespace Tornenix.ERP.API {
                 var query =
                 @"DELETE FROM SC Where Id_DoTes = @Id_DoTes";
 
+                ExecContext.GetDC(false).TransactionBegin();
                 ExecContext.GetDC(false)
                              .SqlConnection
                              .ExecNonQuery(query,
@@ -1281,11 +1286,13 @@ namespace Tornenix.ERP.API {
                              .SqlConnection
                              .ExecNonQuery(query2,
                                                   pk1.ToSqlParameter("@Id_DoTes"));
+                ExecContext.GetDC(false).TransactionCommit();
 
 
             }
             catch (Exception ex)
             {
+                if (ExecContext.GetDC(false).Transaction != null) ExecContext.GetDC(false).TransactionRollback();
                 return Ok(!string.IsNullOrWhiteSpace(ex.Message) ? ex.Message : "Error!");
             }
 
@@ -1305,6 +1312,7 @@ namespace Tornenix.ERP.API {
                 var query =
                 @"DELETE FROM SC Where Id_DoTes = @Id_DoTes";
 
+                ExecContext.GetDC(false).TransactionBegin();
                 ExecContext.GetDC(false)
                              .SqlConnection
                              .ExecNonQuery(query,
@@ -1318,11 +1326,13 @@ namespace Tornenix.ERP.API {
                              .SqlConnection
                              .ExecNonQuery(query2,
                                                   pk1.ToSqlParameter("@Id_DoTes"));
+                ExecContext.GetDC(false).TransactionCommit();
 
 
             }
             catch (Exception ex)
             {
+                if (ExecContext.GetDC(false).Transaction != null) ExecContext.GetDC(false).TransactionRollback();
                 return Ok(!string.IsNullOrWhiteSpace(ex.Message) ? ex.Message : "Error!");
             }
 
@@ -1342,6 +1352,7 @@ namespace Tornenix.ERP.API {
                 var query =
                 @"DELETE FROM SC Where Id_DoTes = @Id_DoTes";
 
+                ExecContext.GetDC(false).TransactionBegin();
                 ExecContext.GetDC(false)
                              .SqlConnection
                              .ExecNonQuery(query,
@@ -1355,11 +1366,13 @@ namespace Tornenix.ERP.API {
                              .SqlConnection
                              .ExecNonQuery(query2,
                                                   pk1.ToSqlParameter("@Id_DoTes"));
+                ExecContext.GetDC(false).TransactionCommit();
 
 
             }
             catch (Exception ex)
             {
+                if (ExecContext.GetDC(false).Transaction != null) ExecContext.GetDC(false).TransactionRollback();
                 return Ok(!string.IsNullOrWhiteSpace(ex.Message) ? ex.Message : "Error!");
             }
 
