@@ -43,7 +43,7 @@ namespace Tornenix.ERP.CDM.ARAlias
         public IHttpActionResult Delete(
             [FromBody] Tornenix.ERP.CDM.ARAlias.Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete, Route("{alias}")]
