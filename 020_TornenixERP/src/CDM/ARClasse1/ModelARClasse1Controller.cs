@@ -46,7 +46,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 		[Route("")]
 		public System.Web.Http.IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate: validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate: validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
