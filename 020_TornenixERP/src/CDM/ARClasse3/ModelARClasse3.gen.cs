@@ -53,7 +53,7 @@ namespace Tornenix.ERP.CDM.ARClasse3
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
 			// DELETE is the http method to be used for DELETE operations.
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
