@@ -52,7 +52,7 @@ namespace Tornenix.ERP.CDM.ARGruppo3
 		[Route("")]
 		public System.Web.Http.IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
