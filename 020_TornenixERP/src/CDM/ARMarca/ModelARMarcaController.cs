@@ -47,7 +47,7 @@ namespace Tornenix.ERP.CDM.ARMarca
         [Route("")]
         public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return this.save(model, validate, reload, withVe, ChangeAction.Delete);
+            return this.save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete]
