@@ -48,7 +48,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     [Route("")]
     public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
     {
-      return save(model, validate, reload, withVe,
+      return save(model, validate, false, withVe,
         ChangeAction.Delete);
     }
     // save
