@@ -121,6 +121,7 @@ namespace Tornenix.ERP.CDM.Banca
 		public bool LoadJson(string json)
 		{
 			Tornenix.Serialization.Json.PopulateObject(json, this);
+			this.Banca = this.Banca ?? new List<Banca>();
 			StartTrackingOnAllLoadedEntities();
 			return !this.Empty;
 		}
