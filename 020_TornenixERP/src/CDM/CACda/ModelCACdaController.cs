@@ -42,7 +42,7 @@ namespace Tornenix.ERP.CDM.CACda {
         [HttpDelete]
         [Route("")]
         public IHttpActionResult Delete([FromBody]Model model, Boolean validate = true, Boolean reload = true, Boolean withVe = false) {
-            return save(model, validate, reload, withVe,
+            return save(model, validate, false, withVe,
                 ChangeAction.Delete);
         }
 
@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.CACda {
                 model.Save(saveCtx, validate);
             }
 
-            if (reload) {
+            if (reload && model.CACda.Count > 0) {
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             } else {
                 return Ok(new { Model = model, Ve = (object)null });
