@@ -21,11 +21,6 @@ namespace Tornenix.ERP.CDM.CF {
 	/// <summary>xxx</summary>
 	public abstract class CFContattoBase : Tornenix.CDM.CdmEntity<Tornenix.ERP.DBM.CFContatto> {
 		#region Custom Fields
-/// <summary>
-/// Email is kept in this field rather than in base.Entity like the other properties, so its change
-/// notifications are raised here by the property itself.
-/// </summary>
-private string _Email;
 		#endregion
 		#region Public Properties
 		/// <summary>xxx</summary>
@@ -95,18 +90,18 @@ private string _Email;
 		}
 		/// <summary>xxx</summary>
 		public string Email {
-			// The getter adjusts the value again, so callers get the adjusted form even if _Email
-			// was set without going through the setter.
-			get { return AdjustValue(_Email, true); }
+			// The getter adjusts the value again, so callers get the adjusted form even if the entity
+			// value was set without going through the setter.
+			get { return AdjustValue(base.Entity.Email, true); }
 			set {
 				// The value is adjusted before the comparison, so input that adjusts to the
 				// current value raises no change events.
 				value = AdjustValue(value, true);
-				if (_Email != value) {
+				if (base.Entity.Email != value) {
 					// The changing event receives both the old and new value and is raised before
-					// the field is overwritten, so handlers still see the old value in _Email.
-					SendPropertyChanging("Email", _Email, value);
-					_Email = value;
+					// the entity is overwritten, so handlers still see the old value in the entity.
+					SendPropertyChanging("Email", base.Entity.Email, value);
+					base.Entity.Email = value;
 					SendPropertyChanged("Email");
 				}
 			}
