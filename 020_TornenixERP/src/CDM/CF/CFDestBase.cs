@@ -12,14 +12,12 @@ namespace Tornenix.ERP.CDM.CF
     public abstract class CFDestBase : CdmEntity<DBM.CFDest>
     {
 /// <summary>
-/// These contact fields live in the wrapper, not on Entity, so they are not written to the CFDest
-/// record through these properties and are not covered by Entity's change tracking.
+/// These contact fields live in the wrapper, not on Entity, as the CFDest record has no columns for
+/// them, so they are not written to it and are not covered by Entity's change tracking.
 /// </summary>
 String _Cellulare;
 String _Email;
 String _Fax;
-String _Indirizzo;
-String _Localita;
 String _PersonaRiferimento;
 String _Telefono;
         public String CAP
@@ -148,14 +146,14 @@ String _Telefono;
 
         public String Indirizzo
         {
-            get { return AdjustValue(_Indirizzo); }
+            get { return AdjustValue(Entity.Indirizzo); }
             set
             {
                 value = AdjustValue(value);
-                if (_Indirizzo != value)
+                if (Entity.Indirizzo != value)
                 {
-                    SendPropertyChanging("Indirizzo", _Indirizzo, value);
-                    _Indirizzo = value;
+                    SendPropertyChanging("Indirizzo", Entity.Indirizzo, value);
+                    Entity.Indirizzo = value;
                     SendPropertyChanged("Indirizzo");
                 }
             }
@@ -163,14 +161,14 @@ String _Telefono;
 
         public String Localita
         {
-            get { return AdjustValue(_Localita); }
+            get { return AdjustValue(Entity.Localita); }
             set
             {
                 value = AdjustValue(value);
-                if (_Localita != value)
+                if (Entity.Localita != value)
                 {
-                    SendPropertyChanging("Localita", _Localita, value);
-                    _Localita = value;
+                    SendPropertyChanging("Localita", Entity.Localita, value);
+                    Entity.Localita = value;
                     SendPropertyChanged("Localita");
                 }
             }
@@ -245,7 +243,7 @@ Cd_CFZona = AdjustValue(Cd_CFZona, true, 3);
 Cd_DOVettore = AdjustValue(Cd_DOVettore, true, 2);
 Cd_Nazione = AdjustValue(Cd_Nazione, true, 2);
 Cd_Provincia = AdjustValue(Cd_Provincia, true, 3);
-// Reassigning these wrapper-backed properties goes through their own setters, so AdjustValue is
+// Reassigning these contact properties goes through their own setters, so AdjustValue is
 // applied twice; the second pass must leave an already adjusted value unchanged.
 Cellulare = AdjustValue(Cellulare);
 Descrizione = AdjustValue(Descrizione, false);
