@@ -41,30 +41,30 @@ namespace Tornenix.ERP.CDM.CF
                         using (SqlCommand comm = new SqlCommand(sql, conn))
                         {
                             comm.Parameters.Add(new SqlParameter("@Content", System.Data.SqlDbType.VarBinary)).Value = Content;
-                            comm.Parameters.Add(new SqlParameter("@FileName", System.Data.SqlDbType.VarChar)).Value = FileName;
+                            comm.Parameters.Add(new SqlParameter("@FileName", System.Data.SqlDbType.VarChar)).Value = (object)FileName ?? DBNull.Value;
                             comm.Parameters.Add(new SqlParameter("@FileSize", System.Data.SqlDbType.BigInt)).Value = FileSize;
                             // EntityId is sent as sql_variant, so the column keeps the string form
                             // of the record code. Load compares EntityId.ToString() with Cd_CF, so
                             // a different type here would stop the row from matching.
-                            comm.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = EntityId;
-                            comm.Parameters.Add(new SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = EntityTable;
+                            comm.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = (object)EntityId ?? DBNull.Value;
+                            comm.Parameters.Add(new SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = (object)EntityTable ?? DBNull.Value;
                             comm.Parameters.Add(new SqlParameter("@EntityDescription", System.Data.SqlDbType.VarChar)).Value = EntityDescription;
                             comm.Parameters.Add(new SqlParameter("@Id_DmsClass1", System.Data.SqlDbType.Int)).Value = Id_DmsClass1;
                             comm.Parameters.Add(new SqlParameter("@Id_DmsClass2", System.Data.SqlDbType.Int)).Value = Id_DmsClass2;
-                            comm.Parameters.Add(new SqlParameter("@DmsClass3", System.Data.SqlDbType.VarChar)).Value = DmsClass3;
-                            comm.Parameters.Add(new SqlParameter("@Cd_DmsType", System.Data.SqlDbType.Char)).Value = Cd_DmsType;
-                            comm.Parameters.Add(new SqlParameter("@Tipo", System.Data.SqlDbType.Char)).Value = Tipo;
+                            comm.Parameters.Add(new SqlParameter("@DmsClass3", System.Data.SqlDbType.VarChar)).Value = (object)DmsClass3 ?? DBNull.Value;
+                            comm.Parameters.Add(new SqlParameter("@Cd_DmsType", System.Data.SqlDbType.Char)).Value = (object)Cd_DmsType ?? DBNull.Value;
+                            comm.Parameters.Add(new SqlParameter("@Tipo", System.Data.SqlDbType.Char)).Value = (object)Tipo ?? DBNull.Value;
                             // LinkedToFS is a bool but is sent as Int, which makes ADO.NET store 1
                             // or 0.
                             comm.Parameters.Add(new SqlParameter("@LinkedToFS", System.Data.SqlDbType.Int)).Value = LinkedToFS;
                             comm.Parameters.Add(new SqlParameter("@Ciphered", System.Data.SqlDbType.Bit)).Value = Ciphered;
-                            comm.Parameters.Add(new SqlParameter("@Descrizione", System.Data.SqlDbType.VarChar)).Value = Descrizione;
-                            comm.Parameters.Add(new SqlParameter("@ComputerName", System.Data.SqlDbType.VarChar)).Value = ComputerName;
+                            comm.Parameters.Add(new SqlParameter("@Descrizione", System.Data.SqlDbType.VarChar)).Value = (object)Descrizione ?? DBNull.Value;
+                            comm.Parameters.Add(new SqlParameter("@ComputerName", System.Data.SqlDbType.VarChar)).Value = (object)ComputerName ?? DBNull.Value;
                             // SmallDateTime has a range of 1900-01-01 to 2079-06-06 and is precise
                             // only to the minute. A DocumentDate outside that range makes
                             // ExecuteNonQuery throw, and the method then returns the error text.
                             comm.Parameters.Add(new SqlParameter("@DocumentDate", System.Data.SqlDbType.SmallDateTime)).Value = DocumentDate;
-                            comm.Parameters.Add(new SqlParameter("@Tag", System.Data.SqlDbType.Char)).Value = Tag;
+                            comm.Parameters.Add(new SqlParameter("@Tag", System.Data.SqlDbType.Char)).Value = (object)Tag ?? DBNull.Value;
                             comm.Parameters.Add(new SqlParameter("@ARK_State", System.Data.SqlDbType.TinyInt)).Value = ARK_State;
 
                             comm.ExecuteNonQuery();
@@ -124,8 +124,8 @@ namespace Tornenix.ERP.CDM.CF
                 return true;
             }
 
-            // The attachment query below reads CF[0].Set_CFContatto[0]. It assumes the base load
-            // produced at least one CF that has at least one contact.
+            // The attachment query below reads CF[0].Cd_CF. It assumes the base load
+            // produced at least one CF.
             if (!base.Load(dc, loadCtx, filters))
                 return false;
 
@@ -133,7 +133,7 @@ namespace Tornenix.ERP.CDM.CF
             // Peppol or Fepa, and those tagged PDF or AFE, are left out. Content is not selected,
             // so the loaded items carry metadata only.
             var tempDocList = dc.DmsDocument
-                .Where(D => D.EntityId.ToString() == CF[0].Set_CFContatto[0].Cd_CF && D.EntityTable.ToUpper() == "CF" && D.Use4Peppol == false && D.Use4Fepa == false && D.Tag != "PDF" && D.Tag != "AFE")
+                .Where(D => D.EntityId.ToString() == CF[0].Cd_CF && D.EntityTable.ToUpper() == "CF" && D.Use4Peppol == false && D.Use4Fepa == false && D.Tag != "PDF" && D.Tag != "AFE")
                     .Select(D => new DmsDocument()
                     {
                         FileName = D.FileName,
@@ -169,8 +169,8 @@ namespace Tornenix.ERP.CDM.CF
                         CF[0].Set_DmsDocument.Clear();
 
                     // This repeats the query's EntityId filter on the materialized row, so only
-                    // documents of the first contact's Cd_CF are added.
-                    if (DMSElem.EntityId.ToString() == CF[0].Set_CFContatto[0].Cd_CF)
+                    // documents of the record's Cd_CF are added.
+                    if (DMSElem.EntityId.ToString() == CF[0].Cd_CF)
                     {
                         DmsDocument DMS = new DmsDocument();
                         {
@@ -386,7 +386,7 @@ namespace Tornenix.ERP.CDM.CF
                     {
                         foreach (var sede in rwDc.CFDest)
                         {
-                            Tornenix.ERP.CDM.CF.CFContatto CFContatto_Dest = CFContatto_.Set_CFContatto.Where(e => e.Cd_CFDest == sede.Cd_CFDest).FirstOrDefault();
+                            Tornenix.ERP.CDM.CF.CFContatto CFContatto_Dest = CFContatto_.Set_CFContatto.Where(e => e.Cd_CF == sede.Cd_CF && e.Cd_CFDest == sede.Cd_CFDest).FirstOrDefault();
 
                             if (CFContatto_Dest != null)
                             {
@@ -527,14 +527,16 @@ namespace Tornenix.ERP.CDM.CF
                     }
                 }
 
-                // Commits the site and contact updates. Any exception is only written to the
-                // console, so the caller sees no failure and the open transaction is left
-                // uncommitted.
+                // Commits the site and contact updates. Any exception is written to the
+                // console, the open transaction is rolled back and the exception is passed on to
+                // the caller.
                 rwDc.TransactionCommit();
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                if (rwDc.Transaction != null) rwDc.TransactionRollback();
+                throw;
             }
         }
     }
