@@ -118,27 +118,27 @@ namespace Tornenix.ERP.CDM.CF
 						using (SqlCommand sqlCmd = new SqlCommand(sqlString, sqlCn))
 						{
 							sqlCmd.Parameters.Add(new SqlParameter("@Content", SqlDbType.VarBinary)).Value = dmsCF.Content;
-							sqlCmd.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = dmsCF.FileName;
+							sqlCmd.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = (object)dmsCF.FileName ?? DBNull.Value;
 							sqlCmd.Parameters.Add(new SqlParameter("@FileSize", SqlDbType.BigInt)).Value = dmsCF.FileSize;
-							sqlCmd.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = dmsCF.EntityId;
-							sqlCmd.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = dmsCF.EntityTable;
+							sqlCmd.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = (object)dmsCF.EntityId ?? DBNull.Value;
+							sqlCmd.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = (object)dmsCF.EntityTable ?? DBNull.Value;
 							// A null EntityDescription is stored as an empty string; the other
-							// nullable strings are passed through unchanged.
+							// nullable strings are passed as database nulls.
 							sqlCmd.Parameters.Add(new SqlParameter("@EntityDescription", SqlDbType.VarChar)).Value = dmsCF.EntityDescription ?? "";
 							sqlCmd.Parameters.Add(new SqlParameter("@Id_DmsClass1", SqlDbType.Int)).Value = dmsCF.Id_DmsClass1;
 							sqlCmd.Parameters.Add(new SqlParameter("@Id_DmsClass2", SqlDbType.Int)).Value = dmsCF.Id_DmsClass2;
-							sqlCmd.Parameters.Add(new SqlParameter("@DmsClass3", SqlDbType.VarChar)).Value = dmsCF.DmsClass3;
-							sqlCmd.Parameters.Add(new SqlParameter("@Cd_DmsType", SqlDbType.Char)).Value = dmsCF.Cd_DmsType;
-							sqlCmd.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.Char)).Value = dmsCF.Tipo;
+							sqlCmd.Parameters.Add(new SqlParameter("@DmsClass3", SqlDbType.VarChar)).Value = (object)dmsCF.DmsClass3 ?? DBNull.Value;
+							sqlCmd.Parameters.Add(new SqlParameter("@Cd_DmsType", SqlDbType.Char)).Value = (object)dmsCF.Cd_DmsType ?? DBNull.Value;
+							sqlCmd.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.Char)).Value = (object)dmsCF.Tipo ?? DBNull.Value;
 							sqlCmd.Parameters.Add(new SqlParameter("@LinkedToFS", SqlDbType.Int)).Value = dmsCF.LinkedToFS;
 							sqlCmd.Parameters.Add(new SqlParameter("@Ciphered", SqlDbType.Bit)).Value = dmsCF.Ciphered;
-							sqlCmd.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.VarChar)).Value = dmsCF.Descrizione;
-							sqlCmd.Parameters.Add(new SqlParameter("@ComputerName", SqlDbType.VarChar)).Value = dmsCF.ComputerName;
+							sqlCmd.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.VarChar)).Value = (object)dmsCF.Descrizione ?? DBNull.Value;
+							sqlCmd.Parameters.Add(new SqlParameter("@ComputerName", SqlDbType.VarChar)).Value = (object)dmsCF.ComputerName ?? DBNull.Value;
 							// SmallDateTime has minute precision and a narrower range than
 							// DateTime, so an unset DocumentDate (DateTime.MinValue) fails the
 							// insert and comes back as BadRequest.
 							sqlCmd.Parameters.Add(new SqlParameter("@DocumentDate", SqlDbType.SmallDateTime)).Value = dmsCF.DocumentDate;
-							sqlCmd.Parameters.Add(new SqlParameter("@Tag", SqlDbType.Char)).Value = dmsCF.Tag;
+							sqlCmd.Parameters.Add(new SqlParameter("@Tag", SqlDbType.Char)).Value = (object)dmsCF.Tag ?? DBNull.Value;
 							sqlCmd.Parameters.Add(new SqlParameter("@ARK_State", SqlDbType.TinyInt)).Value = dmsCF.ARK_State;
 							sqlCmd.ExecuteNonQuery();
 						}
