@@ -364,7 +364,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
         #region start tracking on all loaded entities
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var entity in CFClasse1)
+            foreach (var entity in CFClasse1 ?? new List<CFClasse1>())
             {
                 entity.StartTracking();
             }
