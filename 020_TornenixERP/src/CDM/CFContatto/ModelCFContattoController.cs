@@ -49,7 +49,7 @@ namespace Tornenix.ERP.CDM.CFContatto
 		[HttpDelete]
 		[Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
-			=> save(model, validate, reload, withVe, ChangeAction.Delete);
+			=> save(model, validate, false, withVe, ChangeAction.Delete);
 
 		[HttpDelete]
 		[Route("{cd_CF}/{id_CFContatto}")]
