@@ -14,9 +14,9 @@ using Tornenix.DBM;
 namespace Tornenix.ERP.CDM.CFDest
 {
 	/// <summary>
-	/// Contact details (phone, mobile, fax, email, address, locality, reference person) are kept in
-	/// this object rather than in the wrapped DBM.CFDest; every other property reads and writes
-	/// straight through to Entity.
+	/// Contact details (phone, mobile, fax, email, reference person) are kept in this object, as the
+	/// wrapped DBM.CFDest has no columns for them; every other property reads and writes straight
+	/// through to Entity.
 	/// </summary>
 	public abstract class CFDestBase : CdmEntity<DBM.CFDest>
 	{
@@ -25,10 +25,6 @@ namespace Tornenix.ERP.CDM.CFDest
 		private string _Email;
 
 		private string _Fax;
-
-		private string _Indirizzo;
-
-		private string _Localita;
 
 		private string _PersonaRiferimento;
 
@@ -252,15 +248,15 @@ namespace Tornenix.ERP.CDM.CFDest
 		{
 			get
 			{
-				return AdjustValue(_Indirizzo);
+				return AdjustValue(Entity.Indirizzo);
 			}
 			set
 			{
 				value = AdjustValue(value);
-				if (_Indirizzo != value)
+				if (Entity.Indirizzo != value)
 				{
-					SendPropertyChanging("Indirizzo", _Indirizzo, value);
-					_Indirizzo = value;
+					SendPropertyChanging("Indirizzo", Entity.Indirizzo, value);
+					Entity.Indirizzo = value;
 					SendPropertyChanged("Indirizzo");
 				}
 			}
@@ -270,15 +266,15 @@ namespace Tornenix.ERP.CDM.CFDest
 		{
 			get
 			{
-				return AdjustValue(_Localita);
+				return AdjustValue(Entity.Localita);
 			}
 			set
 			{
 				value = AdjustValue(value);
-				if (_Localita != value)
+				if (Entity.Localita != value)
 				{
-					SendPropertyChanging("Localita", _Localita, value);
-					_Localita = value;
+					SendPropertyChanging("Localita", Entity.Localita, value);
+					Entity.Localita = value;
 					SendPropertyChanged("Localita");
 				}
 			}
@@ -380,7 +376,7 @@ namespace Tornenix.ERP.CDM.CFDest
 			this.Cd_DOVettore              = AdjustValue(Cd_DOVettore, true, 2);
 			this.Cd_Nazione                = AdjustValue(Cd_Nazione, true, 2);
 			this.Cd_Provincia              = AdjustValue(Cd_Provincia, true, 3);
-			// These six contact fields live only in private fields and never in Entity, so going
+			// These contact fields have setters of their own, so going
 			// through the property setter here also raises the PropertyChanging and
 			// PropertyChanged events.
 			this.Cellulare                 = AdjustValue(Cellulare, true);
