@@ -43,7 +43,7 @@ namespace Tornenix.ERP.CDM.CFDest
         [Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
         #endregion
 
