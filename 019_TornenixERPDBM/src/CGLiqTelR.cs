@@ -239,12 +239,12 @@ namespace Tornenix.ERP.DBM
 
     public static CGLiqTelR FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_CGLiqTelR, extraWhere: null);
+      return FindByPK(dc, pk.Id_CGLiqTelR, extraWhere: extraWhere);
     }
 
     public static CGLiqTelR FindByPK(DC dc, object[] pks, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pks, dc), extraWhere: null);
+      return FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere);
     }
 
     public static object FindByPK(DC dc, string projection, int Id_CGLiqTelR, string extraWhere = null)

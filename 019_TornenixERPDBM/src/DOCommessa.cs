@@ -185,7 +185,7 @@ namespace Tornenix.ERP.DBM
         }
         public static new DOCommessa FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc));
+            return FindByPK(dc, new PK(pks, dc), extraWhere);
         }
         public static object FindByPK(DC dc, string projection, string Cd_DOCommessa, string extraWhere = null)
         {

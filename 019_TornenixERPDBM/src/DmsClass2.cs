@@ -125,8 +125,8 @@ namespace Tornenix.ERP.DBM
 		/// Restituisce il valore calcolato in 'projection' per un record individuato da una chiave primaria.
 		/// </summary>
 		/// <returns></returns>
-		/// <remarks>Per ottenere un'anonymous type, <paramref name="projection"/> deve essere una lista separata da virgole e racchiusa in parentesi quadre.<br/>
-		/// Esempio: FindByPK(dc, "[A, B, C]", pk), dove A, B e C possono essere espressioni calcolate su alcuni dei campi del DmsClass2.
+		/// <remarks>Per ottenere un'anonymous type, <paramref name="projection"/> deve essere una lista separata da virgole, senza parentesi: viene racchiusa in "new(...)".<br/>
+		/// Esempio: FindByPK(dc, "A, B, C", pk), dove A, B e C possono essere espressioni calcolate su alcuni dei campi del DmsClass2.
 		/// </remarks>
 		public static object FindByPK(DC dc, string projection, int Id_DmsClass1, int Id_DmsClass2, string extraWhere = null)
 		{
@@ -161,8 +161,8 @@ namespace Tornenix.ERP.DBM
 		/// Restituisce il valore calcolato in 'projection' per un record individuato da una chiave primaria (SqlDataReader)
 		/// </summary>
 		/// <returns></returns>
-		/// <remarks>Per ottenere un'anonymous type, <paramref name="projection"/> deve essere una lista separata da virgole e racchiusa in parentesi quadre.<br/>
-		/// Esempio: FindByPK(dc, "[A, B, C]", pk), dove A, B e C possono essere espressioni calcolate su alcuni dei campi del DmsClass2.
+		/// <remarks>Per ottenere un'anonymous type, <paramref name="projection"/> deve essere una lista separata da virgole, senza parentesi: viene racchiusa in "new(...)".<br/>
+		/// Esempio: FindByPK(dc, "A, B, C", pk), dove A, B e C possono essere espressioni calcolate su alcuni dei campi del DmsClass2.
 		/// </remarks>
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DmsClass1, int Id_DmsClass2, string extraWhere = null)
 		{

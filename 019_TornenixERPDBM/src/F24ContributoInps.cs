@@ -116,14 +116,14 @@ namespace Tornenix.ERP.DBM
         {
             return FindByPK(dc,
                 pk.Cd_F24ContributoInps,
-                extraWhere: null);
+                extraWhere: extraWhere);
         }
         public static F24ContributoInps FindByPK(DC dc,
             object[] pks, string extraWhere = null)
         {
             return FindByPK(dc,
                 new PK(pks, dc),
-                extraWhere: null);
+                extraWhere: extraWhere);
         }
         public static object FindByPK(DC dc, string projection,
             string Cd_F24ContributoInps, string extraWhere = null)

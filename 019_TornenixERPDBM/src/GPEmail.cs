@@ -118,10 +118,10 @@ namespace Tornenix.ERP.DBM
 		}
 
 		public static GPEmail FindByPK(DC dc, GPEmail.PK pk, string extraWhere = null)
-		{ return FindByPK(dc, pk.Id_GPEmail, extraWhere: null); }
+		{ return FindByPK(dc, pk.Id_GPEmail, extraWhere: extraWhere); }
 
 		public static GPEmail FindByPK(DC dc, object[] pks, string extraWhere = null)
-		{ return FindByPK(dc, new GPEmail.PK(pks, dc), extraWhere: null); }
+		{ return FindByPK(dc, new GPEmail.PK(pks, dc), extraWhere: extraWhere); }
 		#endregion
 
 		#region FindByPK By Fields
@@ -130,8 +130,8 @@ namespace Tornenix.ERP.DBM
 		///
 		/// Le colonne indicate possono essere nel formato:
 		/// COLUMN_NAME[,COLUMN_NAME...]
-		/// 'new(' COLUMN_NAME[,COLUMN_NAME...] ')'
-		/// 'new(' COLUMN_NAME [as ALIAS][,COLUMN_NAME [as ALIAS]...] ')'
+		/// COLUMN_NAME [as ALIAS][,COLUMN_NAME [as ALIAS]...]
+		/// senza 'new(' ... ')', che viene aggiunto qui.
 		/// </summary>
 		/// <param name="dc"></param>
 		/// <param name="projection">Columns list</param>
@@ -171,8 +171,8 @@ namespace Tornenix.ERP.DBM
 		///
 		/// Le colonne indicate possono essere nel formato:
 		/// COLUMN_NAME[,COLUMN_NAME...]
-		/// 'new(' COLUMN_NAME[,COLUMN_NAME...] ')'
-		/// 'new(' COLUMN_NAME [as ALIAS][,COLUMN_NAME [as ALIAS]...] ')'
+		/// COLUMN_NAME [as ALIAS][,COLUMN_NAME [as ALIAS]...]
+		/// senza 'new(' ... ')', che viene aggiunto qui.
 		/// </summary>
 		/// <param name="dc"></param>
 		/// <param name="projection">Columns list</param>

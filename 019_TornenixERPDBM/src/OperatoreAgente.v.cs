@@ -217,12 +217,12 @@ namespace Tornenix.ERP.DBM
         public static OperatoreAgente FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             return FindByPK(dc,
-                               pk.Id_Operatore, pk.Cd_Agente, extraWhere: null
+                               pk.Id_Operatore, pk.Cd_Agente, extraWhere: extraWhere
 );
         }
         public static OperatoreAgente FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), extraWhere: null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere);
         }
 
         /// <summary>

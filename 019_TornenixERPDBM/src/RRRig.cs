@@ -852,11 +852,11 @@ namespace Tornenix.ERP.DBM
         }
         public static RRRig FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_RRRig, extraWhere: null);
+            return FindByPK(dc, pk.Id_RRRig, extraWhere: extraWhere);
         }
         public static RRRig FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), extraWhere: null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere);
         }
         public static object FindByPK(DC dc, string projection, int Id_RRRig, string extraWhere = null)
         {

@@ -125,7 +125,7 @@ namespace Tornenix.ERP.DBM
 		public static dbo.ReverseCharge FindByPK(DC dc, dbo.ReverseCharge.PK pk, string extraWhere = null)
 		{
 			// extraWhere is passed on with the key.
-			return FindByPK(dc, pk.Cd_ReverseCharge, extraWhere: null);
+			return FindByPK(dc, pk.Cd_ReverseCharge, extraWhere: extraWhere);
 		}
 
 		/// <summary>Restituisce ReverseCharge che corrisponde alla chiave primaria specificata in object[]; null se non trovato</summary>
@@ -134,7 +134,7 @@ namespace Tornenix.ERP.DBM
 			// Only pks[0] is read, through Convert.ToString; an empty array throws
 			// IndexOutOfRangeException and extra elements are ignored.
 			var pk = new PK(pks, dc);
-			return FindByPK(dc, pk, extraWhere: null);
+			return FindByPK(dc, pk, extraWhere: extraWhere);
 		}
 
 		/// <summary>Restituisce la projection di un ReverseCharge che corrisponde alla chiave primaria specificata; null se non trovato</summary>

@@ -264,6 +264,7 @@ namespace Tornenix.ERP.DBM {
         /// Codice simulazione usato per Crisi d'Impresa
         /// </summary>
         [ColumnEx(Length = 1, Precision = 1, SqlUserTypeId = 104, DefaultTS = "false", Description = "Codice Simulazione usato per Crisi d'Impresa")]
+        [Column(DbType = "bit Not Null", UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = false)]
         public bool CDI {
             get {
                 return this._CDI;

@@ -304,6 +304,7 @@ namespace Tornenix.ERP.DBM {
     /// Imponibile
     /// </summary>
     [ColumnEx(Length=1, Precision=1, SqlUserTypeId=104, DefaultTS="false")]
+    [Column(DbType = "bit Not Null", CanBeNull = false, UpdateCheck = UpdateCheck.Never)]
     public Boolean Imponibile {
       get { return this._Imponibile; }
       set {

@@ -282,7 +282,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static VBSconT FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            return VBSconT.FindByPK(dc: dc, Id_VBSconT: pk.Id_VBSconT, extraWhere: null);
+            return VBSconT.FindByPK(dc: dc, Id_VBSconT: pk.Id_VBSconT, extraWhere: extraWhere);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace Tornenix.ERP.DBM
         public static VBSconT FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // The object-array key is converted to a typed key before the lookup.
-            return VBSconT.FindByPK(dc: dc, pk: new VBSconT.PK(pks, dc), extraWhere: null);
+            return VBSconT.FindByPK(dc: dc, pk: new VBSconT.PK(pks, dc), extraWhere: extraWhere);
         }
 
         /// <summary>
