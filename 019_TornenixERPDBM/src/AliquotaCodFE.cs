@@ -105,14 +105,14 @@ namespace Tornenix.ERP.DBM
         public static AliquotaCodFE FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             // extraWhere is passed on with the key.
-            return FindByPK(dc, pk.Id_AliquotaCodFE, extraWhere: null);
+            return FindByPK(dc, pk.Id_AliquotaCodFE, extraWhere: extraWhere);
         }
 
         public static AliquotaCodFE FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
             // extraWhere is passed on with the key. The key array is converted through PK, so
             // pks[0] must be convertible to int.
-            return FindByPK(dc, new PK(pks, dc), extraWhere : null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere : extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, int Id_AliquotaCodFE, string extraWhere = null)

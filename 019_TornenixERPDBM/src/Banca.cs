@@ -195,7 +195,7 @@ namespace Tornenix.ERP.DBM {
 		}
 #pragma warning disable 612,618
 		public static new Banca FindByPK(DC dc, object[] pks, string extraWhere = null) {
-			return FindByPK(dc, new PK(pks, dc));
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		#endregion 2
 		public static object FindByPK(DC dc, string projection, string Cd_CGConto, string extraWhere = null) {

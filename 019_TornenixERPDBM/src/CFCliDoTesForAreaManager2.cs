@@ -27,7 +27,7 @@ namespace Tornenix.ERP.DBM
         /// <summary>
         /// Nullable on the C# side, so a row with no operator reads as null rather than zero.
         /// </summary>
-        [ColumnAttribute(DbType = "int null", CanBeNull = false)]
+        [ColumnAttribute(DbType = "int null", CanBeNull = true)]
         public int? Operatore { get; set; }
 
         [ColumnAttribute(DbType = "char(7    ) Null", CanBeNull = true)]

@@ -19,7 +19,7 @@ namespace Tornenix.ERP.DBM
         [ColumnAttribute(DbType = "varchar(20) Null", CanBeNull = false)]
         public string OperatoreDesc { get; set; }
 
-        [ColumnAttribute(DbType = "int null", CanBeNull = false)]
+        [ColumnAttribute(DbType = "int null", CanBeNull = true)]
         public int? Operatore { get; set; }
 
         [ColumnAttribute(DbType = "varchar(80) Not Null", CanBeNull = false)]

@@ -312,13 +312,13 @@ namespace Tornenix.ERP.DBM
 		public static CGDatiFatturaR FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
 			// extraWhere is passed on with the key.
-			return FindByPK(dc, pk.Id_CGDatiFatturaR, extraWhere: null);
+			return FindByPK(dc, pk.Id_CGDatiFatturaR, extraWhere: extraWhere);
 		}
 
 		/// <returns>An entity found or null.</returns>
 		public static CGDatiFatturaR FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), extraWhere: null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere);
 		}
 
 		/// <param name="dc">The DataContext.</param>

@@ -528,7 +528,7 @@ namespace Tornenix.ERP.DBM {
             return FindByPK(
                 dc,
                 pk.Cd_CGLiq,
-                extraWhere: null
+                extraWhere: extraWhere
             );
         }
 
@@ -537,7 +537,7 @@ namespace Tornenix.ERP.DBM {
             return FindByPK(
                 dc,
                 new PK(pks, dc),
-                extraWhere: null
+                extraWhere: extraWhere
             );
         }
 

@@ -149,12 +149,12 @@ namespace Tornenix.ERP.DBM {
         
         public static DODBMateriale FindByPK(DC dc, PK pk, string extraWhere = null) {
 			// extraWhere is passed on with the key.
-			return FindByPK(dc, pk.Id_DODBMateriale, extraWhere: null);
+			return FindByPK(dc, pk.Id_DODBMateriale, extraWhere: extraWhere);
         }
         
         public static DODBMateriale FindByPK(DC dc, object[] pks, string extraWhere = null) {
             var pk = new PK(pks, dc);
-            return FindByPK(dc, pk, extraWhere: null);
+            return FindByPK(dc, pk, extraWhere: extraWhere);
         }
         
         public static object FindByPK(DC dc, string projection, int Id_DODBMateriale, string extraWhere = null) {

@@ -267,17 +267,19 @@ using Tornenix.Linq.Dynamic;
 		
 		public new static DORigSpesa FindByPK(DC dc, Int32 Id_DOTes, Int32 Id_DORigSpesa, string extraWhere = null)
 		{
-			return findByPK(dc, Id_DOTes,Id_DORigSpesa).FirstOrDefault();
+			var query = findByPK(dc, Id_DOTes,Id_DORigSpesa);
+			if (extraWhere != null) query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 
 		public new static DORigSpesa FindByPK(DC dc, DORigSpesa.PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_DOTes,pk.Id_DORigSpesa,(string)null);
+			return FindByPK(dc, pk.Id_DOTes,pk.Id_DORigSpesa,extraWhere);
 		}
 
 		public new static DORigSpesa FindByPK(DC dc, object[] pks, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pks, dc), (string)null);
+			return FindByPK(dc, new PK(pks, dc), extraWhere);
 		}
 		
 		public new static Object FindByPK(DC dc, string projection, Int32 Id_DOTes, Int32 Id_DORigSpesa, string extraWhere = null)

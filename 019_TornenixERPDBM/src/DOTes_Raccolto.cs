@@ -15,7 +15,7 @@ namespace Tornenix.ERP.DBM
         [Column(IsPrimaryKey = true, DbType = "int Not Null")]
         public int Id_DoTes { get; set; }
 
-        [Column(CanBeNull = false, DbType = "int null")]
+        [Column(CanBeNull = true, DbType = "int null")]
         public int? Anno { get; set; }
 
         /// <summary>

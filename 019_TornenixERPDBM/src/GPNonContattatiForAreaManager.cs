@@ -38,7 +38,7 @@ namespace Tornenix.ERP.DBM
         /// Contattato is a nullable int, not a bit, so compare it as a number rather than as a
         /// boolean.
         /// </summary>
-        [Column(CanBeNull = false, DbType = "int Null")]
+        [Column(CanBeNull = true, DbType = "int Null")]
         public int? Contattato { get; set; }
         [Column(CanBeNull = false, DbType = "bit Not Null")]
         public bool Ue { get; set; }

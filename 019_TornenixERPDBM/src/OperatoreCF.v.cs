@@ -211,12 +211,12 @@ namespace Tornenix.ERP.DBM
         public static OperatoreCF FindByPK(DC dc, PK pk, string extraWhere = null)
         {
             return FindByPK(dc,
-                               pk.Id_Operatore, pk.Cd_CF, extraWhere: null
+                               pk.Id_Operatore, pk.Cd_CF, extraWhere: extraWhere
 );
         }
         public static OperatoreCF FindByPK(DC dc, object[] pks, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pks, dc), extraWhere: null);
+            return FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere);
         }
 
         /// <summary>

@@ -505,6 +505,7 @@ namespace Tornenix.ERP.DBM
         /// entity is declared on this class.
         /// </summary>
         [ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56)]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_Id_Banca", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public Int32 Id_Banca
         {
             get { return this._Id_Banca; }

@@ -186,13 +186,13 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static SLTesto FindByPK(DC dc, SLTesto.PK pk, string extraWhere = null)
     {
-      var result = FindByPK(dc, pk.Cd_SL, pk.Sollecito, extraWhere: null);
+      var result = FindByPK(dc, pk.Cd_SL, pk.Sollecito, extraWhere: extraWhere);
       return result;
     }
 
     public static SLTesto FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new SLTesto.PK(pk), extraWhere: null);
+      return FindByPK(dc, new SLTesto.PK(pk), extraWhere: extraWhere);
     }
 
     /// <summary>Performes the same as <see cref="SLTesto.FindByPK"/> but using the Linq.Dynamic extension (query as string).

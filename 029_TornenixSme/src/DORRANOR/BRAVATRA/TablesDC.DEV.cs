@@ -251,12 +251,12 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static CARicSez FindByPK(DC dc, CARicSez.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Ud_CARicSez, extraWhere: null);
+            return FindByPK(dc, pk.Ud_CARicSez, extraWhere: extraWhere);
         }
 
         public static CARicSez FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new CARicSez.PK(pk), extraWhere: null);
+            return FindByPK(dc, new CARicSez.PK(pk), extraWhere: extraWhere);
         }
 
         public static object FindByPK(DC dc, string projection, System.Guid Ud_CARicSez, string extraWhere = null)

@@ -211,12 +211,12 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static CATes FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return CATes.FindByPK(dc, pk.Id_CATes, extraWhere: null);
+			return CATes.FindByPK(dc, pk.Id_CATes, extraWhere: extraWhere);
 		}
 
 		public static CATes FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return CATes.FindByPK(dc, new PK(pk), extraWhere: null);
+			return CATes.FindByPK(dc, new PK(pk), extraWhere: extraWhere);
 		}
 
 		/// <summary>

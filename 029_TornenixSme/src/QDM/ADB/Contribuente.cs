@@ -350,12 +350,12 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static Contribuente FindByPK(DC dc, Contribuente.PK pk, string extraWhere = null)
         {
-			return FindByPK(dc, pk.Cd_Contribuente, extraWhere: null);
+			return FindByPK(dc, pk.Cd_Contribuente, extraWhere: extraWhere);
         }
 
         public static Contribuente FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-			return FindByPK(dc, new Contribuente.PK(pk), extraWhere: null);
+			return FindByPK(dc, new Contribuente.PK(pk), extraWhere: extraWhere);
 		}
 
         /// <summary>

@@ -149,12 +149,12 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static PRBL FindByPK(DC dc, PK pk, string extraWhere = null)
     {
-      return FindByPK(dc, pk.Id_PRBL, extraWhere: null);
+      return FindByPK(dc, pk.Id_PRBL, extraWhere: extraWhere);
     }
 
     public static PRBL FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      return FindByPK(dc, new PK(pk), extraWhere: null);
+      return FindByPK(dc, new PK(pk), extraWhere: extraWhere);
     }
 
     public static object FindByPK(DC dc, string projection, int Id_PRBL, string extraWhere = null)

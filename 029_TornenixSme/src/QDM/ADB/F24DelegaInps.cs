@@ -251,12 +251,12 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 		public static F24DelegaInps FindByPK(DC dc, F24DelegaInps.PK pk, string extraWhere=null)
 		{
-			return FindByPK(dc, pk.Id_F24DelegaInps, extraWhere: null);
+			return FindByPK(dc, pk.Id_F24DelegaInps, extraWhere: extraWhere);
 		}
 
 		public static F24DelegaInps FindByPK(DC dc, object[] pk, string extraWhere=null)
 		{
-			return FindByPK(dc, new F24DelegaInps.PK(pk), extraWhere: null);
+			return FindByPK(dc, new F24DelegaInps.PK(pk), extraWhere: extraWhere);
 		}
 
         public static Object FindByPK(DC dc, string projection, int Id_F24DelegaInps, string extraWhere=null)

@@ -174,11 +174,11 @@ namespace Tornenix.Sme.QDM.ADB
         }
         public static RAMovR FindByPK(DC dc, RAMovR.PK pk, string extraWhere = null)
         {
-            return FindByPK(dc, pk.Id_RAMovR, extraWhere: null);
+            return FindByPK(dc, pk.Id_RAMovR, extraWhere: extraWhere);
         }
         public static RAMovR FindByPK(DC dc, object[] pk, string extraWhere = null)
         {
-            return FindByPK(dc, new PK(pk), extraWhere: null);
+            return FindByPK(dc, new PK(pk), extraWhere: extraWhere);
         }
 
 

@@ -181,8 +181,8 @@ namespace Tornenix.Sme.QDM.ADB
 			if (extraWhere != null) query = query.Where(extraWhere);
 			return query.FirstOrDefault();
 		}
-		public static CGMastro4 FindByPK(DC dc, PK pk, string extraWhere = null) { return CGMastro4.FindByPK(dc, Cd_CGMastro4: pk.Cd_CGMastro4, extraWhere: null); }
-		public static CGMastro4 FindByPK(DC dc, object[] pk, string extraWhere = null) { return CGMastro4.FindByPK(dc, new PK(pk), extraWhere: null); }
+		public static CGMastro4 FindByPK(DC dc, PK pk, string extraWhere = null) { return CGMastro4.FindByPK(dc, Cd_CGMastro4: pk.Cd_CGMastro4, extraWhere: extraWhere); }
+		public static CGMastro4 FindByPK(DC dc, object[] pk, string extraWhere = null) { return CGMastro4.FindByPK(dc, new PK(pk), extraWhere: extraWhere); }
 
 		public static object FindByPK(DC dc, string projection, string Cd_CGMastro4, string extraWhere = null)
 		{

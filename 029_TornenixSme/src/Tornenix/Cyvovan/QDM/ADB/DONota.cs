@@ -133,12 +133,12 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static DONota FindByPK(DC dc, PK pk, string extraWhere = null)
 		{
-			return FindByPK(dc, pk.Id_Nota, extraWhere: (string)null);
+			return FindByPK(dc, pk.Id_Nota, extraWhere: extraWhere);
 		}
 
         public static DONota FindByPK(DC dc, object[] pk, string extraWhere = null)
 		{
-			return FindByPK(dc, new PK(pk), extraWhere: (string)null);
+			return FindByPK(dc, new PK(pk), extraWhere: extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null)
