@@ -54,7 +54,7 @@ namespace Tornenix.ERP.CDM.AE_NaturaGiuridica
         [Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
@@ -160,7 +160,7 @@ namespace Tornenix.ERP.CDM.AE_NaturaGiuridica
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload)
+			if (!reload || model.AE_NaturaGiuridica.Count == 0)
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 
 			// The reload reads the saved roots back through filters built from the model, so keys

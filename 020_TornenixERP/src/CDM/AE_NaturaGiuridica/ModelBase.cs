@@ -177,7 +177,7 @@ namespace Tornenix.ERP.CDM.AE_NaturaGiuridica
         /// </summary>
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var node in AE_NaturaGiuridica)
+            foreach (var node in AE_NaturaGiuridica ?? new List<AE_NaturaGiuridica>())
                 node.StartTracking();
         }
 

@@ -178,7 +178,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
         [HttpDelete, Route("")]
         public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
         [HttpDelete, Route("{cd_AE_Paese}")]
         public IHttpActionResult Delete(String cd_AE_Paese,byte[] ts = null)
@@ -253,7 +253,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
                 model.Save(validate);
             else
                 model.Save(saveCtx, validate);
-            if (!reload)
+            if (!reload || model.AE_Paese.Count == 0)
             {
                 var r = Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, null));
                 return r;

@@ -291,7 +291,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
 
     public void StartTrackingOnAllLoadedEntities()
     {
-      foreach (var entity in AE_Paese)
+      foreach (var entity in AE_Paese ?? new List<AE_Paese>())
       {
         entity.Entity.StartTracking();
       }

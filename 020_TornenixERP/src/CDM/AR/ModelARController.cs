@@ -71,7 +71,7 @@ namespace Tornenix.ERP.CDM.AR
     [Route("")]
     public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
     {
-      return save(model, validate, reload, withVe, ChangeAction.Delete);
+      return save(model, validate, false, withVe, ChangeAction.Delete);
     }
 
     [HttpDelete]
@@ -116,8 +116,7 @@ namespace Tornenix.ERP.CDM.AR
 
       if (reload)
       {
-        // Reload uses the first AR's code, so with several ARs only that one comes back, and after
-        // a delete the reload ends in 404.
+        // Reload uses the first AR's code, so with several ARs only that one comes back.
         model.Load(model.AR[0].Cd_AR);
         if (model.Empty) return NotFound();
         return Ok(new ModelData(model, withVe ? model.LoadValidationEntities() : null));
@@ -158,7 +157,7 @@ namespace Tornenix.ERP.CDM.AR
         model.Save(validate);
       else
         model.Save(saveCtx, validate);
-      if (!reload)
+      if (!reload || model.AR.Count == 0)
       {
         return Ok(new { entity = model, validationEntities = (object)null });
       }

@@ -239,8 +239,7 @@ namespace Tornenix.ERP.CDM.AR
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            // This throws when AR is null, for example when the JSON had no AR array.
-            foreach (var item in this.AR)
+            foreach (var item in this.AR ?? new List<AR>())
             {
                 item.StartTracking();
                 foreach (var child1 in item.Set_ARAlias)

@@ -132,7 +132,7 @@ namespace Tornenix.ERP.CDM.ARAlias
                 model.Save(saveCtx, validate);
 
             // Return
-            if (!reload)
+            if (!reload || model.ARAlias.Count == 0)
                 return Ok(new { model, ve = (object)null });
             else
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());

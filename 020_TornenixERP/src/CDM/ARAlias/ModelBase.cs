@@ -180,7 +180,7 @@ namespace Tornenix.ERP.CDM.ARAlias
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var e in this.ARAlias)
+            foreach (var e in this.ARAlias ?? new List<Tornenix.ERP.CDM.ARAlias.ARAlias>())
                 e.StartTracking();
         }
 

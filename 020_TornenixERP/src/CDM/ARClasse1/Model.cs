@@ -231,7 +231,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var child in ARClasse1)
+			foreach (var child in ARClasse1 ?? new List<ARClasse1>())
 				child.StartTracking();
 		}
 

@@ -139,7 +139,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 			{
 				model.Save(saveCtx, validate);
 			}
-			if (!reload)
+			if (!reload || model.ARClasse1.Count == 0)
 			{
 				return Ok(new ch<Model, object>(model, null));
 			}

@@ -212,7 +212,7 @@ namespace Tornenix.ERP.CDM.ARClasse2
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach(var cdmEntity in this.ARClasse2)
+			foreach(var cdmEntity in this.ARClasse2 ?? new List<ARClasse2>())
 				cdmEntity.StartTracking();
 		}
 	}

@@ -316,7 +316,7 @@ namespace Tornenix.ERP.CDM.ARClasse3
         //*****************************************************
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var item in this.ARClasse3)
+            foreach (var item in this.ARClasse3 ?? new List<ARClasse3>())
             {
                                     item.StartTracking();
             }

@@ -253,7 +253,7 @@ namespace Tornenix.ERP.CDM.ARGruppo1
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var entity in ARGruppo1)
+			foreach (var entity in ARGruppo1 ?? new List<ARGruppo1>())
 				entity.StartTracking();
 
 		}

@@ -173,7 +173,7 @@ namespace Tornenix.ERP.CDM.ARGruppo1
                 model.Save(saveCtx, validate);
 
             //reload = 0
-            if (!reload)
+            if (!reload || model.ARGruppo1.Count == 0)
             {
                 return Ok(new ch<Model, dynamic>(model, null));
             }

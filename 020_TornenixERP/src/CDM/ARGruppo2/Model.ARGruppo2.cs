@@ -278,7 +278,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 		public void StartTrackingOnAllLoadedEntities()
 		{
 
-			foreach (var entity in ARGruppo2)
+			foreach (var entity in ARGruppo2 ?? new List<ARGruppo2>())
 				entity.StartTracking();
 		}
 

@@ -198,7 +198,7 @@ namespace Tornenix.ERP.CDM.ARGruppo3
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var entity in ARGruppo3)
+            foreach (var entity in ARGruppo3 ?? new List<ARGruppo3>())
                 entity.StartTracking();
         }
 

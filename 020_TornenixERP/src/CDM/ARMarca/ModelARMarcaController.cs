@@ -133,7 +133,7 @@ namespace Tornenix.ERP.CDM.ARMarca
                 model.Save(validate);
             else
                 model.Save(saveCtx, validate);
-            if (!reload)
+            if (!reload || model.ARMarca.Count == 0)
                 return this.Ok(new { model = model, loadValidationEntities = (object)null });
             return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

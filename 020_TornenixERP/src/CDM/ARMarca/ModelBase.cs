@@ -218,7 +218,7 @@ namespace Tornenix.ERP.CDM.ARMarca
 		//------------------------------------------------------------
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var item in this.ARMarca)
+			foreach (var item in this.ARMarca ?? new List<ARMarca>())
 			{
 				item.StartTracking();
 			}

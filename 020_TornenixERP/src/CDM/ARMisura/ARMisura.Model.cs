@@ -228,7 +228,7 @@ namespace Tornenix.ERP.CDM.ARMisura
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var ARMisura in this.ARMisura)
+            foreach (var ARMisura in this.ARMisura ?? new List<ERP.CDM.ARMisura.ARMisura>())
             {
                 ARMisura.StartTracking();
             }

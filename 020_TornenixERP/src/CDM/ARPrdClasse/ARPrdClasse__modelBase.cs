@@ -231,7 +231,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     #region Expose method
      public void StartTrackingOnAllLoadedEntities()
      {
-       ARPrdClasse.ForEach(e => e.StartTracking());
+       ARPrdClasse?.ForEach(e => e.StartTracking());
      }
     #endregion
 

@@ -152,7 +152,7 @@ namespace Tornenix.ERP.CDM.ARStato
 				model.Save(saveCtx, validate);
 			}
 
-			if (!reload)
+			if (!reload || model.ARStato.Count == 0)
 			{
 				var ret = Ok(new { Model = model, Ve = (object)null });
 				return ret;

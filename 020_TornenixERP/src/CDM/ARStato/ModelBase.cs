@@ -209,7 +209,7 @@ namespace Tornenix.ERP.CDM.ARStato
         #region StartTrackingOnAllLoadedEntities
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var e in ARStato)
+            foreach (var e in ARStato ?? new List<ARStato>())
             {
                 e.StartTracking();
             }

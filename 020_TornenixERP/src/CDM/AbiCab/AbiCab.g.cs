@@ -234,7 +234,7 @@ namespace Tornenix.ERP.CDM.AbiCab
 		#region utils
 		public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var item in AbiCab)
+            foreach (var item in AbiCab ?? new List<Tornenix.ERP.CDM.AbiCab.AbiCab>())
                 item.StartTracking();
         }
 		#endregion

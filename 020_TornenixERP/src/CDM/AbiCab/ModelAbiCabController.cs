@@ -48,7 +48,7 @@ public class ModelAbiCabController : ModelControllerBase
    [Route("")]
    public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
    {
-      return save(model, validate, reload, withVe, ChangeAction.Delete);
+      return save(model, validate, false, withVe, ChangeAction.Delete);
    }
 
 
@@ -130,7 +130,7 @@ public class ModelAbiCabController : ModelControllerBase
          model.Save(validate);
       else
          model.Save(saveCtx, validate);
-      return reload ? ModelLoad(saveCtx, model.BuildRootEntityWhere()) : Ok( new { model, validationEntities = (object)null });
+      return reload && model.AbiCab.Count > 0 ? ModelLoad(saveCtx, model.BuildRootEntityWhere()) : Ok( new { model, validationEntities = (object)null });
    }
 
 }

@@ -355,7 +355,7 @@ namespace Tornenix.ERP.CDM.Agente
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (Agente entity in this.Agente)
+            foreach (Agente entity in this.Agente ?? new List<Agente>())
             {
                 entity.StartTracking();
                 foreach (Note nota in entity.Set_Note)

@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.Agente
       else
         model.Save(saveCtx, validate);
       
-      if (reload == false)
+      if (reload == false || model.Agente.Count == 0)
         return Ok<ch<Model, dynamic>>(new ch<Model, dynamic>(model, null));
       
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -46,7 +46,7 @@ namespace Tornenix.ERP.CDM.Banca {
         [HttpDelete]
         [Route("")]
         public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false) {
-            return save(model: model, validate: validate, reload: reload, withVe: withVe,
+            return save(model: model, validate: validate, reload: false, withVe: withVe,
                         allowedModes: new[] { ChangeAction.Delete });
         }
 
@@ -119,7 +119,7 @@ namespace Tornenix.ERP.CDM.Banca {
                 model.Save(saveCtx, validate);
             // With reload set, the result is the saved roots read back through the same context,
             // together with their lookup data.
-            return reload == false ? (IHttpActionResult)Ok(new { model, ves = (object)null }) : ModelLoad(saveCtx, model.BuildRootEntityWhere());
+            return reload == false || model.Banca.Count == 0 ? (IHttpActionResult)Ok(new { model, ves = (object)null }) : ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }
 
     }

@@ -143,7 +143,7 @@ namespace Tornenix.ERP.CDM.CACda
 
         public void StartTrackingOnAllLoadedEntities() {
             // Rende "tracked" cioè monitorati i cambiamenti su tutte le entity
-            foreach (var row in CACda) row.StartTracking();
+            foreach (var row in CACda ?? new List<CACda>()) row.StartTracking();
         }
 
         void Tornenix.IWarmup.WarmUp() {

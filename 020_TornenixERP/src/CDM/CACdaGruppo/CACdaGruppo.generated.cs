@@ -197,7 +197,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo {
         #region Helper methods for client code
 
         public void StartTrackingOnAllLoadedEntities() {
-            foreach (var entity in CACdaGruppo) {
+            foreach (var entity in CACdaGruppo ?? new List<CACdaGruppo>()) {
                 entity.StartTracking();
             }
         }

@@ -47,7 +47,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo
         [HttpDelete, Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
 
@@ -130,7 +130,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload)
+            if (!reload || model.CACdaGruppo.Count == 0)
                 return Ok(new ch<Model, object>(model, null));
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

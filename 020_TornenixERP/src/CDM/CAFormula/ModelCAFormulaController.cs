@@ -48,7 +48,7 @@ namespace Tornenix.ERP.CDM.CAFormula
 		[Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
@@ -146,7 +146,7 @@ namespace Tornenix.ERP.CDM.CAFormula
 			{
 				model.Save(saveCtx, validate);
 			}
-			if (!reload)
+			if (!reload || model.CAFormula.Count == 0)
 			{
 				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 			}

@@ -224,7 +224,7 @@ namespace Tornenix.ERP.CDM.CAFormula
 		public void StartTrackingOnAllLoadedEntities()
 		{			
 			//call StartTracking recursively on all elements			
-			foreach(var item in CAFormula) 				item.StartTracking();								
+			foreach(var item in CAFormula ?? new List<CAFormula>()) 				item.StartTracking();								
 		}
 
 		#endregion

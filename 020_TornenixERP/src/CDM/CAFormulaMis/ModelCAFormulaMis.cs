@@ -259,7 +259,7 @@ namespace Tornenix.ERP.CDM.CAFormulaMis {
 		
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var entity in CAFormulaMis) {
+			foreach (var entity in CAFormulaMis ?? new List<CAFormulaMis>()) {
 				entity.StartTracking();
 			}
 		}

@@ -294,7 +294,7 @@ namespace Tornenix.ERP.CDM.CAP
         /// </summary>
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var entity in CAP)
+            foreach (var entity in CAP ?? new List<CAP>())
             {
                 entity.StartTracking();
             }

@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.CAP
             {
                 model.Save(saveCtx, validate);
             }
-            if (!reload)
+            if (!reload || model.CAP.Count == 0)
             {
                 return Ok(new { Model = model, ValidationEntities = (object)null });
             }

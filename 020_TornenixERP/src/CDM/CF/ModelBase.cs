@@ -196,7 +196,7 @@ namespace Tornenix.ERP.CDM.CF
         {
             // Every child set is walked here; a child collection added to CF must also be added to
             // this loop or its edits will not be tracked.
-            foreach (var e in this.CF)
+            foreach (var e in this.CF ?? new List<CF>())
                 {
                     e.StartTracking();
                     foreach (var e1 in e.Set_CFContatto)

@@ -225,7 +225,7 @@ namespace Tornenix.ERP.CDM.CF
 		[Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
@@ -273,8 +273,7 @@ namespace Tornenix.ERP.CDM.CF
 			if (reload)
 			{
 				// Reloads by the first record's code only, so with several records in the model
-				// the response reflects just that one; after a delete the reload finds nothing and
-				// returns NotFound.
+				// the response reflects just that one.
 				model.Load(model.CF[0].Cd_CF);
 				if (model.Empty)
 					return NotFound();
@@ -327,7 +326,7 @@ namespace Tornenix.ERP.CDM.CF
 				model.Save(validate);
 			else
 				model.Save(saveCtx, validate);
-			if (!reload)
+			if (!reload || model.CF.Count == 0)
 				return Ok(new { data = model, VE = (object)null });
 
 			// The save context doubles as the load context, since SaveCtx derives from LoadCtx.

@@ -54,7 +54,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
         [Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         // DELETE: Model/CFClasse1/{cd_CFClasse1}
@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
                 model.Save(validate);
             }
 
-            return reload
+            return reload && model.CFClasse1.Count > 0
                 ? ModelLoad(saveCtx, model.BuildRootEntityWhere())
                 : Ok(new ch<Model, object>(model, null));
         }

@@ -49,7 +49,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
         [Route("")]
         public IHttpActionResult Delete([FromBody]Tornenix.ERP.CDM.CFClasse2.Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, new ChangeAction[] { ChangeAction.Delete });
+            return save(model, validate, false, withVe, new ChangeAction[] { ChangeAction.Delete });
         }
 
         [HttpDelete]
@@ -151,7 +151,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
             {
                 model.Save(saveCtx, validate);
             }
-            if (!reload)
+            if (!reload || model.CFClasse2.Count == 0)
             {
                 return Ok(new { Model = model, ValidationEntities = (object)null });
             }

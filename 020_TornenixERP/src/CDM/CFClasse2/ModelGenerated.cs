@@ -330,7 +330,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (CFClasse2 item in CFClasse2)
+            foreach (CFClasse2 item in CFClasse2 ?? new List<CFClasse2>())
                 item.StartTracking();
         }
 

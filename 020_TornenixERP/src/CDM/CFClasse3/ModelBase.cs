@@ -229,7 +229,7 @@ namespace Tornenix.ERP.CDM.CFClasse3
         /// </summary>
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var dbmEntityTracked in CFClasse3)
+            foreach (var dbmEntityTracked in CFClasse3 ?? new List<CFClasse3>())
                 dbmEntityTracked.StartTracking();
         }
         #endregion

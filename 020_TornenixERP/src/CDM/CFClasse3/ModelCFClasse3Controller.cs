@@ -177,7 +177,7 @@ namespace Tornenix.ERP.CDM.CFClasse3
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload)
+            if (!reload || model.CFClasse3.Count == 0)
                 return Ok(new { // body
                     model,
                     ve = default(object)

@@ -258,7 +258,7 @@ namespace Tornenix.ERP.CDM.CFContatto {
         #region StartTrackingOnAllLoadedEntities
             public void StartTrackingOnAllLoadedEntities() {
                 // CFContatto
-                foreach (CFContatto entity in CFContatto) {
+                foreach (CFContatto entity in CFContatto ?? new List<CFContatto>()) {
                     entity.StartTracking();
                 }
             }

@@ -246,7 +246,7 @@ namespace Tornenix.ERP.CDM.CFDest
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var cFDest in CFDest) cFDest.StartTracking();
+			foreach (var cFDest in CFDest ?? new List<CFDest>()) cFDest.StartTracking();
 
 		}
 		#endregion --- Load & Save Methods ---

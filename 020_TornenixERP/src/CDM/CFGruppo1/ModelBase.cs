@@ -251,7 +251,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (CFGruppo1 record in this.CFGruppo1)
+            foreach (CFGruppo1 record in this.CFGruppo1 ?? new List<CFGruppo1>())
             {
                 record.StartTracking();
             }

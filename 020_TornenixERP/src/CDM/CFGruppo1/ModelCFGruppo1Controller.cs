@@ -37,7 +37,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
 		[HttpDelete, Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete, Route("{cd_CFGruppo1}")]
@@ -101,7 +101,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
 
 			if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
 
-			if (!reload) return Ok(new { Model = model,
+			if (!reload || model.CFGruppo1.Count == 0) return Ok(new { Model = model,
 										 ValidationEntities = (object)null });
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 		}

@@ -244,7 +244,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
 		
 		public void StartTrackingOnAllLoadedEntities ()
 		{
-			foreach (var item in this.CFGruppo2)
+			foreach (var item in this.CFGruppo2 ?? new List<CFGruppo2>())
 				item.StartTracking ();
 		}
 

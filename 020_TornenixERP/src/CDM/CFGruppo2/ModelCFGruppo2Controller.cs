@@ -40,7 +40,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
         [Route("")]public IHttpActionResult Save([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false) => this.save(model, validate, reload, withVe, ChangeAction.Insert, ChangeAction.Update);
 
         [HttpDelete]
-        [Route("")]public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false) => this.save(model, validate, reload, withVe, ChangeAction.Delete);
+        [Route("")]public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false) => this.save(model, validate, false, withVe, ChangeAction.Delete);
 
         [HttpDelete]
         [Route("{cd_CFGruppo1}/{cd_CFGruppo2}")]public IHttpActionResult Delete(String cd_CFGruppo1, String cd_CFGruppo2, byte[] ts = null)
@@ -146,7 +146,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
                 model.Save(validate);
             }
 
-            if (!reload)
+            if (!reload || model.CFGruppo2.Count == 0)
             {
                 var res0 = this.Ok(new { Model = model, ValidationEntities = (object)null });
                 return res0;

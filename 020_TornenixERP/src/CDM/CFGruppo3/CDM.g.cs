@@ -225,7 +225,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3 {
 		// ################################################################
 
 		public void StartTrackingOnAllLoadedEntities() {
-			foreach(var cdmEntity in this.CFGruppo3) {
+			foreach(var cdmEntity in this.CFGruppo3 ?? new List<CFGruppo3>()) {
 				cdmEntity.StartTracking();
 			}
 		}

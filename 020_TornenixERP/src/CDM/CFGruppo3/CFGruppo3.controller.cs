@@ -55,7 +55,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 			bool validate= true, bool reload= true,
 			bool withVe= false)
 		{
-			return save (model, validate, reload, withVe, ChangeAction.Delete);
+			return save (model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
@@ -113,8 +113,6 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 			if (reload)
 			{
 				model.Load (model.CFGruppo3 [0].Cd_CFGruppo1, model.CFGruppo3 [0].Cd_CFGruppo2, model.CFGruppo3 [0].Cd_CFGruppo3);
-				// After a delete with reload the record is gone, so this returns NotFound even
-				// though the delete succeeded.
 				if (model.Empty)
 					return NotFound ();
 
@@ -163,7 +161,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 			else
 				model.Save (saveCtx, validate);
 
-			if (!reload)
+			if (!reload || model.CFGruppo3.Count == 0)
 				return Ok (new ch<Model, object> (model, null));
 	
 			// Reloads by the primary key of the saved root row, using the same context.

@@ -41,7 +41,7 @@ namespace Tornenix.ERP.CDM.CFSede
 
         [HttpDelete, Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false) {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete, Route("{cd_CF}/{cd_CFSede}")]
@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.CFSede
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload) {
+            if (!reload || model.CFSede.Count == 0) {
                 var r = Ok(new ch<Model, object>(model, null));
                 return r;
             }

@@ -212,7 +212,7 @@ namespace Tornenix.ERP.CDM.CFSede
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var entity in this.CFSede)
+            foreach (var entity in this.CFSede ?? new List<CFSede>())
                 entity.StartTracking();
         }
     }

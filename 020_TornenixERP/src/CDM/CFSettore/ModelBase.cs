@@ -206,7 +206,7 @@ namespace Tornenix.ERP.CDM.CFSettore
         #region StartTracking
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var entity in CFSettore)
+            foreach (var entity in CFSettore ?? new List<ERP.CDM.CFSettore.CFSettore>())
                 entity.StartTracking();
         }
         #endregion

@@ -63,7 +63,7 @@ namespace Tornenix.ERP.CDM.CFSettore
         [HttpDelete, Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false) 
         {
-            return save(model, validate, reload, withVe,
+            return save(model, validate, false, withVe,
                 ChangeAction.Delete);
         }
 
@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.CFSettore
             else
                 model.Save(saveCtx, validate);
 
-            if (reload == false)
+            if (reload == false || model.CFSettore.Count == 0)
                 return Ok( new
                     {
                         Model = model,

@@ -229,7 +229,7 @@ namespace Tornenix.ERP.CDM.CFStato
 
         public void StartTrackingOnAllLoadedEntities()
             {
-            foreach (var resource in CFStato) resource.StartTracking();
+            foreach (var resource in CFStato ?? new List<CFStato>()) resource.StartTracking();
             }
 
         void IWarmup.WarmUp()

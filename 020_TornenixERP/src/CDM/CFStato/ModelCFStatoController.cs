@@ -55,7 +55,7 @@ namespace Tornenix.ERP.CDM.CFStato
         [HttpDelete, Route("")]
         public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete]
@@ -153,7 +153,7 @@ namespace Tornenix.ERP.CDM.CFStato
             else
                 model.Save(saveCtx, validate);
                 
-            if (reload)
+            if (reload && model.CFStato.Count > 0)
             {
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }

@@ -245,7 +245,7 @@ namespace Tornenix.ERP.CDM.CFZona
 
         public void StartTrackingOnAllLoadedEntities()
         {
-              foreach (var s in CFZona)
+              foreach (var s in CFZona ?? new List<CFZona>())
             {
                 s.StartTracking();
             }     

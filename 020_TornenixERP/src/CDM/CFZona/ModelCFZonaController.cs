@@ -41,7 +41,7 @@ namespace Tornenix.ERP.CDM.CFZona
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
             {
                                 
-            return save(model, validate, reload, withVe, System.Data.Linq.ChangeAction.Delete);
+            return save(model, validate, false, withVe, System.Data.Linq.ChangeAction.Delete);
             }
 
         [HttpDelete]
@@ -112,7 +112,7 @@ namespace Tornenix.ERP.CDM.CFZona
             if (saveCtx == null) model.Save(validate);
             else model.Save(saveCtx, validate);
 
-            if (reload == false)
+            if (reload == false || model.CFZona.Count == 0)
             {
                 var ret = Ok(new ch<Model, object>(model, null));
                 return ret;

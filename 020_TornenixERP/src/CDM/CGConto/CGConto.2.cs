@@ -202,7 +202,7 @@ namespace Tornenix.ERP.CDM.CGConto
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var root in CGConto)
+            foreach (var root in CGConto ?? new List<CGConto>())
                 root.StartTracking();
         }
 
@@ -335,7 +335,7 @@ namespace Tornenix.ERP.CDM.CGConto
             Boolean reload = true,
             Boolean withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete][Route("{cd_CGConto}")]
@@ -443,7 +443,7 @@ namespace Tornenix.ERP.CDM.CGConto
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload)
+            if (!reload || model.CGConto.Count == 0)
                 return Ok(new { model, ves = (object)null });
  
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -159,7 +159,7 @@ namespace Tornenix.ERP.CDM.DOAspBene
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var item in DOAspBene)
+			foreach (var item in DOAspBene ?? new List<DOAspBene>())
 				item.StartTracking();
 		}
 

@@ -51,7 +51,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
         [Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete]
@@ -148,7 +148,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
             else
                 model.Save(saveCtx, validate);
 
-            if (reload)
+            if (reload && model.DOAspBene.Count > 0)
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             else
             {

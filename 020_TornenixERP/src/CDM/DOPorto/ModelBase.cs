@@ -238,7 +238,7 @@ namespace Tornenix.ERP.CDM.DOPorto
 		public void StartTrackingOnAllLoadedEntities()
 		{
 			// owned
-			foreach (var entity in this.DOPorto)
+			foreach (var entity in this.DOPorto ?? new List<DOPorto>())
 			{
 				entity.StartTracking();
 			}

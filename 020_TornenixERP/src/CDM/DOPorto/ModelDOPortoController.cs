@@ -42,7 +42,7 @@ namespace Tornenix.ERP.CDM.DOPorto
         [HttpDelete, Route("")]
         public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete, Route("{cd_DOPorto}")]
@@ -124,7 +124,7 @@ namespace Tornenix.ERP.CDM.DOPorto
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload)
+            if (!reload || model.DOPorto.Count == 0)
                 return Ok(new { Model = model, ValidationEntities = (object)null });
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -245,7 +245,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var entity in this.DOSdTAnag)
+			foreach (var entity in this.DOSdTAnag ?? new List<DOSdTAnag>())
 			{
 				entity.StartTracking();
 			}

@@ -58,7 +58,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 		[HttpDelete, Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 
@@ -177,7 +177,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 			{
 				model.Save(saveCtx, validate);
 			}
-			if (!reload)
+			if (!reload || model.DOSdTAnag.Count == 0)
 			{
 				return Ok(new ch<Model, object>(model, null));
 			}

@@ -170,7 +170,7 @@ namespace Tornenix.ERP.CDM.DOSped
       #region Zaltavia_Node_Generated_Model_RefreshingAndChangeSetTracking
       public void StartTrackingOnAllLoadedEntities()
       {
-         foreach( var e in DOSped )
+         foreach( var e in DOSped ?? new List<DOSped>() )
             e.StartTracking();
       }
       #endregion

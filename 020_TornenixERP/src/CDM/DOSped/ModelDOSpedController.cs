@@ -45,7 +45,7 @@ namespace Tornenix.ERP.CDM.DOSped
 		[HttpDelete, Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete, Route("{cd_DOSped}")]
@@ -128,7 +128,7 @@ namespace Tornenix.ERP.CDM.DOSped
 			if (saveCtx == null) { model.Save(validate); }
 			else { model.Save(saveCtx, validate); }
 
-			if (!reload)
+			if (!reload || model.DOSped.Count == 0)
 			{
 				return Ok(new { Model = model, Ve = (object)null });
 			}

@@ -37,22 +37,22 @@ namespace Tornenix.ERP.CDM.DOTes {
 						cn.OpenIfClosed();
 						using (var cmd = new SqlCommand(sqlCmd, cn)) {
 							cmd.Parameters.Add(new SqlParameter("@Content", SqlDbType.VarBinary)).Value = Content;
-							cmd.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = FileName;
+							cmd.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = (object)FileName ?? DBNull.Value;
 							cmd.Parameters.Add(new SqlParameter("@FileSize", SqlDbType.BigInt)).Value = FileSize;
 							cmd.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = EntityId;
-							cmd.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = EntityTable;
+							cmd.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = (object)EntityTable ?? DBNull.Value;
 							cmd.Parameters.Add(new SqlParameter("@EntityDescription", SqlDbType.VarChar)).Value = EntityDescription;
 							cmd.Parameters.Add(new SqlParameter("@Id_DmsClass1", SqlDbType.Int)).Value = Id_DmsClass1;
 							cmd.Parameters.Add(new SqlParameter("@Id_DmsClass2", SqlDbType.Int)).Value = Id_DmsClass2;
-							cmd.Parameters.Add(new SqlParameter("@DmsClass3", SqlDbType.VarChar)).Value = DmsClass3;
-							cmd.Parameters.Add(new SqlParameter("@Cd_DmsType", SqlDbType.Char)).Value = Cd_DmsType;
-							cmd.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.Char)).Value = Tipo;
+							cmd.Parameters.Add(new SqlParameter("@DmsClass3", SqlDbType.VarChar)).Value = (object)DmsClass3 ?? DBNull.Value;
+							cmd.Parameters.Add(new SqlParameter("@Cd_DmsType", SqlDbType.Char)).Value = (object)Cd_DmsType ?? DBNull.Value;
+							cmd.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.Char)).Value = (object)Tipo ?? DBNull.Value;
 							cmd.Parameters.Add(new SqlParameter("@LinkedToFS", SqlDbType.Int)).Value = LinkedToFS;
 							cmd.Parameters.Add(new SqlParameter("@Ciphered", SqlDbType.Bit)).Value = Ciphered;
-							cmd.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.VarChar)).Value = Descrizione;
-							cmd.Parameters.Add(new SqlParameter("@ComputerName", SqlDbType.VarChar)).Value = ComputerName;
+							cmd.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.VarChar)).Value = (object)Descrizione ?? DBNull.Value;
+							cmd.Parameters.Add(new SqlParameter("@ComputerName", SqlDbType.VarChar)).Value = (object)ComputerName ?? DBNull.Value;
 							cmd.Parameters.Add(new SqlParameter("@DocumentDate", SqlDbType.SmallDateTime)).Value = DocumentDate;
-							cmd.Parameters.Add(new SqlParameter("@Tag", SqlDbType.Char)).Value = Tag;
+							cmd.Parameters.Add(new SqlParameter("@Tag", SqlDbType.Char)).Value = (object)Tag ?? DBNull.Value;
 							cmd.Parameters.Add(new SqlParameter("@ARK_State", SqlDbType.TinyInt)).Value = ARK_State;
 							cmd.ExecuteNonQuery();
 						}

@@ -213,7 +213,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var e in DOTes)
+			foreach (var e in DOTes ?? new List<DOTes>())
 			{
 				e.StartTracking();
 				foreach (var x in e.Set_DORig)

@@ -77,26 +77,26 @@ namespace Tornenix.ERP.CDM.DOTes
                             using (SqlCommand command = new SqlCommand(InsertCommand, cn))
                             {
                                 command.Parameters.Add(new SqlParameter("@Content", SqlDbType.VarBinary)).Value = dmsDocument.Content;
-                                command.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = dmsDocument.FileName;
+                                command.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = (object)dmsDocument.FileName ?? DBNull.Value;
                                 command.Parameters.Add(new SqlParameter("@FileSize", SqlDbType.BigInt)).Value = dmsDocument.FileSize;
-                                command.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = dmsDocument.EntityId;
-                                command.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = dmsDocument.EntityTable;
+                                command.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = (object)dmsDocument.EntityId ?? DBNull.Value;
+                                command.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = (object)dmsDocument.EntityTable ?? DBNull.Value;
                                 // A null description is stored as an empty string; the other text
                                 // fields are passed as they come.
                                 command.Parameters.Add(new SqlParameter("@EntityDescription", SqlDbType.VarChar)).Value = dmsDocument.EntityDescription ?? "";
                                 command.Parameters.Add(new SqlParameter("@Id_DmsClass1", SqlDbType.Int)).Value = dmsDocument.Id_DmsClass1;
                                 command.Parameters.Add(new SqlParameter("@Id_DmsClass2", SqlDbType.Int)).Value = dmsDocument.Id_DmsClass2;
-                                command.Parameters.Add(new SqlParameter("@DmsClass3", SqlDbType.VarChar)).Value = dmsDocument.DmsClass3;
-                                command.Parameters.Add(new SqlParameter("@Cd_DmsType", SqlDbType.Char)).Value = dmsDocument.Cd_DmsType;
-                                command.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.Char)).Value = dmsDocument.Tipo;
+                                command.Parameters.Add(new SqlParameter("@DmsClass3", SqlDbType.VarChar)).Value = (object)dmsDocument.DmsClass3 ?? DBNull.Value;
+                                command.Parameters.Add(new SqlParameter("@Cd_DmsType", SqlDbType.Char)).Value = (object)dmsDocument.Cd_DmsType ?? DBNull.Value;
+                                command.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.Char)).Value = (object)dmsDocument.Tipo ?? DBNull.Value;
                                 // LinkedToFS is a bool sent as an Int parameter, so it is stored
                                 // as 0 or 1.
                                 command.Parameters.Add(new SqlParameter("@LinkedToFS", SqlDbType.Int)).Value = dmsDocument.LinkedToFS;
                                 command.Parameters.Add(new SqlParameter("@Ciphered", SqlDbType.Bit)).Value = dmsDocument.Ciphered;
-                                command.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.VarChar)).Value = dmsDocument.Descrizione;
-                                command.Parameters.Add(new SqlParameter("@ComputerName", SqlDbType.VarChar)).Value = dmsDocument.ComputerName;
+                                command.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.VarChar)).Value = (object)dmsDocument.Descrizione ?? DBNull.Value;
+                                command.Parameters.Add(new SqlParameter("@ComputerName", SqlDbType.VarChar)).Value = (object)dmsDocument.ComputerName ?? DBNull.Value;
                                 command.Parameters.Add(new SqlParameter("@DocumentDate", SqlDbType.SmallDateTime)).Value = dmsDocument.DocumentDate;
-                                command.Parameters.Add(new SqlParameter("@Tag", SqlDbType.Char)).Value = dmsDocument.Tag;
+                                command.Parameters.Add(new SqlParameter("@Tag", SqlDbType.Char)).Value = (object)dmsDocument.Tag ?? DBNull.Value;
                                 command.Parameters.Add(new SqlParameter("@ARK_State", SqlDbType.TinyInt)).Value = dmsDocument.ARK_State;
                                 // FilePath is always stored empty; the content travels in the
                                 // Content column.
@@ -538,7 +538,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
 		[Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		///~/Model/DOTes/{id_DOTes}?ts={ts}
@@ -664,7 +664,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload)
+			if (!reload || model.DOTes.Count == 0)
 				return Ok(new
 				{
 					model,

@@ -195,7 +195,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var i in DOTrasporto)
+            foreach (var i in DOTrasporto ?? new List<DOTrasporto>())
             {
                 i.StartTracking();
             }

@@ -39,7 +39,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
       [Route( "" )]
       public IHttpActionResult Delete( [FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false )
       {
-         return save( model, validate, reload, withVe, ChangeAction.Delete );
+         return save( model, validate, false, withVe, ChangeAction.Delete );
       }
 
       [HttpDelete]
@@ -118,7 +118,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
          else model.Save( saveCtx, validate );
 
          // ricarico
-         if( !reload )
+         if( !reload || model.DOTrasporto.Count == 0 )
             return Ok( new ch<Model, object>( model, null ) );
          else
             return ModelLoad( saveCtx, model.BuildRootEntityWhere() );

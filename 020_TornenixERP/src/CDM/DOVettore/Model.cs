@@ -281,7 +281,7 @@ namespace Tornenix.ERP.CDM.DOVettore
 		/// </summary>
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var ent in this.DOVettore)
+			foreach (var ent in this.DOVettore ?? new List<DOVettore>())
 				ent.StartTracking();
 
 		}

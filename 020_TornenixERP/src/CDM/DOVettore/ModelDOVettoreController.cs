@@ -44,7 +44,7 @@ namespace Tornenix.ERP.CDM.DOVettore
 		[Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.DOVettore
             {
                 model.Save(saveCtx, validate);
             }
-            if (!reload)
+            if (!reload || model.DOVettore.Count == 0)
             {
                 return Ok(new { Model = model, Ve = (object)null });
             }

@@ -382,7 +382,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
 		/// </summary>
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var entity in this.GPIstanza)
+			foreach (var entity in this.GPIstanza ?? new List<GPIstanza>())
 			{
 				entity.StartTracking();
 				foreach (var child in entity.Set_GPIstanzaAttivita)

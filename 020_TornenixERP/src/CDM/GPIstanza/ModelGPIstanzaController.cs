@@ -79,12 +79,12 @@ namespace Tornenix.ERP.CDM.GPIstanza
                         using (SqlCommand cmd = new SqlCommand(query, connection))
                         {
 							cmd.Parameters.Add(new SqlParameter("@Content", System.Data.SqlDbType.VarBinary)).Value = dmsDocument.Content;
-									cmd.Parameters.Add(new SqlParameter("@FileName", System.Data.SqlDbType.VarChar)).Value = dmsDocument.FileName;
+									cmd.Parameters.Add(new SqlParameter("@FileName", System.Data.SqlDbType.VarChar)).Value = (object)dmsDocument.FileName ?? DBNull.Value;
 									cmd.Parameters.Add(new SqlParameter("@FileSize", System.Data.SqlDbType.BigInt)).Value = dmsDocument.FileSize;
 									// Sent as sql_variant, which lets the integer id go into a
 									// column that may also hold other key types.
-									cmd.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = dmsDocument.EntityId;
-									cmd.Parameters.Add(new SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = dmsDocument.EntityTable;
+									cmd.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = (object)dmsDocument.EntityId ?? DBNull.Value;
+									cmd.Parameters.Add(new SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = (object)dmsDocument.EntityTable ?? DBNull.Value;
 									// Only the description falls back to an empty string. The
 									// other string fields are passed as given, and a null value
 									// there makes ExecuteNonQuery throw, so the call ends in
@@ -92,20 +92,20 @@ namespace Tornenix.ERP.CDM.GPIstanza
 									cmd.Parameters.Add(new SqlParameter("@EntityDescription", System.Data.SqlDbType.VarChar)).Value = dmsDocument.EntityDescription ?? "";
 									cmd.Parameters.Add(new SqlParameter("@Id_DmsClass1", System.Data.SqlDbType.Int)).Value = dmsDocument.Id_DmsClass1;
 									cmd.Parameters.Add(new SqlParameter("@Id_DmsClass2", System.Data.SqlDbType.Int)).Value = dmsDocument.Id_DmsClass2;
-									cmd.Parameters.Add(new SqlParameter("@DmsClass3", System.Data.SqlDbType.VarChar)).Value = dmsDocument.DmsClass3;
-									cmd.Parameters.Add(new SqlParameter("@Cd_DmsType", System.Data.SqlDbType.Char)).Value = dmsDocument.Cd_DmsType;
-									cmd.Parameters.Add(new SqlParameter("@Tipo", System.Data.SqlDbType.Char)).Value = dmsDocument.Tipo;
+									cmd.Parameters.Add(new SqlParameter("@DmsClass3", System.Data.SqlDbType.VarChar)).Value = (object)dmsDocument.DmsClass3 ?? DBNull.Value;
+									cmd.Parameters.Add(new SqlParameter("@Cd_DmsType", System.Data.SqlDbType.Char)).Value = (object)dmsDocument.Cd_DmsType ?? DBNull.Value;
+									cmd.Parameters.Add(new SqlParameter("@Tipo", System.Data.SqlDbType.Char)).Value = (object)dmsDocument.Tipo ?? DBNull.Value;
 									// The boolean is sent under the Int type, so SqlClient
 									// converts true and false to 1 and 0.
 									cmd.Parameters.Add(new SqlParameter("@LinkedToFS", System.Data.SqlDbType.Int)).Value = dmsDocument.LinkedToFS;
 									cmd.Parameters.Add(new SqlParameter("@Ciphered", System.Data.SqlDbType.Bit)).Value = dmsDocument.Ciphered;
-									cmd.Parameters.Add(new SqlParameter("@Descrizione", System.Data.SqlDbType.VarChar)).Value = dmsDocument.Descrizione;
-									cmd.Parameters.Add(new SqlParameter("@ComputerName", System.Data.SqlDbType.VarChar)).Value = dmsDocument.ComputerName;
+									cmd.Parameters.Add(new SqlParameter("@Descrizione", System.Data.SqlDbType.VarChar)).Value = (object)dmsDocument.Descrizione ?? DBNull.Value;
+									cmd.Parameters.Add(new SqlParameter("@ComputerName", System.Data.SqlDbType.VarChar)).Value = (object)dmsDocument.ComputerName ?? DBNull.Value;
 									// SmallDateTime accepts only dates from 1900 to 2079, rounded
 									// to the minute. An unset DocumentDate (DateTime.MinValue) is
 									// outside that range and fails the insert.
 									cmd.Parameters.Add(new SqlParameter("@DocumentDate", System.Data.SqlDbType.SmallDateTime)).Value = dmsDocument.DocumentDate;
-									cmd.Parameters.Add(new SqlParameter("@Tag", System.Data.SqlDbType.Char)).Value = dmsDocument.Tag;
+									cmd.Parameters.Add(new SqlParameter("@Tag", System.Data.SqlDbType.Char)).Value = (object)dmsDocument.Tag ?? DBNull.Value;
 									cmd.Parameters.Add(new SqlParameter("@ARK_State", System.Data.SqlDbType.TinyInt)).Value = dmsDocument.ARK_State;
 									cmd.ExecuteNonQuery();
 						}
@@ -176,7 +176,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
         [Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete]
@@ -280,7 +280,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload)
+			if (!reload || model.GPIstanza.Count == 0)
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -37,24 +37,24 @@ namespace Tornenix.ERP.CDM.GPIstanza
 							// SmallDateTime, so seconds are rounded and dates outside that type's
 							// range fail the insert.
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Content", System.Data.SqlDbType.VarBinary)).Value = Content;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FileName", System.Data.SqlDbType.VarChar)).Value = FileName;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FileName", System.Data.SqlDbType.VarChar)).Value = (object)FileName ?? DBNull.Value;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FileSize", System.Data.SqlDbType.BigInt)).Value = FileSize;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = EntityId;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@MasterEntityId", System.Data.SqlDbType.Variant)).Value = MasterEntityId;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = EntityTable;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@MasterEntityTable", System.Data.SqlDbType.NVarChar)).Value = MasterEntityTable;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = (object)EntityTable ?? DBNull.Value;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@MasterEntityTable", System.Data.SqlDbType.NVarChar)).Value = (object)MasterEntityTable ?? DBNull.Value;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@EntityDescription", System.Data.SqlDbType.VarChar)).Value = EntityDescription;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Id_DmsClass1", System.Data.SqlDbType.Int)).Value = Id_DmsClass1;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Id_DmsClass2", System.Data.SqlDbType.Int)).Value = Id_DmsClass2;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@DmsClass3", System.Data.SqlDbType.VarChar)).Value = DmsClass3;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Cd_DmsType", System.Data.SqlDbType.Char)).Value = Cd_DmsType;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Tipo", System.Data.SqlDbType.Char)).Value = Tipo;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@DmsClass3", System.Data.SqlDbType.VarChar)).Value = (object)DmsClass3 ?? DBNull.Value;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Cd_DmsType", System.Data.SqlDbType.Char)).Value = (object)Cd_DmsType ?? DBNull.Value;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Tipo", System.Data.SqlDbType.Char)).Value = (object)Tipo ?? DBNull.Value;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@LinkedToFS", System.Data.SqlDbType.Int)).Value = LinkedToFS;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Ciphered", System.Data.SqlDbType.Bit)).Value = Ciphered;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Descrizione", System.Data.SqlDbType.VarChar)).Value = Descrizione;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ComputerName", System.Data.SqlDbType.VarChar)).Value = ComputerName;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Descrizione", System.Data.SqlDbType.VarChar)).Value = (object)Descrizione ?? DBNull.Value;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ComputerName", System.Data.SqlDbType.VarChar)).Value = (object)ComputerName ?? DBNull.Value;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@DocumentDate", System.Data.SqlDbType.SmallDateTime)).Value = DocumentDate;
-							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Tag", System.Data.SqlDbType.Char)).Value = Tag;
+							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Tag", System.Data.SqlDbType.Char)).Value = (object)Tag ?? DBNull.Value;
 							cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ARK_State", System.Data.SqlDbType.TinyInt)).Value = ARK_State;
 							
 							cmd.ExecuteNonQuery();

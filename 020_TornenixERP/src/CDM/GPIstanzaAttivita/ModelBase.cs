@@ -276,7 +276,7 @@ namespace Tornenix.ERP.CDM.GPIstanzaAttivita
     /// </summary>
     public void StartTrackingOnAllLoadedEntities()
     {
-      foreach (var entity in this.GPIstanzaAttivita)
+      foreach (var entity in this.GPIstanzaAttivita ?? new List<GPIstanzaAttivita>())
       {
         entity.StartTracking();
         foreach (var childEntity in entity.Set_Note)

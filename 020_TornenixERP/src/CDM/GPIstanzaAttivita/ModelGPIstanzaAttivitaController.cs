@@ -350,7 +350,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
         [Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
         
         [HttpDelete]
@@ -473,7 +473,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
                 model.Save(saveCtx, validate);
             }
 
-            if (!reload)
+            if (!reload || model.GPIstanzaAttivita.Count == 0)
             {
                 return Ok(new { model, ve = (object)null });
             }

@@ -185,7 +185,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 		
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach(var entity in IntraConsegna) { entity.StartTracking(); }
+			foreach(var entity in IntraConsegna ?? new List<IntraConsegna>()) { entity.StartTracking(); }
 		}
 
 		void Tornenix.IWarmup.WarmUp()

@@ -55,7 +55,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 			bool reload = true,
 			bool withVe = false)
 		{
-			return this.save(model, validate, reload, withVe, ChangeAction.Delete);
+			return this.save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete, Route("{cd_IntraConsegna}")]
@@ -156,7 +156,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload)
+			if (!reload || model.IntraConsegna.Count == 0)
 				return Ok(new ch<Model, object>(model, null));
 
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -255,7 +255,7 @@ namespace Tornenix.ERP.CDM.INTRATransazione
         /// <summary>Start entities tracking. Calling this method tells to every entity to record any change</summary>
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var transazione in IntraTransazione)
+            foreach (var transazione in IntraTransazione ?? new List<IntraTransazione>())
                 transazione.StartTracking();
         }
 

@@ -40,7 +40,7 @@ namespace Tornenix.ERP.CDM.INTRATransazione
 		[HttpDelete, Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete, Route("{cd_IntraTransazione}")]
@@ -120,7 +120,7 @@ namespace Tornenix.ERP.CDM.INTRATransazione
 				model.Save(validate);
 			else
 				model.Save(saveCtx, validate);
-			if(!reload)
+			if(!reload || model.IntraTransazione.Count == 0)
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 			else
 				return ModelLoad(saveCtx, model.BuildRootEntityWhere());

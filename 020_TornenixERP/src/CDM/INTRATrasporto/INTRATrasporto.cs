@@ -189,7 +189,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto {
 		}
 
 		public void StartTrackingOnAllLoadedEntities() {
-			foreach (var ChildEntity in IntraTrasporto)
+			foreach (var ChildEntity in IntraTrasporto ?? new List<IntraTrasporto>())
 				ChildEntity.StartTracking();
 		}
 		#endregion

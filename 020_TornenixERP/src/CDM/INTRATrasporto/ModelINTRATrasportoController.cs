@@ -68,7 +68,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
         {
             return save(model,
                         validate,
-                        reload,
+                        false,
                         withVe,
                         ChangeAction.Delete);
         }
@@ -182,7 +182,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload)
+            if (!reload || model.IntraTrasporto.Count == 0)
             {
                 var x = Ok(new ch<Model, object>(model, null));
                 return x;

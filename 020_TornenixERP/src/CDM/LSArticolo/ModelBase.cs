@@ -210,7 +210,7 @@ namespace Tornenix.ERP.CDM.LSArticolo
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var ent in LSArticolo)
+			foreach (var ent in LSArticolo ?? new List<CDM.LSArticolo.LSArticolo>())
 			{
 				ent.StartTracking();
 				foreach (var subent in ent.Set_LSScaglione)

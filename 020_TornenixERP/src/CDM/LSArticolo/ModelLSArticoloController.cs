@@ -43,7 +43,7 @@ namespace Tornenix.ERP.CDM.LSArticolo
         [Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Tornenix.ERP.CDM.LSArticolo
             if (saveCtx == null) model.Save(validate);
             else model.Save(saveCtx, validate);
 
-            if (!reload) 
+            if (!reload || model.LSArticolo.Count == 0) 
                 return Ok(new ModelData(model));
 
             // Reload reuses the save context as the load context and filters on the saved root

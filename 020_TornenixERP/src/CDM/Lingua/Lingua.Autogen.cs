@@ -324,7 +324,7 @@ namespace Tornenix.ERP.CDM.Lingua
 
     public void StartTrackingOnAllLoadedEntities()
     {
-      foreach (var entityItem in Lingua)
+      foreach (var entityItem in Lingua ?? new List<Lingua>())
         entityItem.StartTracking();
     }
 

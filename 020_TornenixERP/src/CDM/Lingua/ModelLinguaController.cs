@@ -42,7 +42,7 @@ namespace Tornenix.ERP.CDM.Lingua {
 		[HttpDelete]
 		[Route("")]
 		public IHttpActionResult Delete([FromBody] Model model, bool validate=true, bool reload=true, bool withVe=false) {
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 		
 		[HttpDelete]
@@ -120,7 +120,7 @@ namespace Tornenix.ERP.CDM.Lingua {
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload)
+			if (!reload || model.Lingua.Count == 0)
 				return Ok(new ch<Model, object>(model, null));
 
 			var filter = model.BuildRootEntityWhere();

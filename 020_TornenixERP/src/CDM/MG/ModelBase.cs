@@ -262,7 +262,7 @@ namespace Tornenix.ERP.CDM.MG
         /// </summary>
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var eMG in this.MG)
+            foreach (var eMG in this.MG ?? new List<Tornenix.ERP.CDM.MG.MG>())
             {
                 eMG.StartTracking();
                 foreach (var cMGUbicazione in eMG.Set_MGUbicazione)

@@ -47,7 +47,7 @@ namespace Tornenix.ERP.CDM.MG
     [HttpDelete, Route("")]
     public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
     {
-      return save(model, validate, reload, withVe, ChangeAction.Delete);
+      return save(model, validate, false, withVe, ChangeAction.Delete);
     }
 
     [HttpDelete, Route("{cd_MG}")]
@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.MG
       else
         model.Save(saveCtx, validate);
 
-      if (!reload)
+      if (!reload || model.MG.Count == 0)
       {
         IHttpActionResult ret = Ok(new ch<Model, object>(model, null));
         return ret;

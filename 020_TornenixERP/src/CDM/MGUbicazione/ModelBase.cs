@@ -249,7 +249,7 @@ namespace Tornenix.ERP.CDM.MGUbicazione
 
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach ( var entity in this.MGUbicazione )
+			foreach ( var entity in this.MGUbicazione ?? new List<MGUbicazione>() )
 			{
 				entity.StartTracking();
 			}

@@ -36,7 +36,7 @@ namespace Tornenix.ERP.CDM.MGUbicazione
 		[HttpDelete]
 		[Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate=true, bool reload=true, bool withVe=false) {
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 		
 		[HttpDelete]
@@ -116,7 +116,7 @@ namespace Tornenix.ERP.CDM.MGUbicazione
 			} else {
 				model.Save(saveCtx, validate);
 			}
-			if (!reload)
+			if (!reload || model.MGUbicazione.Count == 0)
 			{
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 			}

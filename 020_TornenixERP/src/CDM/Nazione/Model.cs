@@ -228,7 +228,7 @@ namespace Tornenix.ERP.CDM.Nazione
         public void StartTrackingOnAllLoadedEntities()
         {
 
-            foreach (var r in Nazione) r.StartTracking();
+            foreach (var r in Nazione ?? new List<Nazione>()) r.StartTracking();
 
         }
 

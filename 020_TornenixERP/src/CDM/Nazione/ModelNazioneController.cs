@@ -49,7 +49,7 @@ namespace Tornenix.ERP.CDM.Nazione
         [Route("")]
         public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, new ChangeAction[] { ChangeAction.Delete });
+            return save(model, validate, false, withVe, new ChangeAction[] { ChangeAction.Delete });
         }
 
 
@@ -151,7 +151,7 @@ namespace Tornenix.ERP.CDM.Nazione
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload)
+            if (!reload || model.Nazione.Count == 0)
             {
                 IHttpActionResult result = this.Ok(new { Model = model, ValidationEntities = (object)null });
                 return result;

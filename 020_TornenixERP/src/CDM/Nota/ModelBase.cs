@@ -226,7 +226,7 @@ namespace Tornenix.ERP.CDM.Nota
 
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var e in this.Nota) e.StartTracking();
+            foreach (var e in this.Nota ?? new List<Nota>()) e.StartTracking();
         }
 
         void IWarmup.WarmUp()

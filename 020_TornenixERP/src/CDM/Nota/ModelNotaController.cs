@@ -46,7 +46,7 @@ namespace Tornenix.ERP.CDM.Nota
         [Web.Http.HttpDelete, Web.Http.Route("")]
         public Web.Http.IHttpActionResult Delete([Web.Http.FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, Data.Linq.ChangeAction.Delete);
+            return save(model, validate, false, withVe, Data.Linq.ChangeAction.Delete);
         }
 
 
@@ -110,7 +110,7 @@ namespace Tornenix.ERP.CDM.Nota
         {
             model.StartTrackingOnAllLoadedEntities();
             if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
-            if (!reload)
+            if (!reload || model.Nota.Count == 0)
             {
                 return Ok(new ch<Model, object>(model, null));
             }

@@ -223,7 +223,7 @@ namespace Tornenix.ERP.CDM.PG {
         }
 
         public void StartTrackingOnAllLoadedEntities() {
-            foreach (var e in this.PG) {
+            foreach (var e in this.PG ?? new System.Collections.Generic.List<PG>()) {
                 e.StartTracking();
                 foreach (var ec in e.Set_PGRata) {
                     ec.StartTracking();

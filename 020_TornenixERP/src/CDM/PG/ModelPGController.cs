@@ -66,7 +66,7 @@ namespace Tornenix.ERP.CDM.PG
             bool withVe = false
         )
         {
-            return this.save(model, validate, reload, withVe, ChangeAction.Delete);
+            return this.save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         [HttpDelete]
@@ -203,7 +203,7 @@ namespace Tornenix.ERP.CDM.PG
                 model.Save(saveCtx, validate);
             }
 
-            if (reload)
+            if (reload && model.PG.Count > 0)
             {
                 return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }

@@ -177,7 +177,7 @@ namespace Tornenix.ERP.CDM.Provincia
 
     public void StartTrackingOnAllLoadedEntities()
     {
-      foreach (var entity in this.Provincia)
+      foreach (var entity in this.Provincia ?? new List<CDM.Provincia.Provincia>())
       {
         entity.StartTracking();
       }

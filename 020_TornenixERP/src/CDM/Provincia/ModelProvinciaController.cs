@@ -40,7 +40,7 @@ namespace Tornenix.ERP.CDM.Provincia
     [HttpDelete, Route("")]
     public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
     {
-      return this.save(model, validate, reload, withVe, ChangeAction.Delete);
+      return this.save(model, validate, false, withVe, ChangeAction.Delete);
     }
 
     [HttpDelete]
@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.Provincia
       model.StartTrackingOnAllLoadedEntities();
       if(saveCtx == null) model.Save(validate);
       else model.Save(saveCtx, validate);
-      if(reload == false) return this.Ok(new {model = model, ve = (object)null});
+      if(reload == false || model.Provincia.Count == 0) return this.Ok(new {model = model, ve = (object)null});
       return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());
     }
     #endregion Deprecated

@@ -176,7 +176,7 @@ namespace Tornenix.ERP.CDM.Regione {
     }
 
     public void StartTrackingOnAllLoadedEntities() {
-      foreach (var regione in this.Regione) {
+      foreach (var regione in this.Regione ?? new List<Regione>()) {
         regione.StartTracking();
       }
     }
@@ -298,7 +298,7 @@ using System.Data.Linq;
     [HttpDelete]
     [Route("")]
     public IHttpActionResult Delete([FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false) {
-      return save(model, validate, reload, withVe, ChangeAction.Delete);
+      return save(model, validate, false, withVe, ChangeAction.Delete);
     }    
     
     [HttpDelete]
@@ -352,7 +352,7 @@ using System.Data.Linq;
       model.StartTrackingOnAllLoadedEntities();
 
       if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
-      if (!reload) return Ok(new { model = model, ve = (object)null });
+      if (!reload || model.Regione.Count == 0) return Ok(new { model = model, ve = (object)null });
 
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 

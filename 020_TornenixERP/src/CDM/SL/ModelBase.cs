@@ -215,7 +215,7 @@ namespace Tornenix.ERP.CDM.SL
         //Da eseguire in caso di deserializzazione json, cioè in presenza di "nuovi oggetti"
         public void StartTrackingOnAllLoadedEntities()
         {
-            foreach (var e in SL)
+            foreach (var e in SL ?? new List<SL>())
             {
                 e.StartTracking();
                 foreach (var e2 in e.Set_SLTesto)

@@ -56,7 +56,7 @@ namespace Tornenix.ERP.CDM.SL
 		[Route( "" )]		
 		public IHttpActionResult Delete( [FromBody] Model model, bool validate = true, bool reload = true, bool withVe = false )
 		{
-			return this.save( model, validate, reload, withVe, ChangeAction.Delete );
+			return this.save( model, validate, false, withVe, ChangeAction.Delete );
 		}
 		
 		
@@ -157,7 +157,7 @@ namespace Tornenix.ERP.CDM.SL
 			else
 				model.Save( saveCtx, validate );
 
-			if ( !reload )
+			if ( !reload || model.SL.Count == 0 )
 			{				
 				IHttpActionResult result = this.Ok( new { Model = model, ValidationEntities = (object)null } );
 				return result;

@@ -181,7 +181,7 @@ namespace Tornenix.ERP.CDM.VBReparto
 		}
 		public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var entity in VBReparto)
+			foreach (var entity in VBReparto ?? new List<VBReparto>())
 				entity.StartTracking();
 		}
 		void IWarmup.WarmUp()

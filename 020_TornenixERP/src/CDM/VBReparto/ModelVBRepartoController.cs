@@ -65,7 +65,7 @@ namespace Tornenix.ERP.CDM.VBReparto
         [Route("")]
         public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
         {
-            return save(model, validate, reload, withVe, ChangeAction.Delete);
+            return save(model, validate, false, withVe, ChangeAction.Delete);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Tornenix.ERP.CDM.VBReparto
                 model.Save(saveCtx, validate);
             }
 
-            if (reload)
+            if (reload && model.VBReparto.Count > 0)
             {
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }

@@ -194,7 +194,7 @@ namespace Tornenix.ERP.CDM.VL
 
       public void StartTrackingOnAllLoadedEntities()
 		{
-			foreach (var e in VL)
+			foreach (var e in VL ?? new List<VL>())
 			{
 				e.StartTracking();
 			}

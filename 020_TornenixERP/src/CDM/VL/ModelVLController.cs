@@ -44,7 +44,7 @@ namespace Tornenix.ERP.CDM.VL
 		[HttpDelete, Route("")]
 		public IHttpActionResult Delete([FromBody]Model model, bool validate = true, bool reload = true, bool withVe = false)
 		{
-			return save(model, validate, reload, withVe, ChangeAction.Delete);
+			return save(model, validate, false, withVe, ChangeAction.Delete);
 		}
 
 		[HttpDelete, Route("{cd_VL}")]
@@ -127,7 +127,7 @@ namespace Tornenix.ERP.CDM.VL
 				model.Save(validate);
 			else
 				model.Save(saveCtx, validate);
-			if (!reload)
+			if (!reload || model.VL.Count == 0)
 			{
 				var result = Ok(new { model, validationEntities = (object)null });
 				return result;
