@@ -7,7 +7,7 @@ namespace Tornenix
     {
         public static Type GetDcType()
         {
-            return Type.GetType("Tornenix.ERP.DBM.DC, Tornenix.ERP.DBM", throwOnError: true);
+            return Type.GetType("Tornenix.ERP.DBM.DC, Suite", throwOnError: true);
         }
     }
 }

@@ -87,6 +87,9 @@ namespace Tornenix.DBM
             // and do nothing with any other writer.
             Log = new MulticastTextWriter();
             ObjectTrackingEnabled = objectTrackingEnabled;
+            // Related rows load only through LoadOptions (the expressions a CreateRw... call
+            // gives): saving a model requires deferred loading off.
+            DeferredLoadingEnabled = false;
             // User settings are created on first use, always for Domain.ERP, so a context that
             // never reads settings never calls the factory.
             lazyUserSettings = new Lazy<UserSettingsBase>(() => userSettingsFactory(Domain.ERP));
