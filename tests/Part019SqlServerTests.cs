@@ -28,12 +28,16 @@ namespace Tests
 			{
 				conn.Open();
 				conn.ExecNonQuery("Create Table dbo.AE_Carica (Cd_AE_Carica Char(2) Not Null Primary Key, Descrizione VarChar(Max) Not Null)");
+				conn.ExecNonQuery("Create Table dbo.TipoReddito (Cd_TipoReddito Char(2) Not Null Primary Key, Descrizione VarChar(500) Null)");
+				conn.ExecNonQuery("Create Table dbo.F24ContributoInps (Cd_F24ContributoInps Char(4) Not Null Primary Key, Descrizione VarChar(60) Not Null, Ts Timestamp)");
+				conn.ExecNonQuery("Insert Into dbo.F24ContributoInps (Cd_F24ContributoInps, Descrizione) Values ('C10', 'Contributi')");
 			}
 
 			using (var dc = new DC(cs, objectTrackingEnabled: true))
 			{
 				dc.InsertOnSubmit(new AE_Carica("01") { Descrizione = "Legale rappresentante" });
 				dc.InsertOnSubmit(new AE_Carica("02") { Descrizione = "Curatore" });
+				dc.InsertOnSubmit(new TipoReddito("A") { Descrizione = "Lavoro autonomo" });
 				dc.SubmitChanges();
 				Assert.Null(dc.Transaction);
 			}
@@ -44,10 +48,13 @@ namespace Tests
 				Assert.Equal("Curatore", found.Descrizione);
 				Assert.Equal(2, dc.AE_Carica.Count());
 				Assert.Null(AE_Carica.FindByPK(dc, "03"));
+				Assert.Equal("Lavoro autonomo", TipoReddito.FindByPK(dc, "A").Descrizione);
 				// The extra filter is applied on top of the key, by the key's overloads too.
 				Assert.Equal("Curatore", AE_Carica.FindByPK(dc, "02", "Descrizione == \"Curatore\"").Descrizione);
 				Assert.Null(AE_Carica.FindByPK(dc, "02", "Descrizione == \"Liquidatore\""));
 				Assert.Null(AE_Carica.FindByPK(dc, new object[] { "02" }, "Descrizione == \"Liquidatore\""));
+				Assert.Equal("Contributi", F24ContributoInps.FindByPK(dc, new object[] { "C10" }, "Descrizione == \"Contributi\"").Descrizione);
+				Assert.Null(F24ContributoInps.FindByPK(dc, new object[] { "C10" }, "Descrizione == \"Altro\""));
 			}
 		}
 	}

@@ -119,12 +119,12 @@ public class Part019Tests
 	}
 
 	[Fact]
-	public void ModelIsAttachedForSavingOnlyByAContextWithoutDeferredLoading()
+	public void ReadWriteContextLoadsNoRelatedRowsOnItsOwnSoAModelIsAttachedForSaving()
 	{
 		using (var dc = new OfflineDC(objectTrackingEnabled: true))
 		{
-			Assert.True(dc.DeferredLoadingEnabled);
-			Assert.Throws<Exception>(() => unchangedCarica().AttachToContext(dc));
+			Assert.False(dc.DeferredLoadingEnabled);
+			unchangedCarica().AttachToContext(dc);
 		}
 	}
 
@@ -143,6 +143,8 @@ public class Part019Tests
 				string.Join(" ", cmd.CommandText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)));
 			Assert.Equal("01", cmd.Parameters["@p0"].Value);
 			Assert.Equal(ConnectionState.Closed, dc.Connection.State);
+			// A nullable link tested for null stays in the SQL, not folded to a filter that is never true.
+			Assert.EndsWith("WHERE [t0].[Id_DOTes] IS NULL", dc.GetCommand(dc.SC_CFCliCrediti.Where(s => s.Id_DOTes == null)).CommandText);
 		}
 	}
 

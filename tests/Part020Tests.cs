@@ -192,6 +192,16 @@ public class Part020Tests
 		Assert.Equal("Banco salumi", original.Descrizione);
 		Assert.Equal("7 ", original.Cd_VBReparto);
 		Assert.Equal("Gastronomia", reparto.Descrizione);
+
+		// So are a destination's address and a contact's e-mail, which their records hold.
+		var destination = new Tornenix.ERP.CDM.CFDest.Model();
+		Assert.True(destination.LoadJson("{\"CFDest\":[{\"Cd_CF\":\"C000001\",\"Cd_CFDest\":\"001\",\"Indirizzo\":\"Via Roma 1\"}]}"));
+		destination.CFDest[0].Indirizzo = "Via Milano 2";
+		Assert.Equal("Via Roma 1", destination.CFDest[0].GetMemberOriginalValue(x => x.Indirizzo));
+		var customer = new Tornenix.ERP.CDM.CF.Model();
+		Assert.True(customer.LoadJson("{\"CF\":[{\"Cd_CF\":\"C000001\",\"Set_CFContatto\":[{\"Cd_CF\":\"C000001\",\"Email\":\"info@rossi.it\"}]}]}"));
+		customer.CF[0].Set_CFContatto[0].Email = "ordini@rossi.it";
+		Assert.Equal("info@rossi.it", customer.CF[0].Set_CFContatto[0].GetMemberOriginalValue(x => x.Email));
 	}
 
 	[Fact]
@@ -807,5 +817,69 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 		Assert.Equal(("Franco svizzero", (byte)2, false), (model.VL[0].Descrizione, model.VL[0].DecimaliPrzUn, model.VL[0].Euro));
 		Assert.NotNull(model.VL[0].Ts);
 		Assert.Equal(("testuser", false, (byte)1), (operators[0].Cd_Operatore, operators[0].Gruppo, operators[0].DranotraWebAccess));
+	}
+
+	[Fact]
+	public void CustomerWithoutContactsOpensAndASaveThatFailsTellsTheCaller()
+	{
+		new StandInConfig(Path.GetTempPath(), site.ConnectionString);
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Model/CF/C000001", ""), new HttpResponse(new StringWriter()));
+		using (var dc = new DC(site.ConnectionString))
+		{
+			// The tables the customer's model reads, each mapped column nullable unless a value type (then 0 by default).
+			foreach (var mt in new[] { typeof(Tornenix.ERP.DBM.CF), typeof(CFContatto), typeof(Tornenix.ERP.DBM.CFDest), typeof(CFEsenzione), typeof(CFPeriodoEscluso),
+				typeof(CFSede), typeof(RAEnasarco), typeof(RAAnagrafe), typeof(Nota), typeof(DmsDocument), typeof(CFEx) }.Select(t => dc.Mapping.GetTable(t)))
+				dc.ExecuteCommand($"Create Table {mt.TableName} (" + string.Join(", ", mt.RowType.PersistentDataMembers.Where(m => !m.IsAssociation).Select(m => m.MappedName + " "
+					+ System.Text.RegularExpressions.Regex.Match(m.DbType, @"^\w+(\([^)]*\))?").Value.Replace("Variant", "Sql_Variant")
+					+ (m.IsVersion ? "" : m.IsDbGenerated && m.IsPrimaryKey ? " Identity(1, 1) Primary Key" : m.Type.IsValueType && Nullable.GetUnderlyingType(m.Type) == null ? " Not Null Default 0" : " Null"))) + ")");
+			dc.ExecuteCommand("Insert Into CF (Cd_CF, Descrizione) Values ('C000001', 'Rossi')");
+		}
+
+		var model = new Tornenix.ERP.CDM.CF.Model();
+
+		Assert.True(model.Load("C000001"));
+		Assert.Equal(("Rossi", 0), (model.CF[0].Descrizione, model.CF[0].Set_CFContatto.Count));
+
+		// Here the save fails on a destination added twice.
+		var edited = new Tornenix.ERP.CDM.CF.Model();
+		string destination = "{\"Cd_CF\":\"C000001\",\"Cd_CFDest\":\"001\",\"$ChangeTracker\":{\"ChangeAction\":2}}";
+		edited.LoadJson("{\"CF\":[{\"Cd_CF\":\"C000001\",\"Set_CFDest\":[" + destination + "," + destination + "]}]}");
+		Assert.Throws<System.Data.Linq.DuplicateKeyException>(() => edited.Save(false));
+	}
+
+	[Fact]
+	public void DocumentWhoseHeaderCannotBeDeletedKeepsItsRows()
+	{
+		new StandInConfig(Path.GetTempPath(), site.ConnectionString);
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/api/v0/deleteentity/DOTesCicloAttivo", ""), new HttpResponse(new StringWriter()));
+		using (var dc = new DC(site.ConnectionString))
+		{
+			// A row of another table still refers to the document.
+			dc.ExecuteCommand("Create Table DoTes (Id_DoTes Int Not Null Primary Key); Create Table SC (Id_DoTes Int Not Null); "
+				+ "Create Table DORig (Id_DoTes Int Not Null References DoTes (Id_DoTes)); Insert Into DoTes Values (7); Insert Into SC Values (7); Insert Into DORig Values (7)");
+
+			var answer = ((OkNegotiatedContentResult<string>)new Tornenix.ERP.API.DeleteEntity_V0_Controller().DOTesCicloAttivo("7")).Content;
+
+			Assert.Contains("FOREIGN KEY", answer);
+			Assert.Equal(1, dc.ExecuteQuery<int>("Select Count(*) From SC").Single());
+		}
+	}
+
+	[Fact]
+	public void CurrencyDeletedThroughItsModelIsGoneAndAnEmptyModelSavedReloadsNoCurrency()
+	{
+		new StandInConfig(Path.GetTempPath(), site.ConnectionString);
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Model/VL", ""), new HttpResponse(new StringWriter()));
+		var controller = new Tornenix.ERP.CDM.VL.ModelVLController();
+		var model = (Tornenix.ERP.CDM.VL.Model)((OkNegotiatedContentResult<Tornenix.Remoting.ModelData>)controller.Load("USD")).Content.md;
+		model.VL[0].ChangeTracker = new ChangeTracker { ChangeAction = System.Data.Linq.ChangeAction.Delete };
+
+		var deleted = controller.Delete(model);
+		var saved = controller.ModelSave(null, new Tornenix.ERP.CDM.VL.Model { VL = new List<Tornenix.ERP.CDM.VL.VL>() }, true, true);
+
+		Assert.IsType<OkResult>(deleted);
+		Assert.IsType<NotFoundResult>(controller.Load("USD"));
+		object content = saved.GetType().GetProperty("Content").GetValue(saved);
+		Assert.Empty(((Tornenix.ERP.CDM.VL.Model)content.GetType().GetProperty("model").GetValue(content)).VL);
 	}
 }
