@@ -159,6 +159,7 @@ namespace Tornenix.ERP.CDM.DOTes {
 		}
 
 		protected override void SubmitChanges(DC rwDc, SaveCtx saveCtx) {
+			string dmsError = "";
 			try {
 				rwDc.TransactionBegin();
 
@@ -265,13 +266,15 @@ namespace Tornenix.ERP.CDM.DOTes {
 				}
 				if (AddDmsDocument && OtherDmsDocument.Count() > 0) {
 					foreach (var DMSElem in OtherDmsDocument) {
-						// The returned error text is discarded here, so a failed attachment insert
-						// neither rolls back nor stops the save; the transaction is already
+						// The returned error text is kept and reported once the save ends; a failed
+						// attachment insert does not roll back, as the transaction is already
 						// committed at this point.
-						InsertRecordInDms2(DMSElem.Content.ToArray(), DMSElem.FileName, DMSElem.FileSize, (int) DMSElem.EntityId, (string) DMSElem.MasterEntityId ?? "",
+						string dmsErr = InsertRecordInDms2(DMSElem.Content.ToArray(), DMSElem.FileName, DMSElem.FileSize, (int) DMSElem.EntityId, (string) DMSElem.MasterEntityId ?? "",
 										   DMSElem.EntityTable, DMSElem.MasterEntityTable ?? "", DMSElem.EntityDescription, DMSElem.Id_DmsClass1, DMSElem.Id_DmsClass2,
 										   DMSElem.DmsClass3, DMSElem.Cd_DmsType, DMSElem.Tipo, DMSElem.LinkedToFS, DMSElem.Ciphered, DMSElem.Descrizione,
 										   DMSElem.ComputerName, DMSElem.DocumentDate, DMSElem.Tag, DMSElem.ARK_State);
+						if (dmsError == "" && !string.IsNullOrEmpty(dmsErr))
+							dmsError = dmsErr;
 					}
 
 				}
@@ -293,6 +296,8 @@ namespace Tornenix.ERP.CDM.DOTes {
 
 				throw (rwDc.ProcessSubmitChangesException(ex));
 			}
+			if (!string.IsNullOrEmpty(dmsError))
+				throw new Exception(dmsError);
 			
 		}
 	}
