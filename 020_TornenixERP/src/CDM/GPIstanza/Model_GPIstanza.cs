@@ -231,11 +231,12 @@ namespace Tornenix.ERP.CDM.GPIstanza
 
 		protected override void SubmitChanges(DC rwDc, SaveCtx saveCtx)
 		{
+			string dmsError = "";
 			try
 			{
 				rwDc.TransactionBegin();
 
-				bool IsNew;
+				bool IsNew = this.GPIstanza[0].Set_GPIstanzaAttivita[0].Id_GPIstanzaAttivita == 0;
 				bool isInsert = true;
 				List<Tornenix.ERP.DBM.DmsDocument> DmsDocumentList2 = new List<Tornenix.ERP.DBM.DmsDocument>();
 
@@ -313,7 +314,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
 				#region Se nuova attività allora prepara invio mail
 				// This must be read before SubmitChanges, because after the submit the new
 				// activity has a nonzero id.
-				if (this.GPIstanza[0].Set_GPIstanzaAttivita[0].Id_GPIstanzaAttivita == 0)
+				if (IsNew || this.GPIstanza[0].Set_GPIstanzaAttivita[0].Id_GPIstanzaAttivita == 0)
 					IsNew = true;
 				else
 					IsNew = false;
@@ -351,14 +352,14 @@ namespace Tornenix.ERP.CDM.GPIstanza
 							int tempGPIstanzaId = this.GPIstanza[0].Id_GPIstanza;
 							DateTime tempDataInizio = gpInfosForMail.DataInizio;
 
-							// Each FirstOrDefault here expects the related row to exist. A missing
-							// row throws, and that exception reaches the outer catch, which stops
-							// the document inserts that follow.
+							// Each FirstOrDefault here but the contact's expects the related row to
+							// exist. A missing row throws, and that exception reaches the outer catch,
+							// which stops the document inserts that follow.
 							string tempNameAct = DC.Current.GPAttivita.Where(x => x.Id_GPAttivita == tempAttivitaIns).FirstOrDefault().Descrizione;
 							string tempCodCF = DC.Current.CF.Where(x => x.Cd_CF == gpInfosForMail.Cd_CF).FirstOrDefault().Descrizione;
 							string tempISTANZA = this.GPIstanza[0].Descrizione;
 							string tempArea = DC.Current.GPArea.Where(x => x.Id_GPArea == tempGPArea).FirstOrDefault().Descrizione;
-							string tempContatto = DC.Current.CFContatto.Where(x => x.Id_CFContatto == tempCFContatto).FirstOrDefault().Descrizione;
+							string tempContatto = DC.Current.CFContatto.Where(x => x.Id_CFContatto == tempCFContatto).Select(x => x.Descrizione).FirstOrDefault() ?? "";
 							string tempCreatedOPR = DC.Current.Operatore.Where(x => x.Id_Operatore == tempOperatoreIns).FirstOrDefault().Cd_Operatore;
 							string tempReferOPR = DC.Current.Operatore.Where(x => x.Id_Operatore == tempOperatore).FirstOrDefault().Cd_Operatore;
 							
@@ -384,8 +385,8 @@ namespace Tornenix.ERP.CDM.GPIstanza
 				{
 					foreach (var row in DmsDocumentList2)
 					{
-						// The returned error text is not checked, so a failed document insert does
-						// not stop the others and is not reported to the caller.
+						// A failed document insert does not stop the others; its error text is
+						// kept and reported once the save ends.
 						var insertIntoDMSModel = Model.InsertRecordInDms2(
 							row.Content.ToArray(),
 							row.FileName,
@@ -408,6 +409,8 @@ namespace Tornenix.ERP.CDM.GPIstanza
 							row.DocumentDate,
 							row.Tag,
 							row.ARK_State);
+						if (dmsError == "" && !string.IsNullOrEmpty(insertIntoDMSModel))
+							dmsError = insertIntoDMSModel;
 					}
 				}
 				#endregion
@@ -416,6 +419,8 @@ namespace Tornenix.ERP.CDM.GPIstanza
 			{
 				Console.WriteLine(EEE.Message);
 			}
+			if (!string.IsNullOrEmpty(dmsError))
+				throw new Exception(dmsError);
 		}
 		#endregion
 	}
