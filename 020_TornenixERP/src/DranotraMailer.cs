@@ -39,9 +39,10 @@ namespace Tornenix.ERP {
 				// int.Parse throw.
 				mySmtpClient.Port = int.Parse(smtp.Port);
 
-				// SSL is switched on only when the port is exactly "587". Every other port,
-				// including 465, is left without SSL, whatever the security attribute says.
+				// SSL is switched on when the port is exactly "587" or when the security
+				// attribute is set to anything other than "0" or "none".
 				if (smtp.Port == "587") mySmtpClient.EnableSsl = true;
+				if (!string.IsNullOrEmpty(smtp.Security) && smtp.Security != "0" && !string.Equals(smtp.Security, "none", StringComparison.OrdinalIgnoreCase)) mySmtpClient.EnableSsl = true;
 
 				// Credentials are set for any authn value other than "0", including a missing
 				// (null) attribute.
