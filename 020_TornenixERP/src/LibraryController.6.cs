@@ -62,6 +62,7 @@ namespace Tornenix.ERP
                     int result = Math.Abs(CFTotali - CFDormienti);
                     return Ok(new infosProperty() { Attivita = "dormienti", Partial = result });
                 }
+                return Unauthorized();
             }
 
             if (Cd_Agente.IsNullOrEmpty())
