@@ -28,7 +28,7 @@ namespace Tornenix.ERP.QDM {
             get;
             set;
         }
-        [ColumnMetadataAttribute(Caption = "Chiusura", FilterMode = FilterMode.Date, TextAlign = HorizontalAlignment.Center, DbType = "bit not null")]
+        [ColumnMetadataAttribute(Caption = "Chiusura", FilterMode = FilterMode.All, TextAlign = HorizontalAlignment.Center, DbType = "bit not null")]
         public bool Chiusura
         {
             get;
@@ -55,7 +55,7 @@ namespace Tornenix.ERP.QDM {
         /// <summary>
         /// AlertMinutes is not null, so every activity has a value here, possibly zero.
         /// </summary>
-        [ColumnMetadataAttribute(Caption = "AlertMinutes", FilterMode = FilterMode.Date, TextAlign = HorizontalAlignment.Right, DbType = "int not null")]
+        [ColumnMetadataAttribute(Caption = "AlertMinutes", FilterMode = FilterMode.All, TextAlign = HorizontalAlignment.Right, DbType = "int not null")]
         public int AlertMinutes
         {
             get;
