@@ -480,12 +480,12 @@ namespace Tornenix.ERP.SCR.CrudCF
 				-----------------------------------------------------------
 				-- Valuto le espressioni per DmsClass3 e EntityDescription
 
-				If @exprDmsClass3 Is Not Null Begin
+				If @exprDmsClass3 <> '' Begin
 					Set @stmt = N'Select @DmsClass3 = ' + @exprDmsClass3 + ' From CF Where Cd_CF = @Cd_CF'
 					Execute sp_executesql @stmt, N'@DmsClass3 varchar(20) Output, @Cd_CF varchar(max)', @DmsClass3 Output, {0}
 				End
 
-				If @exprEntityDes Is Not Null Begin
+				If @exprEntityDes <> '' Begin
 					Set @stmt = N'Select @EntityDes = ' + @exprEntityDes + ' From CF Where Cd_CF = @Cd_CF'
 					Execute sp_executesql @stmt, N'@EntityDes varchar(max) Output, @Cd_CF varchar(max)', @EntityDes Output, {0}
 				End
