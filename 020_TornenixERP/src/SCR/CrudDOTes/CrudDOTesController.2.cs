@@ -87,9 +87,9 @@ namespace Tornenix.ERP.SCR.CrudDOTes
                                        })
                             orderby o.sequenza
                             select o;
-                // When the number of fields equals the number of XML rows, only the joined rows
+                // When every field has a matching XML row, only the joined rows
                 // are returned, ordered by their configured sequenza.
-                if (proj.ToList().Count == xmlExtraInfoSequence.Count)
+                if (proj.ToList().All(e => xmlExtraInfoSequence.Any(x => x.Extrainfo == e.Cd_DoTesExtraInfo)))
                 {
                     proj = proj1.AsQueryable();
                 }
