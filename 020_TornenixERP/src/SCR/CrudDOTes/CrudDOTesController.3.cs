@@ -181,12 +181,12 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 				-----------------------------------------------------------
 				-- Valuto le espressioni per DmsClass3 e EntityDescription
 
-				If @exprDmsClass3 Is Not Null Begin
+				If IsNull(@exprDmsClass3, '') <> '' Begin
 					Set @stmt = N'Select @DmsClass3 = ' + @exprDmsClass3 + ' From DOTES Where Id_DOTes = " + IdDOTes.ToSqlLiteral() + @"' 
 					Execute sp_executesql @stmt, N'@DmsClass3 varchar(20) Output', @DmsClass3 Output
 				End
 
-				If @exprEntityDes Is Not Null Begin
+				If IsNull(@exprEntityDes, '') <> '' Begin
 					Set @stmt = N'Select @EntityDes = ' + @exprEntityDes + ' From DOTES Where Id_DOTes = " + IdDOTes.ToSqlLiteral() + @"' 
 					Execute sp_executesql @stmt, N'@EntityDes varchar(max) Output', @EntityDes Output
 				End
