@@ -89,9 +89,9 @@ namespace Tornenix.ERP.SCR.CrudDOTes
             // Placeholder {0} is the bitmask and {1} the current operator; both joins require the
             // document type to be enabled for that operator, and for the web client only with
             // Access = 2.
-            var sql = "Select Do.Cd_Do From Do join orsDO2 on Do.Cd_Do = orsDO2.Cd_Do And orsDO2.Id_Operatore = {1} join OperatoreDO_DranotraWeb on Do.Cd_Do = OperatoreDO_DranotraWeb.Cd_Do and OperatoreDO_DranotraWeb.Id_Operatore = {1} and OperatoreDO_DranotraWeb.Access = 2 Where 1 = 1 And(dbo.afn_DoTypeAsMask(Do.TipoDocumento, Do.CliFor) & '{0}' != 0)".Merge(bitmask, GS.User.IdOperatore);
-            // When several types match, the scalar read yields just the first value and does not
-            // check that only one type qualifies.
+            var sql = "Select Max(Do.Cd_Do) From Do join orsDO2 on Do.Cd_Do = orsDO2.Cd_Do And orsDO2.Id_Operatore = {1} join OperatoreDO_DranotraWeb on Do.Cd_Do = OperatoreDO_DranotraWeb.Cd_Do and OperatoreDO_DranotraWeb.Id_Operatore = {1} and OperatoreDO_DranotraWeb.Access = 2 Where 1 = 1 And(dbo.afn_DoTypeAsMask(Do.TipoDocumento, Do.CliFor) & '{0}' != 0) Having Count(*) = 1".Merge(bitmask, GS.User.IdOperatore);
+            // When several types match, the query returns no row, so the scalar read yields no
+            // value unless exactly one type qualifies.
             var cdDo = DC.Current.SqlConnection.ExecScalar<string>(sql);
 
             // An empty string, not null, tells the caller that no document type matched.
@@ -121,9 +121,9 @@ namespace Tornenix.ERP.SCR.CrudDOTes
         {
             if(!string.IsNullOrEmpty(iban))
             {
-                // The first two characters are read before the length is checked, so an input of a
-                // single character reaches Substring with too short a string.
-                if (iban.Substring(0, 2) == "IT" || iban.Substring(0, 2) == "SM")
+                // The country code is checked by prefix, so an input of a single character simply
+                // does not match.
+                if (iban.StartsWith("IT", StringComparison.Ordinal) || iban.StartsWith("SM", StringComparison.Ordinal))
                 {
                     if (iban.Length >= 15)
                     {
