@@ -181,7 +181,8 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 
 			// The customer code goes in as a parameter, with null sent as an empty string. The
 			// date and excluded id are interpolated into the SQL, as a literal and an int.
-			var rdr = DC.Current.SqlConnection.ExecReader(sql, new SqlParameter("@cdCF", cdCF ?? string.Empty));
+			using (var rdr = DC.Current.SqlConnection.ExecReader(sql, new SqlParameter("@cdCF", cdCF ?? string.Empty)))
+			{
 
 			// The right outer join on CF gives a row only when the customer exists, with zero
 			// totals if it has no exposure rows. An unknown code yields no row and a null result.
@@ -217,6 +218,7 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 				Esposizione,
 				DispFido
 			});
+			}
 		}
 
 		[SmartRwRoute]
@@ -238,9 +240,9 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 		[SmartRwRoute]
 		public IHttpActionResult GetIvaDifferitaRemote(string cdCn)
 		{
-			// The result does not depend on cdCn: it is the flag of the first CN row that has any
-			// matching DO row, or the default value when there is none.
-			return Ok(DC.Current.CN.Join(DC.Current.DO, cn => cn.Cd_CN, tbldo => tbldo.Cd_CN, (cn, tbldo) => cn.FatturaElettronica).FirstOrDefault());
+			// The result is the flag of the CN row with code cdCn when it has any matching DO row,
+			// or the default value when there is none.
+			return Ok(DC.Current.CN.Where(cn => cn.Cd_CN == cdCn).Join(DC.Current.DO, cn => cn.Cd_CN, tbldo => tbldo.Cd_CN, (cn, tbldo) => cn.FatturaElettronica).FirstOrDefault());
 		}
 
 		[SmartRwRoute]
