@@ -344,7 +344,7 @@ namespace Tornenix.ERP.SCR.FormEventAgenda
             using (DC ro = DC.CreateRo())
             {
                 var cf = ro.CF.Where(x => x.Cd_CF == cd_CF).First();
-                var cfc = ro.CFContatto.Where(x => x.Cd_CF == cd_CF).First();
+                var cfc = ro.CFContatto.Where(x => x.Cd_CF == cd_CF).FirstOrDefault();
 
                 return Ok(new
                 {
@@ -355,9 +355,9 @@ namespace Tornenix.ERP.SCR.FormEventAgenda
                     Localita = (cf.Localita ?? "").Trim(),
                     Provincia = (cf.Cd_Provincia ?? "").Trim(),
                     Nazione = (cf.Cd_Nazione ?? "").Trim(),
-                    Telefono = (cfc.Telefono ?? "").Trim(),
-                    Cellulare = (cfc.Cellulare ?? "").Trim(),
-                    Email = (cfc.Email ?? "").Trim(),
+                    Telefono = (cfc?.Telefono ?? "").Trim(),
+                    Cellulare = (cfc?.Cellulare ?? "").Trim(),
+                    Email = (cfc?.Email ?? "").Trim(),
                 });
             }
         }
