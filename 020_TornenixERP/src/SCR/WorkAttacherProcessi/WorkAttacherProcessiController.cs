@@ -446,7 +446,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
 
                             string DescrizioneContatto = DC.Current.CFContatto
                                             .Where(x => x.Id_CFContatto == Id_CFContatto)
-                                            .FirstOrDefault().Descrizione;
+                                            .Select(x => x.Descrizione).FirstOrDefault() ?? "";
                             string Cd_OperatoreIns = DC.Current.Operatore
                                             .Where(x => x.Id_Operatore == Id_OperatoreIns)
                                             .FirstOrDefault().Cd_Operatore;
