@@ -75,7 +75,7 @@ namespace TelsaVel
       var ins = typeOfDomain.GetField("Live")?.GetValue(null)
               ?? typeOfDomain.GetProperty("Live")?.GetValue(null);
 
-      var displayedValue = ins.GetType().GetProperty(key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ins);
+      var displayedValue = ins.GetType().GetProperty(key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(ins);
       return Ok(displayedValue);
     }
 
@@ -86,7 +86,7 @@ namespace TelsaVel
       var ins = typeOfDomain.GetField("Live")?.GetValue(null)
               ?? typeOfDomain.GetProperty("Live")?.GetValue(null);
 
-      var dislocValue = ins.GetType().GetProperty(key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+      var dislocValue = ins.GetType().GetProperty(key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
       var serializer = Newtonsoft.Json.JsonSerializer.CreateDefault(TelsaVel.Serialization.SerializerSettingsForAPI.Current);
       var deser = val.ToObject(dislocValue.PropertyType, serializer);
 
