@@ -56,7 +56,7 @@ namespace TelsaVel
       var map = (Dictionary<string, object>)(HttpContext.Current.Items[xetKey] ?? (HttpContext.Current.Items[xetKey] = new Dictionary<string, object>()));
 
       var val = action();
-      map.Add(key, val);
+      map[key] = val;
     }
   }
 
