@@ -199,44 +199,47 @@ namespace Vallarex.Calbenix.Dranotra.NIC.WebView2
             {
                 // CoreWebView2 events can be subscribed only once CoreWebView2 exists, which is
                 // why this happens inside the completion handler.
-                InitializeCoreWebView2Events();
+                if (args.IsSuccess)
+                {
+                    InitializeCoreWebView2Events();
+                }
 
-                InitializationCompleted(new InitializationCompletedEventArgs(args));
+                InitializationCompleted?.Invoke(new InitializationCompletedEventArgs(args));
             };
 
 
             webView.NavigationStarting += delegate (object sender, CoreWebView2NavigationStartingEventArgs args)
             {
 
-                NavigationStarting(new NavigationStartingEventArgs(args));
+                NavigationStarting?.Invoke(new NavigationStartingEventArgs(args));
             };
 
 
             webView.ContentLoading += delegate (object sender, CoreWebView2ContentLoadingEventArgs args)
             {
 
-                ContentLoading(new ContentLoadingEventArgs(args));
+                ContentLoading?.Invoke(new ContentLoadingEventArgs(args));
             };
 
 
             webView.NavigationCompleted += delegate (object sender, CoreWebView2NavigationCompletedEventArgs args)
             {
 
-                NavigationCompleted(new NavigationCompletedEventArgs(args));
+                NavigationCompleted?.Invoke(new NavigationCompletedEventArgs(args));
             };
 
 
             webView.WebMessageReceived += delegate (object sender, CoreWebView2WebMessageReceivedEventArgs args)
             {
 
-                WebMessageReceived(new WebMessageReceivedEventArgs(args));
+                WebMessageReceived?.Invoke(new WebMessageReceivedEventArgs(args));
             };
 
 
             webView.ZoomFactorChanged += delegate (object sender, EventArgs args)
             {
 
-                ZoomFactorChanged(new ZoomFactorChangedEventArgs(args));
+                ZoomFactorChanged?.Invoke(new ZoomFactorChangedEventArgs(args));
             };
 
             // Browser arguments can only go into the environment options, so
@@ -258,28 +261,28 @@ namespace Vallarex.Calbenix.Dranotra.NIC.WebView2
         {
             webView.CoreWebView2.DOMContentLoaded += delegate (object sender, CoreWebView2DOMContentLoadedEventArgs args)
             {
-                DOMContentLoaded(new DOMContentLoadedEventArgs(args));
+                DOMContentLoaded?.Invoke(new DOMContentLoadedEventArgs(args));
             };
 
             webView.CoreWebView2.FrameNavigationStarting += delegate (object sender, CoreWebView2NavigationStartingEventArgs args)
             {                
-                FrameNavigationStarting(new NavigationStartingEventArgs(args));
+                FrameNavigationStarting?.Invoke(new NavigationStartingEventArgs(args));
             };
 
             webView.CoreWebView2.FrameNavigationCompleted += delegate (object sender, CoreWebView2NavigationCompletedEventArgs args)
             {
-                FrameNavigationCompleted(new NavigationCompletedEventArgs(args));
+                FrameNavigationCompleted?.Invoke(new NavigationCompletedEventArgs(args));
             };
 
             webView.CoreWebView2.DownloadStarting += delegate (object sender, CoreWebView2DownloadStartingEventArgs args)
             {
 
-                DownloadStarting(new DownloadStartingEventArgs(args));
+                DownloadStarting?.Invoke(new DownloadStartingEventArgs(args));
             };
 
             webView.CoreWebView2.WindowCloseRequested += delegate (object sender, object args)
             {
-                WindowCloseRequested(new WindowCloseRequestedEventArgs(args));
+                WindowCloseRequested?.Invoke(new WindowCloseRequestedEventArgs(args));
             };
 
             webView.CoreWebView2.ContextMenuRequested += delegate (object sender, CoreWebView2ContextMenuRequestedEventArgs args)
