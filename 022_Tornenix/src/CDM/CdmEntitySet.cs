@@ -95,16 +95,21 @@ namespace Tornenix.CDM
 
         public void RemoveAt(int index)
         {
-            dbmEntiySet.RemoveAt(index);
+            dbmEntiySet.Remove(cdmEntities[index].Entity);
             cdmEntities.RemoveAt(index);
         }
 
         public TCdmEntity this[int index]
         {
             get { return cdmEntities[index]; }
-            // Replaces only the wrapper item; the underlying EntitySet keeps its old entity at
-            // that index, so the two lists diverge.
-            set { cdmEntities[index] = value; }
+            // Replaces the wrapper item and swaps the old entity for the new one in the
+            // underlying EntitySet.
+            set
+            {
+                dbmEntiySet.Remove(cdmEntities[index].Entity);
+                dbmEntiySet.Add(value.Entity);
+                cdmEntities[index] = value;
+            }
         }
 
         public void Assign(IEnumerable<TCdmEntity> entitySource)
