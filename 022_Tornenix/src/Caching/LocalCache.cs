@@ -22,7 +22,7 @@ namespace Tornenix.Caching
 
         private LocalCache()
         {
-            cache = HttpContext.Current?.Cache ?? new Cache();
+            cache = HttpContext.Current?.Cache ?? HttpRuntime.Cache;
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Tornenix.Caching
                         // A factory returning null stores nothing, so the factory runs again on
                         // the next call.
                         v = valueFactory();
-                        this.add(key, v, dependency, absoluteExpiration, slidingExpiration, itemPriority, itemRemovedCallback);
+                        if (v != null) this.add(key, v, dependency, absoluteExpiration, slidingExpiration, itemPriority, itemRemovedCallback);
                     }
                 }
             }
