@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Tornenix.Extensions;
 
@@ -66,6 +67,8 @@ namespace Tornenix.Configuration
           ConnectionString = FFX.Configuration.SqlConn
         });
       } else {
+        typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+          ?.SetValue(connectionStringSettings, false);
         connectionStringSettings.ConnectionString = FFX.Configuration.SqlConn;
       }
 
