@@ -461,7 +461,7 @@ namespace Tornenix.DBM
             var props = mt.RowType.PersistentDataMembers;
             // Only members the change tracker reports as modified go into SET.
             var changedCols = table.GetModifiedMembers(entity);
-            var updateCols = props.Where(e => changedCols.Any(c => c.Member == e.Member));
+            var updateCols = props.Where(e => !e.IsPrimaryKey && changedCols.Any(c => c.Member == e.Member));
 
             var idProps = mt.RowType.IdentityMembers;
             var identities = idProps.Select(e => new
