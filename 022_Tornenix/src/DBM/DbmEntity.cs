@@ -99,7 +99,7 @@ namespace Tornenix.DBM
         public override Dictionary<string, object> GetOriginalValues(params string[] exclude)
         {
             DataContext dc = DataContext;
-            return dc == null ? base.GetOriginalValues() : GetOriginalValues(dc, exclude);
+            return dc == null ? base.GetOriginalValues(exclude) : GetOriginalValues(dc, exclude);
         }
 
         public Dictionary<string, object> GetOriginalValues(DataContext dc,
