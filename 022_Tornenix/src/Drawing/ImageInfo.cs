@@ -376,6 +376,8 @@ namespace Tornenix.Drawing
                                 }
                             }
                         } while (num > 0);
+                        if (collectComments && id == 0xfe)
+                            Comments.Add(comment.ToString());
                         break;
 
                     case ';': // 0x3b - Trailer
