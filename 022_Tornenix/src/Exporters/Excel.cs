@@ -579,7 +579,7 @@ namespace Tornenix.Exporters
                         int? index = getColumnIndexFromLetter(cell.CellReference);
                         if (index != null)
                         {
-                            if (!String.IsNullOrEmpty(cell.CellValue.ToString()))
+                            if (cell.CellValue != null && !String.IsNullOrEmpty(cell.CellValue.Text))
                             {
                                 // la prima riga del template contiene i nomi delle colonne da riempire
                                 columnsToFill.Add(templateSSTable.SharedStringTable.ElementAt(int.Parse(cell.CellValue.Text)).InnerText, getColumnIndexFromLetter(cell.CellReference).Value);
@@ -618,7 +618,7 @@ namespace Tornenix.Exporters
                             {
                                 var cell = row
                                      .Elements<Cell>()
-                                     .ElementAtOrDefault(columnIndex - 1);
+                                     .FirstOrDefault(c => getColumnIndexFromLetter(c.CellReference) == columnIndex);
                                 if (cell is null)
                                     continue;
                                 var newCellvalue = setFormattedCellValue(templateDoc.WorkbookPart, cell, dr[colIndex]);
@@ -678,6 +678,7 @@ namespace Tornenix.Exporters
                 {
                     case "System.DateTime":
                     case "datetime":
+                    case "datetime2":
                         colInfos[i] = new ColInfo(CellValues.Number
                                 , (UInt32)Styles.DatetimeCell
                                 , o => ((DateTime)o).ToOADate().ToString(CultureInfo.InvariantCulture)
@@ -880,9 +881,9 @@ namespace Tornenix.Exporters
                 return null;
             if (cell.DataType is null)
             {
-                // A cell with no data type needs a StyleIndex here. Its number format decides how
-                // the value is written.
-                var cellFormatIndex = (int)cell.StyleIndex.Value;
+                // A cell with no data type and no StyleIndex uses format 0. Its number format
+                // decides how the value is written.
+                var cellFormatIndex = (int)(cell.StyleIndex?.Value ?? 0u);
                 var cellFormat = (CellFormat)workbookPart.WorkbookStylesPart.Stylesheet.CellFormats
                                                          .ElementAt(cellFormatIndex);
                 var cellNumberFormat = cellFormat.NumberFormatId.Value;
@@ -919,12 +920,18 @@ namespace Tornenix.Exporters
                 CellValue newCellValue;
                 if (cell.DataType.Value == CellValues.Boolean)
                 {
-                    // Boolean template cells expect the field value to be a string; "0" gives
-                    // false and any other string gives true.
-                    newCellValue = (string)fieldValue == "0" ? new CellValue("false") : new CellValue("true");
+                    // Boolean template cells take a bool, or a value whose text "0" gives false
+                    // and any other text gives true.
+                    newCellValue = (fieldValue is bool ? (bool)fieldValue : Convert.ToString(fieldValue, CultureInfo.InvariantCulture) != "0") ? new CellValue("1") : new CellValue("0");
                 }
                 else
-                    newCellValue = new CellValue(fieldValue as string);
+                {
+                    if (cell.DataType.Value == CellValues.SharedString
+                        || (cell.DataType.Value == CellValues.Number
+                            && !(fieldValue is int || fieldValue is decimal || fieldValue is double || fieldValue is float)))
+                        cell.DataType = new EnumValue<CellValues>(CellValues.String);
+                    newCellValue = new CellValue(Convert.ToString(fieldValue, CultureInfo.InvariantCulture));
+                }
                 return newCellValue;
             }
             return new CellValue("");
