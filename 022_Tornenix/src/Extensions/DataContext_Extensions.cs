@@ -369,9 +369,7 @@ namespace Tornenix.Extensions {
                 case SqlDbType.Bit:
                     return "declare {0} {1};\t\t\t\tSet {0} = {2};".Merge(p.ParameterName, p.SqlDbType, ((SqlBoolean)p.SqlValue).ToSqlLiteral());
                 case SqlDbType.DateTime:
-                    // DateTime is cast directly from SqlValue, unlike the other branches, which
-                    // cast to Sql* types.
-                    return "declare {0} {1};\t\t\t\tSet {0} = {2};".Merge(p.ParameterName, p.SqlDbType, ((DateTime)p.SqlValue).ToSqlLiteral());
+                    return "declare {0} {1};\t\t\t\tSet {0} = {2};".Merge(p.ParameterName, p.SqlDbType, ((SqlDateTime)p.SqlValue).Value.ToSqlLiteral());
                 case SqlDbType.Decimal:
                     // Precision and scale fill {3} and {4}; for example, precision 18 and scale 2
                     // give "Decimal(18,2)".
