@@ -111,16 +111,36 @@ namespace Tornenix.Extensions
             where TResult : Entity
             where TSource : DbmEntity
         {
-            // The source query is used only to find its DataContext; any filters already on it are
-            // not carried into the result.
-            return table.GetDataContext().Project<TSource, TResult>(where);
+            // The source query supplies the DataContext; any filters already on it are kept and the
+            // further conditions are added on top of them.
+            var dc = table.GetDataContext();
+            var query = table;
+
+            var tenantWhere = BuildProjectionHelper<TSource, TResult>.GetTenantWhere(dc);
+            if (tenantWhere != null)
+            {
+                query = query.Where(tenantWhere);
+            }
+
+            var idFirmWhere = BuildProjectionHelper<TSource, TResult>.GetIdFirmWhere(dc);
+            if (idFirmWhere != null)
+            {
+                query = query.Where(idFirmWhere);
+            }
+
+            if (where != null)
+            {
+                query = query.Where(where);
+            }
+
+            return query.Select(BuildProjectionHelper<TSource, TResult>.GetProjection(dc));
         }
 
         public static IQueryable<TResult> Project<TSource, TResult>(this IQueryable<TSource> table, string where)
             where TResult : Entity
             where TSource : DbmEntity
         {
-            return table.GetDataContext().Project<TSource, TResult>(where);
+            return (where != null ? table.Where(where) : table).Project<TSource, TResult>();
         }
 
         /// <summary>
