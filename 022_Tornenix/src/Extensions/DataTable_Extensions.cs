@@ -77,9 +77,14 @@ namespace Tornenix.Extensions {
             // The columns are appended to whatever columns already exist. Row values are then
             // copied by position from zero, so the table must start without columns for the values
             // to line up.
-            foreach (DataRow drow in dtSchema.Rows)
+            foreach (DataRow drow in dtSchema.Rows) {
+                string columnName = Convert.ToString(drow["ColumnName"]);
+                // A repeated name is left empty so the collection assigns a default unique name.
+                if (dataTable.Columns.Contains(columnName))
+                    columnName = string.Empty;
                 dataTable.Columns.Add(
-                    new DataColumn(Convert.ToString(drow["ColumnName"]), (Type)drow["DataType"]));
+                    new DataColumn(columnName, (Type)drow["DataType"]));
+            }
 
             while (await reader.ReadAsync(cancellationToken).ConfigureAwait(false)) {
                 var row = dataTable.NewRow();
