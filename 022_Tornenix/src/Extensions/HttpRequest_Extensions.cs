@@ -21,7 +21,7 @@ namespace Tornenix.Extensions
             {
                 // copied from official source code, without "* 2"
                 // it probably assumes always that virtual dir starts with "/"
-                var m_AppPathPrefix = httpRequest.ApplicationPath.Length;
+                var m_AppPathPrefix = httpRequest.ApplicationPath.TrimEnd('/').Length;
 
                 // Assumes the raw URL starts with the application path; a shorter raw URL makes
                 // Substring throw.
@@ -85,9 +85,8 @@ namespace Tornenix.Extensions
         {
             System.Collections.Generic.List<ValueTuple<string, string>> out_ = new List<ValueTuple<string, string>>();
 
-            // The whole URL is decoded before splitting, so an encoded '&', '=' or '?' inside a
-            // value is treated as a separator.
-            var url = System.Web.HttpUtility.UrlDecode(request.RawUrl);
+            // The raw URL is split on its separators first; each name and value is decoded afterwards.
+            var url = request.RawUrl;
 
             var startString = url.IndexOf('?');
             if (startString == -1)
@@ -109,11 +108,11 @@ namespace Tornenix.Extensions
                 // whole text, including '=', becomes its name.
                 if (equalSignPosition > 0)
                 {
-                    out_.Add((parameter.Left(equalSignPosition), parameter.Substring(equalSignPosition + 1)));
+                    out_.Add((System.Web.HttpUtility.UrlDecode(parameter.Left(equalSignPosition)), System.Web.HttpUtility.UrlDecode(parameter.Substring(equalSignPosition + 1))));
                 }
                 else
                 {
-                    out_.Add((parameter, value4ParmsWithoutValue));
+                    out_.Add((System.Web.HttpUtility.UrlDecode(parameter), value4ParmsWithoutValue));
                 }
             }
 
