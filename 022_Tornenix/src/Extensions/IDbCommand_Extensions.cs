@@ -68,7 +68,8 @@ namespace Tornenix.Extensions
 
             // When this call opened the connection, closing the reader will close it too, since
             // the connection must stay open while the reader is in use.
-            if (cmd.Connection.OpenIfClosed())
+            bool close = cmd.Connection.OpenIfClosed();
+            if (close)
             {
                 behavior |= CommandBehavior.CloseConnection;
             }
@@ -76,6 +77,14 @@ namespace Tornenix.Extensions
             try
             {
                 return cmd.ExecuteReaderR(behavior);
+            }
+            catch
+            {
+                if (close)
+                {
+                    cmd.Connection.Close();
+                }
+                throw;
             }
             finally
             {
