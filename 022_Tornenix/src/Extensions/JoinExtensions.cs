@@ -121,16 +121,15 @@ namespace Tornenix.Extensions
             Func<TLeft, TRight, TResult> result)
         {
             // Keeps only the rows produced by DefaultIfEmpty, i.e. left items with no match, so
-            // result always receives default(TRight) as its second argument. The test compares
-            // against null, so if TRight is a value type a real match equal to its default is not
-            // told apart from "no match".
+            // result always receives default(TRight) as its second argument. The test
+            // checks that the group of matches is empty, so it works for value types as well.
             return 
                 from l in left
                 join r in right
                     on leftKey(l) equals rightKey(r)
                         into joinData
                 from jd in joinData.DefaultIfEmpty()
-                where (jd == null)
+                where (!joinData.Any())
                 select result(l, jd);
         }
 
@@ -159,14 +158,14 @@ namespace Tornenix.Extensions
             Func<TLeft, TRight, TResult> result)
         {
             // Mirror of LeftExcludingJoin: keeps right items with no left match and passes
-            // default(TLeft) to result. The same null test applies to TLeft.
+            // default(TLeft) to result. The same empty-group test applies to TLeft.
             return 
                 from r in right
                 join l in left
                     on rightKey(r) equals leftKey(l)
                         into joinData
                 from jd in joinData.DefaultIfEmpty()
-                where (jd == null)
+                where (!joinData.Any())
                 select result(jd, r);
         }
 
@@ -178,10 +177,10 @@ namespace Tornenix.Extensions
         /// Esegue una left join e una right join per inglobare le combinazioni e riportare tutti i valori tra la due sorgenti mettendo
         /// assieme i valori in sinistra e in destra.
         /// <br/>
-        /// <p>Il meccanismo di gestione lo effettua chiamando le funzioni <code>LeftJoin</code> e <code>RightJoin</code> receprendo
+        /// <p>Il meccanismo di gestione lo effettua chiamando le funzioni <code>LeftJoin</code> e <code>RightExcludingJoin</code> receprendo
         /// il parametro di result come parametro comune.
         /// <br/>
-        /// <p>Poi effettua la <code>Union</code> per mettere assieme tutti i valori trovati.
+        /// <p>Poi effettua la <code>Concat</code> per mettere assieme tutti i valori trovati.
         /// </summary>
         /// <typeparam name="TLeft">Tipo che indica la prima sorgente</typeparam>
         /// <typeparam name="TRight">Tipo che indica la seconda sorgente</typeparam>
@@ -206,12 +205,10 @@ namespace Tornenix.Extensions
             var leftCollection = left.ToList();
             var rightCollection = right.ToList();
             var leftJoin = leftCollection.LeftJoin(rightCollection, leftKey, rightKey, result);
-            var rightJoin = leftCollection.RightJoin(rightCollection, leftKey, rightKey, result);
-            // Union removes duplicates using TResult's default equality, so matched pairs, which
-            // both joins produce, appear once. Genuine duplicates are collapsed too: with left "4"
-            // and right "4","4" the two equal "4,4" results become one. If TResult uses reference
-            // equality nothing is removed and matched pairs appear twice.
-            var fullJoin = leftJoin.Union(rightJoin);
+            var rightJoin = leftCollection.RightExcludingJoin(rightCollection, leftKey, rightKey, result);
+            // Matched pairs come only from the left join; the right half adds only right items
+            // with no left match, so every combination keeps its multiplicity.
+            var fullJoin = leftJoin.Concat(rightJoin);
             return fullJoin;
         }
 
@@ -222,7 +219,7 @@ namespace Tornenix.Extensions
         /// <p>Il meccanismo di gestione lo effettua chiamando le funzioni <code>LeftExcludingJoin</code> e <code>RightExcludingJoin</code> receprendo
         /// il parametro di result come parametro comune.
         /// <br/>
-        /// <p>Poi effettua la <code>Union</code> per mettere assieme tutti i valori trovati.
+        /// <p>Poi effettua la <code>Concat</code> per mettere assieme tutti i valori trovati.
         /// </summary>
         /// <typeparam name="TLeft">Tipo che indica la prima sorgente</typeparam>
         /// <typeparam name="TRight">Tipo che indica la seconda sorgente</typeparam>
@@ -249,9 +246,8 @@ namespace Tornenix.Extensions
             var leftJoin = leftCollection.LeftExcludingJoin(rightCollection, leftKey, rightKey, result);
             var rightJoin = leftCollection.RightExcludingJoin(rightCollection, leftKey, rightKey, result);
             // The two halves cannot overlap, because one holds only unmatched left items and the
-            // other only unmatched right items, but Union still collapses results that are equal
-            // under TResult's equality.
-            var exclusiveJoin = leftJoin.Union(rightJoin);
+            // other only unmatched right items, so they are simply concatenated.
+            var exclusiveJoin = leftJoin.Concat(rightJoin);
             return exclusiveJoin;
         }
 
