@@ -351,8 +351,8 @@ namespace Tornenix.Extensions
             // With IntegratedSecurity true, Windows credentials are used for authentication, even
             // though UserID and Password are still set.
             csb.IntegratedSecurity = trusted;
-            csb.UserID = username;
-            csb.Password = password;
+            csb.UserID = username ?? "";
+            csb.Password = password ?? "";
             return csb;
         }
 
