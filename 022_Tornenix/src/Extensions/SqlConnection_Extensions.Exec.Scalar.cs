@@ -67,20 +67,20 @@ namespace Tornenix.Extensions
         /// Untyped async form. It takes no transaction, so the query runs without a transaction on
         /// this connection.
         /// </summary>
-        private static Task<Object> execScalarAsync(this SqlConnection conn, string queryText, Int32 commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        private static async Task<Object> execScalarAsync(this SqlConnection conn, string queryText, Int32 commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms))
-                return cmd.ExecScalarAsync(cancellationToken);
+                return await cmd.ExecScalarAsync(cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
         /// Every public ExecScalarAsync overload ends here. It takes no transaction, so scalar
         /// queries cannot join one through these helpers.
         /// </summary>
-        private static Task<T> execScalarAsync<T>(this SqlConnection conn, string queryText, Int32 commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        private static async Task<T> execScalarAsync<T>(this SqlConnection conn, string queryText, Int32 commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms))
-              return cmd.ExecScalarAsync<T>(cancellationToken);
+              return await cmd.ExecScalarAsync<T>(cancellationToken).ConfigureAwait(false);
         }
 
 
@@ -195,7 +195,7 @@ namespace Tornenix.Extensions
         /// Every async ExecStringBuilderAsync overload ends here. The public overloads supply null,
         /// defaultBulkCopyTimeout or default(CancellationToken) for any argument they leave out.
         /// </summary>
-        private static Task<StringBuilder> execStringBuilderAsync(this SqlConnection conn, string queryText, SqlTransaction transaction, Int32 commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
+        private static async Task<StringBuilder> execStringBuilderAsync(this SqlConnection conn, string queryText, SqlTransaction transaction, Int32 commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms))
             {
@@ -203,7 +203,7 @@ namespace Tornenix.Extensions
                 // CreateCommand call here takes no transaction. Null means the query runs without
                 // a transaction.
                 cmd.Transaction = transaction;
-                return cmd.ExecStringBuilderAsync(cancellationToken);
+                return await cmd.ExecStringBuilderAsync(cancellationToken).ConfigureAwait(false);
             }
         }
 
