@@ -179,8 +179,8 @@ namespace Tornenix.Extensions
             using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return cmd.ExecNonQuery(); }
         }
 
-        private static Task<int> execNonQueryAsync(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellation, params SqlParameter[] sqlParms) {
-            using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return cmd.ExecNonQueryAsync(cancellation); }
+        private static async Task<int> execNonQueryAsync(this SqlConnection conn, string queryText, int commandTimeout, CancellationToken cancellation, params SqlParameter[] sqlParms) {
+            using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return await cmd.ExecNonQueryAsync(cancellation); }
         }
 
         /// <summary>
@@ -280,8 +280,8 @@ namespace Tornenix.Extensions
             using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return cmd.ExecReader(behavior); }
         }
 
-        private static Task<SqlDataReader> execReaderAsync(this SqlConnection conn, string queryText, System.Data.CommandBehavior behavior, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return cmd.ExecReaderAsync(behavior, default); }
+        private static async Task<SqlDataReader> execReaderAsync(this SqlConnection conn, string queryText, System.Data.CommandBehavior behavior, int commandTimeout, params SqlParameter[] sqlParms) {
+            using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return await cmd.ExecReaderAsync(behavior, default); }
         }
 
         private static SqlDataReader execSpReader(this SqlConnection conn, string procedure, System.Data.CommandBehavior behavior, int commandTimeout, params SqlParameter[] sqlParms) {
@@ -337,8 +337,8 @@ namespace Tornenix.Extensions
             using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return cmd.ExecDataTable(tableName, CommandBehavior.Default); }
         }
 
-        private static Task<DataTable> execDataTableAsync(this SqlConnection conn, string queryText, string tableName, int commandTimeout, params SqlParameter[] sqlParms) {
-            using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return cmd.ExecDataTableAsync(tableName, CommandBehavior.Default, default); }
+        private static async Task<DataTable> execDataTableAsync(this SqlConnection conn, string queryText, string tableName, int commandTimeout, params SqlParameter[] sqlParms) {
+            using (SqlCommand cmd = conn.CreateCommand(queryText, commandTimeout, sqlParms)) { return await cmd.ExecDataTableAsync(tableName, CommandBehavior.Default, default); }
         }
 
         public static DataTable ExecSpDataTable(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms) {
