@@ -18,7 +18,7 @@ namespace Tornenix.Extensions
             {
                 // Inner quotes are doubled, and CR and LF become the two-character escapes \r and
                 // \n, so the literal stays on one line: a"b becomes "a""b".
-                value = value.Replace("\"", "\"\"").Replace("\n", @"\n").Replace("\r", @"\r");
+                value = value.Replace("\\", @"\\").Replace("\"", "\"\"").Replace("\n", @"\n").Replace("\r", @"\r");
             }
             // A null string returns null, not the text "null" that the nullable overloads return.
             // An empty string gives "".
