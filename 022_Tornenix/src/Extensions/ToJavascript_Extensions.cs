@@ -53,12 +53,12 @@ namespace Tornenix.Extensions
 
         public static string ToJavascript(this DateTime value, bool keepTimePart = false)
         {
-            // The month goes out unchanged, while the JavaScript Date constructor counts months
-            // from zero, so month 3 here reads as April there.
+            // The month goes out less one, since the JavaScript Date constructor counts months
+            // from zero, so month 3 here reads as March there.
             if (keepTimePart == false)
-                return $"new Date({value.Year},{value.Month},{value.Day},           0,             0,             0,                 0 )";
+                return $"new Date({value.Year},{value.Month - 1},{value.Day},           0,             0,             0,                 0 )";
             else
-                return $"new Date({value.Year},{value.Month},{value.Day},{value.Hour},{value.Minute},{value.Second},{value.Millisecond})";
+                return $"new Date({value.Year},{value.Month - 1},{value.Day},{value.Hour},{value.Minute},{value.Second},{value.Millisecond})";
         }
 
         public static string ToJavascript(this Byte? value) { return value != null ? value.Value.ToStringIc() : "null"; }
