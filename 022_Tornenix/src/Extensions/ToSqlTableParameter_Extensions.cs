@@ -27,9 +27,10 @@ namespace Tornenix.Extensions
         public static SqlParameter ToSqlTableParameter(this IEnumerable<SqlDataRecord> values, string parameterName, string tableTypeName)
         {
             // Structured plus TypeName makes this a table-valued parameter; the name must match a
-            // user-defined table type on the server. The records are enumerated only when the
-            // command runs, so the lazy Select above is not run here.
-            return new SqlParameter(parameterName, values) { SqlDbType = SqlDbType.Structured, TypeName = tableTypeName };
+            // user-defined table type on the server. The records are built here so that an empty
+            // sequence can be sent as null, which SqlClient takes as an empty table.
+            var records = values?.ToList();
+            return new SqlParameter(parameterName, records != null && records.Count > 0 ? records : null) { SqlDbType = SqlDbType.Structured, TypeName = tableTypeName };
         }
 
         public static SqlParameter ToSqlTableParameter(this IEnumerable<bool> values, string parameterName, string tableTypeName)
