@@ -28,9 +28,9 @@ public static class XElement_Extensions {
     return xml.Attribute(attributeName) is XAttribute attribute && int.TryParse(attribute.Value, out var value) ? value : defaultValue;
   }
   public static decimal AttributeValueOrDefault(this XElement xml, XName attributeName, decimal defaultValue) {
-    // AllowDecimalPoint with invariant culture rejects signs, thousands separators and exponents,
-    // so "-1.5" or "1,000" falls back to the default; "1.5" parses.
-    return xml.Attribute(attributeName) is XAttribute attribute && decimal.TryParse(attribute.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var value) ? value : defaultValue;
+    // AllowDecimalPoint and AllowLeadingSign with invariant culture reject thousands separators and exponents,
+    // so "1,000" falls back to the default; "1.5" and "-1.5" parse.
+    return xml.Attribute(attributeName) is XAttribute attribute && decimal.TryParse(attribute.Value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var value) ? value : defaultValue;
   }
   public static T AttributeValueOrDefault<T>(this XElement xml, XName attributeName, T defaultValue) where T : struct {
     // Enum.TryParse also accepts numeric text, so "7" parses even when no member has that value.
