@@ -211,9 +211,11 @@ namespace Tornenix
                 // The buffer is sized to the stream length, so files over 2 GB cannot be read this
                 // way.
                 file = new byte[stream.Length];
-                // A single ReadAsync call may return fewer bytes than requested, and its count is
-                // not checked.
-                await stream.ReadAsync(file, 0, (int) stream.Length);
+                // A single ReadAsync call may return fewer bytes than requested, so reading repeats
+                // until the buffer is full.
+                for (int read = 0, n; read < file.Length; read += n)
+                    if ((n = await stream.ReadAsync(file, read, file.Length - read)) == 0)
+                        throw new EndOfStreamException();
             }
 
             return file;
@@ -307,7 +309,8 @@ namespace Tornenix
             {
                 // With these flags the move may fall back to copy and delete across volumes, and
                 // it returns once the data is written through to disk.
-                NativeMethods.MoveFileEx(sourceFileName, destFileName, NativeMethods.MOVEFILE.WRITE_THROUGH | NativeMethods.MOVEFILE.COPY_ALLOWED | NativeMethods.MOVEFILE.REPLACE_EXISTING);
+                if (!NativeMethods.MoveFileEx(sourceFileName, destFileName, NativeMethods.MOVEFILE.WRITE_THROUGH | NativeMethods.MOVEFILE.COPY_ALLOWED | NativeMethods.MOVEFILE.REPLACE_EXISTING))
+                    throw new IOException("Unable to move file '" + sourceFileName + "' to '" + destFileName + "'");
             }
             else
                 System.IO.File.Move(sourceFileName, destFileName);
