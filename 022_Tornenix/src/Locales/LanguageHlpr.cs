@@ -166,6 +166,7 @@ public static class LanguageHlpr
 			case 1031: return 01;
 			case 1032: return 19;
 			case 1033: return 00;
+			case 1034: return 05;
 			case 1035: return 10;
 			case 1036: return 02;
 			case 1038: return 13;
@@ -226,9 +227,8 @@ public static class LanguageHlpr
 	/// <returns></returns>
 	public static LanguageEnum ToLanguageEnum(string langAlias, LanguageEnum defValue = LanguageEnum.Italian)
 	{
-		// TryParse overwrites defValue even when it fails, so an unknown alias yields value 0
-		// (English) instead of the passed default.
-		Enum.TryParse(langAlias, true, out defValue);
+		// An unknown alias keeps the passed default.
+		if (Enum.TryParse(langAlias, true, out LanguageEnum parsed)) defValue = parsed;
 		return SqlSupportedLcidToLanguageEnum(defValue.ToLCID()) ?? defValue;
 	}
 
@@ -249,12 +249,29 @@ public static class LanguageHlpr
 			{
 				return retval;
 			}
-			// Falls back to entries starting with two letters; since the whole string is used as
-			// the key, quality suffixes like ";q=0.8" keep them from matching.
+			// Falls back to entries starting with two letters; quality suffixes like ";q=0.8" are
+			// dropped and the language part is matched against the table.
 			langs.Where(l => Regex.IsMatch(l, "^[a-z]{2}"))
-				 .Any(l => langNameToLanguageEnum.TryGetValue(l, out retval));
+				 .Any(l => TryGetByLanguagePart(l, out retval));
 		}
 		return retval;
+	}
+
+	private static bool TryGetByLanguagePart(string lang, out LanguageEnum value)
+	{
+		string tag = lang.Split(';')[0].Trim();
+		if (langNameToLanguageEnum.TryGetValue(tag, out value)) return true;
+		string part = tag.Substring(0, 2) + "-";
+		foreach (var kv in langNameToLanguageEnum)
+		{
+			if (kv.Key.StartsWith(part, StringComparison.OrdinalIgnoreCase))
+			{
+				value = kv.Value;
+				return true;
+			}
+		}
+		value = default;
+		return false;
 	}
 
 }
