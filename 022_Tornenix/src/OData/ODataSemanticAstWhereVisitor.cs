@@ -249,22 +249,22 @@ namespace Tornenix.OData
 
      
         /// <summary>
-        /// When either side is an untyped null literal, the opposite operand is replaced with a
-        /// null constant of a nullable type. The null-literal side itself is the one converted.
+        /// When either side is an untyped null literal, that side is replaced with a null constant
+        /// of the opposite operand's type. A non-nullable value operand is converted to nullable first.
         /// </summary>
         internal static bool zm(ref Expression l, ref Expression r, bool secondCall)
         {
             if (r.IsObjectNullLiteral())
             {
-                if (TypeUtils.IsNullableType(r.Type))
+                if (TypeUtils.IsNullableType(l.Type) || !l.Type.IsValueType)
                 {
-                    // Here r is already nullable, so only l needs replacing.
-                    l = Expression.Constant(null, r.Type); //force the constant type to the nullable type.
+                    // Here l already accepts null, so only r needs replacing.
+                    r = Expression.Constant(null, l.Type); //force the constant type to the nullable type.
                 }
                 else
                 {
-                    l = Expression.Constant(null, r.Type.ToNullableOf());
-                    r = Expression.Convert(r, r.Type.ToNullableOf());
+                    l = Expression.Convert(l, l.Type.ToNullableOf());
+                    r = Expression.Constant(null, l.Type);
                 }
                 return true;
             }
