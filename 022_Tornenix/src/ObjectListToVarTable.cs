@@ -39,8 +39,8 @@ namespace Tornenix
 				{
 					if (toTSqlDelegates == null)
 					{
-						toTSqlDelegates = new List<Func<T, string>>();
-						dataTable = new DataTable
+						var delegates = new List<Func<T, string>>();
+						var table = new DataTable
 						{
 							TableName = null
 						};
@@ -63,9 +63,11 @@ namespace Tornenix
 						{
 							// DataTable columns do not accept Nullable<T>, so int? is declared as
 							// int.
-							dataTable.Columns.Add(pi.Name, pi.PropertyType.UnwrapNullableType());
-							toTSqlDelegates.Add(ObjectListToVarTable<T>.propertyToTSql(pi));
+							table.Columns.Add(pi.Name, pi.PropertyType.UnwrapNullableType());
+							delegates.Add(ObjectListToVarTable<T>.propertyToTSql(pi));
 						}
+						dataTable = table;
+						toTSqlDelegates = delegates;
 					}
 				}
 			}
@@ -76,7 +78,7 @@ namespace Tornenix
 		private IEnumerable<T> objList;
 		private readonly string tableName;
 
-		private static List<Func<T, string>> toTSqlDelegates;
+		private static volatile List<Func<T, string>> toTSqlDelegates;
 		private static readonly object thisLock = new object();
 		private static DataTable dataTable;
 		#endregion
@@ -91,6 +93,7 @@ namespace Tornenix
 			StringBuilder sbVarTable = new StringBuilder(1024);
 			sbVarTable.Append(TableDdlHelper.TableVarStatement(dataTable, TableName));
 
+			int insertStart = sbVarTable.Length;
 			sbVarTable.AppendFormat("\n\nInsert Into {0} Values", tableName);
 
 			// objList is replaced by the paged list, so a later call pages that result, not the
@@ -103,8 +106,9 @@ namespace Tornenix
 			{
 				sbVarTable.Append("\n(" + toTSqlDelegates.Select(d => d(obj)).Aggregate(',') + "),");
 			}
-			// Drops the comma after the last tuple.
-			sbVarTable.Length -= 1;
+			// Drops the comma after the last tuple, or the Insert header when there are no rows.
+			if (sbVarTable[sbVarTable.Length - 1] == ',') { sbVarTable.Length -= 1; }
+			else { sbVarTable.Length = insertStart; }
 			sbVarTable.AppendFormat(";\n\n");
 			return sbVarTable.ToString();
 		}
