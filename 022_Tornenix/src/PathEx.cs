@@ -49,7 +49,10 @@ namespace Tornenix
             // and other escaped characters.
             Uri fullUri = new Uri(fullPath);
             Uri baseUri = new Uri(basePath);
-            return Uri.UnescapeDataString(baseUri.MakeRelativeUri(fullUri).ToString())
+            Uri relativeUri = baseUri.MakeRelativeUri(fullUri);
+            if (relativeUri.IsAbsoluteUri)
+                return fullPath;
+            return Uri.UnescapeDataString(relativeUri.ToString())
                 .Replace('/', Path.DirectorySeparatorChar);
         }
 
