@@ -55,7 +55,7 @@ namespace Tornenix
 
             if (value == null) { r.SetDBNull(0); return r; }
 
-            r.SetChar(0, value.Value);
+            r.SetString(0, value.Value.ToString());
 
             return r;
         }
