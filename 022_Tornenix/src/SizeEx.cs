@@ -38,7 +38,15 @@ namespace Tornenix
                 return false;
             }
 
-            size = sizeFromMatch(mtch, maxWidth, maxHeight);
+            try
+            {
+                size = sizeFromMatch(mtch, maxWidth, maxHeight);
+            }
+            catch (Exception ex) when (ex is OverflowException || ex is ArgumentOutOfRangeException)
+            {
+                size = Size.Empty;
+                return false;
+            }
             return true;
         }
 
@@ -49,8 +57,8 @@ namespace Tornenix
             // A missing height group gives an empty value, and the size becomes square.
             int h = mtch.Groups["height"].Value.IsEmpty() ? w : int.Parse(mtch.Groups["height"].Value);
 
-            // Each side must be between 1 and its maximum, 1000 by default; TryParse also throws
-            // here on a value out of range.
+            // Each side must be between 1 and its maximum, 1000 by default; TryParse returns false
+            // on a value out of range.
             if (w <= 0 || w > maxWidth || h <= 0 || h > maxHeight)
                 throw new ArgumentOutOfRangeException("sizeStr");
 
