@@ -110,9 +110,8 @@ namespace Tornenix.SoFa
 					var not = m.Groups["not"].Value.NullIfEmpty();
 					var nul = m.Groups["null"].Value.NullIfEmpty();
 
-					// "max" is stored as -1; the literal comparison is case-sensitive, so "MAX"
-					// reaches short.Parse and throws.
-					short? Length_ = length is null ? default(short?) : short.Parse(length == "max" ? "-1" : length);
+					// "max" is stored as -1; the comparison ignores case, so "MAX" is accepted too.
+					short? Length_ = length is null ? default(short?) : short.Parse(string.Equals(length, "max", StringComparison.OrdinalIgnoreCase) ? "-1" : length);
 					byte? Precision_ = precision is null ? default(byte?) : byte.Parse(precision);
 					byte? Scale_ = scale is null ? default(byte?) : byte.Parse(scale);
 					// Stays null when no null/not null clause is given, so the type-based default
