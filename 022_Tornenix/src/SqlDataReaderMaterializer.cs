@@ -81,10 +81,9 @@ namespace Tornenix {
                         }
                         else if (p.PropertyType == typeof(System.Data.Linq.Binary))
                         {
-                            // varbinary values arrive as byte[] and are wrapped in a Binary. The
-                            // wrapping is always applied, so a DB null also reaches Binary's
-                            // constructor.
-                            this.setter = (o, v) => setter(o, new System.Data.Linq.Binary(v as byte[]));
+                            // varbinary values arrive as byte[] and are wrapped in a Binary. A DB
+                            // null stays null.
+                            this.setter = (o, v) => setter(o, v == null ? null : new System.Data.Linq.Binary(v as byte[]));
                         }
                     }
                 }
