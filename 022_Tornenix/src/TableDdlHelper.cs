@@ -33,8 +33,8 @@ namespace Tornenix {
 
 		private static string createTableOrTableVarStatement (DataTable dataTable, string tableName, bool isTableVar)
 		{
-			// The name is also used in the primary key constraint, so a null name falls back to
-			// the DataTable's name even for table variables.
+			// A null name falls back to the DataTable's name for both tables and table
+			// variables.
 			if (tableName==null)
 				// mi serve tableName indipendentemente da isTableVar
 				tableName = dataTable.TableName;
@@ -57,7 +57,7 @@ namespace Tornenix {
 			Func<Type, string, int, bool, bool, long, long, string> 
 				standardDtFlds = (t,cn,cs,an,ai,aiseed, aistep)=>
 				{  var sqlDbType = typeToSqlDbType (t);
-				   var s= cn+" "+sqlDbType.ToString() + sizeDefinition (sqlDbType, cs);
+				   var s= "[" + cn.Replace("]", "]]") + "] "+sqlDbType.ToString() + sizeDefinition (sqlDbType, cs);
 
 					if (ai)
 						s+= string.Format (" IDENTITY({0},{1})", aiseed, aistep);
@@ -79,8 +79,8 @@ namespace Tornenix {
 				dataTable.Columns.Cast<DataColumn>().Select (tableFlds).Aggregate( (a,b) => a + ",\n\t" + b));
 
 			string primaryKeys= dataTable.IsSchemaTable()? String.Empty: 
-								dataTable.PrimaryKey.Length==0? String.Empty: ",\n\tCONSTRAINT PK_" + tableName + " PRIMARY KEY (" +
-					string.Join(",", dataTable.PrimaryKey.Select(c=>c.ColumnName)) + ")";
+								dataTable.PrimaryKey.Length==0? String.Empty: ",\n\t" + (isTableVar? String.Empty: "CONSTRAINT PK_" + tableName + " ") + "PRIMARY KEY (" +
+					string.Join(",", dataTable.PrimaryKey.Select(c=>"[" + c.ColumnName.Replace("]", "]]") + "]")) + ")";
 
 			return string.Format (
 				(isTableVar? "Declare {0} Table": "Create Table [{0}]") +  " (\n\t{1}{2}\n);"
