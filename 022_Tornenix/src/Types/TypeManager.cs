@@ -13,6 +13,7 @@ using System.Data.Linq;
 using System.Windows.Forms;
 using System.Text;
 using System.Reflection;
+using System.Globalization;
 
 namespace Tornenix.Types
 {
@@ -209,7 +210,7 @@ namespace Tornenix.Types
             var ctrlPropTypeRM = realType != null ? realType : Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
 
             if (ctrlPropTypeRM.IsNullableOf())
-                Nullable.GetUnderlyingType(ctrlPropTypeRM);
+                ctrlPropTypeRM = Nullable.GetUnderlyingType(ctrlPropTypeRM);
 
             Func<object, string> format;
 
@@ -223,6 +224,12 @@ namespace Tornenix.Types
                 format = AsIntegerLiteral;
             else if (ctrlPropTypeRM == typeof(short))
                 format = AsIntegerLiteral;
+            else if (ctrlPropTypeRM == typeof(int))
+                format = AsIntegerLiteral;
+            else if (ctrlPropTypeRM == typeof(long))
+                format = AsDecimalLiteral;
+            else if (ctrlPropTypeRM == typeof(double))
+                format = AsDoubleLiteral;
             else if (ctrlPropTypeRM == typeof(float))
                 format = AsSingleLiteral;
             else if (ctrlPropTypeRM == typeof(decimal))
@@ -237,7 +244,7 @@ namespace Tornenix.Types
                 format = AsHorizontalAlignmentLiteral;
             else if (ctrlPropTypeRM == typeof(DateTime))
                 format = AsDateTimeLiteral;
-            else if (ctrlPropTypeRM == typeof(ValueType)) // Enumerations
+            else if (ctrlPropTypeRM.IsEnum) // Enumerations
                 format = AsValueTypeLiteral;
             else
                 format = AsUndefinedLiteral;
@@ -441,6 +448,18 @@ namespace Tornenix.Types
             return Convert.ToDecimal(pVal).ToStringIc();
         }
 
+        private static string AsDoubleLiteral(object pVal)
+        {
+            if (pVal == null)
+                return "null";
+
+            string exp;
+            if (AsExpressionLiteral(pVal, out exp))
+                return exp;
+
+            return Convert.ToDouble(pVal).ToString("R", CultureInfo.InvariantCulture);
+        }
+
         private static string AsGuidLiteral(object pVal)
         {
             if (pVal == null)
@@ -470,7 +489,7 @@ namespace Tornenix.Types
                 return exp;
 
             var escValue = pVal.ToString();
-            return "'" + escValue.Replace("'", @"\'") + "'";
+            return "'" + HttpUtility.JavaScriptStringEncode(escValue) + "'";
         }
 
         private static string AsAnchorStylesLiteral(object pVal)
@@ -502,7 +521,7 @@ namespace Tornenix.Types
         {
             if (pVal == null)
                 return "Undefined";
-            return ((int)pVal).ToStringIc();
+            return Convert.ToInt64(pVal).ToString(CultureInfo.InvariantCulture);
         }
 
         private static bool AsExpressionLiteral(object pVal, out string pExp)
