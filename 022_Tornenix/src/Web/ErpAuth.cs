@@ -80,9 +80,15 @@ namespace Tornenix.Web {
 		}
 		void nexter(HandShake HANDSHAKE, AccountInfo accountInfo) {
 			bool GDPR_AccountBlocked, GDPR_AccountValidated, GDPR_PasswordExpired, GDPR_OtpCodeRequired;
-			if(!accountInfo.Authenticated || HANDSHAKE.CapCode != HANDSHAKE.State.CapCode) {
+			int failedAttempts = getFailedAttempts(HANDSHAKE.Username, false);
+			if(failedAttempts >= 6) {
+				HANDSHAKE.Level = HandShakeLevel.AccessDenied;
+				return;
+			}
+			if(!accountInfo.Authenticated || HANDSHAKE.CapCode != HANDSHAKE.State.CapCode || (failedAttempts >= 3 && HANDSHAKE.State.CapCode.IsEmpty())) {
 				HANDSHAKE.Level = HandShakeLevel.CredentialsRequired;
-				if(++HANDSHAKE.State.RetryCount >= 6) {
+				HANDSHAKE.State.RetryCount = Math.Max(HANDSHAKE.State.RetryCount + 1, getFailedAttempts(HANDSHAKE.Username, true));
+				if(HANDSHAKE.State.RetryCount >= 6) {
 					HANDSHAKE.Level = HandShakeLevel.AccessDenied;
 					return;
 				}
@@ -93,6 +99,8 @@ namespace Tornenix.Web {
 				}
 				return;
 			}
+			// The right password ends the count of failures.
+			HttpRuntime.Cache.Remove("TornenixAuthFailures:" + HANDSHAKE.Username.ToLowerInvariant());
 
 			GDPR_AccountBlocked		=  accountInfo.Status == 1;
 			GDPR_AccountValidated	=  accountInfo.Status == 2;
@@ -193,6 +201,19 @@ namespace Tornenix.Web {
 					, DateTime.Now.Date.ToSqlParameter("@LastAccessDateWeb")
 			);
 			success(accountInfo);
+		}
+
+		static readonly object failedAttemptsLock = new object();
+		static int getFailedAttempts(string username, bool increment) {
+			string key = "TornenixAuthFailures:" + (username ?? "").ToLowerInvariant();
+			lock(failedAttemptsLock) {
+				int count = HttpRuntime.Cache[key] as int? ?? 0;
+				if(increment) {
+					count++;
+					HttpRuntime.Cache.Insert(key, count, null, DateTime.Now.AddSeconds(300), System.Web.Caching.Cache.NoSlidingExpiration);
+				}
+				return count;
+			}
 		}
 
 		string getHtml(){
