@@ -236,6 +236,7 @@ namespace Tornenix.Web
             writer.SerializeProperty("AccessGPWebNr", AccessGPWebNr, serializer);
             writer.SerializeProperty("AccessGP", AccessGP, serializer);
             writer.SerializeProperty("InDranotraContext", InDranotraContext, serializer);
+            writer.SerializeProperty("IdOperatoreGruppo", IdOperatoreGruppo, serializer);
         }
         /// <summary>
         /// Compares the operator's rows in the ors{0}2 table with all rows in table {0}. Equal
