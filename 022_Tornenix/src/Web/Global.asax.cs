@@ -198,7 +198,7 @@ namespace Tornenix.Web
           // Origin header will be null if it doesn't exist
           string origin = Request.Headers["Origin"];
 
-          if (!origin.IsNullOrEmpty())
+          if (!origin.IsNullOrEmpty() && origin.EqualsIcIc(Request.Url.GetLeftPart(UriPartial.Authority)))
           {
             Response.AppendHeader("Access-Control-Allow-Origin", origin);
             Response.AppendHeader("Access-Control-Allow-Headers", "Content-Type");
@@ -475,7 +475,7 @@ namespace Tornenix.Web
                 return false;
 
             // swagger, pleeaase don't double check on prod :)
-            if (executionPath.ContainsIcIc("/swagger/"))
+            if (executionPath.StartsWithIcIc("~/swagger/"))
                 return false;
 
             return true;
