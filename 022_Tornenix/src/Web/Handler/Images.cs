@@ -296,7 +296,7 @@ namespace Tornenix.Web.Handler
 
 				Declare @Inserted bit; Set @Inserted = 0
 			
-				Update Image Set Content = @Content Where FullPath	= @FullPath	And Size = @Size 
+				Update Image Set Content = @Content, Format = @Format, MimeType = @MimeType, Height = @Height, Width = @Width, BitsPerPixel = @BitsPerPixel, DpiX = @DpiX, DpiY = @DpiY, Images = @Images, IsProgressive = @IsProgressive Where FullPath	= @FullPath	And Size = @Size 
 
 				If @@rowCount = 0 Begin
 					Set @Inserted = 1
