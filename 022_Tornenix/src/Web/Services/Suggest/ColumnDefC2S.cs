@@ -39,7 +39,7 @@ namespace Tornenix.Web.Services.Suggest {
 				case FilterMode.Equals:  	tsql = "{0}  = {1}"; break; 
 				case FilterMode.NotEqual:  	tsql = " {0} != {1}"; break; 
 				case FilterMode.IsEmpty:  	tsql = "({0} is     null or {0}  = '')"; break;
-				case FilterMode.NotIsEmpty:	tsql = "({0} is not null or {0} != '')"; break;
+				case FilterMode.NotIsEmpty:	tsql = "({0} is not null and {0} != '')"; break;
 
 				case FilterMode.GreaterThan:tsql = "{0} >  {1}"; break;
 				case FilterMode.GreaterOrEqual:tsql = "{0} >= {1}"; break;
@@ -50,8 +50,9 @@ namespace Tornenix.Web.Services.Suggest {
 			}
 			
 			
-			var valueType = col.FilterValue.GetType().Name;
 			var fld = (tableAlias == null ? string.Empty : tableAlias + ".") + quoteIdentifier(col.ColName);
+			if (col.FilterValue == null) return string.Format(tsql, fld);
+			var valueType = col.FilterValue.GetType().Name;
 			
 			switch(valueType) {
 				case "String":   tsql = tsql.Merge(fld, ((string) col.FilterValue).ToSqlLiteral());   break;
@@ -89,7 +90,7 @@ namespace Tornenix.Web.Services.Suggest {
 			if((flt.FilterMode == FilterMode.IsEmpty) || (flt.FilterMode == FilterMode.NotIsEmpty))
 				return true; // but stop before the second if
 			
-			if(flt.FilterValue.ToString().IsNullOrEmpty())
+			if(flt.FilterValue == null || flt.FilterValue.ToString().IsNullOrEmpty())
 				return false;
 
 			return true;
