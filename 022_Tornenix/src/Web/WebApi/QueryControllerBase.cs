@@ -127,7 +127,7 @@ namespace Tornenix.Web.WebApi
                 count = HttpContext.Current.Request.QueryString.GetValues(null).Contains("$count");
 
 
-            using (TDC dc = CreateDc(useRoDC: useRwDb.Value))
+            using (TDC dc = CreateDc(useRoDC: !useRwDb.Value))
             {
                 var qry = BuildQry(dc, ref select, filter, orderby, skip, top);
 
@@ -152,7 +152,7 @@ namespace Tornenix.Web.WebApi
 
             seekColumn = seekColumn.Replace(";", "").Replace("]", "");
 
-            using (TDC dc = CreateDc(useRoDC: useRwDb.Value))
+            using (TDC dc = CreateDc(useRoDC: !useRwDb.Value))
             {
                 using (DbCommand cd = getData(dc).RemoveOrderBy().ApplyODataSyntax(filter: filter).GetCommand())
                 {
@@ -186,7 +186,7 @@ namespace Tornenix.Web.WebApi
 
             var (selectColumns, suggestSearchableColumns) = getColumns();
 
-            using (TDC dc = CreateDc(useRoDC: useRwDb.Value))
+            using (TDC dc = CreateDc(useRoDC: !useRwDb.Value))
             {
                 var r = GetSuggestData(dc, selectColumns, suggestSearchableColumns, search, top, filter);
                 var w = new { SuggestColumns = entity.SuggestColumns, PrimaryKeyColumns = entity.PrimaryKeyColumns, Data = r };
@@ -242,7 +242,7 @@ namespace Tornenix.Web.WebApi
 
             var metaData = getMetadata();
 
-            return factoryColumns.Select(c => metaData.ColumnsDef[c].Caption ?? c).ToArray();
+            return factoryColumns.Select(c => metaData.ColumnsDef.TryGetValue(c, out var def) ? def.Caption ?? c : c).ToArray();
         }
 
 
