@@ -215,7 +215,7 @@ namespace Tornenix {
 			// mi escapo i caratteri speciali di regex (tranne '[' e ']', che restano classi di caratteri come in MsSql)
 			pattern = EscapeRegexChars.Replace (pattern, c => "\\" + c);
 
-			var m= new Regex (pattern.Replace('_', '.').Replace("%", ".*"), RegexOptions.Singleline).Match(str);
+			var m= new Regex (pattern.TrimStart('%').Replace('_', '.').Replace("%", ".*"), RegexOptions.Singleline).Match(str);
 			// Group 0 is the whole match, so a match at offset 0 returns 1.
 			return m.Success? (m.Groups[0].Index + 1): (int?)0;
 		}
