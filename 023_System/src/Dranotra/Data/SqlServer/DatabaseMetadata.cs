@@ -138,7 +138,7 @@ namespace Dranotra.Data.SqlServer
 												TableName    = Object_name(object_id),
 												IsClustered  = Convert(bit, Iif(type           = 1, 1, 0)),
 												IsPrimaryKey = Convert(bit, Iif(is_primary_key = 1, 1, 0)),
-												Columns      = (Substring((Select ',' + (Col_name(Object_id, column_id)) From sys.index_columns Where object_id = I.object_id And index_id = I.index_id Order By key_ordinal For Xml Path('')), 2, 4096))
+												Columns      = (Substring((Select ',' + (Col_name(Object_id, column_id)) From sys.index_columns Where object_id = I.object_id And index_id = I.index_id And is_included_column = 0 Order By key_ordinal For Xml Path('')), 2, 4096))
 											From   sys.indexes I
 											Where  (is_primary_key = 1 Or is_unique = 1 Or is_unique_constraint = 1) and
 												ObjectpropertyEx(Object_id, 'IsMSShipped') = 0 and 
