@@ -50,9 +50,9 @@ namespace Dranotra
 		public HashSet<(string Element, int Level, int InvertedLevel)> ComputeLevels()
 		{
 			//First pass - compute all parent levels
-			var parentLevels = Elements.ToDictionary(e => e, e => (int?)null);
+			var parentLevels = Elements.ToDictionary(e => e, e => (int?)null, StringComparer.InvariantCultureIgnoreCase);
 			//First pass - compute all children levels
-			var childLevels = Elements.ToDictionary(e => e, e => (int?)null);
+			var childLevels = Elements.ToDictionary(e => e, e => (int?)null, StringComparer.InvariantCultureIgnoreCase);
 			foreach (var e in Elements)
 			{
 				int parentLevel(Dictionary<string, int?> levels, string elem)
@@ -63,7 +63,7 @@ namespace Dranotra
 					else
 					{
 						// An element with several parents sits one below its deepest parent.
-						var levelsOfParents = Relations.Where(e => e.Child == elem && e.Parent != null).Select(e => e.Parent).ToArray().Select(e => parentLevel(levels, e)).ToArray();
+						var levelsOfParents = Relations.Where(e => string.Equals(e.Child, elem, StringComparison.InvariantCultureIgnoreCase) && e.Parent != null).Select(e => e.Parent).ToArray().Select(e => parentLevel(levels, e)).ToArray();
 						var newLevel = levelsOfParents.Any() ? (levelsOfParents.Max() + 1) : 0;
 						levels[elem] = newLevel;
 						return newLevel;
@@ -76,7 +76,7 @@ namespace Dranotra
 						return knownLevel.Value;
 					else
 					{
-						var levelsOfChilden = Relations.Where(e => e.Parent == elem).Select(e => e.Child).ToArray().Select(e => childLevel(levels, e)).ToArray();
+						var levelsOfChilden = Relations.Where(e => string.Equals(e.Parent, elem, StringComparison.InvariantCultureIgnoreCase)).Select(e => e.Child).ToArray().Select(e => childLevel(levels, e)).ToArray();
 						var newLevel = levelsOfChilden.Any() ? levelsOfChilden.Max() + 1 : 0;
 						levels[elem] = newLevel;
 						return newLevel;
