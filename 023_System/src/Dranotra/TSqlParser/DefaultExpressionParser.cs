@@ -24,6 +24,13 @@ namespace Dranotra.TSqlParser
             // Nulls are dropped and duplicates merged, so each text becomes exactly one select
             // column and one dictionary key.
             var queryStmts = defaultExpressions.Where(e => e != null).Distinct().ToArray();
+            if (queryStmts.Length == 0)
+            {
+                var emptyExprs = new Dictionary<string, ScalarExpression>();
+                if (addEmptyEntry)
+                    emptyExprs.Add("", null);
+                return emptyExprs;
+            }
             {
                 using TextReader tr = new StringReader($"Select\n{queryStmts.Select((e, i) => $"Col_{i} = {e}").Aggregate(",\n\t")}");
                 // All defaults are parsed as one SELECT to save a parser run per expression. The
