@@ -62,7 +62,10 @@ namespace Dranotra.TSqlParser
                     }
                     else if (tr is QualifiedJoin qualifiedJoin)
                     {
-                        if (qualifiedJoin.FirstTableReference is NamedTableReference ntr2)
+                        TableReference firstRef = qualifiedJoin.FirstTableReference;
+                        while (firstRef is QualifiedJoin innerJoin)
+                            firstRef = innerJoin.FirstTableReference;
+                        if (firstRef is NamedTableReference ntr2)
                         {
                             viewName = ((MultiPartIdentifier)ntr2.SchemaObject).Identifiers.Select(i => i.GetText().TrimStart(new[] { '[' }).TrimEnd(new[] { ']' }).TrimEnd(new[] { ' ' })).Aggregate('.');
                         }
