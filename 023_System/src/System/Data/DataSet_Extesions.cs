@@ -101,7 +101,7 @@ public static class DataSet_Extesions
         var baseTableName = sourceRow.Field<string>("BaseTableName") ?? throw new Exception("BaseTableName null!");
         var tableName = (baseSchemaName ?? "dbo") + "." + baseTableName;
 
-        var columnNames = schemaTable.Rows.ToList<DataRow>().Select(e => (string)e["BaseTableName"]).ToList();
+        var columnNames = schemaTable.Rows.ToList<DataRow>().Select(e => e["BaseTableName"] as string ?? "").ToList();
         if (columnNames.Any(e => e.StartsWith("ors")))
         {
           // Schema table columns are read-only as returned, so they are unlocked before IsIdentity
@@ -182,7 +182,7 @@ public static class DataSet_Extesions
           if (Parameter != null)
           {
             SqlParameter[] Test;
-            if (paramValues != null)
+            if (paramValues != null && paramValues.Length > 0)
             {
               // paramValues are matched to Parameter by position, so both must be in the same
               // order.
