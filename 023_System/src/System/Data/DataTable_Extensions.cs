@@ -356,14 +356,14 @@ public static class DataTable_Extensions
       if(se is IntegerLiteral) return Convert.ToInt32(((IntegerLiteral)se).Value);
       // A binary literal's text is parsed as base 16, so a value like 0x1F becomes 31.
       if(se is BinaryLiteral) return Convert.ToInt32(((BinaryLiteral)se).Value.ToString(), 16);
+      return null;
     }
-    // Byte and short defaults are cast straight to IntegerLiteral, so any other expression type
-    // throws InvalidCastException here.
-    if(t == typeof(byte))
+    // Byte and short defaults other than an integer literal give null.
+    if(t == typeof(byte) && se is IntegerLiteral)
       return Convert.ToByte(((IntegerLiteral)se).Value);
     if(t == typeof(int))
       return Convert.ToInt32(((IntegerLiteral)se).Value);
-    if(t == typeof(short))
+    if(t == typeof(short) && se is IntegerLiteral)
       return Convert.ToInt16(((IntegerLiteral)se).Value);
     if(t == typeof(decimal))
     {
@@ -556,12 +556,12 @@ public static class DataTable_Extensions
     serializeChildRel(writer, row, table, true);
   }
 
-  private static void serializeDataToJson_Model(this DataTable table, Utf8JsonWriter writer, string tablePropertyName = null, DataColumn[] skipColumns = null)
+  private static void serializeDataToJson_Model(this DataTable table, Utf8JsonWriter writer, string tablePropertyName = null, DataColumn[] skipColumns = null, DataRow[] rows = null)
   {
     var sk = skipColumns ?? [];
     writer.WritePropertyName(tablePropertyName ?? table.tableNameLowerWithoutSchema());
     writer.WriteStartArray();
-    foreach(DataRow row in table.Rows)
+    foreach(DataRow row in rows ?? table.Rows.Cast<DataRow>())
     {
       writer.WriteStartObject();
 
@@ -635,7 +635,7 @@ public static class DataTable_Extensions
         if(meta)
           rel.ChildTable.serializeMetaToJson_Model(writer, propNameCh, rel.ChildColumns);
         else
-          rel.ChildTable.serializeDataToJson_Model(writer, propNameCh, rel.ChildColumns);
+          rel.ChildTable.serializeDataToJson_Model(writer, propNameCh, rel.ChildColumns, ch);
       }
       else
       {
