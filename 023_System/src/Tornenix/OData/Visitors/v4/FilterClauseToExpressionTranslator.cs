@@ -23,8 +23,8 @@ namespace Tornenix.OData.Visitors.v4
 	{
 		Expression body = filterClause.Expression.Accept( this );
 		// A filter that never refers to the range variable leaves ItVariable null, and the lambda
-		// is then built with no parameters.
-		ParameterExpression[] itVariable = this.ItVariable == null ? Array.Empty<ParameterExpression>() : new ParameterExpression[] { this.ItVariable };
+		// then gets an unused parameter of type T.
+		ParameterExpression[] itVariable = new ParameterExpression[] { this.ItVariable ?? Expression.Parameter( typeof(T) ) };
 		var result = Expression.Lambda<Func<T, bool>>( body, itVariable );
 		return result;
 	}
