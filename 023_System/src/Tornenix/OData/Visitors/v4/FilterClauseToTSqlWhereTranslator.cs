@@ -148,13 +148,19 @@ namespace Tornenix.OData.Visitors.v4 {
 
         /// <summary>
         /// A quoted literal gets the wildcard inside its quotes, so 'ab' becomes 'ab%'. Any other
-        /// operand is concatenated as Col + '%'.
+        /// operand has its LIKE wildcards escaped and is concatenated with '%'.
         /// </summary>
         string appendPercent(string arg) =>
-            arg[arg.Length - 1] != '\'' ? arg + " + '%'" : $"{arg.Substring(0, arg.Length - 1)}%'";
+            arg[arg.Length - 1] != '\'' ? escapeLikeExpr(arg) + " + '%'" : $"{escapeLikeText(arg.Substring(0, arg.Length - 1))}%'";
 
         string prependPercent(string arg) =>
-            arg[0] != '\'' ? "'%' + " + arg : $"'%{arg.Substring(1, arg.Length - 1)}";
+            arg[0] != '\'' ? "'%' + " + escapeLikeExpr(arg) : $"'%{escapeLikeText(arg.Substring(1, arg.Length - 1))}";
+
+        string escapeLikeText(string text) =>
+            text.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]");
+
+        string escapeLikeExpr(string expr) =>
+            $"REPLACE(REPLACE(REPLACE({expr}, '[', '[[]'), '%', '[%]'), '_', '[_]')";
 
         /// <summary>
         /// Maps a CLR constant to T-SQL text through the ToSqlLiteral extensions. Null becomes NULL
