@@ -30,12 +30,20 @@ namespace Vallarex.Calbenix.Dranotra
 
             cnn.CommandTimeout = 10 * 60;
             cnn.Open(GetConnectionString(), String.Empty, String.Empty, -1);
-            if (parms.Length > 0)
+            try
             {
-                stmt = stmt.Merge(parms);
+                if (parms.Length > 0)
+                {
+                    stmt = stmt.Merge(parms);
+                }
+                rs.CursorLocation = ADODB.CursorLocationEnum.adUseClient;
+                rs.Open(stmt, cnn, ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockReadOnly, -1);
+                rs.ActiveConnection = null;
             }
-            rs.CursorLocation = ADODB.CursorLocationEnum.adUseClient;
-            rs.Open(stmt, cnn, ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockReadOnly, -1);
+            finally
+            {
+                cnn.Close();
+            }
             return rs;
         }
 

@@ -20,12 +20,13 @@ namespace ADODB
 	{
 		int CommandTimeout { get; set; }
 		void Open(string ConnectionString, string UserID, string Password, int Options);
+		void Close();
 	}
 
 	public interface _Recordset
 	{
-		/// <summary>The connection of an open recordset; none while it is closed.</summary>
-		object ActiveConnection { get; }
+		/// <summary>The connection of an open recordset; none while it is closed. Null detaches it.</summary>
+		object ActiveConnection { get; set; }
 	}
 
 	public interface Recordset : _Recordset
@@ -64,7 +65,7 @@ namespace ADODB
 	{
 		public CursorLocationEnum CursorLocation { get; set; }
 
-		public object ActiveConnection => null;
+		public object ActiveConnection { get; set; }
 
 		/// <summary>The suite hands in a Connection, which is never open.</summary>
 		public void Open(object Source, object ActiveConnection, CursorTypeEnum CursorType, LockTypeEnum LockType, int Options) => throw AdoErrors.Closed();
