@@ -101,8 +101,8 @@ namespace Vallarex.Calbenix.Dranotra {
 				DataSource = server,
 				MultipleActiveResultSets = true,
 				IntegratedSecurity = userId == null, //True se userId vuoto
-				UserID = userId,
-				Password = password,
+				UserID = userId ?? string.Empty,
+				Password = password ?? string.Empty,
 				PersistSecurityInfo = true
 			};
 			this.connection = new SqlConnection(bld.ConnectionString);
