@@ -193,7 +193,7 @@ namespace Vallarex.Calbenix.Dranotra
 
                 sbParams.AppendFormat(",_{0}", prop);
                 // The format string has {0} as the property name and {1} for the parameter name
-                // after the underscore, for example ",Data:new Date(_Data)".
+                // after the underscore, for example ",Data:(_Data==null?null:new Date(_Data))".
                 sbFormat.AppendFormat(GetColumnFormat((Type)drCol[datatypeOrdinal]), prop, prop);
             }
             // Names that are the same after whitespace is turned into underscores, for example
@@ -248,7 +248,7 @@ namespace Vallarex.Calbenix.Dranotra
         {
             // DateTime columns are sent as epoch milliseconds and wrapped in new Date on the
             // client.
-            return (datatype == typeof(DateTime)) ? ",{0}:new Date(_{1})" : ",{0}:_{1}";
+            return (datatype == typeof(DateTime)) ? ",{0}:(_{1}==null?null:new Date(_{1}))" : ",{0}:_{1}";
         }
 
         /// <summary>
@@ -273,6 +273,12 @@ namespace Vallarex.Calbenix.Dranotra
                 return string.Format(",{0}", ((long)colVal).ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (colVal is decimal)
                 return string.Format(",{0}", ((decimal)colVal).ToString(System.Globalization.CultureInfo.InvariantCulture));
+            if (colVal is double)
+                return string.Format(",{0}", ((double)colVal).ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+            if (colVal is float)
+                return string.Format(",{0}", ((float)colVal).ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+            if (colVal is Guid || colVal is char)
+                return string.Format(",'{0}'", colVal.ToString().ToJavaString());
             if (colVal is DBNull)
                 return string.Format(",{0}", "null");
             if (colVal is byte[])
