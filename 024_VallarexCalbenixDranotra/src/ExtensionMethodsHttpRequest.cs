@@ -40,12 +40,12 @@ namespace Vallarex.Calbenix.Dranotra
 
 
         /// <summary>
-        /// Reads the first query-string entry whatever its key; an empty query string makes the
-        /// indexer throw rather than return the default.
+        /// Reads the first query-string entry whatever its key; an empty query string returns the
+        /// default.
         /// </summary>
         public static string GetBaseParam(this HttpRequest hrq, string defaultValue)
         {
-            string loS = hrq.QueryString[0];
+            string loS = hrq.QueryString.Count == 0 ? null : hrq.QueryString[0];
             if (loS == null) return defaultValue;
             return loS;
         }
