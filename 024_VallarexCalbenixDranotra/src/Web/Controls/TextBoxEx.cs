@@ -194,7 +194,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
             set
             {
                 object v;
-                string s = this.Text;
+                string s = (value == null) ? String.Empty : Convert.ToString(value, (value is Date) ? CultureInfo.CurrentCulture : CultureInfo.InvariantCulture);
                 v = getTypedValue(ref s, ValueType);
                 this.Text = s;
             }
@@ -211,7 +211,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
                     break;
                 case ValueType.Number:
                     decimal n;
-                    decimal.TryParse(txt, NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out n);
+                    decimal.TryParse(txt, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out n);
                     txt = n.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     v = n;
                     break;
