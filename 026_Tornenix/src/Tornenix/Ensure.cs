@@ -55,10 +55,10 @@ public static class Ensure
 	/// <example>
 	/// Ensure.False(y == 10); // Eccezione con messaggio: Condition validation failure.\nCondition: y == 10
 	/// </example>
-	public static void False([DoesNotReturnIf(false)] bool condition, string? message = null, [CallerArgumentExpression(nameof(condition))] string? conditionExpression = null)
+	public static void False([DoesNotReturnIf(true)] bool condition, string? message = null, [CallerArgumentExpression(nameof(condition))] string? conditionExpression = null)
 	{
-		// False is marked DoesNotReturnIf(false), the same as True, so after a passing call flow
-		// analysis assumes the condition was true even though the method only returns when it is
+		// False is marked DoesNotReturnIf(true), the opposite of True, so after a passing call flow
+		// analysis assumes the condition was false, since the method only returns when it is
 		// false.
 		if (condition != false)
 			throw new ConditionFailedException(conditionExpression, message);
