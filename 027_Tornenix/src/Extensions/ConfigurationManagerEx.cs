@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
@@ -52,6 +53,9 @@ namespace Tornenix.Extensions
 
                 // Only keys from the external file are touched; current keys it lacks stay as they
                 // are.
+                typeof(NameObjectCollectionBase)
+                    .GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(ConfigurationManager.AppSettings, false, null);
                 foreach (var key in appSettings.Settings.AllKeys)
                 {
                     var value = appSettings.Settings[key]?.Value;
