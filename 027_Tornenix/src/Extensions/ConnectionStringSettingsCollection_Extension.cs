@@ -32,6 +32,7 @@ namespace Tornenix.Extensions
                 ConfigurationManager.ConnectionStrings.Add(new ConnectionStringSettings() { Name = name, ConnectionString = connectionString, ProviderName = providerName });
                 return;
             }
+            typeof(ConfigurationElement).GetField("_bReadOnly", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(existsConnectionStringSettingsCollection, false);
             existsConnectionStringSettingsCollection.ConnectionString = connectionString;
             // Passing null keeps the existing provider; the default empty string overwrites it.
             existsConnectionStringSettingsCollection.ProviderName = providerName ?? existsConnectionStringSettingsCollection.ProviderName;
