@@ -127,7 +127,7 @@ namespace Tornenix.Extensions
         /// Returns the name of the month
         /// </summary>
         /// <param name="dateTime"></param>
-        /// <param name="shortForm">if abbreviated the month wiil be ONLY 3 letter</param>
+        /// <param name="shortForm">if abbreviated the month is the culture's abbreviated name</param>
         /// <param name="cultureName"></param>
         /// <returns></returns>
         public static string MonthName(this DateTime dateTime, bool shortForm, string cultureName = null)
@@ -144,9 +144,8 @@ namespace Tornenix.Extensions
             if (!shortForm)
                 return cultureInfo.DateTimeFormat.GetMonthName(dateTime.Month);
 
-            // Substring(0, 3) may split names in cultures where abbreviations are not a
-            // three-letter prefix.
-            return cultureInfo.DateTimeFormat.GetMonthName(dateTime.Month).Substring(0, 3);
+            // Uses the culture's own abbreviated month name.
+            return cultureInfo.DateTimeFormat.GetAbbreviatedMonthName(dateTime.Month);
         }
 
         public static DateTime OnlyDatePart(this DateTime dateTime)
