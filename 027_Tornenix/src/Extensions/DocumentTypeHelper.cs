@@ -12,8 +12,13 @@ namespace Tornenix.Extensions
 				return DocumentType.unknown;
 			}
 			// The extension is lowercased and has its dot removed to match the enum member names,
-			// so ".PDF" becomes "pdf". An unparsed name leaves dt at the enum default.
-			System.Enum.TryParse<DocumentType>(extension[1..].ToLower(), out var dt);
+			// so ".PDF" becomes "pdf". A name that is not a member name gives unknown.
+			var name = extension[1..].ToLower();
+			if(!System.Enum.IsDefined(typeof(DocumentType), name))
+			{
+				return DocumentType.unknown;
+			}
+			System.Enum.TryParse<DocumentType>(name, out var dt);
 			return dt;
 		}
 
