@@ -63,11 +63,11 @@ namespace Tornenix.Extensions
 		/// <returns>True</returns>
 		public override bool TryGetIndex(GetIndexBinder binder, object[] indexes, out object result)
 		{
-			// Only a single index is handled, and it is converted to an int position, so string
-			// keys like d["Name"] must be numeric text or the call throws.
+			// Only a single index is handled. A string key like d["Name"] reads the named column;
+			// any other key is converted to an int position.
 			if (indexes.Length == 1)
 			{
-				result = dataRecord[Convert.ToInt32(indexes[0])];
+				result = indexes[0] is string name ? dataRecord[name] : dataRecord[Convert.ToInt32(indexes[0])];
 				return true;
 			}
 
