@@ -141,17 +141,22 @@ namespace Tornenix.Extensions
 
 			var dwDummyBytesWritten = 0u;
 			IntPtr streamHandle = NativeMethods.CreateFile(path, NativeMethods.EFileAccess.GenericWrite, NativeMethods.EFileShare.Write, IntPtr.Zero, NativeMethods.ECreationDisposition.OpenAlways, 0, IntPtr.Zero);
+			if (streamHandle == NativeMethods.INVALID_HANDLE_VALUE)
+			{
+				throw new Win32Exception(Marshal.GetLastWin32Error());
+			}
 			// OpenAlways creates the stream if needed, and the pointer moves to the end so that
 			// writes append.
 			NativeMethods.SetFilePointer(streamHandle, 0, IntPtr.Zero, NativeMethods.EMoveMethod.End);
 			var isWritten = NativeMethods.WriteFile(streamHandle, bytes, (uint)bytes.Length, ref dwDummyBytesWritten, IntPtr.Zero);
+			var lastError = Marshal.GetLastWin32Error();
 			NativeMethods.CloseHandle(streamHandle);
 			if (isWritten)
 			{
 				return true;
 			}
-			// The handle is closed before the error code is read.
-			throw new Win32Exception(Marshal.GetLastWin32Error());
+			// The error code is read before the handle is closed.
+			throw new Win32Exception(lastError);
 		}
 
 		public static string ReadAllText(string path, Encoding? encoding=null)
