@@ -192,7 +192,7 @@ namespace Tornenix.Extensions
 					var equalExpr = e.IsTable ? "; " : " = ";
 					// A table parameter gets an Insert into ... Values line after its declaration,
 					// or nothing when its value is NULL. Scalars get "= value;".
-					var valueExpr = e.IsTable ? valueForTsql != "NULL" ? Environment.NewLine + "\tInsert into " + e.PName + " Values" + Environment.NewLine + "\t\t" + valueForTsql +";" : "" : valueForTsql + ";" ;
+					var valueExpr = e.IsTable ? valueForTsql != "NULL" ? Environment.NewLine + "\tInsert into " + e.PName + Environment.NewLine + "\t\t" + valueForTsql +";" : "" : valueForTsql + ";" ;
 					return declaration + equalExpr + valueExpr ;
 				}
 				return declaration;
