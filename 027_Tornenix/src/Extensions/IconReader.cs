@@ -9,6 +9,8 @@ namespace Tornenix.Extensions;
 /// Contains static methods to retrieve shell icons. Supports IShellItemImageFactory, SHGetFileInfo, and SHGetSpecialFolderLocation methods.
 /// </summary>
 public static class IconReader {
+    [DllImport("user32.dll")]
+    private static extern bool DestroyIcon(IntPtr hIcon);
     ///<summary>Gets an icon of the given size from a file path.
     /// Depending on the size, it either uses the SHGetFileInfo
     /// or the IImageList object to retrieve the icon.</summary>
@@ -48,7 +50,9 @@ public static class IconReader {
         using var icon = Icon.FromHandle(shinfo.hIcon);
         // Icon.FromHandle does not own the shell handle; the clone is a separate object the caller
         // can dispose, and the temporary wrapper is disposed on return.
-        return (Icon)icon.Clone();
+        var clone = (Icon)icon.Clone();
+        _ = DestroyIcon(shinfo.hIcon);
+        return clone;
     }
 
     ///<summary>Gets an icon from the given file path. If jumbo is true, it gets the jumbo icon. Otherwise, it gets the extra large icon.</summary>
@@ -103,7 +107,9 @@ public static class IconReader {
 
         // Copy (clone) the returned icon to a new object, thus allowing us to clean-up properly
         using var icon = Icon.FromHandle(hIcon);
-        return (Icon)icon.Clone();
+        var clone = (Icon)icon.Clone();
+        _ = DestroyIcon(hIcon);
+        return clone;
     }
 
     ///<summary>Gets a system icon from the specified CSIDL.</summary>
@@ -142,7 +148,9 @@ public static class IconReader {
             );
 
             using var icon = Icon.FromHandle(shfi.hIcon);
-            return (Icon)icon.Clone();
+            var clone = (Icon)icon.Clone();
+            _ = DestroyIcon(shfi.hIcon);
+            return clone;
         }
         finally {
             // The ID list from SHGetSpecialFolderLocation is allocated by the shell and is
