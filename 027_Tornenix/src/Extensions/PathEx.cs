@@ -291,9 +291,9 @@ namespace Tornenix.Extensions
 			if (!IO.Path.IsPathRooted(path))
 			{
 				var currentEnvDir = Environment.CurrentDirectory;
-				// For a relative input the current-directory prefix plus one separator is sliced
-				// off. With "c:\work" and "a\b" the full path "c:\work\a\b" becomes "a\b".
-				return fullPath[(currentEnvDir.Length + 1)..]; //rooted so migth need to strip the rooting
+				// For a relative input the result is made relative to the current directory.
+				// With "c:\work" and "a\b" the full path "c:\work\a\b" becomes "a\b".
+				return MakePathRelative(fullPath, currentEnvDir); //rooted so migth need to strip the rooting
 			}
 			return fullPath;
 		}
