@@ -34,12 +34,15 @@ namespace Tornenix.Extensions
 			if (jsonSerializerSettings == null)
 				jsonSerializerSettings = JsonSerializerSettingsEx.IgnoreNullAndDefault;
 			var schemaTable = dbDataReader.GetSchemaTable();
-			var propertyNames = Enumerable.Range(0, dbDataReader.FieldCount).Select(i => dbDataReader.GetName(i)).ToArray();
+			string[] propertyNames;
 
 			using var jWriter = new JTokenWriter();
 			jWriter.WriteStartArray();
-			// Only the current result set is read. The output is an array with one object per row,
+			// All result sets are read. The output is an array with one object per row,
 			// keyed by column name.
+			do
+			{
+			propertyNames = Enumerable.Range(0, dbDataReader.FieldCount).Select(i => dbDataReader.GetName(i)).ToArray();
 			while (dbDataReader.Read())
 			{
 				jWriter.WriteStartObject();
@@ -70,6 +73,7 @@ namespace Tornenix.Extensions
 				}
 				jWriter.WriteEndObject();
 			}
+			} while (dbDataReader.NextResult());
 			jWriter.WriteEndArray();
 			// The indented presets give indented output.
 			return jWriter.Token.ToString(jsonSerializerSettings.Formatting);
