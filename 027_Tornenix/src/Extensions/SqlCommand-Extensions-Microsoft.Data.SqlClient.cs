@@ -92,9 +92,17 @@ namespace Tornenix.Extensions
             if (cmd.Connection.State == ConnectionState.Open)
                 return action.Invoke(CommandBehavior.Default);
             cmd.Connection.Open();
-            // If ExecuteReader throws here, no reader exists to close the connection, and it stays
-            // open.
-            return action.Invoke(CommandBehavior.CloseConnection);
+            // If ExecuteReader throws here, no reader exists to close the connection, so it is
+            // closed here.
+            try
+            {
+                return action.Invoke(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                cmd.Connection.Close();
+                throw;
+            }
         }
 
         /// <summary>
@@ -108,7 +116,15 @@ namespace Tornenix.Extensions
             if (cmd.Connection.State == ConnectionState.Open)
                 return await action.Invoke(CommandBehavior.Default);
             await cmd.Connection.OpenAsync(cancellationToken);
-            return await action.Invoke(CommandBehavior.CloseConnection);
+            try
+            {
+                return await action.Invoke(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                cmd.Connection.Close();
+                throw;
+            }
         }
 
         public static int ExecNonQuery(this SqlCommand cmd)
