@@ -509,11 +509,11 @@ namespace Tornenix.Extensions
             }
         }
 
-        private static Task<DataTable> execDataTableAsync(this SqlConnection conn, String queryText, String tableName, int commandTimeout, params SqlParameter[] sqlParms)
+        private static async Task<DataTable> execDataTableAsync(this SqlConnection conn, String queryText, String tableName, int commandTimeout, params SqlParameter[] sqlParms)
         {
             using (var cmd = CreateCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                return cmd.ExecDataTableAsync(tableName);
+                return await cmd.ExecDataTableAsync(tableName);
             }
         }
 
