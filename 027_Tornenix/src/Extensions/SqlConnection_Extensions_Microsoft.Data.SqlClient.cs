@@ -165,8 +165,10 @@ public static partial class SqlConnection_Extensions_Microsoft_Data_SqlClient
 
 		using (SqlBulkCopy bcp = new SqlBulkCopy(conn, options, transaction))
 		{
-			// Without an explicit name, the table name comes from the reader's schema table.
-			bcp.DestinationTableName = destinationTableName ?? schemaTable.TableName;
+			// Without an explicit name, the table name comes from the base table name in the reader's schema table.
+			bcp.DestinationTableName = destinationTableName
+				?? schemaTable.Rows.OfType<DataRow>().Select(r => r["BaseTableName"] as string).FirstOrDefault(n => !string.IsNullOrEmpty(n))
+				?? throw new ArgumentNullException(nameof(destinationTableName));
 			bcp.BulkCopyTimeout = bulkCopyTimeout;
 			bcp.BatchSize = 1000;
 			bcp.EnableStreaming = true;
