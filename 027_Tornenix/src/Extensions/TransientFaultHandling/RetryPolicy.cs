@@ -1,5 +1,7 @@
 using System;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Tornenix.Extensions.TransientFaultHandling
 {
@@ -26,12 +28,14 @@ namespace Tornenix.Extensions.TransientFaultHandling
         public event EventHandler<RetryingEventArgs> Retrying;
 
         /// <summary>
-        /// A function that returns a task is retried only while it fails before handing back the
-        /// task; the task itself is returned as it is.
+        /// A function that returns a task is retried also while the task fails: the task handed
+        /// back ends as the last attempt's task does.
         /// </summary>
         public TResult ExecuteAction<TResult>(Func<TResult> func)
         {
             Argument.NotNull(func, nameof(func));
+            if (typeof(TResult).IsGenericType && typeof(TResult).GetGenericTypeDefinition() == typeof(Task<>))
+                return (TResult)executeAsyncMethod.MakeGenericMethod(typeof(TResult).GetGenericArguments()).Invoke(this, new object[] { func });
             var shouldRetry = RetryStrategy.GetShouldRetry();
             for (var retryCount = 0; ; retryCount++)
             {
@@ -46,6 +50,28 @@ namespace Tornenix.Extensions.TransientFaultHandling
                     Retrying?.Invoke(this, new RetryingEventArgs(retryCount + 1, delay, ex));
                     if (delay > TimeSpan.Zero)
                         Thread.Sleep(delay);
+                }
+            }
+        }
+
+        private static readonly MethodInfo executeAsyncMethod = typeof(RetryPolicy).GetMethod(nameof(executeAsync), BindingFlags.Instance | BindingFlags.NonPublic);
+
+        private async Task<TResult> executeAsync<TResult>(Func<Task<TResult>> func)
+        {
+            var shouldRetry = RetryStrategy.GetShouldRetry();
+            for (var retryCount = 0; ; retryCount++)
+            {
+                try
+                {
+                    return await func();
+                }
+                catch (Exception ex)
+                {
+                    if (!ErrorDetectionStrategy.IsTransient(ex) || !shouldRetry(retryCount, ex, out var delay))
+                        throw;
+                    Retrying?.Invoke(this, new RetryingEventArgs(retryCount + 1, delay, ex));
+                    if (delay > TimeSpan.Zero)
+                        await Task.Delay(delay);
                 }
             }
         }
