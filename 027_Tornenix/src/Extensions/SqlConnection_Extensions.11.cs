@@ -13,6 +13,11 @@ namespace Tornenix.Extensions {
     /// timeout and token they supply. An omitted transaction or timeout becomes null, and an
     /// omitted token becomes default, which can never be cancelled.
     /// </summary>
+    public static List<T> ExecSpScalarList<T>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms) => conn.execSpScalarList<T>(procedure, null, null, sqlParms);
+    public static List<T> ExecSpScalarList<T>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms) => conn.execSpScalarList<T>(procedure, null, commandTimeout, sqlParms);
+    public static Task<List<T>> ExecSpScalarListAsync<T>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms) => execSpScalarListAsync<T>(conn, procedure, null, null, default, sqlParms);
+    public static Task<List<T>> ExecSpScalarListAsync<T>(this SqlConnection conn, string procedure, CancellationToken cancellationToken, params SqlParameter[] sqlParms) => execSpScalarListAsync<T>(conn, procedure, null, null, cancellationToken, sqlParms);
+    public static Task<List<T>> ExecSpScalarListAsync<T>(this SqlConnection conn, string procedure, int commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) => execSpScalarListAsync<T>(conn, procedure, null, commandTimeout, cancellationToken, sqlParms);
     public static Task<List<T>> ExecSpScalarListAsync<T>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms) => execSpScalarListAsync<T>(conn, procedure, transaction, null, default, sqlParms);
     public static Task<List<T>> ExecSpScalarListAsync<T>(this SqlConnection conn, string procedure, int commandTimeout, params SqlParameter[] sqlParms) => execSpScalarListAsync<T>(conn, procedure, null, commandTimeout, default, sqlParms);
     public static Task<List<T>> ExecSpScalarListAsync<T>(this SqlConnection conn, string procedure, SqlTransaction transaction, int commandTimeout, params SqlParameter[] sqlParms) => execSpScalarListAsync<T>(conn, procedure, transaction, commandTimeout, default, sqlParms);

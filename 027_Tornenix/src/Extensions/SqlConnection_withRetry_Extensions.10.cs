@@ -179,7 +179,7 @@ namespace Tornenix.Extensions
 
               return 
                   RetryManager.SqlPolicy.ExecuteAction(() => 
-                      ExecSpScalarListWithRetry<T>(conn, procedure, sqlParms));
+                      conn.ExecSpScalarList<T>(procedure, sqlParms));
           }
           
           /// <summary>
@@ -191,7 +191,7 @@ namespace Tornenix.Extensions
 
               return 
                   RetryManager.SqlPolicy.ExecuteAction(() => 
-                      ExecSpScalarListWithRetry<T>(conn, procedure, commandTimeout, sqlParms));
+                      conn.ExecSpScalarList<T>(procedure, commandTimeout, sqlParms));
           }
           
           /// <summary>
@@ -204,7 +204,7 @@ namespace Tornenix.Extensions
 
               return 
                   RetryManager.SqlPolicy.ExecuteAction(() => 
-                      ExecSpScalarListWithRetryAsync<T>(conn, procedure, sqlParms));
+                      conn.ExecSpScalarListAsync<T>(procedure, sqlParms));
           }
           
           /// <summary>
@@ -217,7 +217,7 @@ namespace Tornenix.Extensions
 
               return 
                   RetryManager.SqlPolicy.ExecuteAction(() => 
-                      ExecSpScalarListWithRetryAsync<T>(conn, procedure, cancellationToken, sqlParms));
+                      conn.ExecSpScalarListAsync<T>(procedure, cancellationToken, sqlParms));
           }
           
           /// <summary>
@@ -230,7 +230,7 @@ namespace Tornenix.Extensions
 
               return 
                   RetryManager.SqlPolicy.ExecuteAction(() => 
-                      ExecSpScalarListWithRetryAsync<T>(conn, procedure, commandTimeout, sqlParms));
+                      conn.ExecSpScalarListAsync<T>(procedure, commandTimeout, sqlParms));
           }
           
           /// <summary>
@@ -243,7 +243,7 @@ namespace Tornenix.Extensions
 
               return 
                   RetryManager.SqlPolicy.ExecuteAction(() => 
-                      ExecSpScalarListWithRetryAsync<T>(conn, procedure, commandTimeout, cancellationToken, sqlParms));
+                      conn.ExecSpScalarListAsync<T>(procedure, commandTimeout, cancellationToken, sqlParms));
           }
 
 
