@@ -110,7 +110,7 @@ namespace Tornenix.Extensions.TSqlCodeGeneration
                 long autoIncrementSeed, long autoIncrementStep)
             {
                 SqlDbType sqlDbType = toSqlDbType(type);
-                string definition = columnName + " " + sqlDbType.ToString() + sizeDefinition(sqlDbType, maxLength);
+                string definition = "[" + escapeBrackets(columnName) + "] " + sqlDbType.ToString() + sizeDefinition(sqlDbType, maxLength);
                 // For example, seed 1 and step 1 give " IDENTITY(1,1)".
                 if (autoIncrement)
                     definition += string.Format(" IDENTITY({0},{1})", autoIncrementSeed, autoIncrementStep);
@@ -216,9 +216,14 @@ namespace Tornenix.Extensions.TSqlCodeGeneration
                 sb.AppendLine();
                 // No column list is given, so values must follow colInfos order, which is also the
                 // order of the declared columns.
+                int insertStart = sb.Length;
                 sb.Append("Insert Into @" + tableName + " Values");
+                int rowsStart = sb.Length;
                 foreach (T obj in dataList)
                     sb.Append("\n\t(" + IEnumerable_Extensions.Aggregate(colInfos.Select(ci => ci.ToTSqlLiteral(obj)), ',') + "),");
+                // With no rows the insert statement is left out.
+                if (sb.Length == rowsStart)
+                    return sb.Remove(insertStart, sb.Length - insertStart).ToString();
                 // Removes the comma after the last row.
                 sb.Length -= 1;
                 return sb.AppendLine(";").ToString();
