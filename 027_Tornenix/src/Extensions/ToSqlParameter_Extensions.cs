@@ -80,13 +80,13 @@ namespace Tornenix.Extensions
             return p;
         }
         /// <summary>
-        /// The size overload is shared by the string and byte[] conversions. A negative size fails
+        /// The size overload is shared by the string and byte[] conversions. A size below -1 fails
         /// the Ensure check, while any size above 4000 is stored as -1.
         /// </summary>
         private static SqlParameter parameterFactory(string parameterName, object value, int size, ParameterDirection pd = ParameterDirection.Input)
         {
             parameterName = checkAndFixParameterName(parameterName);
-            Ensure.True(size >= 0, null, "size >= 0");
+            Ensure.True(size >= -1, null, "size >= -1");
             SqlParameter p = parameterFactory(parameterName, value, pd);
             // Example: size 50 stays 50, size 4000 stays 4000, size 4001 becomes -1. A size of 0
             // is passed through unchanged.
@@ -223,7 +223,14 @@ namespace Tornenix.Extensions
         /// Trasforms a System.Decimal into a new SqlParameter if user not specify precision and scale.
         /// To support numbers with decimal digits, precision and scale are calculated again of this factory.
         public static SqlParameter ToSqlParameter(this decimal value, [CallerArgumentExpression("value")] string? parameterName = null, ParameterDirection pd = ParameterDirection.Input)
-        { return parameterFactory(parameterName, value, 18, value.GetScale(), pd); }
+        { return parameterFactory(parameterName, value, decimalPrecision(value, value.GetScale()), value.GetScale(), pd); }
+
+        private static byte decimalPrecision(decimal value, byte scale)
+        {
+            int intDigits = 0;
+            for (decimal i = Math.Truncate(Math.Abs(value)); i >= 1; i = Math.Truncate(i / 10)) intDigits++;
+            return (byte)Math.Max(18, intDigits + scale);
+        }
 
         /// <summary>
         /// The caller's precision and scale are applied to the parameter exactly as given, with no
@@ -237,7 +244,7 @@ namespace Tornenix.Extensions
         /// Trasfroms a System.Decimal into a new SqlParameter if user not specify precision and scale.
         /// To support numbers with decimal digits, precision and scale are calculated again of this factory.
         public static SqlParameter ToSqlParameter(this decimal? value, [CallerArgumentExpression("value")] string? parameterName = null, ParameterDirection pd = ParameterDirection.Input)
-        { return parameterFactory(parameterName, value, 18, value?.GetScale() ?? 0, pd); }
+        { return parameterFactory(parameterName, value, decimalPrecision(value ?? 0, value?.GetScale() ?? 0), value?.GetScale() ?? 0, pd); }
 
 
         /// <summary>
