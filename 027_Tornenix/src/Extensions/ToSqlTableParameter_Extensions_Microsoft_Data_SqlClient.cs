@@ -277,17 +277,17 @@ namespace Tornenix.Extensions
          }
 
          /// <summary>
-         /// SqlDbType.Char with no length gives one character per row, matching the CHAR column of
+         /// SqlDbType.Char with a length of 1 gives one character per row, matching the CHAR column of
          /// tvp_char.
          /// </summary>
          public static SqlDataRecord OneColumn(char? value)
          {
-            var result = new SqlDataRecord(new SqlMetaData("Column1", SqlDbType.Char));
+            var result = new SqlDataRecord(new SqlMetaData("Column1", SqlDbType.Char, 1));
 
             if (!value.HasValue)
                result.SetDBNull(ordinal: 0);
             else
-               result.SetChar(ordinal: 0, value: value.Value);
+               result.SetString(ordinal: 0, value: value.Value.ToString());
 
             return result;
          }
