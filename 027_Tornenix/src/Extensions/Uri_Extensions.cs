@@ -18,8 +18,8 @@ namespace Tornenix.Extensions
 			else
 			{
 				int idx = userInfo.IndexOf(':');
-				string user = idx < 0 ? userInfo : userInfo.Substring(0, idx);
-				string? pwd = idx < 0 ? null : userInfo.Substring(idx + 1, userInfo.Length - (idx + 1));
+				string user = Uri.UnescapeDataString(idx < 0 ? userInfo : userInfo.Substring(0, idx));
+				string? pwd = idx < 0 ? null : Uri.UnescapeDataString(userInfo.Substring(idx + 1, userInfo.Length - (idx + 1)));
 				// The default port is dropped only for http 80 and https 443; any other scheme
 				// always keeps its port, e.g. ftp on 21 gives ":21".
 				string portString = (uri.Scheme == "http" && uri.Port == 80) ? String.Empty : (uri.Scheme == "https" && uri.Port == 443) ? String.Empty : $":{uri.Port}";
