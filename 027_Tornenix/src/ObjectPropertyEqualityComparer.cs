@@ -28,7 +28,7 @@ public class ObjectPropertyEqualityComparer
 
 		// Keys are compared with their own Equals, so two distinct objects with equal keys count
 		// as equal.
-		return keySelector(x).Equals(keySelector(y));
+		return EqualityComparer<TKeySelector>.Default.Equals(keySelector(x), keySelector(y));
 	}
 
 	public int GetHashCode(TObject x) {
