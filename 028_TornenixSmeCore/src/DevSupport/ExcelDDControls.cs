@@ -91,6 +91,10 @@ namespace Tornenix.Sme.Core.DevSupport
                     if (!string.IsNullOrWhiteSpace(controlName))
                     {
                         var ctrl = CtrlDefs.FirstOrDefault(c => c.Class == controlName);
+                        if (ctrl == null)
+                        {
+                            continue;
+                        }
 
                         // Any non-blank cell marks that column's class as containable, whatever
                         // the cell says.
