@@ -46,7 +46,7 @@ namespace Tornenix.Sme.Core.ExcelUtilities
                 }
             }
 
-            return stream;
+            return new MemoryStream(stream.ToArray());
         }
     }
 }
