@@ -80,11 +80,17 @@ namespace Tornenix.Sme.Core.Extensions
 
             // When this call opened the connection it cannot close it before the reader is
             // consumed, so CloseConnection hands closing over to the reader's Dispose.
-            if (cmd.Connection.OpenIfClosed())
+            var closeConnOnError = cmd.Connection.OpenIfClosed();
+            if (closeConnOnError)
                 behavior |= CommandBehavior.CloseConnection;
 
             IDataReader reader;
             try { reader = cmd.ExecuteReader(behavior); }
+            catch
+            {
+                if (closeConnOnError) cmd.Connection.Close();
+                throw;
+            }
             finally { cmd.Parameters.Clear(); }
 
             return reader;
