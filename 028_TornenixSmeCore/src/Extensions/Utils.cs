@@ -11,8 +11,8 @@ namespace Tornenix.Sme.Core.Extensions {
       var cloned = (default(T) != null) ? default(T) : new T();
 
       // Only properties marked with ColumnAttribute are copied as a shallow copy, taken from the
-      // runtime type; entity must not be null.
-      foreach (var p in from p in entity.GetType().GetProperties() where p.AttributeExists<System.Data.Linq.Mapping.ColumnAttribute>() select p)
+      // declared type T; entity must not be null.
+      foreach (var p in from p in typeof(T).GetProperties() where p.AttributeExists<System.Data.Linq.Mapping.ColumnAttribute>() select p)
         p.SetValue(cloned, p.GetValue(entity, null), null);
 
       return cloned;
