@@ -30,10 +30,10 @@ namespace Tornenix.Sme.Core.Extensions {
       return bp.HasValue ? !bp : default(bool?);
     }
     /// <summary>
-    /// Any null operand gives null here, even when the other operand is false.
+    /// A false operand gives false even when the other is null; otherwise any null operand gives null.
     /// </summary>
     public static bool? AND(bool? b1, bool? b2) {
-      return (((b1.HasValue == false) || (b2.HasValue == false)) ? default(bool?) : (b1.Value && b2.Value));
+      return (b1 == false || b2 == false) ? false : (((b1.HasValue == false) || (b2.HasValue == false)) ? default(bool?) : (b1.Value && b2.Value));
     }
     public static bool? OR(bool? b1, bool? b2) {
       // True if either side is true, even when the other is null; false only when both are known
@@ -232,7 +232,7 @@ namespace Tornenix.Sme.Core.Extensions {
     /// '[' and ']' are not escaped, so SQL character classes such as [a-c] pass through as regex
     /// classes.
     /// </summary>
-    readonly static Regex EscapeRegexChars = new Regex(@"\.|\$|\^|\(|\||\)|\*|\+|\?|\\");
+    readonly static Regex EscapeRegexChars = new Regex(@"\.|\$|(?<!\[)\^|\(|\||\)|\*|\+|\?|\\");
 
     // See http://msdn.microsoft.com/en-us/library/ms179859.aspx
     public static bool? Like(string str, string pattern) {
@@ -265,7 +265,7 @@ namespace Tornenix.Sme.Core.Extensions {
       pattern = EscapeRegexChars.Replace(pattern, (c) => @"\" + c);
 
       // Unlike Like, the pattern is not anchored, so this finds the first match anywhere.
-      string regexpPattern = pattern.Replace('_', '.').Replace("%", ".*");
+      string regexpPattern = pattern.TrimStart('%').Replace('_', '.').Replace("%", ".*");
       var r = new Regex(regexpPattern, RegexOptions.Singleline).Match(str);
       // 0 means no match, as in SQL.
       if (r.Success == false)
@@ -353,9 +353,9 @@ namespace Tornenix.Sme.Core.Extensions {
         case "day":
         case "dd":
         case "d":
-          // Whole elapsed days, truncated toward zero, so the time of day matters: 23:00 to 01:00
-          // the next day gives 0.
-          return (int)(enddate.Value - startDate.Value).TotalDays;
+          // Counts midnight boundaries crossed, so the time of day does not matter: 23:00 to 01:00
+          // the next day gives 1.
+          return (int)(enddate.Value.Date - startDate.Value.Date).TotalDays;
         default:
           throw new Exception("SqlFunctions.DateDiff() part not supported");
       }
