@@ -201,7 +201,7 @@ namespace Tornenix.Sme.Core
             // The regex must end on the opening bracket, since MatchBrackets throws on any other
             // char.
             var bracketsTxt = MatchBrackets(txtMatch.LastIndex, true);
-            if (bracketsTxt.LastIndex > lastIndex) return null;
+            if (bracketsTxt == null || bracketsTxt.LastIndex > lastIndex) return null;
             // bracketsTxt excludes the brackets, so +2 covers the inclusive end and the closing
             // bracket. For "f(x)" with match "f(": 2 - 0 + 2 = 4, giving "f(x)".
             var txt = new TextFragment(this, txtMatch.Index, bracketsTxt.LastIndex - txtMatch.Index + 2);
