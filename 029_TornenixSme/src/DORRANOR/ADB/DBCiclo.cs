@@ -74,8 +74,8 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 
 	[OnSerializing]
 	public void OnJsonSerializing(StreamingContext context) {
-		// This changes the entity itself, not only the output. A null FineValidita becomes
-		// default(DateTime) and stays that way after serialization.
+		// This changes the entity itself, not only the output. A null FineValidita goes out as
+		// default(DateTime); OnJsonSerialized and OnJsonDeserialized map it back to null.
 		this._Descrizione = this._Descrizione.NullSafeTrimEnd() ?? string.Empty;
 		this._FineValidita = this._FineValidita ?? default(System.DateTime);
 		this._NoteDBCiclo = this._NoteDBCiclo.NullSafeTrimEnd() ?? string.Empty;
@@ -83,6 +83,7 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 	
 	[OnSerialized]
 	public void OnJsonSerialized(StreamingContext context) {
+		if (this._FineValidita == default(System.DateTime)) this._FineValidita = null;
 	}
 
 	[OnDeserializing]
@@ -98,6 +99,7 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 		if ((this._NoteDBCiclo == string.Empty)) {
 			this._NoteDBCiclo = null;
 		}
+		if (this._FineValidita == default(System.DateTime)) this._FineValidita = null;
 	}
 
 	#endregion
