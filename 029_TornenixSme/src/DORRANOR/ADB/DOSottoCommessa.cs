@@ -148,8 +148,8 @@ namespace Tornenix.Sme.QDM.ADB
             _Cd_DOSottoCommessa = _Cd_DOSottoCommessa.NullSafeTrimEnd() ?? string.Empty;
             _Cd_CF = _Cd_CF ?? string.Empty;
             _Cd_DOCommessaStato = _Cd_DOCommessaStato ?? string.Empty;
-            // A null date goes out as DateTime.MinValue. OnJsonDeserialized does not map it back,
-            // so after a round trip the date holds DateTime.MinValue rather than null.
+            // A null date goes out as DateTime.MinValue. OnJsonSerialized and OnJsonDeserialized
+            // map it back to null.
             _DataFinePresunta = _DataFinePresunta ?? default(DateTime);
             _DataFineReale = _DataFineReale ?? default(DateTime);
             _DataInizio = _DataInizio ?? default(DateTime);
@@ -167,6 +167,12 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context) 
         {
+            if (_DataFinePresunta == default(DateTime))
+                _DataFinePresunta = null;
+            if (_DataFineReale == default(DateTime))
+                _DataFineReale = null;
+            if (_DataInizio == default(DateTime))
+                _DataInizio = null;
         }
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context) 
@@ -193,6 +199,12 @@ namespace Tornenix.Sme.QDM.ADB
                 _DescrizioneBreve = null;
             if (_NoteDOSottoCommessa == string.Empty)
                 _NoteDOSottoCommessa = null;
+            if (_DataFinePresunta == default(DateTime))
+                _DataFinePresunta = null;
+            if (_DataFineReale == default(DateTime))
+                _DataFineReale = null;
+            if (_DataInizio == default(DateTime))
+                _DataInizio = null;
         }
         // REM </serialize>
 
