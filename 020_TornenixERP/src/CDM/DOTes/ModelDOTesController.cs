@@ -193,7 +193,7 @@ namespace Tornenix.ERP.CDM.DOTes
             // year as the reference date; entries with no reference date give no year and are not
             // matched.
             var res = DC.Current.CGMovT.Where(w => w.Cd_CF == cdCF && w.NumRif == numRif && w.TipoMovimento == "A"
-            && w.DtRif.Value.Year == dotesDataDocRif.Year && (w.Id_DOTes != null || w.Id_DOTes != idDoTes))
+            && w.DtRif.Value.Year == dotesDataDocRif.Year && (w.Id_DOTes == null || w.Id_DOTes != idDoTes))
                 .Select(s => s.Id_CGMovT).Any();
 
             return Ok(res);
