@@ -86,9 +86,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
 									cmd.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = (object)dmsDocument.EntityId ?? DBNull.Value;
 									cmd.Parameters.Add(new SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = (object)dmsDocument.EntityTable ?? DBNull.Value;
 									// Only the description falls back to an empty string. The
-									// other string fields are passed as given, and a null value
-									// there makes ExecuteNonQuery throw, so the call ends in
-									// BadRequest.
+									// other string fields pass a null value on as a database null.
 									cmd.Parameters.Add(new SqlParameter("@EntityDescription", System.Data.SqlDbType.VarChar)).Value = dmsDocument.EntityDescription ?? "";
 									cmd.Parameters.Add(new SqlParameter("@Id_DmsClass1", System.Data.SqlDbType.Int)).Value = dmsDocument.Id_DmsClass1;
 									cmd.Parameters.Add(new SqlParameter("@Id_DmsClass2", System.Data.SqlDbType.Int)).Value = dmsDocument.Id_DmsClass2;
