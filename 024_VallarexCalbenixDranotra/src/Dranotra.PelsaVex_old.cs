@@ -53,7 +53,7 @@ string  FileExt = Path.GetExtension(httpAppl.Request.AppRelativeCurrentExecution
 if(!FileExt.IsIn(".aspx", ".cshtml")) return;
 if(httpAppl.Request.AppRelativeCurrentExecutionFilePath.StartsWith("~/Sys/", StringComparison.InvariantCultureIgnoreCase)) return;
 
-bool    isIIS       = !httpAppl.Request.ServerVariables["SERVER_SOFTWARE"].StartsWith("Microsoft-IIS", StringComparison.OrdinalIgnoreCase);
+bool    isIIS       = httpAppl.Request.ServerVariables["SERVER_SOFTWARE"].StartsWith("Microsoft-IIS", StringComparison.OrdinalIgnoreCase);
 DranotraUserBase_old	dranotraUser	= (DranotraUserBase_old)session[DranotraSessName.User];
 
 // REM  Check for dranotraLogonHeader in InvokeTba Context or DranotraLogon Mode (as AppLogonPacket) REM 
@@ -291,7 +291,8 @@ if(!dranotraUser.IsAuthenticated()) {
 		string	windowsPswd         = string.Empty;
 		authorization.SplitTo(':', out windowsLogin, out windowsPswd);
 		LdapAuth_old	ldapAuth	= new LdapAuth_old();
-		if(!ldapAuth.validateLdapIdentity((windowsLogin.Split('\\'))[0], (windowsLogin.Split('\\'))[1], windowsPswd)) {
+		string[]	loginParts	= windowsLogin.Split('\\');
+		if(loginParts.Length < 2 || !ldapAuth.validateLdapIdentity(loginParts[0], loginParts[1], windowsPswd)) {
 			httpAppl.Response.StatusCode = 401;
 			DranotraResponse_old.End();
 			return;
