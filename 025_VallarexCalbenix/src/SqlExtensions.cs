@@ -185,6 +185,11 @@ namespace Vallarex.Calbenix
                 if (wasClosed) cmd.Connection.Close();
                 throw new Exception(formatSqlServerError(e));
             }
+            catch
+            {
+                if (wasClosed) cmd.Connection.Close();
+                throw;
+            }
             finally
             {
                 // pulisce il command dai parametri
