@@ -171,7 +171,8 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// This rewrites the entity's own fields. After serializing, the nullable strings hold
 			// empty strings, both dates hold DateTime.MinValue and Id_CGMovT holds 0 where they
-			// were null. OnJsonDeserialized turns the empty strings and the 0 back into null.
+			// were null. OnJsonDeserialized turns the empty strings, the dates and the 0 back into
+			// null; OnJsonSerialized turns the dates back at once.
 			_Add_Cd_Abicab = ExtMth_String.NullSafeTrimEnd(_Add_Cd_Abicab) ?? String.Empty;
 			_Add_Cin_It = ExtMth_String.NullSafeTrimEnd(_Add_Cin_It) ?? String.Empty;
 			_Add_ContoCorrente = ExtMth_String.NullSafeTrimEnd(_Add_ContoCorrente) ?? String.Empty;
@@ -190,7 +191,12 @@ namespace Tornenix.Sme.QDM.ADB
         // Viene chiamata DOPO che l'oggetto è stato serializzato in Json.
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
-		{}
+		{
+			if (_DataCompetenza == default(DateTime))
+				_DataCompetenza = null;
+			if (_DataVersamento == default(DateTime))
+				_DataVersamento = null;
+		}
 
 		// Viene chiamata PRIMA che l'oggetto venga de-serializzato in Json.
         [OnDeserializing]
@@ -223,6 +229,10 @@ namespace Tornenix.Sme.QDM.ADB
 				_Cd_CGConto_Banca = null;
 			if (_CodiceFiscaleErede == String.Empty)
 				_CodiceFiscaleErede = null;
+			if (_DataCompetenza == default(DateTime))
+				_DataCompetenza = null;
+			if (_DataVersamento == default(DateTime))
+				_DataVersamento = null;
 			// 0 is read back as no ledger entry, matching the 0 that OnJsonSerializing writes for
 			// null.
 			if (_Id_CGMovT == 0)
