@@ -15,8 +15,8 @@ namespace Tornenix.ERP
         public IHttpActionResult contatti(String Cd_Agente = null)
         {
             // Own-count branch applies only when the caller has the agent web role and passes its
-            // own operator id; any other non-empty code, including an agent asking for someone
-            // else's, falls through to the per-agent branch below.
+            // own operator id; an agent asking for someone else's gets Unauthorized, and any other
+            // non-empty code falls through to the per-agent branch below.
             if (!Cd_Agente.IsNullOrEmpty())
                 if (GS.User.WebRole == WebRole.Agente && Cd_Agente != null)
                     if (GS.User.IdOperatore.ToString() == Cd_Agente)
@@ -43,6 +43,7 @@ namespace Tornenix.ERP
                             Partial = cCTmp
                         });
                     }
+                    else return Unauthorized();
 
             if (Cd_Agente.IsNullOrEmpty())
             {

@@ -242,6 +242,7 @@ namespace Tornenix.ERP.CDM.CF
 
         protected override void SubmitChanges(DC rwDc, SaveCtx saveCtx)
         {
+            string dmsError = "";
             try
             {
                 rwDc.TransactionBegin();
@@ -327,8 +328,10 @@ namespace Tornenix.ERP.CDM.CF
                         // Each buffered attachment is written by InsertRecordInDms2 on its own
                         // connection and its own read-write DC. It is not part of the transaction
                         // that rwDc began just before. A failure there comes back as a returned
-                        // message, and this loop discards that message, so the save still goes on.
-                        Model.InsertRecordInDms2(DMSRecord.Content.ToArray(), DMSRecord.FileName, DMSRecord.FileSize, (string)DMSRecord.EntityId, (string)DMSRecord.MasterEntityId, DMSRecord.EntityTable, DMSRecord.MasterEntityTable, DMSRecord.EntityDescription, DMSRecord.Id_DmsClass1, DMSRecord.Id_DmsClass2, DMSRecord.DmsClass3, DMSRecord.Cd_DmsType, DMSRecord.Tipo, DMSRecord.LinkedToFS, DMSRecord.Ciphered, DMSRecord.Descrizione, DMSRecord.ComputerName, DMSRecord.DocumentDate, DMSRecord.Tag, DMSRecord.ARK_State);
+                        // message, which is kept and reported once the save ends.
+                        string dmsErr = Model.InsertRecordInDms2(DMSRecord.Content.ToArray(), DMSRecord.FileName, DMSRecord.FileSize, (string)DMSRecord.EntityId, (string)DMSRecord.MasterEntityId, DMSRecord.EntityTable, DMSRecord.MasterEntityTable, DMSRecord.EntityDescription, DMSRecord.Id_DmsClass1, DMSRecord.Id_DmsClass2, DMSRecord.DmsClass3, DMSRecord.Cd_DmsType, DMSRecord.Tipo, DMSRecord.LinkedToFS, DMSRecord.Ciphered, DMSRecord.Descrizione, DMSRecord.ComputerName, DMSRecord.DocumentDate, DMSRecord.Tag, DMSRecord.ARK_State);
+                        if (dmsError == "" && !string.IsNullOrEmpty(dmsErr))
+                            dmsError = dmsErr;
                     }
                 }
 
@@ -538,6 +541,8 @@ namespace Tornenix.ERP.CDM.CF
                 if (rwDc.Transaction != null) rwDc.TransactionRollback();
                 throw;
             }
+            if (!string.IsNullOrEmpty(dmsError))
+                throw new Exception(dmsError);
         }
     }
 }
