@@ -424,8 +424,8 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary>
         /// Runs before JSON output and replaces each nullable value with a placeholder: an empty
         /// string, 0, default(DateTime), an empty "rows" element or an 8-byte Ts. The entity itself
-        /// is changed, and OnJsonSerialized restores nothing, so the instance keeps these
-        /// placeholders after it has been serialized.
+        /// is changed, and OnJsonSerialized restores only the dates, so the instance keeps the
+        /// other placeholders after it has been serialized.
         /// </summary>
         [global::System.Runtime.Serialization.OnSerializing]
         public void OnJsonSerializing(global::System.Runtime.Serialization.StreamingContext context)
@@ -520,6 +520,11 @@ namespace Tornenix.Sme.QDM.ADB
         [global::System.Runtime.Serialization.OnSerialized]
         public void OnJsonSerialized(global::System.Runtime.Serialization.StreamingContext context)
         {
+			if (this._DataFattura == default(DateTime)) this._DataFattura = null;
+			if (this._DataPagamento == default(DateTime)) this._DataPagamento = null;
+			if (this._DataRivalutazione == default(DateTime)) this._DataRivalutazione = null;
+			if (this._DataUltimoSollecito == default(DateTime)) this._DataUltimoSollecito = null;
+			if (this._DataValuta == default(DateTime)) this._DataValuta = null;
         }
 
 
@@ -565,9 +570,9 @@ namespace Tornenix.Sme.QDM.ADB
 
 			// Placeholder values are mapped back to null. An empty string, an id of 0, a
 			// CambioStorico of 0 and a PartAnno of 0 all come back as null, so a real 0 or ""
-			// cannot be told apart from a missing value after a round trip. Dates, NoteXML,
-			// Provvisorio, RiemessaSuInsoluto and Ts are not mapped back and keep whatever the
-			// JSON carried.
+			// cannot be told apart from a missing value after a round trip. Dates of
+			// default(DateTime) come back as null too. NoteXML, Provvisorio, RiemessaSuInsoluto and
+			// Ts are not mapped back and keep whatever the JSON carried.
 			if (this._BicCode == string.Empty) this._BicCode = null;
 
 			if (this._CambioStorico == 0) this._CambioStorico = null;
@@ -629,6 +634,11 @@ namespace Tornenix.Sme.QDM.ADB
 			if (this._TipoLink == string.Empty) this._TipoLink = null;
 
 			if (this._Traente == string.Empty) this._Traente = null;
+			if (this._DataFattura == default(DateTime)) this._DataFattura = null;
+			if (this._DataPagamento == default(DateTime)) this._DataPagamento = null;
+			if (this._DataRivalutazione == default(DateTime)) this._DataRivalutazione = null;
+			if (this._DataUltimoSollecito == default(DateTime)) this._DataUltimoSollecito = null;
+			if (this._DataValuta == default(DateTime)) this._DataValuta = null;
         }
 
 #endregion

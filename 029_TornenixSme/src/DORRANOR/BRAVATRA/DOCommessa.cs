@@ -146,7 +146,8 @@ namespace Tornenix.Sme.QDM.ADB
         this._Cd_CF = this._Cd_CF ?? String.Empty;
         this._Cd_DOCommessaStato = this._Cd_DOCommessaStato ?? String.Empty;
         // A null date becomes default(DateTime), which is 0001-01-01. This is outside the
-        // smalldatetime range of these columns.
+        // smalldatetime range of these columns: OnJsonSerialized and OnJsonDeserialized map it
+        // back to null.
         this._DataFinePresunta = this._DataFinePresunta ?? default(DateTime);
         this._DataFineReale = this._DataFineReale ?? default(DateTime);
         this._DataInizio = this._DataInizio ?? default(DateTime);
@@ -163,6 +164,9 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+        if (this._DataFinePresunta == default(DateTime)) this._DataFinePresunta = null;
+        if (this._DataFineReale == default(DateTime)) this._DataFineReale = null;
+        if (this._DataInizio == default(DateTime)) this._DataInizio = null;
         }
 
         [OnDeserializing]
@@ -171,8 +175,8 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         /// <summary>
-        /// Only the four strings below are turned back from "" to null. The placeholder dates, the
-        /// "rows" element and the zeroed Ts are kept as they arrive.
+        /// Only the four strings below are turned back from "" to null, and the placeholder dates
+        /// to null. The "rows" element and the zeroed Ts are kept as they arrive.
         /// </summary>
         [OnDeserialized]
         public void OnJsonDeserialized(StreamingContext context)
@@ -189,6 +193,9 @@ namespace Tornenix.Sme.QDM.ADB
         if (_Cd_DOCommessaStato == string.Empty) this._Cd_DOCommessaStato = null;
         if (_DescrizioneBreve == string.Empty) this._DescrizioneBreve = null;
         if (_NoteDOCommessa == string.Empty) this._NoteDOCommessa = null;
+        if (this._DataFinePresunta == default(DateTime)) this._DataFinePresunta = null;
+        if (this._DataFineReale == default(DateTime)) this._DataFineReale = null;
+        if (this._DataInizio == default(DateTime)) this._DataInizio = null;
         }
 
         #endregion

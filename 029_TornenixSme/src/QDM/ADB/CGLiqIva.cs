@@ -305,8 +305,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Json.NET calls this before writing the object. Each nullable member is replaced with an
 		/// empty string, 0 or default(DateTime), so the payload carries no nulls. The fields of
-		/// this live instance are overwritten, not a copy, and they keep those values after
-		/// serialization ends. The writes go straight to the fields, so no change events fire and
+		/// this live instance are overwritten, not a copy, and all but Vers_Data keep those values
+		/// after serialization ends. The writes go straight to the fields, so no change events fire and
 		/// the Cd_CGLiq foreign-key guard in its setter is not run.
 		/// </summary>
 		[OnSerializing]
@@ -327,6 +327,7 @@ namespace Tornenix.Sme.QDM.ADB {
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context) {
             
+            if (_Vers_Data == default(DateTime)) _Vers_Data = null;
         }
 
         [OnDeserializing]
@@ -352,6 +353,7 @@ namespace Tornenix.Sme.QDM.ADB {
             _Prorata_Perc = _Prorata_Perc == 0 ? null : _Prorata_Perc;
             _Vers_Descrizione = _Vers_Descrizione == string.Empty ? null : _Vers_Descrizione;
             _Vers_Estremi = _Vers_Estremi == string.Empty ? null : _Vers_Estremi;
+            if (_Vers_Data == default(DateTime)) _Vers_Data = null;
         }
 
         /// <summary>

@@ -184,8 +184,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Runs before JSON output and changes this instance, not a copy. Null strings become empty
 		/// strings, null ids become 0 and null dates become DateTime.MinValue. Listed text fields
-		/// are trimmed before the null check. After serializing, the entity holds these values
-		/// until deserialization or a setter replaces them.
+		/// are trimmed before the null check. After serializing, the entity holds these values, but
+		/// for the dates, until deserialization or a setter replaces them.
 		/// </summary>
 		[OnSerializing
 		]public void OnJsonSerializing(StreamingContext context) {
@@ -217,6 +217,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		[OnSerialized
 		]
 		public void OnJsonSerialized(StreamingContext context) {
+			if (this._DataFattura == default(DateTime)) this._DataFattura = null;
+			if (this._DataNascita == default(DateTime)) this._DataNascita = null;
 		}
 		
 		[OnDeserializing
@@ -264,6 +266,8 @@ namespace Tornenix.Sme.QDM.ADB {
 			if (((_RagioneSociale == String.Empty	))) { this._RagioneSociale = null; }
 			if (((_VarImporto == String.Empty	))) { this._VarImporto = null; }
 			if (((_VarImposta == String.Empty	))) { this._VarImposta = null; }
+			if (this._DataFattura == default(DateTime)) this._DataFattura = null;
+			if (this._DataNascita == default(DateTime)) this._DataNascita = null;
 		}
 		#endregion
 		/// <summary>

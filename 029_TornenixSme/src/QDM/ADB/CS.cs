@@ -237,8 +237,8 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>
 		/// Before JSON output, every nullable text field gets a non-null value, so the JSON carries
 		/// strings instead of nulls; OnJsonDeserialized maps the empty ones back. These writes go
-		/// straight to the fields, so no change events fire. OnJsonSerialized does nothing, so the
-		/// entity keeps these values after serializing.
+		/// straight to the fields, so no change events fire. OnJsonSerialized turns only the dates
+		/// back to null, so the entity keeps the other values after serializing.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -277,6 +277,9 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if (this._DataInizioAmmortamento == default(DateTime)) this._DataInizioAmmortamento = null;
+			if (this._S_DataRif_A == default(DateTime)) this._S_DataRif_A = null;
+			if (this._S_DataRif_V == default(DateTime)) this._S_DataRif_V = null;
 		}
 
 		[OnDeserializing]
@@ -326,6 +329,9 @@ namespace Tornenix.Sme.QDM.ADB
 			if (_S_NumProt == string.Empty) _S_NumProt = null;
 			if (_S_NumRif_A == string.Empty) _S_NumRif_A = null;
 			if (_S_NumRif_V == string.Empty) _S_NumRif_V = null;
+			if (this._DataInizioAmmortamento == default(DateTime)) this._DataInizioAmmortamento = null;
+			if (this._S_DataRif_A == default(DateTime)) this._S_DataRif_A = null;
+			if (this._S_DataRif_V == default(DateTime)) this._S_DataRif_V = null;
 		}
 
 		#region PrimaryKey

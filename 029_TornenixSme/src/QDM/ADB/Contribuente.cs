@@ -173,6 +173,8 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if (this._F_DataNascita == default(System.DateTime)) this._F_DataNascita = null;
+			if (this._VF_DataNascita == default(System.DateTime)) this._VF_DataNascita = null;
 		}
 
 		[OnDeserializing]
@@ -183,8 +185,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>
 		/// This reverses the write side in two steps: NullSafeTrimEnd first, then "" back to null.
 		/// Anything the trim reduces to "" therefore also ends up null, which would not happen with
-		/// the steps swapped. Dates are not restored, so one sent as DateTime.MinValue stays that
-		/// value.
+		/// the steps swapped. A date sent as DateTime.MinValue goes back to null too.
 		/// </summary>
 		[OnDeserialized]
 		public void OnJsonDeserialized(StreamingContext context)
@@ -258,6 +259,8 @@ namespace Tornenix.Sme.QDM.ADB
 			if(_VF_Nome == string.Empty) { _VF_Nome = null; }
 			if(_VF_Sesso == string.Empty) { _VF_Sesso = null; }
 			if(_VF_Telefono == string.Empty) { _VF_Telefono = null; }
+			if (this._F_DataNascita == default(System.DateTime)) this._F_DataNascita = null;
+			if (this._VF_DataNascita == default(System.DateTime)) this._VF_DataNascita = null;
 		}
 
 		/// <summary>

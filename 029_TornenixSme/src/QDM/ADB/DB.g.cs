@@ -91,6 +91,7 @@ namespace Tornenix.Sme.QDM.ADB
     [OnSerialized]
     public void OnJsonSerialized(StreamingContext context)
     {
+      if (this._FineValidita == default(DateTime)) { this._FineValidita = null; }
     }
 
     [OnDeserializing]
@@ -104,6 +105,7 @@ namespace Tornenix.Sme.QDM.ADB
       this._NoteDB = this._NoteDB.NullSafeTrimEnd();
       if (this._NoteDB == string.Empty) { this._NoteDB = null; }
       #endregion
+      if (this._FineValidita == default(DateTime)) { this._FineValidita = null; }
     }
     #endregion
     #region PrimaryKey

@@ -153,7 +153,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public void OnJsonSerializing(StreamingContext context)
 		{
 			// Runs before JSON output. Fields are rewritten in place and bypass the setters, so no
-			// change events fire and this instance keeps the substituted values afterwards.
+			// change events fire and this instance keeps the substituted values afterwards, but
+			// for the dates, which OnJsonSerialized turns back to null.
 			_BicCode = _BicCode ?? String.Empty;
 			// Null strings are sent as empty. OnJsonDeserialized trims them again and turns the
 			// nullable ones back to null.
@@ -209,6 +210,12 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if (_DataConsegna == default(DateTime)) _DataConsegna = null;
+			if (_DataDocRif == default(DateTime)) _DataDocRif = null;
+			if (_DataPag == default(DateTime)) _DataPag = null;
+			if (_TrasportoDataora == default(DateTime)) _TrasportoDataora = null;
+			if (_Vettore1DataOra == default(DateTime)) _Vettore1DataOra = null;
+			if (_Vettore2DataOra == default(DateTime)) _Vettore2DataOra = null;
 		}
 
 		[OnDeserializing]
@@ -269,6 +276,12 @@ namespace Tornenix.Sme.QDM.ADB
 			if (_NumeroDoc == String.Empty) { _NumeroDoc = null; }
 			if (_NumeroDocRif == String.Empty) { _NumeroDocRif = null; }
 			if (_Reserved_1 == String.Empty) { _Reserved_1 = null; }
+			if (_DataConsegna == default(DateTime)) _DataConsegna = null;
+			if (_DataDocRif == default(DateTime)) _DataDocRif = null;
+			if (_DataPag == default(DateTime)) _DataPag = null;
+			if (_TrasportoDataora == default(DateTime)) _TrasportoDataora = null;
+			if (_Vettore1DataOra == default(DateTime)) _Vettore1DataOra = null;
+			if (_Vettore2DataOra == default(DateTime)) _Vettore2DataOra = null;
 		}
 
 		/// <summary>

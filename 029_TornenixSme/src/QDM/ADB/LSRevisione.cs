@@ -147,6 +147,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		#pragma warning disable 0162,0168,0219
 		public void OnJsonSerialized(StreamingContext context) {
+			if (_DataPubblicazione == default(DateTime)) _DataPubblicazione = null;
 		}
 		#pragma warning restore 0162,0168,0219
 
@@ -167,6 +168,7 @@ namespace Tornenix.Sme.QDM.ADB
 			
 			// Riconversione dei campi Nullable usati come ponte.
 			if (_Cd_LS_Base == string.Empty) _Cd_LS_Base = null;
+			if (_DataPubblicazione == default(DateTime)) _DataPubblicazione = null;
 		}
 		#pragma warning restore 0162,0168,0219
 

@@ -104,8 +104,8 @@ namespace Tornenix.Sme.QDM.ADB
             #region Normalizzazione campi numerici
             #region _Cd_AR
             // This writes the fields directly and does not go through the setters, so no change
-            // events fire. The entity itself keeps the empty strings, zeros and default values
-            // after it has been serialized.
+            // events fire. The entity itself keeps the empty strings and zeros after it has been
+            // serialized; OnJsonSerialized turns the default date back to null.
             this._Cd_AR = _Cd_AR.NullSafeTrimEnd() ?? string.Empty;
             #endregion
             #region _Cd_ARMisura
@@ -145,6 +145,7 @@ namespace Tornenix.Sme.QDM.ADB
         }
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context) {
+            if (this._DataMov == default(DateTime)) this._DataMov = null;
         }
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context) {
@@ -219,6 +220,7 @@ namespace Tornenix.Sme.QDM.ADB
             #region _Ts
             #endregion
             #endregion
+            if (this._DataMov == default(DateTime)) this._DataMov = null;
         }
 
         /// <summary>Restituisce la Lista delle Colonne che compongono La chiave PRIMARIA (standard => PK1)</summary>

@@ -263,7 +263,10 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         [OnSerialized]
-        public void OnJsonSerialized(StreamingContext context) { }
+        public void OnJsonSerialized(StreamingContext context)
+        {
+            if (this._Data_Nas == default(System.DateTime)) this._Data_Nas = null;
+        }
 
 
         [OnDeserializing]
@@ -306,6 +309,7 @@ namespace Tornenix.Sme.QDM.ADB
             if (this._Nome == string.Empty) this._Nome = null;
             if (this._StatoFederato == string.Empty) this._StatoFederato = null;
             // -----------------------------------------------------------------------
+            if (this._Data_Nas == default(System.DateTime)) this._Data_Nas = null;
         }
         #pragma warning restore 0169        
         #endregion

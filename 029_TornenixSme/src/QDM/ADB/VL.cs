@@ -164,8 +164,8 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// Runs before JSON writing and changes this instance, not a copy. After serializing, null
-        /// fields hold 0, default(DateTime), empty strings or an 8-byte zero Ts, and the getters
-        /// return those values from then on.
+        /// fields hold 0, empty strings or an 8-byte zero Ts, and the getters return those values
+        /// from then on; a null EuroData goes out as default(DateTime) and is null again after.
         /// </summary>
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
@@ -185,6 +185,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            if (this._EuroData == default(System.DateTime)) this._EuroData = null;
         }
 
         [OnDeserializing]
@@ -213,6 +214,7 @@ namespace Tornenix.Sme.QDM.ADB
             if (this._PicSep == string.Empty) this._PicSep = null;
             if (this._PicSepPrzUn == string.Empty) this._PicSepPrzUn = null;
             if (this._Simbolo == string.Empty) this._Simbolo = null;
+            if (this._EuroData == default(System.DateTime)) this._EuroData = null;
         }
 
         #endregion

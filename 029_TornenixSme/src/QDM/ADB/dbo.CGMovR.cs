@@ -555,6 +555,11 @@ private EntitySet<CATes> _Set_CATes;
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if (_DataCompIva == default(DateTime)) _DataCompIva = null;
+			if (_DtReg == default(DateTime)) _DtReg = null;
+			if (_DtSaldo == default(DateTime)) _DtSaldo = null;
+			if (_RR_DataFine == default(DateTime)) _RR_DataFine = null;
+			if (_RR_DataInizio == default(DateTime)) _RR_DataInizio = null;
 		}
 		#endregion
 		
@@ -619,6 +624,11 @@ private EntitySet<CATes> _Set_CATes;
             if((_RR_Cd_CGConto ?? string.Empty) == string.Empty) _RR_Cd_CGConto = null;
             if(_SegnoMovimento == 0) _SegnoMovimento = null;
             if((_TipoMovimento ?? string.Empty) == string.Empty) _TipoMovimento = null;
+			if (_DataCompIva == default(DateTime)) _DataCompIva = null;
+			if (_DtReg == default(DateTime)) _DtReg = null;
+			if (_DtSaldo == default(DateTime)) _DtSaldo = null;
+			if (_RR_DataFine == default(DateTime)) _RR_DataFine = null;
+			if (_RR_DataInizio == default(DateTime)) _RR_DataInizio = null;
 		}
 		#endregion
 		#endregion
