@@ -411,9 +411,13 @@ namespace TelsaVel
             Uri uriFull = new Uri(fullPath);
             Uri uriBase = new Uri(basePath);
 
+            // On another volume no relative path exists, and the full path is returned as is.
+            Uri uriRelative = uriBase.MakeRelativeUri(uriFull);
+            if (uriRelative.IsAbsoluteUri)
+                return fullPath;
             // Uri output is escaped and uses forward slashes, so it is unescaped and converted
             // back to the platform separator.
-            return Uri.UnescapeDataString(uriBase.MakeRelativeUri(uriFull).ToString()).Replace('/', Path.DirectorySeparatorChar);
+            return Uri.UnescapeDataString(uriRelative.ToString()).Replace('/', Path.DirectorySeparatorChar);
         }
 
         public static Boolean StartsWith(this String str, String value, Boolean ignoreCase)

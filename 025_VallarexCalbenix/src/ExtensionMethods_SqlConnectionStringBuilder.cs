@@ -14,8 +14,8 @@ namespace Vallarex.Calbenix
             // When trusted is true, Windows authentication is used and the user name and password
             // are ignored.
             csb.IntegratedSecurity = trusted;
-            csb.UserID = username;
-            csb.Password = password;
+            csb.UserID = username ?? "";
+            csb.Password = password ?? "";
             return csb;
         }
 

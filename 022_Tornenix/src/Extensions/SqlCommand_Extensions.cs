@@ -106,8 +106,14 @@ namespace Tornenix.Extensions {
         // Disposing the reader closes it, through CloseConnection.
         cmd.Connection.Open();
         // Closing is handed to the reader, so every caller must dispose the reader it gets back,
-        // as the using declarations below do. Otherwise the connection stays open.
-        return action.Invoke(CommandBehavior.CloseConnection);
+        // as the using declarations below do. Otherwise the connection stays open. If no reader
+        // comes back, the connection is closed here.
+        try {
+          return action.Invoke(CommandBehavior.CloseConnection);
+        } catch {
+          cmd.Connection.Close();
+          throw;
+        }
       }
     }
     private static async Task<T> openConn4DrIfClosedAsync<T>(this SqlCommand cmd, Func<CommandBehavior, Task<T>> action, CancellationToken cancellationToken = default) {
@@ -117,10 +123,15 @@ namespace Tornenix.Extensions {
       if (cmd.Connection.State == ConnectionState.Open) {
         return await action.Invoke(CommandBehavior.Default);
       } else {
-        // Same ownership rule as the synchronous form: the opened connection is released only by
-        // disposing the reader.
+        // Same ownership rule as the synchronous form: the opened connection is released by
+        // disposing the reader, or here if no reader comes back.
         await cmd.Connection.OpenAsync(cancellationToken);
-        return await action.Invoke(CommandBehavior.CloseConnection);
+        try {
+          return await action.Invoke(CommandBehavior.CloseConnection);
+        } catch {
+          cmd.Connection.Close();
+          throw;
+        }
       }
     }
 

@@ -68,11 +68,12 @@ namespace Tornenix.Extensions
             if (schema == null)
                 return;
 
-            // Schema columns are added to the table's existing columns; if the table already has a
-            // column of the same name, Add throws.
+            // Schema columns are added to the table's existing columns; a repeated name is left
+            // empty, so the collection gives the column a default unique name.
             foreach (DataRow attributes in schema.Rows)
             {
-                dataTable.Columns.Add(new DataColumn(Convert.ToString(attributes["ColumnName"]),
+                var columnName = Convert.ToString(attributes["ColumnName"]);
+                dataTable.Columns.Add(new DataColumn(dataTable.Columns.Contains(columnName) ? "" : columnName,
                    (Type)attributes["DataType"]));
             }
 
@@ -106,7 +107,8 @@ namespace Tornenix.Extensions
 
             foreach (DataRow attributes in schema.Rows)
             {
-                dataTable.Columns.Add(new DataColumn(Convert.ToString(attributes["ColumnName"]),
+                var columnName = Convert.ToString(attributes["ColumnName"]);
+                dataTable.Columns.Add(new DataColumn(dataTable.Columns.Contains(columnName) ? "" : columnName,
                    (Type)attributes["DataType"]));
             }
 

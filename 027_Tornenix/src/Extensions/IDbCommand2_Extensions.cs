@@ -40,12 +40,14 @@ namespace Tornenix.Extensions
 
             // The call opened the connection, so closing it is left to the returned reader through
             // CloseConnection, since the reader needs it open until it is disposed.
-            if (cmd.Connection.OpenIfClosed())
+            var isOpen = cmd.Connection.OpenIfClosed();
+            if (isOpen)
                 behavior |= CommandBehavior.CloseConnection;
 
             // The parameters are cleared as soon as the reader is returned; this command's output
             // parameters are therefore not available later.
             try { return cmd.ExecReaderR(behavior); } 
+            catch { if (isOpen) cmd.Connection?.Close(); throw; }
             finally { if (dbParms.Length > 0) cmd.Parameters.Clear(); }
         }
 

@@ -61,6 +61,9 @@ namespace Tornenix.Extensions
 			var baseUri = new Uri(basePath);
 
 			var relativeUri = baseUri.MakeRelativeUri(fullUri); 
+			// On another volume no relative path exists, and the full path is returned as is.
+			if (relativeUri.IsAbsoluteUri)
+				return fullPath;
 			var relativePath = Uri.UnescapeDataString(relativeUri.ToString());
 			return relativePath.Replace('/', IO.Path.DirectorySeparatorChar);
 		}

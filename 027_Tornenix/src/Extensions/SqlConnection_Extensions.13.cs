@@ -231,7 +231,9 @@ namespace Tornenix.Extensions
 
 				using (var sbc = new SqlBulkCopy(conn, options, transaction)
 				{
-					DestinationTableName = destinationTableName ?? schema.TableName,
+					DestinationTableName = destinationTableName
+						?? schema.Rows.OfType<DataRow>().Select(r => r["BaseTableName"] as string).FirstOrDefault(n => !string.IsNullOrEmpty(n))
+						?? throw new ArgumentNullException(nameof(destinationTableName)),
 					BulkCopyTimeout = bulkCopyTimeout,
 					BatchSize = 1000,
 					EnableStreaming = true,

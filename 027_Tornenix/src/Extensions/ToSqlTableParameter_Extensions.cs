@@ -28,12 +28,11 @@ namespace Tornenix.Extensions
 			=> new SqlParameter(parameterName, values) { SqlDbType = SqlDbType.Structured, TypeName = tableTypeName };
 
 		/// <summary>
-		/// The sequence is read lazily, only when the command runs, so changes to the source before
-		/// then are included. ADO.NET rejects an empty sequence of records, so an empty list fails
-		/// at execution and does not arrive as an empty table.
+		/// The sequence is read here. ADO.NET rejects an empty sequence of records, so an empty list
+		/// is sent as null, which arrives as an empty table.
 		/// </summary>
 		public static SqlParameter ToSqlTableParameter(this IEnumerable<SqlDataRecord> values, string parameterName, string tableTypeName)
-			=> new SqlParameter(parameterName, values) { SqlDbType = SqlDbType.Structured, TypeName = tableTypeName };
+			=> new SqlParameter(parameterName, values?.ToList() is { Count: > 0 } records ? records : null) { SqlDbType = SqlDbType.Structured, TypeName = tableTypeName };
 
 		/// <summary>
 		/// Each non-nullable value converts implicitly to the nullable overload of OneColumn, so

@@ -55,12 +55,12 @@ namespace Tornenix.Extensions
       }
 
       /// <summary>
-      /// An empty sequence is passed through as is. The provider may reject a structured parameter
-      /// with no rows, so callers may need to pass null or skip the argument.
+      /// An empty sequence is sent as null, since the provider rejects a structured parameter with
+      /// no rows; null arrives as an empty table.
       /// </summary>
       public static SqlParameter ToSqlTableParameter2(this IEnumerable<SqlDataRecord> values, string parameterName, string tableTypeName)
       {
-         return new SqlParameter(parameterName, values)
+         return new SqlParameter(parameterName, values?.ToList() is { Count: > 0 } records ? records : null)
          {
             SqlDbType = SqlDbType.Structured,
             TypeName = tableTypeName
@@ -91,8 +91,7 @@ namespace Tornenix.Extensions
 
       public static SqlParameter ToSqlTableParameter2(this IEnumerable<bool> values, string parameterName, string tableTypeName)
       {
-         // Select is lazy, so each record is built only when the parameter is enumerated at
-         // execution, and the source is read again on every execution.
+         // The records are built once, when the overload above lists them into the parameter.
          return ToSqlTableParameter2(values.Select(e => SqlDataRecordFactory.OneColumn(e)), parameterName, tableTypeName);
       }
 

@@ -11,7 +11,7 @@ namespace Tornenix.Sme.Core.Extensions {
     public static string ToDLinq(this string value) {
       // Quotes are doubled and newlines escaped; null stays null instead of "null".
       if (string.IsNullOrEmpty(value) == false)
-        value = value.Replace("\"", "\"\"").Replace("\n", "\\n").Replace("\r", "\\r");
+        value = value.Replace("\\", "\\\\").Replace("\"", "\"\"").Replace("\n", "\\n").Replace("\r", "\\r");
       return value == null ? null : '"' + value + '"';
     }
 

@@ -69,14 +69,14 @@ namespace Tornenix.Extensions.TSqlCodeGeneration
                     .Select(toSqlColName4DataColumn)
                     .Aggregate((a, b) => a + ",\n\t" + b);
 
-            // Key columns follow the DataTable.PrimaryKey order, and the constraint is named PK_
-            // plus the table name.
+            // Key columns follow the DataTable.PrimaryKey order. A table's constraint is named PK_
+            // plus the table name; a table variable allows no constraint name.
             string primaryKey = isSchema
                 ? string.Empty
                 : dataTable.PrimaryKey.Length == 0
                     ? string.Empty
-                    : ",\n\tCONSTRAINT PK_" + tableName + " PRIMARY KEY ("
-                      + dataTable.PrimaryKey.Select(c => c.ColumnName).Aggregate((a, b) => a + "," + b) + ")";
+                    : ",\n\t" + (asTableVar ? string.Empty : "CONSTRAINT PK_" + tableName + " ") + "PRIMARY KEY ("
+                      + dataTable.PrimaryKey.Select(c => "[" + escapeBrackets(c.ColumnName) + "]").Aggregate((a, b) => a + "," + b) + ")";
 
             // A table variable's name is used as given, so it must already be a variable name such
             // as @t. A permanent table gets a bracketed, escaped name.

@@ -103,10 +103,17 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             {
                 cmd.Connection.Open();
                 // CloseConnection makes disposing the returned reader close the connection opened
-                // here, so every caller must dispose the reader, as the using blocks below do. No
-                // try/finally is used because the reader, not this method, ends the connection's
-                // lifetime.
-                return action.Invoke(CommandBehavior.CloseConnection);
+                // here, so every caller must dispose the reader, as the using blocks below do. If
+                // ExecuteReader throws, no reader exists to close the connection, so it is closed here.
+                try
+                {
+                    return action.Invoke(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    cmd.Connection.Close();
+                    throw;
+                }
             }
         }
 
@@ -131,7 +138,15 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
                 // If opening fails, no reader exists and the connection was never opened, so there
                 // is nothing to close.
                 await cmd.Connection.OpenAsync(cancellationToken);
-                return await action.Invoke(CommandBehavior.CloseConnection);
+                try
+                {
+                    return await action.Invoke(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    cmd.Connection.Close();
+                    throw;
+                }
             }
         }
 
