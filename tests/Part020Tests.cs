@@ -274,6 +274,21 @@ public class Part020Tests
 	}
 
 	[Fact]
+	public void AgentAskingForAnotherAgentsCustomersIsRefused()
+	{
+		requestOf(5, OrsSize.Full, OrsSize.Full);
+		// The user's profile as GS.User keeps it for the request (read otherwise with the licence's modules).
+		var agent = new UserErp();
+		typeof(UserErp).GetProperty("WebRole").SetValue(agent, Tornenix.ADB.WebRole.Agente);
+		typeof(UserErp).GetProperty("IdOperatore").SetValue(agent, 5);
+		HttpContext.Current.Items[$"FFX_GS_User_{ExecContext.Tenant}_{ExecContext.IdFirm}_{ExecContext.SessionId}"] = agent;
+		var library = new LibraryController();
+
+		Assert.IsType<UnauthorizedResult>(library.ClientiDormienti(-6, "7"));
+		Assert.IsType<UnauthorizedResult>(library.contatti("7"));
+	}
+
+	[Fact]
 	public void CoreSettingsEndpointsAnswerWhatTheApplicationHandedIn()
 	{
 		string saved = null;
@@ -694,10 +709,11 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 	{
 		var page = site.Send("GET", "index.html");
 		Func<string, string, JObject, JObject> credentials = (user, password, step) => { step["Username"] = user; step["Password"] = password; return step; };
+		var signIn = site.Handshake(credentials("testuser", "pwd", JObject.Parse(site.Handshake("[]").Body)).ToString());
 		var steps = new List<JObject> { JObject.Parse(site.Handshake("[]").Body) };
 		for (int i = 0; i < 3; i++)
 			steps.Add(JObject.Parse(site.Handshake(credentials("testuser", "wrong", steps[steps.Count - 1]).ToString()).Body));
-		var signIn = site.Handshake(credentials("testuser", "pwd", JObject.Parse(site.Handshake("[]").Body)).ToString());
+		var again = site.Handshake(credentials("testuser", "pwd", JObject.Parse(site.Handshake("[]").Body)).ToString());
 		string sessionId = System.Text.RegularExpressions.Regex.Match(signIn.Cookie ?? "", "TornenixErpSessionCookie=([0-9a-f]{32})").Groups[1].Value;
 
 		// The sign-in page: the form and its script in place of the page's markers.
@@ -708,6 +724,9 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 		// Credentials asked again after each wrong password, with the captcha's image from the third.
 		Assert.All(steps, s => Assert.Equal(1, (int)s["Level"]));
 		Assert.Equal(new[] { false, false, false, true }, steps.Select(s => ((string)s["Image"]).StartsWith("data:image/png")));
+		// A fresh handshake after the failures asks for the captcha too, even with the right password.
+		Assert.Equal(401, again.Status);
+		Assert.StartsWith("data:image/png", (string)JObject.Parse(again.Body)["Image"]);
 		// Signed in: the session is written, then its start runs the database's own asp_ors2Init, which the stand-in lacks.
 		Assert.Equal(500, signIn.Status);
 		using (var conn = new SqlConnection(server.ConnectionString("ADB_System")))

@@ -61,6 +61,8 @@ public class Part022Tests
 		Assert.Equal(42, cache.Get<int>("Part022.key"));
 		Assert.Throws<KeyPresent>(() => cache.Add("Part022.key", 43));
 		Assert.Equal(42, cache.GetOrAdd("Part022.key", () => 44));
+		// A factory that gives null stores nothing.
+		Assert.Null(cache.GetOrAdd<string>("Part022.none", () => null));
 		cache.Del("Part022.key");
 		Assert.Null(cache.Get<string>("Part022.key"));
 	}
@@ -101,6 +103,8 @@ public class Part022Tests
 		Assert.Equal("Avocado", result.Single().GetType().GetProperty("Name").GetValue(result.Single()));
 
 		Assert.Equal(new[] { 3, 2 }, rows.AsQueryable().ApplyODataFilterOrderBySkipTake("Price ge 4", "Price desc").Select(r => r.Id).ToArray());
+		// A property compared with null keeps the property.
+		Assert.Equal(new[] { 4 }, rows.Append(new Row { Id = 4 }).AsQueryable().ApplyODataFilterOrderBySkipTake("Name eq null", null).Select(r => r.Id).ToArray());
 	}
 
 	[Fact]
@@ -129,6 +133,11 @@ public class Part022Tests
 		Assert.Equal(ImageFormats.Png, info.Format);
 		Assert.Equal((30, 12), (info.Width, info.Height));
 		Assert.Equal("image/png", info.MimeType);
+
+		// A GIF (1x1, no colour table) with the comment extension "hi" before its trailer.
+		var gif = ImageInfo.FromByteArray(new byte[] { (byte)'G', (byte)'I', (byte)'F', (byte)'8', (byte)'9', (byte)'a', 1, 0, 1, 0, 0, 0, 0,
+			0x21, 0xFE, 2, (byte)'h', (byte)'i', 0, 0x3B });
+		Assert.Equal(new[] { "hi" }, gif.Comments);
 	}
 
 	[Fact]
@@ -156,9 +165,56 @@ public class Part022Tests
 		Assert.Equal("Simplified Chinese", LanguageEnum.Simplified_Chinese.ToSqlLangAlias());
 		// en-CA (4105) is folded onto its primary language, en-US.
 		Assert.Equal(LanguageEnum.English, LanguageHlpr.LcidToLanguageEnum(4105, LanguageEnum.Italian));
-		Assert.Equal(LanguageEnum.Italian, LanguageHlpr.LcidToLanguageEnum(1034, LanguageEnum.Italian));
-		// An unknown alias yields English, not the default passed in.
-		Assert.Equal(LanguageEnum.English, LanguageHlpr.ToLanguageEnum("Klingon", LanguageEnum.Italian));
+		Assert.Equal(LanguageEnum.Spanish, LanguageHlpr.LcidToLanguageEnum(1034, LanguageEnum.Italian));
+		// An unknown alias yields the default passed in.
+		Assert.Equal(LanguageEnum.Italian, LanguageHlpr.ToLanguageEnum("Klingon", LanguageEnum.Italian));
+	}
+
+	[Fact]
+	public void DatesGoToJavaScriptWithZeroBasedMonths()
+		=> Assert.Equal("new Date(2024,2,5,10,20,30,0)", new DateTime(2024, 3, 5, 10, 20, 30).ToJavascript(keepTimePart: true));
+
+	[Fact]
+	public void TextWithABackslashStaysWholeInADynamicLinqLiteral()
+	{
+		var paths = new[] { new Row { Id = 1, Name = @"C:\temp" }, new Row { Id = 2, Name = "C:\temp" } };
+		Assert.Equal(new[] { 1 }, paths.AsQueryable().Where("Name == " + @"C:\temp".ToDLinq()).Select(r => r.Id).ToArray());
+	}
+
+	[Fact]
+	public void ExcludingJoinsKeepUnmatchedValueTypesAndFullJoinKeepsEachCombination()
+	{
+		var left = new[] { 0, 1, 2 };
+		var right = new[] { 2, 2, 3 };
+		Assert.Equal(new[] { 0, 1 }, left.LeftExcludingJoin(right, l => l, r => r, (l, r) => l).ToArray());
+		Assert.Equal(new[] { "0,0", "1,0", "2,2", "2,2", "0,3" }, left.FullOuterJoin(right, l => l, r => r, (l, r) => l + "," + r).ToArray());
+	}
+
+	[Fact]
+	public void TableVariableDeclaresItsKeyWithoutAConstraintName()
+	{
+		var table = new System.Data.DataTable("T");
+		table.PrimaryKey = new[] { table.Columns.Add("Order Id", typeof(int)) };
+		Assert.Equal("Declare @t Table (\n\t[Order Id] Int NOT NULL,\n\tPRIMARY KEY ([Order Id])\n);", TableDdlHelper.TableVarStatement(table, "@t"));
+	}
+
+	[Fact]
+	public void SizeTryParseAnswersFalseForASideOutOfRange()
+	{
+		Assert.False(SizeEx.TryParse("0x10", out var size));
+		Assert.Equal(Size.Empty, size);
+	}
+
+	[Fact]
+	public void SqlTypeParserTakesMaxInCapitals()
+	{
+		Assert.Equal((short)-1, new Tornenix.SoFa.SqlTypeParser("NVARCHAR(MAX) NOT NULL").Length);
+	}
+
+	[Fact]
+	public void PatIndexFindsTheTextAfterALeadingWildcard()
+	{
+		Assert.Equal(3, sf.PatIndex("%cd%", "abcd"));
 	}
 
 	[Fact]
@@ -184,6 +240,8 @@ public class Part022Tests
 		Assert.StartsWith("(Values ", sql);
 		Assert.EndsWith(") As Righe([Id], [Name], [Price])", sql);
 		Assert.Contains("Avocado'", sql);
+		// An empty list declares the table variable and inserts nothing.
+		Assert.DoesNotContain("Insert", new ObjectListToVarTable<Row>(new Row[0], "Righe").GetVarTableCode(0, int.MaxValue));
 	}
 
 	[Fact]
@@ -202,6 +260,10 @@ public class Part022Tests
 		Assert.Matches(@"^T\.\[Ref_Name\]\s+Like\s+N?'ab' \+ '%'$", col.ToTSqlWhereClause("T"));
 		col.FilterMode = FilterMode.Default;
 		Assert.Equal(string.Empty, col.ToTSqlWhereClause("T"));
+		// The not-empty mode needs no value, and an empty text is empty.
+		col.FilterMode = FilterMode.NotIsEmpty;
+		col.FilterValue = null;
+		Assert.Equal("(T.[Ref_Name] is not null and T.[Ref_Name] != '')", col.ToTSqlWhereClause("T"));
 	}
 
 	[Fact]
@@ -211,6 +273,17 @@ public class Part022Tests
 		functions.Initialize(new Dictionary<string, object> { ["LicF_Sales"] = 3 });
 		var evaluator = new ExpressionEvaluator(ExpressionLanguage.CSharp);
 		Assert.True(evaluator.Evaluate<bool, License.FunctionClassBase>("(int)License[\"LicF_Sales\"] > 2", functions));
+	}
+
+	#endregion
+
+	#region Data contexts
+
+	[Fact]
+	public void CommandTextDeclaresADateParameterWithItsValue()
+	{
+		using (var dc = new Part019Tests.OfflineDC())
+			Assert.Contains("Set @p0 = '20240305';", dc.GetCommandText(dc.GetTable<Tornenix.ERP.DBM.DOTes>().Where(d => d.DataDoc == new DateTime(2024, 3, 5))));
 	}
 
 	#endregion

@@ -41,6 +41,7 @@ public class Part023Tests
 		Assert.IsType<UnaryExpression>(defaults["((-1.5))"]);
 		// Columns with no default are looked up under "".
 		Assert.Null(defaults[""]);
+		Assert.Equal(new[] { "" }, new DefaultExpressionParser().ParseList(new string[] { null }, true).Keys);
 	}
 
 	[Fact]
@@ -52,6 +53,7 @@ public class Part023Tests
 		Assert.Equal(new[] { "dbo.T1", "Sales.Orders", "dbo.T3" }, map.Keys);
 		Assert.Equal("SELECT a FROM dbo.T1 WHERE x = 1", map["DBO.t1"]);
 		Assert.Equal("select c from T3", map["dbo.T3"]);
+		Assert.Equal(new[] { "dbo.A" }, new MultiSelectParser().DivideInBatch("SELECT a FROM A JOIN B ON A.Id = B.Id JOIN C ON B.Id = C.Id").Keys);
 	}
 
 	[Fact]
@@ -187,6 +189,7 @@ public class Part023Tests
 		Assert.Equal("Name IS NULL", where("Name eq null"));
 		Assert.Equal("Name IS NOT NULL", where("Name ne null"));
 		Assert.Equal("Name LIKE '%x'", where("endswith(Name,'x')"));
+		Assert.Equal("Name LIKE 'a[_]b%'", where("startswith(Name,'a_b')"));
 		Assert.Equal("(CHARINDEX('b', Name) - 1 = 1)", where("indexof(Name,'b') eq 1"));
 		Assert.Equal("((Age % 2) = 0)", where("Age mod 2 eq 0"));
 		// An excluded side of an And is dropped, an Or with one is dropped whole.
@@ -271,6 +274,8 @@ public class Part023Tests
 		             @"{""Id_Order"":1,""Name"":""a"",""set_orderline"":[{""row"":1,""qty"":2.5}]}," +
 		             @"{""Id_Order"":2,""Name"":null,""set_orderline"":[]}]},""meta"":{}}",
 		             ds.SerializeToJson(queryInfo, new JsonWriterOptions()));
+		ds.Tables["dbo.OrderLine"].Rows.Add(2, 1, 4m);
+		Assert.Contains(@"{""Id_Order"":2,""Name"":null,""set_orderline"":[{""row"":1,""qty"":4}]}", ds.SerializeToJson(queryInfo, new JsonWriterOptions()));
 	}
 
 	[Fact]

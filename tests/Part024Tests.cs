@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -36,7 +37,7 @@ namespace Tests
 		}
 
 		private const string articlesScript =
-			"add=function(_Cod_Art,_Qta,_Data,_Ok) {push({Cod_Art:_Cod_Art,Qta:_Qta,Data:new Date(_Data),Ok:_Ok});};\n" +
+			"add=function(_Cod_Art,_Qta,_Data,_Ok) {push({Cod_Art:_Cod_Art,Qta:_Qta,Data:(_Data==null?null:new Date(_Data)),Ok:_Ok});};\n" +
 			"add('A\\'1',5,86400000,true);\n" +
 			"add(null,0,null,false);\n";
 
@@ -53,6 +54,11 @@ namespace Tests
 		private class AdbDB : DranotraAdbDB_old
 		{
 			public AdbDB(string connectionString) : base(connectionString) { }
+		}
+
+		private class LoginDB : DranotraDB_old
+		{
+			public LoginDB(string userId, string password) : base("srv", "ADB_X01", userId, password) { }
 		}
 
 		#region the jobs
@@ -78,6 +84,7 @@ namespace Tests
 			Assert.True(request.GetParam("flag", false));
 			Assert.Equal("", request.GetParam("empty", "d"));
 			Assert.Equal("d", request.GetParam("missing", "d"));
+			Assert.Equal("d", new HttpRequest("page.aspx", "http://localhost/page.aspx", "").GetBaseParam("d"));
 		}
 
 		[Fact]
@@ -186,6 +193,7 @@ namespace Tests
 		{
 			Assert.Equal(",[0x01,0xAB]", DranotraJavaScriptSerializer.SerializeField(new byte[] { 1, 0xAB }));
 			Assert.Equal(",1.5", DranotraJavaScriptSerializer.SerializeField(1.5m));
+			Assert.Equal(",'00000000-0000-0000-0000-000000000000'", DranotraJavaScriptSerializer.SerializeField(Guid.Empty));
 			Assert.Equal("null", DranotraJavaScriptSerializer.Serialize((object)null));
 			Assert.Equal("null", DranotraJavaScriptSerializer.Serialize(Enumerable.Empty<DataRow>()));
 			Assert.Equal("{\"a\":1}", DranotraJavaScriptSerializer.Serialize(new { a = 1 }));
@@ -297,6 +305,7 @@ namespace Tests
 			var trusted = new DbConnectionStringBuilder { ConnectionString = new AdbDB("Data Source=srv;Initial Catalog=ADB_X01;Integrated Security=true;User ID=u").GetOdbcDBConnection(true) };
 
 			Assert.Equal(("{SQL Native Client}", "yes", false), ((string)trusted["Driver"], (string)trusted["Trusted_Connection"], trusted.ContainsKey("UID")));
+			Assert.True(new SqlConnectionStringBuilder(new LoginDB("", "").Connection.ConnectionString).IntegratedSecurity);
 		}
 
 		[Fact]
@@ -333,6 +342,11 @@ namespace Tests
 
 			Assert.Equal((CapitalizationMode.Inherit, LabelPosition.OnLeft), (box.CapitalizationMode, box.LabelPosition));
 			Assert.Throws<ArgumentOutOfRangeException>(() => box.LabelPosition = (LabelPosition)3);
+
+			var number = new TextBoxEx { ValueType = Vallarex.Calbenix.Dranotra.Web.Controls.ValueType.Number, Text = "-1.5" };
+			Assert.Equal(-1.5m, number.Value);
+			number.Value = 2;
+			Assert.Equal("2", number.Text);
 		}
 
 		[Fact]

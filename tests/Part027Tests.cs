@@ -109,6 +109,9 @@ namespace Tests
             Assert.Equal(new[] { 1, 2 }, events.Select(e => e.CurrentRetryCount));
             Assert.Equal(new[] { 1.0, 3.0 }, events.Select(e => e.Delay.TotalMilliseconds));
             Assert.IsType<TimeoutException>(events[0].LastException);
+            calls = 0;
+            Assert.Equal(7, retry.ExecuteAction(() => ++calls < 3 ? System.Threading.Tasks.Task.FromException<int>(new TimeoutException()) : System.Threading.Tasks.Task.FromResult(7)).Result);
+            Assert.Equal(3, calls);
         }
 
         [Fact]
@@ -319,6 +322,10 @@ namespace Tests
             Assert.Equal("[{\"Name\":\"a,\\\"b\\\"\"},{\"Id\":5}]", table().CreateDataReader().ExecToJson());
             Assert.Equal("[{\"Id\":0,\"Name\":\"a,\\\"b\\\"\"},{\"Id\":5,\"Name\":null}]",
                 table().CreateDataReader().ExecToJson(new Newtonsoft.Json.JsonSerializerSettings()));
+            var twoSets = new DataSet();
+            twoSets.Tables.Add(table());
+            twoSets.Tables.Add(new DataTable { Columns = { "Code" }, Rows = { { "x" } } });
+            Assert.Equal("[{\"Name\":\"a,\\\"b\\\"\"},{\"Id\":5},{\"Code\":\"x\"}]", twoSets.CreateDataReader().ExecToJson());
         }
 
         [Fact]
@@ -371,6 +378,7 @@ namespace Tests
             Assert.Equal(Path.Combine(root, "a", "b.txt"), PathEx.SecureCombine(root, "a", "b.txt"));
             Assert.Throws<ArgumentOutOfRangeException>(() => PathEx.SecureCombine(root, "..", "rootX", "b.txt"));
             Assert.Equal(Path.Combine("a", "b.txt"), PathEx.MakePathRelative(Path.Combine(root, "a", "b.txt"), root));
+            Assert.Equal(Path.Combine("..", "x"), PathEx.NormalizePath(Path.Combine("..", "x")));
         }
 
         [Fact]
@@ -405,6 +413,7 @@ namespace Tests
             Assert.Equal(("https://h/p?q=1", "me", "pw"), new Uri("https://me:pw@h:443/p?q=1").ExtractUserPwd());
             Assert.Equal(("ftp://h:21/", "me", null), new Uri("ftp://me@h/").ExtractUserPwd());
             Assert.Equal(("http://h/", null, null), new Uri("http://h/").ExtractUserPwd());
+            Assert.Equal(("http://h/", "me", "p@ss"), new Uri("http://me:p%40ss@h/").ExtractUserPwd());
         }
 
         // ---- collections ----

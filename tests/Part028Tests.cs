@@ -127,6 +127,7 @@ public class Part028Tests
 		var chosen = Encoding.UTF8.GetString(CSVUtility.GetCSV(dt, new List<string> { "Note", "Name" }).ToArray());
 		Assert.Equal("\"Name\",\"Note\",\"Qty\"\n\"Ann\",\"say \"\"hi\"\", ok\",\"3\"\n", all);
 		Assert.Equal("\"Note\",\"Name\"\n\"say \"\"hi\"\", ok\",\"Ann\"\n", chosen);
+		Assert.Equal(all, new StreamReader(CSVUtility.GetCSV(dt)).ReadToEnd());
 	}
 
 	[Fact]
@@ -288,6 +289,10 @@ public class Part028Tests
 		Assert.Null(sf.Like(null, "a%"));
 		Assert.Equal(3, sf.PatIndex("c%", "abcd"));
 		Assert.Null(sf.AND(true, null));
+		Assert.False(sf.AND(false, null));
+		Assert.True(sf.Like("b", "[^a]"));
+		Assert.Equal(3, sf.PatIndex("%c%", "abcd"));
+		Assert.Equal(1, sf.DateDiff("day", new DateTime(2024, 1, 1, 23, 0, 0), new DateTime(2024, 1, 2, 1, 0, 0)));
 		Assert.True(sf.OR(true, null));
 		Assert.Equal("ab", sf.Left("abc", 2));
 		Assert.Null(sf.Left("abc", null));

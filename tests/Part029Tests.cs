@@ -126,6 +126,17 @@ public class Part029Tests
 	}
 
 	[Fact]
+	public void MissingDateGoesOutAsTheDefaultAndStaysNullOnBothSides()
+	{
+		var cycle = new DBCiclo();
+		string json = JsonConvert.SerializeObject(cycle);
+
+		Assert.Contains("\"FineValidita\":\"0001-01-01T00:00:00\"", json);
+		Assert.Null(cycle.FineValidita);
+		Assert.Null(JsonConvert.DeserializeObject<DBCiclo>(json).FineValidita);
+	}
+
+	[Fact]
 	public void EntityIsAttachedForSavingOnlyByAContextWithoutDeferredLoading()
 	{
 		using (var dc = new OfflineDC())
