@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Configuration;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using Tornenix.Extensions;
 
@@ -67,9 +66,11 @@ namespace Tornenix.Configuration
           ConnectionString = FFX.Configuration.SqlConn
         });
       } else {
-        typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-          ?.SetValue(connectionStringSettings, false);
-        connectionStringSettings.ConnectionString = FFX.Configuration.SqlConn;
+        ConfigurationManagerEx.ConnectionStringAddOrUpd(new ConnectionStringSettings {
+          Name = connectionStringSettings.Name,
+          ConnectionString = FFX.Configuration.SqlConn,
+          ProviderName = connectionStringSettings.ProviderName
+        });
       }
 
       // Aggiungiamo le urlbase sulla configurazione.

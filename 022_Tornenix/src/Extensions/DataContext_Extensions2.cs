@@ -21,32 +21,7 @@ namespace Tornenix.Extensions
             where TResult : Entity
             where TSource : DbmEntity
         {
-            var projExpr = BuildProjectionHelper<TSource, TResult>.GetProjection(dc);
-
-            var tenantWhere = BuildProjectionHelper<TSource, TResult>.GetTenantWhere(dc);
-
-            var idFirmWhere = BuildProjectionHelper<TSource, TResult>.GetIdFirmWhere(dc);
-
-            var query = dc.GetTable<TSource>().AsQueryable();
-
-            if (tenantWhere != null)
-            {
-                query = query.Where(tenantWhere);
-            }
-
-            if (idFirmWhere != null)
-            {
-                query = query.Where(idFirmWhere);
-            }
-
-            if (where != null)
-            {
-                query = query.Where(where);
-            }
-
-            // The projection is a member-init expression, so LINQ to SQL translates it into a
-            // column list rather than loading whole entities.
-            return query.Select(projExpr);
+            return dc.GetTable<TSource>().AsQueryable().Project<TSource, TResult>(where);
         }
 
         public static IQueryable<TResult> Project<TSource, TResult>(this DataContext dc, string where)
@@ -133,6 +108,8 @@ namespace Tornenix.Extensions
                 query = query.Where(where);
             }
 
+            // The projection is a member-init expression, so LINQ to SQL translates it into a
+            // column list rather than loading whole entities.
             return query.Select(BuildProjectionHelper<TSource, TResult>.GetProjection(dc));
         }
 

@@ -100,7 +100,7 @@ namespace Tornenix.Web {
 				return;
 			}
 			// The right password ends the count of failures.
-			HttpRuntime.Cache.Remove("TornenixAuthFailures:" + HANDSHAKE.Username.ToLowerInvariant());
+			HttpRuntime.Cache.Remove(failedAttemptsKey(HANDSHAKE.Username));
 
 			GDPR_AccountBlocked		=  accountInfo.Status == 1;
 			GDPR_AccountValidated	=  accountInfo.Status == 2;
@@ -204,8 +204,9 @@ namespace Tornenix.Web {
 		}
 
 		static readonly object failedAttemptsLock = new object();
+		static string failedAttemptsKey(string username) => "TornenixAuthFailures:" + (username ?? "").ToLowerInvariant();
 		static int getFailedAttempts(string username, bool increment) {
-			string key = "TornenixAuthFailures:" + (username ?? "").ToLowerInvariant();
+			string key = failedAttemptsKey(username);
 			lock(failedAttemptsLock) {
 				int count = HttpRuntime.Cache[key] as int? ?? 0;
 				if(increment) {
