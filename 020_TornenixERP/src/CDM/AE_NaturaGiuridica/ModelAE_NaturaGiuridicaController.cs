@@ -160,7 +160,7 @@ namespace Tornenix.ERP.CDM.AE_NaturaGiuridica
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload || model.AE_NaturaGiuridica.Count == 0)
+			if (!reload || model.Empty)
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 
 			// The reload reads the saved roots back through filters built from the model, so keys

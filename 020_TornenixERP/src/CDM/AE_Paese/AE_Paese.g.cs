@@ -253,7 +253,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
                 model.Save(validate);
             else
                 model.Save(saveCtx, validate);
-            if (!reload || model.AE_Paese.Count == 0)
+            if (!reload || model.Empty)
             {
                 var r = Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, null));
                 return r;

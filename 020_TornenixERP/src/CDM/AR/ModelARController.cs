@@ -157,7 +157,7 @@ namespace Tornenix.ERP.CDM.AR
         model.Save(validate);
       else
         model.Save(saveCtx, validate);
-      if (!reload || model.AR.Count == 0)
+      if (!reload || model.Empty)
       {
         return Ok(new { entity = model, validationEntities = (object)null });
       }

@@ -132,7 +132,7 @@ namespace Tornenix.ERP.CDM.ARAlias
                 model.Save(saveCtx, validate);
 
             // Return
-            if (!reload || model.ARAlias.Count == 0)
+            if (!reload || model.Empty)
                 return Ok(new { model, ve = (object)null });
             else
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());

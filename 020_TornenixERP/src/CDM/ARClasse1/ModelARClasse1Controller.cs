@@ -139,7 +139,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 			{
 				model.Save(saveCtx, validate);
 			}
-			if (!reload || model.ARClasse1.Count == 0)
+			if (!reload || model.Empty)
 			{
 				return Ok(new ch<Model, object>(model, null));
 			}

@@ -128,7 +128,7 @@ namespace Tornenix.ERP.CDM.ARClasse2
         {
             model.StartTrackingOnAllLoadedEntities();
             if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
-            if (!reload || model.ARClasse2.Count == 0) return Ok(new { Model = model, ValidationEntities = (object)null });
+            if (!reload || model.Empty) return Ok(new { Model = model, ValidationEntities = (object)null });
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }
 

@@ -173,7 +173,7 @@ namespace Tornenix.ERP.CDM.ARGruppo1
                 model.Save(saveCtx, validate);
 
             //reload = 0
-            if (!reload || model.ARGruppo1.Count == 0)
+            if (!reload || model.Empty)
             {
                 return Ok(new ch<Model, dynamic>(model, null));
             }

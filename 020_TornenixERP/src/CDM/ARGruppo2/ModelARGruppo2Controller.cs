@@ -131,7 +131,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload || model.ARGruppo2.Count == 0)
+			if (!reload || model.Empty)
 			{
 				var res = Ok(new ch<Model, object>(model, null));
 				return res;

@@ -175,7 +175,7 @@ namespace Tornenix.ERP.CDM.ARGruppo3
                 model.Save(saveCtx, validate);
             }
 
-			if (!reload || model.ARGruppo3.Count == 0)
+			if (!reload || model.Empty)
 			{
 				IHttpActionResult x = Ok(new { model, withVe = default(object) });
 				return x;

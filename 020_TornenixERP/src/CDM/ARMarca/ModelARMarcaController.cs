@@ -133,7 +133,7 @@ namespace Tornenix.ERP.CDM.ARMarca
                 model.Save(validate);
             else
                 model.Save(saveCtx, validate);
-            if (!reload || model.ARMarca.Count == 0)
+            if (!reload || model.Empty)
                 return this.Ok(new { model = model, loadValidationEntities = (object)null });
             return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

@@ -63,7 +63,7 @@ namespace Tornenix.ERP.CDM.ARMisura
                 model.Save(saveCtx, validate);
             }
 
-            if (!reload || model.ARMisura.Count == 0)
+            if (!reload || model.Empty)
             {
                 var validationResults = Ok<ch<Model, object>>(new ch<Model, object>(model, null));
                 return validationResults;

@@ -142,7 +142,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
         model.Save(saveCtx, validate);
       }
 
-      if (reload != true || model.ARPrdClasse.Count == 0)
+      if (reload != true || model.Empty)
       {
         return Ok(new { Model = model, Ve = (Object)null });
       }

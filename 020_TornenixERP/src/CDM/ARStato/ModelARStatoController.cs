@@ -152,7 +152,7 @@ namespace Tornenix.ERP.CDM.ARStato
 				model.Save(saveCtx, validate);
 			}
 
-			if (!reload || model.ARStato.Count == 0)
+			if (!reload || model.Empty)
 			{
 				var ret = Ok(new { Model = model, Ve = (object)null });
 				return ret;

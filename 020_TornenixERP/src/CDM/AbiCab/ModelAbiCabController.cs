@@ -130,7 +130,7 @@ public class ModelAbiCabController : ModelControllerBase
          model.Save(validate);
       else
          model.Save(saveCtx, validate);
-      return reload && model.AbiCab.Count > 0 ? ModelLoad(saveCtx, model.BuildRootEntityWhere()) : Ok( new { model, validationEntities = (object)null });
+      return reload && !model.Empty ? ModelLoad(saveCtx, model.BuildRootEntityWhere()) : Ok( new { model, validationEntities = (object)null });
    }
 
 }

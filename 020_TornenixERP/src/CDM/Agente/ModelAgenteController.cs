@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.Agente
       else
         model.Save(saveCtx, validate);
       
-      if (reload == false || model.Agente.Count == 0)
+      if (reload == false || model.Empty)
         return Ok<ch<Model, dynamic>>(new ch<Model, dynamic>(model, null));
       
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -119,7 +119,7 @@ namespace Tornenix.ERP.CDM.Banca {
                 model.Save(saveCtx, validate);
             // With reload set, the result is the saved roots read back through the same context,
             // together with their lookup data.
-            return reload == false || model.Banca.Count == 0 ? (IHttpActionResult)Ok(new { model, ves = (object)null }) : ModelLoad(saveCtx, model.BuildRootEntityWhere());
+            return reload == false || model.Empty ? (IHttpActionResult)Ok(new { model, ves = (object)null }) : ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }
 
     }

@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.CACda {
                 model.Save(saveCtx, validate);
             }
 
-            if (reload && model.CACda.Count > 0) {
+            if (reload && !model.Empty) {
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             } else {
                 return Ok(new { Model = model, Ve = (object)null });

@@ -130,7 +130,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.CACdaGruppo.Count == 0)
+            if (!reload || model.Empty)
                 return Ok(new ch<Model, object>(model, null));
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

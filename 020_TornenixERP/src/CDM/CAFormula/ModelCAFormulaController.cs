@@ -146,7 +146,7 @@ namespace Tornenix.ERP.CDM.CAFormula
 			{
 				model.Save(saveCtx, validate);
 			}
-			if (!reload || model.CAFormula.Count == 0)
+			if (!reload || model.Empty)
 			{
 				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 			}

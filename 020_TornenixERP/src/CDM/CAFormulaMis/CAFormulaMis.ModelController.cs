@@ -106,7 +106,7 @@ namespace Tornenix.ERP.CDM.CAFormulaMis
             model.StartTrackingOnAllLoadedEntities();
             if (saveCtx == null) model.Save(validate);
             else                 model.Save(saveCtx, validate);
-            if (!reload || model.CAFormulaMis.Count == 0) return Ok(new { Model = model, ValidationEntities = null as object } );
+            if (!reload || model.Empty) return Ok(new { Model = model, ValidationEntities = null as object } );
             else         return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }
     }

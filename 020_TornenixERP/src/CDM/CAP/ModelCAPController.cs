@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.CAP
             {
                 model.Save(saveCtx, validate);
             }
-            if (!reload || model.CAP.Count == 0)
+            if (!reload || model.Empty)
             {
                 return Ok(new { Model = model, ValidationEntities = (object)null });
             }

@@ -326,7 +326,7 @@ namespace Tornenix.ERP.CDM.CF
 				model.Save(validate);
 			else
 				model.Save(saveCtx, validate);
-			if (!reload || model.CF.Count == 0)
+			if (!reload || model.Empty)
 				return Ok(new { data = model, VE = (object)null });
 
 			// The save context doubles as the load context, since SaveCtx derives from LoadCtx.

@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
                 model.Save(validate);
             }
 
-            return reload && model.CFClasse1.Count > 0
+            return reload && !model.Empty
                 ? ModelLoad(saveCtx, model.BuildRootEntityWhere())
                 : Ok(new ch<Model, object>(model, null));
         }

@@ -151,7 +151,7 @@ namespace Tornenix.ERP.CDM.CFClasse2
             {
                 model.Save(saveCtx, validate);
             }
-            if (!reload || model.CFClasse2.Count == 0)
+            if (!reload || model.Empty)
             {
                 return Ok(new { Model = model, ValidationEntities = (object)null });
             }

@@ -177,7 +177,7 @@ namespace Tornenix.ERP.CDM.CFClasse3
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.CFClasse3.Count == 0)
+            if (!reload || model.Empty)
                 return Ok(new { // body
                     model,
                     ve = default(object)

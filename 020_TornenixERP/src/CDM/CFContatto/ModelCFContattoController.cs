@@ -132,7 +132,7 @@ namespace Tornenix.ERP.CDM.CFContatto
 			if(saveCtx == null) model.Save(validate);
 			else model.Save(saveCtx, validate);
 
-			if(!reload || model.CFContatto.Count == 0) return Ok(new ch<Model, object>(model, null));
+			if(!reload || model.Empty) return Ok(new ch<Model, object>(model, null));
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 
 		}

@@ -133,7 +133,7 @@ namespace Tornenix.ERP.CDM.CFDest
                 model.Save(validate);
             else
                 model.Save(saveCtx, validate);
-            if (!reload || model.CFDest.Count == 0)
+            if (!reload || model.Empty)
                 return Ok(new { Model = model, ValidationEntities = (object)null });
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

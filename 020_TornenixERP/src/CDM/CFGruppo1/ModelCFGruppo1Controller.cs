@@ -101,7 +101,7 @@ namespace Tornenix.ERP.CDM.CFGruppo1
 
 			if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
 
-			if (!reload || model.CFGruppo1.Count == 0) return Ok(new { Model = model,
+			if (!reload || model.Empty) return Ok(new { Model = model,
 										 ValidationEntities = (object)null });
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 		}

@@ -146,7 +146,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
                 model.Save(validate);
             }
 
-            if (!reload || model.CFGruppo2.Count == 0)
+            if (!reload || model.Empty)
             {
                 var res0 = this.Ok(new { Model = model, ValidationEntities = (object)null });
                 return res0;

@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 			else
 				model.Save (saveCtx, validate);
 
-			if (!reload || model.CFGruppo3.Count == 0)
+			if (!reload || model.Empty)
 				return Ok (new ch<Model, object> (model, null));
 	
 			// Reloads by the primary key of the saved root row, using the same context.

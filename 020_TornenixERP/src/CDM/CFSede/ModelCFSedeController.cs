@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.CFSede
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.CFSede.Count == 0) {
+            if (!reload || model.Empty) {
                 var r = Ok(new ch<Model, object>(model, null));
                 return r;
             }

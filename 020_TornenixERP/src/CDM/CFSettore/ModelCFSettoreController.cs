@@ -161,7 +161,7 @@ namespace Tornenix.ERP.CDM.CFSettore
             else
                 model.Save(saveCtx, validate);
 
-            if (reload == false || model.CFSettore.Count == 0)
+            if (reload == false || model.Empty)
                 return Ok( new
                     {
                         Model = model,

@@ -153,7 +153,7 @@ namespace Tornenix.ERP.CDM.CFStato
             else
                 model.Save(saveCtx, validate);
                 
-            if (reload && model.CFStato.Count > 0)
+            if (reload && !model.Empty)
             {
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }

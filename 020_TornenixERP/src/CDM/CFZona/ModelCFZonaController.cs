@@ -112,7 +112,7 @@ namespace Tornenix.ERP.CDM.CFZona
             if (saveCtx == null) model.Save(validate);
             else model.Save(saveCtx, validate);
 
-            if (reload == false || model.CFZona.Count == 0)
+            if (reload == false || model.Empty)
             {
                 var ret = Ok(new ch<Model, object>(model, null));
                 return ret;

@@ -443,7 +443,7 @@ namespace Tornenix.ERP.CDM.CGConto
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.CGConto.Count == 0)
+            if (!reload || model.Empty)
                 return Ok(new { model, ves = (object)null });
  
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());

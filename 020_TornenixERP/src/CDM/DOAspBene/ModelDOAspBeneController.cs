@@ -148,7 +148,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
             else
                 model.Save(saveCtx, validate);
 
-            if (reload && model.DOAspBene.Count > 0)
+            if (reload && !model.Empty)
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             else
             {

@@ -124,7 +124,7 @@ namespace Tornenix.ERP.CDM.DOPorto
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.DOPorto.Count == 0)
+            if (!reload || model.Empty)
                 return Ok(new { Model = model, ValidationEntities = (object)null });
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -177,7 +177,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 			{
 				model.Save(saveCtx, validate);
 			}
-			if (!reload || model.DOSdTAnag.Count == 0)
+			if (!reload || model.Empty)
 			{
 				return Ok(new ch<Model, object>(model, null));
 			}

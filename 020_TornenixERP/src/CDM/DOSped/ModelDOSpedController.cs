@@ -128,7 +128,7 @@ namespace Tornenix.ERP.CDM.DOSped
 			if (saveCtx == null) { model.Save(validate); }
 			else { model.Save(saveCtx, validate); }
 
-			if (!reload || model.DOSped.Count == 0)
+			if (!reload || model.Empty)
 			{
 				return Ok(new { Model = model, Ve = (object)null });
 			}

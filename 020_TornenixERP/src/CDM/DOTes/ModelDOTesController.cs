@@ -79,7 +79,7 @@ namespace Tornenix.ERP.CDM.DOTes
                                 command.Parameters.Add(new SqlParameter("@Content", SqlDbType.VarBinary)).Value = dmsDocument.Content;
                                 command.Parameters.Add(new SqlParameter("@FileName", SqlDbType.VarChar)).Value = (object)dmsDocument.FileName ?? DBNull.Value;
                                 command.Parameters.Add(new SqlParameter("@FileSize", SqlDbType.BigInt)).Value = dmsDocument.FileSize;
-                                command.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = (object)dmsDocument.EntityId ?? DBNull.Value;
+                                command.Parameters.Add(new SqlParameter("@EntityId", SqlDbType.Variant)).Value = dmsDocument.EntityId;
                                 command.Parameters.Add(new SqlParameter("@EntityTable", SqlDbType.NVarChar)).Value = (object)dmsDocument.EntityTable ?? DBNull.Value;
                                 // A null description is stored as an empty string; the other text
                                 // fields are passed as they come.
@@ -664,7 +664,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload || model.DOTes.Count == 0)
+			if (!reload || model.Empty)
 				return Ok(new
 				{
 					model,

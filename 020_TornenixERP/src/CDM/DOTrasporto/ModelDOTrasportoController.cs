@@ -118,7 +118,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
          else model.Save( saveCtx, validate );
 
          // ricarico
-         if( !reload || model.DOTrasporto.Count == 0 )
+         if( !reload || model.Empty )
             return Ok( new ch<Model, object>( model, null ) );
          else
             return ModelLoad( saveCtx, model.BuildRootEntityWhere() );

@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.DOVettore
             {
                 model.Save(saveCtx, validate);
             }
-            if (!reload || model.DOVettore.Count == 0)
+            if (!reload || model.Empty)
             {
                 return Ok(new { Model = model, Ve = (object)null });
             }

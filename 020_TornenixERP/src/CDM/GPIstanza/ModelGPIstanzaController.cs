@@ -83,7 +83,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
 									cmd.Parameters.Add(new SqlParameter("@FileSize", System.Data.SqlDbType.BigInt)).Value = dmsDocument.FileSize;
 									// Sent as sql_variant, which lets the integer id go into a
 									// column that may also hold other key types.
-									cmd.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = (object)dmsDocument.EntityId ?? DBNull.Value;
+									cmd.Parameters.Add(new SqlParameter("@EntityId", System.Data.SqlDbType.Variant)).Value = dmsDocument.EntityId;
 									cmd.Parameters.Add(new SqlParameter("@EntityTable", System.Data.SqlDbType.NVarChar)).Value = (object)dmsDocument.EntityTable ?? DBNull.Value;
 									// Only the description falls back to an empty string. The
 									// other string fields pass a null value on as a database null.
@@ -278,7 +278,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload || model.GPIstanza.Count == 0)
+			if (!reload || model.Empty)
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());

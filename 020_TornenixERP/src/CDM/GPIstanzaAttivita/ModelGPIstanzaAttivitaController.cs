@@ -473,7 +473,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
                 model.Save(saveCtx, validate);
             }
 
-            if (!reload || model.GPIstanzaAttivita.Count == 0)
+            if (!reload || model.Empty)
             {
                 return Ok(new { model, ve = (object)null });
             }

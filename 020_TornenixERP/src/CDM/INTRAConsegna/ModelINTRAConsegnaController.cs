@@ -156,7 +156,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload || model.IntraConsegna.Count == 0)
+			if (!reload || model.Empty)
 				return Ok(new ch<Model, object>(model, null));
 
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());

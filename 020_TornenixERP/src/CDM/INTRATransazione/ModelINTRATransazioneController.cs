@@ -120,7 +120,7 @@ namespace Tornenix.ERP.CDM.INTRATransazione
 				model.Save(validate);
 			else
 				model.Save(saveCtx, validate);
-			if(!reload || model.IntraTransazione.Count == 0)
+			if(!reload || model.Empty)
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 			else
 				return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -182,7 +182,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.IntraTrasporto.Count == 0)
+            if (!reload || model.Empty)
             {
                 var x = Ok(new ch<Model, object>(model, null));
                 return x;

@@ -131,7 +131,7 @@ namespace Tornenix.ERP.CDM.LSArticolo
             if (saveCtx == null) model.Save(validate);
             else model.Save(saveCtx, validate);
 
-            if (!reload || model.LSArticolo.Count == 0) 
+            if (!reload || model.Empty) 
                 return Ok(new ModelData(model));
 
             // Reload reuses the save context as the load context and filters on the saved root

@@ -120,7 +120,7 @@ namespace Tornenix.ERP.CDM.Lingua {
 			else
 				model.Save(saveCtx, validate);
 
-			if (!reload || model.Lingua.Count == 0)
+			if (!reload || model.Empty)
 				return Ok(new ch<Model, object>(model, null));
 
 			var filter = model.BuildRootEntityWhere();

@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.MG
       else
         model.Save(saveCtx, validate);
 
-      if (!reload || model.MG.Count == 0)
+      if (!reload || model.Empty)
       {
         IHttpActionResult ret = Ok(new ch<Model, object>(model, null));
         return ret;

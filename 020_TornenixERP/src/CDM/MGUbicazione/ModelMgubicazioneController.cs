@@ -116,7 +116,7 @@ namespace Tornenix.ERP.CDM.MGUbicazione
 			} else {
 				model.Save(saveCtx, validate);
 			}
-			if (!reload || model.MGUbicazione.Count == 0)
+			if (!reload || model.Empty)
 			{
 				return Ok(new { Model = model, ValidationEntities = (object)null });
 			}

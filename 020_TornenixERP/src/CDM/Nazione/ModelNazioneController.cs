@@ -151,7 +151,7 @@ namespace Tornenix.ERP.CDM.Nazione
             else
                 model.Save(saveCtx, validate);
 
-            if (!reload || model.Nazione.Count == 0)
+            if (!reload || model.Empty)
             {
                 IHttpActionResult result = this.Ok(new { Model = model, ValidationEntities = (object)null });
                 return result;

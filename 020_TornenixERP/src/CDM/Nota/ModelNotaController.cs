@@ -110,7 +110,7 @@ namespace Tornenix.ERP.CDM.Nota
         {
             model.StartTrackingOnAllLoadedEntities();
             if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
-            if (!reload || model.Nota.Count == 0)
+            if (!reload || model.Empty)
             {
                 return Ok(new ch<Model, object>(model, null));
             }

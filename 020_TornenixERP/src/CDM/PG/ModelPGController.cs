@@ -203,7 +203,7 @@ namespace Tornenix.ERP.CDM.PG
                 model.Save(saveCtx, validate);
             }
 
-            if (reload && model.PG.Count > 0)
+            if (reload && !model.Empty)
             {
                 return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }

@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.Provincia
       model.StartTrackingOnAllLoadedEntities();
       if(saveCtx == null) model.Save(validate);
       else model.Save(saveCtx, validate);
-      if(reload == false || model.Provincia.Count == 0) return this.Ok(new {model = model, ve = (object)null});
+      if(reload == false || model.Empty) return this.Ok(new {model = model, ve = (object)null});
       return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());
     }
     #endregion Deprecated

@@ -352,7 +352,7 @@ using System.Data.Linq;
       model.StartTrackingOnAllLoadedEntities();
 
       if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
-      if (!reload || model.Regione.Count == 0) return Ok(new { model = model, ve = (object)null });
+      if (!reload || model.Empty) return Ok(new { model = model, ve = (object)null });
 
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 

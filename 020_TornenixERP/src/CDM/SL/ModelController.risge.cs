@@ -157,7 +157,7 @@ namespace Tornenix.ERP.CDM.SL
 			else
 				model.Save( saveCtx, validate );
 
-			if ( !reload || model.SL.Count == 0 )
+			if ( !reload || model.Empty )
 			{				
 				IHttpActionResult result = this.Ok( new { Model = model, ValidationEntities = (object)null } );
 				return result;

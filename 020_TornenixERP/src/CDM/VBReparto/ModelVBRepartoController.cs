@@ -178,7 +178,7 @@ namespace Tornenix.ERP.CDM.VBReparto
                 model.Save(saveCtx, validate);
             }
 
-            if (reload && model.VBReparto.Count > 0)
+            if (reload && !model.Empty)
             {
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }

@@ -127,7 +127,7 @@ namespace Tornenix.ERP.CDM.VL
 				model.Save(validate);
 			else
 				model.Save(saveCtx, validate);
-			if (!reload || model.VL.Count == 0)
+			if (!reload || model.Empty)
 			{
 				var result = Ok(new { model, validationEntities = (object)null });
 				return result;
