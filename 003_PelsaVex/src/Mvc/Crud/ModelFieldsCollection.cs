@@ -104,14 +104,7 @@ namespace PelsaVex.Mvc.Crud
 							}
 
 							Type targetType = Nullable.GetUnderlyingType(item.FieldType) ?? item.FieldType;
-							if (targetType.IsEnum)
-							{
-								value = value is string ? Enum.Parse(targetType, (string)value) : Enum.ToObject(targetType, value);
-							}
-							else
-							{
-								value = Convert.ChangeType(value, targetType);
-							}
+							value = targetType.IsEnum ? Tornenix.EnumEx.ToObject(targetType, value) : Convert.ChangeType(value, targetType);
 
 							item.SetValue(instance, value);
 						}

@@ -95,10 +95,13 @@ namespace PelsaVex.B2C.Controllers
         [NoCache]
         public ActionResult AddToCart(string id, decimal? quantity)
         {
+            if (!quantity.HasValue || quantity<1)
+                quantity = 1;
+
             CartItem item = FindCartProduct(id);
             if (item != null)
             {
-                item.Quantity += quantity.HasValue && quantity >= 1 ? quantity.Value : 1;
+                item.Quantity += quantity.Value;
             }
             else
             {
@@ -113,9 +116,6 @@ namespace PelsaVex.B2C.Controllers
                         Description = Localization.ProductNotFound
                     }, JsonRequestBehavior.AllowGet);
                 }
-
-                if (!quantity.HasValue || quantity<1)
-                    quantity = 1;
 
                 UserCart.Items.Add(new CartItem
                 {
