@@ -56,10 +56,10 @@ namespace Tornenix.OData.Visitors.v4 {
             switch (nodeIn.Name) {
 
                 case "startswith":
-                    return chkExcluded(arg0, $"{arg0} LIKE {appendPercent(arg1)}");
+                    return chkExcluded(arg0, $"{arg0} LIKE {appendPercent(escapeLike(arg1))}");
 
                 case "endswith":
-                    return chkExcluded(arg0, $"{arg0} LIKE {prependPercent(arg1)}");
+                    return chkExcluded(arg0, $"{arg0} LIKE {prependPercent(escapeLike(arg1))}");
 
                 case "indexof":
                     // CHARINDEX is 1-based and returns 0 when not found, so subtracting 1 gives
@@ -148,19 +148,22 @@ namespace Tornenix.OData.Visitors.v4 {
 
         /// <summary>
         /// A quoted literal gets the wildcard inside its quotes, so 'ab' becomes 'ab%'. Any other
-        /// operand has its LIKE wildcards escaped and is concatenated with '%'.
+        /// operand is concatenated as Col + '%'.
         /// </summary>
         string appendPercent(string arg) =>
-            arg[arg.Length - 1] != '\'' ? escapeLikeExpr(arg) + " + '%'" : $"{escapeLikeText(arg.Substring(0, arg.Length - 1))}%'";
+            arg[arg.Length - 1] != '\'' ? arg + " + '%'" : $"{arg.Substring(0, arg.Length - 1)}%'";
 
         string prependPercent(string arg) =>
-            arg[0] != '\'' ? "'%' + " + escapeLikeExpr(arg) : $"'%{escapeLikeText(arg.Substring(1, arg.Length - 1))}";
+            arg[0] != '\'' ? "'%' + " + arg : $"'%{arg.Substring(1, arg.Length - 1)}";
 
-        string escapeLikeText(string text) =>
-            text.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]");
-
-        string escapeLikeExpr(string expr) =>
-            $"REPLACE(REPLACE(REPLACE({expr}, '[', '[[]'), '%', '[%]'), '_', '[_]')";
+        /// <summary>
+        /// Brackets [, % and _ so they match as plain characters in a LIKE pattern. A quoted literal
+        /// is rewritten as text; any other operand is wrapped in REPLACE calls.
+        /// </summary>
+        internal static string escapeLike(string arg) =>
+            arg[arg.Length - 1] == '\''
+                ? arg.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]")
+                : $"REPLACE(REPLACE(REPLACE({arg}, '[', '[[]'), '%', '[%]'), '_', '[_]')";
 
         /// <summary>
         /// Maps a CLR constant to T-SQL text through the ToSqlLiteral extensions. Null becomes NULL

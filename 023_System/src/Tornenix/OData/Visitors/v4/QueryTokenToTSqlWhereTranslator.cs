@@ -115,10 +115,10 @@ namespace Tornenix.OData.Visitors.v4 {
                 case "startswith":
                     // Only the first argument is checked for exclusion. startswith(Name,'ab')
                     // becomes [Name] LIKE 'ab%'.
-                    return chkExcluded(arg0, $"{arg0} LIKE {appendPercent(escapeLike(arg1))}");
+                    return chkExcluded(arg0, $"{arg0} LIKE {appendPercent(FilterClauseToTSqlWhereTranslator.escapeLike(arg1))}");
 
                 case "endswith":
-                    return chkExcluded(arg0, $"{arg0} LIKE {prependPercent(escapeLike(arg1))}");
+                    return chkExcluded(arg0, $"{arg0} LIKE {prependPercent(FilterClauseToTSqlWhereTranslator.escapeLike(arg1))}");
 
                 case "indexof":
                     // Shifts the 1-based CHARINDEX result to the 0-based indexof form, so a miss
@@ -223,15 +223,6 @@ namespace Tornenix.OData.Visitors.v4 {
 
         string appendPercent(string arg) =>
             arg[arg.Length - 1] != '\'' ? arg + " + '%'" : $"{arg.Substring(0, arg.Length - 1)}%'";
-
-        /// <summary>
-        /// Brackets [, % and _ so they match as plain characters in a LIKE pattern. A quoted literal
-        /// is rewritten as text; any other operand is wrapped in REPLACE calls.
-        /// </summary>
-        static string escapeLike(string arg) =>
-            arg[arg.Length - 1] == '\''
-                ? arg.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]")
-                : $"REPLACE(REPLACE(REPLACE({arg}, '[', '[[]'), '%', '[%]'), '_', '[_]')";
 
         /// <summary>
         /// A quoted literal gets the wildcard after its opening quote, so 'ab' becomes '%ab'. Other
