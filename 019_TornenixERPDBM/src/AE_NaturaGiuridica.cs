@@ -113,7 +113,7 @@ namespace Tornenix.ERP.DBM
 			var query = findByPK(dc, Cd_AE_NaturaGiuridica); 
 			if (extraWhere != null)
 			{
-				return ((IQueryable)query).Where(extraWhere).Cast<AE_NaturaGiuridica>().FirstOrDefault();
+				query = query.Where(extraWhere);
 			}
 			return query.FirstOrDefault();
 		}

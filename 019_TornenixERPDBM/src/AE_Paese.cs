@@ -284,10 +284,9 @@ namespace Tornenix.ERP.DBM
 
         public static AE_Paese FindByPK(DC dc, string Cd_AE_Paese, string extraWhere = null)
         {
-            if (extraWhere == null) return findByPK(dc, Cd_AE_Paese).FirstOrDefault();
-            IQueryable q = findByPK(dc, Cd_AE_Paese);
-            q = q.Where(extraWhere);
-            return q.Cast<AE_Paese>().FirstOrDefault();
+            var q = findByPK(dc, Cd_AE_Paese);
+            if (extraWhere != null) q = q.Where(extraWhere);
+            return q.FirstOrDefault();
         }
 
         public static AE_Paese FindByPK(DC dc, PK pk, string extraWhere = null)

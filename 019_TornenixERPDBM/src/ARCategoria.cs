@@ -130,7 +130,7 @@ namespace Tornenix.ERP.DBM {
 		public static ARCategoria FindByPK(DC dc, int Id_ARCategoria, string extraWhere = null) {
 			IQueryable<ARCategoria> query = findByPK(dc, Id_ARCategoria);
 			if(extraWhere != null) {
-				query = ((IQueryable)query).Where(extraWhere).Cast<ARCategoria>();
+				query = query.Where(extraWhere);
 			}
 			return query.FirstOrDefault();
 		}

@@ -126,7 +126,7 @@ namespace Tornenix.ERP.DBM
 			var query = findByPK(dc, Cd_ARClasse1);
 
 			if (extraWhere != null)
-				query = ((IQueryable)query).Where(extraWhere).Cast<ARClasse1>();
+				query = query.Where(extraWhere);
 
 			return query.FirstOrDefault();
 		}

@@ -139,10 +139,10 @@ namespace Tornenix.ERP.DBM
 
 		public static ARClasse3 FindByPK(DC dc, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null)
 		{
-			IQueryable q = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
+			var q = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
-			return q.Cast<ARClasse3>().FirstOrDefault();
+			return q.FirstOrDefault();
 		}
 
 		public static ARClasse3 FindByPK(DC dc, PK pk, string extraWhere = null)

@@ -180,7 +180,7 @@ namespace Tornenix.ERP.DBM
         public static ARCodCF FindByPK(DC dc, string Cd_AR, string Cd_CF, string extraWhere = null) {
             IQueryable<ARCodCF> q = findByPK(dc, Cd_AR, Cd_CF);
 
-            if (extraWhere != null) q = (IQueryable<ARCodCF>)((IQueryable)q).Where(extraWhere);
+            if (extraWhere != null) q = q.Where(extraWhere);
 
             return q.FirstOrDefault();
         }

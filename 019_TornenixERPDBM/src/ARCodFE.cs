@@ -112,7 +112,7 @@ namespace Tornenix.ERP.DBM {
 			return dc.ARCodFE.Where(e => e.Id_ARCodFE == Id_ARCodFE);
 		}
 
-		public static ARCodFE FindByPK(DC dc, int Id_ARCodFE, string extraWhere = null) { return extraWhere == null ? findByPK(dc, Id_ARCodFE).FirstOrDefault() : ((IQueryable)findByPK(dc, Id_ARCodFE)).Where(extraWhere).Cast<ARCodFE>().FirstOrDefault(); }
+		public static ARCodFE FindByPK(DC dc, int Id_ARCodFE, string extraWhere = null) { var query = findByPK(dc, Id_ARCodFE); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
 		public static ARCodFE FindByPK(DC dc, PK pk, string extraWhere = null) { return ARCodFE.FindByPK(dc, pk.Id_ARCodFE, extraWhere: extraWhere); }
 		public static ARCodFE FindByPK(DC dc, object[] pks, string extraWhere = null) { return ARCodFE.FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere); }
 

@@ -133,10 +133,10 @@ namespace Tornenix.ERP.DBM
 		}
 		public static ARCostoDbItem FindByPK(DC dc, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
 		{
-			IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
+			var q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
-			return q.Cast<ARCostoDbItem>().FirstOrDefault();
+			return q.FirstOrDefault();
 		}
 		public static ARCostoDbItem FindByPK(DC dc, PK pk, string extraWhere = null)
 		{

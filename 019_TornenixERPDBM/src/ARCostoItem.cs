@@ -172,9 +172,9 @@ namespace Tornenix.ERP.DBM
         public static global::Tornenix.ERP.DBM.ARCostoItem FindByPK(global::Tornenix.ERP.DBM.DC dc, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
         {
             // Returns null when no row has this key or the row does not match extraWhere.
-            IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
+            var q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
             if (extraWhere != null) q = q.Where(extraWhere);
-            return q.Cast<global::Tornenix.ERP.DBM.ARCostoItem>().FirstOrDefault();
+            return q.FirstOrDefault();
         }
 
         public static global::Tornenix.ERP.DBM.ARCostoItem FindByPK(global::Tornenix.ERP.DBM.DC dc, global::Tornenix.ERP.DBM.ARCostoItem.PK pk, string extraWhere = null)

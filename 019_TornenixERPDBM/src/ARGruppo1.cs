@@ -232,10 +232,10 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static ARGruppo1 FindByPK(DC dc, string Cd_ARGruppo1, string extraWhere = null) {
             // The extraWhere parameter is applied as a Dynamic LINQ filter on top of the key.
-            IQueryable q = findByPK(dc,Cd_ARGruppo1);
+            var q = findByPK(dc,Cd_ARGruppo1);
             if (extraWhere != null)
                 q = q.Where(extraWhere);
-            return q.Cast<ARGruppo1>().FirstOrDefault();
+            return q.FirstOrDefault();
         }
 
         /// <summary>

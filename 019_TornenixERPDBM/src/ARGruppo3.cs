@@ -234,7 +234,7 @@ namespace Tornenix.ERP.DBM
             IQueryable<ARGruppo3> query = findByPK(dc,Cd_ARGruppo1, Cd_ARGruppo2, Cd_ARGruppo3);
             if (extraWhere != null)
             {
-                return ((IQueryable)query).Where(extraWhere).Cast<ARGruppo3>().FirstOrDefault();
+                query = query.Where(extraWhere);
             }
             return query.FirstOrDefault();
         }

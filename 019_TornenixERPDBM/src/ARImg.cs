@@ -136,7 +136,7 @@ namespace Tornenix.ERP.DBM
 
       if (extraWhere != null)
       {
-        query = query.Where(extraWhere).Cast<ARImg>();
+        query = query.Where(extraWhere);
       }
 
       return query.FirstOrDefault();

@@ -224,7 +224,7 @@ namespace Tornenix.ERP.DBM
 			query = findByPK(dc, Cd_AR,Cd_MG,Cd_MGUbicazione);
 			
 			if (extraWhere != null)
-				query = (IQueryable<ARMGUbicazione>)((IQueryable)query).Where(extraWhere);
+				query = query.Where(extraWhere);
 			
 			return query.FirstOrDefault();
 			    

@@ -97,9 +97,9 @@ namespace Tornenix.ERP.DBM
 
         public static ARMarca FindByPK(DC dc, string Cd_ARMarca, string extraWhere = null)
         {
-			IQueryable q = findByPK(dc, Cd_ARMarca);
+			var q = findByPK(dc, Cd_ARMarca);
 			if (extraWhere != null) { q = q.Where(extraWhere); }
-			return q.Cast<ARMarca>().FirstOrDefault();
+			return q.FirstOrDefault();
 		}
 
         public static ARMarca FindByPK(DC dc, PK pk, string extraWhere = null)

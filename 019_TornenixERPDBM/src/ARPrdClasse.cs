@@ -114,7 +114,7 @@ namespace Tornenix.ERP.DBM
       IQueryable<ARPrdClasse> query = findByPK(dc, Cd_ARPrdClasse);
       if (extraWhere != null)
         {
-        query = (IQueryable<ARPrdClasse>)((IQueryable)query).Where(extraWhere);
+        query = query.Where(extraWhere);
         }
       return query.FirstOrDefault();
       }

@@ -124,7 +124,7 @@ public class ARStato : DbmEntity {
 	/// before it executes.
 	/// </summary>
 	private static IQueryable<ARStato>      findByPK(DC dc, string Cd_ARStato)														 { return from e in dc.ARStato where e.Cd_ARStato == Cd_ARStato select e; }
-	public  static ARStato                  FindByPK(DC dc, string Cd_ARStato, string extraWhere=null)								 { IQueryable e = findByPK(dc, Cd_ARStato);  if (extraWhere!=null) e = e.Where(extraWhere);  return (ARStato)e.ToList<object>().FirstOrDefault(); }
+	public  static ARStato                  FindByPK(DC dc, string Cd_ARStato, string extraWhere=null)								 { var e = findByPK(dc, Cd_ARStato);  if (extraWhere!=null) e = e.Where(extraWhere);  return e.FirstOrDefault(); }
 	/// <summary>
 	/// Only the key field of the PK object is used.
 	/// </summary>

@@ -111,11 +111,11 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static BUCausale FindByPK(DC dc, string Cd_BUCausale, string extraWhere = null) {
-			IQueryable q = findByPK(dc, Cd_BUCausale);
+			var q = findByPK(dc, Cd_BUCausale);
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
 			}
-			return q.Cast<BUCausale>().FirstOrDefault();
+			return q.FirstOrDefault();
 		}
 
 		public static BUCausale FindByPK(DC dc, PK pk, string extraWhere = null) {

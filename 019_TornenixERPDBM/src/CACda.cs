@@ -216,7 +216,7 @@ namespace Tornenix.ERP.DBM {
 			IQueryable<CACda> query = findByPK(dc, Cd_CACda);
 			if (extraWhere != null)
 			{
-				query = ((IQueryable)query).Where(extraWhere).Cast<CACda>();
+				query = query.Where(extraWhere);
 			}
 			return query.FirstOrDefault();
 		}

@@ -100,10 +100,10 @@ namespace Tornenix.ERP.DBM
 
     public static CAFormulaMis FindByPK(DC dc, int Id_CAFormulaMis, string extraWhere = null)
     {
-        Linq::IQueryable q = findByPK(dc, Id_CAFormulaMis);
+        var q = findByPK(dc, Id_CAFormulaMis);
         if(extraWhere != null)
           q = q.Where(extraWhere);
-        return (CAFormulaMis)q.ToList<object>().FirstOrDefault();
+        return q.FirstOrDefault();
     }
 
     public static CAFormulaMis FindByPK(DC dc, PK pk, string extraWhere = null)

@@ -148,9 +148,9 @@ namespace Tornenix.ERP.DBM
     public static CARic FindByPK(DC dc, Guid Ud_CARic, string extraWhere = null)
     {
       // Returns null when no row matches the key and the filter.
-      IQueryable q = findByPK(dc, Ud_CARic);
+      var q = findByPK(dc, Ud_CARic);
       if (extraWhere != null) q = q.Where(extraWhere);
-      return q.Cast<CARic>().FirstOrDefault();
+      return q.FirstOrDefault();
     }
 
     /// <summary>

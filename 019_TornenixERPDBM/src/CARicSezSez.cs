@@ -97,9 +97,9 @@ namespace Tornenix.ERP.DBM
       , string extraWhere = null
     ) {
       // Returns null when no node has this key.
-      System.Linq.IQueryable q = findByPK(dc, Ud_CARicSezSez);
+      var q = findByPK(dc, Ud_CARicSezSez);
       if (extraWhere != null) q = q.Where(extraWhere);
-      return q.Cast<CARicSezSez>().FirstOrDefault();
+      return q.FirstOrDefault();
     }
     
     public static CARicSezSez FindByPK(DC dc, PK pk, string extraWhere = null) {

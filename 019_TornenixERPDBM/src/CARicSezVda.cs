@@ -310,12 +310,12 @@ namespace Tornenix.ERP.DBM
 		/// <returns></returns>
 		public static CARicSezVda FindByPK(DC dc, Guid Ud_CARicSezVda, string extraWhere = null)
 		{
-			IQueryable q = findByPK(dc, Ud_CARicSezVda);
+			var q = findByPK(dc, Ud_CARicSezVda);
 
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
 
-			var item = q.Cast<CARicSezVda>()
+			var item = q
 				.FirstOrDefault();
 
 			return item;

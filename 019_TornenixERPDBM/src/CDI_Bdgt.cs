@@ -108,11 +108,10 @@ namespace Tornenix.ERP.DBM
 		public static CDI_Bdgt FindByPK(DC dc, int Id_CDI_Bdgt, string extraWhere = null)
 		{
 			// extraWhere, when given, is applied on top of the key filter.
-			if (extraWhere == null)
-				return findByPK(dc, Id_CDI_Bdgt).FirstOrDefault();
-			IQueryable query = findByPK(dc, Id_CDI_Bdgt);
-			query = query.Where(extraWhere);
-			return (CDI_Bdgt)query.ToList<object>().FirstOrDefault();
+			var query = findByPK(dc, Id_CDI_Bdgt);
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
+			return query.FirstOrDefault();
 		}
 		
 		public static CDI_Bdgt FindByPK(DC dc, PK pk, string extraWhere = null) => FindByPK(dc, pk.Id_CDI_Bdgt, extraWhere);

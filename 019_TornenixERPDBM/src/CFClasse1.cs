@@ -257,9 +257,9 @@ namespace Tornenix.ERP.DBM
 
 		static public CFClasse1 FindByPK(DC dc,  string Cd_CFClasse1, string extraWhere=null)
 		{
-			IQueryable query = findByPK(dc, Cd_CFClasse1);
+			var query = findByPK(dc, Cd_CFClasse1);
 			if(extraWhere != null)  query = query.Where(extraWhere);
-			return (CFClasse1)query.ToList<object>().FirstOrDefault();
+			return query.FirstOrDefault();
 		}
 		public static CFClasse1 FindByPK(DC dc, PK pk, string extraWhere=null)
 		{

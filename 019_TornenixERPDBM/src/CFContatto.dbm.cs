@@ -212,9 +212,9 @@ namespace Tornenix.ERP.DBM {
 
 		public static CFContatto FindByPK(DC dc, string Cd_CF, int Id_CFContatto, string extraWhere = null) {
 			// extraWhere, when given, is applied on top of the key filter.
-			IQueryable e = findByPK(dc, Cd_CF, Id_CFContatto);
+			var e = findByPK(dc, Cd_CF, Id_CFContatto);
 			if(extraWhere != null) e = e.Where(extraWhere);
-			return (CFContatto)e.ToList<object>().FirstOrDefault();
+			return e.FirstOrDefault();
 		}
 
 		public static CFContatto FindByPK(DC dc, PK pk, string extraWhere = null) {

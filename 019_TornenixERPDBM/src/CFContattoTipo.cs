@@ -110,9 +110,9 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		public static CFContattoTipo? FindByPK(DC dc, System.Int32 Id_CFContattoTipo, string? extraWhere = null) {
-			IQueryable q = findByPK(dc, Id_CFContattoTipo);
+			var q = findByPK(dc, Id_CFContattoTipo);
 			if (extraWhere != null) q = q.Where(extraWhere);
-			return (CFContattoTipo?)q.ToList<object>().FirstOrDefault();
+			return q.FirstOrDefault();
 		}
 
 		/// <summary>

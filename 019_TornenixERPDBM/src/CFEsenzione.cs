@@ -115,7 +115,7 @@ namespace Tornenix.ERP.DBM
         {
 			// FirstOrDefault returns null when no row has this Id.
 			if (extraWhere != null)
-				return (CFEsenzione)((IQueryable)findByPK(dc, Id_CFEsenzione)).Where(extraWhere).ToList<object>().FirstOrDefault();
+				return findByPK(dc, Id_CFEsenzione).Where(extraWhere).FirstOrDefault();
 			var e = findByPK(dc, Id_CFEsenzione).FirstOrDefault();
             return e;
 		}

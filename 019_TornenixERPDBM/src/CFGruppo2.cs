@@ -110,7 +110,7 @@ namespace Tornenix.ERP.DBM
 		public static CFGruppo2 FindByPK(DC dc, String Cd_CFGruppo1, String Cd_CFGruppo2, String extraWhere=null)
 		{
 			var entity = findByPK(dc,Cd_CFGruppo1,Cd_CFGruppo2);
-			if (extraWhere!=null) entity = (IQueryable<CFGruppo2>)((IQueryable)entity).Where(extraWhere);
+			if (extraWhere!=null) entity = entity.Where(extraWhere);
 			return (CFGruppo2)entity.FirstOrDefault();
 		}
 		

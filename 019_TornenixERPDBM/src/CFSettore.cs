@@ -151,7 +151,7 @@ namespace Tornenix.ERP.DBM
 			// The key filter and the optional extraWhere are applied; FirstOrDefault returns null
 			// when no row matches.
 			var query = findByPK(dc, Cd_CFSettore);
-			if (extraWhere != null) query = (IQueryable<CFSettore>)((IQueryable)query).Where(extraWhere);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			return query.FirstOrDefault();
 		}
 

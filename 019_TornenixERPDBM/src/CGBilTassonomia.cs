@@ -101,7 +101,7 @@ namespace Tornenix.ERP.DBM {
 			var q = findByPK(dc, Id_CGBilTassonomia);
 			
 			if (extraWhere != null) {
-				q = (IQueryable<CGBilTassonomia>)((IQueryable)q).Where(extraWhere);
+				q = q.Where(extraWhere);
 			}
 		
 			return q.FirstOrDefault();

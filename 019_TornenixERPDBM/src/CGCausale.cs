@@ -315,7 +315,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		private static IQueryable<CGCausale> findByPK(DC dc, string Cd_CGCausale) { return dc.CGCausale.Where(e=>e.Cd_CGCausale == Cd_CGCausale); }
 
-		public static CGCausale FindByPK(DC dc, string Cd_CGCausale, string extraWhere = null) { IQueryable q = findByPK(dc,Cd_CGCausale); if (extraWhere != null) q = q.Where(extraWhere); return q.Cast<CGCausale>().FirstOrDefault(); }
+		public static CGCausale FindByPK(DC dc, string Cd_CGCausale, string extraWhere = null) { var q = findByPK(dc,Cd_CGCausale); if (extraWhere != null) q = q.Where(extraWhere); return q.FirstOrDefault(); }
 
 		public static CGCausale FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_CGCausale, extraWhere); }
 

@@ -245,12 +245,10 @@ namespace Tornenix.ERP.DBM
 
 		public static CGConto FindByPK(DC dc, string Cd_CGConto, string extraWhere=null)
 		{
-			if(extraWhere == null)
-				return findByPK(dc, Cd_CGConto).FirstOrDefault();
-
-			IQueryable q = findByPK(dc, Cd_CGConto);
-			q = q.Where(extraWhere);
-			return (CGConto)q.ToList<object>().FirstOrDefault();
+			var q = findByPK(dc, Cd_CGConto);
+			if(extraWhere != null)
+				q = q.Where(extraWhere);
+			return q.FirstOrDefault();
 		}
 
 		public static CGConto FindByPK(DC dc, PK pk, string extraWhere=null)

@@ -188,9 +188,9 @@ namespace Tornenix.ERP.DBM
 		public static CGContoParc FindByPK(DC dc, int Id_CGContoParc, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{
             // extraWhere, when given, is applied on top of the key filter.
-            IQueryable q = findByPK(dc, Id_CGContoParc);
+            var q = findByPK(dc, Id_CGContoParc);
             if (extraWhere != null) q = q.Where(extraWhere);
-            return q.Cast<CGContoParc>().FirstOrDefault();
+            return q.FirstOrDefault();
 		}
 		public static CGContoParc FindByPK(DC dc, PK pk, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{

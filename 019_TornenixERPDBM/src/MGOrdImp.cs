@@ -196,7 +196,7 @@ namespace Tornenix.ERP.DBM
 		public static MGOrdImp FindByPK(DC dc, Int32 Id_MGOrdImp, String extraWhere = null)
 		{
 			// Returns null when no row has this key.
-			var query = from e in dc.MGOrdImp where e.Id_MGOrdImp == Id_MGOrdImp select e;
+			var query = findByPK(dc, Id_MGOrdImp);
 			if (extraWhere != null) query = query.Where(extraWhere);
 			return query.FirstOrDefault();
 		} 

@@ -148,9 +148,7 @@ namespace Tornenix.Sme.QDM.ADB
 
         public static CAFormulaRev FindByPK(DC dc, PK pk, string extraWhere = null)
         {
-            var query = findByPK(dc, pk.Cd_CAFormula, pk.DaData);
-            if (extraWhere != null) query = query.Where(extraWhere);
-            return query.FirstOrDefault();
+            return FindByPK(dc, pk.Cd_CAFormula, pk.DaData, extraWhere);
         }
 
         public static CAFormulaRev FindByPK(DC dc, object[] pk, string extraWhere = null)
