@@ -239,9 +239,8 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						// Clearing the parent stores 0 rather than null. The JSON hooks below
-						// treat 0 as "no parent".
-						_Id_ARCategoria_P = 0;
+						// Clearing the parent stores null, so the row has no parent.
+						_Id_ARCategoria_P = null;
 					}
                     SendPropertyChanged("Ref_ARCategoria_P");
 				}
@@ -336,6 +335,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if (_Id_ARCategoria_P == 0) { _Id_ARCategoria_P = null; }
 		}
         
 		[OnDeserializing]
@@ -367,7 +367,7 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
         /// <summary>
-        /// The row is looked up by key alone, and extraWhere plays no part in this overload.
+        /// extraWhere, when given, is applied on top of the key filter.
         /// </summary>
         public static ARCategoria FindByPK(DC dc, int Id_ARCategoria, string extraWhere = null)
         {
