@@ -90,6 +90,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[System.Runtime.Serialization.OnSerialized]
 		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[System.Runtime.Serialization.OnDeserializing]
@@ -110,6 +111,7 @@ namespace Tornenix.Sme.QDM.ADB
 			// Nullable text columns get their null back after a round trip, because serialization
 			// turned null into empty. A stored empty string also comes back as null.
 			if (_Picture1OriginalFile == string.Empty) { _Picture1OriginalFile = null; }
+			if (_Picture1Raw != null && _Picture1Raw.Length == 0) { _Picture1Raw = null; }
 		}
 		#endregion
 
