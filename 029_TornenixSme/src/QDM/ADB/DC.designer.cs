@@ -2184,6 +2184,7 @@ namespace Tornenix.Sme.QDM.ADB
                     qTable.Attach(entity, entity._ChangeTracker.OriginalEntity);
                     break;
                 case ChangeAction.Delete:
+                    qTable.Attach(entity, false);
                     qTable.DeleteOnSubmit(entity);
                     break;
             }
