@@ -617,6 +617,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			if (this._RR_DataFine == new DateTime()) this._RR_DataFine = null;
+			if (this._RR_DataInizio == new DateTime()) this._RR_DataInizio = null;
 		}
 
 		#endregion
@@ -639,6 +641,8 @@ namespace Tornenix.Sme.QDM.ADB {
 			if (this._ImponibileE == decimal.Zero) this._ImponibileE = null;
 			if (this._ImpostaE == decimal.Zero) this._ImpostaE = null;
 			if (this._RR_Cd_CGConto == String.Empty) this._RR_Cd_CGConto = null;
+			if (this._RR_DataFine == new DateTime()) this._RR_DataFine = null;
+			if (this._RR_DataInizio == new DateTime()) this._RR_DataInizio = null;
 		}
 
 		#endregion
