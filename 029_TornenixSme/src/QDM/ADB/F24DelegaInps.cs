@@ -883,7 +883,7 @@ namespace Tornenix.Sme.QDM.ADB
                     }
                     else
                     {
-                        this._Id_F24CreditiDebiti = default(int);
+                        this._Id_F24CreditiDebiti = default(Nullable<int>);
                     }
                     this.SendPropertyChanged("Ref_F24CreditiDebiti");
                 }
