@@ -817,7 +817,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						this._Id_DODB = value.Id_DODB;
 					}
 					else {
-						this._Id_DODB = default(int);
+						this._Id_DODB = null;
 					}
 					this.SendPropertyChanged("Ref_DODB");
 				}
@@ -845,7 +845,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						this._Id_DORig = value.Id_DORig;
 					}
 					else {
-						this._Id_DORig = default(int);
+						this._Id_DORig = null;
 					}
 					this.SendPropertyChanged("Ref_DORig");
 				}
