@@ -185,8 +185,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		
 		/// <summary>
 		/// These fields are overwritten on this instance directly, bypassing the setters and their
-		/// change events. After serializing, the nulls here hold placeholders: an empty string, the
-		/// default DateTime, or 0.
+		/// change events. After serializing, the nulls here hold placeholders: an empty string or
+		/// 0. OnJsonSerialized sets the default DateTime back to null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
@@ -202,6 +202,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			if (this._DataPresuntaF == new DateTime()) { this._DataPresuntaF = null; }
+			if (this._DataPresuntaI == new DateTime()) { this._DataPresuntaI = null; }
 		}
 
 		[OnDeserializing]
@@ -210,9 +212,9 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnDeserialized]
 		public void OnJsonDeserialized(StreamingContext context) {
-			// Reverses the string and id placeholders written by OnJsonSerializing. Empty codes
-			// and notes, and ids of 0, become null again, so a round trip does not turn "no link"
-			// into a key value.
+			// Reverses the string, date and id placeholders written by OnJsonSerializing. Empty
+			// codes and notes, default dates, and ids of 0, become null again, so a round trip
+			// does not turn "no link" into a key value.
 			this._Cd_AR = this._Cd_AR.NullSafeTrimEnd();
 			this._Cd_MGUbicazione = this._Cd_MGUbicazione.NullSafeTrimEnd();
 			this._NotePRBLAttivita = this._NotePRBLAttivita.NullSafeTrimEnd();
@@ -221,6 +223,8 @@ namespace Tornenix.Sme.QDM.ADB {
 			// trim either.
 			if (this._Cd_MG == string.Empty) { this._Cd_MG = null; }
 			if (this._Cd_MGUbicazione == string.Empty) { this._Cd_MGUbicazione = null; }
+			if (this._DataPresuntaF == new DateTime()) { this._DataPresuntaF = null; }
+			if (this._DataPresuntaI == new DateTime()) { this._DataPresuntaI = null; }
 			// A zero id is read as the placeholder for "no linked document".
 			if ((this._Id_DORig_DDL == 0 && this._Id_DORig_DDL.HasValue)) { this._Id_DORig_DDL = null; }
 			if ((this._Id_DOTes_Ddl == 0 && this._Id_DOTes_Ddl.HasValue)) { this._Id_DOTes_Ddl = null; }
