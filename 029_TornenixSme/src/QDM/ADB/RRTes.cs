@@ -52,9 +52,9 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		/// <summary>
-		/// Nulls go out as empty, zero or default values, and OnJsonDeserialized turns the empty
-		/// and zero ones back into null. A real 0 or "" in those fields therefore comes back as
-		/// null.
+		/// Nulls go out as empty, zero or default values, and OnJsonSerialized and
+		/// OnJsonDeserialized turn them back into null. A real 0 or "" in those fields therefore
+		/// comes back as null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) 
@@ -73,7 +73,9 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) 
-		{}
+		{
+			this.OnJsonDeserialized(context);
+		}
 
 		[OnDeserializing]
 		public void OnJsonDeserializing(StreamingContext context)
@@ -83,9 +85,11 @@ namespace Tornenix.Sme.QDM.ADB {
 		[OnDeserialized]
 		public void OnJsonDeserialized(StreamingContext context) 
 		{
-			// Only the fields listed here return to null. The dates and Ts keep whatever value
-			// they were written with.
+			// Only the fields listed here return to null. Ts keeps whatever value it was written
+			// with.
 			_Note_RRTes = _Note_RRTes.NullSafeTrimEnd();
+			if (_RR_DataFine == new DateTime()) _RR_DataFine = null;
+			if (_RR_DataInizio == new DateTime()) _RR_DataInizio = null;
 			if (_DareAvere == string.Empty) _DareAvere = null;
 			if (_Giorni == 0) _Giorni = null;
 			if (_Id_CGMovR == 0) _Id_CGMovR = null;
@@ -722,7 +726,7 @@ namespace Tornenix.Sme.QDM.ADB {
 					}
 					else
 					{
-						this._Id_CGMovR = default(int);
+						this._Id_CGMovR = default(System.Nullable<int>);
 					}
 					this.SendPropertyChanged("Ref_CGMovR");
 				}
