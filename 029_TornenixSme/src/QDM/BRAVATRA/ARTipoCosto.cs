@@ -20,7 +20,7 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		private string _Descrizione;
 
-        private EntitySet<ARCostoItem> _Set_ARCostoItem;
+        private EntitySet<ARCostoItem> _Set_ARCostoItem = new EntitySet<ARCostoItem>();
 
         /// <summary>
         /// Returns property names, not a shared list, so callers get a fresh list on each call and
