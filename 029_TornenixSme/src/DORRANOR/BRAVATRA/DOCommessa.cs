@@ -134,8 +134,8 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         /// <summary>
-        /// This runs before serialization and rewrites the instance's own fields, so after
-        /// serializing, the live object holds the placeholders instead of its nulls. Fields are
+        /// This runs before serialization and rewrites the instance's own fields. OnJsonSerialized
+        /// then turns the placeholders back as OnJsonDeserialized does. Fields are
         /// written directly, bypassing the setters, so no change notifications fire and the
         /// foreign-key guard in Cd_CF is not applied.
         /// </summary>
@@ -164,9 +164,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
-        if (this._DataFinePresunta == default(DateTime)) this._DataFinePresunta = null;
-        if (this._DataFineReale == default(DateTime)) this._DataFineReale = null;
-        if (this._DataInizio == default(DateTime)) this._DataInizio = null;
+        this.OnJsonDeserialized(context);
         }
 
         [OnDeserializing]
