@@ -116,6 +116,7 @@ namespace Tornenix.Sme.QDM.ADB {
         }
         [OnSerialized()]
         public void OnJsonSerialized(StreamingContext context) {
+            this.OnJsonDeserialized(context);
         }
         [OnDeserializing()]
         public void OnJsonDeserializing(StreamingContext context) {
@@ -563,8 +564,7 @@ namespace Tornenix.Sme.QDM.ADB {
                         this._Id_CGMovR = value.Id_CGMovR;
                     }
                     else {
-                        // Setting the reference to null leaves the key at 0, not null.
-                        this._Id_CGMovR = default(int);
+                        this._Id_CGMovR = null;
                     }
                     this.SendPropertyChanged("Ref_CGMovR");
                 }
