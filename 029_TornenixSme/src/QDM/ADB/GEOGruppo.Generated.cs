@@ -285,7 +285,7 @@ namespace Tornenix.Sme.QDM.ADB
     public void OnJsonSerializing(StreamingContext context)
     {
       // These assignments change the object itself, not a copy. After serializing, a null parent
-      // stays 0 and a null Ts stays as an 8-byte array matching the column length.
+      // is null again, while a null Ts stays as an 8-byte array matching the column length.
       this._Descrizione = _Descrizione.NullSafeTrimEnd() ?? string.Empty;
       this._Id_CACdaGruppo_P = this._Id_CACdaGruppo_P ?? 0;
       this._Ts = this._Ts ?? new byte[8];
@@ -297,6 +297,7 @@ namespace Tornenix.Sme.QDM.ADB
     [OnSerialized]
     public void OnJsonSerialized(StreamingContext context)
     {
+      this.OnJsonDeserialized(context);
     }
 
     /// <summary>
@@ -471,7 +472,7 @@ namespace Tornenix.Sme.QDM.ADB
           }
           else
           {
-            this._Id_CACdaGruppo_P = 0;
+            this._Id_CACdaGruppo_P = null;
           }
           this.SendPropertyChanged("Ref_CACdaGruppo_P");
         }
