@@ -99,9 +99,8 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
 
     /// <summary>
     /// Replaces null with 0, and a null Ts with an 8-byte array, before the fields are written.
-    /// This changes the instance itself, and the serialized hook does nothing, so after serializing
-    /// these fields hold 0 instead of null. Giorni and the two _IX getters are computed, so only
-    /// their stored fields change.
+    /// This changes the instance itself, and the serialized hook turns the 0s back into null.
+    /// Giorni and the two _IX getters are computed, so only their stored fields change.
     /// </summary>
     [OnSerializing]
     public void OnJsonSerializing(StreamingContext context)
@@ -119,6 +118,7 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
     [OnSerialized]
     public void OnJsonSerialized(StreamingContext context)
     {
+        this.OnJsonDeserialized(context);
     }
 
     [OnDeserializing]
@@ -683,9 +683,7 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
                 }
                 else
                 {
-                    // Clearing the reference stores 0 in Id_CGMovR_RR. The _IX getter then returns
-                    // 0, since ?? only replaces null.
-                    this._Id_CGMovR_RR = 0;
+                    this._Id_CGMovR_RR = null;
                 }
                 this.SendPropertyChanged("Ref_CGMovR_RR");
             }
@@ -720,7 +718,7 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
                 }
                 else
                 {
-                    this._Id_CGMovR_St = 0;
+                    this._Id_CGMovR_St = null;
                 }
                 this.SendPropertyChanged("Ref_CGMovR_St");
             }
