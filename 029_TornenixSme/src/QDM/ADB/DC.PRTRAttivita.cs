@@ -516,7 +516,7 @@ namespace Tornenix.Sme.QDM.ADB {
           }
           else
           {
-            this._Id_DOTes_Ddt = default(int);
+            this._Id_DOTes_Ddt = null;
           }
           this.SendPropertyChanged("Ref_DOTes_Ddt");
         }
