@@ -125,9 +125,9 @@ namespace Tornenix.Sme.QDM.ADB
         
         [System.Runtime.Serialization.OnSerializing()]
         public void OnJsonSerializing(StreamingContext context){
-				// Serializing changes the instance itself. Afterwards the nullable columns
+				// Serializing changes the instance itself. While it runs, the nullable columns
 				// Cd_ARGruppo2, Cd_ARGruppo3 and Note hold empty strings instead of null, and the
-				// serialized handler does not restore them.
+				// serialized handler turns empty strings back into null.
 				_Cd_ARGruppo2 = _Cd_ARGruppo2 ?? string.Empty;
 				_Cd_ARGruppo3 = _Cd_ARGruppo3 ?? string.Empty;
 				// Any null left after trimming is written as an empty string, so JSON always
@@ -138,7 +138,7 @@ namespace Tornenix.Sme.QDM.ADB
         
         [System.Runtime.Serialization.OnSerialized()]
         public void OnJsonSerialized(StreamingContext context){
-				}
+				this.OnJsonDeserialized(context);}
         
         [System.Runtime.Serialization.OnDeserializing()]
         public void OnJsonDeserializing(StreamingContext context){
@@ -420,11 +420,11 @@ namespace Tornenix.Sme.QDM.ADB
         {
             get
             {
-                // This is computed locally from the three parts, with null parts adding nothing.
-                // For example, "A01", "B02" and null give "A01B02". The column is also
-                // database-generated with AutoSync.Always, so the stored value is re-read after
-                // each save.
-                return this.Cd_ARGruppo1 + (this.Cd_ARGruppo2 ?? string.Empty) + (this.Cd_ARGruppo3 ?? string.Empty);
+                // This is computed locally from the three parts, with null parts adding three
+                // blanks as in the database expression. For example, "A01", "B02" and null give
+                // "A01B02   ". The column is also database-generated with AutoSync.Always, so the
+                // stored value is re-read after each save.
+                return this.Cd_ARGruppo1 + (this.Cd_ARGruppo2 ?? "   ") + (this.Cd_ARGruppo3 ?? "   ");
             }
         }
         
