@@ -96,9 +96,8 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonSerializing(StreamingContext context)
         {
             // Serializing changes this instance itself. A null parent key becomes new Guid() and a
-            // null Ts becomes an 8-byte array, so after serializing, a root node's
-            // Ud_CARicSezSez_P has a value. The fields are written directly, so no change events
-            // fire.
+            // null Ts becomes an 8-byte array; OnJsonSerialized turns a root node's parent key
+            // back to null. The fields are written directly, so no change events fire.
             this._Ud_CARicSezSez_P = _Ud_CARicSezSez_P ?? (Guid)new Guid();
             this._Ts = this._Ts ?? (Binary)new byte[8];
         }
@@ -106,6 +105,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
         
         [OnDeserializing]
@@ -116,6 +116,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnDeserialized]
         public void OnJsonDeserialized(StreamingContext context)
         {
+            if (this._Ud_CARicSezSez_P == Guid.Empty) this._Ud_CARicSezSez_P = null;
         }
 
         /// <summary>
