@@ -425,7 +425,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// Before JSON is written, each nullable field is replaced by a placeholder: empty string,
 		/// 0, false, default(DateTime), or eight zero bytes for Ts. The JSON therefore carries no
 		/// nulls for these members. The fields are written directly, bypassing the setters, so no
-		/// change events fire and the live entity keeps the placeholders afterwards.
+		/// change events fire; OnJsonSerialized maps the placeholders back to null afterwards.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -479,12 +479,13 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		
 		/// <summary>
-		/// Nothing is restored here. After serialization the entity still holds the empty strings
-		/// and zeros written by OnJsonSerializing instead of its original nulls.
+		/// The empty strings, zeros and dates written by OnJsonSerializing go back to null, as
+		/// OnJsonDeserialized maps them.
 		/// </summary>
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+				this.OnJsonDeserialized(context);
 		}
 
 		
@@ -552,6 +553,11 @@ namespace Tornenix.Sme.QDM.ADB
 				if( _StornoE == 0.0000M ) _StornoE = null;
 				if( _StornoV == 0.0000M ) _StornoV = null;
 				if( _TipoLink == string.Empty ) _TipoLink = null;
+				if( _DataPag == default( DateTime) ) _DataPag = null;
+				if( _DtCompRa == default( DateTime) ) _DtCompRa = null;
+				if( _DtRif == default( DateTime) ) _DtRif = null;
+				if( _DtSaldo == default( DateTime) ) _DtSaldo = null;
+				if( _PeriodoRiferimento == default( DateTime) ) _PeriodoRiferimento = null;
 		
 		}
 
@@ -2602,7 +2608,7 @@ namespace Tornenix.Sme.QDM.ADB
 						this._Id_CGLiqIva = value.Id_CGLiqIva;
 					}
 					else
-						this._Id_CGLiqIva = default(int);
+						this._Id_CGLiqIva = null;
 					this.SendPropertyChanged("Ref_CGLiqIva");
 				}
 			}
@@ -2640,7 +2646,7 @@ namespace Tornenix.Sme.QDM.ADB
 						this._Id_CGMovT_P = value.Id_CGMovT;
 					}
 					else
-						this._Id_CGMovT_P = default(int);
+						this._Id_CGMovT_P = null;
 					this.SendPropertyChanged("Ref_CGMovT_P");
 				}
 			}
@@ -2756,7 +2762,7 @@ namespace Tornenix.Sme.QDM.ADB
 						this._Id_DOTes = value.Id_DOTes;
 					}
 					else
-						this._Id_DOTes = default(int);
+						this._Id_DOTes = null;
 					this.SendPropertyChanged("Ref_DOTes");
 				}
 			}
