@@ -98,7 +98,7 @@ namespace Tornenix.Sme.QDM.ADB
       _Id_PGRata = _Id_PGRata ?? 0;
     }
 
-    [OnSerialized] public void OnJsonSerialized(StreamingContext context) { }
+    [OnSerialized] public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
     [OnDeserializing] public void OnJsonDeserializing(StreamingContext context) { }
 
