@@ -75,6 +75,7 @@ namespace Tornenix.Sme.QDM.ADB
     [global::System.Runtime.Serialization.OnSerialized()]
     public void OnJsonSerialized(global::System.Runtime.Serialization.StreamingContext context) 
     { 
+      this.OnJsonDeserialized(context);
     }
 
     [global::System.Runtime.Serialization.OnDeserializing()]
@@ -85,9 +86,10 @@ namespace Tornenix.Sme.QDM.ADB
     [global::System.Runtime.Serialization.OnDeserialized()]
     public void OnJsonDeserialized(global::System.Runtime.Serialization.StreamingContext context) 
     { 
-      // Only the description is normalized after reading. The getter still reports a null stored
-      // here as the placeholder.
+      // The description is trimmed and a root's Guid.Empty parent key goes back to null. The
+      // getter still reports a null description as the placeholder.
       this._Descrizione = this._Descrizione.NullSafeTrimEnd();
+      if (this._Ud_CGRicVoce_P == System.Guid.Empty) this._Ud_CGRicVoce_P = null;
     }
     
     #region PK ------------------------------------------------------------------------------------
@@ -422,7 +424,7 @@ namespace Tornenix.Sme.QDM.ADB
             value.Set_CGRicVoce_P.Add(this);
 						this._Ud_CGRicVoce_P = value.Ud_CGRicVoce;
 					} 
-					else { this._Ud_CGRicVoce_P = new System.Nullable<System.Guid>(default(System.Guid));}
+					else { this._Ud_CGRicVoce_P = null;}
 					this.SendPropertyChanged("Ref_CGRicVoce_P"); 
 				} 
 			}
