@@ -170,8 +170,8 @@ namespace Tornenix.Sme.QDM.ADB
 /// <summary>
 /// Runs before Json.NET writes the object and changes this instance in place, without change
 /// notifications. Trailing blanks are trimmed, and nulls become empty strings, 0 or new DateTime().
-/// After serializing, the live object shows those values instead of null. Cd_PRCausaleFermo is only
-/// null-filled, not trimmed.
+/// After serializing, the live object shows those values instead of null, all but SospesaDa, which
+/// OnJsonSerialized turns back to null. Cd_PRCausaleFermo is only null-filled, not trimmed.
 /// </summary>
 [OnSerializing]
 public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext context) {
@@ -194,6 +194,7 @@ public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext cont
 
 [OnSerialized]
 public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context) {
+    if (this._SospesaDa == new DateTime()) this._SospesaDa = null;
 } // OnJsonSerialized
 
 [OnDeserializing]
@@ -202,9 +203,9 @@ public void OnJsonDeserializing(System.Runtime.Serialization.StreamingContext co
 
 /// <summary>
 /// Reverses OnJsonSerializing on the receiving side. Codes, notes and Terminale are trimmed, and
-/// then empty strings and 0 become null again. Cd_PRRisorsa and Terminale stay as empty strings
-/// because their columns are Not Null. The fields are written directly, so no change notifications
-/// are raised.
+/// then empty strings, 0 and new DateTime() become null again. Cd_PRRisorsa and Terminale stay as
+/// empty strings because their columns are Not Null. The fields are written directly, so no change
+/// notifications are raised.
 /// </summary>
 [OnDeserialized]
 public void OnJsonDeserialized(System.Runtime.Serialization.StreamingContext context) {
@@ -224,6 +225,7 @@ public void OnJsonDeserialized(System.Runtime.Serialization.StreamingContext con
     if (this._Id_PRRLAttivita_Sibling == 0) this._Id_PRRLAttivita_Sibling = null;
     if (this._Id_PRVRAttivita == 0) this._Id_PRVRAttivita = null;
     if (this._NotePrRLAttivita == string.Empty) this._NotePrRLAttivita = null;
+    if (this._SospesaDa == new DateTime()) this._SospesaDa = null;
 } // OnJsonDeserialized
 
 /// <summary>
