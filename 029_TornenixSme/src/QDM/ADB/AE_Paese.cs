@@ -211,6 +211,10 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized( StreamingContext context )
 		{
+			if( _Cd_Nazione == string.Empty )
+			{
+				_Cd_Nazione = null;
+			}
 		}
 
 		[OnDeserializing]
