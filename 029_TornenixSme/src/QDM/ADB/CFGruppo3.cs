@@ -129,7 +129,7 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonSerializing(StreamingContext context)
         {
             // Serializing changes this object itself: trailing spaces are trimmed, and null text
-            // becomes empty. A null Cd_CACda is written as "".
+            // becomes empty. A null Cd_CACda is written as "" and set back to null afterwards.
             _Cd_CACda = _Cd_CACda.NullSafeTrimEnd() ?? string.Empty;
             _Descrizione = _Descrizione.NullSafeTrimEnd() ?? string.Empty;
             _Provvigione = _Provvigione.NullSafeTrimEnd() ?? string.Empty;
@@ -145,6 +145,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            if (_Cd_CACda == string.Empty) _Cd_CACda = null;
 
         }
         [OnDeserializing]
