@@ -429,12 +429,12 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
 		/// <summary>
-		/// The database computes this column and syncs it back on every save. The getter ignores
-		/// _NumProtI.
+		/// The database computes this column and syncs it back on every save. The getter works it
+		/// out from NumProt and ignores _NumProtI; a prefix that is not an integer gives null.
 		/// </summary>
 		[ColumnEx(Length = 4, Precision = 10, Description = @"Parte intera del protocollo (serve solo per fare il covering index)", ExpressionTSQL = @"(convert(int,left([NumProt],6)))", ExpressionTS = @"+(({0}.NumProt.trimEnd()).left(6))", DepOnColums = "NumProt")]
 		[Column(Name = nameof(NumProtI), Storage = "_NumProtI", AutoSync = AutoSync.Always, DbType = "int Null", UpdateCheck = UpdateCheck.WhenChanged, CanBeNull = true, IsPrimaryKey = false, IsDbGenerated = true)]
-		public Int32? NumProtI { get { return int.Parse(this.NumProt.Left(6)); } }
+		public Int32? NumProtI { get { int n; return int.TryParse(this.NumProt.Left(6), out n) ? n : (Int32?)null; } }
 		
 		/// <summary>
 		/// This is the row version. LINQ to SQL compares it on update and delete to detect
@@ -493,8 +493,8 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						// Clearing the reference leaves Id_CGMovT at 0, not null.
-						this._Id_CGMovT = 0;
+						// Clearing the reference sets Id_CGMovT to null.
+						this._Id_CGMovT = null;
 					}
 					this.SendPropertyChanged("Ref_CGMovT");
 				}
@@ -565,7 +565,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_DOTes = 0;
+						this._Id_DOTes = null;
 					}
 					this.SendPropertyChanged("Ref_DOTes");
 				}
@@ -589,8 +589,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public bool ValidateCheck_CK_CGMovT_NumProt_NumProt(List<string> messages)
 		{
 			// This mirrors the database check. For example, "000042" passes and "000000X" fails. A
-			// prefix that is not an integer throws instead of returning false.
-			if((int.Parse(this.NumProt.Left(6)) != 0)) { return true; }
+			// prefix that is not an integer fails too.
+			int n;
+			if(int.TryParse(this.NumProt.Left(6), out n) && n != 0) { return true; }
 			messages.Add("CK_CGMovT_NumProt_NumProt");
 			return false;
 		}
