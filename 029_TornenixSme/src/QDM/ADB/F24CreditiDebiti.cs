@@ -908,7 +908,7 @@ namespace Tornenix.Sme.QDM.ADB
                     }
                     else
                     {
-                        _Id_CGLiqIva = default(int);
+                        _Id_CGLiqIva = null;
                     }
                     this.SendPropertyChanged("Ref_CGLiqIva");
                 }
