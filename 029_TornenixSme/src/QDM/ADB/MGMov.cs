@@ -1209,7 +1209,7 @@ namespace Tornenix.Sme.QDM.ADB
 					{
 						// Clearing the reference writes the key field directly, bypassing the
 						// Id_DODB setter.
-						this._Id_DODB = default(int);
+						this._Id_DODB = null;
 					}
 					this.SendPropertyChanged("Ref_DODB");
 				}
@@ -1241,7 +1241,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_DORig = default(int);
+						this._Id_DORig = null;
 					}
 					this.SendPropertyChanged("Ref_DORig");
 				}
@@ -1369,7 +1369,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_MGMovDes = default(byte);
+						this._Id_MGMovDes = null;
 					}
 					this.SendPropertyChanged("Ref_MGMovDes");
 				}
@@ -1401,7 +1401,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_MGMovInt = default(int);
+						this._Id_MGMovInt = null;
 					}
 					this.SendPropertyChanged("Ref_MGMovInt");
 				}
@@ -1469,7 +1469,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_PRTRMateriale = default(int);
+						this._Id_PRTRMateriale = null;
 					}
 					this.SendPropertyChanged("Ref_PRTRMateriale");
 				}
@@ -1501,7 +1501,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_PRVRMateriale = default(int);
+						this._Id_PRVRMateriale = null;
 					}
 					this.SendPropertyChanged("Ref_PRVRMateriale");
 				}
