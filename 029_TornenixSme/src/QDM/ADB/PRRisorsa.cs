@@ -75,6 +75,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[System.Runtime.Serialization.OnSerialized]
 		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context)
 		{
+			if (_Ud_Report == Guid.Empty) _Ud_Report = null;
 		}
 
 		[System.Runtime.Serialization.OnDeserializing]
@@ -103,6 +104,7 @@ namespace Tornenix.Sme.QDM.ADB
 			// so this value is not read back by the property.
 			if (_ImageLen == 0) _ImageLen = null;
 			if (_NotePrRisorsa == String.Empty) _NotePrRisorsa = null;
+			if (_Ud_Report == Guid.Empty) _Ud_Report = null;
 			if (_UrlWebCam == String.Empty) _UrlWebCam = null;
 		}
 		#endregion
