@@ -171,8 +171,8 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonSerializing(StreamingContext context)
         {
             // Every null is swapped for a placeholder (empty string, 0, new DateTime(), false)
-            // before serialization, and the swap is written into the fields themselves, so this
-            // instance keeps the placeholders after it is serialized.
+            // before serialization, and the swap is written into the fields themselves;
+            // OnJsonSerialized turns the placeholders back into null afterwards.
             this._Cd_Agente = this._Cd_Agente ?? string.Empty;
             this._Cd_VL = this._Cd_VL ?? string.Empty;
             this._DataLiquidazione = this._DataLiquidazione ?? new DateTime();
@@ -185,7 +185,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
-
+            this.OnJsonDeserialized(context);
         }
 
         [OnDeserializing]
@@ -198,8 +198,12 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonDeserialized(StreamingContext context)
         {
             // Empty codes and zero ids are turned back into null so that the foreign keys do not
-            // point at a row with key 0 or an empty code. DataLiquidazione and Liquidata are left
-            // as they are read.
+            // point at a row with key 0 or an empty code. A DataLiquidazione equal to
+            // new DateTime() is turned back into null too; Liquidata is left as it is read.
+            if (this._DataLiquidazione == new DateTime())
+            {
+                this._DataLiquidazione = null;
+            }
             if (this._Cd_Agente == string.Empty)
             {
                 this._Cd_Agente = null;
@@ -822,7 +826,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_CGMovT = default(int);
+						this._Id_CGMovT = null;
 					}
 					this.SendPropertyChanged("Ref_CGMovT");
 				}
@@ -857,7 +861,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_Provvigione_P_Split = default(int);
+						this._Id_Provvigione_P_Split = null;
 					}
 					this.SendPropertyChanged("Ref_Provvigione_P_Split");
 				}
@@ -892,7 +896,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_SC = default(int);
+						this._Id_SC = null;
 					}
 					this.SendPropertyChanged("Ref_SC");
 				}
