@@ -84,7 +84,8 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>
 		/// Called by serializers that honour the System.Runtime.Serialization callback attributes,
 		/// Newtonsoft.Json among them. It rewrites the fields of this live instance without raising
-		/// change events, so after serializing, the object no longer holds nulls in these fields.
+		/// change events, so after serializing, the object no longer holds nulls in these fields,
+		/// apart from Sez3_5, which OnJsonSerialized sets back to null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -104,8 +105,8 @@ namespace Tornenix.Sme.QDM.ADB
 			this._Sez3_1 = this._Sez3_1.NullSafeTrimEnd() ?? String.Empty;
 			this._Sez3_2 = this._Sez3_2 ?? String.Empty;
 			// A null Sez3_5 is replaced by the DateTime default value and a null Ts by a new
-			// eight-byte array. OnJsonDeserialized turns only the string fields back into null, so
-			// these two keep the substituted values after a round trip.
+			// eight-byte array. OnJsonSerialized and OnJsonDeserialized turn the default Sez3_5
+			// back into null; Ts keeps the substituted value after a round trip.
 			this._Sez3_5 = this._Sez3_5 ?? new DateTime();
 			this._Sez3_6 = this._Sez3_6 ?? String.Empty;
 			this._Sez3_7 = this._Sez3_7 ?? String.Empty;
@@ -116,6 +117,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if(this._Sez3_5 == new DateTime()) this._Sez3_5 = null;
 		}
 
 		[OnDeserializing]
@@ -124,7 +126,7 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 		 
 		/// <summary>
-		/// Runs after deserialization and undoes OnJsonSerializing for the text fields. The fields
+		/// Runs after deserialization and undoes OnJsonSerializing for the text fields and Sez3_5. The fields
 		/// are written directly, so no PropertyChanging or PropertyChanged event fires and the
 		/// setters' own trimming is not involved.
 		/// </summary>
@@ -153,6 +155,7 @@ namespace Tornenix.Sme.QDM.ADB
 			if(this._Sez3_6 == String.Empty) this._Sez3_6 = null;
 			if(this._Sez3_7 == String.Empty) this._Sez3_7 = null;
 			if(this._Sez3_8 == String.Empty) this._Sez3_8 = null;
+			if(this._Sez3_5 == new DateTime()) this._Sez3_5 = null;
 		}
 		#endregion
 
