@@ -1141,7 +1141,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						this._Id_CGMovR = value.Id_CGMovR;
 					}
 					else {
-						this._Id_CGMovR = default(int);
+						this._Id_CGMovR = null;
 					}
 					this.SendPropertyChanged("Ref_CGMovR");
 				}
@@ -1169,7 +1169,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						this._Id_CGMovT = value.Id_CGMovT;
 					}
 					else {
-						this._Id_CGMovT = default(int);
+						this._Id_CGMovT = null;
 					}
 					this.SendPropertyChanged("Ref_CGMovT");
 				}
@@ -1197,7 +1197,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						this._Id_CGMovT_Rif = value.Id_CGMovT;
 					}
 					else {
-						this._Id_CGMovT_Rif = default(int);
+						this._Id_CGMovT_Rif = null;
 					}
 					this.SendPropertyChanged("Ref_CGMovT_Rif");
 				}
@@ -1287,7 +1287,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						this._Id_VBSconT = value.Id_VBSconT;
 					}
 					else {
-						this._Id_VBSconT = default(int);
+						this._Id_VBSconT = null;
 					}
 					this.SendPropertyChanged("Ref_VBSconT");
 				}
