@@ -714,7 +714,7 @@ namespace Tornenix.Sme.QDM.ADB {
 						_Id_F24CreditiDebiti = value.Id_F24CreditiDebiti;
 					}
 					else {
-						_Id_F24CreditiDebiti = default(int);
+						_Id_F24CreditiDebiti = null;
 					}
 					this.SendPropertyChanged("Ref_F24CreditiDebiti");
 				}
