@@ -239,7 +239,7 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			get
 			{
-				return string.Concat(this.Cd_ARGruppo1, this.Cd_ARGruppo2 ?? string.Empty, this.Cd_ARGruppo3 ?? string.Empty);
+				return string.Concat(this.Cd_ARGruppo1, this.Cd_ARGruppo2 ?? "   ", this.Cd_ARGruppo3 ?? "   ");
 			}
 		}
 		

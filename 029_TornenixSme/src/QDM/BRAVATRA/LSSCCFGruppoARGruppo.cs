@@ -574,8 +574,8 @@ namespace Tornenix.Sme.QDM.ADB
         /// Computed column. The database fills it and AutoSync copies it into _Cd_ARGruppo, but
         /// this getter ignores that field and joins the three parts itself, so it also works before
         /// the row is saved. Example: "A01", "B02" and "C03" give "A01B02C03", nine characters,
-        /// which is the column length. A null level 2 or 3 contributes nothing, so "A01" alone
-        /// gives "A01".
+        /// which is the column length. A null level 2 or 3 gives three blanks, as in the database
+        /// expression, so "A01" alone gives "A01      ".
         /// </summary>
         [ColumnEx(Length = 9,
                                             ExpressionTSQL = "(([Cd_ARGruppo1]+isnull([Cd_ARGruppo2],'   '))+isnull([Cd_ARGruppo3],'   '))",
@@ -586,7 +586,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             get
             {
-                return (Cd_ARGruppo1) + (Cd_ARGruppo2 ?? string.Empty) + (Cd_ARGruppo3 ?? string.Empty);
+                return (Cd_ARGruppo1) + (Cd_ARGruppo2 ?? "   ") + (Cd_ARGruppo3 ?? "   ");
             }
         }
         #endregion
@@ -688,7 +688,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             get
             {
-                return (Cd_CFGruppo1 ?? string.Empty) + (Cd_CFGruppo2 ?? string.Empty) + (Cd_CFGruppo3 ?? string.Empty);
+                return (Cd_CFGruppo1 ?? "   ") + (Cd_CFGruppo2 ?? "   ") + (Cd_CFGruppo3 ?? "   ");
             }
         }
         #endregion
