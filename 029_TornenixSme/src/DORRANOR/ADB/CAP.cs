@@ -268,8 +268,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext context)
 		{
 			// Changes this instance itself, not a copy. Null codes become empty strings, and a
-			// null Ts becomes an 8-byte array, the column's length. Values keep this form until
-			// something sets them again.
+			// null Ts becomes an 8-byte array, the column's length. OnJsonSerialized turns the
+			// empty codes back into null.
 			_CAP1 = _CAP1.NullSafeTrimEnd() ?? string.Empty;
 			_Cd_Nazione = _Cd_Nazione ?? string.Empty;
 			_Cd_Provincia = _Cd_Provincia ?? string.Empty;
@@ -280,6 +280,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[System.Runtime.Serialization.OnSerialized]
 		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[System.Runtime.Serialization.OnDeserializing]

@@ -105,8 +105,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
-			// This changes the live object, not only what gets written: after serialising, null
-			// Anno, Mese and Ts stay filled in.
+			// This changes the live object, not only what gets written: after serialising, a null
+			// Ts stays filled in; OnJsonSerialized turns Anno and Mese back into null.
 			this._Anno = this._Anno ?? 0;
 			this._Cd_CACda = this._Cd_CACda.NullSafeTrimEnd() ?? string.Empty;
 			this._Mese = this._Mese ?? 0;
@@ -116,6 +116,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

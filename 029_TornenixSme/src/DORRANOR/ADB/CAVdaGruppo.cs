@@ -100,8 +100,8 @@ namespace Tornenix.Sme.QDM.ADB
             // Trailing blanks are dropped and a null description is written as an empty string,
             // matching the not-null varchar column.
             this._Descrizione = this._Descrizione.NullSafeTrimEnd() ?? string.Empty;
-            // A missing parent is written as 0. OnJsonDeserialized turns 0 back into null, so the
-            // two hooks must keep using the same marker.
+            // A missing parent is written as 0. OnJsonSerialized and OnJsonDeserialized turn 0
+            // back into null, so the hooks must keep using the same marker.
             this._Id_CAVdaGruppo_P = this._Id_CAVdaGruppo_P ?? 0;
 
             // A null version stamp is replaced by an 8-byte value, matching the column length of
@@ -112,6 +112,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
 
         [OnDeserializing]

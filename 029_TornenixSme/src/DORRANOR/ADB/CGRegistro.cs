@@ -67,8 +67,9 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[System.Runtime.Serialization.OnSerializing]
 		public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext context) {
-			// These writes change the entity itself and send no change notifications, so after
-			// serializing, fields that were null read 0, DateTime.MinValue or an 8-byte zero Ts.
+			// These writes change the entity itself and send no change notifications; after
+			// serializing, OnJsonSerialized turns the 0s and DateTime.MinValue back into null, and a
+			// null Ts stays an 8-byte zero Ts.
 			// Null becomes a concrete value so the JSON never carries null for these columns.
 			this._DataUltStp = this._DataUltStp ?? new DateTime();
 			this._Descrizione = this._Descrizione.NullSafeTrimEnd() ?? string.Empty;
@@ -80,7 +81,9 @@ namespace Tornenix.Sme.QDM.ADB {
 			this._Ts = this._Ts ?? new Binary(new byte[8]);
 		}
 		[System.Runtime.Serialization.OnSerialized]
-		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context) {}
+		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context) {
+			this.OnJsonDeserialized(context);
+		}
 		[System.Runtime.Serialization.OnDeserializing]
 		public void OnJsonDeserializing(System.Runtime.Serialization.StreamingContext context) {}
 		[System.Runtime.Serialization.OnDeserialized]
@@ -90,6 +93,8 @@ namespace Tornenix.Sme.QDM.ADB {
 			if ((this._SaldoIvaIni == 0) && (this._SaldoIvaIni != null)) { this._SaldoIvaIni = null; }
 			if ((this._UltPagStp == 0) && (this._UltPagStp != null)) { this._UltPagStp = null; }
 			if ((this._UltRigaStp == 0) && (this._UltRigaStp != null)) { this._UltRigaStp = null; }
+			if (this._DataUltStp == new DateTime()) { this._DataUltStp = null; }
+			if (this._UltVentila == new DateTime()) { this._UltVentila = null; }
 		}
     	[JsonProperty(PropertyName = "$ChangeTracker")]
 		public ChangeTracker<CGRegistro> _ChangeTracker { get; set; }

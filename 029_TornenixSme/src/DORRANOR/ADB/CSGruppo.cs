@@ -126,8 +126,8 @@ namespace Tornenix.Sme.QDM.ADB
 
 		/// <summary>
 		/// Serializing writes the fields of this live object directly, not through the setters. No
-		/// change notifications fire, and the object keeps the substituted empty strings after
-		/// serialization.
+		/// change notifications fire, and OnJsonSerialized turns the empty account codes back into
+		/// null after serialization.
 		/// </summary>
 		[OnSerializing]
 		// Questo metodo viene chiamato prima della serializzazione.
@@ -151,6 +151,7 @@ namespace Tornenix.Sme.QDM.ADB
 		// Questo metodo viene chiamato dopo la serializzazione.
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

@@ -75,7 +75,8 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 	[OnSerializing]
 	public void OnJsonSerializing(StreamingContext context) {
 		// This changes the entity itself, not only the output. A null FineValidita goes out as
-		// default(DateTime); OnJsonSerialized and OnJsonDeserialized map it back to null.
+		// default(DateTime) and null notes as empty; OnJsonSerialized and OnJsonDeserialized map
+		// them back to null.
 		this._Descrizione = this._Descrizione.NullSafeTrimEnd() ?? string.Empty;
 		this._FineValidita = this._FineValidita ?? default(System.DateTime);
 		this._NoteDBCiclo = this._NoteDBCiclo.NullSafeTrimEnd() ?? string.Empty;
@@ -83,7 +84,7 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 	
 	[OnSerialized]
 	public void OnJsonSerialized(StreamingContext context) {
-		if (this._FineValidita == default(System.DateTime)) this._FineValidita = null;
+		this.OnJsonDeserialized(context);
 	}
 
 	[OnDeserializing]

@@ -143,8 +143,9 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonSerializing(StreamingContext context) 
         {
             // Before writing, nulls are replaced in this instance's own fields, not in a copy. The
-            // setters are bypassed, so no change events fire, and the object keeps the substituted
-            // values after serialization. Text columns are also trimmed at the end.
+            // setters are bypassed, so no change events fire; OnJsonSerialized turns the substituted
+            // values of the nullable columns back into null, but for NoteXML and Ts. Text columns
+            // are also trimmed at the end.
             _Cd_DOSottoCommessa = _Cd_DOSottoCommessa.NullSafeTrimEnd() ?? string.Empty;
             _Cd_CF = _Cd_CF ?? string.Empty;
             _Cd_DOCommessaStato = _Cd_DOCommessaStato ?? string.Empty;
@@ -167,12 +168,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context) 
         {
-            if (_DataFinePresunta == default(DateTime))
-                _DataFinePresunta = null;
-            if (_DataFineReale == default(DateTime))
-                _DataFineReale = null;
-            if (_DataInizio == default(DateTime))
-                _DataInizio = null;
+            this.OnJsonDeserialized(context);
         }
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context) 

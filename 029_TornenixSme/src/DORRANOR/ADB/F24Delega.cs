@@ -169,10 +169,10 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
 		{
-			// This rewrites the entity's own fields. After serializing, the nullable strings hold
+			// This rewrites the entity's own fields. While serializing, the nullable strings hold
 			// empty strings, both dates hold DateTime.MinValue and Id_CGMovT holds 0 where they
-			// were null. OnJsonDeserialized turns the empty strings, the dates and the 0 back into
-			// null; OnJsonSerialized turns the dates back at once.
+			// were null. OnJsonSerialized and OnJsonDeserialized turn the empty strings, the dates
+			// and the 0 back into null.
 			_Add_Cd_Abicab = ExtMth_String.NullSafeTrimEnd(_Add_Cd_Abicab) ?? String.Empty;
 			_Add_Cin_It = ExtMth_String.NullSafeTrimEnd(_Add_Cin_It) ?? String.Empty;
 			_Add_ContoCorrente = ExtMth_String.NullSafeTrimEnd(_Add_ContoCorrente) ?? String.Empty;
@@ -192,10 +192,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
 		{
-			if (_DataCompetenza == default(DateTime))
-				_DataCompetenza = null;
-			if (_DataVersamento == default(DateTime))
-				_DataVersamento = null;
+			this.OnJsonDeserialized(context);
 		}
 
 		// Viene chiamata PRIMA che l'oggetto venga de-serializzato in Json.

@@ -626,8 +626,7 @@ namespace Tornenix.Sme.QDM.ADB {
                         this._Id_ARCategoria = value.Id_ARCategoria;
                     }
                     else {
-                        // Clearing stores default(int) as the key, not a null value.
-                        this._Id_ARCategoria = default(int);
+                        this._Id_ARCategoria = null;
                     }
                     this.SendPropertyChanged("Ref_ARCategoria");
                 }

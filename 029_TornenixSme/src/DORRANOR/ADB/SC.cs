@@ -424,8 +424,8 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary>
         /// Runs before JSON output and replaces each nullable value with a placeholder: an empty
         /// string, 0, default(DateTime), an empty "rows" element or an 8-byte Ts. The entity itself
-        /// is changed, and OnJsonSerialized restores only the dates, so the instance keeps the
-        /// other placeholders after it has been serialized.
+        /// is changed, and OnJsonSerialized turns the placeholders back into null as
+        /// OnJsonDeserialized does, but for NoteXML, Provvisorio, RiemessaSuInsoluto and Ts.
         /// </summary>
         [global::System.Runtime.Serialization.OnSerializing]
         public void OnJsonSerializing(global::System.Runtime.Serialization.StreamingContext context)
@@ -520,11 +520,7 @@ namespace Tornenix.Sme.QDM.ADB
         [global::System.Runtime.Serialization.OnSerialized]
         public void OnJsonSerialized(global::System.Runtime.Serialization.StreamingContext context)
         {
-			if (this._DataFattura == default(DateTime)) this._DataFattura = null;
-			if (this._DataPagamento == default(DateTime)) this._DataPagamento = null;
-			if (this._DataRivalutazione == default(DateTime)) this._DataRivalutazione = null;
-			if (this._DataUltimoSollecito == default(DateTime)) this._DataUltimoSollecito = null;
-			if (this._DataValuta == default(DateTime)) this._DataValuta = null;
+			this.OnJsonDeserialized(context);
         }
 
 

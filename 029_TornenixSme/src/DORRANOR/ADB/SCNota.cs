@@ -73,8 +73,8 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// Changes this instance before Newtonsoft.Json writes it. Null Descrizione and Note become
-        /// "" and a null Ts becomes an 8-byte array, so the live object keeps those values
-        /// afterwards.
+        /// "" and a null Ts becomes an 8-byte array; OnJsonSerialized turns an empty Note back
+        /// into null afterwards.
         /// </summary>
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
@@ -85,7 +85,7 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         [OnSerialized]
-        public void OnJsonSerialized(StreamingContext context) { }
+        public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context) { }

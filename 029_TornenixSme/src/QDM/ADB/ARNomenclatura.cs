@@ -146,8 +146,9 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
 		{
-			// This rewrites the live fields, not a copy, so after serializing, this object holds
-			// empty strings where it held nulls. The varchar fields are also trimmed at the end.
+			// This rewrites the live fields, not a copy, so while serializing, this object holds
+			// empty strings where it held nulls; OnJsonSerialized turns them back into null. The
+			// varchar fields are also trimmed at the end.
 			// The char(n) fields below keep their padding.
 			_Cd_ARNomenclatura = (_Cd_ARNomenclatura ?? String.Empty).NullSafeTrimEnd();
 			_Cd_NomenclaturaNote = _Cd_NomenclaturaNote ?? String.Empty;
@@ -167,6 +168,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

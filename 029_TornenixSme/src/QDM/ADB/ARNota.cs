@@ -210,6 +210,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
 
         /// <summary>

@@ -73,8 +73,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Fills null fields in place so the JSON always carries a value: strings become empty,
 		/// NoteXML becomes an empty "rows" element, and Ts becomes an 8-byte zeroed buffer. The
-		/// fields are written directly, so no change events fire, and the entity stays altered
-		/// after serializing.
+		/// fields are written directly, so no change events fire; after serializing,
+		/// OnJsonSerialized turns an empty Note_Agente back into null.
 		/// </summary>
 		[global::System.Runtime.Serialization.OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
@@ -89,6 +89,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[global::System.Runtime.Serialization.OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 
 		[global::System.Runtime.Serialization.OnDeserializing]

@@ -210,12 +210,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Runs before serialization and rewrites the fields of this live instance, not a copy. It
 		/// bypasses the setters, so no change events fire and the foreign-key guards are not
-		/// checked. The entity keeps these values after serializing.
+		/// checked. After serializing, OnJsonSerialized turns the nullable ones back into null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
-			// Nullable keys go out as string.Empty instead of null. OnJsonDeserialized turns them
-			// back into null.
+			// Nullable keys go out as string.Empty instead of null. OnJsonSerialized and
+			// OnJsonDeserialized turn them back into null.
 			this._Cd_Aliquota_CC = this._Cd_Aliquota_CC ?? string.Empty;
 			this._Cd_CGLiq = this._Cd_CGLiq ?? string.Empty;
 			// Text is sent without trailing blanks, and a missing value is sent as string.Empty.
@@ -229,7 +229,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		[OnSerialized]
-		public void OnJsonSerialized(StreamingContext context) { }
+		public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
 		[OnDeserializing]
 		public void OnJsonDeserializing(StreamingContext context) { }

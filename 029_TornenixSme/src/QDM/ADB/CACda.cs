@@ -150,7 +150,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Il metodo può essere decorato con OnSerializedAttribute.
 		/// </summary>
 		[OnSerialized]
-		public void OnJsonSerialized(StreamingContext context) { }
+		public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
 		/// <summary>
 		/// Metodo di supporto chiamato PRIMA della deserializzazione da JSON.

@@ -160,8 +160,8 @@ namespace Tornenix.Sme.QDM.ADB
             // NullSafeTrimEnd first, and the ?? still maps any null it returns to "". _BicCode,
             // _TipoCF and the Cd_ codes other than _Cd_AbiCab and _Cd_CACda only get the null
             // mapping and are not trimmed. These assignments write the backing fields of the live
-            // instance, so after serialization the object itself holds "" where it held null.
-            // OnJsonSerialized does not put the nulls back. Because the fields are assigned
+            // instance, so while serializing the object itself holds "" where it held null.
+            // OnJsonSerialized puts the nulls back. Because the fields are assigned
             // directly, any logic in the matching properties does not run.
             _CAP = _CAP.NullSafeTrimEnd() ?? string.Empty;
             _Cd_AbiCab = _Cd_AbiCab.NullSafeTrimEnd() ?? string.Empty;
@@ -244,6 +244,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
 
         /// <summary>

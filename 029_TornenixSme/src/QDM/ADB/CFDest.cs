@@ -154,9 +154,9 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
         #region "OnJsonSerializing"
 		/// <summary>
 		/// Rewrites this object's own fields directly, so no PropertyChanging or PropertyChanged
-		/// event fires. After serializing, every nullable text field holds "" instead of null and
-		/// the free-text fields are trimmed. OnJsonSerialized does nothing to undo that; only
-		/// OnJsonDeserialized turns the empty strings back into null.
+		/// event fires. While serializing, every nullable text field holds "" instead of null and
+		/// the free-text fields are trimmed. OnJsonSerialized then turns the empty strings back
+		/// into null, as OnJsonDeserialized does.
 		/// </summary>
 		[OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
@@ -189,6 +189,7 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
 		[OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
         #endregion
         #region "OnJsonDeserializing"

@@ -137,6 +137,8 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{			
+			if (this._DataFine == DateTime.MinValue) this._DataFine = null;
+			if (this._DataInizio == DateTime.MinValue) this._DataInizio = null;
 		}
 
 		[OnDeserializing]
@@ -147,6 +149,8 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnDeserialized]
 		public void OnJsonDeserialized(StreamingContext context)
 		{			
+			if (this._DataFine == DateTime.MinValue) this._DataFine = null;
+			if (this._DataInizio == DateTime.MinValue) this._DataInizio = null;
 		}
 
 		/// <summary>

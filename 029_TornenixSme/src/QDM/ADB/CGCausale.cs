@@ -446,8 +446,8 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		/// <summary>
 		/// These assignments write the fields directly, so no change events fire and the foreign
-		/// key guards in the setters are skipped. They stay on the instance after serialization,
-		/// because OnJsonSerialized does nothing. Null codes become empty strings, the texts lose
+		/// key guards in the setters are skipped. OnJsonSerialized turns the empty codes back into
+		/// null after serialization. Null codes become empty strings, the texts lose
 		/// trailing spaces, and a missing Ts becomes 8 zero bytes, matching the column's Length=8.
 		/// </summary>
 		[OnSerializing]
@@ -476,6 +476,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

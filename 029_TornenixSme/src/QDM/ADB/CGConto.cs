@@ -452,8 +452,8 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonSerializing(StreamingContext context)
         {
             // Json.NET calls this before writing the object, so the JSON carries "" where the
-            // fields hold null. The replacement is made on the live entity and stays after
-            // writing, since OnJsonSerialized is empty. The fields are written directly, so no
+            // fields hold null. The replacement is made on the live entity, and OnJsonSerialized
+            // turns it back into null after writing. The fields are written directly, so no
             // PropertyChanging is raised and the edit is not tracked as a change. Cd_CGConto and
             // Cd_CGMastro4 are left out because their getters already turn null into "".
             this._Alias = this._Alias ?? "";
@@ -472,6 +472,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
 
 

@@ -80,6 +80,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

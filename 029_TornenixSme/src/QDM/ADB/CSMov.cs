@@ -912,8 +912,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		#region Data Serialize/Deserialize
 		/// <summary>
 		/// Before Json.NET writes the object, nulls are replaced with placeholders: empty strings,
-		/// 0 for the integer keys and new DateTime() for Data_Rif. The fields of this instance keep
-		/// those values afterwards, because OnJsonSerialized changes nothing.
+		/// 0 for the integer keys and new DateTime() for Data_Rif. OnJsonSerialized turns them back
+		/// into null afterwards, as OnJsonDeserialized does.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
@@ -930,7 +930,7 @@ namespace Tornenix.Sme.QDM.ADB {
 			this._TipoCausale = this._TipoCausale ?? string.Empty;
 		}	   
 		[OnSerialized()]
-		public void OnJsonSerialized(StreamingContext context) {}
+		public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
 		[OnDeserializing]
 		public void OnJsonDeserializing(StreamingContext context) { }
@@ -938,7 +938,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// This reverses the placeholders for the string and key fields. Empty strings become null
 		/// again, and a key of 0 is read as "no link" and becomes null. A stored key of 0 therefore
-		/// cannot round-trip. Data_Rif is not converted back here.
+		/// cannot round-trip. A Data_Rif of new DateTime() becomes null too.
 		/// </summary>
 		[OnDeserialized()]
 		public void OnJsonDeserialized(StreamingContext context) {
@@ -963,6 +963,8 @@ namespace Tornenix.Sme.QDM.ADB {
 				this._Num_Rif = null;
 			if( this._TipoCausale == string.Empty)
 				this._TipoCausale = null;
+			if( this._Data_Rif == new DateTime())
+				this._Data_Rif = null;
 		}
 		#endregion Data Serialize/Deserialize
 		#region PKs

@@ -119,8 +119,8 @@ namespace Tornenix.Sme.QDM.ADB
 
 		/// <summary>
 		/// Before writing, nullable text fields become "" and null dates become DateTime.MinValue.
-		/// These assignments change this object itself, so after serializing, fields that held null
-		/// hold "".
+		/// These assignments change this object itself; OnJsonSerialized turns them back into null
+		/// afterwards.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -173,8 +173,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
-			if (this._F_DataNascita == default(System.DateTime)) this._F_DataNascita = null;
-			if (this._VF_DataNascita == default(System.DateTime)) this._VF_DataNascita = null;
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

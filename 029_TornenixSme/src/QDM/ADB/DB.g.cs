@@ -91,7 +91,7 @@ namespace Tornenix.Sme.QDM.ADB
     [OnSerialized]
     public void OnJsonSerialized(StreamingContext context)
     {
-      if (this._FineValidita == default(DateTime)) { this._FineValidita = null; }
+      this.OnJsonDeserialized(context);
     }
 
     [OnDeserializing]

@@ -429,8 +429,8 @@ namespace Tornenix.Sme.QDM.ADB
 		/// Runs just before JSON writing and rewrites this instance's own fields, not a copy. Null
 		/// foreign-key codes and notes become empty strings, and text columns are trimmed at the
 		/// end. A null Contabile becomes false and a null Ts becomes a placeholder of the column's
-		/// 8-byte length. Until the deserializing hook or a setter puts null back, code reading
-		/// this object afterwards sees "" where it held null.
+		/// 8-byte length. OnJsonSerialized puts null back in the codes and notes afterwards, as the
+		/// deserializing hook does.
 		/// </summary>
 		[OnSerializing()]
 		public void OnJsonSerializing(StreamingContext context)
@@ -468,6 +468,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized()]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing()]

@@ -108,7 +108,7 @@ namespace Tornenix.Sme.QDM.ADB
         [System.Runtime.Serialization.OnSerialized]
         public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context)
         {
-
+            this.OnJsonDeserialized(context);
         }
         [System.Runtime.Serialization.OnDeserializing]
         public void OnJsonDeserializing(System.Runtime.Serialization.StreamingContext context)

@@ -163,6 +163,7 @@ namespace Tornenix.Sme.QDM.ADB
     [global::System.Runtime.Serialization.OnSerialized]
     public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context)
     {
+      this.OnJsonDeserialized(context);
     }
 
     [global::System.Runtime.Serialization.OnDeserializing]

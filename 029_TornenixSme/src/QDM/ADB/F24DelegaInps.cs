@@ -141,9 +141,8 @@ namespace Tornenix.Sme.QDM.ADB
         [System.Runtime.Serialization.OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
         {
-            // These writes change the live object, and OnJsonSerialized leaves them in place.
-            // After serializing, this instance holds empty strings and 0 where it had nulls. The
-            // JSON output never carries nulls for these four fields.
+            // These writes change the live object, and OnJsonSerialized turns them back into null.
+            // The JSON output never carries nulls for these four fields.
             _Cd_CGConto = _Cd_CGConto ?? string.Empty;
             _Id_F24CreditiDebiti = _Id_F24CreditiDebiti ?? 0;
             _Matricola = _Matricola ?? string.Empty;
@@ -151,7 +150,7 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         [System.Runtime.Serialization.OnSerialized]
-        public void OnJsonSerialized(StreamingContext context) {}
+        public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
         #endregion Serializing/Serialized Region
         

@@ -154,8 +154,8 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>
 		/// Runs before writing and fills every nullable column with its type default, so the output
 		/// carries 0 or empty strings instead of nulls. It writes to this instance's own fields, so
-		/// the serialized object keeps these values afterwards; only the deserialized copy gets its
-		/// nulls back. Example: Anno null is written as 0 and read back as null.
+		/// the serialized object keeps these values afterwards, but for DataDoc; only the deserialized
+		/// copy gets its nulls back. Example: Anno null is written as 0 and read back as null.
 		/// </summary>
 		[OnSerializing()]
 		public void OnJsonSerializing(StreamingContext context)
@@ -202,6 +202,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized()]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			if (_DataDoc == default(System.DateTime)) _DataDoc = null;
 		}
 		
 		[OnDeserializing()]
@@ -347,6 +348,7 @@ namespace Tornenix.Sme.QDM.ADB
 			{
 				_ValoreStatistico = null;
 			}
+			if (_DataDoc == default(System.DateTime)) _DataDoc = null;
 		}
 		#endregion
 		#region PKList, PK, FindByPK, ToDLinq, Clone

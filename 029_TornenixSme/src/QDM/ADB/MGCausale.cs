@@ -26,8 +26,8 @@ namespace Tornenix.Sme.QDM.ADB
         public void OnJsonSerializing(StreamingContext context)
         {
 		    // Every nullable member is filled with a default before writing, so the serialized
-		    // output carries false, empty strings and 0 instead of nulls. OnJsonDeserialized turns
-		    // the codes and ids back to null.
+		    // output carries false, empty strings and 0 instead of nulls. OnJsonSerialized and
+		    // OnJsonDeserialized turn the codes and ids back to null.
 		    _ACFlag = _ACFlag ?? false;
 		    _APFlag = _APFlag ?? false;
 		    _Cd_MG_A = _Cd_MG_A ?? string.Empty;
@@ -56,6 +56,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
 
         [OnDeserializing]

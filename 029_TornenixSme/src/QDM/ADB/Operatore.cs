@@ -195,8 +195,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
     [OnSerializing]
     public void OnJsonSerializing(StreamingContext context) {
-      // These assignments change the live instance, not a copy, and OnJsonSerialized leaves the
-      // new values in place. Nullable columns go out as empty string, 0 or DateTime.MinValue
+      // These assignments change the live instance, not a copy, and OnJsonSerialized turns them
+      // back into null. Nullable columns go out as empty string, 0 or DateTime.MinValue
       // instead of null.
       this._Cd_Operatore = _Cd_Operatore.NullSafeTrimEnd() ?? string.Empty;
       this._Cd_Agente = _Cd_Agente ?? string.Empty;
@@ -214,7 +214,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
     [OnSerialized]
     public void OnJsonSerialized(StreamingContext context) {
-      
+      this.OnJsonDeserialized(context);
     }
 
     [OnDeserializing]
@@ -242,6 +242,7 @@ namespace Tornenix.Sme.QDM.ADB {
       if (this._Id_Filiale == 0) this._Id_Filiale = null;
       if (this._ImageLen == 0) this._ImageLen = null;
       if (this._Note_Operatore == string.Empty) this._Note_Operatore = null;
+      if (this._LastAccessDate == DateTime.MinValue) this._LastAccessDate = null;
     }
         
     #endregion

@@ -111,7 +111,7 @@ namespace Tornenix.Sme.QDM.ADB {
   [OnSerializing]
   public void OnJsonSerializing(StreamingContext context) {
    // These callbacks change the live fields, not a copy, so after serializing, this instance
-   // itself holds trimmed strings and empty strings in place of null.
+   // itself holds trimmed strings; OnJsonSerialized turns an empty note back into null.
    _Cd_PRAttivita = _Cd_PRAttivita.NullSafeTrimEnd() ?? string.Empty;
    _Cd_PRRisorsa = _Cd_PRRisorsa.NullSafeTrimEnd() ?? string.Empty;
    _Descrizione = _Descrizione.NullSafeTrimEnd() ?? string.Empty;
@@ -120,6 +120,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
   [OnSerialized]
   public void OnJsonSerialized(StreamingContext context) {
+   this.OnJsonDeserialized(context);
   }
 
   [OnDeserializing]

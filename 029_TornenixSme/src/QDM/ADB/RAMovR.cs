@@ -127,7 +127,7 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         [OnSerialized()]
-        public void OnJsonSerialized(StreamingContext context) { }
+        public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
         [OnDeserializing()]
         public void OnJsonDeserializing(StreamingContext context) { }
@@ -144,6 +144,10 @@ namespace Tornenix.Sme.QDM.ADB
                 this._Note_RAMovR = null;
             if (this._RiferimentoDelega == String.Empty)
                 this._RiferimentoDelega = null;
+            if (this._DataPagamento == DateTime.MinValue)
+                this._DataPagamento = null;
+            if (this._DataVersamento_Ritenuta == DateTime.MinValue)
+                this._DataVersamento_Ritenuta = null;
         }
         #endregion
 

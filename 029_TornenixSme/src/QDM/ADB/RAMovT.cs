@@ -80,11 +80,9 @@ namespace Tornenix.Sme.QDM.ADB
         
 		/// <summary>
 		/// These hooks run for Json.NET and for the runtime serializers alike. They write into the
-		/// entity's own fields, so after serialization the in-memory object keeps the substituted
-		/// empty strings, zeros and false; the default dates are turned back to null in
-		/// OnJsonSerialized. Only the strings, the dates and Id_CGMovT are turned back to null in
-		/// OnJsonDeserialized. Provvisorio and Ts keep their replacement values on the receiving
-		/// side.
+		/// entity's own fields. Only the strings, the dates and Id_CGMovT are turned back to null,
+		/// in OnJsonDeserialized and, for the in-memory object, in OnJsonSerialized. Provvisorio
+		/// and Ts keep their replacement values.
 		/// </summary>
 		[System.Runtime.Serialization.OnSerializing]
         public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext context)
@@ -127,9 +125,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[System.Runtime.Serialization.OnSerialized]
         public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context)
         {
-			if (this._DataCompetenza == default(System.DateTime)) this._DataCompetenza = null;
-			if (this._DataDocumento == default(System.DateTime)) this._DataDocumento = null;
-			if (this._DataVersamento_Enasarco == default(System.DateTime)) this._DataVersamento_Enasarco = null;
+			this.OnJsonDeserialized(context);
 		}
 
 		[System.Runtime.Serialization.OnDeserializing]

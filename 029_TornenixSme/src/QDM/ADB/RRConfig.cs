@@ -76,8 +76,8 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			this._Cd_CGConto = this._Cd_CGConto ?? String.Empty;
 			// Before writing JSON, null text fields become empty strings and a null Ts becomes an
-			// 8-byte array, the timestamp column's length. OnJsonDeserialized turns the empty
-			// strings back into null, but not Ts.
+			// 8-byte array, the timestamp column's length. OnJsonSerialized and OnJsonDeserialized
+			// turn the empty strings back into null, but not Ts.
 			this._Descrizione = ((string)this._Descrizione).NullSafeTrimEnd() ?? String.Empty;
 			this._Ts = this._Ts ?? new byte[8];
 		}
@@ -85,6 +85,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

@@ -144,16 +144,16 @@ namespace Tornenix.Sme.QDM.ADB
 		#region OnJsonSerializing(StreamingContext context)
 		/// <summary>
 		/// The nulls are replaced on the live object, not on a copy, and the setters are bypassed,
-		/// so no change events fire. After serializing, the instance in memory holds empty strings,
-		/// 0 and the filled dates instead of nulls.
+		/// so no change events fire. After serializing, OnJsonSerialized turns the empty strings, 0
+		/// and the filled dates back into nulls.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
 		{
 			// Normalizza Campi non nullable
 			this._Cd_CGConto = this._Cd_CGConto ?? string.Empty;
-			// A null date is written as new DateTime(), i.e. 0001-01-01. OnJsonDeserialized does
-			// not turn it back to null, so a null date comes back from a round trip as that value.
+			// A null date is written as new DateTime(), i.e. 0001-01-01. OnJsonSerialized and
+			// OnJsonDeserialized turn it back to null.
 			this._DataEmissione = this._DataEmissione ?? new DateTime();
 			this._DataValuta = this._DataValuta ?? new DateTime();
 			this._Descrizione = this._Descrizione.NullSafeTrimEnd() ?? string.Empty;
@@ -169,6 +169,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 		#endregion
 		#region OnJsonDeserializing(StreamingContext context)
@@ -194,6 +195,8 @@ namespace Tornenix.Sme.QDM.ADB
 			// trip.
 			if (this._Id_BancaSupporto == 0) this._Id_BancaSupporto = null;
 			if (this._NoteSCDistinta == string.Empty) this._NoteSCDistinta = null;
+			if (this._DataEmissione == new DateTime()) this._DataEmissione = null;
+			if (this._DataValuta == new DateTime()) this._DataValuta = null;
 		}
 		#endregion
 		#endregion

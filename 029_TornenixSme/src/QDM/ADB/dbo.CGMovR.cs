@@ -502,8 +502,7 @@ private EntitySet<CATes> _Set_CATes;
 
 			// Json.NET calls this before writing. Each nullable column gets a placeholder (0, "",
 			// the default date or an empty version) so the JSON holds no nulls. The fields of this
-			// instance are overwritten, so once it has been serialized, fields that were null keep
-			// these placeholders.
+			// instance are overwritten; OnJsonSerialized turns the placeholders back into null.
 			_AnnoPlafond = _AnnoPlafond ?? default(short);
 			_Cd_Aliquota = _Cd_Aliquota ?? string.Empty;
 			// The varchar and text columns are trimmed at the end before the empty-string
@@ -555,11 +554,7 @@ private EntitySet<CATes> _Set_CATes;
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
-			if (_DataCompIva == default(DateTime)) _DataCompIva = null;
-			if (_DtReg == default(DateTime)) _DtReg = null;
-			if (_DtSaldo == default(DateTime)) _DtSaldo = null;
-			if (_RR_DataFine == default(DateTime)) _RR_DataFine = null;
-			if (_RR_DataInizio == default(DateTime)) _RR_DataInizio = null;
+			this.OnJsonDeserialized(context);
 		}
 		#endregion
 		

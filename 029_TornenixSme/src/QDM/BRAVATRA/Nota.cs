@@ -111,6 +111,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context)

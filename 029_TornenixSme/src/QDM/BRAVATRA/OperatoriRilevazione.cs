@@ -257,9 +257,7 @@ namespace Tornenix.Sme.QDM.ADB {
                         _Id_Filiale = value.Id_Filiale;
                     }
                     else {
-                        // Clearing the branch stores 0, the same value JSON serialization writes
-                        // for a null Id_Filiale.
-                        _Id_Filiale = 0;
+                        _Id_Filiale = null;
                     }
                     SendPropertyChanged("Ref_Filiale");
                 }
@@ -402,8 +400,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context) {
-            // Normalizes this instance's own fields, not a copy, so they stay normalized after
-            // serialization. For example, a null Id_Filiale is still 0 on this object afterwards.
+            // Normalizes this instance's own fields, not a copy. OnJsonSerialized turns the
+            // placeholders back into null afterwards, so a null Id_Filiale is null again.
             _Cd_Operatore = _Cd_Operatore.NullSafeTrimEnd() ?? string.Empty;
             _Descrizione = _Descrizione.NullSafeTrimEnd() ?? string.Empty;
             _Id_Filiale = _Id_Filiale ?? 0;
@@ -414,7 +412,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context) {
-
+            this.OnJsonDeserialized(context);
         }
 
         [OnDeserializing]

@@ -114,7 +114,8 @@ namespace Tornenix.Sme.QDM.ADB
 
 		/// <summary>
 		/// This rewrites the entity's own fields, not just the output. Null text becomes empty and
-		/// a null Ts becomes an 8-byte array, matching the column length.
+		/// a null Ts becomes an 8-byte array, matching the column length. OnJsonSerialized turns an
+		/// empty note back into null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -127,6 +128,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

@@ -84,11 +84,10 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
 		{
-			// The null dates and null Ts are replaced on the instance itself, and OnJsonSerialized
-			// leaves them in place. After serialization DataFine and DataInizio never read null
-			// again, and ValidateCheck_CK_PeriodoEscluso_DataFine then compares the substituted
-			// values instead of its 1970 fallback. The fields are written directly, so no
-			// PropertyChanging or PropertyChanged is raised.
+			// The null dates and null Ts are replaced on the instance itself. OnJsonSerialized and
+			// OnJsonDeserialized turn the dates back into null, so
+			// ValidateCheck_CK_PeriodoEscluso_DataFine still uses its 1970 fallback for them. The
+			// fields are written directly, so no PropertyChanging or PropertyChanged is raised.
 			this._DataFine		= (DateTime?)(this._DataFine	?? new DateTime());
 			this._DataInizio	= (DateTime?)(this._DataInizio	?? new DateTime());
 			this._Ts			= (Binary)	 (this._Ts			?? new Byte[8]);
@@ -96,6 +95,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 		
 		[OnDeserializing]
@@ -105,6 +105,8 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnDeserialized]
 		public void OnJsonDeserialized(StreamingContext context)
 		{
+			if (this._DataFine == new DateTime()) this._DataFine = null;
+			if (this._DataInizio == new DateTime()) this._DataInizio = null;
 		}
 
 
