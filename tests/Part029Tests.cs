@@ -126,6 +126,20 @@ public class Part029Tests
 	}
 
 	[Fact]
+	public void DeleteSentAloneIsAttachedAsADelete()
+	{
+		var deleted = new CFClasse3 { Cd_CFClasse1 = "A", Cd_CFClasse2 = "B", Cd_CFClasse3 = "C" };
+		deleted._ChangeTracker.ChangeAction = ChangeAction.Delete;
+
+		using (var dc = new OfflineDC { DeferredLoadingEnabled = false })
+		{
+			deleted.AttachToContext(dc);
+
+			Assert.Same(deleted, Assert.Single(dc.GetChangeSet().Deletes));
+		}
+	}
+
+	[Fact]
 	public void MissingDateGoesOutAsTheDefaultAndStaysNullOnBothSides()
 	{
 		var cycle = new DBCiclo();
@@ -134,6 +148,25 @@ public class Part029Tests
 		Assert.Contains("\"FineValidita\":\"0001-01-01T00:00:00\"", json);
 		Assert.Null(cycle.FineValidita);
 		Assert.Null(JsonConvert.DeserializeObject<DBCiclo>(json).FineValidita);
+	}
+
+	[Fact]
+	public void MissingKeysGoOutAsPlaceholdersAndStayNullOnBothSides()
+	{
+		var commission = new Provvigione();
+		string json = JsonConvert.SerializeObject(commission);
+
+		Assert.Contains("\"DataLiquidazione\":\"0001-01-01T00:00:00\"", json);
+		Assert.Contains("\"Id_SC\":0", json);
+		Assert.Equal((null, null, false), (commission.DataLiquidazione, commission.Id_SC, commission.Liquidata));
+		var read = JsonConvert.DeserializeObject<Provvigione>(json);
+		Assert.Equal((null, null, false), (read.DataLiquidazione, read.Id_SC, read.Liquidata));
+
+		var root = new CARicSezSez();
+		json = JsonConvert.SerializeObject(root);
+		Assert.Contains("\"Ud_CARicSezSez_P\":\"00000000-0000-0000-0000-000000000000\"", json);
+		Assert.Null(root.Ud_CARicSezSez_P);
+		Assert.Null(JsonConvert.DeserializeObject<CARicSezSez>(json).Ud_CARicSezSez_P);
 	}
 
 	[Fact]
@@ -163,6 +196,60 @@ public class Part029Tests
 		e.Cd_CFClasse3 = "C";
 		e.Provvigione = "5";
 		Assert.True(e.ValidateChecks_All());
+	}
+
+	[Fact]
+	public void NewProtocolWithoutNumberIsWrittenToJsonAndRefusedByItsCheck()
+	{
+		var empty = new CGMovT_NumProt { Cd_CN = "ACQ", Year_DtReg = 2024 };
+		var messages = new List<string>();
+
+		Assert.Contains("\"NumProtI\":null", JsonConvert.SerializeObject(empty));
+		Assert.False(empty.ValidateChecks_All(messages));
+		Assert.Equal(new[] { "CK_CGMovT_NumProt_NumProt" }, messages);
+		Assert.Equal(42, new CGMovT_NumProt { NumProt = "000042/A" }.NumProtI);
+	}
+
+	#endregion
+
+	#region References and computed codes
+
+	[Fact]
+	public void ClearedReferenceLeavesItsNullableKeyNull()
+	{
+		var category = new ARCategoria { Ref_ARCategoria_P = new ARCategoria { Id_ARCategoria = 1 } };
+		var commission = new Provvigione { Ref_CGMovT = new CGMovT { Id_CGMovT = 5 } };
+		var movement = new MGMov { Ref_DORig = new DORig() };
+		var item = new CGRicVoce { Ref_CGRicVoce_P = new CGRicVoce { Ud_CGRicVoce = Guid.NewGuid() } };
+		Assert.Equal(1, category.Id_ARCategoria_P);
+		Assert.Equal(5, commission.Id_CGMovT);
+
+		category.Ref_ARCategoria_P = null;
+		commission.Ref_CGMovT = null;
+		movement.Ref_DORig = null;
+		item.Ref_CGRicVoce_P = null;
+
+		Assert.Null(category.Id_ARCategoria_P);
+		Assert.Null(commission.Id_CGMovT);
+		Assert.Null(movement.Id_DORig);
+		Assert.Null(item.Ud_CGRicVoce_P);
+	}
+
+	[Fact]
+	public void NewCostTypeTakesItsCostItems()
+	{
+		var type = new ARTipoCosto { TipoCosto = "M", Descrizione = "Materiale" };
+		var item = new ARCostoItem();
+		type.Set_ARCostoItem.Add(item);
+
+		Assert.Same(item, Assert.Single(type.Set_ARCostoItem));
+	}
+
+	[Fact]
+	public void GroupCodeFillsAMissingPartWithBlanksAsTheDatabaseDoes()
+	{
+		Assert.Equal("A01   C03", new LSSCAgenteARGruppo { Cd_ARGruppo1 = "A01", Cd_ARGruppo3 = "C03" }.Cd_ARGruppo);
+		Assert.Equal("   B02   ", new LSSCCFGruppoARGruppo { Cd_CFGruppo2 = "B02" }.Cd_CFGruppo);
 	}
 
 	#endregion
