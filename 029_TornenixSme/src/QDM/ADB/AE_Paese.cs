@@ -211,10 +211,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized( StreamingContext context )
 		{
-			if( _Cd_Nazione == string.Empty )
-			{
-				_Cd_Nazione = null;
-			}
+			this.OnJsonDeserialized( context );
 		}
 
 		[OnDeserializing]

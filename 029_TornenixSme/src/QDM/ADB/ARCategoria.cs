@@ -335,7 +335,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
-			if (_Id_ARCategoria_P == 0) { _Id_ARCategoria_P = null; }
+			this.OnJsonDeserialized(context);
 		}
         
 		[OnDeserializing]

@@ -89,7 +89,7 @@ _Ricarica = _Ricarica.NullSafeTrimEnd() ?? string.Empty;
 _Ts = _Ts ?? new byte[8];
         }
         [OnSerialized]
-        public void OnJsonSerialized(StreamingContext context) { if(_CodiceAlternativo==string.Empty) _CodiceAlternativo=null; }
+        public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context) { }
         [OnDeserialized]

@@ -145,7 +145,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
-            if (_Cd_CACda == string.Empty) _Cd_CACda = null;
+            this.OnJsonDeserialized(context);
 
         }
         [OnDeserializing]

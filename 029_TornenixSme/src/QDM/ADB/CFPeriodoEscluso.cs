@@ -137,8 +137,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{			
-			if (this._DataFine == DateTime.MinValue) this._DataFine = null;
-			if (this._DataInizio == DateTime.MinValue) this._DataInizio = null;
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

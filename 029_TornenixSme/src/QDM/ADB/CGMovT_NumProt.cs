@@ -590,8 +590,7 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// This mirrors the database check. For example, "000042" passes and "000000X" fails. A
 			// prefix that is not an integer fails too.
-			int n;
-			if(int.TryParse(this.NumProt.Left(6), out n) && n != 0) { return true; }
+			if((this.NumProtI ?? 0) != 0) { return true; }
 			messages.Add("CK_CGMovT_NumProt_NumProt");
 			return false;
 		}
