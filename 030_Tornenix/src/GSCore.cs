@@ -202,10 +202,10 @@ public static partial class GS
                 // Each pass drops the last path segment until the segment matches Tornenix.Sme.
                 // For example, C:\src\Tornenix.Sme\Bin\Core.dll stops at C:\src\Tornenix.Sme, and
                 // the result is C:\src\Tornenix.Sme\Tornenix.Sme.Web.
-                for(; ((appPath != "") && (!Path.GetFileName(appPath).EqualsIcIc("Tornenix.Sme"))); appPath = Path.GetDirectoryName(appPath))
+                for(; ((!String.IsNullOrEmpty(appPath)) && (!Path.GetFileName(appPath).EqualsIcIc("Tornenix.Sme"))); appPath = Path.GetDirectoryName(appPath))
                     ;
-                // An empty path here means no ancestor matched.
-                if (appPath =="") 
+                // A null or empty path here means no ancestor matched.
+                if (String.IsNullOrEmpty(appPath)) 
                     throw new Exception("Unable to get application path.");
 
                 appPath = Path.Combine(appPath, "Tornenix.Sme.Web");
