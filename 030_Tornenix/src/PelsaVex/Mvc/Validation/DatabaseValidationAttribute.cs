@@ -46,7 +46,7 @@ namespace PelsaVex.Mvc.Validation
 
         public override string FormatErrorMessage(string name)
         {
-            return string.Format(CultureInfo.CurrentCulture, ErrorMessage, new object[]
+            return string.Format(CultureInfo.CurrentCulture, ErrorMessageString, new object[]
             { 
                 name,
                 this.Value
@@ -156,7 +156,7 @@ namespace PelsaVex.Mvc.Validation
         {
             // The format receives {0} as the member name, {1} as the submitted value and {2} as
             // the matched column's value from the existing row.
-            return string.Format(CultureInfo.CurrentCulture, ErrorMessage, new object[]
+            return string.Format(CultureInfo.CurrentCulture, ErrorMessageString, new object[]
             { 
                 name,
                 this.Value,
