@@ -28,7 +28,7 @@ namespace Storm.TextEditor.Core
 
         [Description("Gets or sets the ControlBorderStyle of the Widget.")]
         [EditorBrowsable(EditorBrowsableState.Always)]
-        [DefaultValue(ControlBorderStyle.None)]
+        [DefaultValue(ControlBorderStyle.FixedSingle)]
         [Browsable(true)]
         [Category("Appearance")]
         public ControlBorderStyle BorderStyle
