@@ -278,6 +278,9 @@ namespace Tornenix.Sme.Core
             else if (radioButtonConstant.Checked)
             {
                 textBoxConstant.Focus();
+                PropertyValue = textBoxConstant.Text;
+                selected = true;
+                editorService.CloseDropDown();
             }
             else if (radioButtonExpression.Checked)
             {
