@@ -146,6 +146,7 @@ namespace Tornenix.Sme.Core
             // The editor is created after InitializeComponent, so it is added to Controls after
             // the button panel and the label.
             this.Controls.Add(textEditor);
+            textEditor.BringToFront();
         }
 
         /// <summary>
