@@ -112,8 +112,8 @@ namespace Tornenix.Sme.Core.Mvc
                 eTag = GetValue<byte[]>(viewResult.ViewData, this.ETagKey) ?? GetValue<byte[]>(viewResult.Model, this.ETagKey);
             }
 
-            if (eTag == null) // if not found, use an empty GUID as the ETag
-                return Guid.Empty.ToByteArray().Select(v => v.ToString("X2")).Aggregate((q, w) => q + w);
+            if (eTag == null) // if not found, use a new GUID as the ETag
+                return Guid.NewGuid().ToByteArray().Select(v => v.ToString("X2")).Aggregate((q, w) => q + w);
 
             // Bytes become uppercase hex with no separators. For example, {0x0A, 0xFF} gives
             // "0AFF".
