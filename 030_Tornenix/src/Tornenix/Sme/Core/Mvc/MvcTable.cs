@@ -68,7 +68,7 @@ namespace Tornenix.Sme.Core.Mvc
         }
 
         /// <summary>
-        /// Ends a xmlTable
+        /// Ends a table
         /// </summary>
         public void Dispose()
         {
@@ -76,14 +76,14 @@ namespace Tornenix.Sme.Core.Mvc
             if (!_disposed)
             {
                 _disposed = true;
-                _writer.Write("</xmlTable>");
+                _writer.Write("</table>");
             }
             GC.SuppressFinalize(this);
         }
     }
 
     /// <summary>
-    /// Represents a tr from xmlTable
+    /// Represents a tr from a table
     /// </summary>
     public class MvcTableRow : IDisposable
     {
