@@ -516,7 +516,7 @@ namespace Tornenix.Sme.SearchGrid
 		/// <param name="flt">Filtro da tradurre.</param>
 		private static LambdaExpression parseWhereCondition(Type entityType, IFilterCondition flt)
 		{
-			Type gsgColumnType = Type.GetType("System." + flt.ClrType);
+			Type gsgColumnType = Type.GetType("System." + flt.ClrType.TrimEnd('?'));
 			if (gsgColumnType == null)
 				throw new Exception("Non ho potuto recuperare il type CLR {0}".Merge(flt.ClrType));
 			string condRule;
