@@ -181,7 +181,7 @@ namespace Tornenix.Sme.Web.Client.Screen
         {
             {
                 "QuerySaveTS",
-                "public QuerySave(): bool  {\n"
+                "public QuerySave(): boolean  {\n"
                 + " // you Typescript code here\n"
                 + " return true;\n"
                 + "}"
@@ -190,12 +190,11 @@ namespace Tornenix.Sme.Web.Client.Screen
                 "SaveTS",
                 "public Save(): void  {\n"
                 + "  // you Typescript code here\n"
-                + " return true;\n"
                 + "}"
             },
             {
                 "QueryEditTS",
-                "public QueryEdit(): bool {\n"
+                "public QueryEdit(): boolean {\n"
                 + " // you Typescript code here\n"
                 + " return true;\n"
                 + "}"
@@ -204,7 +203,6 @@ namespace Tornenix.Sme.Web.Client.Screen
                 "EditTS",
                 "public Edit(): void {\n"
                 + "  // you Typescript code here\n"
-                + " return true;\n"
                 + "}"
             }
         };
@@ -226,7 +224,6 @@ namespace Tornenix.Sme.Web.Client.Screen
                 "SaveCS",
                 "public void Save() {\n"
                 + " // you C# code here\n"
-                + " return true;\n"
                 + "}"
             },
             {
@@ -240,7 +237,6 @@ namespace Tornenix.Sme.Web.Client.Screen
                 "EditCS",
                 "public void Edit() {\n"
                 + " // you C# code here\n"
-                + " return true;\n"
                 + "}"
             }
         };
