@@ -69,14 +69,13 @@ namespace Tornenix.Sme.Web.Client.Screen
   // you Typescript code here
 }" },
             { "IsValid", 
-@"public IsValid() : bool {
+@"public IsValid() : boolean {
   // you Typescript code here
   return true;
 }" },
             { "OnValueChange", 
 @"public OnValueChange(): void {
   // you Typescript code here
-  return true;
 }" }
         };
 
