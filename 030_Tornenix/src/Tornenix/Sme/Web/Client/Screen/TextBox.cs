@@ -111,7 +111,7 @@ namespace Tornenix.Sme.Web.Client.Screen
                 },
                 {
                     "IsValid",
-                    "public IsValid() : bool {\n" +
+                    "public IsValid() : boolean {\n" +
                     "  // you Typescript code here\n" +
                     "  return true;\n" +
                     "}"
@@ -120,7 +120,6 @@ namespace Tornenix.Sme.Web.Client.Screen
                     "OnValueChange",
                     "public OnValueChange(): void {\n" +
                     "  // you Typescript code here\n" +
-                    "  return true;\n" +
                     "}"
                 }
             };
