@@ -84,7 +84,7 @@ namespace Tornenix.Sme.Web.Http
 		{
 			if (creationLifeSpan <= 0) throw new ArgumentException("Il tempo di attesa (in secondi) deve essere positivo", "creationLifeSpan");
 			if (creationLifeSpan > 3600) throw new ArgumentException("Il tempo di attesa (in secondi) deve essere minore di 3600 (1 ora)", "creationLifeSpan");
-			string url = "A" + accessLifeSpan.ToString("0000") + "C" + creationLifeSpan.ToString("0000") + "_" + (prefix ?? String.Empty) + (Thread.CurrentThread.ManagedThreadId.ToString("X") + "_" + DateTime.Now.Millisecond.ToString("X")) + postfix + (ext.IsNullOrEmpty() ? String.Empty : "." + ext);
+			string url = "A" + accessLifeSpan.ToString("0000") + "C" + creationLifeSpan.ToString("0000") + "_" + (prefix ?? String.Empty) + (Thread.CurrentThread.ManagedThreadId.ToString("X") + "_" + Guid.NewGuid().ToString("N")) + postfix + (ext.IsNullOrEmpty() ? String.Empty : "." + ext);
 			return "~/Temp/Temp/" + url;
 		}
 
