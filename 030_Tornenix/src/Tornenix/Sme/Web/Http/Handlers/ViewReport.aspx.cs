@@ -148,7 +148,7 @@ namespace Tornenix.Sme.Web.Http.Handlers
             // Assembly.Load throws when that exact name, version and token cannot be resolved, so
             // the report cannot be loaded without it.
             var assemblyName = Assembly.Load("Calbenix.Dranotra.MSRS.Utils, Version=1.0, Culture=neutral, PublicKeyToken=0a66189635e365ff").GetName();
-            report.AddFullTrustModuleInSandboxAppDomain(new StrongName(new StrongNamePublicKeyBlob(assemblyName.GetPublicKeyToken()),
+            report.AddFullTrustModuleInSandboxAppDomain(new StrongName(new StrongNamePublicKeyBlob(assemblyName.GetPublicKey()),
                                                                         assemblyName.Name, assemblyName.Version));
         }
 
