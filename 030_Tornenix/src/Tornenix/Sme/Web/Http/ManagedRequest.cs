@@ -174,7 +174,7 @@ namespace Tornenix.Sme.Web.Http
 		public const string VirtualMarker = "{virtual}";
 
 		/// <summary>
-		/// Returns a fixed key for virtual files, delegates to Previous.GetCacheKey() for all
+		/// Returns a key of its own for each virtual file, delegates to Previous.GetCacheKey() for all
 		/// other files.
 		/// </summary>
 		/// <param name="virtualPath"></param>
@@ -183,8 +183,8 @@ namespace Tornenix.Sme.Web.Http
 		{
 			if (!IsVirtualFile(virtualPath))
 				return Previous.GetCacheKey(virtualPath);
-			// The same key is used for every virtual file.
-			var ck = "[vpp]".Replace("/", "_");
+			// The key includes the virtual path, so each virtual file has its own key.
+			var ck = ("[vpp]" + virtualPath).Replace("/", "_");
 			return ck;
 		}
 
