@@ -220,7 +220,7 @@ namespace Tornenix.Sme.Web.Http {
 			}
 			else {
 				DittaName = GetDittaNameFromSession(SessionId);
-				Version   = UpdateSessionLastAccess();
+				Version   = DittaName == null ? null : UpdateSessionLastAccess();
 
 				if (Version == null) {
 					SessionId     = null;
@@ -493,7 +493,8 @@ namespace Tornenix.Sme.Web.Http {
 		#region GetADBFromSession
 
 		internal static String GetDittaNameFromSession(String sessionId) {
-			return dbK2N[sessionId.Substring(24)];
+			String dittaName;
+			return sessionId != null && sessionId.Length >= 24 && dbK2N.TryGetValue(sessionId.Substring(24), out dittaName) ? dittaName : null;
 		}
 		#endregion
 		#region InsertSession
@@ -505,8 +506,11 @@ namespace Tornenix.Sme.Web.Http {
 			if (uselangs != null) {
 				if (uselangs.Length > 0) {
 					String      uselng  = uselangs[0].ToLowerInvariant().Trim();
-					CultureInfo uselc   = CultureInfo.CreateSpecificCulture(uselng);
-					language_Id = uselc.LCID;
+					try {
+						CultureInfo uselc   = CultureInfo.CreateSpecificCulture(uselng);
+						language_Id = uselc.LCID;
+					}
+					catch (CultureNotFoundException) { }
 				}
 			}
 					
@@ -580,7 +584,7 @@ namespace Tornenix.Sme.Web.Http {
 
 					Select  @SessionId_Old = SessionId
 					From	  ADB_{0}.asys.Sessions
-					Where	  Id_Operatore = @Id_Operatore
+					Where	  Id_Operatore = @Id_Operatore And SessionId != @SessionId
 
 					If (@SessionId_Old Is Not Null) Begin
 
@@ -591,7 +595,7 @@ namespace Tornenix.Sme.Web.Http {
 	
 						Delete
 						From  ADB_{0}.asys.Sessions
-						Where Id_Operatore = @Id_Operatore
+						Where Id_Operatore = @Id_Operatore And SessionId != @SessionId
 
 					End
 
