@@ -40,6 +40,7 @@ namespace Tornenix.Sme.Web.Mvc
 		}
 		protected void Write(StringBuilder stringBuilder)
 		{
+			if (ReferenceEquals(stringBuilder, _stringBuilder)) return;
 			if (_stringBuilder != null)
 			{
 				_stringBuilder.Append(stringBuilder);
