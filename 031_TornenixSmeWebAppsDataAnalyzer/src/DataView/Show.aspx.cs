@@ -147,6 +147,10 @@ lock (Mutex)
 				this.PageLoadWithoutActiveX(mode, dwDef);
 			}
 		}
+		catch (System.Threading.ThreadAbortException)
+		{
+			throw;
+		}
 		catch(Exception exc) {
 			var   wsErrMsg = exc.Message.ToHtml();
 			var wsErrDetail = exc.StackTrace.ToHtml();
@@ -504,8 +508,8 @@ lock (Mutex)
 								switch (AppConfig.Current.TempMode)
 								{
 									case TempModeEnum.TempFolder: File.WriteAllText(fileName, pivotHtml); break;
-									case TempModeEnum.ReadOnlySession: case TempModeEnum.Session: Session[owc.LayoutId] = pivotHtml; break;
-									case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, pivotHtml, null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null); break;
+									case TempModeEnum.ReadOnlySession: case TempModeEnum.Session: Session[owc.LayoutId] = pivotHtml; File.Delete(fileName); break;
+									case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, pivotHtml, null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null); File.Delete(fileName); break;
 								}
 
 								// eliminiamo il senza senso il collegamento ipertestula in uno refresh sudeguente
@@ -552,8 +556,8 @@ lock (Mutex)
 							{
 								case TempModeEnum.TempFolder: ((ChChartSpace)cs).ExportPicture(fileName, "png", dimInfoItem.Width, dimInfoItem.Height); break;
 								case TempModeEnum.ReadOnlySession:
-								case TempModeEnum.Session: ; Session[owc.LayoutId] = ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height); break;
-								case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height), null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null); break;
+								case TempModeEnum.Session: ; Session[owc.LayoutId] = ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height); File.Delete(fileName); break;
+								case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height), null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null); File.Delete(fileName); break;
 							}
 
 							recursiveOwc.AddRange(RegenOWC(owc.DependantsOWC, cs, dimInfo, xmlInfo));
