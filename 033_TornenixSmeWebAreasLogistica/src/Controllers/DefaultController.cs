@@ -112,7 +112,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Controllers
 				ModelState.AddModelError("generic", "Errore durante il salvataggio delle impostazioni: " + ex.Message);
 			}
 
-			return View();
+			return View(cfgData);
 		}
 
 		protected T ParseValue<T>(String parameter, FormCollection values, T defaultValue)
