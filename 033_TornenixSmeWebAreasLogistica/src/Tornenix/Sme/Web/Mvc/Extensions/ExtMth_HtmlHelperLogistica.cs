@@ -66,7 +66,7 @@ namespace Tornenix.Sme.Web.Mvc.Extensions
 
 			StringBuilder htmlOut = new StringBuilder();
 			htmlOut.Append("<a onclick=\"modalPickAction('");
-			htmlOut.Append(helper.Encode(code));
+			htmlOut.Append(helper.Encode(HttpUtility.JavaScriptStringEncode(code)));
 			htmlOut.Append("');\">");
 			htmlOut.Append(helper.Encode(label));
 			htmlOut.Append("</a>");
@@ -112,8 +112,7 @@ namespace Tornenix.Sme.Web.Mvc.Extensions
 			return helper.Raw(htmlOut.ToString());
 		}
 		/// <summary>
-		/// infoPageUrl is inserted into a JavaScript string literal before encoding, so it must not
-		/// contain a single quote.
+		/// infoPageUrl is escaped for and inserted into a JavaScript string literal before encoding.
 		/// </summary>
 		public static IHtmlString InfoLinkModal(this HtmlHelper helper, String infoPageUrl, String label)
 		{
@@ -122,7 +121,7 @@ namespace Tornenix.Sme.Web.Mvc.Extensions
 
 			var gs_UrlHelper = new UrlHelper(helper.ViewContext.RequestContext);
 			return helper.ImgLink(label,
-								  "javascript:openInfoPageModal('" + infoPageUrl + "');",
+								  "javascript:openInfoPageModal('" + HttpUtility.JavaScriptStringEncode(infoPageUrl) + "');",
 								  gs_UrlHelper.AreaContent("Content/images/info.gif"));
 		}
 		public static IHtmlString InfoLinkAR(this HtmlHelper helper, String cd_AR, String label = "Info")
