@@ -52,12 +52,14 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
                     var allPickMatricole = p.Matricole;
                     var allStoredMatricole = p.StoredItems.SelectMany(l => l.Matricole).ToList();
                     var allCommonMatricole = allPickMatricole.Intersect(allStoredMatricole).ToList();
-                    // Requires exactly one serial in common per unit moved; returning here leaves
-                    // the cart unsaved, though earlier lines may already be committed.
+                    // Requires exactly one serial in common per unit moved; before returning, the
+                    // cart is saved so that lines already committed are not posted again.
                     if (movPartenza.Quantita != allCommonMatricole.Count) {
                         // Suspect serials are those picked but not stored plus those stored but
                         // not picked.
                         var suspect = allPickMatricole.Except(allCommonMatricole).Concat(allStoredMatricole.Except(allCommonMatricole));
+                        this.Cart.PickedItems.RemoveAll(el => el.Qta == 0.0M);
+                        this.Cart.DBSave();
                         return String.Format("matricole sospette:{3} #:{0}|{1}|{2}",
                             p.Matricole.Count, movPartenza.Quantita, allCommonMatricole.Count, String.Join(", ", suspect));
                     }
@@ -107,6 +109,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
                     p.StoredItems.Clear();
                 } catch (Exception ex) {
                     errors = errors + ex.Message + "\n";
+                    db = new DC(GS.ADB);
                 }
             }
             // Drops lines that are now fully transferred.
