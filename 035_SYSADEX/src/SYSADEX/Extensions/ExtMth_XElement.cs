@@ -114,10 +114,10 @@ namespace SYSADEX.Extensions
         {
             decimal value;
             XAttribute attr = xml.Attribute(attributeName);
-            // Only AllowDecimalPoint is set with the invariant culture. A leading sign, exponent,
-            // thousands separator or surrounding whitespace makes the parse fail, so "-1.5" or
-            // "1e3" returns defaultValue, while "1.5" returns 1.5.
-            if (attr == null || !decimal.TryParse(attr.Value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            // Float style is used with the invariant culture. A leading sign, exponent, decimal
+            // point and surrounding whitespace are accepted, a thousands separator makes the parse
+            // fail, so "-1.5" and "1e3" parse, while "1,5" returns defaultValue.
+            if (attr == null || !decimal.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -126,9 +126,8 @@ namespace SYSADEX.Extensions
         {
             double value;
             XAttribute attr = xml.Attribute(attributeName);
-            // Same number style as the decimal overload: "2.5" parses, "-2.5" and "1E5" fall back
-            // to defaultValue.
-            if (attr == null || !double.TryParse(attr.Value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            // Same number style as the decimal overload: "2.5", "-2.5" and "1E5" all parse.
+            if (attr == null || !double.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -137,9 +136,8 @@ namespace SYSADEX.Extensions
         {
             float value;
             XAttribute attr = xml.Attribute(attributeName);
-            // Same number style as the decimal overload, so negative and exponent forms give
-            // defaultValue.
-            if (attr == null || !float.TryParse(attr.Value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            // Same number style as the decimal overload, so negative and exponent forms parse.
+            if (attr == null || !float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -246,7 +244,7 @@ namespace SYSADEX.Extensions
             XAttribute attr = xml.Attribute(attributeName);
             // Same number style as the non-nullable decimal overload. A failed parse gives
             // defaultValue, which may be null.
-            if (attr == null || !decimal.TryParse(attr.Value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            if (attr == null || !decimal.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -255,7 +253,7 @@ namespace SYSADEX.Extensions
         {
             double value;
             XAttribute attr = xml.Attribute(attributeName);
-            if (attr == null || !double.TryParse(attr.Value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            if (attr == null || !double.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -264,7 +262,7 @@ namespace SYSADEX.Extensions
         {
             float value;
             XAttribute attr = xml.Attribute(attributeName);
-            if (attr == null || !float.TryParse(attr.Value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            if (attr == null || !float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -422,9 +420,9 @@ namespace SYSADEX.Extensions
         {
             decimal value;
             XElement elem = xml.Element(elementName);
-            // Unlike the attribute overloads, this parse uses the current culture and default
-            // number style, so "1,5" and "1.5" may read differently depending on the machine.
-            if (elem == null || !decimal.TryParse(elem.Value, out value))
+            // Like the attribute overloads, this parse uses the invariant culture and Float
+            // number style, so "1.5" reads the same on every machine.
+            if (elem == null || !decimal.TryParse(elem.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -433,8 +431,8 @@ namespace SYSADEX.Extensions
         {
             double value;
             XElement elem = xml.Element(elementName);
-            // Current-culture parse, as in the decimal element overload.
-            if (elem == null || !double.TryParse(elem.Value, out value))
+            // Invariant-culture parse, as in the decimal element overload.
+            if (elem == null || !double.TryParse(elem.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
@@ -443,8 +441,8 @@ namespace SYSADEX.Extensions
         {
             float value;
             XElement elem = xml.Element(elementName);
-            // Current-culture parse, as in the decimal element overload.
-            if (elem == null || !float.TryParse(elem.Value, out value))
+            // Invariant-culture parse, as in the decimal element overload.
+            if (elem == null || !float.TryParse(elem.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return defaultValue;
 
             return value;
