@@ -78,7 +78,9 @@ namespace Vallarex.Dranotra.PercEng.PFormula
         {
             // A margin divides instead of multiplying: with a value of 90 and +10&, the result is
             // 90 / 0.90 = 100, so the margin is 10% of the result.
-            return Value /= 1 - ChkDecimal(Visit(context.number()) / 100, context.number(), true);
+            var margin = ChkDecimal(Visit(context.number()) / 100, context.number(), true);
+            if (margin >= 1) throw new SyntaxErrorException(context.number().Start, context.number().Stop, "Il margine deve essere inferiore al 100%");
+            return Value /= 1 - margin;
         }
 
         public override decimal VisitSubMargOp(PFormulaParser.SubMargOpContext context)
