@@ -508,7 +508,7 @@ namespace Vallarex.Dranotra.PercEng {
                         int zero = tuple?.Item2 ?? 0;
                         this.Id_LSArticolo = zero;
                     }
-                    return tuple?.Item1.Trim() ?? "";
+                    return tuple?.Item1?.Trim() ?? "";
                 }
                 else {
                     // With no tier, a missing item price id is set to 0 rather than left null.
@@ -543,7 +543,7 @@ namespace Vallarex.Dranotra.PercEng {
                     // Stored untrimmed, like Cd_LS, and "" when the row is missing or has no job
                     // code. Commessa then skips its query.
                     this.Cd_DOCommessa = tuple?.Item2 ?? "";
-                    return tuple?.Item1.Trim() ?? "";
+                    return tuple?.Item1?.Trim() ?? "";
                 }
                 else {
                     this.Cd_DOCommessa = "";
