@@ -203,7 +203,10 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
     private static StringBuilder execStringBuilder(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
     {
       using (SqlCommand cmd = conn.createCommand(queryText, commandTimeout, sqlParms))
+      {
+        cmd.Transaction = transaction;
         return cmd.ExecStringBuilder();
+      }
     }
 
     /// <summary>
@@ -213,7 +216,10 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
     private static async Task<StringBuilder> execStringBuilderAsync(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms)
     {
       using (SqlCommand cmd = conn.createCommand(queryText, commandTimeout, sqlParms))
+      {
+        cmd.Transaction = transaction;
         return await cmd.ExecStringBuilderAsync(cancellationToken);
+      }
     }
 
     #endregion
