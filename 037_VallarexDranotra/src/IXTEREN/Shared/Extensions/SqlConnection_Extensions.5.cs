@@ -115,7 +115,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static List<Tuple<T1, T2>> execTupleList<T1, T2>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2>(); }
 
         }
 
@@ -126,7 +126,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static async Task<List<Tuple<T1, T2>>> execTupleListAsync<T1, T2>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2>(cancellationToken); }
+            using(SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2>(cancellationToken); }
 
         }
 
@@ -138,7 +138,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static List<Tuple<T1, T2, T3>> execTupleList<T1, T2, T3>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2, T3>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2, T3>(); }
 
         }
 
@@ -148,7 +148,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static async Task<List<Tuple<T1, T2, T3>>> execTupleListAsync<T1, T2, T3>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2, T3>(cancellationToken); }
+            using(SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2, T3>(cancellationToken); }
 
         }
 
@@ -158,7 +158,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static List<Tuple<T1, T2, T3, T4>> execTupleList<T1, T2, T3, T4>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2, T3, T4>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2, T3, T4>(); }
         }
 
         /// <summary>
@@ -167,42 +167,42 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static async Task<List<Tuple<T1, T2, T3, T4>>> execTupleListAsync<T1, T2, T3, T4>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2, T3, T4>(cancellationToken); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2, T3, T4>(cancellationToken); }
         }
 
         private static List<Tuple<T1, T2, T3, T4, T5>> execTupleList<T1, T2, T3, T4, T5>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2, T3, T4, T5>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2, T3, T4, T5>(); }
 
         }
 
         private static async Task<List<Tuple<T1, T2, T3, T4, T5>>> execTupleListAsync<T1, T2, T3, T4, T5>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken); }
 
         }
 
         private static List<Tuple<T1, T2, T3, T4, T5, T6>> execTupleList<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2, T3, T4, T5, T6>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2, T3, T4, T5, T6>(); }
 
         }
 
         private static async Task<List<Tuple<T1, T2, T3, T4, T5, T6>>> execTupleListAsync<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken); }
 
         }
 
         private static List<Tuple<T1, T2, T3, T4, T5, T6, T7>> execTupleList<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2, T3, T4, T5, T6, T7>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2, T3, T4, T5, T6, T7>(); }
 
         }
 
         private static async Task<List<Tuple<T1, T2, T3, T4, T5, T6, T7>>> execTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken); }
 
         }
 
@@ -212,7 +212,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static List<Tuple<T1, T2, T3, T4, T5, T6, T7, T8>> execTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return cmd.ExecTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(); }
 
         }
 
@@ -222,7 +222,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// </summary>
         private static async Task<List<Tuple<T1, T2, T3, T4, T5, T6, T7, T8>>> execTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 
-            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken); }
+            using(var cmd = createCommand(conn, queryText, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken); }
 
         }
         #endregion
@@ -293,7 +293,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// or a missing row maps onto T is decided by the command-level ExecSpScalar.
         /// </summary>
         private static T execSpScalar<T>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
-            using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) { return cmd.ExecSpScalar<T>(); }
+            using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return cmd.ExecSpScalar<T>(); }
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         /// is read.
         /// </summary>
         private static async Task<T> execSpScalarAsync<T>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
-            using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) { return await cmd.ExecSpScalarAsync<T>(cancellationToken); }
+            using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms)) { cmd.Transaction = transaction; return await cmd.ExecSpScalarAsync<T>(cancellationToken); }
         }
 
 
