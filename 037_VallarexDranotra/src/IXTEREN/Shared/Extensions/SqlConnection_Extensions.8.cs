@@ -97,6 +97,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
             // not closed here.
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 // The result is fully built before the command is disposed, so the list stays
                 // valid after the using block ends.
                 return cmd.ExecSpTupleList<T1,T2>();
@@ -112,6 +113,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 // The token goes only to the read. Cancelling before or during it ends the
                 // returned task as cancelled or faulted, and the using block still disposes the
                 // command.
@@ -124,6 +126,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTupleList<T1,T2,T3>();
             }
         }//method
@@ -136,6 +139,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpTupleListAsync<T1, T2, T3>(cancellationToken); 
             }
         }//method
@@ -145,6 +149,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTupleList<T1,T2,T3,T4>();
             }
         }//method
@@ -157,6 +162,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4>(cancellationToken); 
             }
         }//method
@@ -166,6 +172,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTupleList<T1,T2,T3,T4,T5>();
             }
         }//method
@@ -178,6 +185,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken); 
             }
         }//method
@@ -189,6 +197,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions {
             // the same way as the helpers above.
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTupleList<T1,T2,T3,T4,T5,T6>();
             }
         }//method
