@@ -32,6 +32,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
                 // The await stays inside the using block, so the command is disposed only after
                 // the rows are read. Returning the task directly would dispose the command while
                 // the query is still running.
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
             }
         }
@@ -46,6 +47,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             // the caller gave it.
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7>();
             }
         }
@@ -58,6 +60,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             // read.
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
             }
         }
@@ -70,6 +73,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7, T8>();
             }
         }
@@ -82,6 +86,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             // read.
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
             }
         }
