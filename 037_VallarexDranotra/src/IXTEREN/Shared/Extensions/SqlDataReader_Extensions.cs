@@ -465,8 +465,18 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
 		{
 			// Tuple<T1..T8> treats its eighth type argument as the "rest" part, and its
 			// constructor throws ArgumentException unless that value is itself a Tuple. So T8 must
-			// be a Tuple type read from column 7, not a plain column value.
-			return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), dr.GetFieldValueEx<T8>(7));
+			// be a Tuple type whose items are read from column 7 onward.
+			return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), loadTupleRest<T8>(dr, 7));
+		}
+
+		private static T loadTupleRest<T>(SqlDataReader dr, int firstColIndex)
+		{
+			Type[] restTypes = typeof(T).GetGenericArguments();
+			object[] values = new object[restTypes.Length];
+			MethodInfo miGet = typeof(SqlDataReader_Extensions).GetMethod("GetFieldValueEx", new Type[] { typeof(SqlDataReader), typeof(int) });
+			for (int i = 0; i < restTypes.Length; i++)
+				values[i] = miGet.MakeGenericMethod(restTypes[i]).Invoke(null, new object[] { dr, firstColIndex + i });
+			return (T)Activator.CreateInstance(typeof(T), values);
 		}
 
 		static async Task<Tuple<T1, T2>> loadTupleAsync<T1, T2>(
@@ -559,7 +569,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
 			var item5 = await dr.GetFieldValueExAsync<T5>(4, cancellationToken);
 			var item6 = await dr.GetFieldValueExAsync<T6>(5, cancellationToken);
 			var item7 = await dr.GetFieldValueExAsync<T7>(6, cancellationToken);
-			var item8 = await dr.GetFieldValueExAsync<T8>(7, cancellationToken);
+			var item8 = loadTupleRest<T8>(dr, 7);
 			return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(item1, item2, item3, item4, item5, item6, item7, item8);
 		}
 
