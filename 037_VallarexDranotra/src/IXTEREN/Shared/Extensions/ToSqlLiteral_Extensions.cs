@@ -20,8 +20,8 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
         public static string ToSqlLiteral(this string value)
         {
             // A null string yields the bare keyword null, unquoted, so the result can be spliced
-            // directly where a value is expected; "O'Neil" becomes 'O''Neil'.
-            return value != null ? "'" + value.Replace("'", "''") + "'" : "null";
+            // directly where a value is expected; "O'Neil" becomes N'O''Neil'.
+            return value != null ? "N'" + value.Replace("'", "''") + "'" : "null";
         }
 
         #region "Basic .NET Types" Basic Types
@@ -203,7 +203,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
         /// </summary>
         public static string ToSqlLiteral(this List<string> value)
         {
-            // Each element is quoted separately, so ["a","b"] becomes 'a','b', and a null element
+            // Each element is quoted separately, so ["a","b"] becomes N'a',N'b', and a null element
             // becomes null.
             return value.Count != 0
                        ? value.ConvertAll(i => ToSqlLiteral(i)).Aggregate((a, b) => a + "," + b)
