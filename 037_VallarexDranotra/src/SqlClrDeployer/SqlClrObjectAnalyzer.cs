@@ -40,13 +40,15 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
 
                 if (type.IsIn(typeof(Int16), typeof(Int16).MakeByRefType(), typeof(SqlInt16))) return "Smallint";
                 if (type.IsIn(typeof(int), typeof(int).MakeByRefType(), typeof(SqlInt32))) return "Integer";
+                if (type.IsIn(typeof(long), typeof(long).MakeByRefType(), typeof(SqlInt64))) return "Bigint";
 
                 if (type.IsIn(typeof(DateTime), typeof(DateTime).MakeByRefType(), typeof(SqlDateTime))) return "Datetime";
                 if (type.IsIn(typeof(bool), typeof(bool).MakeByRefType(), typeof(SqlBoolean))) return "Bit";
-                // Precision and Scale come straight from the facet. With no SqlFacet attribute
-                // they are the attribute's own defaults.
+                // Precision and Scale come straight from the facet. Without a Precision (no
+                // SqlFacet attribute, or one that leaves it 0) the type is plain Decimal, which
+                // T-SQL reads as Decimal(18,0).
                 if (type.IsIn(typeof(decimal), typeof(decimal).MakeByRefType(), typeof(SqlDecimal)))
-                    return $"Decimal({sqlFacet.Precision},{sqlFacet.Scale})";
+                    return sqlFacet.Precision == 0 ? "Decimal" : $"Decimal({sqlFacet.Precision},{sqlFacet.Scale})";
                 if (type.IsIn(typeof(float), typeof(float).MakeByRefType(), typeof(SqlSingle))) return "Real";
                 if (type.IsIn(typeof(double), typeof(double).MakeByRefType(), typeof(SqlDouble))) return "Float";
                 if (type == typeof(SqlXml)) return "Xml";
