@@ -289,7 +289,7 @@ namespace PelsaLio.Extensions
         {
             // Binary is copied into a byte array, so the byte array rules apply, including the
             // size.
-            return value.ToArray().ToSqlParameter(parameterName);
+            return (value == null ? null : value.ToArray()).ToSqlParameter(parameterName);
         }
 
         /// <summary>
@@ -305,8 +305,8 @@ namespace PelsaLio.Extensions
         /// </remarks>
         internal static SqlParameter ToSqlParameter(this System.Data.Linq.Binary value, string parameterName, ParameterDirection pd)
         {
-            // A null Binary throws on ToArray.
-            return value.ToArray().ToSqlParameter(parameterName, pd);
+            // A null Binary is passed on as a null byte array.
+            return (value == null ? null : value.ToArray()).ToSqlParameter(parameterName, pd);
         }
         #endregion
     }
