@@ -15,8 +15,8 @@ namespace PelsaLio
             get
             {
                 object o;
-                if (!this.TryGetValue("DecimaliQta", out o)) return 2;
-                // A NULL column is stored as an empty string, so this cast throws in that case.
+                if (!this.TryGetValue("DecimaliQta", out o) || !(o is byte)) return 2;
+                // A NULL column is stored as an empty string, so the default is returned in that case.
                 return (byte)o;
             }
         }
@@ -26,7 +26,7 @@ namespace PelsaLio
             get
             {
                 object o;
-                if (!this.TryGetValue("DecimaliQtaDB", out o)) return 2;
+                if (!this.TryGetValue("DecimaliQtaDB", out o) || !(o is byte)) return 2;
                 return (byte)o;
             }
         }
