@@ -14,8 +14,7 @@ namespace PelsaLio
         {
             if (printAlsoStr.IsNullOrWhiteSpace()) return;
 
-            // ToDictionary throws on a key repeated with a different case only if the same key
-            // text repeats, since it uses default comparison.
+            // A key repeated in any letter case keeps the last value given.
             var pairs = printAlsoStr.Split(',')
                 .Where(e => !e.IsNullOrWhiteSpace())
                 .Select(e => new { e, ndx = e.IndexOf('=') })
@@ -24,7 +23,8 @@ namespace PelsaLio
 
                 .Where(c => c.Expr.left != null && c.right != null && (c.right == "0" || c.right == "1"))
                 .Select(c => new KeyValuePair<string, bool>(c.Expr.left, c.right == "1"))
-                .ToDictionary(e => e.Key, e => e.Value);
+                .GroupBy(e => e.Key, System.StringComparer.InvariantCultureIgnoreCase)
+                .ToDictionary(g => g.Key, g => g.Last().Value, System.StringComparer.InvariantCultureIgnoreCase);
 
             // Copied into this so lookups use the case-insensitive comparer.
             foreach (var pair in pairs) this.Add(pair.Key, pair.Value);
