@@ -24,8 +24,8 @@ namespace PelsaLio
             // Caso Windows C#
             try
             {
-                // Any failure leaves the rows read so far and is swallowed; a failure before an
-                // EUR row is read makes later EUR lookups throw.
+                // Any failure while loading is raised to the caller with the original error
+                // as the inner exception.
                 using (SqlConnection adbConnection = new SqlConnection(adbConnectionString))
                 {
                     adbConnection.Open();
@@ -40,7 +40,7 @@ namespace PelsaLio
                         }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { throw new InvalidOperationException("Unable to load currencies from table VL.", ex); }
         }
     }
 }
