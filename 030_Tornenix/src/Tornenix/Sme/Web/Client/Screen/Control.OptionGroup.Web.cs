@@ -203,8 +203,8 @@ namespace Tornenix.Sme.Web.Client.Screen {
         private static readonly Dictionary<string, string> codeTSTypes = new Dictionary<string, string>() { 
             { "OnFocusGot", "public OnFocusGot(): void {\n  // you Typescript code here\n}" }, 
             { "OnFocusLost", "public OnFocusLost(): void {\n  // you Typescript code here\n}" }, 
-            { "IsValid", "public IsValid() : bool {\n  // you Typescript code here\n  return true;\n}" }, 
-            { "OnValueChange", "public OnValueChange(): void {\n  // you Typescript code here\n  return true;\n}" }, 
+            { "IsValid", "public IsValid() : boolean {\n  // you Typescript code here\n  return true;\n}" }, 
+            { "OnValueChange", "public OnValueChange(): void {\n  // you Typescript code here\n}" }, 
         };
 
         private static readonly Dictionary<string, string> codeCSTypes = new Dictionary<string, string>() {};

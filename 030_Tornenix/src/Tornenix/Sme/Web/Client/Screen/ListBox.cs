@@ -103,7 +103,7 @@ namespace Tornenix.Sme.Web.Client.Screen
                 },
                 {
                     "IsValid",
-                    "public IsValid() : bool {\n" +
+                    "public IsValid() : boolean {\n" +
                     "  // you Typescript code here\n" +
                     "  return true;\n" +
                     "}"
@@ -112,7 +112,6 @@ namespace Tornenix.Sme.Web.Client.Screen
                     "OnValueChange",
                     "public OnValueChange(): void {\n" +
                     "  // you Typescript code here\n" +
-                    "  return true;\n" +
                     "}"
                 }
             };
