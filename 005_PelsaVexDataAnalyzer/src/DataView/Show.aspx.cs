@@ -161,6 +161,10 @@ namespace PelsaVex.DataAnalyzer.DataView
           PageLoadWithoutActiveX(mode, dwDef);
         }
       }
+      catch (System.Threading.ThreadAbortException)
+      {
+        throw;
+      }
       catch (Exception err)
       {
         var errorMessage = err.Message.ToHtml();
