@@ -547,15 +547,14 @@ namespace DravaNia
         }
 
         /// <summary>
-        /// Unlike the attribute readers, the floating-point element overloads parse with the
-        /// current culture and default number styles, so "1.5" may fail or read differently where
-        /// the comma is the decimal separator.
+        /// Like the double and float attribute readers, the floating-point element overloads parse
+        /// with the invariant culture, as XElement writes them, so "1.5" reads the same everywhere.
         /// </summary>
         public static decimal ElementValueOrDefault(this XElement xml, XName elementName, decimal defaultValue)
         {
             decimal v;
             var attr = xml.Element(elementName);
-            if (attr == null || !decimal.TryParse(attr.Value, out v))
+            if (attr == null || !decimal.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -567,7 +566,7 @@ namespace DravaNia
         {
             double v;
             var attr = xml.Element(elementName);
-            if (attr == null || !double.TryParse(attr.Value, out v))
+            if (attr == null || !double.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }
@@ -580,7 +579,7 @@ namespace DravaNia
         {
             float v;
             var attr = xml.Element(elementName);
-            if (attr == null || !float.TryParse(attr.Value, out v))
+            if (attr == null || !float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
             {
                 return defaultValue;
             }

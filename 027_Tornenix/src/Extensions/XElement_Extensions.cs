@@ -687,13 +687,13 @@ namespace Tornenix.Extensions
 		public static decimal ElementValueOrDefault(this XElement xml, XName elementName, decimal defaultValue)
 		{
 			XElement? element = xml.Element(elementName);
-			// Unlike the attribute reader, element decimals use the current culture and default
-			// styles, so the separator follows the thread culture.
-			string splitString = element != null ? element.Value : defaultValue.ToString();
+			// Like the attribute reader, element decimals use the invariant culture, as XElement
+			// writes them, so the separator is "." whatever the thread culture.
+			string splitString = element != null ? element.Value : defaultValue.ToString(CultureInfo.InvariantCulture);
 
 			decimal parsedValue;
 
-			if (!decimal.TryParse(splitString, out parsedValue))
+			if (!decimal.TryParse(splitString, NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue))
 			{
 				parsedValue = defaultValue;
 			}
@@ -707,9 +707,8 @@ namespace Tornenix.Extensions
 
 			double parsedValue;
 
-			// Element doubles and floats also use the current culture, unlike the invariant parse
-			// of the attribute overloads.
-			if (element != null && double.TryParse(element.Value, out parsedValue))
+			// Element doubles and floats also use the invariant parse of the attribute overloads.
+			if (element != null && double.TryParse(element.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue))
 			{
 				return parsedValue;
 			}
@@ -723,7 +722,7 @@ namespace Tornenix.Extensions
 
 			float parsedValue;
 
-			if (element != null && float.TryParse(element.Value, out parsedValue))
+			if (element != null && float.TryParse(element.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue))
 			{
 				return parsedValue;
 			}
