@@ -122,7 +122,9 @@ public class Evaluator {
         ret.Add(new TracedOp(op.GetText(), value));
       } else if (op_t == typeof(PFormulaParser.MargOpContext)) {
         var text = op.ChildCount == 2 ? op.GetChild(0).GetText() : op.GetChild(0).GetText() + op.GetChild(1).GetText();
-        value /= 1M - (decimalParse(SizePrecisionCheck.PercOpCheck, op, text) / 100M);
+        var marg = decimalParse(SizePrecisionCheck.PercOpCheck, op, text);
+        if (marg >= 100M) throw new SyntaxErrorException("Il margine deve essere inferiore al 100%", op);
+        value /= 1M - (marg / 100M);
         ret.Add(new TracedOp(op.GetText(), value));
       } else if (op_t == typeof(PFormulaParser.RoundOpContext)) {
         value = this.round(value, op.GetChild(0).GetText(), op.GetChild(2));
