@@ -29,6 +29,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             // before disposal, so the caller never touches the command.
             using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2>();
             }
         }
@@ -43,12 +44,13 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             // Awaited, never returned as a bare task, for the same disposal-order reason as the
             // two-value form. This applies to every async body in this file.
             using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1,T2>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1,T2>(cancellationToken); }
         }
         static Tuple<T1, T2, T3> execSpTuple<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2, T3>();
             }
         }
@@ -56,12 +58,13 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1, T2, T3>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1, T2, T3>(cancellationToken); }
         }
         static Tuple<T1, T2, T3, T4> execSpTuple<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2, T3, T4>();
             }
         }
@@ -69,12 +72,13 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1, T2, T3, T4>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1, T2, T3, T4>(cancellationToken); }
         }
         static Tuple<T1, T2, T3, T4, T5> execSpTuple<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2, T3, T4, T5>();
             }
         }
@@ -82,12 +86,13 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5>(cancellationToken); }
         }
         static Tuple<T1, T2, T3, T4, T5, T6> execSpTuple<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2, T3, T4, T5, T6>();
             }
         }
@@ -95,12 +100,13 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken); }
         }
         static Tuple<T1, T2, T3, T4, T5, T6, T7> execSpTuple<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2, T3, T4, T5, T6, T7>();
             }
         }
@@ -108,7 +114,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken); }
         }
         /// <summary>
         /// With eight type arguments, a Tuple's eighth slot is its Rest member. The type built here
@@ -118,6 +124,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpTuple<T1, T2, T3, T4, T5, T6, T7, T8>();
             }
         }
@@ -129,7 +136,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
             CancellationToken cancellationToken, params SqlParameter[] sqlParms)
         {
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
-            { return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken); }
+            { cmd.Transaction = transaction; return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken); }
         }
 
         #endregion
@@ -181,6 +188,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
         {
             using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return cmd.ExecSpScalarList<T>();
             }
         }
@@ -192,6 +200,7 @@ namespace Vallarex.Dranotra.IXTEREN.Shared.Extensions
         {
             using(var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
+                cmd.Transaction = transaction;
                 return await cmd.ExecSpScalarListAsync<T>(cancellationToken);
             }
         }
