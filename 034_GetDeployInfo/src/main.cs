@@ -184,6 +184,11 @@ namespace GetDeployInfo
             {
                 sb.Append(@"Integer");
             }
+            else if (p.ParameterType == typeof(Int64) || p.ParameterType == typeof(SqlInt64)
+                || p.ParameterType.FullName == "System.Int64&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlInt64&")
+            {
+                sb.Append(@"Bigint");
+            }
             else if (p.ParameterType == typeof(DateTime) || p.ParameterType == typeof(SqlDateTime) 
                 || p.ParameterType.FullName == "System.DateTime&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlDateTime&")
             {
@@ -197,9 +202,9 @@ namespace GetDeployInfo
             else if (p.ParameterType == typeof(Decimal) || p.ParameterType == typeof(SqlDecimal) 
                 || p.ParameterType.FullName == "System.Decimal&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlDecimal&")
             {
-                // Precision and scale come straight from the facet; without one both are 0, giving
-                // Decimal(0,0).
-                sb.AppendFormat("Decimal({0},{1})", sfa.Precision, sfa.Scale);
+                // Precision and scale come straight from the facet; without a precision the type
+                // is plain Decimal, which T-SQL reads as Decimal(18,0).
+                sb.Append(sfa.Precision == 0 ? "Decimal" : string.Format("Decimal({0},{1})", sfa.Precision, sfa.Scale));
             }
             else if (p.ParameterType == typeof(Single) || p.ParameterType == typeof(SqlSingle) 
                 || p.ParameterType.FullName == "System.Single&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlSingle&")
