@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 #nullable enable
@@ -750,8 +751,17 @@ namespace Tornenix.Extensions
         }
         public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> LoadTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlDataReader dr)
         {
-            // The eighth value goes into the Rest slot.
-            return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), dr.GetFieldValueEx<T8>(7));
+            // The Rest slot takes a Tuple type (T8), whose items are read from column 7 onward.
+            return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), loadTupleRest<T8>(dr, 7));
+        }
+        private static T loadTupleRest<T>(SqlDataReader dr, int firstColIndex)
+        {
+            Type[] restTypes = typeof(T).GetGenericArguments();
+            object?[] values = new object?[restTypes.Length];
+            MethodInfo miGet = typeof(SqlDataReader_Extensions2).GetMethod("GetFieldValueEx", new Type[] { typeof(SqlDataReader), typeof(int) })!;
+            for (int i = 0; i < restTypes.Length; i++)
+                values[i] = miGet.MakeGenericMethod(restTypes[i]).Invoke(null, new object[] { dr, firstColIndex + i });
+            return (T)Activator.CreateInstance(typeof(T), values)!;
         }
         /// <summary>
         /// The overloads without a token forward CancellationToken.None.
@@ -858,7 +868,7 @@ namespace Tornenix.Extensions
             var v5 = await dr.GetFieldValueExAsync<T5>(4, cancellationToken);
             var v6 = await dr.GetFieldValueExAsync<T6>(5, cancellationToken);
             var v7 = await dr.GetFieldValueExAsync<T7>(6, cancellationToken);
-            var v8 = await dr.GetFieldValueExAsync<T8>(7, cancellationToken);
+            var v8 = loadTupleRest<T8>(dr, 7);
             return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(v1, v2, v3, v4, v5, v6, v7, v8);
         }
         /// <summary>

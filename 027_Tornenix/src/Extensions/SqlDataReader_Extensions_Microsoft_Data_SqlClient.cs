@@ -381,10 +381,19 @@ namespace Tornenix.Extensions {
         /// Uses the constructor instead of Tuple.Create because Create for eight items nests the
         /// eighth item into a Tuple&lt;T8&gt; rest element. Here T8 itself is passed as the TRest
         /// argument, and the Tuple constructor requires TRest to be a tuple type, checking this at
-        /// run time.
+        /// run time; its items are read from column 7 onward.
         /// </summary>
         public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> LoadTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlDataReader dr)
-            => new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), dr.GetFieldValueEx<T8>(7));
+            => new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), loadTupleRest<T8>(dr, 7));
+
+        private static T loadTupleRest<T>(SqlDataReader dr, int firstColIndex) {
+            Type[] restTypes = typeof(T).GetGenericArguments();
+            object?[] values = new object?[restTypes.Length];
+            MethodInfo miGet = typeof(SqlDataReader_Extensions_Microsoft_Data_SqlClient).GetMethod("GetFieldValueEx", new Type[] { typeof(SqlDataReader), typeof(int) })!;
+            for (int i = 0; i < restTypes.Length; i++)
+                values[i] = miGet.MakeGenericMethod(restTypes[i]).Invoke(null, new object[] { dr, firstColIndex + i });
+            return (T)Activator.CreateInstance(typeof(T), values)!;
+        }
 
         /// <summary>
         /// Columns are awaited one at a time in ascending ordinal order. Starting these reads
@@ -466,7 +475,7 @@ namespace Tornenix.Extensions {
             T5 item5 = await dr.GetFieldValueExAsync<T5>(4, cancellationToken);
             T6 item6 = await dr.GetFieldValueExAsync<T6>(5, cancellationToken);
             T7 item7 = await dr.GetFieldValueExAsync<T7>(6, cancellationToken);
-            T8 item8 = await dr.GetFieldValueExAsync<T8>(7, cancellationToken);
+            T8 item8 = loadTupleRest<T8>(dr, 7);
 
             // The eighth item is passed as the TRest argument, and the Tuple constructor checks at
             // run time that TRest is a tuple type.
