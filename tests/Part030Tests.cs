@@ -268,6 +268,40 @@ namespace Tests
 		}
 
 		[Fact]
+		public void NewSession_ForACookieOfNoCompanyOrALanguageOfNoCulture_IsMade()
+		{
+			// A cookie whose id ends with no company's key (one the server no longer has) is no live session.
+			var stale = site.Get("Services/GetTheme.ashx?ditta=T030A", "Tornenix.Sme=" + new string('a', 24) + "ffffffff");
+			Assert.Equal((302, "/Services/GetTheme.ashx?ditta=T030A"), (stale.Status, stale.Location));
+			Assert.NotNull(stale.Cookie);
+
+			// "*" (any language) names no culture: the session takes the default language.
+			var request = (HttpWebRequest)WebRequest.Create(site.Url + "Services/GetTheme.ashx?ditta=T030A");
+			request.AllowAutoRedirect = false;
+			request.Headers[HttpRequestHeader.AcceptLanguage] = "*";
+			using (var response = (HttpWebResponse)request.GetResponse())
+			{
+				Assert.Equal(302, (int)response.StatusCode);
+				Assert.Equal("us_english", session("ADB_T030A", response.Headers["Set-Cookie"].Split(';')[0].Substring("Tornenix.Sme=".Length), "Language"));
+			}
+		}
+
+		/// <summary>
+		/// The sign-in form posted twice in one session (two pages of the browser that both showed it): the operator stays
+		/// signed in.
+		/// </summary>
+		[Fact]
+		public void SignIn_OfTheOperatorTheSessionHasAlready_KeepsTheSession()
+		{
+			exec("ADB_T030A", "Insert Into Operatore (Cd_Operatore, Descrizione, Password) Values ('SIG1', 'Firma', 'A1159E9DF3670D549D04524532629F5477CEB7DEEC9B45E47E8C009506ECB2C8')");
+			string cookie = site.NewSession("T030A");
+
+			Assert.Equal(302, site.Get("Areas/Logistica/Signin.aspx", cookie, "username=SIG1&password=pwd").Status);
+			Assert.Equal(302, site.Get("Areas/Logistica/Signin.aspx", cookie, "username=SIG1&password=pwd").Status);
+			Assert.Equal(Site.scalar(server, "ADB_T030A", "Select Id_Operatore From Operatore Where Cd_Operatore = 'SIG1'"), session("ADB_T030A", cookie.Substring("Tornenix.Sme=".Length), "Id_Operatore"));
+		}
+
+		[Fact]
 		public void ScreenOnDisk_IsServedThroughTheManagedRequest_WithTheCoreBundleAtItsMarker()
 		{
 			string cookie = site.NewSession("T030A");
@@ -335,6 +369,20 @@ namespace Tests
 
 			Assert.Equal((200, "text/html"), (status, type));
 			Assert.Contains("<td>Esportato</td>", body);
+		}
+
+		[Fact]
+		public void SearchGrid_FiltersANullableColumn()
+		{
+			exec("ADB_T030B", "Insert Into Operatore (Cd_Operatore, Descrizione, Id_Filiale) Values ('FIL1', 'Della filiale', 7), ('FIL2', 'Di nessuna', Null)");
+
+			var (status, body, _) = site.Jrpc("Default.aspx", site.NewSession("T030B"), "Tornenix.Sme.SearchGrid.Srvc.ExportToHtml",
+				"[\"Operatore\", null, null, [{\"ColName\": \"Nome\", \"DataField\": \"Descrizione\", \"ClrType\": \"String\"}, "
+				+ "{\"ColName\": \"Filiale\", \"DataField\": \"Id_Filiale\", \"ClrType\": \"Int32?\", \"FilterMode\": 4, \"FilterValue\": 7}], null, \"Operatori\"]");
+
+			Assert.Equal(200, status);
+			Assert.Contains("<td>Della filiale</td>", body);
+			Assert.DoesNotContain("Di nessuna", body);
 		}
 
 		/// <summary>
@@ -505,6 +553,31 @@ namespace Tests
 
 			service.Act = c => ((Button)c.Controls.Find("buttonCancel", true).Single()).PerformClick();
 			Assert.Equal("{a}", editor.EditValue(null, service, "{a}"));
+		}
+
+		[Fact]
+		public void ExpressionEditor_AConstantTypedAndAccepted_IsTheValue()
+		{
+			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;   // WinForms needs an X display (Xvfb in CI)
+			var service = new DropDown
+			{
+				Act = c =>
+				{
+					c.Controls.Find("textBoxConstant", true).Single().Text = "42";
+					((Button)c.Controls.Find("buttonOK", true).Single()).PerformClick();
+				}
+			};
+			Assert.Equal("42", new JavaScriptExpressionTypeEditor().EditValue(null, service, "7"));
+		}
+
+		/// <summary>
+		/// Outside a request (a design-time tool) the site's folder is looked for above this assembly: here there is none.
+		/// </summary>
+		[Fact]
+		public void ApplicationPath_OutsideARequest_WithNoSiteFolderAbove_IsRefused()
+		{
+			var read = System.Threading.Tasks.Task.Run(() => GS.ApplicationPath);
+			Assert.Equal("Unable to get application path.", Assert.Throws<AggregateException>(() => read.Wait(30000)).InnerException.Message);
 		}
 
 		#endregion

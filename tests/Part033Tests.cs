@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Web.Mvc;
 using Tornenix.Sme.Core.Mvc;
 using Tornenix.Sme.Web.Areas.Logistica.Trasferimenti;
 using Tornenix.Sme.Web.Mvc.Extensions;
@@ -280,6 +281,14 @@ namespace Tests
 			Assert.Contains("<a href=\"javascript:gotoPage(12)\">13</a><span class=\"currentPage\">14</span><a href=\"javascript:gotoPage(14)\">15</a>", html);
 			Assert.EndsWith("<a href=\"javascript:gotoPage(19)\">20</a><a href=\"javascript:gotoPage(20)\">&gt;&gt;</a>", html);
 			Assert.Equal("", ExtMth_HtmlHelperLogistica.RenderNavigationPages(null, new PagesInfo(0, 10, 10)).ToString());
+		}
+
+		/// <summary>A chooser's link hands the code to the page's script as a string: an apostrophe in the code stays inside it.</summary>
+		[Fact]
+		public void ChooserLink_KeepsAnApostropheOfTheCodeInsideTheScriptString()
+		{
+			var html = new HtmlHelper(new ViewContext(), new ViewPage());
+			Assert.Equal("<a onclick=\"modalPickAction('D\\u0027ALBA');\">D&#39;ALBA</a>", html.PickLink4Dlg("D'ALBA", "D'ALBA").ToString());
 		}
 	}
 }

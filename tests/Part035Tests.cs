@@ -6,6 +6,7 @@ using System.Linq;
 using System.Xml.Linq;
 using RenroNo;
 using SYSADEX;
+using SYSADEX.Extensions;
 using Xunit;
 
 namespace Tests
@@ -168,6 +169,41 @@ namespace Tests
 			Assert.True(options.HelpRequested);
 			Assert.False(options.HasErrors);
 			Assert.Contains("-FilesToCopy (-fc) [required]", options.GetOptions("\t"));
+		}
+
+		#endregion
+
+		#region ExtMth_XElement: numbers read back as XAttribute and XElement write them
+
+		[Fact]
+		public void NumericAttributes_WrittenByAddAttributeCheckDefault_ReadBackWithSignAndExponent()
+		{
+			var list = new List<XObject>();
+			list.AddAttributeCheckDefault("m", -1.5m, 0m);
+			list.AddAttributeCheckDefault("d", -2.5e20, 0d);
+			list.AddAttributeCheckDefault("f", -0.25f, 0f);
+			var xml = new XElement("cfg", list);
+
+			Assert.Equal(-1.5m, xml.AttributeValueOrDefault("m", 0m));
+			Assert.Equal(-2.5e20, xml.AttributeValueOrDefault("d", 0d));
+			Assert.Equal(-0.25f, xml.AttributeValueOrDefault("f", 0f));
+			Assert.Equal(-1.5m, xml.AttributeValueOrDefault("m", (decimal?)null));
+			Assert.Equal(-2.5e20, xml.AttributeValueOrDefault("d", (double?)null));
+		}
+
+		[Fact]
+		public void NumericElements_ReadTheSameUnderACommaDecimalCulture()
+		{
+			var xml = new XElement("cfg", new XElement("m", 1.5m), new XElement("d", 2.25), new XElement("f", 0.5f));
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+			try
+			{
+				Assert.Equal(1.5m, xml.ElementValueOrDefault("m", 0m));
+				Assert.Equal(2.25, xml.ElementValueOrDefault("d", 0d));
+				Assert.Equal(0.5f, xml.ElementValueOrDefault("f", 0f));
+			}
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
 		}
 
 		#endregion

@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using Antlr4.Runtime;
 using Vallarex.Dranotra.PercEng;
+using Vallarex.Dranotra.PercEng.PFormula;
 using Vallarex.Dranotra.PercEng.PercStr;
 using Vallarex.Dranotra.PercEng.Shared;
 using Xunit;
@@ -92,6 +95,29 @@ namespace Tests
 		public void IntegerBeyondInt32_Overflows()
 		{
 			Assert.Throws<OverflowException>(() => new Evaluator(Evaluator.Mode.Sconto).Evaluate("3000000000"));
+		}
+
+		#endregion
+
+		#region PFormula: price formulas
+
+		[Fact]
+		public void PFormula_MarginOf100PercentOrMore_IsASyntaxError()
+		{
+			// 036's evaluator is internal and nothing calls it: it is made by reflection.
+			decimal Eval(string formula)
+			{
+				var visitor = (PFormulaBaseVisitor<decimal>)Activator.CreateInstance(typeof(PFormulaParser).Assembly.GetType("Vallarex.Dranotra.PercEng.PFormula.PFormulaEvaluatorVisitor"),
+					BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { 90m }, null);
+				return new PFormulaParser(new CommonTokenStream(new PFormulaLexer(new AntlrInputStream(formula)))).pFormula().op().Select(op => visitor.Visit(op)).Last();
+			}
+
+			Assert.Equal(100m, Eval("+10&"));
+			Assert.Equal(1, Assert.Throws<SyntaxErrorException>(() => Eval("+100&")).Errors.First().StartIndex);
+			Assert.Throws<SyntaxErrorException>(() => Eval("+150&"));
+
+			// 022's price formulas take margins the same way.
+			Assert.Throws<Tornenix.ERP.PFormula.SyntaxErrorException>(() => Tornenix.ERP.PFormula.Evaluator.Eval("=90 +100&", 0));
 		}
 
 		#endregion

@@ -8,6 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Microsoft.SqlServer.Server;
 using Vallarex.Dranotra.IXTEREN;
 using Vallarex.Dranotra.IXTEREN.Shared.Extensions;
@@ -18,7 +19,7 @@ namespace Tests
 {
     // Part 037: the IXTEREN shared extensions, and the SqlClrDeployer's work that needs no server
     // (the SQL CLR analysis of an assembly, its argument checks, its files and processes).
-    // The Exec* helpers of SqlConnection, SqlCommand and SqlDataReader need SQL Server and are not tested here.
+    // The Exec* helpers of SqlConnection, SqlCommand and SqlDataReader need SQL Server: Part037SqlServerTests, below, runs them on the stand-in.
     public class Part037Tests
     {
         enum Color : byte { Red = 1, Green = 2 }
@@ -132,7 +133,7 @@ namespace Tests
         [Fact]
         public void ToSqlLiteral_WritesTSqlLiterals()
         {
-            Assert.Equal("'O''Neil'", "O'Neil".ToSqlLiteral());
+            Assert.Equal("N'O''Neil'", "O'Neil".ToSqlLiteral());
             Assert.Equal("null", ((string)null).ToSqlLiteral());
             Assert.Equal("null", ((int?)null).ToSqlLiteral());
             Assert.Equal("12.50", 12.50m.ToSqlLiteral());
@@ -140,8 +141,8 @@ namespace Tests
             Assert.Equal("'20210305'", new DateTime(2021, 3, 5, 14, 7, 9).ToSqlLiteral());
             Assert.Equal("'20210305 14:07:09.250'", new DateTime(2021, 3, 5, 14, 7, 9, 250).ToSqlLiteral(keepTimePart: true));
             Assert.Equal("2", Color.Green.ToSqlLiteral());
-            Assert.Equal("'Green'", Color.Green.ToSqlLiteral(asString: true));
-            Assert.Equal("'a',null", new List<string> { "a", null }.ToSqlLiteral());
+            Assert.Equal("N'Green'", Color.Green.ToSqlLiteral(asString: true));
+            Assert.Equal("N'a',null", new List<string> { "a", null }.ToSqlLiteral());
             Assert.Equal("null", new List<int>().ToSqlLiteral());
         }
 
@@ -303,6 +304,13 @@ namespace Tests
         }
 
         [Fact]
+        public void Analyzer_MapsLongAndADecimalWithoutFacet()
+        {
+            // A decimal without a precision is plain Decimal (SQL Server's 18,0), not Decimal(0,0).
+            Assert.Contains("( @id Bigint, @rate Decimal, @flag Bit )", Flat(Analyzed("Part037Name").TSql4Create));
+        }
+
+        [Fact]
         public void Analyzer_TellsObjectKindsAndTargets()
         {
             // The procedure attribute wins over the function attribute; without TargetDB the target is Adb.
@@ -382,6 +390,60 @@ namespace Tests
         }
     }
 
+    // Part 037: the SqlConnection extensions (IXTEREN) against SQL Server, here the stand-in.
+    [Collection("SQL Server stand-in")]
+    public class Part037SqlServerTests
+    {
+        private readonly SqlServerFixture server;
+
+        public Part037SqlServerTests(SqlServerFixture server) { this.server = server; }
+
+        private SqlConnection database(string name)
+        {
+            using (var master = new SqlConnection(server.ConnectionString("master")))
+            {
+                master.Open();
+                master.ExecNonQuery("Create Database " + name);
+            }
+            var conn = new SqlConnection(server.ConnectionString(name));
+            conn.Open();
+            return conn;
+        }
+
+        [Fact]
+        public async Task TransactionOverloads_ReadTheRowsOfTheCallersTransaction()
+        {
+            using (var conn = database("Items037Tran"))
+            {
+                conn.ExecNonQuery("Create Table dbo.Item (Id Int Not Null, Name NVarChar(50) Not Null)");
+                using (var tran = conn.BeginTransaction())
+                {
+                    new SqlCommand("Insert Into dbo.Item (Id, Name) Values (1, N'Bolt')", conn, tran).ExecuteNonQuery();
+
+                    Assert.Equal(Tuple.Create(1, "Bolt"), conn.ExecTupleList<int, string>("Select Id, Name From dbo.Item", tran).Single());
+                    Assert.Equal("Bolt", conn.ExecTupleList<int, int, int, int, int, int, string>("Select Id, Id, Id, Id, Id, Id, Name From dbo.Item", tran).Single().Item7);
+                    Assert.Equal("Bolt", (await conn.ExecTupleListAsync<int, int, int, int, int, int, string>("Select Id, Id, Id, Id, Id, Id, Name From dbo.Item", tran)).Single().Item7);
+                    Assert.Equal("Bolt", conn.ExecStringBuilder("Select Name From dbo.Item", tran).ToString());
+                    tran.Rollback();
+                }
+            }
+        }
+
+        [Fact]
+        public async Task TupleOfEight_ReadsItsRestFromTheFollowingColumns()
+        {
+            using (var conn = database("Items037Tuple8"))
+            {
+                const string query = "Select 1, 2, 3, 4, 5, 6, 7, 8, N'x'";
+                var row = conn.ExecTupleList<int, int, int, int, int, int, int, Tuple<int, string>>(query).Single();
+                Assert.Equal(Tuple.Create(8, "x"), row.Rest);
+                Assert.Equal(7, row.Item7);
+                var rowAsync = (await conn.ExecTupleListAsync<int, int, int, int, int, int, int, Tuple<int, string>>(query)).Single();
+                Assert.Equal(Tuple.Create(8, "x"), rowAsync.Rest);
+            }
+        }
+    }
+
     // Test data: SQL CLR objects as a library carries them, for the deployer's analyzer.
     public static class Part037SqlClr
     {
@@ -395,7 +457,7 @@ namespace Tests
 
         [SqlFunction(Name = "Part037Name"), TargetDB(Target = TargetDB.Sys)]
         [return: SqlFacet(MaxSize = 50)]
-        public static string Name(bool flag) => null;
+        public static string Name(long id, decimal rate, bool flag) => null;
 
         [DranotraSqlFunction(Name = "Part037Rows", TableDefinition = "Id  Int,Amount   Decimal(18, 2)", FillRowMethodName = "FillRow", OrderedBy = "Id")]
         [TargetDB(Target = TargetDB.Adb | TargetDB.Adw)]

@@ -67,6 +67,17 @@ namespace Tests
         }
 
         [Fact]
+        public void Preference_ANullColumn_StoredAsAnEmptyString_DefaultsToTwo()
+        {
+            var preferenza = New<Preferenza>((string)null);
+            preferenza.Add("DecimaliQta", string.Empty);
+            preferenza.Add("DecimaliQtaDB", string.Empty);
+
+            Assert.Equal(2, Decimals(preferenza, "DecimaliQta"));
+            Assert.Equal(2, Decimals(preferenza, "DecimaliQtaDB"));
+        }
+
+        [Fact]
         public void PrintAlso_KeepsOnlyZeroOrOneFlags_WhateverTheCase()
         {
             var printAlso = New<PrintAlso>("Note=1,Totali=0,,Sconti,Righe=2");
@@ -75,6 +86,16 @@ namespace Tests
             Assert.True(printAlso["NOTE"]);
             Assert.False(printAlso["totali"]);
             Assert.Empty(New<PrintAlso>(" "));
+        }
+
+        [Fact]
+        public void PrintAlso_AFlagGivenTwiceInAnyCase_KeepsTheLastValue()
+        {
+            var printAlso = New<PrintAlso>("Note=1,Totali=1,NOTE=0,Totali=0");
+
+            Assert.Equal(2, printAlso.Count);
+            Assert.False(printAlso["Note"]);
+            Assert.False(printAlso["Totali"]);
         }
 
         [Fact]
