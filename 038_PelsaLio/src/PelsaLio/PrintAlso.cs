@@ -14,7 +14,6 @@ namespace PelsaLio
         {
             if (printAlsoStr.IsNullOrWhiteSpace()) return;
 
-            // A key repeated in any letter case keeps the last value given.
             var pairs = printAlsoStr.Split(',')
                 .Where(e => !e.IsNullOrWhiteSpace())
                 .Select(e => new { e, ndx = e.IndexOf('=') })
@@ -22,12 +21,11 @@ namespace PelsaLio
                 .Select(c => new { Expr = c, right = c.Expr.ndx < 0 ? null : c.Expr.e.Substring(c.Expr.ndx + 1) })
 
                 .Where(c => c.Expr.left != null && c.right != null && (c.right == "0" || c.right == "1"))
-                .Select(c => new KeyValuePair<string, bool>(c.Expr.left, c.right == "1"))
-                .GroupBy(e => e.Key, System.StringComparer.InvariantCultureIgnoreCase)
-                .ToDictionary(g => g.Key, g => g.Last().Value, System.StringComparer.InvariantCultureIgnoreCase);
+                .Select(c => new KeyValuePair<string, bool>(c.Expr.left, c.right == "1"));
 
-            // Copied into this so lookups use the case-insensitive comparer.
-            foreach (var pair in pairs) this.Add(pair.Key, pair.Value);
+            // Copied into this so lookups use the case-insensitive comparer; a key repeated in any
+            // letter case keeps the last value given.
+            foreach (var pair in pairs) this[pair.Key] = pair.Value;
         }
 
     }
