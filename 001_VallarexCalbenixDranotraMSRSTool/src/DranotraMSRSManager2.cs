@@ -142,7 +142,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 						// name never collide.
 						var newName = parentPath + "x" + name + "-" + Guid.NewGuid().ToString();
 						base.OnLogMessage(LogLevelEnum.Info, "Rinomino custom report da {0} a {1}", path, newName);
-						((ReportingService2010)Client).MoveItem(_cp(path), _cp(newName));
+						((ReportingService2010)Client).MoveItem(CompanyItemPath(path), CompanyItemPath(newName));
 						count++;
 						loop = true;
 					}
@@ -167,7 +167,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					var oldDranotraGuid = rs.GetGuid(1).ToString();
 					var newDranotraGuid = rs.GetGuid(2).ToString();
 					base.OnLogMessage(LogLevelEnum.Info, "Cambio Dranotra GUID per l'elemento {0} da {1} a {2}", path, oldDranotraGuid, newDranotraGuid);
-					ChangeDranotraGuid(_cp(path), newDranotraGuid);
+					ChangeDranotraGuid(CompanyItemPath(path), newDranotraGuid);
 					count++;
 				}
 			}
@@ -195,7 +195,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					var oldDranotraGuid = rs.GetGuid(1).ToString();
 					var newDranotraGuid = rs.GetGuid(2).ToString();
 					base.OnLogMessage(LogLevelEnum.Info, "Cambio Dranotra GUID per l'elemento {0} da {1} a {2}", path, oldDranotraGuid, newDranotraGuid);
-					ChangeDranotraGuid(_cp(path), newDranotraGuid);
+					ChangeDranotraGuid(CompanyItemPath(path), newDranotraGuid);
 					count++;
 				}
 			}
@@ -213,7 +213,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 				{
 					var path = rs.GetString(0);
 					base.OnLogMessage(LogLevelEnum.Info, "Cancellazione elemento {0}", path);
-					((ReportingService2010)Client).DeleteItem(_cp(path));
+					((ReportingService2010)Client).DeleteItem(CompanyItemPath(path));
 					count++;
 				}
 			}
@@ -231,7 +231,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 				{
 					var path = rs.GetString(0);
 					base.OnLogMessage(LogLevelEnum.Info, "Cancellazione elemento {0}", path);
-					((ReportingService2010)Client).DeleteItem(_cp(path));
+					((ReportingService2010)Client).DeleteItem(CompanyItemPath(path));
 				}
 			}
 
@@ -244,7 +244,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					var path = rs.GetString(0);
 					var pathNew = path + TO_DEL_POSTFIX;
 					base.OnLogMessage(LogLevelEnum.Info, "Spostamento elemento da {0} a {1}", path, pathNew);
-					((ReportingService2010)Client).MoveItem(_cp(path), _cp(pathNew));
+					((ReportingService2010)Client).MoveItem(CompanyItemPath(path), CompanyItemPath(pathNew));
 					count++;
 				}
 			}
@@ -273,7 +273,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 						// final path.
 						var pathNew = path + TO_RENAME_POSTFIX;
 						base.OnLogMessage(LogLevelEnum.Info, "Spostamento elemento da {0} a {1} in attesa di rinominarlo definitivamente", path, pathNew);
-						((ReportingService2010)Client).MoveItem(_cp(path), _cp(pathNew));
+						((ReportingService2010)Client).MoveItem(CompanyItemPath(path), CompanyItemPath(pathNew));
 						count++;
 					}
 				}
@@ -300,7 +300,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var newPath = rs.GetString(1);
 
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(1) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(_cp(oldPath), _cp(newPath));
+							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -314,7 +314,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var newPath = rs.GetString(1);
 
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(2) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(_cp(oldPath), _cp(newPath));
+							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -328,7 +328,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var oldPath = rs.GetString(0);
 							var newPath = oldPath + TO_MOVE_POSTFIX;
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(3) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(_cp(oldPath), _cp(newPath));
+							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -342,7 +342,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var newPath = rs.GetString(1);
 
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(4) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(_cp(oldPath), _cp(newPath));
+							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -361,7 +361,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var property = new Property() { Name = DRANOTRA_GUID_NAME, Value = rs.GetString(5) };
 
 							base.OnLogMessage(LogLevelEnum.Info, "Creazione folder {0}", p);
-							((ReportingService2010)Client).CreateFolder(n, _cp(parentPath), new Property[] { property });
+							((ReportingService2010)Client).CreateFolder(n, CompanyItemPath(parentPath), new Property[] { property });
 							count++;
 						}
 					}
@@ -381,7 +381,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					var oldPath = rs.GetString(0);
 					var newPath = rs.GetString(1);
 					base.OnLogMessage(LogLevelEnum.Info, "Spostamento report da {0} a {1}", oldPath, newPath);
-					((ReportingService2010)Client).MoveItem(_cp(oldPath), _cp(newPath));
+					((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 					count++;
 				}
 			}
@@ -414,7 +414,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					
 					base.OnLogMessage(LogLevelEnum.Info, "{0} report {1}", text, path);
 					Warning[] warnings;
-					((ReportingService2010)Client).CreateCatalogItem("Report", name, _cp(parentPath), true, bytes, new Property[] { property }, out warnings);
+					((ReportingService2010)Client).CreateCatalogItem("Report", name, CompanyItemPath(parentPath), true, bytes, new Property[] { property }, out warnings);
 					if (warnings != null && warnings.Length > 0)
 						foreach (var warning in warnings)
 						{
@@ -422,7 +422,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 						}
 					// Runs after each upload so the new definition gets the data sources
 					// refreshed.
-					RefreshReportDatasources(_cp(path));
+					RefreshReportDatasources(CompanyItemPath(path));
 					count++;
 				}
 			}
@@ -443,7 +443,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 			((ReportingService2010)Client).SetProperties(itemPath, itemProperties);
 		}
 
-		string _cp(string itemPath)
+		string CompanyItemPath(string itemPath)
 		{
 			// Relative catalog paths are prefixed with the company root.
 			return (base.CompanyPath + itemPath).FullPath;
