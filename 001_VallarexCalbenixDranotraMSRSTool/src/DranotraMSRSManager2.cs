@@ -142,7 +142,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 						// name never collide.
 						var newName = parentPath + "x" + name + "-" + Guid.NewGuid().ToString();
 						base.OnLogMessage(LogLevelEnum.Info, "Rinomino custom report da {0} a {1}", path, newName);
-						((ReportingService2010)Client).MoveItem(CompanyItemPath(path), CompanyItemPath(newName));
+						Client.MoveItem(CompanyItemPath(path), CompanyItemPath(newName));
 						count++;
 						loop = true;
 					}
@@ -213,7 +213,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 				{
 					var path = rs.GetString(0);
 					base.OnLogMessage(LogLevelEnum.Info, "Cancellazione elemento {0}", path);
-					((ReportingService2010)Client).DeleteItem(CompanyItemPath(path));
+					Client.DeleteItem(CompanyItemPath(path));
 					count++;
 				}
 			}
@@ -231,7 +231,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 				{
 					var path = rs.GetString(0);
 					base.OnLogMessage(LogLevelEnum.Info, "Cancellazione elemento {0}", path);
-					((ReportingService2010)Client).DeleteItem(CompanyItemPath(path));
+					Client.DeleteItem(CompanyItemPath(path));
 				}
 			}
 
@@ -244,7 +244,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					var path = rs.GetString(0);
 					var pathNew = path + TO_DEL_POSTFIX;
 					base.OnLogMessage(LogLevelEnum.Info, "Spostamento elemento da {0} a {1}", path, pathNew);
-					((ReportingService2010)Client).MoveItem(CompanyItemPath(path), CompanyItemPath(pathNew));
+					Client.MoveItem(CompanyItemPath(path), CompanyItemPath(pathNew));
 					count++;
 				}
 			}
@@ -273,7 +273,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 						// final path.
 						var pathNew = path + TO_RENAME_POSTFIX;
 						base.OnLogMessage(LogLevelEnum.Info, "Spostamento elemento da {0} a {1} in attesa di rinominarlo definitivamente", path, pathNew);
-						((ReportingService2010)Client).MoveItem(CompanyItemPath(path), CompanyItemPath(pathNew));
+						Client.MoveItem(CompanyItemPath(path), CompanyItemPath(pathNew));
 						count++;
 					}
 				}
@@ -300,7 +300,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var newPath = rs.GetString(1);
 
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(1) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
+							Client.MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -314,7 +314,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var newPath = rs.GetString(1);
 
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(2) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
+							Client.MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -328,7 +328,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var oldPath = rs.GetString(0);
 							var newPath = oldPath + TO_MOVE_POSTFIX;
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(3) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
+							Client.MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -342,7 +342,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var newPath = rs.GetString(1);
 
 							base.OnLogMessage(LogLevelEnum.Info, "Spostamento(4) elemento da {0} a {1}", oldPath, newPath);
-							((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
+							Client.MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 							count++;
 						}
 					}
@@ -361,7 +361,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 							var property = new Property() { Name = DRANOTRA_GUID_NAME, Value = rs.GetString(5) };
 
 							base.OnLogMessage(LogLevelEnum.Info, "Creazione folder {0}", p);
-							((ReportingService2010)Client).CreateFolder(n, CompanyItemPath(parentPath), new Property[] { property });
+							Client.CreateFolder(n, CompanyItemPath(parentPath), new Property[] { property });
 							count++;
 						}
 					}
@@ -381,7 +381,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					var oldPath = rs.GetString(0);
 					var newPath = rs.GetString(1);
 					base.OnLogMessage(LogLevelEnum.Info, "Spostamento report da {0} a {1}", oldPath, newPath);
-					((ReportingService2010)Client).MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
+					Client.MoveItem(CompanyItemPath(oldPath), CompanyItemPath(newPath));
 					count++;
 				}
 			}
@@ -414,7 +414,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 					
 					base.OnLogMessage(LogLevelEnum.Info, "{0} report {1}", text, path);
 					Warning[] warnings;
-					((ReportingService2010)Client).CreateCatalogItem("Report", name, CompanyItemPath(parentPath), true, bytes, new Property[] { property }, out warnings);
+					Client.CreateCatalogItem("Report", name, CompanyItemPath(parentPath), true, bytes, new Property[] { property }, out warnings);
 					if (warnings != null && warnings.Length > 0)
 						foreach (var warning in warnings)
 						{
@@ -434,13 +434,13 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 		public void ChangeDranotraGuid(string itemPath, string dranotraGuid)
 		{
 			var property = new Property() { Name = DRANOTRA_GUID_NAME, Value = "" };
-			var itemProperties = ((ReportingService2010)Client).GetProperties(itemPath, new[] { property });
+			var itemProperties = Client.GetProperties(itemPath, new[] { property });
 			var dranotraGuids = itemProperties.Where(itemProperty => itemProperty.Name.Equals(DRANOTRA_GUID_NAME));
 			// Exactly one DranotraGuid property is required; otherwise the item is not managed and
 			// this throws.
 			if (dranotraGuids.Count() != 1) throw new Exception(string.Format("L'elemento {0} non ha le proprietà dranotra impostate.", itemPath));
 			dranotraGuids.First().Value = dranotraGuid;
-			((ReportingService2010)Client).SetProperties(itemPath, itemProperties);
+			Client.SetProperties(itemPath, itemProperties);
 		}
 
 		string CompanyItemPath(string itemPath)
@@ -451,7 +451,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 
 		bool PreBuildReport(string itemPath)
 		{
-			var originalReportDefinition = ((ReportingService2010)Client).GetItemDefinition(itemPath);
+			var originalReportDefinition = Client.GetItemDefinition(itemPath);
 			var dranotraParser = new DranotraRdlParser(originalReportDefinition);
 			dranotraParser.FixDranotraAssembly();
 			dranotraParser.FixDranotraCode(base.Datasource, ADBName);
@@ -461,7 +461,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools
 			// reports only.
 			if (originalReportDefinition.SequenceEqual(modifiedReportDefinition))
 				return false;
-			((ReportingService2010)Client).SetItemDefinition(itemPath, modifiedReportDefinition, null);
+			Client.SetItemDefinition(itemPath, modifiedReportDefinition, null);
 			base.OnLogMessage(LogLevelEnum.Info, "L'elemento {0} è stato modificato", itemPath);
 			return true;
 		}
