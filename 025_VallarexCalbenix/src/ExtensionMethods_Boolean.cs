@@ -17,12 +17,12 @@ namespace Vallarex.Calbenix
 
 		public static int ToInt32(this bool value)
 		{
-			return value ? (int)1 : (int)0;
+			return value ? 1 : 0;
 		}
 
 		public static long ToInt64(this bool value)
 		{
-			return value ? (long)1 : (long)0;
+			return value ? 1L : 0L;
 		}
 
 		/// <summary>
@@ -40,7 +40,7 @@ namespace Vallarex.Calbenix
 		{
 			if (!value.HasValue)
 				return null;
-			return value.Value ? (int)1 : (int)0;
+			return value.Value ? 1 : 0;
 
 		}
 
@@ -48,7 +48,7 @@ namespace Vallarex.Calbenix
 		{
 			if (!value.HasValue)
 				return null;
-			return value.Value ? (long)1 : (long)0;
+			return value.Value ? 1L : 0L;
 		}
 	}
 

@@ -29,7 +29,7 @@ namespace Vallarex.Calbenix
             else if (obj is System.Data.SqlTypes.SqlByte)
                 return ((System.Data.SqlTypes.SqlByte)obj).ToSqlInt32().Value;
             else
-                return (int)((object)obj);
+                return (int)obj;
         }
 
         //-------------------------------------------
