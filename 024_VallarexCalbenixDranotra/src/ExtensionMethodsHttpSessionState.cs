@@ -61,7 +61,7 @@ namespace Vallarex.Calbenix.Dranotra
         {
             Object loO = stateBag[varName];
             if (loO == null) return defValue;
-            return (Object)loO;
+            return loO;
         }
 
         public static string GetItem(this StateBag stateBag, string varName, string defValue)
