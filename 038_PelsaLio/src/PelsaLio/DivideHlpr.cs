@@ -82,7 +82,7 @@ namespace PelsaLio
             // Zero or missing growth gives no tooltip; the prefix picks "Incremento" or
             // "Decremento".
             return (!growth.HasValue) || (growth.Value == decimal.Zero) ?
-                (string)null :
+                null :
                 string.Format("{0}cremento del {1}", growth.Value > 0.00M ? "In" : "De", growth.Value.ToString("+#,##0.00%;-#,##0.00%"));
         }
 
