@@ -590,8 +590,7 @@ private static bool IsInRange(string address, string lower, string upper) {
 private static uint ConvertIPv4ToUInt(string ipv4Address) {
 IPAddress myIP  = IPAddress.Parse(ipv4Address);
 byte[] ipByte   = myIP.GetAddressBytes();
-uint ipUint     = (((uint) ipByte[3]) << 24) + (((uint) ipByte[2]) << 16) + (((uint) ipByte[1]) << 8) + ipByte[0];
-    return ipUint;
+    return (((uint) ipByte[3]) << 24) + (((uint) ipByte[2]) << 16) + (((uint) ipByte[1]) << 8) + ipByte[0];
 }
 }
 

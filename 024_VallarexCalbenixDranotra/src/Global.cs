@@ -63,8 +63,7 @@ namespace Vallarex.Calbenix.Dranotra
             using (MemoryStream ms = new MemoryStream(bytes))
             {
                 BinaryFormatter bf = new BinaryFormatter();
-                T1 p1 = (T1)bf.Deserialize(ms);
-                return p1;
+                return (T1)bf.Deserialize(ms);
             }
         }
 
@@ -157,8 +156,7 @@ namespace Vallarex.Calbenix.Dranotra
             using (MemoryStream ms = new MemoryStream(bytes))
             {
                 XmlSerializer bf = new XmlSerializer(typeof(T));
-                var result = (T)bf.Deserialize(ms);
-                return result;
+                return (T)bf.Deserialize(ms);
             }
         }
 
