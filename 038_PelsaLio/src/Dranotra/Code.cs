@@ -95,7 +95,7 @@ namespace Dranotra
             userName = NativeMethods.GetUserName();
 
             string idOperatoreStr = Environment.GetEnvironmentVariable("MsRs IdOperatore");
-            string adoNetConnectionString = Environment.GetEnvironmentVariable("MsRs OdbcConnectionString");
+            string odbcConnectionString = Environment.GetEnvironmentVariable("MsRs OdbcConnectionString");
 
             this.reportDescription = Environment.GetEnvironmentVariable("MsRs ReportDescription");
             this.filtersDescription = Environment.GetEnvironmentVariable("MsRs FiltersDescription");
@@ -104,11 +104,11 @@ namespace Dranotra
 
             // int.Parse throws on a non-numeric value instead of falling back to -1.
             if (!idOperatoreStr.IsNullOrWhiteSpace()) this.idOperatore = int.Parse(idOperatoreStr);
-            if (!adoNetConnectionString.IsNullOrWhiteSpace())
+            if (!odbcConnectionString.IsNullOrWhiteSpace())
             {
                 // The environment supplies an ODBC string; its keys are copied one by one onto a
                 // SqlClient builder, keeping the builder default when a key is absent.
-                OdbcConnectionStringBuilder odbcConnStrBldr = new OdbcConnectionStringBuilder(adoNetConnectionString);
+                OdbcConnectionStringBuilder odbcConnStrBldr = new OdbcConnectionStringBuilder(odbcConnectionString);
                 SqlConnectionStringBuilder sqlConnStrBldr = new SqlConnectionStringBuilder();
 
                 sqlConnStrBldr.DataSource = odbcConnStrBldr.GetValueOrDefault("SERVER", sqlConnStrBldr.DataSource);
