@@ -20,7 +20,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS.Tools {
         public string Server = "(local)";
 
         [OptionDescription("Nome del database ADB della ditta di cui aggiornare i reports", Required = false)]
-        public string Ditta = "ADB_" + DEFAULT_DITTA;
+        public string Ditta = DB_PREFIX + DEFAULT_DITTA;
 
         [OptionDescription("hWnd per le notifiche di avanzamento", Required = false)]
         public IntPtr NotifyTo = IntPtr.Zero;
