@@ -35,8 +35,7 @@ namespace Tornenix.Sme.Web.Controls
 			writer.WritePropertyName ("data");
 			writer.WriteRawValue(data);
 			writer.WriteEndObject ();
-			var jToken = writer.Token;
-			return jToken;
+			return writer.Token;
 		}
 		[Jrpc]
 		public static Boolean Save(string modelName, JToken jToken)
@@ -50,8 +49,7 @@ namespace Tornenix.Sme.Web.Controls
 		[Jrpc]
 		public static SqlDataReader Exec(String stmt)
 		{
-			var result = GS.ADB.ExecuteReader(stmt);
-			return result;
+			return GS.ADB.ExecuteReader(stmt);
 		}
 	}
 }

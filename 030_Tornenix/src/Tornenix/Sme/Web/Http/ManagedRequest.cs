@@ -184,8 +184,7 @@ namespace Tornenix.Sme.Web.Http
 			if (!IsVirtualFile(virtualPath))
 				return Previous.GetCacheKey(virtualPath);
 			// The key includes the virtual path, so each virtual file has its own key.
-			var ck = ("[vpp]" + virtualPath).Replace("/", "_");
-			return ck;
+			return ("[vpp]" + virtualPath).Replace("/", "_");
 		}
 
 		/// <summary>

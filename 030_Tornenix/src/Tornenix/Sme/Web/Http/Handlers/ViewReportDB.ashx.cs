@@ -136,8 +136,7 @@ namespace Tornenix.Sme.Web.Http.Handlers {
 			using (SqlDataReader reader = GS.ADB.ExecuteReader("Exec ADB_System..asp_GetReportRDLC @ReportPath, @AddReportRDLCPathParameter", reportPath.ToSqlParameter("@ReportPath"), addReportRDLCPathParameter.ToSqlParameter("@AddReportRDLCPathParameter"))) {
 				if (!reader.Read())
 					throw new Exception("Rdl DB report \"{0}\" non trovato.".Merge(reportPath));
-				string rdl = reader.GetSqlXml(0).Value;
-				return rdl;
+				return reader.GetSqlXml(0).Value;
 			}
 		}
 	}

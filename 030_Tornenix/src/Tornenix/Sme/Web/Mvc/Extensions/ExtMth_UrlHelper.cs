@@ -86,8 +86,7 @@ namespace Tornenix.Sme.Web.Mvc.Extensions
             // ["", "app", "Area", "Ctrl", "Action"], so the result is "Ctrl/Action". Shorter paths
             // throw IndexOutOfRange.
             string[] Data = GS.Request.Path.Split('/');
-            string CurrentScreen = Data[3] + "/" + Data[4];
-            return CurrentScreen;
+            return Data[3] + "/" + Data[4];
         }
 
         public static string Image(this UrlHelper helper, string imageFullPath)
