@@ -110,7 +110,7 @@ namespace Tornenix.Sme.Web.Apps.DataAnalyzer.DataView
         }
 
       // Load embedded queries
-      Queries = XElement.Parse(sqlCommands).Elements("Query").Select(q => new Query { Name = (string)q.Attribute("Name").Value, CommandText = q.Value, WhichDB = byte.Parse(q.Attribute("OnADW").Value) }).ToList();
+      Queries = XElement.Parse(sqlCommands).Elements("Query").Select(q => new Query { Name = q.Attribute("Name").Value, CommandText = q.Value, WhichDB = byte.Parse(q.Attribute("OnADW").Value) }).ToList();
 
       foreach (Query q in Queries)
       {
