@@ -370,8 +370,8 @@ namespace Tornenix.Sme.Web
 		)
 		{
 			if (pVal == null) return "null";
-			var couldaBeNiceButVs2013CannotShowPrivateMethodsOfARuntimeEnum = (ControlType)pVal;
-			return couldaBeNiceButVs2013CannotShowPrivateMethodsOfARuntimeEnum.ToString();
+			var controlType = (ControlType)pVal;
+			return controlType.ToString();
 		}
 
 		private static string AsAnchorStylesLiteral(

@@ -51,16 +51,16 @@ namespace Tornenix.Sme.Web.Configuration {
         }
 
         private void loadDbCfgData(int? idOperatore = null) {
-            SqlXml xxx = new SqlXml();
-            SqlParameter xdata = xxx.ToSqlParameter("@DataXML", ParameterDirection.Output);
+            SqlXml dataXml = new SqlXml();
+            SqlParameter xdata = dataXml.ToSqlParameter("@DataXML", ParameterDirection.Output);
             SqlParameter xcfg = cfgDataGUID.ToSqlParameter("@UdConfigData");
             SqlParameter xoper = idOperatore.ToSqlParameter("@IdOperatore");
             GS.ADB.ExecuteNonQuery("Exec asp_ConfigDataGet1 @UdConfigData, @IdOperatore, @DataXML Output", xcfg, xoper, xdata);
-            xxx = (SqlXml)xdata.SqlValue;
-            if (xxx.IsNull) {
+            dataXml = (SqlXml)xdata.SqlValue;
+            if (dataXml.IsNull) {
                 FromDatabase(!idOperatore.IsNull(), new XElement("empty"));
             } else {
-                XElement data = XElement.Parse(xxx.Value);
+                XElement data = XElement.Parse(dataXml.Value);
                 FromDatabase(!idOperatore.IsNull(), data.HasElements ? data.Elements().First() : new XElement("empty"));
             }
         }
@@ -69,10 +69,10 @@ namespace Tornenix.Sme.Web.Configuration {
             XElement xsettings = new XElement("data", new XElement("settings", xattrs));
             SqlXml settings = new SqlXml(xsettings.CreateReader());
             SqlParameter xdata = settings.ToSqlParameter("@DataXML");
-            SqlParameter xflag = cfgDataTAG.ToSqlParameter("@DataTAG");
+            SqlParameter xtag = cfgDataTAG.ToSqlParameter("@DataTAG");
             SqlParameter xcfg = cfgDataGUID.ToSqlParameter("@UdConfigData");
             SqlParameter xoper = idOperatore.ToSqlParameter("@IdOperatore");
-            GS.ADB.ExecuteNonQuery("Exec asp_ConfigDataSet1 @UdConfigData, @IdOperatore, @DataXML, @DataTAG", xcfg, xoper, xdata, xflag);
+            GS.ADB.ExecuteNonQuery("Exec asp_ConfigDataSet1 @UdConfigData, @IdOperatore, @DataXML, @DataTAG", xcfg, xoper, xdata, xtag);
         }
 
         private void saveApCfgData(NameValueCollection values) {

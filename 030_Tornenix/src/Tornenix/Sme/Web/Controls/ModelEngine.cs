@@ -42,8 +42,8 @@ namespace Tornenix.Sme.Web.Controls
 		{
 			string data = jToken["data"].ToString();
 			var cm = new ClientModel(GS.ModelsPhysicalPath, modelName, GS.ADB);
-			var exex = cm.SaveToDB(data);
-			return exex == null;
+			var error = cm.SaveToDB(data);
+			return error == null;
 		}
 
 		[Jrpc]

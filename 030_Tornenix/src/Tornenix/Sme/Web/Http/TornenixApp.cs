@@ -381,9 +381,9 @@ namespace Tornenix.Sme.Web.Http {
 				if (url == null) {
 					var httpContext = new HttpContextWrapper(HttpContext.Current);
 					var routeData   = httpContext.Request.RequestContext.RouteData ?? new RouteData();
-					var requContext = new RequestContext(httpContext, routeData);
+					var requestContext = new RequestContext(httpContext, routeData);
 					
-					url = new UrlHelper(requContext);
+					url = new UrlHelper(requestContext);
 				}
 				return url;
 			}

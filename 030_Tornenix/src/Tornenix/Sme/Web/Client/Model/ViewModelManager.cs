@@ -497,8 +497,8 @@ namespace Tornenix.Sme.Web.Client.Model
 				.Select(type => new { type, tableAttribute = type.AttributeGet<TableAttribute>() }).Where(a => a.tableAttribute != null).Select(a => new { a, tableExAttribute = a.type.AttributeGet<TableExAttribute>() }).Select(a => new { EntityName = a.a.type.Name, a.a.type, a.a.tableAttribute, a.tableExAttribute }).ToDictionary(t => t.EntityName, t => new Tuple<Type, TableAttribute, TableExAttribute>(t.type, t.tableAttribute, t.tableExAttribute));
 			// Only tables present both in the view model and among the entity types survive this
 			// join; a view-model table without an entity gets no metadata.
-			var entisInfos = entityTypes.Join(vm.Tables, entityInfo => entityInfo.Key, vmTable => vmTable.TblName, (entityInfo, vmTable) => new { vmTable, entityType = entityInfo.Value.Item1, properties = entityInfo.Value.Item1.GetProperties().ToList(), tableExAttribute = entityInfo.Value.Item3 }).ToList();
-			foreach (var ti in entisInfos)
+			var tableInfos = entityTypes.Join(vm.Tables, entityInfo => entityInfo.Key, vmTable => vmTable.TblName, (entityInfo, vmTable) => new { vmTable, entityType = entityInfo.Value.Item1, properties = entityInfo.Value.Item1.GetProperties().ToList(), tableExAttribute = entityInfo.Value.Item3 }).ToList();
+			foreach (var ti in tableInfos)
 			{
 				var tableMethods = ti.entityType.GetMethods();
 				var allColumnNames = ti.vmTable.Columns.Select(c => c.ColName).ToHashSet();
@@ -510,7 +510,7 @@ namespace Tornenix.Sme.Web.Client.Model
 			}
 			// This second pass runs only after every table has its EntityType set by the first
 			// pass, because parent and related tables are matched by EntityType below.
-			foreach (var ti in entisInfos)
+			foreach (var ti in tableInfos)
 			{
 				var propsAttr = ti.properties.Select(propInfo => new { propInfo, columnAttr = propInfo.AttributeGet<ColumnAttribute>(true) }).Select(a => new { a, columnAttrEx = a.propInfo.AttributeGet<ColumnExAttribute>(true) }).Select(a => new { a, assocAttr = a.a.propInfo.AttributeGet<AssociationAttribute>(true) }).Where(a => a.a.columnAttrEx != null || a.assocAttr != null).Select(p => new { p.a.a.propInfo, columnAttrEx = p.a.columnAttrEx?.Initialize(p.a.a.columnAttr), p.assocAttr }).ToList();
 				var columnProp = propsAttr.Where(p => p.columnAttrEx != null).Select(p => new { p.propInfo, p.columnAttrEx }).ToList();
