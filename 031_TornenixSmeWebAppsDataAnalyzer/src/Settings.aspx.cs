@@ -66,12 +66,12 @@ namespace Tornenix.Sme.Web.Apps.DataAnalyzer
 
       // Verifica se l'enum è di tipo "bit-field"
       var flag = typeof(TEnum).AttributeExists<FlagsAttribute>();
-      bool isCkeckList = ctl is CheckBoxList;
+      bool isCheckList = ctl is CheckBoxList;
 
-      if(!isCkeckList && flag)
+      if(!isCheckList && flag)
         throw new ArgumentException("Il controllo passato non può avere più di un item attivo, ma l'enum è di tipo bit-field!");
 
-      if(isCkeckList && !flag)
+      if(isCheckList && !flag)
         throw new ArgumentException("Il controllo passato può avere più di un item attivo, ma l'enum non è di tipo bit-field!");
 
       if (!flag)

@@ -325,18 +325,18 @@ namespace Tornenix.Sme.Web.Apps.DataAnalyzer.DataView
           while (rs.Read())
           {
             string selected = string.Empty;
-            var myv = rs[0];
-            var myt = rs.FieldCount > 1 ? rs[1] : myv;
+            var optionValue = rs[0];
+            var optionText = rs.FieldCount > 1 ? rs[1] : optionValue;
 
             if (splinpt == null)
-              splinpt = myv.ToString();
+              splinpt = optionValue.ToString();
 
-            if (selected == string.Empty && (splinpt == myv.ToString()))
+            if (selected == string.Empty && (splinpt == optionValue.ToString()))
             {
-              value = myv;
+              value = optionValue;
               selected = " selected=\"selected\"";
             }
-            ret += "   <option value=\"{0}\"{1}>{2}</option>\r\n".Merge(myv.ToString().ToHtml(), selected, myt.ToString().ToHtml());
+            ret += "   <option value=\"{0}\"{1}>{2}</option>\r\n".Merge(optionValue.ToString().ToHtml(), selected, optionText.ToString().ToHtml());
           }
         ret = "<select id=\"{0}\" {1} class=\"filtro_{2}\">\r\n{3}</select>".Merge(flt.ElemId, addAttributes, flt.Type.ToString(), ret);
       }

@@ -252,14 +252,14 @@ lock (Mutex)
 				<script type='text/javascript' src='" + ResolveClientUrl("../Scripts/DWHyperlinkSupportWin.js") + @"'></script>
 			";
 
-			var eplilogueTag = "<script type='text/javascript'>\n" +
+			var epilogueTag = "<script type='text/javascript'>\n" +
 				ShowPage_ActiveX_Epilogo.GenerateText(this, dwDef) +
 				"\n</script>\n";
 
 			string ret = dwDef.HtmlPage;
 			ret = Regex.Replace(ret, "<head>",    "$&" + pageAddendum, RegexOptions.IgnoreCase);
 			ret = Regex.Replace(ret, "<body.*?>", "$&", RegexOptions.IgnoreCase);
-			ret = Regex.Replace(ret, "</body\\s*>", eplilogueTag + "$&", RegexOptions.IgnoreCase);
+			ret = Regex.Replace(ret, "</body\\s*>", epilogueTag + "$&", RegexOptions.IgnoreCase);
 			return ret;
 		}
 
@@ -354,14 +354,14 @@ lock (Mutex)
 				<script type=""text/javascript"" src=""../Scripts/DWSupport.js""></script>
 			";
 
-			var eplilogueTag = @"<script type=""text/javascript"">" + "\n" +
+			var epilogueTag = @"<script type=""text/javascript"">" + "\n" +
 				ShowPage_NoActiveX_Epilogo.GenerateText(this, dwDef) +
 				"\n</script>\n";
 
 			string ret = dwDef.HtmlPage;
 			ret = Regex.Replace(ret, "<head>", "$&" + pageAddendum, RegexOptions.IgnoreCase);
 			ret = Regex.Replace(ret, "<body.*?>", "$&", RegexOptions.IgnoreCase);
-			ret = Regex.Replace(ret, "</body\\s*>", eplilogueTag + "$&", RegexOptions.IgnoreCase);
+			ret = Regex.Replace(ret, "</body\\s*>", epilogueTag + "$&", RegexOptions.IgnoreCase);
 			return ret;
 		}
 
@@ -394,11 +394,11 @@ lock (Mutex)
 				var xmlInfo = new XElement("Info");
 
 				_Recordset rs           = q.ExecuteRecordSet();
-				ConnectionClass oralceConn  = (ConnectionClass)rs.ActiveConnection;
+				ConnectionClass connection  = (ConnectionClass)rs.ActiveConnection;
 				allOwcs.AddRange(RegenOWC(q.DependantsOWC, rs, dimInfo, xmlInfo));
 
-				if (oralceConn.State == (int)ADODB.ObjectStateEnum.adStateOpen)
-				{ oralceConn.Close(); }
+				if (connection.State == (int)ADODB.ObjectStateEnum.adStateOpen)
+				{ connection.Close(); }
 
 				xmlInfo.Add(new XElement("Query", q.ResolvedCommandText(), new XAttribute("Connection", q.ResolveDB().ADOHlpr.GetConnectionString(false))));
 
