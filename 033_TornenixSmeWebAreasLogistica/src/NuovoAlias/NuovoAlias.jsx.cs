@@ -61,11 +61,11 @@ namespace Tornenix.Sme.Web.Areas.Logistica.NuovoAlias
                 return string.Format("L'alias inserito è un codice articolo!");
             }
 
-             ARAlias exsisting_ARAlias = GS.QDM.ARAlias.FirstOrDefault(el => el.Alias == Cd_ARAlias);
+             ARAlias existing_ARAlias = GS.QDM.ARAlias.FirstOrDefault(el => el.Alias == Cd_ARAlias);
 
-            if (exsisting_ARAlias != null)
+            if (existing_ARAlias != null)
             {
-                return string.Format("Alias '{0}' già associato: articolo {1}!", Cd_ARAlias, exsisting_ARAlias.Cd_AR);
+                return string.Format("Alias '{0}' già associato: articolo {1}!", Cd_ARAlias, existing_ARAlias.Cd_AR);
             }
 
             // The one-alias-per-type rule is only applied when a type is given; aliases without a
