@@ -509,7 +509,7 @@ lock (Mutex)
 								{
 									case TempModeEnum.TempFolder: File.WriteAllText(fileName, pivotHtml); break;
 									case TempModeEnum.ReadOnlySession: case TempModeEnum.Session: Session[owc.LayoutId] = pivotHtml; File.Delete(fileName); break;
-									case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, pivotHtml, null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null); File.Delete(fileName); break;
+									case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, pivotHtml, null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(AppConfig.OwcCacheTimeout), System.Web.Caching.CacheItemPriority.High, null); File.Delete(fileName); break;
 								}
 
 								// eliminiamo il senza senso il collegamento ipertestula in uno refresh sudeguente
@@ -557,7 +557,7 @@ lock (Mutex)
 								case TempModeEnum.TempFolder: ((ChChartSpace)cs).ExportPicture(fileName, "png", dimInfoItem.Width, dimInfoItem.Height); break;
 								case TempModeEnum.ReadOnlySession:
 								case TempModeEnum.Session: ; Session[owc.LayoutId] = ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height); File.Delete(fileName); break;
-								case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height), null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null); File.Delete(fileName); break;
+								case TempModeEnum.Cache: Cache.Insert(owc.LayoutId, ((ChChartSpace)cs).GetPicture("png", dimInfoItem.Width, dimInfoItem.Height), null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(AppConfig.OwcCacheTimeout), System.Web.Caching.CacheItemPriority.High, null); File.Delete(fileName); break;
 							}
 
 							recursiveOwc.AddRange(RegenOWC(owc.DependantsOWC, cs, dimInfo, xmlInfo));
