@@ -336,9 +336,7 @@ public static partial class GS
     public static String GetLogoutUrl(String customLogoutUrl = null)
     {
         String urlToLogout = String.IsNullOrWhiteSpace(customLogoutUrl) ? Url.AreaAction("~/") : customLogoutUrl;
-        String logoutUrl = LogoutUtils.BuildLogoutURL(urlToLogout);
-
-        return logoutUrl;
+        return LogoutUtils.BuildLogoutURL(urlToLogout);
     }
 
     internal static Boolean IsLogoutRequest

@@ -80,9 +80,7 @@ namespace Tornenix.Sme.Web.Client.Model
 
 				var	jsonSS						= Json.GetBaseSerializerSetting();
 						jsonSS.ContractResolver	= new CustomContractResolver(viewModelManager.ViewModel);
-				var	jsonStr		= Json.ObjectToLiteral(clientModelObj, jsonSS);
-
-				return jsonStr;
+				return Json.ObjectToLiteral(clientModelObj, jsonSS);
 			}
 		}
 
