@@ -132,9 +132,7 @@ namespace Tornenix.Sme.Web.Apps.Rileva
 		protected override NameValueCollection ToAppConfig()
 		{
 			// Nothing is kept in the configuration file, so an empty collection is returned.
-			NameValueCollection cfg = new NameValueCollection();
-			
-			return cfg;
+			return new NameValueCollection();
 		}
 	}
 }
