@@ -82,9 +82,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica
 		}
 		protected override NameValueCollection ToAppConfig()
 		{
-			NameValueCollection data = new NameValueCollection();
-
-			return data;
+			return new NameValueCollection();
 		}
 	}
 }
