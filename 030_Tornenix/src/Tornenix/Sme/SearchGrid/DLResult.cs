@@ -136,7 +136,7 @@ namespace Tornenix.Sme.SearchGrid
 
 		public bool HasFilter()
 		{
-			if (FilterMode <= 0) return false;
+			if (FilterMode <= FilterMode.NoFilter) return false;
 			if (FilterMode.IsIn(FilterMode.IsNull, FilterMode.IsNotNull)) return true;
 			return FilterValue != null && !String.IsNullOrEmpty(FilterValue.ToString());
 		}
