@@ -228,73 +228,67 @@ namespace Vallarex.Dranotra.PercEng {
                 // The result is thrown away. The call only makes Cliente run and fill
                 // Cd_CFGruppo1. After it, the code is never null, only "" or a real code.
                 if (this.Cd_CFGruppo1 == null) values[AllVarNames.Cliente].Value.ToString();
-                var tuple = this.Cd_CFGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_CFGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From CFGruppo1 " +
                     "Where Cd_CFGruppo1 = " + this.Cd_CFGruppo1.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ClienteGruppo] = new SimpleLazy<string>(() => {
                 if (this.Cd_CFGruppo2 == null) values[AllVarNames.Cliente].Value.ToString();
                 // CFGruppo2 is keyed by its parent code as well, so Cd_CFGruppo1 must be filled
                 // too. Cliente fills both at once.
-                var tuple = this.Cd_CFGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_CFGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From CFGruppo2 " +
                     "Where Cd_CFGruppo1 = " + this.Cd_CFGruppo1.ToSqlLiteral() + " " +
                     "And  Cd_CFGruppo2 = " + this.Cd_CFGruppo2.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ClienteSottogruppo] = new SimpleLazy<string>(() => {
                 if (this.Cd_CFGruppo3 == null) values[AllVarNames.Cliente].Value.ToString();
                 // The key is the full three-level path Gruppo1, Gruppo2, Gruppo3.
-                var tuple = this.Cd_CFGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_CFGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From CFGruppo3 " +
                     "Where Cd_CFGruppo1 = " + this.Cd_CFGruppo1.ToSqlLiteral() + " " +
                     "And  Cd_CFGruppo2 = " + this.Cd_CFGruppo2.ToSqlLiteral() + " " +
                     "And  Cd_CFGruppo3 = " + this.Cd_CFGruppo3.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ClienteCategoria] = new SimpleLazy<string>(() => {
                 // Classes form a separate three-level hierarchy (CFClasse1..3) with the same
                 // pattern as the groups: force Cliente, then query only when the code is not "".
                 if (this.Cd_CFClasse1 == null) values[AllVarNames.Cliente].Value.ToString();
-                var tuple = this.Cd_CFClasse1 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_CFClasse1 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From CFClasse1 " +
                     "Where Cd_CFClasse1 = " + this.Cd_CFClasse1.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ClienteClasse] = new SimpleLazy<string>(() => {
                 if (this.Cd_CFClasse2 == null) values[AllVarNames.Cliente].Value.ToString();
-                var tuple = this.Cd_CFClasse2 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_CFClasse2 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From CFClasse2 " +
                     "Where Cd_CFClasse1 = " + this.Cd_CFClasse1.ToSqlLiteral() + " " +
                     "And  Cd_CFClasse2 = " + this.Cd_CFClasse2.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ClienteSottoclasse] = new SimpleLazy<string>(() => {
                 if (this.Cd_CFClasse3 == null) values[AllVarNames.Cliente].Value.ToString();
-                var tuple = this.Cd_CFClasse3 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_CFClasse3 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From CFClasse3 " +
                     "Where Cd_CFClasse1 = " + this.Cd_CFClasse1.ToSqlLiteral() + " " +
                     "And  Cd_CFClasse2 = " + this.Cd_CFClasse2.ToSqlLiteral() + " " +
                     "And  Cd_CFClasse3 = " + this.Cd_CFClasse3.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             // Item counterpart of Cliente. It fills the six item group and class codes that every
@@ -328,112 +322,102 @@ namespace Vallarex.Dranotra.PercEng {
             values[AllVarNames.ArticoloFamiglia] = new SimpleLazy<string>(() => {
                 // Runs Articolo only for its side effect of filling Cd_ARGruppo1.
                 if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
-                var tuple = this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From ARGruppo1 " +
                     "Where Cd_ARGruppo1 = " + this.Cd_ARGruppo1.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ArticoloGruppo] = new SimpleLazy<string>(() => {
                 if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
                 // ARGruppo2 is keyed by Gruppo1 and Gruppo2 together, since a level-2 code only
                 // means something under its parent.
-                var tuple = this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From ARGruppo2 " +
                     "Where Cd_ARGruppo1 = " + this.Cd_ARGruppo1.ToSqlLiteral() + " " +
                     "And  Cd_ARGruppo2 = " + this.Cd_ARGruppo2.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ArticoloSottogruppo] = new SimpleLazy<string>(() => {
                 if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
-                var tuple = this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From ARGruppo3 " +
                     "Where Cd_ARGruppo1 = " + this.Cd_ARGruppo1.ToSqlLiteral() + " " +
                     "And  Cd_ARGruppo2 = " + this.Cd_ARGruppo2.ToSqlLiteral() + " " +
                     "And  Cd_ARGruppo3 = " + this.Cd_ARGruppo3.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ArticoloCategoria] = new SimpleLazy<string>(() => {
                 if (this.Cd_ARClasse1 == null) values[AllVarNames.Articolo].Value.ToString();
-                var tuple = this.Cd_ARClasse1 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_ARClasse1 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From ARClasse1 " +
                     "Where Cd_ARClasse1 = " + this.Cd_ARClasse1.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ArticoloClasse] = new SimpleLazy<string>(() => {
                 if (this.Cd_ARClasse2 == null) values[AllVarNames.Articolo].Value.ToString();
-                var tuple = this.Cd_ARClasse2 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_ARClasse2 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From ARClasse2 " +
                     "Where Cd_ARClasse1 = " + this.Cd_ARClasse1.ToSqlLiteral() + " " +
                     "And  Cd_ARClasse2 = " + this.Cd_ARClasse2.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ArticoloSottoclasse] = new SimpleLazy<string>(() => {
                 if (this.Cd_ARClasse3 == null) values[AllVarNames.Articolo].Value.ToString();
-                var tuple = this.Cd_ARClasse3 != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_ARClasse3 != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From ARClasse3 " +
                     "Where Cd_ARClasse1 = " + this.Cd_ARClasse1.ToSqlLiteral() + " " +
                     "And  Cd_ARClasse2 = " + this.Cd_ARClasse2.ToSqlLiteral() + " " +
                     "And  Cd_ARClasse3 = " + this.Cd_ARClasse3.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.Pagamento] = new SimpleLazy<string>(() => {
                 // Single-key lookups like this one need no parent lazy: a null code returns "" and
                 // a missing row also gives "".
                 if (this.Cd_PG == null) return "";
-                var tuple = sqlConn.Value.ExecScalar<string>(
+                return sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From PG " +
                     "Where Cd_PG = " + this.Cd_PG.ToSqlLiteral()
                 )?.Trim() ?? "";
-                return tuple;
             });
 
             values[AllVarNames.Documento] = new SimpleLazy<string>(() => {
                 if (this.Cd_DO == null) return "";
-                var tuple = sqlConn.Value.ExecScalar<string>(
+                return sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From DO " +
                     "Where Cd_DO = " + this.Cd_DO.ToSqlLiteral()
                 )?.Trim() ?? "";
-                return tuple;
             });
 
             values[AllVarNames.Agente1] = new SimpleLazy<string>(() => {
                 if (this.Cd_Agente1 == null) return "";
-                var tuple = sqlConn.Value.ExecScalar<string>(
+                return sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From Agente " +
                     "Where Cd_Agente = " + this.Cd_Agente1.ToSqlLiteral()
                 )?.Trim() ?? "";
-                return tuple;
             });
 
             values[AllVarNames.Agente2] = new SimpleLazy<string>(() => {
                 if (this.Cd_Agente2 == null) return "";
-                var tuple = sqlConn.Value.ExecScalar<string>(
+                return sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From Agente " +
                     "Where Cd_Agente = " + this.Cd_Agente2.ToSqlLiteral()
                 )?.Trim() ?? "";
-                return tuple;
             });
 
             // The price list chain is resolved bottom-up. Listino needs Cd_LS, which
@@ -443,12 +427,11 @@ namespace Vallarex.Dranotra.PercEng {
             values[AllVarNames.Listino] = new SimpleLazy<string>(() => {
                 // Forces ListinoRevisione to run so that Cd_LS is filled.
                 if (this.Cd_LS == null) values[AllVarNames.ListinoRevisione].Value.ToString();
-                var tuple = this.Cd_LS != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_LS != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From LS " +
                     "Where Cd_LS = " + this.Cd_LS.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.ListinoRevisione] = new SimpleLazy<string>(() => {
@@ -525,12 +508,11 @@ namespace Vallarex.Dranotra.PercEng {
                 // Commessa has no constructor input. Its code comes from the DOSottoCommessa row,
                 // so this forces SottoCommessa to run first.
                 if (this.Cd_DOCommessa == null) values[AllVarNames.SottoCommessa].Value.ToString();
-                var tuple = this.Cd_DOCommessa != "" ? sqlConn.Value.ExecScalar<string>(
+                return this.Cd_DOCommessa != "" ? sqlConn.Value.ExecScalar<string>(
                     "Select " + colName + " " +
                     "From DOCommessa " +
                     "Where Cd_DOCommessa = " + this.Cd_DOCommessa.ToSqlLiteral()
                 )?.Trim() ?? "" : "";
-                return tuple;
             });
 
             values[AllVarNames.SottoCommessa] = new SimpleLazy<string>(() => {
@@ -573,7 +555,7 @@ namespace Vallarex.Dranotra.PercEng {
                     // Forces Articolo so that Cd_ARGruppo1 is filled before it is tested against
                     // "".
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@"
+                    return this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + this.colName + @" 
                         From LSScCFARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -584,7 +566,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -593,7 +574,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_CF == null) return "";
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@"
+                    return this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + this.colName + @" 
                         From LSScCFARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -604,7 +585,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -613,7 +593,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_CF == null) return "";
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @" 
                         From LSScCFARGruppo  
                         Where Tipo & 1 <> 0 And  
@@ -624,7 +604,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -635,7 +614,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_Agente1 == null) return "";
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @"  
                         From LSScAgenteARGruppo  
                         Where Cd_Agente    = " + this.Cd_Agente1.ToSqlLiteral() + @" And  
@@ -645,7 +624,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -654,7 +632,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_Agente1 == null) return "";
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @"  
                         From LSScAgenteARGruppo  
                         Where Cd_Agente    = " + this.Cd_Agente1.ToSqlLiteral() + @" And  
@@ -664,7 +642,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -673,7 +650,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_Agente1 == null) return "";
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @" From LSScAgenteARGruppo  
                         Where Cd_Agente    = " + this.Cd_Agente1.ToSqlLiteral() + @" And  
                             Cd_ARGruppo1 = " + this.Cd_ARGruppo1.ToSqlLiteral() + @" And  
@@ -682,7 +659,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -691,7 +667,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_Agente2 == null) return "";
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @"  
                         From LSScAgenteARGruppo  
                         Where Cd_Agente    = " + this.Cd_Agente2.ToSqlLiteral() + @" And  
@@ -700,7 +676,6 @@ namespace Vallarex.Dranotra.PercEng {
                             Cd_ARGruppo3 Is Null And " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 } 
                 else return "";
             });
@@ -709,7 +684,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_Agente2 == null) return "";
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @" From LSScAgenteARGruppo  
                         Where Cd_Agente    = " + this.Cd_Agente2.ToSqlLiteral() + @" And  
                             Cd_ARGruppo1 = " + this.Cd_ARGruppo1.ToSqlLiteral() + @" And  
@@ -718,7 +693,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -727,7 +701,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_Agente2 == null) return "";
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_ARGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @"  
                         From LSScAgenteARGruppo  
                         Where Cd_Agente    = " + this.Cd_Agente2.ToSqlLiteral() + @" And 
@@ -737,7 +711,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -747,7 +720,7 @@ namespace Vallarex.Dranotra.PercEng {
             // forced.
             values[AllVarNames.Articolo_ClienteTutti] = new SimpleLazy<string>(() => {
                 if (usePromo) {
-                    var tuple = this.Cd_AR != null ? sqlConn.Value.ExecScalar<string>(@"
+                    return this.Cd_AR != null ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + this.colName + @" 
                         From LSScARCFGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -759,7 +732,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -768,7 +740,7 @@ namespace Vallarex.Dranotra.PercEng {
             // without querying.
             values[AllVarNames.Articolo_Cliente] = new SimpleLazy<string>(() => {
                 if (usePromo) {
-                    var tuple = (this.Cd_AR != null && this.Cd_CF != null) ? sqlConn.Value.ExecScalar<string>(@" 
+                    return (this.Cd_AR != null && this.Cd_CF != null) ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + this.colName + @"  
                         From LSScARCFGruppo  
                         Where Tipo & 1 <> 0 And  
@@ -780,7 +752,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -791,7 +762,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_AR == null) return "";
                     if (this.Cd_CFGruppo1 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = this.Cd_CFGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_CFGruppo1 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + colName + @"  
                         From LSScARCFGruppo   
                         Where Tipo & 1 <> 0 And 
@@ -803,7 +774,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData   
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -812,7 +782,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_AR == null) return "";
                     if (this.Cd_CFGruppo2 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = this.Cd_CFGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_CFGruppo2 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + colName + @"  
                         From LSScARCFGruppo   
                         Where Tipo & 1 <> 0 And   
@@ -824,7 +794,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -833,7 +802,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_AR == null) return "";
                     if (this.Cd_CFGruppo3 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = this.Cd_CFGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
+                    return this.Cd_CFGruppo3 != "" ? sqlConn.Value.ExecScalar<string>(@" 
                         Select Top 1 " + colName + @"  
                         From LSScARCFGruppo Where Tipo & 1 <> 0 And 
                             Cd_AR        = " + this.Cd_AR.ToSqlLiteral() + @" And   
@@ -844,7 +813,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData  
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -854,7 +822,7 @@ namespace Vallarex.Dranotra.PercEng {
             values[AllVarNames.ArticoloFamiglia_ClienteTutti] = new SimpleLazy<string>(() => {
                 if (usePromo) {
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo1 != null ? sqlConn.Value.ExecScalar<string>(@"
+                    return this.Cd_ARGruppo1 != null ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + this.colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -867,7 +835,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -878,7 +845,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo1 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo1 != null && this.Cd_CFGruppo1 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo1 != null && this.Cd_CFGruppo1 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -891,7 +858,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -900,7 +866,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo2 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo1 != null && this.Cd_CFGruppo2 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo1 != null && this.Cd_CFGruppo2 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -913,7 +879,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -922,7 +887,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo1 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo3 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo1 != null && this.Cd_CFGruppo3 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo1 != null && this.Cd_CFGruppo3 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -935,7 +900,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -943,7 +907,7 @@ namespace Vallarex.Dranotra.PercEng {
             values[AllVarNames.ArticoloGruppo_ClienteTutti] = new SimpleLazy<string>(() => {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo2 != null ? sqlConn.Value.ExecScalar<string>(@"
+                    return this.Cd_ARGruppo2 != null ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + this.colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -956,7 +920,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -965,7 +928,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo1 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo2 != null && this.Cd_CFGruppo1 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo2 != null && this.Cd_CFGruppo1 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -978,7 +941,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -987,7 +949,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo2 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo2 != null && this.Cd_CFGruppo2 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo2 != null && this.Cd_CFGruppo2 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -1000,7 +962,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -1009,7 +970,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo2 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo3 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo2 != null && this.Cd_CFGruppo3 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo2 != null && this.Cd_CFGruppo3 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -1022,7 +983,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -1030,7 +990,7 @@ namespace Vallarex.Dranotra.PercEng {
             values[AllVarNames.ArticoloSottogruppo_ClienteTutti] = new SimpleLazy<string>(() => {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
-                    var tuple = this.Cd_ARGruppo3 != null ? sqlConn.Value.ExecScalar<string>(@"
+                    return this.Cd_ARGruppo3 != null ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -1043,7 +1003,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -1052,7 +1011,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo1 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo3 != null && this.Cd_CFGruppo1 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo3 != null && this.Cd_CFGruppo1 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -1065,7 +1024,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -1074,7 +1032,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo2 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo3 != null && this.Cd_CFGruppo2 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo3 != null && this.Cd_CFGruppo2 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -1087,7 +1045,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -1096,7 +1053,7 @@ namespace Vallarex.Dranotra.PercEng {
                 if (this.usePromo) {
                     if (this.Cd_ARGruppo3 == null) values[AllVarNames.Articolo].Value.ToString();
                     if (this.Cd_CFGruppo3 == null) values[AllVarNames.Cliente].Value.ToString();
-                    var tuple = (this.Cd_ARGruppo3 != null && this.Cd_CFGruppo3 != null) ? sqlConn.Value.ExecScalar<string>(@"
+                    return (this.Cd_ARGruppo3 != null && this.Cd_CFGruppo3 != null) ? sqlConn.Value.ExecScalar<string>(@"
                         Select Top 1 " + colName + @" 
                         From LSScCFGruppoARGruppo 
                         Where Tipo & 1 <> 0 And 
@@ -1109,7 +1066,6 @@ namespace Vallarex.Dranotra.PercEng {
                             " + this.DataPromozione.ToSqlLiteral() + @" Between DaData And AData 
                         Order By DateDiff(day, DaData, AData)"
                     )?.Trim() ?? "" : "";
-                    return tuple;
                 }
                 else return "";
             });
@@ -1118,12 +1074,11 @@ namespace Vallarex.Dranotra.PercEng {
             // depend on EvalMode. Only the VenditeAlBanco contexts admit this variable.
             values[AllVarNames.Fidelity] = new SimpleLazy<string>(() => {
                 if (Cd_VbCliente == null) return "";
-                var tuple = sqlConn.Value.ExecScalar<string>(@"
+                return sqlConn.Value.ExecScalar<string>(@"
                     Select Sconto
                     From VBCliente 
                     Where Cd_VBCliente = " + Cd_VbCliente.ToSqlLiteral()
                 )?.Trim() ?? "";
-                return tuple;
             });
         }
 
