@@ -24,12 +24,11 @@ namespace Tornenix.Sme.CastellettoBanche
 				var dataParam = Request.QueryString.GetString("data", "");
 				if (dataParam.IsEmpty()) return DateTime.Now;
 				if (!dataParam.RexIsMatch(@"^\d{8}$")) return DateTime.Now;
-				var res = new DateTime(
+				return new DateTime(
 					int.Parse(dataParam.Left(4)),
 					int.Parse(dataParam.Substring(4, 2)),
 					int.Parse(dataParam.Substring(6, 2)),
 					0, 0, 0, DateTimeKind.Local);
-				return res;
 			}
 		}
 		protected string CdBanca

@@ -883,7 +883,7 @@ namespace Tornenix.Sme.Web.Http {
 
 				var user = (TornenixUser)HttpContext.Current.User;
 
-				var names = GS.ADB.ExecuteList<String, String, String>(@"
+				return GS.ADB.ExecuteList<String, String, String>(@"
 															  Select Name1, Name2, Name3
 																From asys.UserSettings
 																Where Id_Operatore             = @Id_Operatore And
@@ -898,8 +898,6 @@ namespace Tornenix.Sme.Web.Http {
 					name2                 .ToSqlParameter("@Name2"),
 					name3                 .ToSqlParameter("@Name3")
 				});
-
-				return names;
 			}
 		}
 		#endregion
