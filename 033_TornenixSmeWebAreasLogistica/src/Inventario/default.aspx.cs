@@ -129,7 +129,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Inventario
                             um.UmFatt
                         };
 
-            var retv = new
+            return new
                            {
                                cdAR = cdArTyped,
                                descrizione = descrizioneTyped,
@@ -139,8 +139,6 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Inventario
                                isNewArLotto,
                                ARMisure = cdARMisuraQuery.ToList()
                            };
-
-            return retv;
         }
 
         [Jrpc]

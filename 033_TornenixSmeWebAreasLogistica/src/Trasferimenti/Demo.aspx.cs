@@ -31,7 +31,7 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
         /// Copies only the scalar fields; serials and stores start empty on the copy.
         /// </summary>
         static private PickedItem copyItem(PickedItem src) {
-            var dst = new PickedItem() {
+            return new PickedItem() {
                 Cd_MG = src.Cd_MG,
                 Cd_MGUbicazione = src.Cd_MGUbicazione,
                 Cd_AR = src.Cd_AR,
@@ -40,7 +40,6 @@ namespace Tornenix.Sme.Web.Areas.Logistica.Trasferimenti {
                 FattoreToUM1 = src.FattoreToUM1,
                 Qta = src.Qta,
             };
-            return dst;
         }
 
         /// <summary>
