@@ -1,5 +1,5 @@
-// Grammar of price formulas ("=100 +10% AC(2)"), written from the rule and label names that PFormulaEvaluatorVisitor
-// and PFormulaNormalizerVisitor use. Generated code: see the README (ANTLR 4.13.1, C# target).
+// Grammar of price formulas ("=100 +10% AC(2)"), whose rules and labels PFormulaEvaluatorVisitor and
+// PFormulaNormalizerVisitor visit. Generated code: see the README (ANTLR 4.13.1, C# target).
 grammar PFormula;
 
 pFormula : op+ EOF ;

@@ -1,5 +1,5 @@
-// Grammar of percentage strings ("10+5-2"), written to match the generated PercStrParser.cs (its serialized ATN is
-// reproduced exactly). Generated code: see the README (ANTLR 4.13.1, C# target).
+// Grammar of percentage strings ("10+5-2"), that of the generated PercStrParser.cs (the same serialized ATN).
+// Generated code: see the README (ANTLR 4.13.1, C# target).
 grammar PercStr;
 
 formula : ('+' | '-')? number (('+' | '-') number)* EOF ;

@@ -1,5 +1,5 @@
-// Grammar of symbol formulas over percentage strings (variables, COALESCE, IIF, MIN, MAX), written from the rule and
-// label names that PercStrSymbBaseVisitor.cs names. Generated code: see the README (ANTLR 4.13.1, C# target).
+// Grammar of symbol formulas over percentage strings (variables, COALESCE, IIF, MIN, MAX), whose rules and labels
+// PercStrSymbBaseVisitor.cs visits. Generated code: see the README (ANTLR 4.13.1, C# target).
 grammar PercStrSymb;
 
 // Keywords and variable names are matched without regard to case.
