@@ -1,6 +1,6 @@
-// Entity of dbo.ARLotto: the other entities and the DC of this part name it (their associations, AttachToContext) but the
-// part does not hold it; written with the members they use (and the Descrizione that 033's validations read), column
-// types from 019's Tornenix.ERP.DBM.ARLotto.
+// Entity of dbo.ARLotto, with the members that the other entities and the DC of this part use (their associations,
+// AttachToContext) and the Descrizione that 033's validations read; its column types are those of 019's
+// Tornenix.ERP.DBM.ARLotto.
 using System;
 using System.ComponentModel;
 using System.Data.Linq;

@@ -1,5 +1,5 @@
-// Entity of dbo.CGBil: the other entities and the DC of this part name it (their associations, AttachToContext) but the
-// part does not hold it; written with the members they use, column types from 019's Tornenix.ERP.DBM.CGBil.
+// Entity of dbo.CGBil, with the members that the other entities and the DC of this part use (their associations,
+// AttachToContext); its column types are those of 019's Tornenix.ERP.DBM.CGBil.
 using System;
 using System.ComponentModel;
 using System.Data.Linq;

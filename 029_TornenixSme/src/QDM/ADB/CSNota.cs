@@ -1,5 +1,4 @@
-// Entity of dbo.CSNota: the DC of this part names its table but the part does not hold it, nor does any file name its
-// columns; written as the bare table mapping.
+// Entity of dbo.CSNota: the bare table mapping that the DC of this part names; no file names its columns.
 using System.Data.Linq.Mapping;
 
 namespace Tornenix.Sme.QDM.ADB

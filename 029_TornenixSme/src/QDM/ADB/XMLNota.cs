@@ -1,5 +1,5 @@
-// A note held in an entity's NoteXML column (<rows><row nota="Id_Nota">Value</row></rows>), as CF.Set_CFNote lists them:
-// CF names it but the part does not hold it; written with the members it uses.
+// A note held in an entity's NoteXML column (<rows><row nota="Id_Nota">Value</row></rows>), as CF.Set_CFNote lists them,
+// with the members that CF uses.
 namespace Tornenix.Sme.QDM.ADB
 {
 	[System.Diagnostics.DebuggerDisplay("[{Id_Nota}] {Value}")]
