@@ -335,8 +335,7 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static object FindByPK(DC dc, string projection, VBCliente.PK pk, string extraWhere = null)
 		{
-			var ret = FindByPK(dc, projection, pk.Cd_VBCliente, extraWhere);
-			return ret;
+			return FindByPK(dc, projection, pk.Cd_VBCliente, extraWhere);
 		}
 
 		public static object FindByPK(DC dc, string projection, object[] pks, string extraWhere = null)
@@ -356,8 +355,7 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, VBCliente.PK pk, string extraWhere = null)
 		{
-			var ret = FindByPK1(dc, projection, pk.Cd_VBCliente, extraWhere);
-			return ret;
+			return FindByPK1(dc, projection, pk.Cd_VBCliente, extraWhere);
 		}
 
 		public static System.Data.Common.DbDataReader FindByPK1a(DC dc, string projection, object[] pks, string extraWhere = null)

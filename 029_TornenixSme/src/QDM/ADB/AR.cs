@@ -280,11 +280,10 @@ _Ts =  _Ts ?? new Binary (new byte[8]);
 		{
 			// The query is built but not run here. Callers run it, or compose it further, before
 			// it reaches the database.
-			var v0=from e
+			return from e
             in dc.AR
             where e.Cd_AR == Cd_AR
             select e;
-            return v0;
 			
 		}
 

@@ -172,8 +172,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             var query = findByPK(dc, Cd_AR, Cd_MG, Cd_MGUbicazione);
             if (extraWhere != null) query = query.Where(extraWhere);
-            var qy = query.FirstOrDefault();
-            return qy;
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -274,8 +273,7 @@ namespace Tornenix.Sme.QDM.ADB
                 qy = qy.Where(extraWhere);
             // The command runs on the connection of dc, so that connection must already be open.
             // The caller owns the returned reader and must dispose it.
-            var dr = dc.GetCommand(qy).ExecuteReader();
-            return dr;
+            return dc.GetCommand(qy).ExecuteReader();
         }
 
         /// <summary>

@@ -331,8 +331,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             var query = findByPK(dc, Id_Nota);
             if (extraWhere != null) query = query.Where(extraWhere);
-            var _item = query.FirstOrDefault();
-            return _item;
+            return query.FirstOrDefault();
         }
 
         /// <summary>

@@ -159,7 +159,7 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// Copies the column fields only. The clone gets its own ChangeTracker from the
 			// constructor and no loaded references, context or event subscribers.
-			var clone = new AbiCab
+			return new AbiCab
 							{
 								_Id_AbiCab = _Id_AbiCab,
 								_Cd_AbiCab = _Cd_AbiCab,
@@ -175,7 +175,6 @@ namespace Tornenix.Sme.QDM.ADB
 								_Obsoleto = _Obsoleto,
 								_Ts = _Ts
 							};
-			return clone;
 		}
 		#endregion
 

@@ -289,14 +289,13 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public CAFormulaMis Clone()
     {
-      CAFormulaMis tmp = new CAFormulaMis()
+      return new CAFormulaMis()
       {
         _Id_CAFormulaMis = _Id_CAFormulaMis,
         _Decimali = _Decimali,
         _Descrizione = _Descrizione,
         _Ts = _Ts,
       };
-      return tmp;
     }
 
     public override string ToString()

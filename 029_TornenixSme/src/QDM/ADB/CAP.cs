@@ -203,8 +203,7 @@ namespace Tornenix.Sme.QDM.ADB
 			if (projection != null) s = s.Select("new(" + projection + ")");
 			if (extraWhere != null) s = s.Where(extraWhere);
 			var com = dc.GetCommand(s);
-			var re = com.ExecuteReader();
-			return re;
+			return com.ExecuteReader();
 
 		}
 

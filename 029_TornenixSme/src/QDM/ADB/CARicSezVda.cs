@@ -279,9 +279,7 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		#region Checks
 		public bool ValidateChecks_All(List<string> messages = null) { 
-			var valid = true;
-			
-			return valid; 
+			return true; 
 		}
 		#endregion
 		

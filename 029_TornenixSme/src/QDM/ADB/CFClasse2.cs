@@ -372,7 +372,7 @@ public class CFClasse2 : IEntity<CFClasse2>, INotifyPropertyChanging, INotifyPro
     /// </summary>
     public CFClasse2 Clone ()
     {
-        var oRes = new CFClasse2 () 
+        return new CFClasse2 () 
         { 
             
             _Cd_CFClasse1 = this._Cd_CFClasse1, 
@@ -381,9 +381,7 @@ public class CFClasse2 : IEntity<CFClasse2>, INotifyPropertyChanging, INotifyPro
             _Provvigione = this._Provvigione, 
             _Sconto = this._Sconto, 
             _Ts = this._Ts
-        }; 
-        
-        return oRes;
+        };
     }
     #endregion ViewModel Methods
 

@@ -480,7 +480,7 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
         /// </summary>
         public CFDest Clone()
         {
-            var retObj = new CFDest
+            return new CFDest
             {
                 _Cd_CF = this._Cd_CF,
                 _Cd_CFDest = this._Cd_CFDest,
@@ -504,8 +504,6 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
                 _Telefono = this._Telefono,
                 _Ts = this._Ts,
             };
-
-            return retObj;
         }
         #endregion
 

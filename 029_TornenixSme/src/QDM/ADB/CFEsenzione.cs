@@ -147,12 +147,11 @@ namespace Tornenix.Sme.QDM.ADB
 				, DataInizio = DataInizio
 			};
 			// The query is returned unexecuted, so callers can still compose on it.
-			var rows = dc.CFEsenzione.Where(e => 
+			return dc.CFEsenzione.Where(e => 
 				 e.Cd_CF == em.Cd_CF 
 				&& e.DataFine == em.DataFine 
 				&& e.DataInizio == em.DataInizio
 			 );
-			return rows;
 		}
 		/// <summary>Trova per PK.</summary>
 		public static CFEsenzione FindByPK(DC dc, string Cd_CF, DateTime DataFine, DateTime DataInizio, string extraWhere = null)

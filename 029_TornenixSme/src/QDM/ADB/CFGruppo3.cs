@@ -269,13 +269,12 @@ public object[] PK2
 
 private static global::System.Linq.IQueryable<CFGruppo3> findByPK(DC dc, string Cd_CFGruppo1, string Cd_CFGruppo2, string Cd_CFGruppo3)
 {
-	var expr =
+	return
 		from e in dc.CFGruppo3
 		where e.Cd_CFGruppo1 == Cd_CFGruppo1
 		where e.Cd_CFGruppo2 == Cd_CFGruppo2
 		where e.Cd_CFGruppo3 == Cd_CFGruppo3
 		select e;
-	return expr;
 }
 public static CFGruppo3 FindByPK(
 		DC dc,

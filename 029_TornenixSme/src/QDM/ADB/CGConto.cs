@@ -647,8 +647,7 @@ namespace Tornenix.Sme.QDM.ADB
             // key, there is never more than one.
             var query = CGConto.findByPK(dc, Cd_CGConto);
             if (extraWhere != null) query = query.Where(extraWhere);
-            CGConto rowObject = query.FirstOrDefault();
-            return rowObject;
+            return query.FirstOrDefault();
         }
 
 

@@ -567,8 +567,7 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public bool ValidateChecks_All( List<string> messages = null )
 		{
-			var ret = true;
-			return ret;
+			return true;
 		}
 
 		public class PK : IPK

@@ -226,14 +226,13 @@ namespace Tornenix.Sme.QDM.ADB {
         public CGMastro1 Clone() {
             // The object initializer writes the fields directly, so no change events fire. The
             // clone gets its own tracker and an empty child set from the constructor.
-            var clone = new CGMastro1 {
+            return new CGMastro1 {
                 _Cd_CGMastro1 = _Cd_CGMastro1,
                 _Descrizione = _Descrizione,
                 _SezioneBilancio = _SezioneBilancio,
                 _TipoConto = _TipoConto,
                 _Ts = _Ts,
             };
-            return clone;
         }
 
         // ToString():

@@ -275,7 +275,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public CGMovT_NumProt Clone()
 		{
-			var o = new CGMovT_NumProt() {
+			return new CGMovT_NumProt() {
 				_Cd_CN = this._Cd_CN,
 				_NumProt = this._NumProt,
 				_Year_DtReg = this._Year_DtReg,
@@ -285,7 +285,6 @@ namespace Tornenix.Sme.QDM.ADB
 				_NumProtI = this._NumProtI,
 				_Ts = this._Ts,
 			};
-			return o;
 		}
 		
 		public override string ToString()

@@ -156,8 +156,7 @@ namespace Tornenix.Sme.QDM.ADB
     private static IQueryable<DB> findByPK(DC dc, String Cd_AR)
     {
       var pks = new { Cd_AR = Cd_AR};
-      var le = dc.DB.Where(e => e.Cd_AR == pks.Cd_AR );
-      return le;
+      return dc.DB.Where(e => e.Cd_AR == pks.Cd_AR );
     }
 
     public static DB FindByPK(DC dc, String Cd_AR, string extraWhere = null)
@@ -248,7 +247,7 @@ namespace Tornenix.Sme.QDM.ADB
     #region Clone
     public DB Clone()
     {
-      var result = new DB()
+      return new DB()
       {
 #region Value
           _Id_DB = this._Id_DB,
@@ -259,7 +258,6 @@ namespace Tornenix.Sme.QDM.ADB
           _Ts = this._Ts,
 #endregion        
       };
-      return result;
     }
     #endregion
 

@@ -246,7 +246,7 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 	/// </summary>
 	public DBCiclo Clone()
 	{
-		var res = new DBCiclo() {
+		return new DBCiclo() {
 			_Id_DBCiclo = this._Id_DBCiclo,
 			_Descrizione = this._Descrizione,
 			_FineValidita = this._FineValidita,
@@ -258,7 +258,6 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 			_TipoCiclo = this._TipoCiclo,
 			_Ts = this._Ts
 		};
-		return res;
 	}
 
 	/// <summary>

@@ -491,8 +491,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public bool ValidateChecks_All(List<string> messages = null)
 		{
-			bool isValid = true;
-			return isValid;
+			return true;
 		}
 
 		#endregion ValidateChecks

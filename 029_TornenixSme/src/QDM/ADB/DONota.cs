@@ -421,9 +421,7 @@ namespace Tornenix.Sme.QDM.ADB
 		#region ValidateValues
 		public bool ValidateChecks_All(List<string> messages = null)
 		{
-			var result = true;
-			
-			return result;
+			return true;
 		}
 		#endregion
 

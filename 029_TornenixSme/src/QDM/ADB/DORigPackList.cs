@@ -188,20 +188,16 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public PK PK1 {
 			get {
-				var result = new PK( this.Id_DORigPackList );
-
-				return result;
+				return new PK( this.Id_DORigPackList );
 			}
 
 		}
 
 		public object[] PK2 {
 			get {
-				var result = new object[] {
+				return new object[] {
 					Id_DORigPackList,
 				};
-
-				return result;
 			}
 		}
 
@@ -216,22 +212,16 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DORigPackList FindByPK( DC dc, int Id_DORigPackList, string extraWhere = null ) {
 			var query = findByPK( dc, Id_DORigPackList);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var result = query.FirstOrDefault();
-
-			return result;
+			return query.FirstOrDefault();
 		}
 
 		public static DORigPackList FindByPK( DC dc, PK pk, string extraWhere = null ) {
-			var result = FindByPK( dc, pk.Id_DORigPackList, extraWhere );
-
-			return result;
+			return FindByPK( dc, pk.Id_DORigPackList, extraWhere );
 		}
 
 		public static DORigPackList FindByPK( DC dc, object[] pk, string extraWhere = null ) {
 			var pkStrong = new PK( pk );
-			var result = FindByPK( dc, pkStrong, extraWhere );
-
-			return result;
+			return FindByPK( dc, pkStrong, extraWhere );
 		}
 
 
@@ -256,16 +246,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static object FindByPK( DC dc, string projection, PK pk, string extraWhere=null ) {
-			var result = FindByPK( dc, projection, pk.Id_DORigPackList, extraWhere );
-
-			return result;
+			return FindByPK( dc, projection, pk.Id_DORigPackList, extraWhere );
 		}
 
 		public static object FindByPK( DC dc, string projection, object[] pks, string extraWhere = null ) {
 			var pk = new PK( pks );
-			var result = FindByPK( dc, projection, pk, extraWhere );
-
-			return result;
+			return FindByPK( dc, projection, pk, extraWhere );
 		}
 
 
@@ -284,16 +270,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		public static DbDataReader FindByPK1( DC dc, string projection, PK pk, string extraWhere = null ) {
-			var result = FindByPK1( dc, projection, pk.Id_DORigPackList, extraWhere );
-
-			return result;
+			return FindByPK1( dc, projection, pk.Id_DORigPackList, extraWhere );
 		}
 
 		public static DbDataReader FindByPK1a( DC dc, string projection, object[] pks, string extraWhere = null ) {
 			var pk = new PK( pks );
-			var result = FindByPK1( dc, projection, pk, extraWhere );
-
-			return result;
+			return FindByPK1( dc, projection, pk, extraWhere );
 		}
 
 
@@ -311,7 +293,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// and no context, and it shares the same Ts reference.
 		/// </summary>
 		public DORigPackList Clone() {
-			var result = new DORigPackList {
+			return new DORigPackList {
 			/// Colonne:
 				_Id_DORigPackList = this._Id_DORigPackList,
 				_Id_DORig = this._Id_DORig,
@@ -321,16 +303,12 @@ namespace Tornenix.Sme.QDM.ADB {
 				_Ts = this._Ts,
 
 			};
-
-			return result;
 		}
 		#endregion PK and Clone
 
 		#region EntitySet ToString
 		public override string ToString() {
-			var result = String.Format( "DORigPackList(Id_DORigPackList: {0})", this._Id_DORigPackList );
-
-			return result;
+			return String.Format( "DORigPackList(Id_DORigPackList: {0})", this._Id_DORigPackList );
 		}
 		#endregion EntitySet ToString
 		#endregion Pedantic Methods

@@ -261,7 +261,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		{
 			// Only column values are copied. The clone gets a fresh change tracker, no loaded
 			// references, no event subscribers and no cached Context.
-			var clone = new DOSpesa(){
+			return new DOSpesa(){
 				_Cd_DO = _Cd_DO,
 				_Cd_DOSpesa = _Cd_DOSpesa,
 				_Cd_Aliquota = _Cd_Aliquota,
@@ -272,7 +272,6 @@ namespace Tornenix.Sme.QDM.ADB {
 				_Riga = _Riga,
 				_Ts = _Ts
 			};
-			return clone;
 		}
 
 

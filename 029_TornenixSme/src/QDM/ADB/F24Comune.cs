@@ -153,8 +153,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             var query = findByPK(dc, Cd_F24Comune);
             if (extraWhere != null) query = query.Where(extraWhere);
-            F24Comune r = query.FirstOrDefault();
-            return r;
+            return query.FirstOrDefault();
         }
 
         public static F24Comune FindByPK(DC dc, PK pk, string extraWhere = null)
@@ -200,8 +199,7 @@ namespace Tornenix.Sme.QDM.ADB
             if (extraWhere != null) { q = q.Where(extraWhere); }
             // The caller owns the reader and must dispose it. The command runs on dc's connection
             // as it stands, because this method does not open it.
-            DbDataReader r = dc.GetCommand(q).ExecuteReader();
-            return r;
+            return dc.GetCommand(q).ExecuteReader();
         }
 
         public static DbDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

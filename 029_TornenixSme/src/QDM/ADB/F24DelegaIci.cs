@@ -268,8 +268,7 @@ namespace Tornenix.Sme.QDM.ADB
         {
             // The query is deferred and runs only when it is enumerated. Filtering on the primary
             // key returns at most one row.
-            var row = dc.F24DelegaIci.Where(e => e.Id_F24DelegaIci == Id_F24DelegaIci);
-            return row;
+            return dc.F24DelegaIci.Where(e => e.Id_F24DelegaIci == Id_F24DelegaIci);
         }
         //ritorna fullRow
         public static F24DelegaIci FindByPK(DC dc, int Id_F24DelegaIci, string extraWhere = null)

@@ -228,11 +228,10 @@ namespace Tornenix.Sme.QDM.ADB
 
     static IQueryable<F24DelegaInail> findByPK(DC dc, int Id_F24DelegaInail)
     {
-      IQueryable<F24DelegaInail> retv =
+      return
         from o in dc.F24DelegaInail
         where o.Id_F24DelegaInail == Id_F24DelegaInail
         select o;
-      return retv;
     }
 
     #endregion
@@ -245,21 +244,18 @@ namespace Tornenix.Sme.QDM.ADB
     {
       var query = findByPK(dc, Id_F24DelegaInail);
       if (extraWhere != null) query = query.Where(extraWhere);
-      F24DelegaInail retv = query.FirstOrDefault();
-      return retv;
+      return query.FirstOrDefault();
     }
 
     public static F24DelegaInail FindByPK(DC dc, PK pk, string extraWhere = null)
     {
       // The int overload does the lookup. FirstOrDefault returns null when no row has this key.
-      F24DelegaInail retv = F24DelegaInail.FindByPK(dc, pk.Id_F24DelegaInail, extraWhere);
-      return retv;
+      return F24DelegaInail.FindByPK(dc, pk.Id_F24DelegaInail, extraWhere);
     }
 
     public static F24DelegaInail FindByPK(DC dc, object[] pk, string extraWhere = null)
     {
-      F24DelegaInail retv = F24DelegaInail.FindByPK(dc, new PK(pk), extraWhere);
-      return retv;
+      return F24DelegaInail.FindByPK(dc, new PK(pk), extraWhere);
     }
     #endregion
 
@@ -334,7 +330,7 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public F24DelegaInail Clone()
     {
-      F24DelegaInail retv = new F24DelegaInail
+      return new F24DelegaInail
       {
         _Id_F24DelegaInail = this._Id_F24DelegaInail
         , _Causale = this._Causale
@@ -350,7 +346,6 @@ namespace Tornenix.Sme.QDM.ADB
         , _PosizioneAss_Nr = this._PosizioneAss_Nr
         , _Ts = this._Ts
       };
-      return retv;
     }
 
     public override string ToString()

@@ -362,8 +362,7 @@ namespace Tornenix.Sme.QDM.ADB {
 				qry = qry.Where(extraWhere);
 			}
 			var cmd = dc.GetCommand(qry);
-			DbDataReader list = cmd.ExecuteReader();
-			return list;
+			return cmd.ExecuteReader();
 
 		}
 

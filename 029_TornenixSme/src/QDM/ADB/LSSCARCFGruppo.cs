@@ -241,9 +241,7 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		private static IQueryable<LSSCARCFGruppo> findByPK(DC dc, int Id_LSScARCFGruppo)
 		{
-			var q = dc.LSSCARCFGruppo.Where(e => e.Id_LSScARCFGruppo == Id_LSScARCFGruppo);
-
-			return q;
+			return dc.LSSCARCFGruppo.Where(e => e.Id_LSScARCFGruppo == Id_LSScARCFGruppo);
 		}
 
 		#region FindByPK (1)
@@ -255,8 +253,7 @@ namespace Tornenix.Sme.QDM.ADB
 			// Returns null when no row has that key.
 			var query = findByPK(dc, Id_LSScARCFGruppo);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var obj = query.FirstOrDefault();
-			return obj;
+			return query.FirstOrDefault();
 		}
 
 		#endregion 

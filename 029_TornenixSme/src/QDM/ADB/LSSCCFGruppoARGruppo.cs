@@ -1281,8 +1281,7 @@ namespace Tornenix.Sme.QDM.ADB
         #region ValidateChecks
         public bool ValidateChecks_All(List<string> messages = null)
         {
-           var ret = true;
-           return ret;
+           return true;
         }
         #endregion
         

@@ -145,8 +145,7 @@ namespace Tornenix.Sme.QDM.ADB {
         private static IQueryable<MGEsercizio> findByPK( DC dc, string Cd_MGEsercizio ) {
             // The key column is char(4), so SQL Server pads stored codes and ignores trailing
             // blanks in "=" comparisons. A search for "AB" matches a stored "AB  ".
-            IQueryable<MGEsercizio> query = dc.MGEsercizio.Where( e => e.Cd_MGEsercizio == Cd_MGEsercizio );
-            return query;
+            return dc.MGEsercizio.Where( e => e.Cd_MGEsercizio == Cd_MGEsercizio );
         }
 
         /// <summary>

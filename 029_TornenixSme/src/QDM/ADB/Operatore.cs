@@ -374,8 +374,7 @@ namespace Tornenix.Sme.QDM.ADB {
       // The command runs on dc's connection, which ExecuteReader needs open. The caller owns the
       // returned reader and must dispose it.
       var cmd = dc.GetCommand(e);
-      var rdr = cmd.ExecuteReader();
-      return rdr;
+      return cmd.ExecuteReader();
     }
 
     /// <summary>Esegue una query in proiezione, restituendo il <see cref="System.Data.Common.DbDataReader"/> che permetterà l'accesso ai dati.</summary>

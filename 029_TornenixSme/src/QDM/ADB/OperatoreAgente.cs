@@ -257,8 +257,7 @@ namespace Tornenix.Sme.QDM.ADB
 		#region Checks
 		public Boolean ValidateChecks_All(List<String> messages = null)
 		{
-			var res = true;
-			return res;
+			return true;
 		}
 		#endregion
 

@@ -253,9 +253,7 @@ namespace Tornenix.Sme.QDM.ADB
 			// The key is unique, so at most one row matches; null means no calendar has this code.
 			var query = findByPK(dc, Cd_PRCal);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var q = query.FirstOrDefault();
-
-			return q;
+			return query.FirstOrDefault();
 		}
 
 		public static PRCal FindByPK(DC dc, PK pk, string extraWhere = null)
@@ -320,8 +318,7 @@ namespace Tornenix.Sme.QDM.ADB
 			// The command runs outside the context's own query pipeline, so no entities are
 			// materialized. The caller owns the returned reader and must dispose it.
 			var command = dc.GetCommand(q);
-			DbDataReader dbReader = command.ExecuteReader();
-			return dbReader;
+			return command.ExecuteReader();
 		}
 
 		/// <summary>
@@ -373,7 +370,7 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// Only column fields are copied. The clone gets a fresh change tracker and an empty
 			// resource set from the constructor, and shares the Ts reference.
-			var clone = new PRCal()
+			return new PRCal()
 			{
 				_Cd_PRCal = _Cd_PRCal,
 				_DayType0 = _DayType0,
@@ -387,8 +384,6 @@ namespace Tornenix.Sme.QDM.ADB
 				_NoteCalendar = _NoteCalendar,
 				_Ts = _Ts
 			};
-
-			return clone;
 		}
 		#endregion
 		#region [9] Misc overrides

@@ -195,11 +195,10 @@ namespace Tornenix.Sme.QDM.ADB
 
 		static IQueryable<PRCausale> findByPK(DC dc, int Id_PRCausale)
 		{
-			var query = from e in dc.PRCausale
+			return from e in dc.PRCausale
 						where
 							e.Id_PRCausale == Id_PRCausale
 						select e;
-			return query;
 		}
 
 		public static PRCausale FindByPK(DC dc, int Id_PRCausale, string extraWhere = null)
@@ -245,8 +244,7 @@ namespace Tornenix.Sme.QDM.ADB
 			if (extraWhere != null) query = query.Where(extraWhere);
 			// The reader is returned open and the caller owns it. It must be disposed to release
 			// the command's connection.
-			var reader = dc.GetCommand(query as IQueryable).ExecuteReader();
-			return reader;
+			return dc.GetCommand(query as IQueryable).ExecuteReader();
 		}
 		public static DbDataReader FindByPK1(DC dc, string projection, PRCausale.PK pk, string extraWhere = null)
 		{

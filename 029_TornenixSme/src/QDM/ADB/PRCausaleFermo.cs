@@ -177,15 +177,13 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public PRCausaleFermo Clone()
         {
-            var clone = new PRCausaleFermo
+            return new PRCausaleFermo
             {
                  _Cd_PRCausaleFermo = _Cd_PRCausaleFermo
                 ,_Descrizione = _Descrizione
                 ,_Note = _Note
                 ,_Ts = _Ts
             };
-            
-            return clone;
         }
 
         public class PK : IPK

@@ -249,8 +249,7 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         private static IQueryable<PRVRMateriale> findByPK(DC dc, int Id_PRVRMateriale)
         {
-			var qry = from e in dc.PRVRMateriale where e.Id_PRVRMateriale == Id_PRVRMateriale select e;
-			return qry;
+			return from e in dc.PRVRMateriale where e.Id_PRVRMateriale == Id_PRVRMateriale select e;
 		}
 
 		/// <summary>

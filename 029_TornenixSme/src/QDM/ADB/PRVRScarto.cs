@@ -283,13 +283,12 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public PRVRScarto Clone()
 		{
-			var _new_PRVRScarto = new PRVRScarto
+			return new PRVRScarto
 			{
 				_Cd_PRCausaleScarto = this._Cd_PRCausaleScarto,
 				_Id_PRVRAttivita = this._Id_PRVRAttivita,
 				_Quantita = this._Quantita,
 				_Ts = this._Ts};
-			return _new_PRVRScarto;
 		}
 
 		public override string ToString()

@@ -227,13 +227,12 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		static IQueryable<Provincia> findByPK (DC dc, string Cd_Nazione, string Cd_Provincia)
 		{
-			var query = 
+			return 
 				from e in dc.Provincia
 					where 
 					((e.Cd_Nazione == Cd_Nazione) && 
 					(e.Cd_Provincia == Cd_Provincia))
-				select e;	
-			return query; 
+				select e; 
 		}
 		
 		public static Provincia FindByPK (
@@ -316,8 +315,7 @@ namespace Tornenix.Sme.QDM.ADB
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
 			// The reader is returned open. The caller owns it and must dispose it.
-			var reader = dc.GetCommand(query).ExecuteReader();
-			return reader;
+			return dc.GetCommand(query).ExecuteReader();
 		}
 		
 		public static System.Data.Common.DbDataReader FindByPK1 (

@@ -278,7 +278,7 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
     /// </summary>
     public RRRig Clone()
     {
-        var clone = new RRRig()
+        return new RRRig()
         {
             _Id_RRRig = this._Id_RRRig,
             _Cd_CGEsercizio = this._Cd_CGEsercizio,
@@ -295,7 +295,6 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
             _Importo_RR = this._Importo_RR,
             _Ts = this._Ts,
         };
-        return clone;
     }
 
     public override string ToString()

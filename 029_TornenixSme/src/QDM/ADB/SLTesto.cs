@@ -186,8 +186,7 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static SLTesto FindByPK(DC dc, SLTesto.PK pk, string extraWhere = null)
     {
-      var result = FindByPK(dc, pk.Cd_SL, pk.Sollecito, extraWhere: extraWhere);
-      return result;
+      return FindByPK(dc, pk.Cd_SL, pk.Sollecito, extraWhere: extraWhere);
     }
 
     public static SLTesto FindByPK(DC dc, object[] pk, string extraWhere = null)
@@ -263,8 +262,7 @@ namespace Tornenix.Sme.QDM.ADB
 
       // The reader is returned open on the DataContext's connection. The caller must dispose it.
       var command = dc.GetCommand(query);
-      var reader = command.ExecuteReader();
-      return reader;
+      return command.ExecuteReader();
     }
 
     public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, SLTesto.PK pk, string extraWhere = null)

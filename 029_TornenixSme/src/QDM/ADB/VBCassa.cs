@@ -522,7 +522,7 @@ namespace Tornenix.Sme.QDM.ADB
 				// clone gets its own new change tracker, empty references and no cached context,
 				// and the fields are set without change events or foreign-key guards. Ts holds the
 				// same Binary instance as the source.
-				var newEnt = new VBCassa()
+				return new VBCassa()
 				{
 					
 					_Cd_VBCassa = this._Cd_VBCassa,
@@ -557,7 +557,6 @@ namespace Tornenix.Sme.QDM.ADB
 					_UseAccountName = this._UseAccountName,
 					_Ts = this._Ts
 				};
-				return newEnt;
 			}
 		#endregion
 		#region Metodi di overrides del class builder

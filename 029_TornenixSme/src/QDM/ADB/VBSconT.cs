@@ -331,7 +331,7 @@ namespace Tornenix.Sme.QDM.ADB
             // copied, so the clone has the fresh tracker and empty sets made by the constructor.
             // The initializer runs after the constructor and overwrites its defaults. Id_VBSconT
             // and Ts are kept, so the clone names the same row and version.
-            var result =
+            return
                 new VBSconT
                 {
                     _Id_VBSconT=this._Id_VBSconT,
@@ -359,7 +359,6 @@ namespace Tornenix.Sme.QDM.ADB
                     _ScontoV=this._ScontoV,
                     _Ts=this._Ts
                 };
-            return result;
         }
 
         #endregion

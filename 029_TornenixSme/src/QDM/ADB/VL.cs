@@ -287,10 +287,9 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         private static IQueryable<VL> findByPK(DC dc, string Cd_VL)
         {
-            var query = from e in dc.VL
+            return from e in dc.VL
 	                    where e.Cd_VL == Cd_VL
 	                    select e;
-            return query;
         }
               
         public static VL FindByPK(DC dc, string Cd_VL, string extraWhere = null)

@@ -379,8 +379,7 @@ namespace Tornenix.Sme.QDM.ADB
 
         public bool ValidateChecks_All(List<string> messages = null)
         {
-            var result = true;
-            return result;
+            return true;
         }
     }
 }
