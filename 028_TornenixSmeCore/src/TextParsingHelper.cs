@@ -76,8 +76,7 @@ namespace Tornenix.Sme.Core
         public static TextParsingHelper ParseString(string input) { return new TextParsingHelper(input); }
         public static TextParsingHelper ParseFile(string fileName)
         {
-            var res = new TextParsingHelper(File.ReadAllText(fileName));
-            return res;
+            return new TextParsingHelper(File.ReadAllText(fileName));
         }
         #endregion
         
