@@ -316,7 +316,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		#region System.Object Override Members
 
 		public override string ToString() {
-			return String.Format("PROL(Id_PROL: {0})", (object) _Id_PROL);
+			return String.Format("PROL(Id_PROL: {0})", _Id_PROL);
 		}
 
 		#endregion

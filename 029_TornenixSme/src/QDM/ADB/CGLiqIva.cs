@@ -251,8 +251,8 @@ namespace Tornenix.Sme.QDM.ADB {
             this._Debito_IntTrim = ((decimal)(0));
             this._Debito_Residuo = ((decimal)(0));
             this._Debito_Versato = ((decimal)(0));
-            this._Definitiva = ((bool)(false));
-            this._Globale = ((bool)(false));
+            this._Definitiva = false;
+            this._Globale = false;
             this._Interessi_Base = ((decimal)(0));
             this._Interessi_Perc = ((decimal)(0));
             this._Interessi_Trim = ((decimal)(0));
@@ -264,24 +264,24 @@ namespace Tornenix.Sme.QDM.ADB {
             this._Iva_Esigibile = ((decimal)(0));
             this._Iva_Non_Versata = ((decimal)(0));
             this._Iva_Prorata = ((decimal)(0));
-            this._Mista = ((bool)(false));
-            this._Nuova = ((bool)(false));
+            this._Mista = false;
+            this._Nuova = false;
             this._Periodo = ((byte)(0));
             this._Plafond = ((byte)(0));
             this._Plafond_Disponibile = ((decimal)(0));
             this._Plafond_Importo = ((decimal)(0));
             this._Plafond_Residuo = ((decimal)(0));
             this._Plafond_Utilizzato = ((decimal)(0));
-            this._Prorata = ((bool)(false));
+            this._Prorata = false;
             // Prorata_Perc starts at 100, not 0, matching DefaultTS="100". A JSON round trip keeps
             // 100 but turns 0 into null.
             this._Prorata_Perc = ((decimal)(100));
             this._RegimeIva =  string.Empty;
             this._Rimborso_Richiesto = ((decimal)(0));
             this._Saldo_Credito_Debito = ((decimal)(0));
-            this._Singola = ((bool)(false));
+            this._Singola = false;
             // Unica starts true, so Riepilogo is true for a new instance.
-            this._Unica = ((bool)(true));
+            this._Unica = true;
             this._Variazione_Imposta = ((decimal)(0));
             // The default includes the time of day. The smalldatetime column keeps it only to the
             // minute.

@@ -398,7 +398,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
         [CheckInfo(Name = @"CK_CGMastro1_TipoConto", SourceTS = @"({0}.TipoConto === 2 || {0}.TipoConto === 1)", Message = @"", Columns = @"TipoConto")]
         public bool ValidateCheck_CK_CGMastro1_TipoConto(List<string> messages) {
-            if (((int)TipoConto).In((int)2, (int)1)) return true;
+            if (((int)TipoConto).In(2, 1)) return true;
             messages.Add(@"CK_CGMastro1_TipoConto");
             return false;
         }

@@ -609,14 +609,14 @@ namespace Tornenix.Sme.QDM.ADB
 				this._AbbuonoV = 0M;
 				this._AccontoE = 0M;
 				this._AccontoV = 0M;
-				this._BollaDoganale = (bool)false;
+				this._BollaDoganale = false;
 				// An exchange rate of 1 leaves euro and currency amounts equal, whichever way the
 				// divisor is applied.
 				this._Cambio = 1M;
 				this._Cd_CGCausale = string.Empty;
-				this._CGCorrispondenzaIvaMerce = (bool)false;
-				this._Compensazione = (bool)false;
-				this._ConsumatoreFinale = (bool)false;
+				this._CGCorrispondenzaIvaMerce = false;
+				this._Compensazione = false;
+				this._ConsumatoreFinale = false;
 				this._Corrispettivo = @"0";
 				// Two decimals until the value is copied from the currency in VL, as the column
 				// description says.
@@ -624,31 +624,31 @@ namespace Tornenix.Sme.QDM.ADB
 				// Takes the local clock including the time of day. smalldatetime keeps only whole
 				// minutes, so the stored value can differ from the one held in memory.
 				this._DtReg = DateTime.Now;
-				this._FattureRiepilogate = (int)0;
+				this._FattureRiepilogate = 0;
 				this._ImponibileE = 0M;
 				this._ImponibileV = 0M;
 				this._ImportoE = 0M;
 				this._ImportoV = 0M;
-				this._IvaNonEsposta = (bool)false;
-				this._NoLiquidazione = (bool)false;
-				this._NPagGiornale = (int)0;
-				this._NRigaDef = (int)0;
-				this._NRigaRgIva = (int)0;
+				this._IvaNonEsposta = false;
+				this._NoLiquidazione = false;
+				this._NPagGiornale = 0;
+				this._NRigaDef = 0;
+				this._NRigaRgIva = 0;
 				this._Omaggio_IE = 0M;
 				this._Omaggio_IV = 0M;
 				this._Omaggio_ME = 0M;
 				this._Omaggio_MV = 0M;
-				this._Os_Exported = (bool)false;
+				this._Os_Exported = false;
 				this._Provvigione_1 = string.Empty;
 				this._Provvigione_2 = string.Empty;
-				this._ProvvisorioDaDocumento = (bool)false;
+				this._ProvvisorioDaDocumento = false;
 				// One '0' per flag position in Reserved_1. The length must stay at 10.
 				this._Reserved_1 = @"0000000000";
-				this._Ritenuta = (bool)false;
+				this._Ritenuta = false;
 				this._ScontoE = 0M;
 				this._ScontoV = 0M;
-				this._SezioneIva = (bool)false;
-				this._Sp_Exported = (bool)false;
+				this._SezioneIva = false;
+				this._Sp_Exported = false;
 				this._TipoCausale = string.Empty;
 				this._TipoFattura = (byte)0;
 				this._TipoMovimento = string.Empty;

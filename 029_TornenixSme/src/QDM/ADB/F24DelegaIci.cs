@@ -160,16 +160,16 @@ namespace Tornenix.Sme.QDM.ADB
             // "IT".
             this._ChangeTracker = new ChangeTracker<F24DelegaIci>();
             this._Acconto = false;
-            this._Anno = ((int)(0));
-            this._Cd_Nazione = ((string)("IT"));
-            this._Cd_Tributo = ((string)(""));
+            this._Anno = 0;
+            this._Cd_Nazione = "IT";
+            this._Cd_Tributo = "";
             this._ImmobiliVariati = false;
             this._ImportoCredito = ((decimal)(0));
             this._ImportoDebito = ((decimal)(0));
             this._ImportoDetrazione = ((decimal)(0));
-            this._NumeroImmobili = ((int)(0));
-            this._Rata_N = ((int)(0));
-            this._Rata_T = ((int)(0));
+            this._NumeroImmobili = 0;
+            this._Rata_N = 0;
+            this._Rata_T = 0;
             this._Ravvedimento = false;
             this._Saldo = false;
             // Ts starts as eight zero bytes, so the version column is never null before the first

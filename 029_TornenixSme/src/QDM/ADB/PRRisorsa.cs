@@ -203,7 +203,7 @@ namespace Tornenix.Sme.QDM.ADB
             // is taken.
             var result = ((IEnumerable<object>)preResult).ToList();
             // Null means no row matched the key and filter.
-            return result.Count != 0 ?  (object)result[0] : null;
+            return result.Count != 0 ?  result[0] : null;
         }
 
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)

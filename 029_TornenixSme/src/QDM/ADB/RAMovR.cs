@@ -575,7 +575,7 @@ namespace Tornenix.Sme.QDM.ADB
 					}
 					else
 					{
-						this._Id_CGMovR = ((int)(0));
+						this._Id_CGMovR = 0;
 					}
 					this.SendPropertyChanged("Ref_CGMovR");
 				}

@@ -475,19 +475,19 @@ namespace Tornenix.Sme.QDM.ADB
 
 			this._Iban = this._Iban.NullSafeTrimEnd() ?? string.Empty;
 
-			this._Id_CGMovT = this._Id_CGMovT ?? (int)0;
+			this._Id_CGMovT = this._Id_CGMovT ?? 0;
 
-			this._Id_DOTes = this._Id_DOTes ?? (int)0;
+			this._Id_DOTes = this._Id_DOTes ?? 0;
 
-			this._Id_SC_P_Gruppo = this._Id_SC_P_Gruppo ?? (int)0;
+			this._Id_SC_P_Gruppo = this._Id_SC_P_Gruppo ?? 0;
 
-			this._Id_SC_P_Ins = this._Id_SC_P_Ins ?? (int)0;
+			this._Id_SC_P_Ins = this._Id_SC_P_Ins ?? 0;
 
-			this._Id_SC_P_Split = this._Id_SC_P_Split ?? (int)0;
+			this._Id_SC_P_Split = this._Id_SC_P_Split ?? 0;
 
-			this._Id_SCDistinta = this._Id_SCDistinta ?? (int)0;
+			this._Id_SCDistinta = this._Id_SCDistinta ?? 0;
 
-			this._Id_SCGruppo = this._Id_SCGruppo ?? (int)0;
+			this._Id_SCGruppo = this._Id_SCGruppo ?? 0;
 
 			this._NoteSC = this._NoteSC.NullSafeTrimEnd() ?? string.Empty;
 
