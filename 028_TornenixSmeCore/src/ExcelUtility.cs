@@ -42,7 +42,7 @@ namespace Tornenix.Sme.Core {
 			return cell;
 		}
 		private static Cell createIlsCell(string cellReference, uint styleIndex, string text) {
-			Cell cell = createIlsCell(cellReference, (object)text);
+			Cell cell = createIlsCell(cellReference, text);
 			cell.StyleIndex = styleIndex;
 			return cell;
 		}

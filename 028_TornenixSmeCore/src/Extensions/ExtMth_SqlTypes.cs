@@ -49,7 +49,7 @@ namespace Tornenix.Sme.Core.Extensions {
 		}
 
 		public static int GetValue(this SqlInt32 sqlValue) {
-			return sqlValue.IsNull ? (int)0 : sqlValue.Value;
+			return sqlValue.IsNull ? 0 : sqlValue.Value;
 		}
 
 		public static int GetValue(this SqlInt32 sqlValue, int valueForNull) {
