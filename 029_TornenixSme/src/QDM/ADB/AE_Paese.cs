@@ -249,11 +249,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// The key is read through a captured object so the query treats it as a parameter
 			// value instead of embedding it.
-			var pctd = new
+			var keyValues = new
 															{
 																Cd_AE_Paese = Cd_AE_Paese
 															};
-			return dc.AE_Paese.Where( e => e.Cd_AE_Paese == pctd.Cd_AE_Paese );
+			return dc.AE_Paese.Where( e => e.Cd_AE_Paese == keyValues.Cd_AE_Paese );
 		}
 
 		/// <summary>

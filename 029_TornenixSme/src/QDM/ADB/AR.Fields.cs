@@ -287,34 +287,34 @@ namespace Tornenix.Sme.QDM.ADB
         {
             add
             {
-                PropertyChangingEventHandler kpx;
+                PropertyChangingEventHandler snapshot;
                 // Lock-free subscribe loop. Delegates are immutable, so a combined copy is built
                 // from a snapshot, and the copy is published only if the field still holds that
                 // snapshot.
                 do {
-                    kpx = px;
-                    var pxx = (PropertyChangingEventHandler)global::System.Delegate.Combine(kpx, value);
+                    snapshot = px;
+                    var updated = (PropertyChangingEventHandler)global::System.Delegate.Combine(snapshot, value);
                     // CompareExchange returns the value that was in the field before the call. If
                     // another thread changed px since the snapshot, the swap does not happen and
                     // the loop retries with the new value.
-                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref px, pxx, kpx);
+                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref px, updated, snapshot);
                     // Reference comparison on purpose: only the exact snapshot instance proves
                     // that no other add or remove happened in between.
-                    if ((object)tmp == (object)kpx) {
+                    if ((object)tmp == (object)snapshot) {
                         break;
                     }
                 } while (true);
             }
             remove
             {
-                PropertyChangingEventHandler kpx;
+                PropertyChangingEventHandler snapshot;
                 // Same compare-and-retry pattern as add. Removing a handler that is not subscribed
                 // leaves the list unchanged, and the loop still ends after one pass.
                 do {
-                    kpx = px;
-                    var pxx = (global::System.ComponentModel.PropertyChangingEventHandler) global::System.Delegate.Remove(kpx, value);
-                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref px, pxx, kpx);
-                    if ((object)tmp == (object)kpx) {
+                    snapshot = px;
+                    var updated = (global::System.ComponentModel.PropertyChangingEventHandler) global::System.Delegate.Remove(snapshot, value);
+                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref px, updated, snapshot);
+                    if ((object)tmp == (object)snapshot) {
                         break;
                     }
                 } while (true);
@@ -332,24 +332,24 @@ namespace Tornenix.Sme.QDM.ADB
         {
             add
             {
-                PropertyChangedEventHandler kpy;
+                PropertyChangedEventHandler snapshot;
                 do {
-                    kpy = py;
-                    var pyy = (PropertyChangedEventHandler)global::System.Delegate.Combine(kpy, value);
-                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref py, pyy, kpy);
-                    if ((object)tmp == (object)kpy) {
+                    snapshot = py;
+                    var updated = (PropertyChangedEventHandler)global::System.Delegate.Combine(snapshot, value);
+                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref py, updated, snapshot);
+                    if ((object)tmp == (object)snapshot) {
                         break;
                     }
                 } while (true);
             }
             remove
             {
-                PropertyChangedEventHandler kpy;
+                PropertyChangedEventHandler snapshot;
                 do {
-                    kpy = py;
-                    var pyy = (PropertyChangedEventHandler)global::System.Delegate.Remove(kpy, value);
-                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref py, pyy, kpy);
-                    if ((object)tmp == (object)kpy) {
+                    snapshot = py;
+                    var updated = (PropertyChangedEventHandler)global::System.Delegate.Remove(snapshot, value);
+                    var tmp = global::System.Threading.Interlocked.CompareExchange(ref py, updated, snapshot);
+                    if ((object)tmp == (object)snapshot) {
                         break;
                     }
                 } while (true);

@@ -518,15 +518,15 @@ namespace Tornenix.Sme.QDM.ADB
 
 			public string ToDLinqWhere(string extraFilter = null)
 			{
-				string rc = "Ud_CARic = " + this.Ud_CARic.ToDLinq();
+				string pkFilter = "Ud_CARic = " + this.Ud_CARic.ToDLinq();
 
 				// A blank filter returns only the key condition. Otherwise the key condition and
 				// the filter are each parenthesised and joined with &&, e.g. "(Ud_CARic = k) && (X
 				// > 1)".
 				if (extraFilter.IsNullOrWhiteSpace()) {
-					return rc;
+					return pkFilter;
 				} else {
-					return "({0}) && ({1})".Merge(rc, extraFilter);
+					return "({0}) && ({1})".Merge(pkFilter, extraFilter);
 				}
 			}
 

@@ -193,13 +193,13 @@ namespace Tornenix.Sme.QDM.ADB {
 			}
 
 			public string ToDLinqWhere(string extraFilter=null) {
-				string dl = 
+				string pkFilter = 
 					"Id_CARig = " + this.Id_CARig.ToDLinq() ;
 
-				if (extraFilter.IsNullOrWhiteSpace()) return dl;
+				if (extraFilter.IsNullOrWhiteSpace()) return pkFilter;
 				// Each side is wrapped in parentheses, so an || inside extraFilter cannot bind
 				// across the key condition.
-				return "({0}) && ({1})".Merge(dl, extraFilter);
+				return "({0}) && ({1})".Merge(pkFilter, extraFilter);
 			}
 
 			public override string ToString() {

@@ -258,13 +258,13 @@ public class CFClasse2 : IEntity<CFClasse2>, INotifyPropertyChanging, INotifyPro
   {
     // The values are captured in an anonymous object, so LINQ to SQL sends them as query
     // parameters and not as literal text.
-    var ef = new {
+    var keyValues = new {
 
       Cd_CFClasse1, 
       Cd_CFClasse2};
     return dc.CFClasse2.Where(e =>
-        e.Cd_CFClasse1 == ef.Cd_CFClasse1 &&
-        e.Cd_CFClasse2 == ef.Cd_CFClasse2
+        e.Cd_CFClasse1 == keyValues.Cd_CFClasse1 &&
+        e.Cd_CFClasse2 == keyValues.Cd_CFClasse2
     );
   }
 

@@ -895,12 +895,12 @@ namespace Tornenix.Sme.QDM.ADB {
             public string ToDLinqWhere(string extraFilter = null) {
                 // Each value goes through ToDLinq before being joined, giving "Cd_CFClasse1 = … &&
                 // Cd_CFClasse2 = … && Cd_CFClasse3 = …".
-                string resP = "Cd_CFClasse1 = " + Cd_CFClasse1.ToDLinq() + " && Cd_CFClasse2 = " + Cd_CFClasse2.ToDLinq() + " && Cd_CFClasse3 = " + Cd_CFClasse3.ToDLinq();
+                string pkFilter = "Cd_CFClasse1 = " + Cd_CFClasse1.ToDLinq() + " && Cd_CFClasse2 = " + Cd_CFClasse2.ToDLinq() + " && Cd_CFClasse3 = " + Cd_CFClasse3.ToDLinq();
                 // A null, empty or blank filter returns the key predicate alone.
-                if (extraFilter.IsNullOrWhiteSpace()) { return resP; }
+                if (extraFilter.IsNullOrWhiteSpace()) { return pkFilter; }
                 // Both parts are wrapped in parentheses so that a filter like "A || B" cannot bind
                 // to a single key term. The result is "(key predicate) && (A || B)".
-                return "({0}) && ({1})".Merge(resP, extraFilter);
+                return "({0}) && ({1})".Merge(pkFilter, extraFilter);
             }
 
 

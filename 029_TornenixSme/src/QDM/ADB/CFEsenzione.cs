@@ -141,16 +141,16 @@ namespace Tornenix.Sme.QDM.ADB
 			, DateTime DataInizio
 		)
 		{
-			var em = new {
+			var keyValues = new {
 				Cd_CF = Cd_CF
 				, DataFine = DataFine
 				, DataInizio = DataInizio
 			};
 			// The query is returned unexecuted, so callers can still compose on it.
 			return dc.CFEsenzione.Where(e => 
-				 e.Cd_CF == em.Cd_CF 
-				&& e.DataFine == em.DataFine 
-				&& e.DataInizio == em.DataInizio
+				 e.Cd_CF == keyValues.Cd_CF 
+				&& e.DataFine == keyValues.DataFine 
+				&& e.DataInizio == keyValues.DataInizio
 			 );
 		}
 		/// <summary>Trova per PK.</summary>

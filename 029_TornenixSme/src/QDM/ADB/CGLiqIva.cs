@@ -472,12 +472,12 @@ namespace Tornenix.Sme.QDM.ADB {
 			/// </summary>
 			public PK(object[] pk){ Id_CGLiqIva = (int) pk[0]; }
 			public string ToDLinqWhere(string extraFilter = null) {
-				var rc = "Id_CGLiqIva = " + Id_CGLiqIva.ToDLinq();
+				var pkFilter = "Id_CGLiqIva = " + Id_CGLiqIva.ToDLinq();
 					
 				// A blank or whitespace extraFilter returns the key condition alone. Otherwise
 				// both parts are wrapped in parentheses and joined with &&, so an || inside
 				// extraFilter cannot widen the match beyond this key.
-				return string.IsNullOrWhiteSpace(extraFilter) ? rc : "({0}) && ({1})".Merge(rc, extraFilter);
+				return string.IsNullOrWhiteSpace(extraFilter) ? pkFilter : "({0}) && ({1})".Merge(pkFilter, extraFilter);
 			}
 			public override string ToString() { return Id_CGLiqIva.ToString(); }
 		}

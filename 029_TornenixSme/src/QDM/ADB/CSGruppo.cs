@@ -193,10 +193,10 @@ namespace Tornenix.Sme.QDM.ADB
 		#region findByPK
 		private static IQueryable<Tornenix.Sme.QDM.ADB.CSGruppo> findByPK(Tornenix.Sme.QDM.ADB.DC dc, string Cd_CSGruppo)
 		{
-			var gd = new { Cd_CSGruppo = Cd_CSGruppo };
+			var keyValues = new { Cd_CSGruppo = Cd_CSGruppo };
 			// The key is read from a captured object, so LINQ to SQL sends it as a query
 			// parameter. The query stays deferred until the caller enumerates it.
-			return dc.CSGruppo.Where(e => e.Cd_CSGruppo == gd.Cd_CSGruppo);
+			return dc.CSGruppo.Where(e => e.Cd_CSGruppo == keyValues.Cd_CSGruppo);
 		}
 
 		public static Tornenix.Sme.QDM.ADB.CSGruppo FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string Cd_CSGruppo, string extraWhere = null)

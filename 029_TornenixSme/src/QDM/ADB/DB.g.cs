@@ -155,8 +155,8 @@ namespace Tornenix.Sme.QDM.ADB
 
     private static IQueryable<DB> findByPK(DC dc, String Cd_AR)
     {
-      var pks = new { Cd_AR = Cd_AR};
-      return dc.DB.Where(e => e.Cd_AR == pks.Cd_AR );
+      var keyValues = new { Cd_AR = Cd_AR};
+      return dc.DB.Where(e => e.Cd_AR == keyValues.Cd_AR );
     }
 
     public static DB FindByPK(DC dc, String Cd_AR, string extraWhere = null)

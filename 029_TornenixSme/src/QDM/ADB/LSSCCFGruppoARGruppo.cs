@@ -1323,8 +1323,8 @@ namespace Tornenix.Sme.QDM.ADB
                 // only the key condition. Otherwise the key condition and the filter are merged
                 // into the "({0}) && ({1})" pattern, so a filter of "Tipo = 3" ends up as the key
                 // condition followed by "&& (Tipo = 3)".
-                var dauto = $"Id_LSScCFGruppoARGruppo = {Id_LSScCFGruppoARGruppo.ToDLinq()}";
-                return extraFilter.IsNullOrWhiteSpace() ? dauto : Tornenix.Sme.Core.Extensions.ExtMth_String.Merge("({0}) && ({1})", dauto, extraFilter);
+                var pkFilter = $"Id_LSScCFGruppoARGruppo = {Id_LSScCFGruppoARGruppo.ToDLinq()}";
+                return extraFilter.IsNullOrWhiteSpace() ? pkFilter : Tornenix.Sme.Core.Extensions.ExtMth_String.Merge("({0}) && ({1})", pkFilter, extraFilter);
             }
 
             public override string ToString()

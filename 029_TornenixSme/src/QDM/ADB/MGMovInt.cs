@@ -692,12 +692,12 @@ namespace Tornenix.Sme.QDM.ADB
             public string ToDLinqWhere(string extraFilter = null) {
                 // For example, Id_MGMovInt 42 with no filter gives the key condition alone. Any
                 // filter is appended after &&.
-                string cpk1 = "Id_MGMovInt = " + Id_MGMovInt.ToDLinq();
+                string pkFilter = "Id_MGMovInt = " + Id_MGMovInt.ToDLinq();
                 if (extraFilter.IsNullOrWhiteSpace())
-                    return cpk1;
+                    return pkFilter;
                 // Both sides are parenthesised so that an || inside extraFilter cannot widen the
                 // key condition.
-                return "({0}) && ({1})".Merge(cpk1, extraFilter);
+                return "({0}) && ({1})".Merge(pkFilter, extraFilter);
             }
             public override string ToString()
             {

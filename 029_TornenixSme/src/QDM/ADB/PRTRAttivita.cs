@@ -657,10 +657,10 @@ namespace Tornenix.Sme.QDM.ADB {
       static List<string> columns = new List<string>() { "Id_PRTRAttivita" };
 
       public string ToDLinqWhere(string extraFilter = null) {
-        string ptw = "Id_PRTRAttivita = " + Id_PRTRAttivita.ToDLinq();
+        string pkFilter = "Id_PRTRAttivita = " + Id_PRTRAttivita.ToDLinq();
         // With a filter, both parts are wrapped and joined as "(<key test>) && (<extraFilter>)". A
         // blank filter returns the key test alone.
-        return extraFilter.IsNullOrWhiteSpace() ? ptw : "({0}) && ({1})".Merge(ptw, extraFilter);
+        return extraFilter.IsNullOrWhiteSpace() ? pkFilter : "({0}) && ({1})".Merge(pkFilter, extraFilter);
       }
       public override string ToString()
       {

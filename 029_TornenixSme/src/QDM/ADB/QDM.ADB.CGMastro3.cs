@@ -126,9 +126,9 @@ namespace Tornenix.Sme.QDM.ADB {
 			public string ToDLinqWhere(string extraFilter = null) {
 			    // With extraFilter "TipoConto == 1" the result is "(Cd_CGMastro3 = <key literal>)
 			    // && (TipoConto == 1)". A blank filter returns the key condition alone.
-			    var resul = "Cd_CGMastro3 = " + this.Cd_CGMastro3.ToDLinq();
-			    if(String.IsNullOrWhiteSpace(extraFilter)) return resul;
-		        return "({0}) && ({1})".Merge(resul, extraFilter);
+			    var pkFilter = "Cd_CGMastro3 = " + this.Cd_CGMastro3.ToDLinq();
+			    if(String.IsNullOrWhiteSpace(extraFilter)) return pkFilter;
+		        return "({0}) && ({1})".Merge(pkFilter, extraFilter);
 			}
 
 			public override string ToString() {

@@ -339,10 +339,10 @@ namespace Tornenix.Sme.QDM.ADB
             /// </summary>
             public string ToDLinqWhere(string extraFilter = null)
             {
-                var w = "Id_Ruolo = " + Id_Ruolo.ToDLinq();
+                var pkFilter = "Id_Ruolo = " + Id_Ruolo.ToDLinq();
                 // A null or whitespace filter yields the key condition alone. Otherwise both parts
                 // are parenthesised and joined with &&.
-                return extraFilter.IsNullOrWhiteSpace() ? w : "({0}) && ({1})".Merge(w, extraFilter);
+                return extraFilter.IsNullOrWhiteSpace() ? pkFilter : "({0}) && ({1})".Merge(pkFilter, extraFilter);
             }
             public override string ToString() => Id_Ruolo.ToString();
         }

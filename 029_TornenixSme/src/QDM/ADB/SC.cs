@@ -60,29 +60,29 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public event PropertyChangingEventHandler PropertyChanging {
             add {
-                PropertyChangingEventHandler pv2;
-                PropertyChangingEventHandler v = this.pv;
+                PropertyChangingEventHandler snapshot;
+                PropertyChangingEventHandler current = this.pv;
                 do {
-                    pv2 = v;
-                    PropertyChangingEventHandler pv3 = (PropertyChangingEventHandler)
-                        System.Delegate.Combine(pv2, value);
-                    v = System.Threading.Interlocked.CompareExchange(ref pv, pv3, pv2);
+                    snapshot = current;
+                    PropertyChangingEventHandler updated = (PropertyChangingEventHandler)
+                        System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref pv, updated, snapshot);
 
-                } while (v != pv2);
+                } while (current != snapshot);
             }
             remove
             {
-                PropertyChangingEventHandler pv2;
-                PropertyChangingEventHandler v = this.pv;
+                PropertyChangingEventHandler snapshot;
+                PropertyChangingEventHandler current = this.pv;
 
                 do
                 {
-                    pv2 = v;
-                    PropertyChangingEventHandler pv3 = (PropertyChangingEventHandler)
-                        System.Delegate.Remove(pv2, value);
-                    v = System.Threading.Interlocked.CompareExchange(ref pv, pv3, pv2);
+                    snapshot = current;
+                    PropertyChangingEventHandler updated = (PropertyChangingEventHandler)
+                        System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref pv, updated, snapshot);
                 }
-                while (v != pv2);
+                while (current != snapshot);
             }
         }
 
@@ -107,29 +107,29 @@ namespace Tornenix.Sme.QDM.ADB
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged {
             add {
-                PropertyChangedEventHandler pw2;
-                PropertyChangedEventHandler w = this.pw;
+                PropertyChangedEventHandler snapshot;
+                PropertyChangedEventHandler current = this.pw;
                 do {
-                    pw2 = w;
-                    PropertyChangedEventHandler pw3 = (PropertyChangedEventHandler)
-                        System.Delegate.Combine(pw2, value);
-                    w = System.Threading.Interlocked.CompareExchange(ref pw, pw3, pw2);
+                    snapshot = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)
+                        System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref pw, updated, snapshot);
 
-                } while (w != pw2);
+                } while (current != snapshot);
             }
             remove
             {
-                PropertyChangedEventHandler pw2;
-                PropertyChangedEventHandler w = this.pw;
+                PropertyChangedEventHandler snapshot;
+                PropertyChangedEventHandler current = this.pw;
 
                 do
                 {
-                    pw2 = w;
-                    PropertyChangedEventHandler pw3 = (PropertyChangedEventHandler)
-                        System.Delegate.Remove(pw2, value);
-                    w = System.Threading.Interlocked.CompareExchange(ref pw, pw3, pw2);
+                    snapshot = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)
+                        System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref pw, updated, snapshot);
                 }
-                while (w != pw2);
+                while (current != snapshot);
             }
         }
 

@@ -121,8 +121,8 @@ namespace Tornenix.Sme.QDM.ADB
 
     /// <summary>Crea un'espressione lambda for queries by PK: .Where(e => e.Cd_SL == Cd_SL).</summary>
     static IQueryable<SL> findByPK(DC dc, System.String Cd_SL) {
-      var ps = new {Cd_SL};
-      return dc.SL.Where(e => e.Cd_SL == ps.Cd_SL);
+      var keyValues = new {Cd_SL};
+      return dc.SL.Where(e => e.Cd_SL == keyValues.Cd_SL);
     }
     public static SL FindByPK(DC dc, System.String Cd_SL, string extraWhere = null) { var query = findByPK(dc, Cd_SL); if (extraWhere != null) query = query.Where(extraWhere); return query.FirstOrDefault(); }
     public static SL FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Cd_SL, extraWhere); }

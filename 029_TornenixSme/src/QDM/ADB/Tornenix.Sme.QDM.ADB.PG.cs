@@ -312,13 +312,13 @@ namespace Tornenix.Sme.QDM.ADB
 
       public string ToDLinqWhere(string extraFilter = null)
       {
-        string sw = "Cd_PG = " + this.Cd_PG.ToDLinq();
+        string pkFilter = "Cd_PG = " + this.Cd_PG.ToDLinq();
 
         // With no filter, only the key test is returned.
-        if (extraFilter.IsNullOrWhiteSpace()) return sw;
+        if (extraFilter.IsNullOrWhiteSpace()) return pkFilter;
         // Both parts are parenthesised so an || inside the extra filter cannot bind to the key
         // test. For example, "Blocco || ApplicaNC" becomes "(Cd_PG = …) && (Blocco || ApplicaNC)".
-        return "({0}) && ({1})".Merge(sw, extraFilter);
+        return "({0}) && ({1})".Merge(pkFilter, extraFilter);
       }
 
       public override string ToString() { return Cd_PG.ToString(); }
