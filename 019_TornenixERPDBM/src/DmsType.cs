@@ -1,4 +1,4 @@
-// Entity of dbo.DmsType (document types of the document store): the DC of this part names it but the part did not hold it; written with the members it uses.
+// Entity of dbo.DmsType (document types of the document store), with the members that DC uses.
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;

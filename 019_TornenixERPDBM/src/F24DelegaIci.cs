@@ -1,4 +1,4 @@
-// Entity of dbo.F24DelegaIci (F24 lines of the municipal property tax): the other entities and the DC of this part name it but the part did not hold it; written with the members they use.
+// Entity of dbo.F24DelegaIci (F24 lines of the municipal property tax), with the members that the other entities and DC use.
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;

@@ -1,6 +1,5 @@
-// The rest of MGCausale: the columns after PPOrdQ and the associations that the other pieces, and the
-// entities linked to it, use but that no piece of the class held. Written like MGCausale.Columns.PCScaQTs-PPOrdQ.cs; the
-// backing fields stand in MGCausale.gen.cs and the other pieces.
+// The rest of MGCausale: the columns after PPOrdQ and the associations that the other pieces and the
+// entities linked to it use; the backing fields stand in MGCausale.gen.cs and the other pieces.
 using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;

@@ -1,4 +1,4 @@
-// Entity of dbo.Operatore: the other entities and the DC of this part name it but the part did not hold it; written with the members they use.
+// Entity of dbo.Operatore, with the members that the other entities and DC use.
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
