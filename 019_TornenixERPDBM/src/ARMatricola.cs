@@ -128,8 +128,7 @@ namespace Tornenix.ERP.DBM
             // Returns null when no row has this key.
             var query = findByPK(dc, Cd_AR, Cd_ARMatricola);
             if (extraWhere != null) query = query.Where(extraWhere);
-            var entity = query.FirstOrDefault();
-            return entity;
+            return query.FirstOrDefault();
         }
 
         public static ARMatricola FindByPK(DC dc, PK pk, string extraWhere = null)
@@ -156,8 +155,7 @@ namespace Tornenix.ERP.DBM
             if (extraWhere != null) { query = query.Where(extraWhere); }
             // Materialises the result and returns the first item, or null when nothing matches.
             List<object> data = query.ToList<object>();
-            var entity = data.FirstOrDefault();
-            return entity;
+            return data.FirstOrDefault();
         }
 
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)

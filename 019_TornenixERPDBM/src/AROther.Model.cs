@@ -134,8 +134,7 @@ namespace Tornenix.ERP.DBM
 			if (extraWhere != null)
 				linq = linq.Where(extraWhere);
 			// The query is materialised before FirstOrDefault; a missing key returns null.
-			var result = linq.ToList<object>().FirstOrDefault();
-			return result;
+			return linq.ToList<object>().FirstOrDefault();
 		}
 		
 		public static object FindByPK(DC dc, string projection, Tornenix.ERP.DBM.AROther.PK pk, string extraWhere = null)

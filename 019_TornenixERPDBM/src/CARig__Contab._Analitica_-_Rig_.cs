@@ -213,8 +213,7 @@ namespace Tornenix.ERP.DBM
 
         // The query is keyed on the primary key, so it yields at most one element; null means the
         // row does not exist.
-        var result = r.ToList<dynamic>().FirstOrDefault();
-        return result;
+        return r.ToList<dynamic>().FirstOrDefault();
       }
 
       /// <summary>

@@ -145,8 +145,7 @@ namespace Tornenix.ERP.DBM
 
             // This returns null when no row matches. With a projection, the result is the
             // projected object, not a CDI_RettificheR_CGBil.
-            var rv = q.ToList<object>().FirstOrDefault();
-            return rv;
+            return q.ToList<object>().FirstOrDefault();
         }
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
         {
@@ -172,8 +171,7 @@ namespace Tornenix.ERP.DBM
             }
 
             // The returned SqlDataReader is open. The caller owns it and must dispose of it.
-            var dra = dc.GetSqlCommand(q).ExecReader();
-            return dra;
+            return dc.GetSqlCommand(q).ExecReader();
         }
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)
         {
@@ -241,8 +239,7 @@ namespace Tornenix.ERP.DBM
         }
         public override object CloneBase(Dictionary<string, object> changes)
         {
-            var cl = Clone(changes);
-            return cl;
+            return Clone(changes);
         }
 
         public CDI_RettificheR_CGBil GetOriginalEntity()

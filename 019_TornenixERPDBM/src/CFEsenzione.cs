@@ -116,8 +116,7 @@ namespace Tornenix.ERP.DBM
 			// FirstOrDefault returns null when no row has this Id.
 			if (extraWhere != null)
 				return findByPK(dc, Id_CFEsenzione).Where(extraWhere).FirstOrDefault();
-			var e = findByPK(dc, Id_CFEsenzione).FirstOrDefault();
-            return e;
+			return findByPK(dc, Id_CFEsenzione).FirstOrDefault();
 		}
 
         /// <summary>
@@ -148,8 +147,7 @@ namespace Tornenix.ERP.DBM
 				qry = qry.Where(extraWhere);
             // The primary key is unique, so at most one element comes back. The method returns
             // null when nothing matches or when extraWhere filters out the row.
-            var e = qry.ToList<object>().FirstOrDefault();
-            return e;
+            return qry.ToList<object>().FirstOrDefault();
 		}
 
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)

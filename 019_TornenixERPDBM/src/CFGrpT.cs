@@ -346,8 +346,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public override bool ValidateChecks_All(List<string> messages = null)
         {
-            var result = true;
-            return result;
+            return true;
         }
 
         #region ISqlIdentity

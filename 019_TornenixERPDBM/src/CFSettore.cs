@@ -134,8 +134,7 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		private static IQueryable<CFSettore> findByPK(DC dc, String Cd_CFSettore)
 		{
-			var query = dc.CFSettore.Where(e => e.Cd_CFSettore == Cd_CFSettore);
-			return query;
+			return dc.CFSettore.Where(e => e.Cd_CFSettore == Cd_CFSettore);
 		}
 
 

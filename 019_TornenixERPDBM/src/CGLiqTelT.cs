@@ -952,8 +952,7 @@ namespace Tornenix.ERP.DBM
 
 		static IQueryable<Tornenix.ERP.DBM.CGLiqTelT> findByPK(DC dc, int Id_CGLiqTelT)
 		{
-			var q = dc.CGLiqTelT.Where(e => e.Id_CGLiqTelT == Id_CGLiqTelT);
-			return q;
+			return dc.CGLiqTelT.Where(e => e.Id_CGLiqTelT == Id_CGLiqTelT);
 		}
 		#endregion
 		#region Checks methods

@@ -170,8 +170,7 @@ namespace Tornenix.ERP.DBM {
             }
             if (extraWhere != null)
                 q = q.Where(extraWhere);
-            var result =  q.ToList<object>().FirstOrDefault();
-            return result;
+            return q.ToList<object>().FirstOrDefault();
         }
         
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) {

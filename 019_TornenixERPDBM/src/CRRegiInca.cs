@@ -366,8 +366,7 @@ namespace Tornenix.ERP.DBM {
 		// ***** PER VALIDARE I CHECK PASSIVI DEL DB SU SINGOLO ATTRIBUTO O SINGOLA COLONNA
 		public override bool ValidateChecks_All(List<string> messages = null) {
 			// No column-level checks are defined for this table, so validation always passes.
-			var r = true;
-			return r;
+			return true;
 		}
 
 		// ***** PER ISqlIdentity

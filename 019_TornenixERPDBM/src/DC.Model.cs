@@ -154,8 +154,7 @@ namespace Tornenix.ERP.DBM
 
 			public string ToResourceId(Boolean skipTenant = false)
 			{
-				var encodedKey = ResourceId.Encode(Id_Operatore, Cd_Agente);
-				return encodedKey;
+				return ResourceId.Encode(Id_Operatore, Cd_Agente);
 			}
 			public override string ToString()
 			{
@@ -614,8 +613,7 @@ namespace Tornenix.ERP.DBM
 
 			public string ToResourceId(Boolean skipTenant = false)
 			{
-				var encodedKey = ResourceId.Encode(Id_Operatore, Cd_CF);
-				return encodedKey;
+				return ResourceId.Encode(Id_Operatore, Cd_CF);
 			}
 			public override string ToString()
 			{

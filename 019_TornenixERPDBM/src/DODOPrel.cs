@@ -80,8 +80,7 @@ namespace Tornenix.ERP.DBM {
 		private static IQueryable<DODOPrel> findByPK(DC dc, string Cd_DO, string Cd_DO_Prelevabile) {
 			// This is the single key filter shared by every FindByPK overload; the key matches
 			// only when both codes are equal.
-			var result = dc.DODOPrel.Where(e => e.Cd_DO == Cd_DO && e.Cd_DO_Prelevabile == Cd_DO_Prelevabile);
-			return result;
+			return dc.DODOPrel.Where(e => e.Cd_DO == Cd_DO && e.Cd_DO_Prelevabile == Cd_DO_Prelevabile);
 		}
 		
 		/// <summary>

@@ -83,16 +83,14 @@ public class DOPorto : DbmEntity
 
 		private static IQueryable<DOPorto> findByPK(DC dc, string Cd_DOPorto)
 		{
-			var data =  dc.DOPorto.Where(e => e.Cd_DOPorto == Cd_DOPorto);
-			return data;
+			return dc.DOPorto.Where(e => e.Cd_DOPorto == Cd_DOPorto);
 		}
 
 		public static DOPorto FindByPK(DC dc, string Cd_DOPorto, string extraWhere = null)
 		{
 			var query = findByPK(dc, Cd_DOPorto);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var data = query.FirstOrDefault();
-			return data;
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>
@@ -140,8 +138,7 @@ public class DOPorto : DbmEntity
 			IQueryable data = findByPK(dc, Cd_DOPorto);
 			if (projection != null) data = data.Select("new(" + projection + ")");
 			if (extraWhere != null) data = data.Where(extraWhere);
-			var reader = dc.GetSqlCommand(data).ExecReader();
-			return reader;
+			return dc.GetSqlCommand(data).ExecReader();
 		}
 
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)
@@ -346,8 +343,7 @@ public class DOPorto : DbmEntity
 		{
 			get
 			{
-				var value = this._Ref_IntraConsegna.Entity;
-				return value;
+				return this._Ref_IntraConsegna.Entity;
 			}
 			set
 			{
@@ -528,8 +524,7 @@ public class DOPorto : DbmEntity
 				/// </summary>
 				public string ToResourceId(bool skipTenant = false)
 				{
-					var rid = ResourceId.Encode(Cd_DOPorto);
-					return rid;
+					return ResourceId.Encode(Cd_DOPorto);
 				}
 
 				public override string ToString() => $"{Cd_DOPorto}";

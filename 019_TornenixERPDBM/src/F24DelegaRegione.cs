@@ -202,8 +202,7 @@ namespace Tornenix.ERP.DBM {
 		public static F24DelegaRegione FindByPK(DC dc, int Id_F24DelegaRegione, string extraWhere = null) {
 			var q = findByPK(dc, Id_F24DelegaRegione);
 			if (extraWhere != null) q = q.Where(extraWhere);
-			var result = q.FirstOrDefault();
-			return result;
+			return q.FirstOrDefault();
 		}
 
 		/// <summary>(overload)</summary>
@@ -230,8 +229,7 @@ namespace Tornenix.ERP.DBM {
 			global::System.Linq.IQueryable q = findByPK(dc, Id_F24DelegaRegione);
 			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
-			var result = q.ToList<object>().FirstOrDefault();
-			return result;
+			return q.ToList<object>().FirstOrDefault();
 		}
 
 		/// <summary>(overload)</summary>

@@ -634,8 +634,7 @@ namespace Tornenix.ERP.DBM {
 		[Association(Name="FK_FactoringProject_Cd_CGContoAccredito", Storage="_Ref_CGContoAccredito", ThisKey="Cd_CGContoAccredito", OtherKey="Cd_CGConto", IsForeignKey=true)]
 		public Banca Ref_CGContoAccredito {
 			get {
-                var ret = this._Ref_CGContoAccredito.Entity;
-                return ret;
+                return this._Ref_CGContoAccredito.Entity;
 			}
 			set {
 				var prev = this._Ref_CGContoAccredito.Entity;
@@ -671,8 +670,7 @@ namespace Tornenix.ERP.DBM {
 		[Association(Name="FK_FactoringProject_Consenso_Id_Operatore", Storage="_Ref_Consenso_Id_Operatore", ThisKey="Consenso_Id_Operatore", OtherKey="Id_Operatore", IsForeignKey=true)]
 		public Operatore Ref_Consenso_Id_Operatore {
 			get {
-                var ret = this._Ref_Consenso_Id_Operatore.Entity;
-                return ret;
+                return this._Ref_Consenso_Id_Operatore.Entity;
 			}
 			set {
 				var prev = this._Ref_Consenso_Id_Operatore.Entity;

@@ -707,8 +707,7 @@ namespace Tornenix.ERP.DBM
 		{
 			var query = findByPK(dc, Cd_PG);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var ret = query.FirstOrDefault();
-			return ret;
+			return query.FirstOrDefault();
 		}
 
 		public static PG FindByPK(DC dc, PK pk, string extraWhere = null)
@@ -736,8 +735,7 @@ namespace Tornenix.ERP.DBM
 
 			// With a projection, the result is an anonymous dynamic type, not a PG. The result is
 			// null when no row matches.
-			var ret = rows.ToList<object>().FirstOrDefault();
-			return ret;
+			return rows.ToList<object>().FirstOrDefault();
 		}
 
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
@@ -762,8 +760,7 @@ namespace Tornenix.ERP.DBM
 
 			// Runs the SQL that the query translates to and returns an open reader. The caller
 			// owns the reader and has to dispose of it.
-			var ret = dc.GetSqlCommand(rows).ExecReader();
-			return ret;
+			return dc.GetSqlCommand(rows).ExecReader();
 		}
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -262,8 +262,7 @@ namespace Tornenix.ERP.DBM {
             }
             // The query is run here. When no row matches, or extraWhere filters it out, the result
             // is null.
-            var prj = query.ToList<object>().FirstOrDefault();
-            return prj;
+            return query.ToList<object>().FirstOrDefault();
         }
 
 
@@ -300,8 +299,7 @@ namespace Tornenix.ERP.DBM {
             // The command runs the same projected and filtered query. The returned reader is still
             // open, and the caller must read and dispose of it.
             var cmd = ((global::System.Data.Linq.DataContext)dc).GetSqlCommand(query);
-            var rdr = cmd.ExecReader();
-            return rdr;
+            return cmd.ExecReader();
         }
 
 

@@ -103,8 +103,7 @@ namespace Tornenix.ERP.DBM
 				// parentheses so that an OR inside extraFilter cannot widen the match. For
 				// example, Id 5 with "Cd_PRCausale = \"ABC\"" gives "(Id_PRCausale = 5) &&
 				// (Cd_PRCausale = "ABC")".
-				var where = (extraFilter.IsNullOrWhiteSpace() ? dlinq_where : "({0}) && ({1})".Merge(dlinq_where, extraFilter));
-				return where;
+				return (extraFilter.IsNullOrWhiteSpace() ? dlinq_where : "({0}) && ({1})".Merge(dlinq_where, extraFilter));
 			}
 
 			public Expression<Func<PRCausale, bool>> ToWhere()

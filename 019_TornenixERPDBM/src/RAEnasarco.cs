@@ -154,8 +154,7 @@ namespace Tornenix.ERP.DBM {
             }
             // The query filters on the primary key, so at most one row is materialized. A missing
             // key yields null.
-            var result = query.ToList<object>().FirstOrDefault();
-            return result;
+            return query.ToList<object>().FirstOrDefault();
         }
         #endregion
         
@@ -183,8 +182,7 @@ namespace Tornenix.ERP.DBM {
             }
             // The query runs as a raw SQL command and returns an open reader. The caller owns it
             // and must dispose it to release the connection.
-            var result = dc.GetSqlCommand(query).ExecReader();
-            return result;
+            return dc.GetSqlCommand(query).ExecReader();
         }
         #endregion
         

@@ -1090,8 +1090,7 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public override Boolean ValidateChecks_All(List<string> messages = null)
         {
-            var valid = true;
-            return valid;
+            return true;
         }
         #endregion
 

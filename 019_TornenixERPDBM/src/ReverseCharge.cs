@@ -117,8 +117,7 @@ namespace Tornenix.ERP.DBM
 		{
 			var query = findByPK(dc, Cd_ReverseCharge);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var res = query.FirstOrDefault();
-			return res;
+			return query.FirstOrDefault();
 		}
 
 		/// <summary>Restituisce ReverseCharge che corrisponde a PK1; null se non trovato</summary>
@@ -156,8 +155,7 @@ namespace Tornenix.ERP.DBM
 			}
 			// ToList materialises every matching row before FirstOrDefault; with the key filter
 			// this is at most one row, but a looser extraWhere does not narrow it further.
-			var res = query.ToList<object>().FirstOrDefault();
-			return res;
+			return query.ToList<object>().FirstOrDefault();
 		}
 
 		/// <summary>Restituisce la projection di un ReverseCharge che corrisponde a PK; null se non trovato</summary>
@@ -190,8 +188,7 @@ namespace Tornenix.ERP.DBM
 			// The query is turned into a SQL command and run as a reader; the caller owns the
 			// returned SqlDataReader and must dispose it to free the connection.
 			var cmd = dc.GetSqlCommand(query);
-			var rdr = cmd.ExecReader();
-			return rdr;
+			return cmd.ExecReader();
 		}
 
 		/// <summary>Restituisce un data reader di un ReverseCharge che corrisponde alla chiave primaria specificata</summary>

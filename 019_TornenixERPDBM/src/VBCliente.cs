@@ -332,8 +332,7 @@ namespace Tornenix.ERP.DBM
 
       // The whole result is read into memory before taking the first element; filtering by key
       // leaves at most one row.
-      var r = q.ToList<object>().FirstOrDefault();
-      return r;
+      return q.ToList<object>().FirstOrDefault();
     }
     public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
     {

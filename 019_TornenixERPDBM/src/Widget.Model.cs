@@ -180,8 +180,7 @@ namespace Tornenix.ERP.DBM
 			// most one row matches;
 			var query = findByPK(dc, Nome);
 			if (extraWhere != null) query = query.Where(extraWhere);
-			var result = query.FirstOrDefault();
-			return result;
+			return query.FirstOrDefault();
     	}
 	
 	    public static Widget FindByPK(DC dc, PK pk, string extraWhere = null) { return FindByPK(dc, pk.Nome, extraWhere); }
