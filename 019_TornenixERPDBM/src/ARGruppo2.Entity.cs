@@ -96,7 +96,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// The order, Cd_ARGruppo1 then Cd_ARGruppo2, matches PrimaryKeys in the DbTable
 			// attribute and the PK constructors.
-			get => new object[] { (object)Cd_ARGruppo1, (object)Cd_ARGruppo2 };
+			get => new object[] { Cd_ARGruppo1, Cd_ARGruppo2 };
 		}
 
 		[JsonIgnore]

@@ -992,7 +992,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_DF_Escluso != value))
 				{
-					this.SendPropertyChanging("DF_Escluso", (object)_DF_Escluso, value);
+					this.SendPropertyChanging("DF_Escluso", _DF_Escluso, value);
 					_DF_Escluso = value;
 					this.SendPropertyChanged("DF_Escluso");
 				}
@@ -1010,7 +1010,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Elenchi != value))
 				{
-					this.SendPropertyChanging("Elenchi", (object)_Elenchi, value);
+					this.SendPropertyChanging("Elenchi", _Elenchi, value);
 					_Elenchi = value;
 					this.SendPropertyChanged("Elenchi");
 				}
@@ -1028,7 +1028,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_EsclusoBlackList != value))
 				{
-					this.SendPropertyChanging("EsclusoBlackList", (object)_EsclusoBlackList, value);
+					this.SendPropertyChanging("EsclusoBlackList", _EsclusoBlackList, value);
 					_EsclusoBlackList = value;
 					this.SendPropertyChanged("EsclusoBlackList");
 				}
@@ -1046,7 +1046,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_EsclusoSpesometro != value))
 				{
-					this.SendPropertyChanging("EsclusoSpesometro", (object)_EsclusoSpesometro, value);
+					this.SendPropertyChanging("EsclusoSpesometro", _EsclusoSpesometro, value);
 					_EsclusoSpesometro = value;
 					this.SendPropertyChanged("EsclusoSpesometro");
 				}
@@ -1068,7 +1068,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Indetraibilita != value))
 				{
-					this.SendPropertyChanging("Indetraibilita", (object)_Indetraibilita, value);
+					this.SendPropertyChanging("Indetraibilita", _Indetraibilita, value);
 					_Indetraibilita = value;
 					this.SendPropertyChanged("Indetraibilita");
 				}
@@ -1086,7 +1086,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Intento != value))
 				{
-					this.SendPropertyChanging("Intento", (object)_Intento, value);
+					this.SendPropertyChanging("Intento", _Intento, value);
 					_Intento = value;
 					this.SendPropertyChanged("Intento");
 				}
@@ -1104,7 +1104,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Iva_Split_Sep != value))
 				{
-					this.SendPropertyChanging("Iva_Split_Sep", (object)_Iva_Split_Sep, value);
+					this.SendPropertyChanging("Iva_Split_Sep", _Iva_Split_Sep, value);
 					_Iva_Split_Sep = value;
 					this.SendPropertyChanged("Iva_Split_Sep");
 				}
@@ -1122,7 +1122,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_IvaMoss != value))
 				{
-					this.SendPropertyChanging("IvaMoss", (object)_IvaMoss, value);
+					this.SendPropertyChanging("IvaMoss", _IvaMoss, value);
 					_IvaMoss = value;
 					this.SendPropertyChanged("IvaMoss");
 				}
@@ -1140,7 +1140,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_IvaSplit != value))
 				{
-					this.SendPropertyChanging("IvaSplit", (object)_IvaSplit, value);
+					this.SendPropertyChanging("IvaSplit", _IvaSplit, value);
 					_IvaSplit = value;
 					this.SendPropertyChanged("IvaSplit");
 				}
@@ -1158,7 +1158,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Liquidazione != value))
 				{
-					this.SendPropertyChanging("Liquidazione", (object)_Liquidazione, value);
+					this.SendPropertyChanging("Liquidazione", _Liquidazione, value);
 					_Liquidazione = value;
 					this.SendPropertyChanged("Liquidazione");
 				}
@@ -1178,7 +1178,7 @@ namespace Tornenix.ERP.DBM
 				value = AdjustValue(value, true);
 				if ((_Note_Aliquota != value))
 				{
-					this.SendPropertyChanging("Note_Aliquota", (object)_Note_Aliquota, value);
+					this.SendPropertyChanging("Note_Aliquota", _Note_Aliquota, value);
 					_Note_Aliquota = value;
 					this.SendPropertyChanged("Note_Aliquota");
 				}
@@ -1198,7 +1198,7 @@ namespace Tornenix.ERP.DBM
 				value = AdjustValue(value, true);
 				if ((_Note_NonImponibilita != value))
 				{
-					this.SendPropertyChanging("Note_NonImponibilita", (object)_Note_NonImponibilita, value);
+					this.SendPropertyChanging("Note_NonImponibilita", _Note_NonImponibilita, value);
 					_Note_NonImponibilita = value;
 					this.SendPropertyChanged("Note_NonImponibilita");
 				}
@@ -1217,7 +1217,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_OroArgento != value))
 				{
-					this.SendPropertyChanging("OroArgento", (object)_OroArgento, value);
+					this.SendPropertyChanging("OroArgento", _OroArgento, value);
 					_OroArgento = value;
 					this.SendPropertyChanged("OroArgento");
 				}
@@ -1235,7 +1235,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Plafond != value))
 				{
-					this.SendPropertyChanging("Plafond", (object)_Plafond, value);
+					this.SendPropertyChanging("Plafond", _Plafond, value);
 					_Plafond = value;
 					this.SendPropertyChanged("Plafond");
 				}
@@ -1253,7 +1253,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_SpeseBolli != value))
 				{
-					this.SendPropertyChanging("SpeseBolli", (object)_SpeseBolli, value);
+					this.SendPropertyChanging("SpeseBolli", _SpeseBolli, value);
 					_SpeseBolli = value;
 					this.SendPropertyChanged("SpeseBolli");
 				}
@@ -1274,7 +1274,7 @@ namespace Tornenix.ERP.DBM
 				value = AdjustValue(value, false, 1);
 				if ((_TipoBeneServizio != value))
 				{
-					this.SendPropertyChanging("TipoBeneServizio", (object)_TipoBeneServizio, value);
+					this.SendPropertyChanging("TipoBeneServizio", _TipoBeneServizio, value);
 					_TipoBeneServizio = value;
 					this.SendPropertyChanged("TipoBeneServizio");
 				}
@@ -1292,7 +1292,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_UserFlag1 != value))
 				{
-					this.SendPropertyChanging("UserFlag1", (object)_UserFlag1, value);
+					this.SendPropertyChanging("UserFlag1", _UserFlag1, value);
 					_UserFlag1 = value;
 					this.SendPropertyChanged("UserFlag1");
 				}
@@ -1310,7 +1310,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_UserFlag2 != value))
 				{
-					this.SendPropertyChanging("UserFlag2", (object)_UserFlag2, value);
+					this.SendPropertyChanging("UserFlag2", _UserFlag2, value);
 					_UserFlag2 = value;
 					this.SendPropertyChanged("UserFlag2");
 				}
@@ -1332,7 +1332,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((_Ventilazione != value))
 				{
-					this.SendPropertyChanging("Ventilazione", (object)_Ventilazione, value);
+					this.SendPropertyChanging("Ventilazione", _Ventilazione, value);
 					_Ventilazione = value;
 					this.SendPropertyChanged("Ventilazione");
 				}
@@ -1356,7 +1356,7 @@ namespace Tornenix.ERP.DBM
 				// change.
 				if ((_Ts != value))
 				{
-					this.SendPropertyChanging("Ts", (object)_Ts, value);
+					this.SendPropertyChanging("Ts", _Ts, value);
 					_Ts = value;
 					this.SendPropertyChanged("Ts");
 				}

@@ -261,7 +261,7 @@ namespace Tornenix.ERP.DBM
 				// The array holds one element because the primary key is the single Guid column.
 				return new object[] 
 				{ 
-					(object)Ud_CARicSezVda
+					Ud_CARicSezVda
 				};
             }
         }

@@ -345,7 +345,7 @@ namespace Tornenix.ERP.DBM
 					{
 						throw new ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.SendPropertyChanging("FTE_Cd_CN", (object)this._FTE_Cd_CN, value);
+					this.SendPropertyChanging("FTE_Cd_CN", this._FTE_Cd_CN, value);
 					this._FTE_Cd_CN = value;
 					this.SendPropertyChanged("FTE_Cd_CN");
 				}
@@ -369,7 +369,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, new int?(4));
 				if (this._FTE_RegimeFiscale != value)
 				{
-					this.SendPropertyChanging("FTE_RegimeFiscale", (object)this._FTE_RegimeFiscale, value);
+					this.SendPropertyChanging("FTE_RegimeFiscale", this._FTE_RegimeFiscale, value);
 					this._FTE_RegimeFiscale = value;
 					this.SendPropertyChanged("FTE_RegimeFiscale");
 				}
@@ -417,7 +417,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, null);
 				if (this._Iban != value)
 				{
-					this.SendPropertyChanging("Iban", (object)this._Iban, value);
+					this.SendPropertyChanging("Iban", this._Iban, value);
 					this._Iban = value;
 					this.SendPropertyChanged("Iban");
 				}
@@ -470,7 +470,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, null);
 				if (this._Indirizzo != value)
 				{
-					this.SendPropertyChanging("Indirizzo", (object)this._Indirizzo, value);
+					this.SendPropertyChanging("Indirizzo", this._Indirizzo, value);
 					this._Indirizzo = value;
 					this.SendPropertyChanged("Indirizzo");
 				}
@@ -547,7 +547,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, null);
 				if (this._Localita != value)
 				{
-					this.SendPropertyChanging("Localita", (object)this._Localita, value);
+					this.SendPropertyChanging("Localita", this._Localita, value);
 					this._Localita = value;
 					this.SendPropertyChanged("Localita");
 				}
@@ -570,7 +570,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, null);
 				if (this._Note_CF != value)
 				{
-					this.SendPropertyChanging("Note_CF", (object)this._Note_CF, value);
+					this.SendPropertyChanging("Note_CF", this._Note_CF, value);
 					this._Note_CF = value;
 					this.SendPropertyChanged("Note_CF");
 				}
@@ -614,7 +614,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, null);
 				if (this._NRea != value)
 				{
-					this.SendPropertyChanging("NRea", (object)this._NRea, value);
+					this.SendPropertyChanging("NRea", this._NRea, value);
 					this._NRea = value;
 					this.SendPropertyChanged("NRea");
 				}
@@ -657,7 +657,7 @@ namespace Tornenix.ERP.DBM
 				value = base.AdjustValue(value, true, null);
 				if (this._PartitaIva != value)
 				{
-					this.SendPropertyChanging("PartitaIva", (object)this._PartitaIva, value);
+					this.SendPropertyChanging("PartitaIva", this._PartitaIva, value);
 					this._PartitaIva = value;
 					this.SendPropertyChanged("PartitaIva");
 				}

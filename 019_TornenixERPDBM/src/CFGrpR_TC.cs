@@ -52,7 +52,7 @@ namespace Tornenix.ERP.DBM
         [global::Newtonsoft.Json.JsonIgnore]
         public global::Tornenix.ERP.DBM.CFGrpR_TC.PK PK1 { get { return new global::Tornenix.ERP.DBM.CFGrpR_TC.PK(Id_CFGrpT, Id_CFGrpR_TC); } }
         [global::Newtonsoft.Json.JsonIgnore]
-        public override object[] PKAsObjectArray { get { return new object[] { (object)Id_CFGrpT, (object)Id_CFGrpR_TC }; } }
+        public override object[] PKAsObjectArray { get { return new object[] { Id_CFGrpT, Id_CFGrpR_TC }; } }
         [global::Newtonsoft.Json.JsonIgnore]
         public override string[] PKAsSqlLiteralArray { get { return new string[] { Id_CFGrpT.ToSqlLiteral(), Id_CFGrpR_TC.ToSqlLiteral() }; } }
 

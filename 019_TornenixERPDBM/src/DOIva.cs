@@ -323,7 +323,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._Id_DOIva != value)) {
-          SendPropertyChanging("Id_DOIva", (object)this._Id_DOIva, value);
+          SendPropertyChanging("Id_DOIva", this._Id_DOIva, value);
           this._Id_DOIva = value;
           SendPropertyChanged("Id_DOIva");
         }
@@ -340,7 +340,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._Aliquota != value)) {
-          SendPropertyChanging("Aliquota", (object)this._Aliquota, value);
+          SendPropertyChanging("Aliquota", this._Aliquota, value);
           this._Aliquota = value;
           SendPropertyChanged("Aliquota");
         }
@@ -357,7 +357,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._Cambio != value)) {
-          SendPropertyChanging("Cambio", (object)this._Cambio, value);
+          SendPropertyChanging("Cambio", this._Cambio, value);
           this._Cambio = value;
           SendPropertyChanged("Cambio");
         }
@@ -383,7 +383,7 @@ namespace Tornenix.ERP.DBM {
           if(this._Ref_Aliquota.HasLoadedOrAssignedValue) {
             throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
           }
-          SendPropertyChanging("Cd_Aliquota", (object)this._Cd_Aliquota, value);
+          SendPropertyChanging("Cd_Aliquota", this._Cd_Aliquota, value);
           this._Cd_Aliquota = value;
           SendPropertyChanged("Cd_Aliquota");
         }
@@ -406,7 +406,7 @@ namespace Tornenix.ERP.DBM {
           if(this._Ref_CGConto.HasLoadedOrAssignedValue) {
             throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
           }
-          SendPropertyChanging("Cd_CGConto", (object)this._Cd_CGConto, value);
+          SendPropertyChanging("Cd_CGConto", this._Cd_CGConto, value);
           this._Cd_CGConto = value;
           SendPropertyChanged("Cd_CGConto");
         }
@@ -429,7 +429,7 @@ namespace Tornenix.ERP.DBM {
           if(this._Ref_DOSottoCommessa.HasLoadedOrAssignedValue) {
             throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
           }
-          SendPropertyChanging("Cd_DOSottoCommessa", (object)this._Cd_DOSottoCommessa, value);
+          SendPropertyChanging("Cd_DOSottoCommessa", this._Cd_DOSottoCommessa, value);
           this._Cd_DOSottoCommessa = value;
           SendPropertyChanged("Cd_DOSottoCommessa");
         }
@@ -450,7 +450,7 @@ namespace Tornenix.ERP.DBM {
           if(this._Ref_ReverseCharge.HasLoadedOrAssignedValue) {
             throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
           }
-          SendPropertyChanging("Cd_ReverseCharge", (object)this._Cd_ReverseCharge, value);
+          SendPropertyChanging("Cd_ReverseCharge", this._Cd_ReverseCharge, value);
           this._Cd_ReverseCharge = value;
           SendPropertyChanged("Cd_ReverseCharge");
         }
@@ -470,7 +470,7 @@ namespace Tornenix.ERP.DBM {
           if(this._Ref_DOTes.HasLoadedOrAssignedValue) {
             throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
           }
-          SendPropertyChanging("Id_DOTes", (object)this._Id_DOTes, value);
+          SendPropertyChanging("Id_DOTes", this._Id_DOTes, value);
           this._Id_DOTes = value;
           SendPropertyChanged("Id_DOTes");
         }
@@ -492,7 +492,7 @@ namespace Tornenix.ERP.DBM {
         value = AdjustValue(value);
         // Nullable-aware comparison: null to null is unchanged, and null to 0 counts as a change.
         if((!EqualityComparer<decimal?>.Default.Equals(this._ImponibileE, value))) {
-          SendPropertyChanging("ImponibileE", (object)this._ImponibileE, value);
+          SendPropertyChanging("ImponibileE", this._ImponibileE, value);
           this._ImponibileE = value;
           SendPropertyChanged("ImponibileE");
         }
@@ -516,7 +516,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._ImponibileV != value)) {
-          SendPropertyChanging("ImponibileV", (object)this._ImponibileV, value);
+          SendPropertyChanging("ImponibileV", this._ImponibileV, value);
           this._ImponibileV = value;
           SendPropertyChanged("ImponibileV");
         }
@@ -534,7 +534,7 @@ namespace Tornenix.ERP.DBM {
       set {
         value = AdjustValue(value);
         if((!EqualityComparer<decimal?>.Default.Equals(this._ImpostaE, value))) {
-          SendPropertyChanging("ImpostaE", (object)this._ImpostaE, value);
+          SendPropertyChanging("ImpostaE", this._ImpostaE, value);
           this._ImpostaE = value;
           SendPropertyChanged("ImpostaE");
         }
@@ -558,7 +558,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._ImpostaV != value)) {
-          SendPropertyChanging("ImpostaV", (object)this._ImpostaV, value);
+          SendPropertyChanging("ImpostaV", this._ImpostaV, value);
           this._ImpostaV = value;
           SendPropertyChanged("ImpostaV");
         }
@@ -575,7 +575,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._ImpostaV_NA != value)) {
-          SendPropertyChanging("ImpostaV_NA", (object)this._ImpostaV_NA, value);
+          SendPropertyChanging("ImpostaV_NA", this._ImpostaV_NA, value);
           this._ImpostaV_NA = value;
           SendPropertyChanged("ImpostaV_NA");
         }
@@ -592,7 +592,7 @@ namespace Tornenix.ERP.DBM {
 
       set {
         if((this._Omaggio != value)) {
-          SendPropertyChanging("Omaggio", (object)this._Omaggio, value);
+          SendPropertyChanging("Omaggio", this._Omaggio, value);
           this._Omaggio = value;
           SendPropertyChanged("Omaggio");
         }
@@ -613,7 +613,7 @@ namespace Tornenix.ERP.DBM {
           if(this._Ref_RR_Cd_CGConto.HasLoadedOrAssignedValue) {
             throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
           }
-          SendPropertyChanging("RR_Cd_CGConto", (object)this._RR_Cd_CGConto, value);
+          SendPropertyChanging("RR_Cd_CGConto", this._RR_Cd_CGConto, value);
           this._RR_Cd_CGConto = value;
           SendPropertyChanged("RR_Cd_CGConto");
         }
@@ -633,7 +633,7 @@ namespace Tornenix.ERP.DBM {
         // tracked.
         value = AdjustValue(value);
         if((this._RR_DataFine != value)) {
-          SendPropertyChanging("RR_DataFine", (object)this._RR_DataFine, value);
+          SendPropertyChanging("RR_DataFine", this._RR_DataFine, value);
           this._RR_DataFine = value;
           SendPropertyChanged("RR_DataFine");
         }
@@ -651,7 +651,7 @@ namespace Tornenix.ERP.DBM {
       set {
         value = AdjustValue(value);
         if((this._RR_DataInizio != value)) {
-          SendPropertyChanging("RR_DataInizio", (object)this._RR_DataInizio, value);
+          SendPropertyChanging("RR_DataInizio", this._RR_DataInizio, value);
           this._RR_DataInizio = value;
           SendPropertyChanged("RR_DataInizio");
         }
@@ -670,7 +670,7 @@ namespace Tornenix.ERP.DBM {
         // Ts is the row version used for optimistic concurrency. The database regenerates it on
         // every write, and AutoSync.Always reloads it.
         if((this._Ts != value)) {
-          SendPropertyChanging("Ts", (object)this._Ts, value);
+          SendPropertyChanging("Ts", this._Ts, value);
           this._Ts = value;
           SendPropertyChanged("Ts");
         }

@@ -173,7 +173,7 @@ namespace Tornenix.ERP.DBM {
     public override object[] PKAsObjectArray { 
       get {
         // A single-element array, because the primary key has one column.
-        return new object[] { (object) Id_GPAttivita };
+        return new object[] { Id_GPAttivita };
       }
     }
 

@@ -88,7 +88,7 @@ namespace Tornenix.ERP.DBM
             /// </summary>
             public string ToResourceId(bool skipTenant = false)
             {
-                return ResourceId.Encode((object)this.Id_PRBLAttivita);
+                return ResourceId.Encode(this.Id_PRBLAttivita);
             }
 
             public override string ToString()

@@ -550,7 +550,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Id_PRVRAttivita != value))
 				{
-					this.SendPropertyChanging("Id_PRVRAttivita", (object)this._Id_PRVRAttivita, (object)value);
+					this.SendPropertyChanging("Id_PRVRAttivita", this._Id_PRVRAttivita, value);
 					this._Id_PRVRAttivita = value;
 					this.SendPropertyChanged("Id_PRVRAttivita");
 				}
@@ -571,7 +571,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Attrezzaggio != value))
 				{
-					this.SendPropertyChanging("Attrezzaggio", (object)this._Attrezzaggio, (object)value);
+					this.SendPropertyChanging("Attrezzaggio", this._Attrezzaggio, value);
 					this._Attrezzaggio = value;
 					this.SendPropertyChanged("Attrezzaggio");
 				}
@@ -596,7 +596,7 @@ namespace Tornenix.ERP.DBM
 					// the code and the reference would then disagree. To change it, assign the
 					// reference (Ref_AR) instead.
 					if (_Ref_AR.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_AR", (object)this._Cd_AR, (object)value);
+					this.SendPropertyChanging("Cd_AR", this._Cd_AR, value);
 					this._Cd_AR = value;
 					this.SendPropertyChanged("Cd_AR");
 				}
@@ -624,7 +624,7 @@ namespace Tornenix.ERP.DBM
 					// It is locked if either reference is loaded.
 					if (_Ref_MG.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
 					if (_Ref_MgUbicazione.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_MG", (object)this._Cd_MG, (object)value);
+					this.SendPropertyChanging("Cd_MG", this._Cd_MG, value);
 					this._Cd_MG = value;
 					this.SendPropertyChanged("Cd_MG");
 				}
@@ -646,7 +646,7 @@ namespace Tornenix.ERP.DBM
 				if ((this._Cd_MGUbicazione != value))
 				{
 					if (_Ref_MgUbicazione.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_MGUbicazione", (object)this._Cd_MGUbicazione, (object)value);
+					this.SendPropertyChanging("Cd_MGUbicazione", this._Cd_MGUbicazione, value);
 					this._Cd_MGUbicazione = value;
 					this.SendPropertyChanged("Cd_MGUbicazione");
 				}
@@ -670,7 +670,7 @@ namespace Tornenix.ERP.DBM
 				if ((this._Cd_Operatore != value))
 				{
 					if (_Ref_Operatore.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_Operatore", (object)this._Cd_Operatore, (object)value);
+					this.SendPropertyChanging("Cd_Operatore", this._Cd_Operatore, value);
 					this._Cd_Operatore = value;
 					this.SendPropertyChanged("Cd_Operatore");
 				}
@@ -692,7 +692,7 @@ namespace Tornenix.ERP.DBM
 				if ((this._Cd_PRCausale != value))
 				{
 					if (_Ref_PRCausale.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_PRCausale", (object)this._Cd_PRCausale, (object)value);
+					this.SendPropertyChanging("Cd_PRCausale", this._Cd_PRCausale, value);
 					this._Cd_PRCausale = value;
 					this.SendPropertyChanged("Cd_PRCausale");
 				}
@@ -714,7 +714,7 @@ namespace Tornenix.ERP.DBM
 				if ((this._Cd_PRCausaleFermo != value))
 				{
 					if (_Ref_PRCausaleFermo.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_PRCausaleFermo", (object)this._Cd_PRCausaleFermo, (object)value);
+					this.SendPropertyChanging("Cd_PRCausaleFermo", this._Cd_PRCausaleFermo, value);
 					this._Cd_PRCausaleFermo = value;
 					this.SendPropertyChanged("Cd_PRCausaleFermo");
 				}
@@ -736,7 +736,7 @@ namespace Tornenix.ERP.DBM
 				if ((this._Cd_PRRisorsa != value))
 				{
 					if (_Ref_PRRisorsa.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Cd_PRRisorsa", (object)this._Cd_PRRisorsa, (object)value);
+					this.SendPropertyChanging("Cd_PRRisorsa", this._Cd_PRRisorsa, value);
 					this._Cd_PRRisorsa = value;
 					this.SendPropertyChanged("Cd_PRRisorsa");
 				}
@@ -755,7 +755,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._CostoLavorazione != value))
 				{
-					this.SendPropertyChanging("CostoLavorazione", (object)this._CostoLavorazione, (object)value);
+					this.SendPropertyChanging("CostoLavorazione", this._CostoLavorazione, value);
 					this._CostoLavorazione = value;
 					this.SendPropertyChanged("CostoLavorazione");
 				}
@@ -775,7 +775,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Data != value))
 				{
-					this.SendPropertyChanging("Data", (object)this._Data, (object)value);
+					this.SendPropertyChanging("Data", this._Data, value);
 					this._Data = value;
 					this.SendPropertyChanged("Data");
 				}
@@ -794,7 +794,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Esecuzione != value))
 				{
-					this.SendPropertyChanging("Esecuzione", (object)this._Esecuzione, (object)value);
+					this.SendPropertyChanging("Esecuzione", this._Esecuzione, value);
 					this._Esecuzione = value;
 					this.SendPropertyChanged("Esecuzione");
 				}
@@ -813,7 +813,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._FattoreMks != value))
 				{
-					this.SendPropertyChanging("FattoreMks", (object)this._FattoreMks, (object)value);
+					this.SendPropertyChanging("FattoreMks", this._FattoreMks, value);
 					this._FattoreMks = value;
 					this.SendPropertyChanged("FattoreMks");
 				}
@@ -832,7 +832,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Fermo != value))
 				{
-					this.SendPropertyChanging("Fermo", (object)this._Fermo, (object)value);
+					this.SendPropertyChanging("Fermo", this._Fermo, value);
 					this._Fermo = value;
 					this.SendPropertyChanged("Fermo");
 				}
@@ -854,7 +854,7 @@ namespace Tornenix.ERP.DBM
 				if ((Nullable<int>)this._Id_DORig_DDR != (Nullable<int>)value)
 				{
 					if (_Ref_DORig_DDR.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Id_DORig_DDR", (object)this._Id_DORig_DDR, (object)value);
+					this.SendPropertyChanging("Id_DORig_DDR", this._Id_DORig_DDR, value);
 					this._Id_DORig_DDR = value;
 					this.SendPropertyChanged("Id_DORig_DDR");
 				}
@@ -874,7 +874,7 @@ namespace Tornenix.ERP.DBM
 				if ((Nullable<int>)this._Id_DOTes_Ddr != (Nullable<int>)value)
 				{
 					if (_Ref_DOTes_Ddr.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Id_DOTes_Ddr", (object)this._Id_DOTes_Ddr, (object)value);
+					this.SendPropertyChanging("Id_DOTes_Ddr", this._Id_DOTes_Ddr, value);
 					this._Id_DOTes_Ddr = value;
 					this.SendPropertyChanged("Id_DOTes_Ddr");
 				}
@@ -894,7 +894,7 @@ namespace Tornenix.ERP.DBM
 				if ((this._Id_PRBLAttivita != value))
 				{
 					if (_Ref_PRBLAttivita.HasLoadedOrAssignedValue) throw new ForeignKeyReferenceAlreadyHasValueException();
-					this.SendPropertyChanging("Id_PRBLAttivita", (object)this._Id_PRBLAttivita, (object)value);
+					this.SendPropertyChanging("Id_PRBLAttivita", this._Id_PRBLAttivita, value);
 					this._Id_PRBLAttivita = value;
 					this.SendPropertyChanged("Id_PRBLAttivita");
 				}
@@ -916,7 +916,7 @@ namespace Tornenix.ERP.DBM
 				value = this.AdjustValue(value, true);
 				if ((this._NotePRVRAttivita != value))
 				{
-					this.SendPropertyChanging("NotePRVRAttivita", (object)this._NotePRVRAttivita, (object)value);
+					this.SendPropertyChanging("NotePRVRAttivita", this._NotePRVRAttivita, value);
 					this._NotePRVRAttivita = value;
 					this.SendPropertyChanged("NotePRVRAttivita");
 				}
@@ -938,7 +938,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Quantita != value))
 				{
-					this.SendPropertyChanging("Quantita", (object)this._Quantita, (object)value);
+					this.SendPropertyChanging("Quantita", this._Quantita, value);
 					this._Quantita = value;
 					this.SendPropertyChanged("Quantita");
 				}
@@ -958,7 +958,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Quantita_Fatt != value))
 				{
-					this.SendPropertyChanging("Quantita_Fatt", (object)this._Quantita_Fatt, (object)value);
+					this.SendPropertyChanging("Quantita_Fatt", this._Quantita_Fatt, value);
 					this._Quantita_Fatt = value;
 					this.SendPropertyChanged("Quantita_Fatt");
 				}
@@ -977,7 +977,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Quantita_Scar != value))
 				{
-					this.SendPropertyChanging("Quantita_Scar", (object)this._Quantita_Scar, (object)value);
+					this.SendPropertyChanging("Quantita_Scar", this._Quantita_Scar, value);
 					this._Quantita_Scar = value;
 					this.SendPropertyChanged("Quantita_Scar");
 				}
@@ -996,7 +996,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._UltimoVR != value))
 				{
-					this.SendPropertyChanging("UltimoVR", (object)this._UltimoVR, (object)value);
+					this.SendPropertyChanging("UltimoVR", this._UltimoVR, value);
 					this._UltimoVR = value;
 					this.SendPropertyChanged("UltimoVR");
 				}
@@ -1016,7 +1016,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Ts != value))
 				{
-					this.SendPropertyChanging("Ts", (object)this._Ts, (object)value);
+					this.SendPropertyChanging("Ts", this._Ts, value);
 					this._Ts = value;
 					this.SendPropertyChanged("Ts");
 				}
