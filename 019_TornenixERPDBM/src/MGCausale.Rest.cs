@@ -1,5 +1,5 @@
 // The rest of MGCausale: the columns after PPOrdQ and the associations that the other pieces and the
-// entities linked to it use; the backing fields stand in MGCausale.gen.cs and the other pieces.
+// entities linked to it use; the backing fields stand in MGCausale.Fields.cs and the other pieces.
 using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
