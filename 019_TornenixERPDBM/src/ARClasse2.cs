@@ -319,7 +319,7 @@ namespace Tornenix.ERP.DBM {
             if (extraWhere != null) query = query.Where(extraWhere);
             // The same query that FindByPK builds is translated to a SqlCommand and executed as a
             // reader, not materialised as objects.
-            return ((DataContext)dc).GetSqlCommand(query).ExecReader();
+            return dc.GetSqlCommand(query).ExecReader();
         }
 
         /// <summary>

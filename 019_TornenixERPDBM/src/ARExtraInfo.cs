@@ -157,7 +157,7 @@ namespace Tornenix.ERP.DBM
 			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
 
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader(CommandBehavior.Default);
+			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

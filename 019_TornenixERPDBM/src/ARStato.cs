@@ -144,7 +144,7 @@ public class ARStato : DbmEntity {
 	/// The command runs straight on the connection; the caller owns the returned reader and must
 	/// close it.
 	/// </summary>
-	public  static SqlDataReader            FindByPK1(DC dc, string projection, string Cd_ARStato, string extraWhere=null)			 { IQueryable e = findByPK(dc, Cd_ARStato);  if (projection!=null) e = e.Select("new("+projection+")"); if (extraWhere!=null) e = e.Where(extraWhere);  return ((DataContext)dc).GetSqlCommand(e).ExecReader(); }
+	public  static SqlDataReader            FindByPK1(DC dc, string projection, string Cd_ARStato, string extraWhere=null)			 { IQueryable e = findByPK(dc, Cd_ARStato);  if (projection!=null) e = e.Select("new("+projection+")"); if (extraWhere!=null) e = e.Where(extraWhere);  return dc.GetSqlCommand(e).ExecReader(); }
 	public  static SqlDataReader            FindByPK1(DC dc, string projection, PK pk, string extraWhere=null)						 { return FindByPK1(dc, projection, pk.Cd_ARStato, extraWhere); }
 	public  static SqlDataReader            FindByPK1a(DC dc, string projection, object[] pks, string extraWhere=null)				 { return FindByPK1(dc, projection, new PK(pks, dc), extraWhere); }
 

@@ -207,7 +207,7 @@ using Newtonsoft.Json;
 		    if (extraWhere != null) {
 		        result = result.Where(extraWhere);
 		    }
-		    return ((System.Data.Linq.DataContext)dc).GetSqlCommand(result).ExecReader();
+		    return dc.GetSqlCommand(result).ExecReader();
 		}
 		
 		public static SqlDataReader FindByPK1(

@@ -321,7 +321,7 @@ namespace Tornenix.ERP.DBM
                 q = q.Where(extraWhere);
             }
             // The caller owns the returned reader and must close it.
-            return ((DataContext)dc).GetSqlCommand(q).ExecReader();
+            return dc.GetSqlCommand(q).ExecReader();
         }
 
         public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -163,7 +163,7 @@ namespace Tornenix.ERP.DBM
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
 			// This overload builds the same query but runs it as a raw SqlCommand. The caller owns
 			// the returned reader and must dispose of it.
-			System.Data.SqlClient.SqlCommand cmd = ((DataContext)dc).GetSqlCommand(entity);
+			System.Data.SqlClient.SqlCommand cmd = dc.GetSqlCommand(entity);
 			return cmd.ExecReader();
 		}
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, CFGruppo2.PK pk, String extraWhere=null)
@@ -171,7 +171,7 @@ namespace Tornenix.ERP.DBM
 			IQueryable entity = findByPK(dc, pk.Cd_CFGruppo1,pk.Cd_CFGruppo2);
 			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
-			System.Data.SqlClient.SqlCommand cmd = ((DataContext)dc).GetSqlCommand(entity);
+			System.Data.SqlClient.SqlCommand cmd = dc.GetSqlCommand(entity);
 			return cmd.ExecReader();
 		}
 		public static System.Data.SqlClient.SqlDataReader FindByPK1a(DC dc, string projection, object[] pks, string extraWhere=null)
@@ -179,7 +179,7 @@ namespace Tornenix.ERP.DBM
 			IQueryable entity = findByPK(dc, Convert.ToString(pks[0]),Convert.ToString(pks[1]));
 			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
-			System.Data.SqlClient.SqlCommand cmd = ((DataContext)dc).GetSqlCommand(entity);
+			System.Data.SqlClient.SqlCommand cmd = dc.GetSqlCommand(entity);
 			return cmd.ExecReader();
 		}
 

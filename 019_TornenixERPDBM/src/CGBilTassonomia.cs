@@ -155,7 +155,7 @@ namespace Tornenix.ERP.DBM {
 			
 			// The reader comes back open and the caller must dispose it. CommandBehavior.Default
 			// leaves the connection open when the reader is closed.
-			return ((DataContext)dc).GetSqlCommand(q)
+			return dc.GetSqlCommand(q)
 					.ExecReader(CommandBehavior.Default);
 		}
 	

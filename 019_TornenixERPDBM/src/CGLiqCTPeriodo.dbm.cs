@@ -317,7 +317,7 @@ namespace Tornenix.ERP.DBM
             if (extraWhere != null) q = q.Where(extraWhere);
             // The caller owns the returned reader and must dispose it. The query runs as plain SQL
             // through the context's command rather than materializing entities.
-            return ((DataContext)dc).GetSqlCommand(q).ExecReader();
+            return dc.GetSqlCommand(q).ExecReader();
         }
 
         public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -232,7 +232,7 @@ namespace Tornenix.ERP.DBM {
 			if(extraWhere != null) query = query.Where(extraWhere);
 			// The reader is returned open; the caller owns it and must dispose it, and the
 			// DataContext connection must stay open until then.
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader();		
+			return dc.GetSqlCommand(query).ExecReader();		
 		}
 		static public System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, CGLiqPlafond.PK pk, string extraWhere = null) {
 			return CGLiqPlafond.FindByPK1(dc, projection, pk.Id_CGLiqPlafond, extraWhere);

@@ -286,7 +286,7 @@ namespace Tornenix.ERP.DBM
 
       // The reader is returned open, so the caller must dispose it. Closing the connection is up
       // to the caller as well.
-      return ((DataContext)dc).GetSqlCommand(query).ExecReader(CommandBehavior.Default);
+      return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
     }
 
     public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -541,7 +541,7 @@ namespace Tornenix.ERP.DBM
 			// The returned reader is still open on the data context's connection. The caller owns
 			// it and must dispose it. CommandBehavior.Default leaves the connection open when the
 			// reader is closed.
-			return ((DataContext)dc).GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
+			return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
 		}
 
 		#endregion

@@ -307,7 +307,7 @@ namespace Tornenix.ERP.DBM {
 			}
 			#pragma warning disable 618
 			// GetSqlCommand is marked obsolete, so warning 618 is turned off for this call only.
-			return ((DataContext)dc).GetSqlCommand(qry)
+			return dc.GetSqlCommand(qry)
 				.ExecReader();
 			#pragma warning restore 618
 		}

@@ -145,7 +145,7 @@ namespace Tornenix.ERP.DBM {
 			IQueryable queryable = findByPK(dc, Id_CRRegiInca		);
 			queryable = (projection == null) ? queryable : queryable.Select("new(" + projection + ")");
 			queryable = (extraWhere == null) ? queryable : queryable.Where(extraWhere);
-			SqlCommand cmd = ((DataContext)dc).GetSqlCommand(queryable);
+			SqlCommand cmd = dc.GetSqlCommand(queryable);
 			// The caller owns the returned reader and must dispose of it.
 			return cmd.ExecReader();
 		}

@@ -215,7 +215,7 @@ namespace Tornenix.ERP.DBM
 				query = query.Where(extraWhere);
 			// This returns an open SqlDataReader. The caller owns it and must dispose it to
 			// release the connection.
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader();
+			return dc.GetSqlCommand(query).ExecReader();
 		}
 
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

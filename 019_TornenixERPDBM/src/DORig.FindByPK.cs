@@ -90,7 +90,7 @@ namespace Tornenix.ERP.DBM {
                 query = query.Where(extraWhere);
             // The caller owns the returned reader and must dispose it; the command runs against
             // the context's connection.
-            return ((DataContext)dc).GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);
+            return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);
         }
 
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, PK pk, String extraWhere = null) {

@@ -169,7 +169,7 @@ namespace Tornenix.ERP.DBM {
 			IQueryable q = findByPK(dc, Id_RBTes);
 			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
-			return (System.Data.SqlClient.SqlDataReader)((DataContext)dc).GetSqlCommand(q).ExecReader();
+			return (System.Data.SqlClient.SqlDataReader)dc.GetSqlCommand(q).ExecReader();
 		}
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) { return FindByPK1(dc, projection, pk.Id_RBTes, extraWhere); }
 		public static System.Data.SqlClient.SqlDataReader FindByPK1a(DC dc, string projection, object[] pks, string extraWhere = null) { return FindByPK1(dc, projection, new PK(pks, dc), extraWhere); }

@@ -156,7 +156,7 @@ namespace Tornenix.ERP.DBM {
 			IQueryable query = findByPK(dc, Id_F24CreditiDebitiUtilizzo);
 			if (projection != null) query = query.Select( $"new({projection})");
 			if (extraWhere != null) query = query.Where(extraWhere);
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader();
+			return dc.GetSqlCommand(query).ExecReader();
 		}
 		
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -183,7 +183,7 @@ namespace Tornenix.ERP.DBM {
       if (extraWhere != null) q = q.Where(extraWhere);
       // The query runs as a raw SqlCommand and the open reader is returned. The caller must
       // dispose it, which also releases the command's connection use.
-      return ((DataContext)dc).GetSqlCommand(q).ExecReader();
+      return dc.GetSqlCommand(q).ExecReader();
     }
     public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) => FindByPK1(dc, projection, pk.Id_F24DelegaEnte, extraWhere);
     public static SqlDataReader FindByPK1a(DC dc, string projection, object[] pks, string extraWhere = null) => FindByPK1(dc, projection, new PK(pks, dc), extraWhere);

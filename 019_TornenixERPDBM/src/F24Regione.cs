@@ -207,7 +207,7 @@ namespace Tornenix.ERP.DBM
                 q = q.Where(extraWhere);
             // The SQL is generated from the composed query, so the projection and extraWhere end
             // up in the command text.
-            var command     = ((DataContext)dc).GetSqlCommand(q);
+            var command     = dc.GetSqlCommand(q);
             return command.ExecReader();
         }
 

@@ -193,7 +193,7 @@ namespace Tornenix.ERP.DBM
                 q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
-            var command     = ((DataContext)dc).GetSqlCommand(q);
+            var command     = dc.GetSqlCommand(q);
             return command.ExecReader();
         }
 

@@ -177,7 +177,7 @@ namespace Tornenix.ERP.DBM
 
 			// The returned reader holds an open command on the context's connection; the caller
 			// owns it and must dispose it before the context issues another command.
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader(CommandBehavior.Default);
+			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

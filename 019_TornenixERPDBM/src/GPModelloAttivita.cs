@@ -320,7 +320,7 @@ namespace Tornenix.ERP.DBM
 			// The query is turned into a SqlCommand and executed directly, not materialized
 			// through the context, so the rows are not tracked. The caller owns the returned
 			// reader and must dispose it.
-			return ((System.Data.Linq.DataContext)dc).GetSqlCommand(iq).ExecReader();
+			return dc.GetSqlCommand(iq).ExecReader();
 		}
 
 

@@ -287,7 +287,7 @@ namespace Tornenix.ERP.DBM
 			}	
 			// The open SqlDataReader goes back to the caller, who must dispose it; the connection
 			// stays in use until then.
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);
+			return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);
 		}
 		
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -159,7 +159,7 @@ namespace Tornenix.ERP.DBM
             if (extraWhere != null) query = query.Where(extraWhere);
             // The open reader is handed back, and the caller must dispose it to release the
             // connection.
-            return ((DataContext)dc).GetSqlCommand(query).ExecReader(CommandBehavior.Default); 
+            return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default); 
         }
         
         /// <summary> Returns FindByPK1(dc, projection, pk...)  </summary>         

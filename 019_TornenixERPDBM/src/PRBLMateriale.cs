@@ -298,7 +298,7 @@ namespace Tornenix.ERP.DBM {
             }
             // The command runs the same projected and filtered query. The returned reader is still
             // open, and the caller must read and dispose of it.
-            var cmd = ((global::System.Data.Linq.DataContext)dc).GetSqlCommand(query);
+            var cmd = dc.GetSqlCommand(query);
             return cmd.ExecReader();
         }
 

@@ -369,7 +369,7 @@ namespace Tornenix.ERP.DBM
 
 			// The composed query is turned into a raw command, and its reader is returned unread.
 			// The caller owns the reader and must dispose it.
-			var cmd = ((DataContext)dc).GetSqlCommand(query);
+			var cmd = dc.GetSqlCommand(query);
 
 			return cmd.ExecReader();
 		}

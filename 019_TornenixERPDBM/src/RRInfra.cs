@@ -207,7 +207,7 @@ namespace Tornenix.ERP.DBM
 			if (extraWhere != null) q = q.Where(extraWhere);
 			// Sends the generated SQL straight to a data reader. The caller owns the reader and
 			// must dispose of it.
-			return ((DataContext)dc).GetSqlCommand(q).ExecReader();
+			return dc.GetSqlCommand(q).ExecReader();
 		}
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

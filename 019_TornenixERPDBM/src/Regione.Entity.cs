@@ -245,7 +245,7 @@ namespace Tornenix.ERP.DBM
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
 			// The caller owns the returned reader and must dispose it.
-			return ((DataContext)dc).GetSqlCommand(query).ExecReader();						
+			return dc.GetSqlCommand(query).ExecReader();						
 		}
 		
 		public static SqlDataReader FindByPK1(

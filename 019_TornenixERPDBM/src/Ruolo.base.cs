@@ -169,7 +169,7 @@ namespace Tornenix.ERP.DBM
 			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
 			// The reader is returned open; the caller owns it and must dispose it.
-			return ((System.Data.Linq.DataContext)dc).GetSqlCommand(query).ExecReader();
+			return dc.GetSqlCommand(query).ExecReader();
 		}
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, Ruolo.PK pk, string extraWhere = null)

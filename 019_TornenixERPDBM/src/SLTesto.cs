@@ -186,7 +186,7 @@ namespace Tornenix.ERP.DBM {
 			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
 			// The caller owns the returned reader and must dispose it.
-			return ((DataContext)dc).GetSqlCommand(q).ExecReader(CommandBehavior.Default);
+			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
 		}
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)
 		{

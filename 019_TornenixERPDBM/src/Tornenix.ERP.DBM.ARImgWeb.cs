@@ -555,7 +555,7 @@ namespace Tornenix.ERP.DBM
             }
             // The reader comes back open, and the caller must read and dispose it. The query text
             // comes from the LINQ provider for this context.
-            return ((global::System.Data.Linq.DataContext)dc).GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
+            return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
         }
 
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(global::Tornenix.ERP.DBM.DC dc, string projection, PK pk, string extraWhere = null)
