@@ -65,7 +65,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// Goes through the setter, so the key is normalized and the change is reported like
 			// any other assignment.
-			Cd_BUNatura = (string)cd_BUNatura;
+			Cd_BUNatura = cd_BUNatura;
 		}
         // ########################################################
 

@@ -234,7 +234,7 @@ using Newtonsoft.Json;
 		/// anything is attached. attachChildren is not used here.
 		/// </summary>
 		public void AttachToContext(DC dc, bool attachChildren = true) {
-		    if (((DataContextBase)dc).DeferredLoadingEnabled)
+		    if (dc.DeferredLoadingEnabled)
 		        throw new System.Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 		    base.AttachToContext((System.Data.Linq.DataContext)dc);
 		}

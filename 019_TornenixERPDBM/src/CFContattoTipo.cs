@@ -198,7 +198,7 @@ namespace Tornenix.ERP.DBM {
 		public void AttachToContext(DC dc, bool attachChildren = true) {
 			// Saving requires a DataContext with deferred loading off, so a context that could
 			// lazy-load the child sets is rejected before anything is attached.
-			if (((DataContextBase)dc).DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
+			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			base.AttachToContext(dc);
 			// Children are attached only when this entity is not a pending insert; an inserted
 			// entity has no persisted children to attach.

@@ -277,7 +277,7 @@ namespace Tornenix.ERP.DBM {
         /// <param name="attachChildren">Indica wheter all the sub children entities need to be attached.</param>
         /// <remarks>There is no DataContext.Detach, use instead Detach of instance or DataContext.Refresh(RefreshMode.OverwriteCurrentValues, <i>instance</i>)</remarks>
         public void AttachToContext(DC dc, bool attachChildren = true) {
-            if (((DataContextBase)dc).DeferredLoadingEnabled) {
+            if (dc.DeferredLoadingEnabled) {
                 // Saving through a context with deferred loading on is refused, so lazy loads
                 // cannot fire while the graph is being attached.
                 throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");

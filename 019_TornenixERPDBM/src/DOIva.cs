@@ -968,7 +968,7 @@ namespace Tornenix.ERP.DBM {
       public PK(object[] pk, DC dc = null) {
         // Only the first array element is used. A value that Convert.ToInt32 cannot convert
         // throws, and a null element becomes 0.
-        initialize((int)Convert.ToInt32(pk[0]));
+        initialize(Convert.ToInt32(pk[0]));
       }
 
       /// <summary>

@@ -111,7 +111,7 @@ namespace Tornenix.ERP.DBM {
         public void AttachToContext(DC dc, Boolean attachChildren = true) {
             // Saving needs a context with deferred loading off; the check runs before anything is
             // attached, so a wrong context leaves this entity and its children unattached.
-            if (((DataContextBase)dc).DeferredLoadingEnabled)
+            if (dc.DeferredLoadingEnabled)
                 throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
             base.AttachToContext((DataContext)dc);
             // Children are walked only when this line is not pending insert; for a new line the

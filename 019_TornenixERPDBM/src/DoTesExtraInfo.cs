@@ -242,7 +242,7 @@ namespace Tornenix.ERP.DBM
         {
             // Saving requires a context with deferred loading switched off. Otherwise the method
             // throws before anything is attached.
-            if (((DataContextBase)dc).DeferredLoadingEnabled)
+            if (dc.DeferredLoadingEnabled)
             {
                 throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
             }

@@ -177,7 +177,7 @@ namespace Tornenix.ERP.DBM {
 		public void AttachToContext(DC dc, bool attachChildren=true) {
 			// Saving needs a context with deferred loading off. With it on, walking Set_RBRig
 			// below could start lazy loads while the graph is being attached.
-			if (((DataContextBase)dc).DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
+			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			base.AttachToContext(dc);
 			// Children are attached only for entities that already exist. On an Insert the lines
 			// go in with the new header rather than being attached here.

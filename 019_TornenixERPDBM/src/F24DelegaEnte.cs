@@ -801,7 +801,7 @@ namespace Tornenix.ERP.DBM {
       /// Only the first element is read. Convert.ToInt32 accepts a boxed number or a numeric
       /// string, so "42" and 42L both give 42. An empty array throws IndexOutOfRangeException.
       /// </summary>
-      public PK(object[] pk, DC dc = null) => initialize((int)Convert.ToInt32(pk[0]));
+      public PK(object[] pk, DC dc = null) => initialize(Convert.ToInt32(pk[0]));
 
       /// <summary>
       /// The resource id is decoded as a single int key, then passed through the object[]

@@ -1042,7 +1042,7 @@ namespace Tornenix.ERP.DBM
 			/// </summary>
 			public PK(object[] pk, DC dc = null)
 			{
-				initialize((int)Convert.ToInt32(pk[0]));
+				initialize(Convert.ToInt32(pk[0]));
 			}
 
 			/// <summary>

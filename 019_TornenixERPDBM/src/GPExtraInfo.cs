@@ -295,7 +295,7 @@ namespace Tornenix.ERP.DBM
     /// <summary>Determina se un proprietà è stata modificata.</summary>
     public bool IsMemberModified<T>(Expression<Func<GPExtraInfo, T>> lamdba)
     {
-      return (bool)base.IsMemberModified<GPExtraInfo, T>(lamdba);
+      return base.IsMemberModified<GPExtraInfo, T>(lamdba);
     }
 
     /// <summary>Rappresenta in formato 'user friendly' l'istanza corrente dell'oggetto specificato.</summary>

@@ -351,7 +351,7 @@ namespace Tornenix.ERP.DBM
 			// Saving needs a context with deferred loading off. With lazy loading on, touching a
 			// reference during attach could query the database and set references that then lock
 			// the FK setters.
-			if (((global::Tornenix.DBM.DataContextBase)dc).DeferredLoadingEnabled)
+			if (dc.DeferredLoadingEnabled)
 			{
 				throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			}

@@ -552,7 +552,7 @@ namespace Tornenix.ERP.DBM {
 			/// Only the first element is read, and it must convert to an int through
 			/// Convert.ToInt32, or the conversion throws. An empty array throws as well.
 			/// </summary>
-			public PK(object[] pk, DC dc = null) { this.initialize((int)Convert.ToInt32(pk[0])); }
+			public PK(object[] pk, DC dc = null) { this.initialize(Convert.ToInt32(pk[0])); }
 
 			public PK(Tornenix.DBM.ResourceId resourceId, DC dc = null) : this((object[])resourceId.DecodeKey(typeof(int)), dc) { }
 

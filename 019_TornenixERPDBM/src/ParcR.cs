@@ -726,7 +726,7 @@ namespace Tornenix.ERP.DBM
         {
             // Saving requires deferred loading off, so attaching does not trigger lazy loads of
             // related rows.
-            if (((global::Tornenix.DBM.DataContextBase)dc).DeferredLoadingEnabled)
+            if (dc.DeferredLoadingEnabled)
             {
                 throw new global::System.Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
             }

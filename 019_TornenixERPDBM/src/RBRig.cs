@@ -315,7 +315,7 @@ namespace Tornenix.ERP.DBM
 			// Deferred loading would make the child-set loop below pull RBRigAgg rows from the
 			// database while attaching, so a context with lazy loading switched off is required;
 			// the exception message text is shown to callers as is.
-			if (((DataContextBase)dc).DeferredLoadingEnabled)
+			if (dc.DeferredLoadingEnabled)
 				throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 
 			base.AttachToContext(dc);

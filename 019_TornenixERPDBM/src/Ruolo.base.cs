@@ -195,7 +195,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// Saving needs a context with deferred loading off; otherwise walking
 			// Set_OperatoreRuolo below could trigger lazy loads while the graph is being attached.
-			if (((global::Tornenix.DBM.DataContextBase)dc).DeferredLoadingEnabled)
+			if (dc.DeferredLoadingEnabled)
 				throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			
 			base.AttachToContext((System.Data.Linq.DataContext)dc);

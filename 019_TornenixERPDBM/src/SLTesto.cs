@@ -202,7 +202,7 @@ namespace Tornenix.ERP.DBM {
 		{
 			// Attaching with deferred loading on would let lazy loads pull related rows into the
 			// context during the save, so it is refused outright.
-			if (((DataContextBase)dc).DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
+			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			this.AttachToContext((DataContext)dc);
 		}
 		

@@ -165,7 +165,7 @@ namespace Tornenix.ERP.DBM
 		{
 			// Saving requires a DataContext with deferred loading switched off. Any other context
 			// throws here, before anything is attached.
-			if (((DataContextBase)dc).DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
+			if (dc.DeferredLoadingEnabled) throw new Exception("Per salvare il Model si deve utilizzare un DataContext con .DeferredLoadingEnabled=false.");
 			base.AttachToContext(dc);
 			// Children are attached one by one only when this entity is not a pending insert. For
 			// a new entity its DORig and LSScaglione sets are left as they are.
