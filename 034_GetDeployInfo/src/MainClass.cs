@@ -120,7 +120,7 @@ namespace GetDeployInfo {
 
 
                 string version;
-                List<GetDeployInfo.ClrObjectDef> clrObjectInDll = g.ExtrctInfo(dllFullName, out version);
+                List<GetDeployInfo.ClrObjectDef> clrObjectInDll = g.ExtractInfo(dllFullName, out version);
 
                 // A null version means the file could not be loaded as an assembly; no files are
                 // written for it.

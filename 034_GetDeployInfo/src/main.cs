@@ -94,7 +94,7 @@ namespace GetDeployInfo
         }
 
         /// <summary>
-        /// Only target is copied; ExtrctInfo calls it only when the aggregate carries the foreign
+        /// Only target is copied; ExtractInfo calls it only when the aggregate carries the foreign
         /// attribute, and leaves tdb null (target Adb) otherwise.
         /// </summary>
         public DranotraSqlAggregateAttributeSorrogate(Object attr)
@@ -372,11 +372,11 @@ namespace GetDeployInfo
         /// </summary>
         private ClrObjectDef ixterenReflectionGetTsqlAGDeclaration(Type t, DranotraSqlAggregateAttributeSorrogate tdb)
         {
-            MethodInfo aValue = t.GetMethod("Accumulate");
-            MethodInfo tRes = t.GetMethod("Terminate");
+            MethodInfo accumulate = t.GetMethod("Accumulate");
+            MethodInfo terminate = t.GetMethod("Terminate");
 
-            ParameterInfo[] pInfos = aValue.GetParameters();
-            ParameterInfo pInfoRet = tRes.ReturnParameter;
+            ParameterInfo[] pInfos = accumulate.GetParameters();
+            ParameterInfo pInfoRet = terminate.ReturnParameter;
 
             string AssemblyName = ixterenReflectionGetAssemblyShortName(t);
 
@@ -436,7 +436,7 @@ namespace GetDeployInfo
             return sb.ToString();
         }
 
-        public List<ClrObjectDef> ExtrctInfo(string dllToProcess, out String version)
+        public List<ClrObjectDef> ExtractInfo(string dllToProcess, out String version)
         {
             version = null;
             Assembly ass;
