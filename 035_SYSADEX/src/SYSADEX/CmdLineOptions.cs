@@ -47,7 +47,7 @@ namespace SYSADEX
 		[OptionDescription("Evenutali argomenti da passare all'eseguibile ...", ShortForm = "ra")]
 		public string RunOnCompletedArguments = null;
 
-		public static CmdLineOptions Factory(string[] args) { CmdLineOptions rr = new CmdLineOptions(); rr.Parse(args); return rr; }
+		public static CmdLineOptions Factory(string[] args) { CmdLineOptions options = new CmdLineOptions(); options.Parse(args); return options; }
 
 		public override bool CheckOptions()
 		{

@@ -8,7 +8,7 @@ namespace SYSADEX.Extensions
 		{
 			return AllMessages(ex, "\n\r", addStackTrace);
 		}
-		public static string AllMessages(this Exception ex, string sparator = "\n\r", bool addStackTrace = false)
+		public static string AllMessages(this Exception ex, string separator = "\n\r", bool addStackTrace = false)
 		{
 			// Never throws on null, so it can be used in catch blocks directly.
 			if (ex == null) { return "(empty exception :-( )"; }
@@ -18,12 +18,12 @@ namespace SYSADEX.Extensions
 			Exception inner = ex.InnerException;
 			while (inner != null)
 			{
-				all += sparator + inner.Message;
+				all += separator + inner.Message;
 				inner = inner.InnerException;
 			}
 
 			// Only the outermost exception's stack trace is appended.
-			if (addStackTrace) { all += sparator + ex.StackTrace; }
+			if (addStackTrace) { all += separator + ex.StackTrace; }
 
 			return all;
 		}
