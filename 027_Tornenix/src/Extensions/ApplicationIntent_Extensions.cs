@@ -35,8 +35,7 @@ namespace Tornenix.Extensions
          if (cmd.Connection == null)
             throw new ArgumentNullException("cmd.Connection");
 
-         var result = cmd.Connection.HasApplicationIntentReadOnly();
-         return result;
+         return cmd.Connection.HasApplicationIntentReadOnly();
 
       }
    }

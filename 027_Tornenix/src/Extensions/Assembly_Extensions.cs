@@ -27,8 +27,7 @@ namespace Tornenix.Extensions
             var secondsSince1970 = BitConverter.ToInt32(fileBytes, i + 8);
 
             DateTime baseTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            var linkTimeUtc = baseTime.AddSeconds(secondsSince1970);
-            return linkTimeUtc;
+            return baseTime.AddSeconds(secondsSince1970);
         }
 
         /// <summary>

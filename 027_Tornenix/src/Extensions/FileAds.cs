@@ -15,8 +15,7 @@ namespace Tornenix.Extensions
 		/// </summary>
 		public static bool Exists(string path, string adsName)
 		{
-			var fileExists = Exists(combine(path, adsName)); 
-			return fileExists;
+			return Exists(combine(path, adsName));
 		}
 
 		public static byte[] ReadAllBytes(string path, string adsName)

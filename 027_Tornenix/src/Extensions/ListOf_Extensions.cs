@@ -221,8 +221,7 @@ namespace Tornenix.Extensions
         {
             if (keyValuePairs != null)
             {
-                var a = keyValuePairs.Find(s => s.Key != null && s.Key.Equals(key)).Value;
-                return a;
+                return keyValuePairs.Find(s => s.Key != null && s.Key.Equals(key)).Value;
             }
             throw new ArgumentNullException(nameof(keyValuePairs));
         }

@@ -70,8 +70,7 @@ namespace Tornenix.Extensions
 			{
 				// The await has to stay inside the using block. Returning the task without
 				// awaiting would dispose the command while the query may still be running.
-				var res = await cmd.ExecScalarListAsync<T>(cancellationToken);
-				return res;
+				return await cmd.ExecScalarListAsync<T>(cancellationToken);
 			}
 		}
 	}

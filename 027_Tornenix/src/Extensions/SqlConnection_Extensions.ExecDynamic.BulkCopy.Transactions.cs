@@ -20,8 +20,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
-				var result = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
-				return result;
+				return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
 			}
 		}
 
@@ -40,8 +39,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
-				var result = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
-				return result;
+				return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
 			}
 		}
 

@@ -75,8 +75,7 @@ namespace Tornenix.Extensions
             {
                 // There is no ConfigureAwait here. When the caller has a synchronization context,
                 // the code after the await runs on that context, including the command's disposal.
-                var result = await cmd.ExecScalarAsync(cancellationToken);
-                return result;
+                return await cmd.ExecScalarAsync(cancellationToken);
             }
         }
 
@@ -100,8 +99,7 @@ namespace Tornenix.Extensions
             // version: disposal has to wait until the typed result has arrived.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var result = await cmd.ExecScalarAsync<T>(cancellationToken);
-                return result;
+                return await cmd.ExecScalarAsync<T>(cancellationToken);
             }
         }
 
@@ -194,8 +192,7 @@ namespace Tornenix.Extensions
                 // path. A transaction from a different connection is rejected by SqlClient when
                 // the command executes.
                 cmd.Transaction = transaction;
-                var result = await cmd.ExecStringBuilderAsync(cancellationToken);
-                return result;
+                return await cmd.ExecStringBuilderAsync(cancellationToken);
             }
         }
 

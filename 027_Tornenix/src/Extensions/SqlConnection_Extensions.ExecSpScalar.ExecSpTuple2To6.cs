@@ -30,8 +30,7 @@ namespace Tornenix.Extensions
                 // transaction makes execution throw, so callers inside a transaction must pass it
                 // through.
                 cmd.Transaction = transaction;
-                var result = cmd.ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
-                return result;
+                return cmd.ExecVTupleList<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>();
             }
         }
 
@@ -56,8 +55,7 @@ namespace Tornenix.Extensions
                 // blocking form: the command runs with whatever transaction it holds when
                 // execution starts.
                 cmd.Transaction = transaction;
-                var result = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
-                return result;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
             }
         }
         #endregion
@@ -180,8 +178,7 @@ namespace Tornenix.Extensions
                 cmd.Transaction = transaction;
                 // The result is returned while still inside the using block. It is a value of type
                 // T, so it does not depend on the command after disposal.
-                var result = cmd.ExecSpScalar<T>();
-                return result;
+                return cmd.ExecSpScalar<T>();
             }
         }
         /// <summary>
@@ -201,8 +198,7 @@ namespace Tornenix.Extensions
                 cmd.Transaction = transaction;
                 // Cancellation through the token surfaces here as an exception from the awaited
                 // call. The using block still disposes the command on that path.
-                var result = await cmd.ExecSpScalarAsync<T>(cancellationToken);
-                return result;
+                return await cmd.ExecSpScalarAsync<T>(cancellationToken);
             }
         }
         #endregion

@@ -143,8 +143,7 @@ namespace Tornenix.Extensions {
         // The result is awaited into a local before returning so that disposal of the command
         // happens after the list is complete. This also holds when the awaited call throws or is
         // cancelled, since the using still disposes the command on the way out.
-        var ret = await cmd.ExecSpScalarListAsync<T>(cancellationToken);
-        return ret;
+        return await cmd.ExecSpScalarListAsync<T>(cancellationToken);
       }
     }
 

@@ -142,8 +142,7 @@ namespace Tornenix.Extensions {
 			// different one, execution throws InvalidOperationException. Set it before executing,
 			// never after.
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2>();
 		}
 
 		/// <summary>
@@ -154,8 +153,7 @@ namespace Tornenix.Extensions {
 		private static async Task<List<Tuple<T1, T2>>> execSpTupleListAsync<T1, T2>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2>
 
@@ -167,8 +165,7 @@ namespace Tornenix.Extensions {
 		private static List<Tuple<T1, T2, T3>> execSpTupleList<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2, T3>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2, T3>();
 		}
 
 		/// <summary>
@@ -178,8 +175,7 @@ namespace Tornenix.Extensions {
 		private static async Task<List<Tuple<T1, T2, T3>>> execSpTupleListAsync<T1, T2, T3>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2, T3>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2, T3>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2, T3>
 
@@ -187,15 +183,13 @@ namespace Tornenix.Extensions {
 		private static List<Tuple<T1, T2, T3, T4>> execSpTupleList<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2, T3, T4>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2, T3, T4>();
 		}
 
 		private static async Task<List<Tuple<T1, T2, T3, T4>>> execSpTupleListAsync<T1, T2, T3, T4>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2, T3, T4>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2, T3, T4>
 
@@ -203,15 +197,13 @@ namespace Tornenix.Extensions {
 		private static List<Tuple<T1, T2, T3, T4, T5>> execSpTupleList<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2, T3, T4, T5>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2, T3, T4, T5>();
 		}
 
 		private static async Task<List<Tuple<T1, T2, T3, T4, T5>>> execSpTupleListAsync<T1, T2, T3, T4, T5>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2, T3, T4, T5>
 
@@ -219,15 +211,13 @@ namespace Tornenix.Extensions {
 		private static List<Tuple<T1, T2, T3, T4, T5, T6>> execSpTupleList<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6>();
 		}
 
 		private static async Task<List<Tuple<T1, T2, T3, T4, T5, T6>>> execSpTupleListAsync<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2, T3, T4, T5, T6>
 
@@ -235,15 +225,13 @@ namespace Tornenix.Extensions {
 		private static List<Tuple<T1, T2, T3, T4, T5, T6, T7>> execSpTupleList<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7>();
 		}
 
 		private static async Task<List<Tuple<T1, T2, T3, T4, T5, T6, T7>>> execSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7>
 
@@ -255,8 +243,7 @@ namespace Tornenix.Extensions {
 		private static List<Tuple<T1, T2, T3, T4, T5, T6, T7, T8>> execSpTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7, T8>();
-			return items;
+			return cmd.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7, T8>();
 		}
 
 		/// <summary>
@@ -266,8 +253,7 @@ namespace Tornenix.Extensions {
 		private static async Task<List<Tuple<T1, T2, T3, T4, T5, T6, T7, T8>>> execSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction? transaction, int? commandTimeout, CancellationToken cancellationToken, params SqlParameter[] sqlParms) {
 			using var cmd = conn.createSpCommand(procedure, commandTimeout, sqlParms);
 			cmd.Transaction = transaction;
-			var items = await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-			return items;
+			return await cmd.ExecSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
 		}
 		#endregion Private ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7, T8>
 

@@ -314,8 +314,7 @@ namespace Tornenix.Extensions
                 cmd.Transaction = transaction;
                 // The await must stay inside the using block. Returning the task directly would
                 // dispose the command while the read is still running.
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2>(cancellationToken);
             }
         }
         /// <summary>
@@ -343,8 +342,7 @@ namespace Tornenix.Extensions
                 cmd.Transaction = transaction;
                 // Same ordering as the two-column version: the command is disposed only after the
                 // awaited read completes.
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2, T3>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3>(cancellationToken);
             }
         }
         /// <summary>
@@ -369,8 +367,7 @@ namespace Tornenix.Extensions
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
                 cmd.Transaction = transaction;
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4>(cancellationToken);
             }
         }
         /// <summary>
@@ -395,8 +392,7 @@ namespace Tornenix.Extensions
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
                 cmd.Transaction = transaction;
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
             }
         }
         /// <summary>
@@ -420,8 +416,7 @@ namespace Tornenix.Extensions
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
                 cmd.Transaction = transaction;
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
             }
         }
         /// <summary>
@@ -445,8 +440,7 @@ namespace Tornenix.Extensions
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
                 cmd.Transaction = transaction;
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
             }
         }
 
@@ -473,8 +467,7 @@ namespace Tornenix.Extensions
             using (var cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
                 cmd.Transaction = transaction;
-                var val = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-                return val;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
             }
         }
 

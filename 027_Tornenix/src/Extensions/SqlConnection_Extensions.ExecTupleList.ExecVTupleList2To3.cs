@@ -163,8 +163,7 @@ namespace Tornenix.Extensions
 			{
 				// The token is handed to the command-level reader. Cancelling it ends the await
 				// with an exception, and the using block still disposes the command.
-				var rslt = await cmd.ExecTupleListAsync<T1, T2>(cancellationToken);
-				return rslt;
+				return await cmd.ExecTupleListAsync<T1, T2>(cancellationToken);
             }
         }
 		private static List<Tuple<T1, T2, T3>> execTupleList<T1, T2, T3>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
@@ -178,8 +177,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
 			{
-				var rslt = await cmd.ExecTupleListAsync<T1, T2, T3>(cancellationToken);
-				return rslt;
+				return await cmd.ExecTupleListAsync<T1, T2, T3>(cancellationToken);
             }
         }
 		private static List<Tuple<T1, T2, T3, T4>> execTupleList<T1, T2, T3, T4>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
@@ -193,8 +191,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
 			{
-				var rslt = await cmd.ExecTupleListAsync<T1, T2, T3, T4>(cancellationToken);
-				return rslt;
+				return await cmd.ExecTupleListAsync<T1, T2, T3, T4>(cancellationToken);
             }
         }
 		private static List<Tuple<T1, T2, T3, T4, T5>> execTupleList<T1, T2, T3, T4, T5>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
@@ -208,8 +205,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
 			{
-				var rslt = await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
-				return rslt;
+				return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
             }
         }
 		private static List<Tuple<T1, T2, T3, T4, T5, T6>> execTupleList<T1, T2, T3, T4, T5, T6>(this SqlConnection conn, string queryText, SqlTransaction transaction, int? commandTimeout, params SqlParameter[] sqlParms)
@@ -223,8 +219,7 @@ namespace Tornenix.Extensions
 		{
             using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
 			{
-				var rslt = await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-                return rslt;
+                return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
             }
         }
 
@@ -239,8 +234,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
 			{
-				var rslt = await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-				return rslt;
+				return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
             }
         }
 		/// <summary>
@@ -263,8 +257,7 @@ namespace Tornenix.Extensions
 		{
 			using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
 			{
-				var rslt = await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-				return rslt;
+				return await cmd.ExecTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
             }
         }
         #endregion //sync List<Tuple>>

@@ -346,8 +346,7 @@ public static partial class SqlConnection_Extensions
 
 		// The token is the only argument passed here. The transaction and timeout already travel
 		// on the command object.
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2>(cancellationToken);
 	}
 	#endregion T1,T2
 
@@ -384,8 +383,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3>(cancellationToken);
 	}
 	#endregion T1,T2,T3
 
@@ -421,8 +419,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4
 
@@ -459,8 +456,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4,T5
 
@@ -496,8 +492,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4,T5,T6
 
@@ -533,8 +528,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4,T5,T6,T7
 
@@ -570,8 +564,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4,T5,T6,T7,T8
 
@@ -609,8 +602,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4,T5,T6,T7,T8,T9
 
@@ -648,8 +640,7 @@ public static partial class SqlConnection_Extensions
 	{
 		using var cmd = conn.createCommand(queryText, commandTimeout, sqlParms);
 		cmd.Transaction = transaction;
-		var vtuple = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
-		return vtuple;
+		return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
 	}
 	#endregion T1,T2,T3,T4,T5,T6,T7,T8,T9,TA
 	#endregion T1 T2

@@ -51,8 +51,7 @@ namespace Tornenix.Extensions
             // has to stay inside the using block.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3>(cancellationToken);
             }
         }
 
@@ -73,8 +72,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4>(cancellationToken);
             }
         }
 
@@ -95,8 +93,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
             }
         }
 
@@ -117,8 +114,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
             }
         }
 
@@ -138,8 +134,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
             }
         }
 
@@ -160,8 +155,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
             }
         }
 
@@ -181,8 +175,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
             }
         }
 
@@ -203,8 +196,7 @@ namespace Tornenix.Extensions
             // finishes.
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                var rtn = await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
-                return rtn;
+                return await cmd.ExecVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
             }
         }
         #endregion
@@ -302,8 +294,7 @@ namespace Tornenix.Extensions
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
                 // The token goes to the command-level call, which performs the read.
-                var rtn = await cmd.ExecSpScalarAsync<T>(cancellationToken);
-                return rtn;
+                return await cmd.ExecSpScalarAsync<T>(cancellationToken);
             }
         }
 

@@ -40,8 +40,7 @@ namespace Tornenix.Extensions
 				// The await has to stay inside the using block so the command is disposed only
 				// after the asynchronous execution has finished. Returning the inner task directly
 				// would dispose the command while the procedure might still be running.
-				Tuple<T1, T2, T3> result = await cmd.ExecSpTupleAsync<T1, T2, T3>(cancellationToken);
-				return result;
+				return await cmd.ExecSpTupleAsync<T1, T2, T3>(cancellationToken);
 			}
 		}
 
@@ -86,8 +85,7 @@ namespace Tornenix.Extensions
 			// command come from the returned task rather than from this call.
 			using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
-				Tuple<T1, T2, T3, T4> result = await cmd.ExecSpTupleAsync<T1, T2, T3, T4>(cancellationToken);
-				return result;
+				return await cmd.ExecSpTupleAsync<T1, T2, T3, T4>(cancellationToken);
 			}
 		}
 
@@ -122,8 +120,7 @@ namespace Tornenix.Extensions
 		{
 			using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
-				Tuple<T1, T2, T3, T4, T5> result = await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
-				return result;
+				return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
 			}
 		}
 
@@ -158,8 +155,7 @@ namespace Tornenix.Extensions
 		{
 			using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
-				Tuple<T1, T2, T3, T4, T5, T6> result = await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-				return result;
+				return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
 			}
 		}
 
@@ -194,8 +190,7 @@ namespace Tornenix.Extensions
 		{
 			using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
 			{
-				Tuple<T1, T2, T3, T4, T5, T6, T7> result = await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-				return result;
+				return await cmd.ExecSpTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
 			}
 		}
 

@@ -143,8 +143,7 @@ namespace Tornenix.Extensions
                 // been read. Returning the inner task directly would let the using block dispose
                 // the command while the read is still running. The same holds for every async body
                 // below.
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2>(cancellationToken);
             }
         }
 
@@ -160,8 +159,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3>(cancellationToken);
             }
         }
 
@@ -177,8 +175,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4>(cancellationToken);
             }
         }
 
@@ -194,8 +191,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5>(cancellationToken);
             }
         }
 
@@ -211,8 +207,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
             }
         }
 
@@ -228,8 +223,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
             }
         }
 
@@ -249,8 +243,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
             }
         }
 
@@ -269,8 +262,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9>(cancellationToken);
             }
         }
 
@@ -286,8 +278,7 @@ namespace Tornenix.Extensions
         {
             using (SqlCommand cmd = createSpCommand(conn, procedure, commandTimeout, sqlParms))
             {
-                var ret = await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
-                return ret;
+                return await cmd.ExecSpVTupleListAsync<T1, T2, T3, T4, T5, T6, T7, T8, T9, TA>(cancellationToken);
             }
         }
         #endregion

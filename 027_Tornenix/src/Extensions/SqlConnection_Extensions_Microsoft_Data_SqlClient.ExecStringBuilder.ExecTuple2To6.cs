@@ -36,8 +36,7 @@ namespace Tornenix.Extensions
             {
                 // If the token is cancelled, the awaited call can throw instead of returning. The
                 // using block still disposes the command.
-                T t = await cmd.ExecScalarAsync<T>(cancellationToken);
-                return t;
+                return await cmd.ExecScalarAsync<T>(cancellationToken);
             }
         }
         #endregion
@@ -154,8 +153,7 @@ namespace Tornenix.Extensions
             using (SqlCommand cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
                 // Storing the result before returning keeps the await inside the using block.
-                StringBuilder sb = await cmd.ExecStringBuilderAsync(cancellationToken);
-                return sb;
+                return await cmd.ExecStringBuilderAsync(cancellationToken);
             }
         }
         #endregion

@@ -631,8 +631,7 @@ namespace Tornenix.Extensions {
         // A transaction passed in must belong to this same connection. Any check on that is left
         // to the command rather than done here.
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2>();
       }
     }
 
@@ -658,8 +657,7 @@ namespace Tornenix.Extensions {
         // A null value, which every overload without a transaction parameter passes, leaves the
         // command outside any transaction.
         cmd.Transaction = transaction;
-        var vs = await cmd.ExecVTupleAsync<T1, T2>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2>(cancellationToken);
       }
     }
 
@@ -675,8 +673,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2, T3>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2, T3>();
       }
     }
 
@@ -693,8 +690,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = await cmd.ExecVTupleAsync<T1, T2, T3>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2, T3>(cancellationToken);
       }
     }
 
@@ -710,8 +706,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2, T3, T4>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2, T3, T4>();
       }
     }
 
@@ -728,8 +723,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = await cmd.ExecVTupleAsync<T1, T2, T3, T4>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2, T3, T4>(cancellationToken);
       }
     }
 
@@ -745,8 +739,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2, T3, T4, T5>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2, T3, T4, T5>();
       }
     }
 
@@ -763,8 +756,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5>(cancellationToken);
       }
     }
 
@@ -780,8 +772,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2, T3, T4, T5, T6>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2, T3, T4, T5, T6>();
       }
     }
 
@@ -798,8 +789,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6>(cancellationToken);
       }
     }
 
@@ -815,8 +805,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2, T3, T4, T5, T6, T7>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2, T3, T4, T5, T6, T7>();
       }
     }
 
@@ -833,8 +822,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7>(cancellationToken);
       }
     }
 
@@ -855,8 +843,7 @@ namespace Tornenix.Extensions {
       using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
       {
         cmd.Transaction = transaction;
-        var vs = cmd.ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8>();
-        return vs;
+        return cmd.ExecVTuple<T1, T2, T3, T4, T5, T6, T7, T8>();
       }
     }
 
@@ -879,8 +866,7 @@ namespace Tornenix.Extensions {
         cmd.Transaction = transaction;
         // Awaiting inside the using keeps the command alive until the read finishes. Returning the
         // task without awaiting would dispose the command while the query is still running.
-        var vs = await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
-        return vs;
+        return await cmd.ExecVTupleAsync<T1, T2, T3, T4, T5, T6, T7, T8>(cancellationToken);
       }
     }
   }

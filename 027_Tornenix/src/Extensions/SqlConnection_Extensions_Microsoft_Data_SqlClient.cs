@@ -245,8 +245,7 @@ public static partial class SqlConnection_Extensions_Microsoft_Data_SqlClient
       {
             using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                  int ret = await cmd.ExecNonQueryAsync(cancellation);
-                  return ret;
+                  return await cmd.ExecNonQueryAsync(cancellation);
             }
       }
 
@@ -581,8 +580,7 @@ public static partial class SqlConnection_Extensions_Microsoft_Data_SqlClient
       {
             using (var cmd = createCommand(conn, queryText, commandTimeout, sqlParms))
             {
-                  object val = await cmd.ExecScalarAsync(cancellationToken);
-                  return val;
+                  return await cmd.ExecScalarAsync(cancellationToken);
             }
       }
 }

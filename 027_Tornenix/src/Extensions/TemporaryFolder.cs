@@ -19,11 +19,9 @@ namespace Tornenix.Extensions
                 {
                     // GetRandomFileName gives a 12-character 8.3 name, and removing the dot leaves
                     // 11 characters, so "x1y2z3w4.k5m" becomes "x1y2z3w4k5m".
-                    string fileName = Path.GetRandomFileName().Replace(".", "");
-                    return fileName;
+                    return Path.GetRandomFileName().Replace(".", "");
                 }
-                string pathName = Path.Combine(Path.GetTempPath(), createRandonFileNameWithNone_dot());
-                return pathName;
+                return Path.Combine(Path.GetTempPath(), createRandonFileNameWithNone_dot());
             }
 
             string folderName = randonDirNameOnTempPath();
