@@ -13,23 +13,23 @@ namespace Tornenix.Extensions
 
         public TemporaryFolder()
         {
-            string randonDirNameOnTempPath()
+            string randomDirNameOnTempPath()
             {
-                string createRandonFileNameWithNone_dot()
+                string createRandomFileNameWithoutDot()
                 {
                     // GetRandomFileName gives a 12-character 8.3 name, and removing the dot leaves
                     // 11 characters, so "x1y2z3w4.k5m" becomes "x1y2z3w4k5m".
                     return Path.GetRandomFileName().Replace(".", "");
                 }
-                return Path.Combine(Path.GetTempPath(), createRandonFileNameWithNone_dot());
+                return Path.Combine(Path.GetTempPath(), createRandomFileNameWithoutDot());
             }
 
-            string folderName = randonDirNameOnTempPath();
+            string folderName = randomDirNameOnTempPath();
             // A false result draws a fresh random name and tries again. The loop has no limit, so
             // the constructor returns only after a call reports success.
             while (DirectoryEx.CreateDirectory(folderName) == false)
             {
-                folderName = randonDirNameOnTempPath();
+                folderName = randomDirNameOnTempPath();
             }
             this.folder = folderName;
         }
