@@ -62,12 +62,12 @@ namespace Vallarex.Dranotra.SqlClrDeployer
 
             // The attribute is matched by full type name rather than by type identity, so a copy
             // of the attribute loaded from another assembly still counts.
-            object table_symName = this.Assembly.GetCustomAttributes(false)
+            object sqlClrSafeAttribute = this.Assembly.GetCustomAttributes(false)
                 .FirstOrDefault(a => a.GetType().FullName == typeof(AssemblySqlClrSafeAttribute).FullName);
             // An assembly without the attribute is treated as safe; if the attribute has no
             // readable Safe property, the unboxing cast throws.
-            this.IsSafe = table_symName == null
-                || (Boolean)table_symName.GetType().GetProperty("Safe")?.GetValue(table_symName, null);
+            this.IsSafe = sqlClrSafeAttribute == null
+                || (Boolean)sqlClrSafeAttribute.GetType().GetProperty("Safe")?.GetValue(sqlClrSafeAttribute, null);
             // An empty public key means the assembly is not strong-name signed.
             this.IsSigned = this.AssemblyName.GetPublicKey().Length > 0;
 

@@ -68,7 +68,7 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
 
             // Without a SqlFacet attribute, a fresh default facet stands in, so the string and
             // decimal rules still have values to read.
-            SqlFacetAttribute sqlParam =
+            SqlFacetAttribute facet =
                 (SqlFacetAttribute)p.GetCustomAttributes(false).FirstOrDefault(pa =>
                     pa is SqlFacetAttribute) ??
                 new SqlFacetAttribute();
@@ -78,12 +78,12 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
             // The types are compared by full name, and the members are read through dynamic. This
             // matches the Dranotra facet even when the library loaded its own copy of that type, where
             // a plain type check would fail.
-            if (sqlParam.GetType().FullName == typeof(DranotraSqlFacetAttribute).FullName) {
-                dynamic dranotraFacet = sqlParam;
+            if (facet.GetType().FullName == typeof(DranotraSqlFacetAttribute).FullName) {
+                dynamic dranotraFacet = facet;
                 defaultValue = dranotraFacet.DefaultValue;
                 isSysname = dranotraFacet.UseSysname;
             }
-            string sqlType = getSqlType(p.ParameterType, sqlParam, isSysname);
+            string sqlType = getSqlType(p.ParameterType, facet, isSysname);
             b.Append(sqlType);
             // The default value is inserted verbatim, so it must already be valid T-SQL, e.g.
             // N'abc' or 0.
@@ -228,10 +228,10 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
         SqlClrObject GetTsqlAGDeclaration(Type t, SqlUserDefinedAggregateAttribute suda) {
             // The type is assumed to have Accumulate and Terminate, the methods a SQL CLR
             // aggregate contract uses. If either is missing, this throws.
-            MethodInfo mi = t.GetMethod("Accumulate");
-            MethodInfo mj = t.GetMethod("Terminate");
-            ParameterInfo[] mpa = mi.GetParameters();
-            ParameterInfo rp = mj.ReturnParameter;
+            MethodInfo accumulate = t.GetMethod("Accumulate");
+            MethodInfo terminate = t.GetMethod("Terminate");
+            ParameterInfo[] mpa = accumulate.GetParameters();
+            ParameterInfo rp = terminate.ReturnParameter;
             string assName = t.Assembly.GetName().Name;
             StringBuilder b = new StringBuilder();
             SqlClrObject ret = new SqlClrObject() {
