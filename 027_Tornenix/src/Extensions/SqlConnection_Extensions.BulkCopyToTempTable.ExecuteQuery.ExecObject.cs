@@ -11,8 +11,8 @@ using Tornenix.DBM;
 namespace Tornenix.Extensions
 {
     /// <summary>
-    /// The members of 022's cut of this class that its callers use and the other pieces here lack,
-    /// taken over as they stand there.
+    /// Bulk copy into a temporary table, ExecuteQuery's mapping of rows to objects, and the ExecObject and
+    /// ExecSpObject cores, which 022's copy of this class holds too.
     /// </summary>
     public static partial class SqlConnection_Extensions
     {
