@@ -21,7 +21,7 @@ namespace Tornenix.Extensions
         /// Richiede che destinationTableName inizi con #!
         /// Se è presente una tabella temporanea con lo stesso nome questa viene preventivamente eliminata!
         /// </summary>
-        public static int BulkCopyToTempTable(this SqlConnection conn, IDataReader reader, string? destinationTableName = null, int bulkCopyTimeout = 30, SqlTransaction? transaction = null, List<SqlBulkCopyColumnMapping>? colMapping = null, SqlBulkCopyOptions options = (SqlBulkCopyOptions.CheckConstraints | SqlBulkCopyOptions.FireTriggers))
+        public static int BulkCopyToTempTable(this SqlConnection conn, IDataReader reader, string? destinationTableName = null, int bulkCopyTimeout = defaultBulkCopyTimeout, SqlTransaction? transaction = null, List<SqlBulkCopyColumnMapping>? colMapping = null, SqlBulkCopyOptions options = (SqlBulkCopyOptions.CheckConstraints | SqlBulkCopyOptions.FireTriggers))
         {
             // This schema is used both as the default table name and as the DDL source for the new
             // table.
@@ -57,7 +57,7 @@ namespace Tornenix.Extensions
         /// Richiede che destinationTableName inizi con #!
         /// Se è presente una tabella temporanea con lo stesso nome questa viene preventivamente eliminata!
         /// </summary>
-        public static int BulkCopyToTempTable<T>(this SqlConnection conn, IEnumerable<T> lista, string destinationTableName, int bulkCopyTimeout = 30, SqlTransaction? transaction = null, List<SqlBulkCopyColumnMapping>? colMapping = null, SqlBulkCopyOptions options = (SqlBulkCopyOptions.CheckConstraints | SqlBulkCopyOptions.FireTriggers)) where T : class
+        public static int BulkCopyToTempTable<T>(this SqlConnection conn, IEnumerable<T> lista, string destinationTableName, int bulkCopyTimeout = defaultBulkCopyTimeout, SqlTransaction? transaction = null, List<SqlBulkCopyColumnMapping>? colMapping = null, SqlBulkCopyOptions options = (SqlBulkCopyOptions.CheckConstraints | SqlBulkCopyOptions.FireTriggers)) where T : class
         {
             // The reader wraps the list and is disposed after the copy. The list is enumerated
             // while the copy runs.
