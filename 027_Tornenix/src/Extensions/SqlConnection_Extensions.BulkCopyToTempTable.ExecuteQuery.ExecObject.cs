@@ -79,7 +79,7 @@ namespace Tornenix.Extensions
             {
                 // The DataContext is put into the connection's current transaction. Commands on a
                 // connection with a pending transaction must be enlisted in it.
-                dco.Transaction = (DbTransaction)conn.GetTransaction();
+                dco.Transaction = conn.GetTransaction();
                 var rm = dco.ExecuteQuery<TResult>(query, parameters).ToList();
                 if (openIfClosed)
                 {
