@@ -155,12 +155,12 @@ namespace Vallarex.Dranotra.SqlClrDeployer
             void analyzeAndGenerateFiles()
             {
                 //=== Delete any previous generated files
-                var         badColor = ansiColorEscapeSupport ? "\x1b[30;103m" : "";
+                var         highlightColor = ansiColorEscapeSupport ? "\x1b[30;103m" : "";
                 var         norColor = ansiColorEscapeSupport ? "\x1b[0m" : "";
                 Console.WriteLine();
-                Console.WriteLine($"{badColor}{new string('=', 110).Left(110)}{norColor}");
-                Console.WriteLine($"{badColor}{("--- " + this.database + " " + new String('-', 110)).Left(110)}{norColor}");
-                Console.WriteLine($"{badColor}{new string('=', 110).Left(110)}{norColor}");
+                Console.WriteLine($"{highlightColor}{new string('=', 110).Left(110)}{norColor}");
+                Console.WriteLine($"{highlightColor}{("--- " + this.database + " " + new String('-', 110)).Left(110)}{norColor}");
+                Console.WriteLine($"{highlightColor}{new string('=', 110).Left(110)}{norColor}");
 
                 // Removes only files carrying this database and assembly prefix, so files for
                 // other databases in the same folder are kept.
@@ -173,9 +173,9 @@ namespace Vallarex.Dranotra.SqlClrDeployer
                 foreach (var detail in dllToProc)
                 {
                     String      name = Path.Combine(this.outDir, $"{this.database}.{detail.Name}");
-                    badColor = ansiColorEscapeSupport ? "\x1b[7m" : "";
+                    highlightColor = ansiColorEscapeSupport ? "\x1b[7m" : "";
                     Console.WriteLine();
-                    Console.WriteLine($"{badColor}{(badColor + "*** " + detail.Name + " " + new String('*', 100)).Left(110)}{norColor}");
+                    Console.WriteLine($"{highlightColor}{(highlightColor + "*** " + detail.Name + " " + new String('*', 100)).Left(110)}{norColor}");
                     Console.WriteLine($"Phase 1: generating files {name}*.*");
                     String      strHashVer = $"Version: {detail.Version}\nHash512: {detail.Hash512}";
                     //=== generate the "*.txt" file with the .dll version and hash512 code (so a check can be done if the "*.cmd" need to be runned or not)
@@ -191,8 +191,8 @@ namespace Vallarex.Dranotra.SqlClrDeployer
                     // files beyond the version/hash text.
                     if (!detail.HasSqlClrObjs && !detail.PresentOnDb)
                     {
-                        badColor = ansiColorEscapeSupport ? "\x1b[92m" : "";
-                        Console.WriteLine($"   {badColor}Assembly {detail.Name} doesn't contains any SqlCrl object to be registered in {this.database}.{norColor}");
+                        highlightColor = ansiColorEscapeSupport ? "\x1b[92m" : "";
+                        Console.WriteLine($"   {highlightColor}Assembly {detail.Name} doesn't contains any SqlCrl object to be registered in {this.database}.{norColor}");
                         continue;
                     }
                     //=== Sql code for drop and create objects related to current assembly
@@ -200,7 +200,7 @@ namespace Vallarex.Dranotra.SqlClrDeployer
                     FileEx.WriteAllText(filObjCreation, $"\n--\t{detail.Name} objects\n\n" + SqlClrObjsCreation);
 
                     //=== Prepare the "*.cmd" files: normal *.cmd will be the same of generated *.cmd, but with digging ANSI colors escape sequence
-                    badColor = ansiColorEscapeSupport ? "\x1b[1;4;33m" : "";
+                    highlightColor = ansiColorEscapeSupport ? "\x1b[1;4;33m" : "";
 
                     // CD %~dp0 makes the relative script names resolve from the batch file's
                     // folder, whatever the caller's current directory.
