@@ -33,14 +33,12 @@ namespace Tornenix.Extensions
         /// </summary>
         public static IQueryable<T> TakePage<T>(this IQueryable<T> queryable, int pageNo, int pageSize = 25)
         {
-            var takedPage = queryable.Skip(pageNo * pageSize).Take(pageSize);
-            return takedPage;
+            return queryable.Skip(pageNo * pageSize).Take(pageSize);
         }
 
         public static IQueryable<T> SkipTake<T>(this IQueryable<T> queryable, int skipN, int takeN = 25)
         {
-            var takedPage = queryable.Skip(skipN).Take(takeN);
-            return takedPage;
+            return queryable.Skip(skipN).Take(takeN);
         }
 
         /// <summary>

@@ -208,8 +208,7 @@ namespace Tornenix.Extensions
             var rightJoin = leftCollection.RightExcludingJoin(rightCollection, leftKey, rightKey, result);
             // Matched pairs come only from the left join; the right half adds only right items
             // with no left match, so every combination keeps its multiplicity.
-            var fullJoin = leftJoin.Concat(rightJoin);
-            return fullJoin;
+            return leftJoin.Concat(rightJoin);
         }
 
         /// <summary>
@@ -247,8 +246,7 @@ namespace Tornenix.Extensions
             var rightJoin = leftCollection.RightExcludingJoin(rightCollection, leftKey, rightKey, result);
             // The two halves cannot overlap, because one holds only unmatched left items and the
             // other only unmatched right items, so they are simply concatenated.
-            var exclusiveJoin = leftJoin.Concat(rightJoin);
-            return exclusiveJoin;
+            return leftJoin.Concat(rightJoin);
         }
 
         #endregion

@@ -165,8 +165,7 @@ namespace Tornenix.Web
             {
                 // Only the first four address bytes are used, so for IPv6 the salt comes from the
                 // address prefix.
-                var ip2int = ip != null ? BitConverter.ToInt32(System.Net.IPAddress.Parse(ip).GetAddressBytes(), 0) : (int?)null;
-                return ip2int;
+                return ip != null ? BitConverter.ToInt32(System.Net.IPAddress.Parse(ip).GetAddressBytes(), 0) : (int?)null;
             }
             catch
             {
