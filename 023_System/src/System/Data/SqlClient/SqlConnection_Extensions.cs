@@ -12,8 +12,7 @@ namespace System.Data.SqlClient
 
         public static SqlDataAdapter CreateSqlDataAdapter(this SqlConnection conn, string command, MissingSchemaAction missingSchemaAction)
         {
-            var sqlDap = new SqlDataAdapter(command, conn) { MissingSchemaAction = missingSchemaAction };
-            return sqlDap;
+            return new SqlDataAdapter(command, conn) { MissingSchemaAction = missingSchemaAction };
         }
 
         /// <summary>

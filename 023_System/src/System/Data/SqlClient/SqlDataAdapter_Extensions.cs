@@ -41,8 +41,7 @@ namespace System.Data.SqlClient
         {
             if (miFill == null) throw new MissingMethodException("DataAdapter.Fill");
             // A null result from Invoke is counted as 0 rows.
-            int fillCount = (int)(miFill?.Invoke(da, new object[] { dataTable, dr }) ?? 0);
-            return fillCount;
+            return (int)(miFill?.Invoke(da, new object[] { dataTable, dr }) ?? 0);
         }
 
         static readonly MethodInfo miFillSchema = typeof(DataAdapter).GetMethod("FillSchema", BindingFlags.NonPublic | BindingFlags.Instance, new Type[] { typeof(DataTable), typeof(SchemaType), typeof(IDataReader) });
@@ -51,8 +50,7 @@ namespace System.Data.SqlClient
             if (miFillSchema == null) throw new MissingMethodException("DataAdapter.FillSchema");
             // SchemaType.Mapped applies the adapter's table and column mappings to the reader's
             // schema.
-            var retValue = (DataTable)(miFillSchema?.Invoke(da, new object[] { dataTable, SchemaType.Mapped, dr }));
-            return retValue;
+            return (DataTable)(miFillSchema?.Invoke(da, new object[] { dataTable, SchemaType.Mapped, dr }));
         }
     }
 }

@@ -25,8 +25,7 @@ namespace Tornenix.OData.Visitors.v4
 		// A filter that never refers to the range variable leaves ItVariable null, and the lambda
 		// then gets an unused parameter of type T.
 		ParameterExpression[] itVariable = new ParameterExpression[] { this.ItVariable ?? Expression.Parameter( typeof(T) ) };
-		var result = Expression.Lambda<Func<T, bool>>( body, itVariable );
-		return result;
+		return Expression.Lambda<Func<T, bool>>( body, itVariable );
 	}
 
     #region Visit Node
