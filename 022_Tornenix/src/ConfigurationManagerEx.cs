@@ -20,7 +20,7 @@ namespace Tornenix
         {
 
             // Only existence is checked here; a malformed file fails when it is opened below.
-            if (!File.Exists((string)configPath))
+            if (!File.Exists(configPath))
             {
                 throw new FileNotFoundException("Web.Config file not found: " + configPath, configPath);
             }

@@ -182,7 +182,7 @@ namespace Tornenix.Drawing
         public string MimeType {
             get {
                 if (Format.Equals(ImageFormats.Jpeg) && IsProgressive) return "image/pjpeg";
-                return (string)MimeAttribute.GetMime(Format, typeof(ImageFormats));
+                return MimeAttribute.GetMime(Format, typeof(ImageFormats));
             }
         }
 

@@ -332,7 +332,7 @@ namespace Tornenix.Exporters
                 columnLetter = Convert.ToChar(65u + remainder).ToString() + columnLetter;
                 // Subtracting the remainder before dividing keeps the division exact. The loop
                 // stops once the quotient reaches 0.
-                columnIndex = (uint)((columnIndex - remainder) / 26);
+                columnIndex = (columnIndex - remainder) / 26;
             } while (columnIndex > 0);
 
             return columnLetter;
@@ -416,7 +416,7 @@ namespace Tornenix.Exporters
             // captions must have at least FieldCount entries. A shorter non-empty array passed by
             // the caller throws IndexOutOfRange here.
             for (int i = 0; i < dr.FieldCount; i++)
-                row.AppendChild(createStringCell(colLetters[i] + 1.ToString(), captions[i], (uint)Styles.HeaderCell));
+                row.AppendChild(createStringCell(colLetters[i] + 1.ToString(), captions[i], Styles.HeaderCell));
 
             sheetData.AppendChild(row);
 
@@ -500,7 +500,7 @@ namespace Tornenix.Exporters
 
                     var row = new Row { RowIndex = 1 };
                     for (int i = 0; i < dr.FieldCount; i++)
-                        row.AppendChild(createStringCell(colLetters[i] + 1.ToString(), colNames[i], (uint)Styles.HeaderCell));
+                        row.AppendChild(createStringCell(colLetters[i] + 1.ToString(), colNames[i], Styles.HeaderCell));
 
                     sheetData.AppendChild(row);
 
@@ -680,65 +680,65 @@ namespace Tornenix.Exporters
                     case "datetime":
                     case "datetime2":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.DatetimeCell
+                                , Styles.DatetimeCell
                                 , o => ((DateTime)o).ToOADate().ToString(CultureInfo.InvariantCulture)
                                 , new Column { Min = (UInt32)(i + 1), Max = (UInt32)(i + 1), Width = 15.71, CustomWidth = true });
                         break;
                     case "date":
                     case "smalldatetime":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.DateCell
+                                , Styles.DateCell
                                 , o => ((DateTime)o).ToOADate().ToString(CultureInfo.InvariantCulture)
                                 , new Column { Min = (UInt32)(i + 1), Max = (UInt32)(i + 1), Width = 10.71, CustomWidth = true });
                         break;
                     case "System.SByte":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.IntegerNum
+                                , Styles.IntegerNum
                                 , o => ((SByte)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Int16":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.IntegerNum
+                                , Styles.IntegerNum
                                 , o => ((Int16)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Int32":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.IntegerNum
+                                , Styles.IntegerNum
                                 , o => ((Int32)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Byte":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.IntegerNum
+                                , Styles.IntegerNum
                                 , o => ((Byte)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.UInt16":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.IntegerNum
+                                , Styles.IntegerNum
                                 , o => ((UInt16)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.UInt32":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.IntegerNum
+                                , Styles.IntegerNum
                                 , o => ((UInt32)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Single":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.DecimalNum
+                                , Styles.DecimalNum
                                 , o => ((Single)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Double":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.DecimalNum
+                                , Styles.DecimalNum
                                 , o => ((Double)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Decimal":
                         colInfos[i] = new ColInfo(CellValues.Number
-                                , (UInt32)Styles.DecimalNum
+                                , Styles.DecimalNum
                                 , o => ((Decimal)o).ToString(CultureInfo.InvariantCulture));
                         break;
                     case "System.Boolean":
                         colInfos[i] = new ColInfo(CellValues.Boolean
-                                , (UInt32)Styles.Normal
+                                , Styles.Normal
                                 , o => ((Boolean)o) ? "1" : "0");
                         break;
                 }
@@ -871,7 +871,7 @@ namespace Tornenix.Exporters
 
         private static WorkbookPart getWorkbookPartFromCell(Cell cell)
         {
-            var fistWorksheet = ((WorksheetPart)cell.Ancestors<Worksheet>().First().WorksheetPart).OpenXmlPackage as SpreadsheetDocument;
+            var fistWorksheet = cell.Ancestors<Worksheet>().First().WorksheetPart.OpenXmlPackage as SpreadsheetDocument;
             return fistWorksheet.WorkbookPart;
         }
 

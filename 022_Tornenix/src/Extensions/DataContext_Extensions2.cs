@@ -190,7 +190,7 @@ namespace Tornenix.Extensions
                     // equal names; e.g. 5 source and 4 target members give 20 pairs, of which
                     // matching names are bound. Name matching is case-sensitive and types must be
                     // assignable or Bind throws.
-                    var items2 = sourceProperties.SelectMany(s => dstProperties, (s, t) => new { s = s, t = (PropertyInfo)t });
+                    var items2 = sourceProperties.SelectMany(s => dstProperties, (s, t) => new { s = s, t = t });
 
                     projection = Expression.Lambda<Func<TSource, TResult>>(
                             Expression.MemberInit(

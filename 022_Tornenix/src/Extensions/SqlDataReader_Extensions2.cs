@@ -71,7 +71,7 @@ namespace Tornenix.Extensions
                     // Enum.Parse is case-sensitive here, also accepts a numeric string such as "2"
                     // or comma-separated flag names, and throws ArgumentException for an unknown
                     // name or an empty string.
-                    return (T)(object)Enum.Parse(t, s.Trim());
+                    return (T)Enum.Parse(t, s.Trim());
                 }
                 else
                 {
@@ -79,7 +79,7 @@ namespace Tornenix.Extensions
                     // smallint, int or bigint all work. A number with no defined member still
                     // becomes an enum value, for example 7 for an enum that defines only 0 to 2. A
                     // decimal or other non-integral column throws ArgumentException.
-                    return (T)(object)Enum.ToObject(t, o);
+                    return (T)Enum.ToObject(t, o);
                 }
             }
 
@@ -120,11 +120,11 @@ namespace Tornenix.Extensions
                     if (isDBNull && isNull) return default;
                     // Trimmed for char padding, as in the synchronous path. An unknown name throws
                     // ArgumentException.
-                    return (T)(object)Enum.Parse(t, s.Trim());
+                    return (T)Enum.Parse(t, s.Trim());
                 }
                 else
                 {
-                    return (T)(object)Enum.ToObject(t, o);
+                    return (T)Enum.ToObject(t, o);
                 }
             }
 
