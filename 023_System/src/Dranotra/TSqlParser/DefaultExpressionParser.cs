@@ -65,7 +65,7 @@ namespace Dranotra.TSqlParser
         {
             //Strip away any surrounding parentheses
             while (expr is ParenthesisExpression)
-                expr = (ScalarExpression)((ParenthesisExpression)expr).Expression;
+                expr = ((ParenthesisExpression)expr).Expression;
 
             if (expr is UnaryExpression ue)
             {

@@ -472,7 +472,7 @@ public static class DataTable_Extensions
         if(item.Align != null)
         {
           writer.WritePropertyName("align");
-          writer.WriteNumberValue((int)item.Align.Value);
+          writer.WriteNumberValue(item.Align.Value);
         }
         if(item.Template != null)
         {
