@@ -871,8 +871,8 @@ namespace Tornenix.Exporters
 
         private static WorkbookPart getWorkbookPartFromCell(Cell cell)
         {
-            var fistWorksheet = cell.Ancestors<Worksheet>().First().WorksheetPart.OpenXmlPackage as SpreadsheetDocument;
-            return fistWorksheet.WorkbookPart;
+            var spreadsheetDocument = cell.Ancestors<Worksheet>().First().WorksheetPart.OpenXmlPackage as SpreadsheetDocument;
+            return spreadsheetDocument.WorkbookPart;
         }
 
         private static CellValue setFormattedCellValue(WorkbookPart workbookPart, Cell cell, Object fieldValue)
