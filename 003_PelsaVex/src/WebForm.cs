@@ -3,7 +3,7 @@ using Vallarex.Calbenix.Dranotra;
 namespace PelsaVex
 {
     /// <summary>
-    /// The base of the PelsaVex site's WebForms pages (written from its callers, the pages of 004-010): the session's user,
+    /// The base of the PelsaVex site's WebForms pages (those of 004-010): the session's user,
     /// which PelsaVex.HttpModule puts in the session, and its company database.
     /// </summary>
     public class WebForm : System.Web.UI.Page
