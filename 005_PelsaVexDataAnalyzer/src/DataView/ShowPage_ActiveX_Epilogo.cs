@@ -5,8 +5,8 @@ using System.Web;
 namespace PelsaVex.DataAnalyzer.DataView
 {
 	/// <summary>
-	/// The closing script of the data view page with Office Web Components' ActiveX controls (Internet Explorer; written from
-	/// Show.aspx, whose modes it calls): each query's rows come to an ADO recordset of the browser from Show.aspx (mode 1, ADO's
+	/// The closing script of the data view page with Office Web Components' ActiveX controls (Internet Explorer; it calls
+	/// Show.aspx's modes): each query's rows come to an ADO recordset of the browser from Show.aspx (mode 1, ADO's
 	/// XML), with the values of the filters its parameters name; a control drawing them gets that recordset and its layout (a
 	/// pivot table its source first, a chart its layout, as the server's rendering does), one drawing another control gets that
 	/// control. A filter's change reads its parameter's queries again, the reload button all of them; on leaving, the page's

@@ -4,7 +4,7 @@ using System.Web;
 namespace PelsaVex.DataAnalyzer.DataView
 {
 	/// <summary>
-	/// The closing script of the data view page without ActiveX controls (written from Show.aspx, whose modes it calls): each
+	/// The closing script of the data view page without ActiveX controls (it calls Show.aspx's modes): each
 	/// control's frame is filled by the script that Show.aspx gives back (mode 1 for all the queries, at the start and from the
 	/// reload button; mode 2 for those of a filter whose value changed), with the frames' sizes; a toggle link shows or hides
 	/// the elements it names; on leaving, the page's data view is dropped from the session (mode 99).
