@@ -6,7 +6,7 @@ using System.Web.UI;
 namespace Vallarex.Calbenix
 {
     /// <summary>
-    /// The URL of another page beside a page, with its query string (written from its caller, 007's report list): Navigate
+    /// The URL of another page beside a page, with its query string (for 007's report list): Navigate
     /// sends the browser there.
     /// </summary>
     public class UrlBuilder

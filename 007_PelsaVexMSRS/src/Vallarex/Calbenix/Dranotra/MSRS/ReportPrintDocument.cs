@@ -7,7 +7,7 @@ namespace Vallarex.Calbenix.Dranotra.MSRS {
     using Microsoft.ReportingServices.ReportExecution2005;
 
     /// <summary>
-    /// A report of the report server printed on the printer of PrinterSettings (written from its caller, 007's report list,
+    /// A report of the report server printed on the printer of PrinterSettings (for 007's report list,
     /// beside ReportExcelDocument): Init takes the report's page size and margins, Print has the server render its pages with
     /// the parameter values as images (IMAGE, PNG: one page a call, until it gives no more) and draws each on a sheet.
     /// </summary>
