@@ -37,11 +37,9 @@ namespace PelsaVex.Rilevazione
         [jrpcMethod(WithSender=true)]
         public bool CheckOperatore(object sender, string codice)
         {
-            bool result;
             // True only when an operator with this exact code exists.
             var sql = "Select 1 From Operatore Where Cd_Operatore = @codice";
-            result = ADB.ExecuteExists(sql, new SqlParameter("@codice", codice));
-            return result;
+            return ADB.ExecuteExists(sql, new SqlParameter("@codice", codice));
         }
 
         [jrpcMethod]
@@ -83,11 +81,9 @@ namespace PelsaVex.Rilevazione
         [jrpcMethod(WithSender = true)]
         public bool CheckRisorsa(object sender, string cd)
         {
-            bool result;
             // Only resources with Gruppo = 0 are accepted.
             var sql = "Select 1 From PRRisorsa Where Cd_PrRisorsa = @codice And Gruppo = 0";
-            result = ADB.ExecuteExists(sql, new SqlParameter("@codice", cd));
-            return result;
+            return ADB.ExecuteExists(sql, new SqlParameter("@codice", cd));
         }
 
         [jrpcMethod]

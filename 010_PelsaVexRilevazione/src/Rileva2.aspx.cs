@@ -30,10 +30,8 @@ namespace PelsaVex.Rilevazione
         [jrpcMethod]
         public bool CheckOperatore(object sender, string codice)
         {
-            bool result;
             var sql = "Select 1 From Operatore Where Cd_Operatore = @codice";
-            result = ADB.ExecuteExists(sql, new SqlParameter("@codice", codice));
-            return result;
+            return ADB.ExecuteExists(sql, new SqlParameter("@codice", codice));
         }
 
 
