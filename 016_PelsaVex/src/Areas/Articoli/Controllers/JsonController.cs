@@ -151,8 +151,7 @@ namespace PelsaVex.Areas.Articoli.Controllers
     protected static MetaDataMember GetPrimaryKey(Type modelType, DataContext context)
     {
       var metaTable = context.Mapping.GetTable(modelType);
-      var idCol = metaTable.RowType.DataMembers.SingleOrDefault(d => d.IsPrimaryKey);
-      return idCol;
+      return metaTable.RowType.DataMembers.SingleOrDefault(d => d.IsPrimaryKey);
     }
 
     #endregion
