@@ -49,7 +49,7 @@ namespace PelsaVex {
 			if (!HttpManager.RequestSupported(httpAppl)) {
 				return;
 			}
-			HttpSessionState session = (HttpSessionState)httpAppl.Context.Session;
+			HttpSessionState session = httpAppl.Context.Session;
 			bool isIIS = httpAppl.Request.ServerVariables["SERVER_SOFTWARE"].StartsWith("Microsoft-IIS", StringComparison.OrdinalIgnoreCase);
 			DranotraUser dranotraUser = (DranotraUser)session[DranotraSessName.User];
 			string dranotraLogonHeaderValue;
