@@ -112,10 +112,10 @@ namespace PelsaVex.B2C.Models
                 // it is drawn at 200x100 with x at -50.
                 case StretchMode.UniformToFill:
                     {
-                        float num = (float)target.Width / (float)source.Width;
-                        float num2 = (float)target.Height / (float)source.Height;
-                        float num3 = (num > num2) ? num : num2;
-                        size = new Size((int)(source.Width * num3), (int)(source.Height * num3));
+                        float widthRatio = (float)target.Width / (float)source.Width;
+                        float heightRatio = (float)target.Height / (float)source.Height;
+                        float scale = (widthRatio > heightRatio) ? widthRatio : heightRatio;
+                        size = new Size((int)(source.Width * scale), (int)(source.Height * scale));
                         break;
                     }
                 // Default and Uniform take the smaller ratio, so the picture fits inside. The same
@@ -123,10 +123,10 @@ namespace PelsaVex.B2C.Models
                 // can come out a pixel short.
                 default:
                     {
-                        float num = (float)target.Width / (float)source.Width;
-                        float num2 = (float)target.Height / (float)source.Height;
-                        float num3 = (num < num2) ? num : num2;
-                        size = new Size((int)(source.Width * num3), (int)(source.Height * num3));
+                        float widthRatio = (float)target.Width / (float)source.Width;
+                        float heightRatio = (float)target.Height / (float)source.Height;
+                        float scale = (widthRatio < heightRatio) ? widthRatio : heightRatio;
+                        size = new Size((int)(source.Width * scale), (int)(source.Height * scale));
                         break;
                     }
             }
