@@ -152,12 +152,12 @@ namespace PelsaVex.BaseLayer {
             }
 
             string folderName = path.Substring(0, path.IndexOf('/'));
-            var f1 = Folders.FirstOrDefault(f => f.Name.Equals(folderName));
-            if(f1 == null) {
+            var firstFolder = Folders.FirstOrDefault(f => f.Name.Equals(folderName));
+            if(firstFolder == null) {
                 throw new DirectoryNotFoundException(folderName);
             }
 
-            return f1.GetFolder(path.Substring(path.IndexOf('/')));
+            return firstFolder.GetFolder(path.Substring(path.IndexOf('/')));
         }
 
         /// <summary>Verifica il percorso.</summary>
