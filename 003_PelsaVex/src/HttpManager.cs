@@ -103,7 +103,7 @@ namespace PelsaVex {
 			string virtualPath = "~/Temp/Cache/" + baseName;
 			string realPath = System.IO.Path.Combine(this._tempPath, baseName);
 			string codePath = System.IO.Path.Combine(this._tempPath, codeFile);
-			if (!GetPageContent(dranotraUser, pagePath, out string pce, out string cpe)) {
+			if (!GetPageContent(dranotraUser, pagePath, out string pageContent, out string codeContent)) {
 				context.Response.Clear();
 				context.Response.StatusCode = 404;
 				PageCommon.PageEnd();
@@ -111,21 +111,21 @@ namespace PelsaVex {
 			if (this._targetType == ".aspx") {
 				// sistemo (se necessario) il parametro CodeFile in .aspx
 				string pattern = @"(?<=<%@\s+Page\s[^>]*)(?<name>\b\w+\b)\s*=\s*(""(?<value>[^""]*)""|'(?<value>[^']*)'|(?<value>[^""'<> \s]+)\s*)+";
-				MatchCollection aspxAttrs = Regex.Matches(pce, pattern);
+				MatchCollection aspxAttrs = Regex.Matches(pageContent, pattern);
 				for (int i = aspxAttrs.Count - 1; i >= 0; i--) {
 					Match aspxAttr = aspxAttrs[i];
 					if (aspxAttr.Value.StartsWith("CodeFile=", StringComparison.CurrentCultureIgnoreCase) ||
 						aspxAttr.Value.StartsWith("CodeBehind=", StringComparison.CurrentCultureIgnoreCase)) {
-						pce = pce.Stuff(aspxAttr.Index, aspxAttr.Length, "CodeFile=\"" + codeFile + "\"");
+						pageContent = pageContent.Stuff(aspxAttr.Index, aspxAttr.Length, "CodeFile=\"" + codeFile + "\"");
 						break;
 					}
 				}
-				File.WriteAllBytes(realPath, System.Text.Encoding.UTF8.GetBytes(pce));
-				File.WriteAllBytes(codePath, System.Text.Encoding.UTF8.GetBytes(cpe));
+				File.WriteAllBytes(realPath, System.Text.Encoding.UTF8.GetBytes(pageContent));
+				File.WriteAllBytes(codePath, System.Text.Encoding.UTF8.GetBytes(codeContent));
 				httpHandler = (IHttpHandler)System.Web.Compilation.BuildManager.CreateInstanceFromVirtualPath(virtualPath, typeof(System.Web.UI.Page));
 			}
 			if (this._targetType == ".cshtml") {
-				File.WriteAllBytes(realPath, System.Text.Encoding.UTF8.GetBytes(pce));
+				File.WriteAllBytes(realPath, System.Text.Encoding.UTF8.GetBytes(pageContent));
 				httpHandler = System.Web.WebPages.WebPageHttpHandler.CreateFromVirtualPath(virtualPath);
 			}
 			return httpHandler;
@@ -249,8 +249,8 @@ namespace PelsaVex {
 						if (args == null) args = new object[] { };
 					}
 				} else {
-					System.Web.UI.Control sender2 = webPage.FindControl(this._webSender, true);
-					if (sender2 == null)
+					System.Web.UI.Control senderControl = webPage.FindControl(this._webSender, true);
+					if (senderControl == null)
 						throw new Exception("Controllo Server '" + this._webSender + "' inesistente!");
 					object[] newArgs;
 					using (StreamReader sr = new StreamReader(context.Request.InputStream)) {
@@ -258,7 +258,7 @@ namespace PelsaVex {
 						newArgs = new JavaScriptSerializer().DeserializeObject(jsonData) as object[];
 					}
 					args = new object[1 + newArgs.Length];
-					args[0] = sender2;
+					args[0] = senderControl;
 					newArgs.CopyTo(args, 1);
 				}
 				types = new Type[args.Length];
