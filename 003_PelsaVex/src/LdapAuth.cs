@@ -16,7 +16,7 @@ namespace PelsaVex
         /// </summary>
         public bool ValidateLdapIdentity(string domain, string userName, string userPswd)
         {
-            var aa = new List<string>();
+            var authenticationTypes = new List<string>();
             var authenticated = false;
 			
 			// Returns false before any bind when the user name or the domain is null or empty.
@@ -27,9 +27,9 @@ namespace PelsaVex
 
             var modules = AuthenticationManager.RegisteredModules;
             while (modules.MoveNext())
-                aa.Add(((IAuthenticationModule)modules.Current).AuthenticationType.ToLower());
+                authenticationTypes.Add(((IAuthenticationModule)modules.Current).AuthenticationType.ToLower());
 
-            if (!authenticated && aa.IndexOf("negotiate") >= 0)
+            if (!authenticated && authenticationTypes.IndexOf("negotiate") >= 0)
             // The preferred authenticating method because it includes kerberos and NTLM
             {
                 try
@@ -52,7 +52,7 @@ namespace PelsaVex
                 }
             }
 
-            if (!authenticated && aa.IndexOf("kerberos") >= 0)
+            if (!authenticated && authenticationTypes.IndexOf("kerberos") >= 0)
             {
                 try
                 {
@@ -66,7 +66,7 @@ namespace PelsaVex
                 catch (LdapException ) { }
             }
 
-            if (!authenticated && aa.IndexOf("ntlm") >= 0)
+            if (!authenticated && authenticationTypes.IndexOf("ntlm") >= 0)
             {
                 try
                 {
