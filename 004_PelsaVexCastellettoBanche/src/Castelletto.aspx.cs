@@ -29,7 +29,7 @@ namespace PelsaVex.CastellettoBanche {
 
 		internal static DataTable GetCastellettoData(Page pg, DateTime dtRif, string cdBanca = null) {
 			dtRif = dtRif.ToLocalTime();
-			DranotraDB adb = (DranotraDB) pg.ADB;
+			DranotraDB adb = pg.ADB;
 			DataTable dat = adb.ExecuteDatatable(SqlQueries.Castelletto,
 				new SqlParameter("@dtRif", dtRif.Date)
 			);
