@@ -88,31 +88,31 @@ namespace PelsaVex.DataAnalyzer.DataView
 			foreach (var owc in layoutsDeclared)
 			{
 				if (owc.classId != "clsid:0002E55A-0000-0000-C000-000000000046") continue;
-				XElement xg = null;
-				XElement xw = owc.layout.Element(xlns + "PivotTable");
+				XElement setting = null;
+				XElement pivotTable = owc.layout.Element(xlns + "PivotTable");
 				if (!OwcFlags.UseHtmlPivot(myOwcFlags))
 				{
-					xg = xw.Element(xlns + "NoAutoFit");
-					if (xg != null) xg.Remove();
-					xg = xw.Element(xlns + "Height");
-					if (xg != null) xg.Remove();
-					xg = xw.Element(xlns + "Width");
-					if (xg != null) xg.Remove();
-					xg = xw.Element(xlns + "MaxHeight");
-					if (xg != null) xg.Remove();
-					xg = xw.Element(xlns + "MaxWidth");
-					if (xg != null) xg.Remove();
+					setting = pivotTable.Element(xlns + "NoAutoFit");
+					if (setting != null) setting.Remove();
+					setting = pivotTable.Element(xlns + "Height");
+					if (setting != null) setting.Remove();
+					setting = pivotTable.Element(xlns + "Width");
+					if (setting != null) setting.Remove();
+					setting = pivotTable.Element(xlns + "MaxHeight");
+					if (setting != null) setting.Remove();
+					setting = pivotTable.Element(xlns + "MaxWidth");
+					if (setting != null) setting.Remove();
 				}
-				xg = xw.Element(xlns + "DisplayFieldList");
-				if (xg != null) xg.Remove();
-				xg = xw.Element(xlns + "FieldListTop");
-				if (xg != null) xg.Remove();
-				xg = xw.Element(xlns + "FieldListLeft");
-				if (xg != null) xg.Remove();
-				xg = xw.Element(xlns + "FieldListBottom");
-				if (xg != null) xg.Remove();
-				xg = xw.Element(xlns + "FieldListRight");
-				if (xg != null) xg.Remove();
+				setting = pivotTable.Element(xlns + "DisplayFieldList");
+				if (setting != null) setting.Remove();
+				setting = pivotTable.Element(xlns + "FieldListTop");
+				if (setting != null) setting.Remove();
+				setting = pivotTable.Element(xlns + "FieldListLeft");
+				if (setting != null) setting.Remove();
+				setting = pivotTable.Element(xlns + "FieldListBottom");
+				if (setting != null) setting.Remove();
+				setting = pivotTable.Element(xlns + "FieldListRight");
+				if (setting != null) setting.Remove();
 			}
 
 			Queries =
