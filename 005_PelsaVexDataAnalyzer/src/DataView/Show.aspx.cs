@@ -575,14 +575,14 @@ namespace PelsaVex.DataAnalyzer.DataView
               var adjRowHyperlink = string.Empty;
               for (var i = 0; i < pivot.ActiveData.RowAxis.SourceRowAxis.FieldSets.Count; i++)
               {
-                var pf = pivot.ActiveData.RowAxis.SourceRowAxis.FieldSets[i].Fields[0];
-                if (pf.IsHyperlink)
+                var pivotField = pivot.ActiveData.RowAxis.SourceRowAxis.FieldSets[i].Fields[0];
+                if (pivotField.IsHyperlink)
                 {
-                  hyperlinkCols.Add(pf);
+                  hyperlinkCols.Add(pivotField);
                   adjRowHyperlink += "OWC.adjustColumnSize(document, {0}, {1}, {2});\n"
-                    .Merge(i, pf.GroupedAutoFit.ToString().ToLower(), pf.GroupedWidth);
-                  pf.IsHyperlink = false;
-                  pf.NumberFormat = pf.NumberFormat + ";HYPERLINK";
+                    .Merge(i, pivotField.GroupedAutoFit.ToString().ToLower(), pivotField.GroupedWidth);
+                  pivotField.IsHyperlink = false;
+                  pivotField.NumberFormat = pivotField.NumberFormat + ";HYPERLINK";
                 }
               }
 
@@ -639,9 +639,9 @@ namespace PelsaVex.DataAnalyzer.DataView
               // i campi hyperlink non vanno riportai sui figli, altrimenti vengono passati come hyperlink anche alle tabelle
               if (owc.DependantsOWC.Count > 0 & hyperlinkCols.Count > 0)
               {
-                foreach (var pf in hyperlinkCols)
+                foreach (var pivotField in hyperlinkCols)
                 {
-                  pf.IsHyperlink = false;
+                  pivotField.IsHyperlink = false;
                 }
               }
             }
@@ -679,11 +679,11 @@ namespace PelsaVex.DataAnalyzer.DataView
             chart.XMLData = owc.Layout;
             chart.DataSource = (msdatasrc.DataSource) ds;
 
-            var ddi = dimInfo.Find(o => o.Name == objIdStr);
+            var objectSize = dimInfo.Find(o => o.Name == objIdStr);
 
-            if (ddi == null)
+            if (objectSize == null)
             {
-              ddi = new ObjectSize
+              objectSize = new ObjectSize
               {
                 Width = 600,
                 Height = 400
@@ -693,17 +693,17 @@ namespace PelsaVex.DataAnalyzer.DataView
             switch (AppConfig.Shared.TempMode)
             {
               case TempModeEnum.TempFolder:
-                chart.ExportPicture(tmpName, "png", ddi.Width, ddi.Height);
+                chart.ExportPicture(tmpName, "png", objectSize.Width, objectSize.Height);
                 break;
 
               case TempModeEnum.Session:
               case TempModeEnum.ReadOnlySession:
-                var chartImage = chart.GetPicture("png", ddi.Width, ddi.Height);
+                var chartImage = chart.GetPicture("png", objectSize.Width, objectSize.Height);
                 Session[owc.LayoutId] = chartImage;
                 break;
 
               case TempModeEnum.Cache:
-                var chartImage2 = chart.GetPicture("png", ddi.Width, ddi.Height);
+                var chartImage2 = chart.GetPicture("png", objectSize.Width, objectSize.Height);
                 Cache.Insert(owc.LayoutId, chartImage2, null, System.Web.Caching.Cache.NoAbsoluteExpiration,
                   TimeSpan.FromSeconds(30), System.Web.Caching.CacheItemPriority.High, null);
                 break;
