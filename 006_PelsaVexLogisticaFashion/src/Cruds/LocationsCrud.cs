@@ -32,14 +32,14 @@ namespace PelsaVex.LogisticaFashion.Cruds
             {
                 // Grouping by location and item gives one row per pair, so the join does not
                 // repeat a location.
-                SelectQuery gq = new SelectQuery("MGGiacEx(@year)");
-                gq.Select.Add(new[] { "Cd_MGUbicazione", "Cd_AR" });
-                gq.GroupBy.Add(new[] { "Cd_MGUbicazione", "Cd_AR" });
+                SelectQuery stockQuery = new SelectQuery("MGGiacEx(@year)");
+                stockQuery.Select.Add(new[] { "Cd_MGUbicazione", "Cd_AR" });
+                stockQuery.GroupBy.Add(new[] { "Cd_MGUbicazione", "Cd_AR" });
 
                 q.From.Joins.Add(
                     new JoinItem(
                         JoinType.InnerJoin,
-                        new TableItem(gq, "G"),
+                        new TableItem(stockQuery, "G"),
                         new WhereItem("G.Cd_MGUbicazione", Comparison.Equals, q.From.Table.TableNameOrAlias + ".Cd_MGUbicazione")));
 
                 q.Where.Add(new WhereItem("G.Cd_AR", Comparison.Equals, "@itemCode"));
