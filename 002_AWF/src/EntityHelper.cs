@@ -122,7 +122,7 @@ namespace AWF
         public IEnumerable<BrowserColumn> GetStandardColumns()
         {
             IEnumerable<BrowserColumn> returnValue;
-            using (DataContext context = CreateDataContext(((DranotraDB)Database).Connection, false))
+            using (DataContext context = CreateDataContext(Database.Connection, false))
             {    
                 returnValue = context
                     .GetTable<BrowserColumn>()
@@ -147,7 +147,7 @@ namespace AWF
                 column.ColOrder = i++;
             }
 
-            using (DataContext db = CreateDataContext(((DranotraDB)Database).Connection, true))
+            using (DataContext db = CreateDataContext(Database.Connection, true))
             {
                 using (db.Transaction = db.Connection.BeginTransaction())
                 {
@@ -347,7 +347,7 @@ namespace AWF
 
         public void SetEntity(BrowserEntity data)
         {
-            using (var db = CreateDataContext(((DranotraDB) Database).Connection))
+            using (var db = CreateDataContext(Database.Connection))
             {
                 var table = db.GetTable<BrowserEntity>();
                 // Inserts a new definition or attaches an existing one; refreshing with
@@ -376,7 +376,7 @@ namespace AWF
             if (string.IsNullOrEmpty(entityName))
                 return null;
 
-            using (var db = CreateDataContext(((DranotraDB) user.ADB).Connection, false))
+            using (var db = CreateDataContext(user.ADB.Connection, false))
             {
                 var table = db.GetTable<BrowserEntity>();
                 return table.Where(item => item.BrwName == entityName).FirstOrDefault();
