@@ -172,7 +172,7 @@ namespace PelsaVex.LogisticaFashion.Controllers
 
         public ActionResult SelectDo(String id, int? page)
         {
-            var resultset = ((ModelCrud<Do, string>)new DoCrud(ADB)).List(page: new Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.Page(page ?? 1));
+            var resultset = new DoCrud(ADB).List(page: new Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.Page(page ?? 1));
 
             return base.View(resultset);
         }

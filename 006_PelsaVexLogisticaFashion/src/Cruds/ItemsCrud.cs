@@ -36,7 +36,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
                 new WhereItem("Alias", Comparison.Equals, "@id"));
 
             SelectQuery q = base.CreateReadStatement(id);
-            ((WhereSet)q.Where).Operator = LogicOperator.Or;
+            q.Where.Operator = LogicOperator.Or;
             q.Where.Add(new WhereItem("Cd_AR", Comparison.Equals, aliasq.ToSubquery()));
 
             return q;
@@ -60,7 +60,7 @@ namespace PelsaVex.LogisticaFashion.Cruds
 				return this.CreateResultset(sq, p);
             }
 
-			((WhereSet)sq.Where).Operator = LogicOperator.Or;
+			sq.Where.Operator = LogicOperator.Or;
 			sq.Where.Add(new WhereItem("AR.Cd_AR", Comparison.Like, "@q"));
 			sq.Where.Add(new WhereItem("AR.Descrizione", Comparison.Like, "@q"));
 			// Wrapping with % turns LIKE into a substring match, so "abc" becomes "%abc%".
