@@ -13,13 +13,13 @@ namespace PelsaVex.MSRS
 
         public int Timeout { get { return 60000; } }
 
-        public IEnumerable<Cookie> Cookies { get { return (IEnumerable<Cookie>)null; } }
+        public IEnumerable<Cookie> Cookies { get { return null; } }
 
-        public IEnumerable<string> Headers { get { return (IEnumerable<string>)null; } }
+        public IEnumerable<string> Headers { get { return null; } }
 
-        public System.Security.Principal.WindowsIdentity ImpersonationUser { get { return (System.Security.Principal.WindowsIdentity)null; } }
+        public System.Security.Principal.WindowsIdentity ImpersonationUser { get { return null; } }
 
-        public ICredentials NetworkCredentials { get { return (ICredentials)null; } }
+        public ICredentials NetworkCredentials { get { return null; } }
 
         public Uri ReportServerUrl
         {
@@ -29,16 +29,16 @@ namespace PelsaVex.MSRS
                 if (user != null)
                     return new Uri("http://" + user.ADB.ServerInfo.DnsFullName + "/" + user.ADB.ServerInfo.MSRSServerVDir);
                 else
-                    return (Uri)null;
+                    return null;
             }
         }
 
         public bool GetFormsCredentials(out Cookie authCookie, out string userName, out string password, out string authority)
         {
-            authCookie = (Cookie)null;
-            userName = (string)null;
-            password = (string)null;
-            authority = (string)null;
+            authCookie = null;
+            userName = null;
+            password = null;
+            authority = null;
             return false;
         }
 

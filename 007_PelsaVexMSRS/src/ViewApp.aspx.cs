@@ -45,7 +45,7 @@ namespace PelsaVex.MSRS
                     {
                         // redirige alla pagina ASPX di MSRS passando tutti i parametri.
                         var url = "http://" + base.ADB.ServerInfo.DnsFullName + "/" + base.ADB.ServerInfo.MSRSServerVDir;
-                            url += "/Pages/ReportViewer.aspx?/Dranotra+Evolution/" + ((DranotraDB)base.ADB).Name;
+                            url += "/Pages/ReportViewer.aspx?/Dranotra+Evolution/" + base.ADB.Name;
                             url += this.Request.Url.Query.Substring(1);
                         this.Response.Redirect(url);
                     }
