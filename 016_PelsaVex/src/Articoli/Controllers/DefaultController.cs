@@ -9,7 +9,7 @@ namespace PelsaVex.Articoli.Controllers
 
     protected DataContext DC
     {
-      get { return (_dc ?? (_dc = ((DranotraDB)ADB).CreateDataContext<DataContext>(false))); }
+      get { return (_dc ?? (_dc = ADB.CreateDataContext<DataContext>(false))); }
     }
 
     //

@@ -19,7 +19,7 @@ namespace PelsaVex.B2C.Controllers
         DataContext _dc;
         protected DataContext DC
         {
-            get { return _dc ?? (_dc = ((DranotraDB)ADB).CreateDataContext<DataContext>(false)); }
+            get { return _dc ?? (_dc = ADB.CreateDataContext<DataContext>(false)); }
         }
 
         Cart _cart;
