@@ -22,60 +22,60 @@ namespace Rileva2.Controllers
     {
         public ActionResult UltimaAttivitaOperatore(string id)
         {                                   
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.UltimaAttivitaOperatore,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.UltimaAttivitaOperatore,
                                     id.ToSqlParameter("@Cd_Operatore")));
         }
 
         public ActionResult ListaRisorseE1P0(string id)
         {
             // aggiunto parametro Cd_Terminale
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.ListaRisorseE1P0,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.ListaRisorseE1P0,
                                     id.ToSqlParameter("@Cd_Operatore"),
                                     User.CdOperatore.ToSqlParameter("Cd_Terminale")));
         }
 
         public ActionResult ListaFasiRisorsa(string id, string CdPrRisorsa = null)
         {
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.ListaFasiRisorsa,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.ListaFasiRisorsa,
                                     id.ToSqlParameter("@Cd_Operatore"),
                                     CdPrRisorsa.ToSqlParameter("@CD_PrRisorsa")));
         }
 
         public ActionResult ListaFasiAvanza(string id)
         {
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.ListaFasiAvanza,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.ListaFasiAvanza,
                                     id.ToSqlParameter("@Cd_Operatore")));                                    
         }
 
         public ActionResult ListaFasiAperte(string id)
         {
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.ListaFasiAperte,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.ListaFasiAperte,
                                     id.ToSqlParameter("@Cd_Operatore")));
         }
 
         public ActionResult ListaFasiRiapri(string id)
         {
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.ListaFasiRiapri,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.ListaFasiRiapri,
                                     id.ToSqlParameter("@Cd_Operatore")));
         }
 
         public ActionResult OperatoriFaseAperta(string id, int Id_PrBLAttivita)
         {
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.OperatoriFaseAperta,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.OperatoriFaseAperta,
                                     id.ToSqlParameter("@Cd_Operatore"),
-                                    ((object)Id_PrBLAttivita).ToSqlParameter("@Id_PrBLAttivita")));
+                                    Id_PrBLAttivita.ToSqlParameter("@Id_PrBLAttivita")));
         }
 
         public ActionResult UltimaAttivitaRisorsaFase(string cdPrRisorsa, int Id_PrBLAttivita)
         {
-            return JsonArray(((DranotraDB)ADB).ExecuteDatatable(SqlQueries.RecuperaUltimaAttivitaRisorsaFase,
+            return JsonArray(ADB.ExecuteDatatable(SqlQueries.RecuperaUltimaAttivitaRisorsaFase,
                                     cdPrRisorsa.ToSqlParameter("@Cd_PrRisorsa"),
-                                    ((object)Id_PrBLAttivita).ToSqlParameter("@Id_PrBLAttivita")));
+                                    Id_PrBLAttivita.ToSqlParameter("@Id_PrBLAttivita")));
         }
 
         public ActionResult InsertAttivitaInizio(TaskStart task)
         {            
-            ((DranotraDB)ADB).ExecuteNonQuery(SqlQueries.InsertAttivitaInizio, task.GetParameters().Union(
+            ADB.ExecuteNonQuery(SqlQueries.InsertAttivitaInizio, task.GetParameters().Union(
                     new SqlParameter[] { User.UserName.ToSqlParameter("@Terminale") }).ToArray());
 
             return JsonOK();
@@ -83,7 +83,7 @@ namespace Rileva2.Controllers
 
         public ActionResult InsertAttivitaFine(TaskEnd task)
         {
-            ((DranotraDB)ADB).ExecuteNonQuery(SqlQueries.InsertAttivitaFine, task.GetParameters().Union(
+            ADB.ExecuteNonQuery(SqlQueries.InsertAttivitaFine, task.GetParameters().Union(
                     new SqlParameter[] { User.UserName.ToSqlParameter("@Terminale") }).ToArray());
 
             return JsonOK();
@@ -94,7 +94,7 @@ namespace Rileva2.Controllers
             // The stored procedure result is read as a status code: positive is success, -1 and -2
             // name which step failed, below -2 carries its own error code, and zero falls to the
             // generic message.
-            int res = ((DranotraDB)ADB).ExecuteScalar<int>(SqlQueries.InsertAttivitaAvanza, task.GetParameters().Union(
+            int res = ADB.ExecuteScalar<int>(SqlQueries.InsertAttivitaAvanza, task.GetParameters().Union(
                     new SqlParameter[] { User.UserName.ToSqlParameter("@Terminale") }).ToArray());
 
             if (res > 0) return JsonOK();

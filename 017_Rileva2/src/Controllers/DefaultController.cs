@@ -22,7 +22,7 @@ namespace Rileva2.Controllers
         {
             get
             {
-                if (_dataContext == null) _dataContext = new ADB((DranotraDB)ADB);
+                if (_dataContext == null) _dataContext = new ADB(ADB);
                 return _dataContext;
             }
         }

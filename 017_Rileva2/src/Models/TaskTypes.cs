@@ -32,16 +32,16 @@ namespace Rileva2.Models
             // Value-type properties are boxed to reach the object overload of ToSqlParameter; a
             // null Durata is passed on as null.
             return new SqlParameter[] {
-                ((object)DataOra).ToSqlParameter("@DataOra"), 
-                ((object)Durata).ToSqlParameter("@Durata"),
-                ((object)IdPrBLAttivita).ToSqlParameter("@Id_PrBLAttivita"),
+                DataOra.ToSqlParameter("@DataOra"), 
+                Durata.ToSqlParameter("@Durata"),
+                IdPrBLAttivita.ToSqlParameter("@Id_PrBLAttivita"),
                 TipoRilevazione.ToSqlParameter("@TipoRilevazione"),
                 CdOperatore.ToSqlParameter("@Cd_Operatore"),
                 CdPrRisorsa.ToSqlParameter("@Cd_PrRisorsa"),
-                ((object)Quantita).ToSqlParameter("@Quantita"),
-                ((object)QuantitaScartata).ToSqlParameter("@Quantita_Scar"),
-                ((object)UltimoRilevamento).ToSqlParameter("@UltimoRL"),
-                ((object)IdPrRLAttivitaSibling).ToSqlParameter("@Id_PrRLAttivita_Sibling"),
+                Quantita.ToSqlParameter("@Quantita"),
+                QuantitaScartata.ToSqlParameter("@Quantita_Scar"),
+                UltimoRilevamento.ToSqlParameter("@UltimoRL"),
+                IdPrRLAttivitaSibling.ToSqlParameter("@Id_PrRLAttivita_Sibling"),
                 note.ToSqlParameter("@NotePrRLAttivita") };
         }
     }
@@ -61,8 +61,8 @@ namespace Rileva2.Models
         public IEnumerable<SqlParameter> GetParameters()
         {
             return new SqlParameter[] {
-                ((object)IdPrBLAttivita).ToSqlParameter("@Id_PrBLAttivita"),
-                ((object)DataOra).ToSqlParameter("@DataOra"), 
+                IdPrBLAttivita.ToSqlParameter("@Id_PrBLAttivita"),
+                DataOra.ToSqlParameter("@DataOra"), 
                 TipoRilevazione.ToSqlParameter("@TipoRilevazione"),
                 CdOperatore.ToSqlParameter("@Cd_Operatore"),
                 CdPrRisorsa.ToSqlParameter("@Cd_PrRisorsa"),
