@@ -354,7 +354,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 				// empty code. Otherwise the foreign key to Aliquota would need a row keyed by "".
 				// The getter reverses this and never returns null, so callers can compare with
 				// string.Empty.
-				this._Cd_Aliquota_A = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_Aliquota_A = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -374,7 +374,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_Aliquota_V = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_Aliquota_V = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -394,7 +394,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARClasse1 = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARClasse1 = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -414,7 +414,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARClasse2 = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARClasse2 = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -434,7 +434,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARClasse3 = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARClasse3 = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -454,7 +454,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARGruppo1 = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARGruppo1 = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -474,7 +474,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARGruppo2 = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARGruppo2 = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -494,7 +494,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARGruppo3 = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARGruppo3 = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -519,7 +519,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 				// A value made only of spaces passes the IsNullOrEmpty test first and then trims
 				// to an empty string. So "   " is stored as "" rather than null, while "" itself
 				// is stored as null.
-				this._Cd_ARMarca = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value.TrimEnd();
+				this._Cd_ARMarca = (string.IsNullOrEmpty(value)) ? null : value.TrimEnd();
 			}
 		}
 		
@@ -539,7 +539,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARNomenclatura = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARNomenclatura = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -559,7 +559,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARPrdClasse = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARPrdClasse = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -579,7 +579,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_ARStato = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_ARStato = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -599,7 +599,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CAVda_AE = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CAVda_AE = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -619,7 +619,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CAVda_AI = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CAVda_AI = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -639,7 +639,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CAVda_VE = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CAVda_VE = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -659,7 +659,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CAVda_VI = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CAVda_VI = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -679,7 +679,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CGConto_AE = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CGConto_AE = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -699,7 +699,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CGConto_AI = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CGConto_AI = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -719,7 +719,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CGConto_VE = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CGConto_VE = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -739,7 +739,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_CGConto_VI = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_CGConto_VI = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -759,7 +759,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_IntraServizio = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_IntraServizio = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -779,7 +779,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._Cd_VBReparto = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value;
+				this._Cd_VBReparto = (string.IsNullOrEmpty(value)) ? null : value;
 			}
 		}
 		
@@ -1236,7 +1236,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			{
 				// Null or empty input is stored as NULL. Any other text loses its trailing spaces
 				// before it is stored, e.g. "nota  " becomes "nota".
-				this._Note_AR = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value.TrimEnd();
+				this._Note_AR = (string.IsNullOrEmpty(value)) ? null : value.TrimEnd();
 			}
 		}
 		
@@ -1259,7 +1259,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			{
 				// Null or empty input is stored as NULL. Other text is stored without trailing
 				// spaces.
-				this._NoteOfferta = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value.TrimEnd();
+				this._NoteOfferta = (string.IsNullOrEmpty(value)) ? null : value.TrimEnd();
 			}
 		}
 		
@@ -1484,7 +1484,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			set
 			{
 				// Null or empty input is stored as NULL, and other text is stored trimmed.
-				this._VBDescrizione = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value.TrimEnd();
+				this._VBDescrizione = (string.IsNullOrEmpty(value)) ? null : value.TrimEnd();
 			}
 		}
 		
@@ -1589,7 +1589,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._WebNote_AR = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value.TrimEnd();
+				this._WebNote_AR = (string.IsNullOrEmpty(value)) ? null : value.TrimEnd();
 			}
 		}
 		
@@ -1651,7 +1651,7 @@ namespace Vallarex.Calbenix.Dranotra.QDM
 			}
 			set
 			{
-				this._langWebNote_AR = (string.IsNullOrEmpty(value)) ? ((string)(null)) : value.TrimEnd();
+				this._langWebNote_AR = (string.IsNullOrEmpty(value)) ? null : value.TrimEnd();
 			}
 		}
 		
