@@ -73,9 +73,9 @@ namespace PelsaVex {
 					throw new Exception("E' necessario specificare un alias applicativo !!");
 				}
 				bool isSqlBinded = HttpModule.isSqlBinded(httpAppl, out sqlServerName);
-				string dbAlias1 = httpAppl.Request.PathInfo;
-				if (dbAlias1 != "") {
-					dbAlias1 = "ADB_" + dbAlias1.Substring(1);
+				string dbAlias = httpAppl.Request.PathInfo;
+				if (dbAlias != "") {
+					dbAlias = "ADB_" + dbAlias.Substring(1);
 				}
 				if (sqlConnStrBldr == null) {
 					sqlConnStrBldr = new SqlConnectionStringBuilder(Utils.AppConfigGetValue(httpAppl.Request.MapPath("~/Sys.Config"), appAlias, ""));
@@ -87,8 +87,8 @@ namespace PelsaVex {
 					if (sqlConnStrBldr.ConnectionString == "") {
 						throw new Exception("E' necessario specificare una Connection String per l'alias \"{0}\" in Sys.Config !!".Merge(appAlias));
 					}
-					if (dbAlias1 != "") {
-						sqlConnStrBldr.InitialCatalog = dbAlias1;
+					if (dbAlias != "") {
+						sqlConnStrBldr.InitialCatalog = dbAlias;
 					}
 					if (sqlConnStrBldr.InitialCatalog == "") {
 						throw new Exception("E' necessario specificare un InitialCatalog per l'alias \"{0}\" !!".Merge(appAlias));
@@ -120,8 +120,8 @@ namespace PelsaVex {
 							dranotraUser.Authenticate(false, false, "", "");
 						}
 					} else {
-						if (dbAlias1 != "") {
-							sqlConnStrBldr.InitialCatalog = dbAlias1;
+						if (dbAlias != "") {
+							sqlConnStrBldr.InitialCatalog = dbAlias;
 						}
 						if (sqlConnStrBldr.InitialCatalog == "") {
 							throw new Exception("E' necessario specificare un InitialCatalog per l'alias \"{0}\" !!".Merge(appAlias));
@@ -133,7 +133,7 @@ namespace PelsaVex {
 					throw new Exception("E' necessario definire l'oggetto DranotraUser !!");
 				}
 				session[DranotraSessName.User] = dranotraUser;
-				if (dbAlias1 != "") {
+				if (dbAlias != "") {
 					string url = httpAppl.Request.AppRelativeCurrentExecutionFilePath + (httpAppl.Request.QueryString.ToString() != "" ? "?" : "") + httpAppl.Request.QueryString.ToString();
 					httpAppl.Response.Redirect(url);
 				}
@@ -152,9 +152,9 @@ namespace PelsaVex {
 						throw new Exception("E' necessario specificare un alias applicativo !!");
 					}
 					bool isSqlBinded = HttpModule.isSqlBinded(httpAppl, out sqlServerName);
-					string dbAlias1 = httpAppl.Request.PathInfo;
-					if (dbAlias1 != "") {
-						dbAlias1 = "ADB_" + dbAlias1.Substring(1);
+					string dbAlias = httpAppl.Request.PathInfo;
+					if (dbAlias != "") {
+						dbAlias = "ADB_" + dbAlias.Substring(1);
 					}
 					if (sqlConnStrBldr == null) {
 						sqlConnStrBldr = new SqlConnectionStringBuilder(Utils.AppConfigGetValue(httpAppl.Request.MapPath("~/Sys.Config"), appAlias, ""));
@@ -166,8 +166,8 @@ namespace PelsaVex {
 						if (sqlConnStrBldr.ConnectionString == "") {
 							throw new Exception("E' necessario specificare una Connection String per l'alias \"{0}\" in Sys.Config !!".Merge(appAlias));
 						}
-						if (dbAlias1 != "") {
-							sqlConnStrBldr.InitialCatalog = dbAlias1;
+						if (dbAlias != "") {
+							sqlConnStrBldr.InitialCatalog = dbAlias;
 						}
 						if (sqlConnStrBldr.InitialCatalog == "") {
 							throw new Exception("E' necessario specificare un InitialCatalog per l'alias \"{0}\" !!".Merge(appAlias));
@@ -178,8 +178,8 @@ namespace PelsaVex {
 					} else {
 						sqlConnStrBldr.DataSource = sqlServerName;
 						sqlConnStrBldr.IntegratedSecurity = true;
-						if (dbAlias1 != "") {
-							sqlConnStrBldr.InitialCatalog = dbAlias1;
+						if (dbAlias != "") {
+							sqlConnStrBldr.InitialCatalog = dbAlias;
 						}
 						if (sqlConnStrBldr.InitialCatalog == "") {
 							throw new Exception("E' necessario specificare un InitialCatalog per l'alias \"{0}\" !!".Merge(appAlias));
