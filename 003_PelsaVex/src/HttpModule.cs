@@ -63,9 +63,9 @@ namespace PelsaVex {
 					int startupSequence = session.GetItem<int>(DranotraSessName.StartupSequence, 0);
 					if (startupSequence == 0) {
 						httpAppl.Context.Session[DranotraSessName.StartupSequence] = 2;
-						int sw = 0;
-						int sh = 0;
-						httpAppl.Context.Session[DranotraSessName.ScreenRes] = new Size(sw, sh);
+						int screenWidth = 0;
+						int screenHeight = 0;
+						httpAppl.Context.Session[DranotraSessName.ScreenRes] = new Size(screenWidth, screenHeight);
 					}
 				}
 				string appAlias = httpAppl.Request.ApplicationPath.Substring(1);
