@@ -34,10 +34,10 @@ namespace HtmlScript.VSIX
         public static readonly Regex rexLineComments;
         public static readonly Regex rexBlockComments;
 
-        private IClassificationType classificationType0;
-        private IClassificationType classificationType1;
-        private IClassificationType classificationType2;
-        private IClassificationType classificationType3;
+        private IClassificationType prefixClassification;
+        private IClassificationType nativeClassification;
+        private IClassificationType customClassification;
+        private IClassificationType structClassification;
 
         const string PrefixElement = "PrefixElement";
         const string NativeElement = "NativeElement";
@@ -179,10 +179,10 @@ namespace HtmlScript.VSIX
                 return;
             }
 
-            this.classificationType0 = classificationRegistry.GetClassificationType(PrefixElement);
-            this.classificationType1 = classificationRegistry.GetClassificationType(NativeElement);
-            this.classificationType2 = classificationRegistry.GetClassificationType(CustomElement);
-            this.classificationType3 = classificationRegistry.GetClassificationType(StructElement);
+            this.prefixClassification = classificationRegistry.GetClassificationType(PrefixElement);
+            this.nativeClassification = classificationRegistry.GetClassificationType(NativeElement);
+            this.customClassification = classificationRegistry.GetClassificationType(CustomElement);
+            this.structClassification = classificationRegistry.GetClassificationType(StructElement);
 
             this.buffer = workBuffer;
             this.analyzer = new BackgroundAnalyzerForVS<object, IList<SnapshotSpan>>(this.buffer, this, true);
@@ -196,12 +196,12 @@ namespace HtmlScript.VSIX
         {
             if (this.buffer?.CurrentSnapshot is ITextSnapshot  sourceSnapshot && spans.Count != 0)
             {
-                ITextSnapshot snapshotSpan = this.buffer.CurrentSnapshot;
+                ITextSnapshot snapshot = this.buffer.CurrentSnapshot;
                 SnapshotSpan span = spans[0];
-                SnapshotSpan snapshotSpan2 = new SnapshotSpan(span.Start, spans[spans.Count - 1].End);
-                SnapshotSpan snapshotSpan3 = snapshotSpan2.TranslateTo(snapshotSpan, SpanTrackingMode.EdgeExclusive);
-                int num = snapshotSpan3.Start.GetContainingLine().LineNumber;
-                int num2 = snapshotSpan3.End.GetContainingLine().LineNumber;
+                SnapshotSpan requestedSpan = new SnapshotSpan(span.Start, spans[spans.Count - 1].End);
+                SnapshotSpan translatedSpan = requestedSpan.TranslateTo(snapshot, SpanTrackingMode.EdgeExclusive);
+                int firstLine = translatedSpan.Start.GetContainingLine().LineNumber;
+                int lastLine = translatedSpan.End.GetContainingLine().LineNumber;
                 using (List<Region>.Enumerator enumerator = this.regions.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
@@ -209,13 +209,13 @@ namespace HtmlScript.VSIX
                         Region current = enumerator.Current;
                         // A region is yielded when its line range overlaps the requested lines,
                         // from the first requested span through the last.
-                        if (current.StartLine <= num2 && current.EndLine >= num)
+                        if (current.StartLine <= lastLine && current.EndLine >= firstLine)
                         {
-                            ITextSnapshotLine lineFromLineNumber = snapshotSpan.GetLineFromLineNumber(current.StartLine);
-                            ITextSnapshotLine lineFromLineNumber2 = snapshotSpan.GetLineFromLineNumber(current.EndLine);
-                            SnapshotSpan span2 = new SnapshotSpan(lineFromLineNumber.Start + current.StartOffset, lineFromLineNumber2.End);
+                            ITextSnapshotLine regionStartLine = snapshot.GetLineFromLineNumber(current.StartLine);
+                            ITextSnapshotLine regionEndLine = snapshot.GetLineFromLineNumber(current.EndLine);
+                            SnapshotSpan regionSpan = new SnapshotSpan(regionStartLine.Start + current.StartOffset, regionEndLine.End);
                             
-                            SnapshotSpan fullLinesSpan = new SnapshotSpan(lineFromLineNumber.Start, lineFromLineNumber2.End);
+                            SnapshotSpan fullLinesSpan = new SnapshotSpan(regionStartLine.Start, regionEndLine.End);
                             var regionText = fullLinesSpan.GetText();
                             string[] sep =  { Environment.NewLine };
                             string[] lines = regionText.Split(sep, StringSplitOptions.None);
@@ -246,7 +246,7 @@ namespace HtmlScript.VSIX
                             var collapsedHintText = lines[0] + ((lines.Length > 1)? " ... ":"");
                             // The region is not collapsed by default and is marked as an
                             // implementation region.
-                            yield return new TagSpan<IOutliningRegionTag>(span2, new OutliningRegionTag(false, true, collapsedHintText, collapsedText));
+                            yield return new TagSpan<IOutliningRegionTag>(regionSpan, new OutliningRegionTag(false, true, collapsedHintText, collapsedText));
                         }
                     }
                     yield break;
@@ -263,9 +263,9 @@ namespace HtmlScript.VSIX
             {
                 // The three rules run independently and can each add spans, so one piece of text
                 // may receive more than one classification.
-                Classify(result, span, rexHTML, this.classificationType0, this.classificationType1);
-                Classify(result, span, rexCOMP, this.classificationType0, this.classificationType2);
-                Classify(result, span, rexFLOW, this.classificationType0, this.classificationType3);
+                Classify(result, span, rexHTML, this.prefixClassification, this.nativeClassification);
+                Classify(result, span, rexCOMP, this.prefixClassification, this.customClassification);
+                Classify(result, span, rexFLOW, this.prefixClassification, this.structClassification);
             }
             return result;
         }
@@ -276,16 +276,16 @@ namespace HtmlScript.VSIX
             // to map them back into the snapshot.
             foreach (Match match in matchRule.Matches(span.GetText()))
             {
-                Group group = match.Groups["pfx"];
-                if (group.Success)
+                Group prefixGroup = match.Groups["pfx"];
+                if (prefixGroup.Success)
                     result.Add(new ClassificationSpan(new SnapshotSpan(span.Snapshot, 
-                                                                       new Span(span.Start.Position + group.Index, group.Length)), classificationTypePref)
+                                                                       new Span(span.Start.Position + prefixGroup.Index, prefixGroup.Length)), classificationTypePref)
                                                                        );
                 
-                Group group2 = match.Groups["tag"];
-                if (group2.Success)
+                Group tagGroup = match.Groups["tag"];
+                if (tagGroup.Success)
                     result.Add(new ClassificationSpan(new SnapshotSpan(span.Snapshot, 
-                                                                       new Span(span.Start.Position + group2.Index, group2.Length)), classificationTypeSuff)
+                                                                       new Span(span.Start.Position + tagGroup.Index, tagGroup.Length)), classificationTypeSuff)
                                                                        );
             }
         }
