@@ -80,8 +80,8 @@ namespace Tornenix.ERP
                                      select new { cf, dotes };
 
                 var filteredOperatori = operatoriDOTes
-                                         .Where(h__TransparentIdentifier0 => (h__TransparentIdentifier0.cf.Cd_CF.StartsWith("C") || h__TransparentIdentifier0.cf.Cd_CF.StartsWith("P")) && h__TransparentIdentifier0.cf.Cd_Agente_1 != null && h__TransparentIdentifier0.dotes.DataDoc > localDate)
-                                         .GroupBy(h__TransparentIdentifier0 => h__TransparentIdentifier0.cf.Cd_CF, h__TransparentIdentifier0 => h__TransparentIdentifier0.dotes)
+                                         .Where(row => (row.cf.Cd_CF.StartsWith("C") || row.cf.Cd_CF.StartsWith("P")) && row.cf.Cd_Agente_1 != null && row.dotes.DataDoc > localDate)
+                                         .GroupBy(row => row.cf.Cd_CF, row => row.dotes)
                                          .Select(DocCont => new
                                          {
                                              id = DocCont.Key,
@@ -109,8 +109,8 @@ namespace Tornenix.ERP
                                      select new { cf, dotes };
 
                 var filteredOperatori = operatoriDOTes
-                                         .Where(h__TransparentIdentifier0 => (h__TransparentIdentifier0.cf.Cd_CF.StartsWith("C") || h__TransparentIdentifier0.cf.Cd_CF.StartsWith("P")) && h__TransparentIdentifier0.cf.Cd_Agente_1 == Cd_Agente && h__TransparentIdentifier0.dotes.DataDoc > localDate)
-                                         .GroupBy(h__TransparentIdentifier0 => h__TransparentIdentifier0.cf.Cd_CF, h__TransparentIdentifier0 => h__TransparentIdentifier0.dotes)
+                                         .Where(row => (row.cf.Cd_CF.StartsWith("C") || row.cf.Cd_CF.StartsWith("P")) && row.cf.Cd_Agente_1 == Cd_Agente && row.dotes.DataDoc > localDate)
+                                         .GroupBy(row => row.cf.Cd_CF, row => row.dotes)
                                          .Select(DocCont => new
                                          {
                                              id = DocCont.Key,

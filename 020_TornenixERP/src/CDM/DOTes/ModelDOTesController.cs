@@ -136,7 +136,7 @@ namespace Tornenix.ERP.CDM.DOTes
             {
                 tbldo,
                 cn,
-            }).Where(h__TransparentIdentifier0 => h__TransparentIdentifier0.tbldo.Cd_DO == cdDo).Select(h__TransparentIdentifier0 => h__TransparentIdentifier0.cn.FatturaElettronica).FirstOrDefault();
+            }).Where(row => row.tbldo.Cd_DO == cdDo).Select(row => row.cn.FatturaElettronica).FirstOrDefault();
             return Ok(result);
         }
 
