@@ -1,6 +1,5 @@
 using Tornenix.CDM;
 using Tornenix.Serialization;
-using x = global::System.Dynamic;
 
 namespace Tornenix.ERP.CDM.ARMisura
 {

@@ -7,7 +7,6 @@ using Tornenix.Remoting;
 using Tornenix.CDM;
 using Tornenix.DBM;
 using Tornenix.Extensions;
-using ItemContract = System.Object;
 using Model = Tornenix.ERP.CDM.ARMisura.Model;
 using LoadCtx = Tornenix.ERP.CDM.ARMisura.LoadCtx;
 using SaveCtx = Tornenix.ERP.CDM.ARMisura.SaveCtx;

@@ -7,7 +7,7 @@ using Tornenix.Serialization;
 using Tornenix.Remoting;
 using Tornenix.Extensions;
 using Tornenix.ERP.DBM;
-using x = global::System.Dynamic;
+using System.Dynamic;
 
 namespace Tornenix.ERP.CDM.ARPrdClasse
 {
@@ -156,7 +156,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     #endregion
     public dynamic LoadValidationEntities()
     {
-      dynamic toRet = new x::ExpandoObject();
+      dynamic toRet = new ExpandoObject();
       var stuff = ARPrdClasse;
       toRet.ARPrdClasse = global::Tornenix.ERP.CDM.ARPrdClasse.ARPrdClasseBase.LoadValidationEntities(ARPrdClasse);
       return toRet;
@@ -302,7 +302,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     #region LoadValidationEntities
     public static dynamic LoadValidationEntities(List<ARPrdClasse> entities)
     {
-      dynamic toRet = new x::ExpandoObject();
+      dynamic toRet = new ExpandoObject();
       return toRet;
     }
     #endregion

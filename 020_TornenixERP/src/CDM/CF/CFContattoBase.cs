@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Runtime.Serialization;
 using System.Web.Http;
 using System.Xml.Linq;
-using EnumDbm = Tornenix.ERP.DBM;
 using Newtonsoft.Json;
 using DBM = Tornenix.ERP.DBM;
 #endregion

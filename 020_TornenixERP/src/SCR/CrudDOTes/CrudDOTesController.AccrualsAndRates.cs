@@ -6,7 +6,6 @@ using System.Web;
 using Tornenix.ERP.DBM;
 using DC = Tornenix.ERP.DBM.DC;
 using Tornenix.ERP.SCR.CrudCF;
-using Arrow = Tornenix.Web.WebApi.ApiControllerBase;
 using System.Web.Http;
 using Tornenix.Remoting;
 
