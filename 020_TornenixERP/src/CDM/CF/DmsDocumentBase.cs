@@ -56,7 +56,7 @@ namespace Tornenix.ERP.CDM.CF
             get { return _ARK_State; }
             // Change events fire only when the value really differs, so assigning the same value
             // leaves the record unmodified.
-            set { if(_ARK_State != value) { SendPropertyChanging("ARK_State", (Object)_ARK_State, (object)value); _ARK_State = value; SendPropertyChanged("ARK_State"); } }
+            set { if(_ARK_State != value) { SendPropertyChanging("ARK_State", _ARK_State, value); _ARK_State = value; SendPropertyChanged("ARK_State"); } }
         }
 
         public string Cd_CF {
@@ -65,22 +65,22 @@ namespace Tornenix.ERP.CDM.CF
             get { return AdjustValue(_Cd_CF, false, 7); }
             // The value is adjusted before comparing, so a value that only differs before
             // adjustment counts as unchanged and raises no event.
-            set { value = AdjustValue(value, false, 7); if(_Cd_CF != value) { SendPropertyChanging("Cd_CF", (Object)_Cd_CF, (object)value); _Cd_CF = value; SendPropertyChanged("Cd_CF"); } }
+            set { value = AdjustValue(value, false, 7); if(_Cd_CF != value) { SendPropertyChanging("Cd_CF", _Cd_CF, value); _Cd_CF = value; SendPropertyChanged("Cd_CF"); } }
         }
 
         public string Cd_DmsType {
             get { return AdjustValue(_Cd_DmsType, false, 2); }
-            set { value = AdjustValue(value, false, 2); if(_Cd_DmsType != value) { SendPropertyChanging("Cd_DmsType", (Object)_Cd_DmsType, (object)value); _Cd_DmsType = value; SendPropertyChanged("Cd_DmsType"); } }
+            set { value = AdjustValue(value, false, 2); if(_Cd_DmsType != value) { SendPropertyChanging("Cd_DmsType", _Cd_DmsType, value); _Cd_DmsType = value; SendPropertyChanged("Cd_DmsType"); } }
         }
 
         public bool Ciphered {
             get { return _Ciphered; }
-            set { if(_Ciphered != value) { SendPropertyChanging("Ciphered", (Object)_Ciphered, (object)value); _Ciphered = value; SendPropertyChanged("Ciphered"); } }
+            set { if(_Ciphered != value) { SendPropertyChanging("Ciphered", _Ciphered, value); _Ciphered = value; SendPropertyChanged("Ciphered"); } }
         }
 
         public string ComputerName {
             get { return AdjustValue(_ComputerName, false); }
-            set { value = AdjustValue(value, false); if(_ComputerName != value) { SendPropertyChanging("ComputerName", (Object)_ComputerName, (object)value); _ComputerName = value; SendPropertyChanged("ComputerName"); } }
+            set { value = AdjustValue(value, false); if(_ComputerName != value) { SendPropertyChanging("ComputerName", _ComputerName, value); _ComputerName = value; SendPropertyChanged("ComputerName"); } }
         }
 
         /// <summary>
@@ -88,118 +88,118 @@ namespace Tornenix.ERP.CDM.CF
         /// </summary>
         public Binary Content {
             get { return AdjustValue(_Content, false); }
-            set { value = AdjustValue(value, false); if(_Content != value) { SendPropertyChanging("Content", (Object)_Content, (object)value); _Content = value; SendPropertyChanged("Content"); } }
+            set { value = AdjustValue(value, false); if(_Content != value) { SendPropertyChanging("Content", _Content, value); _Content = value; SendPropertyChanged("Content"); } }
         }
 
         public string Descrizione {
             get { return AdjustValue(_Descrizione, false); }
-            set { value = AdjustValue(value, false); if(_Descrizione != value) { SendPropertyChanging("Descrizione", (Object)_Descrizione, (object)value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
+            set { value = AdjustValue(value, false); if(_Descrizione != value) { SendPropertyChanging("Descrizione", _Descrizione, value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
         }
 
         public string DmsClass3 {
             get { return AdjustValue(_DmsClass3, false); }
-            set { value = AdjustValue(value, false); if(_DmsClass3 != value) { SendPropertyChanging("DmsClass3", (Object)_DmsClass3, (object)value); _DmsClass3 = value; SendPropertyChanged("DmsClass3"); } }
+            set { value = AdjustValue(value, false); if(_DmsClass3 != value) { SendPropertyChanging("DmsClass3", _DmsClass3, value); _DmsClass3 = value; SendPropertyChanged("DmsClass3"); } }
         }
 
         public string DocType {
             get { return AdjustValue(_DocType, true); }
-            set { value = AdjustValue(value, true); if(_DocType != value) { SendPropertyChanging("DocType", (Object)_DocType, (object)value); _DocType = value; SendPropertyChanged("DocType"); } }
+            set { value = AdjustValue(value, true); if(_DocType != value) { SendPropertyChanging("DocType", _DocType, value); _DocType = value; SendPropertyChanged("DocType"); } }
         }
 
         public DateTime DocumentDate {
             get { return _DocumentDate; }
-            set { if(_DocumentDate != value) { SendPropertyChanging("DocumentDate", (Object)_DocumentDate, (object)value); _DocumentDate = value; SendPropertyChanged("DocumentDate"); } }
+            set { if(_DocumentDate != value) { SendPropertyChanging("DocumentDate", _DocumentDate, value); _DocumentDate = value; SendPropertyChanged("DocumentDate"); } }
         }
 
         public string EntityDescription {
             get { return AdjustValue(_EntityDescription, true); }
-            set { value = AdjustValue(value, true); if(_EntityDescription != value) { SendPropertyChanging("EntityDescription", (Object)_EntityDescription, (object)value); _EntityDescription = value; SendPropertyChanged("EntityDescription"); } }
+            set { value = AdjustValue(value, true); if(_EntityDescription != value) { SendPropertyChanging("EntityDescription", _EntityDescription, value); _EntityDescription = value; SendPropertyChanged("EntityDescription"); } }
         }
 
         public object EntityId {
             get { return _EntityId; }
             // For object values != compares references, so a boxed number equal in value but held
             // in a new box still counts as a change.
-            set { if(_EntityId != value) { SendPropertyChanging("EntityId", (Object)_EntityId, (object)value); _EntityId = value; SendPropertyChanged("EntityId"); } }
+            set { if(_EntityId != value) { SendPropertyChanging("EntityId", _EntityId, value); _EntityId = value; SendPropertyChanged("EntityId"); } }
         }
 
         public string EntityTable {
             get { return AdjustValue(_EntityTable, false); }
-            set { value = AdjustValue(value, false); if(_EntityTable != value) { SendPropertyChanging("EntityTable", (Object)_EntityTable, (object)value); _EntityTable = value; SendPropertyChanged("EntityTable"); } }
+            set { value = AdjustValue(value, false); if(_EntityTable != value) { SendPropertyChanging("EntityTable", _EntityTable, value); _EntityTable = value; SendPropertyChanged("EntityTable"); } }
         }
 
         public string FileName {
             get { return AdjustValue(_FileName, false); }
-            set { value = AdjustValue(value, false); if(_FileName != value) { SendPropertyChanging("FileName", (Object)_FileName, (object)value); _FileName = value; SendPropertyChanged("FileName"); } }
+            set { value = AdjustValue(value, false); if(_FileName != value) { SendPropertyChanging("FileName", _FileName, value); _FileName = value; SendPropertyChanged("FileName"); } }
         }
 
         public long FileSize {
             get { return _FileSize; }
-            set { if(_FileSize != value) { SendPropertyChanging("FileSize", (Object)_FileSize, (object)value); _FileSize = value; SendPropertyChanged("FileSize"); } }
+            set { if(_FileSize != value) { SendPropertyChanging("FileSize", _FileSize, value); _FileSize = value; SendPropertyChanged("FileSize"); } }
         }
 
         public int Id_DmsClass1 {
             get { return _Id_DmsClass1; }
-            set { if(_Id_DmsClass1 != value) { SendPropertyChanging("Id_DmsClass1", (Object)_Id_DmsClass1, (object)value); _Id_DmsClass1 = value; SendPropertyChanged("Id_DmsClass1"); } }
+            set { if(_Id_DmsClass1 != value) { SendPropertyChanging("Id_DmsClass1", _Id_DmsClass1, value); _Id_DmsClass1 = value; SendPropertyChanged("Id_DmsClass1"); } }
         }
 
         public int Id_DmsClass2 {
             get { return _Id_DmsClass2; }
-            set { if(_Id_DmsClass2 != value) { SendPropertyChanging("Id_DmsClass2", (Object)_Id_DmsClass2, (object)value); _Id_DmsClass2 = value; SendPropertyChanged("Id_DmsClass2"); } }
+            set { if(_Id_DmsClass2 != value) { SendPropertyChanging("Id_DmsClass2", _Id_DmsClass2, value); _Id_DmsClass2 = value; SendPropertyChanged("Id_DmsClass2"); } }
         }
 
         public int Id_DmsDocument {
             get { return _Id_DmsDocument; }
-            set { if(_Id_DmsDocument != value) { SendPropertyChanging("Id_DmsDocument", (Object)_Id_DmsDocument, (object)value); _Id_DmsDocument = value; SendPropertyChanged("Id_DmsDocument"); } }
+            set { if(_Id_DmsDocument != value) { SendPropertyChanging("Id_DmsDocument", _Id_DmsDocument, value); _Id_DmsDocument = value; SendPropertyChanged("Id_DmsDocument"); } }
         }
 
         public bool LinkedToFS {
             get { return _LinkedToFS; }
-            set { if(_LinkedToFS != value) { SendPropertyChanging("LinkedToFS", (Object)_LinkedToFS, (object)value); _LinkedToFS = value; SendPropertyChanged("LinkedToFS"); } }
+            set { if(_LinkedToFS != value) { SendPropertyChanging("LinkedToFS", _LinkedToFS, value); _LinkedToFS = value; SendPropertyChanged("LinkedToFS"); } }
         }
 
         public object MasterEntityId {
             get { return _MasterEntityId; }
             // Same reference comparison as EntityId: a new boxed copy of an equal key raises
             // change events.
-            set { if(_MasterEntityId != value) { SendPropertyChanging("MasterEntityId", (Object)_MasterEntityId, (object)value); _MasterEntityId = value; SendPropertyChanged("MasterEntityId"); } }
+            set { if(_MasterEntityId != value) { SendPropertyChanging("MasterEntityId", _MasterEntityId, value); _MasterEntityId = value; SendPropertyChanged("MasterEntityId"); } }
         }
 
         public string MasterEntityTable {
             get { return AdjustValue(_MasterEntityTable, false); }
-            set { value = AdjustValue(value, false); if(_MasterEntityTable != value) { SendPropertyChanging("MasterEntityTable", (Object)_MasterEntityTable, (object)value); _MasterEntityTable = value; SendPropertyChanged("MasterEntityTable"); } }
+            set { value = AdjustValue(value, false); if(_MasterEntityTable != value) { SendPropertyChanging("MasterEntityTable", _MasterEntityTable, value); _MasterEntityTable = value; SendPropertyChanged("MasterEntityTable"); } }
         }
 
         public string Tag {
             get { return AdjustValue(_Tag, false, 3); }
-            set { value = AdjustValue(value, false, 3); if(_Tag != value) { SendPropertyChanging("Tag", (Object)_Tag, (object)value); _Tag = value; SendPropertyChanged("Tag"); } }
+            set { value = AdjustValue(value, false, 3); if(_Tag != value) { SendPropertyChanging("Tag", _Tag, value); _Tag = value; SendPropertyChanged("Tag"); } }
         }
 
         public DateTime TimeIns {
             get { return _TimeIns; }
-            set { if(_TimeIns != value) { SendPropertyChanging("TimeIns", (Object)_TimeIns, (object)value); _TimeIns = value; SendPropertyChanged("TimeIns"); } }
+            set { if(_TimeIns != value) { SendPropertyChanging("TimeIns", _TimeIns, value); _TimeIns = value; SendPropertyChanged("TimeIns"); } }
         }
 
         public DateTime TimeUpd {
             get { return _TimeUpd; }
-            set { if(_TimeUpd != value) { SendPropertyChanging("TimeUpd", (Object)_TimeUpd, (object)value); _TimeUpd = value; SendPropertyChanged("TimeUpd"); } }
+            set { if(_TimeUpd != value) { SendPropertyChanging("TimeUpd", _TimeUpd, value); _TimeUpd = value; SendPropertyChanged("TimeUpd"); } }
         }
 
         public string Tipo {
             // Tipo is limited to a width of 1, Tag to 3 and Cd_DmsType to 2 through the same
             // adjustment.
             get { return AdjustValue(_Tipo, false, 1); }
-            set { value = AdjustValue(value, false, 1); if(_Tipo != value) { SendPropertyChanging("Tipo", (Object)_Tipo, (object)value); _Tipo = value; SendPropertyChanged("Tipo"); } }
+            set { value = AdjustValue(value, false, 1); if(_Tipo != value) { SendPropertyChanging("Tipo", _Tipo, value); _Tipo = value; SendPropertyChanged("Tipo"); } }
         }
 
         public string UserIns {
             get { return AdjustValue(_UserIns, false); }
-            set { value = AdjustValue(value, false); if(_UserIns != value) { SendPropertyChanging("UserIns", (Object)_UserIns, (object)value); _UserIns = value; SendPropertyChanged("UserIns"); } }
+            set { value = AdjustValue(value, false); if(_UserIns != value) { SendPropertyChanging("UserIns", _UserIns, value); _UserIns = value; SendPropertyChanged("UserIns"); } }
         }
 
         public string UserUpd {
             get { return AdjustValue(_UserUpd, false); }
-            set { value = AdjustValue(value, false); if(_UserUpd != value) { SendPropertyChanging("UserUpd", (Object)_UserUpd, (object)value); _UserUpd = value; SendPropertyChanged("UserUpd"); } }
+            set { value = AdjustValue(value, false); if(_UserUpd != value) { SendPropertyChanging("UserUpd", _UserUpd, value); _UserUpd = value; SendPropertyChanged("UserUpd"); } }
         }
 
         #endregion

@@ -34,29 +34,29 @@ namespace Tornenix.ERP.CDM.CF
             get { return AdjustValue(_Cd_CF, false, 7); }
             // Codes are cut and normalised to their fixed width, 7 here and 3 for Cd_Nota, on both
             // reading and writing.
-            set { value = AdjustValue(value, false, 7); if(_Cd_CF != value) { SendPropertyChanging("Cd_CF", (Object)_Cd_CF, (object)value); _Cd_CF = value; SendPropertyChanged("Cd_CF"); } }
+            set { value = AdjustValue(value, false, 7); if(_Cd_CF != value) { SendPropertyChanging("Cd_CF", _Cd_CF, value); _Cd_CF = value; SendPropertyChanged("Cd_CF"); } }
         }
 
         public string Cd_Nota {
             get { return AdjustValue(_Cd_Nota, false, 3); }
-            set { value = AdjustValue(value, false, 3); if(_Cd_Nota != value) { SendPropertyChanging("Cd_Nota", (Object)_Cd_Nota, (object)value); _Cd_Nota = value; SendPropertyChanged("Cd_Nota"); } }
+            set { value = AdjustValue(value, false, 3); if(_Cd_Nota != value) { SendPropertyChanging("Cd_Nota", _Cd_Nota, value); _Cd_Nota = value; SendPropertyChanged("Cd_Nota"); } }
         }
 
         public string Descrizione {
             get { return AdjustValue(_Descrizione, false); }
-            set { value = AdjustValue(value, false); if(_Descrizione != value) { SendPropertyChanging("Descrizione", (Object)_Descrizione, (object)value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
+            set { value = AdjustValue(value, false); if(_Descrizione != value) { SendPropertyChanging("Descrizione", _Descrizione, value); _Descrizione = value; SendPropertyChanged("Descrizione"); } }
         }
 
         public int Id_Nota {
             get { return _Id_Nota; }
             // Events fire only on a real change, so assigning the same value marks nothing as
             // modified.
-            set { if(_Id_Nota != value) { SendPropertyChanging("Id_Nota", (Object)_Id_Nota, (object)value); _Id_Nota = value; SendPropertyChanged("Id_Nota"); } }
+            set { if(_Id_Nota != value) { SendPropertyChanging("Id_Nota", _Id_Nota, value); _Id_Nota = value; SendPropertyChanged("Id_Nota"); } }
         }
 
         public string Nota {
             get { return AdjustValue(_Nota, false); }
-            set { value = AdjustValue(value, false); if(_Nota != value) { SendPropertyChanging("Nota", (Object)_Nota, (object)value); _Nota = value; SendPropertyChanged("Nota"); } }
+            set { value = AdjustValue(value, false); if(_Nota != value) { SendPropertyChanging("Nota", _Nota, value); _Nota = value; SendPropertyChanged("Nota"); } }
         }
 
         #endregion
