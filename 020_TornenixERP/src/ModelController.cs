@@ -109,8 +109,7 @@ namespace Tornenix.ERP
       var fQuoteModel = Path.Combine(modelPath, "../Models/" + modelName + "/" + modelName + ".model.xml");
       if (!Path.GetFullPath(fQuoteModel).StartsWith(modelsRoot, StringComparison.OrdinalIgnoreCase))
         throw new ArgumentException("Invalid model name", nameof(modelName));
-      var model = ModelDefinition.Load(fQuoteModel);
-      return model;
+      return ModelDefinition.Load(fQuoteModel);
     }
 
     #region CLASSI DI SUPPORTO PER IL PATTERN

@@ -76,9 +76,7 @@ namespace Tornenix.ERP {
       if (!Path.GetFullPath(queryFile).StartsWith(queriesRoot, StringComparison.OrdinalIgnoreCase))
         throw new ArgumentException("Invalid query name", nameof(queryName));
 
-      var qdef = Dranotra.Baseline.Data.QueryDefinition.LoadDef(queryFile);
-
-      return qdef;
+      return Dranotra.Baseline.Data.QueryDefinition.LoadDef(queryFile);
     }
 
   }

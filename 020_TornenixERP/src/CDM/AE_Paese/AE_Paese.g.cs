@@ -255,8 +255,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
                 model.Save(saveCtx, validate);
             if (!reload || model.Empty)
             {
-                var r = Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, null));
-                return r;
+                return Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

@@ -129,7 +129,7 @@ namespace Tornenix.ERP.CDM.ARClasse3
 		{
 			model.StartTrackingOnAllLoadedEntities();
 			if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
-			if (!reload || model.Empty) { var retObj = Ok(new { Model = model, ValidationEntities = (object)null }); return retObj; }
+			if (!reload || model.Empty) { return Ok(new { Model = model, ValidationEntities = (object)null }); }
 			else return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 		}
 	}

@@ -133,8 +133,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 
 			if (!reload || model.Empty)
 			{
-				var res = Ok(new ch<Model, object>(model, null));
-				return res;
+				return Ok(new ch<Model, object>(model, null));
 			}
 			else
 			{

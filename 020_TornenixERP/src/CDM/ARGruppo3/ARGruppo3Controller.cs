@@ -177,8 +177,7 @@ namespace Tornenix.ERP.CDM.ARGruppo3
 
 			if (!reload || model.Empty)
 			{
-				IHttpActionResult x = Ok(new { model, withVe = default(object) });
-				return x;
+				return Ok(new { model, withVe = default(object) });
 			}
 			else
             {

@@ -65,8 +65,7 @@ namespace Tornenix.ERP.CDM.ARMisura
 
             if (!reload || model.Empty)
             {
-                var validationResults = Ok<ch<Model, object>>(new ch<Model, object>(model, null));
-                return validationResults;
+                return Ok<ch<Model, object>>(new ch<Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

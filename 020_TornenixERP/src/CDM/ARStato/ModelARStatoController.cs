@@ -154,8 +154,7 @@ namespace Tornenix.ERP.CDM.ARStato
 
 			if (!reload || model.Empty)
 			{
-				var ret = Ok(new { Model = model, Ve = (object)null });
-				return ret;
+				return Ok(new { Model = model, Ve = (object)null });
 			}
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 		}

@@ -112,8 +112,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
                 model.LoadAsNew();
             }
 
-            var res = this.Ok(new { Model = model, ValidationEntities = model.LoadValidationEntities() });
-            return res;
+            return this.Ok(new { Model = model, ValidationEntities = model.LoadValidationEntities() });
         }
 
         [SmartRwRoute( GenerateProxy = false)]
@@ -129,8 +128,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
                 model.Load(filters);
             }
 
-            var res = this.Ok(new { Model = model, ValidationEntities = model.LoadValidationEntities() });
-            return res;
+            return this.Ok(new { Model = model, ValidationEntities = model.LoadValidationEntities() });
         }
 
         [SmartRwRoute( GenerateProxy = false)]
@@ -148,8 +146,7 @@ namespace Tornenix.ERP.CDM.CFGruppo2
 
             if (!reload || model.Empty)
             {
-                var res0 = this.Ok(new { Model = model, ValidationEntities = (object)null });
-                return res0;
+                return this.Ok(new { Model = model, ValidationEntities = (object)null });
             }
             else
             {

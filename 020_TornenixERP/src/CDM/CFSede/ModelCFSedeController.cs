@@ -122,8 +122,7 @@ namespace Tornenix.ERP.CDM.CFSede
                 model.Save(saveCtx, validate);
 
             if (!reload || model.Empty) {
-                var r = Ok(new ch<Model, object>(model, null));
-                return r;
+                return Ok(new ch<Model, object>(model, null));
             }
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

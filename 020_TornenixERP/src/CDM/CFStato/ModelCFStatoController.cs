@@ -159,8 +159,7 @@ namespace Tornenix.ERP.CDM.CFStato
             }
             else
             {
-                var retVal = Ok(new ch<Model, object>(model, null));
-                return retVal;
+                return Ok(new ch<Model, object>(model, null));
             }
         }
 

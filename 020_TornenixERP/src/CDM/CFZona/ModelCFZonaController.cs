@@ -114,8 +114,7 @@ namespace Tornenix.ERP.CDM.CFZona
 
             if (reload == false || model.Empty)
             {
-                var ret = Ok(new ch<Model, object>(model, null));
-                return ret;
+                return Ok(new ch<Model, object>(model, null));
             }
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -152,8 +152,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             else
             {
-                IHttpActionResult a = Ok(new ch<Model, dynamic>(model, null));
-                return a;
+                return Ok(new ch<Model, dynamic>(model, null));
             }
         }
 

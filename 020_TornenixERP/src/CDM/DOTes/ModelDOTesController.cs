@@ -255,9 +255,7 @@ namespace Tornenix.ERP.CDM.DOTes
                 if (Object.ReferenceEquals(product, null)) return 0;
 
                 //Get hash code for the activity instance id.
-                int hashProductId = product.Id_GPIstanzaAttivi.GetHashCode();
-
-                return hashProductId;
+                return product.Id_GPIstanzaAttivi.GetHashCode();
             }
 
         }

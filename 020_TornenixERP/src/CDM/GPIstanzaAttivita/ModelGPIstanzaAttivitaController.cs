@@ -307,10 +307,7 @@ lavoro.<u1:p></u1:p><o:p></o:p></p>";
                 if (Object.ReferenceEquals(product, null)) return 0;
 
                 // Get hash code for the Id_GPIstanzaAttivi field.
-                int hashId_GPIstanzaAttivi = product.Id_GPIstanzaAttivi.GetHashCode();
-
-
-                return hashId_GPIstanzaAttivi;
+                return product.Id_GPIstanzaAttivi.GetHashCode();
             }
         }
 

@@ -184,8 +184,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
 
             if (!reload || model.Empty)
             {
-                var x = Ok(new ch<Model, object>(model, null));
-                return x;
+                return Ok(new ch<Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

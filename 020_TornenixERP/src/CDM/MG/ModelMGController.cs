@@ -143,8 +143,7 @@ namespace Tornenix.ERP.CDM.MG
 
       if (!reload || model.Empty)
       {
-        IHttpActionResult ret = Ok(new ch<Model, object>(model, null));
-        return ret;
+        return Ok(new ch<Model, object>(model, null));
       }
 
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());

@@ -153,8 +153,7 @@ namespace Tornenix.ERP.CDM.Nazione
 
             if (!reload || model.Empty)
             {
-                IHttpActionResult result = this.Ok(new { Model = model, ValidationEntities = (object)null });
-                return result;
+                return this.Ok(new { Model = model, ValidationEntities = (object)null });
             }
             else
                 return this.ModelLoad(saveCtx, model.BuildRootEntityWhere());

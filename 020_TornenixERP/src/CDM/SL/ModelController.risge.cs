@@ -159,8 +159,7 @@ namespace Tornenix.ERP.CDM.SL
 
 			if ( !reload || model.Empty )
 			{				
-				IHttpActionResult result = this.Ok( new { Model = model, ValidationEntities = (object)null } );
-				return result;
+				return this.Ok( new { Model = model, ValidationEntities = (object)null } );
 			}
 			else
 			{

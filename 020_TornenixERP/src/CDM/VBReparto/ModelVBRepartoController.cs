@@ -183,8 +183,7 @@ namespace Tornenix.ERP.CDM.VBReparto
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             }
 
-            var res = Ok(new { Model = model, ValidationEntities = (object)null });
-            return res;
+            return Ok(new { Model = model, ValidationEntities = (object)null });
         }
     }
 }

@@ -129,8 +129,7 @@ namespace Tornenix.ERP.CDM.VL
 				model.Save(saveCtx, validate);
 			if (!reload || model.Empty)
 			{
-				var result = Ok(new { model, validationEntities = (object)null });
-				return result;
+				return Ok(new { model, validationEntities = (object)null });
 			}
 			else
 			{

@@ -525,8 +525,7 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
                 if (Object.ReferenceEquals(product, null)) return 0;
 
                 //Get hash code for the Id_GPIstanzaAttivi field.
-                int hashProductName = product.Id_GPIstanzaAttivi.GetHashCode();
-                return hashProductName;
+                return product.Id_GPIstanzaAttivi.GetHashCode();
             }
         }
     }
