@@ -83,8 +83,7 @@ namespace Tornenix.ERP.CDM.AE_NaturaGiuridica
 
         public static object LoadValidationEntities(List<AE_NaturaGiuridica> entities)
         {   
-            dynamic ret = new System.Dynamic.ExpandoObject();
-            return ret;
+            return new System.Dynamic.ExpandoObject();
         }
 
         public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

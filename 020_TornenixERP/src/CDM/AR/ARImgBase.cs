@@ -120,9 +120,7 @@ namespace Tornenix.ERP.CDM.AR
 		/// </summary>
 		public static object LoadValidationEntities(List<ARImg> entities)
 		{
-			var expando = new System.Dynamic.ExpandoObject();
-
-			return expando;
+			return new System.Dynamic.ExpandoObject();
 		} 
 	
 		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)

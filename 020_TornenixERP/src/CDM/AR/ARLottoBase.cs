@@ -75,9 +75,7 @@ namespace Tornenix.ERP.CDM.AR
 		/// </summary>
 		public static object LoadValidationEntities(List<ARLotto> entities)
 		{
-			var expando = new System.Dynamic.ExpandoObject();
-
-			return expando;
+			return new System.Dynamic.ExpandoObject();
 		} 
 	
 		public virtual List<string> ValidateChecks(List<string> messages, Tornenix.ERP.CDM.AR.SaveCtx saveCtx)

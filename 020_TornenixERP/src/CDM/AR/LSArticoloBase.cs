@@ -319,8 +319,7 @@ namespace Tornenix.ERP.CDM.AR
 		/// </summary>
 		public static Object LoadValidationEntities(List<LSArticolo> entities)
 		{
-            dynamic cdmValidationEntities = new ExpandoObject();
-			return cdmValidationEntities; 
+            return new ExpandoObject();
 		}
 
 		#region Virtual Validate Methods

@@ -148,8 +148,7 @@ namespace Tornenix.ERP.CDM.AR
 
 		public static Object LoadValidationEntities(List<Note> entities)
 		{
-            dynamic cdmValidationEntities = new ExpandoObject();
-			return cdmValidationEntities; 
+            return new ExpandoObject();
 		}
 
 		#region Virtual Validate Methods

@@ -95,8 +95,7 @@ namespace Tornenix.ERP.CDM.ARMarca
 		//------------------------------------------------------------
 		public static object LoadValidationEntities(List<Tornenix.ERP.CDM.ARMarca.ARMarca> entities)
 		{
-			dynamic result = new ExpandoObject();
-			return result;
+			return new ExpandoObject();
 		}
 
 		//------------------------------------------------------------

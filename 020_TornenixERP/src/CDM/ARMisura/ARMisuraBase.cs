@@ -134,8 +134,7 @@ namespace Tornenix.ERP.CDM.ARMisura
 
         public static dynamic LoadValidationEntities(List<ARMisura> entities)
         {
-            dynamic ve = new ExpandoObject();
-            return ve;
+            return new ExpandoObject();
         }
         #endregion Entities collection
 

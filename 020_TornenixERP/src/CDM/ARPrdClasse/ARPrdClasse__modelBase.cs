@@ -302,8 +302,7 @@ namespace Tornenix.ERP.CDM.ARPrdClasse
     #region LoadValidationEntities
     public static dynamic LoadValidationEntities(List<ARPrdClasse> entities)
     {
-      dynamic toRet = new ExpandoObject();
-      return toRet;
+      return new ExpandoObject();
     }
     #endregion
 

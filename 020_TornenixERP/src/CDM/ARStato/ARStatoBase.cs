@@ -93,8 +93,7 @@ namespace Tornenix.ERP.CDM.ARStato
 		#region LoadValidationEntities
 		public static dynamic LoadValidationEntities(List<ARStato> entities)
 		{
-			dynamic ret = new ExpandoObject();
-			return ret;
+			return new ExpandoObject();
 		}
 		#endregion
 

@@ -28,8 +28,7 @@ namespace Tornenix.ERP.CDM.Agente
     
     public static dynamic LoadValidationEntities(List<Note> entities)
     {
-      dynamic ve = new ExpandoObject();
-      return ve;
+      return new ExpandoObject();
     }
     
     public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

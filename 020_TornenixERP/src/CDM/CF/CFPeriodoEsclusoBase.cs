@@ -155,9 +155,7 @@ namespace Tornenix.ERP.CDM.CF
         {
             // No lookups are needed for these checks, so an empty context is returned rather than
             // null, which keeps the save going.
-            IDictionary<string, object> validationEntitiesCtx = new ExpandoObject();
-
-            return validationEntitiesCtx;
+            return new ExpandoObject();
         }
 
         /// <summary>Executes all check validations</summary>

@@ -283,9 +283,7 @@ namespace Tornenix.ERP.CDM.CF
         public static new dynamic LoadValidationEntities(List<DmsDocument> entities)
         {
             // No lookups are needed, so an empty context is returned and the save goes on.
-            IDictionary<string, object> validationEntitiesCtx = new ExpandoObject();
-
-            return validationEntitiesCtx;
+            return new ExpandoObject();
         }
 
         /// <summary>Executes all check validations</summary>

@@ -126,9 +126,7 @@ namespace Tornenix.ERP.CDM.CF
         public static new dynamic LoadValidationEntities(List<Note> entities)
         {
             // An empty context rather than null, so the save is not blocked.
-            IDictionary<string, object> validationEntitiesCtx = new ExpandoObject();
-
-            return validationEntitiesCtx;
+            return new ExpandoObject();
         }
 
         /// <summary>Executes all check validations</summary>

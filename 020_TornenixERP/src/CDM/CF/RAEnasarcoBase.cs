@@ -197,8 +197,7 @@ namespace Tornenix.ERP.CDM.CF
     /// </summary>
     static public object LoadValidationEntities(List<RAEnasarco> entities)
     {
-      dynamic validationEntity = new ExpandoObject();
-      return validationEntity;
+      return new ExpandoObject();
     }
 
     public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

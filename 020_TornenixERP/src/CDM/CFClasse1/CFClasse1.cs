@@ -131,9 +131,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
 
         public static object LoadValidationEntities(List<CFClasse1> entities)
         {
-            dynamic vr = new ExpandoObject();
-
-            return vr;
+            return new ExpandoObject();
         }
 
         public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

@@ -107,8 +107,7 @@ namespace Tornenix.ERP.CDM.CFSettore
         /// </summary>
         public static object LoadValidationEntities(List<CFSettore> entities)
         {
-            dynamic retVal = new ExpandoObject();
-            return retVal;
+            return new ExpandoObject();
         }
         #endregion
 

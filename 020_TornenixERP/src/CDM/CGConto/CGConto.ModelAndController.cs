@@ -272,8 +272,7 @@ namespace Tornenix.ERP.CDM.CGConto
 		// Static Utils -----------------------
 		public static dynamic LoadValidationEntities(List<CGConto> entities)        
 		{
-             dynamic ve = new ExpandoObject();
-            return ve;
+             return new ExpandoObject();
         }
 		
 		// CDM self properties validation

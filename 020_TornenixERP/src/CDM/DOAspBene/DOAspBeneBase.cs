@@ -67,8 +67,7 @@ namespace Tornenix.ERP.CDM.DOAspBene
 
 		public static object LoadValidationEntities(List<Tornenix.ERP.CDM.DOAspBene.DOAspBene> entities)
 		{
-			dynamic ve = new System.Dynamic.ExpandoObject();
-			return ve;
+			return new System.Dynamic.ExpandoObject();
 		}
 
 		public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

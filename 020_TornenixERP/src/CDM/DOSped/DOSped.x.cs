@@ -54,8 +54,7 @@ namespace Tornenix.ERP.CDM.DOSped
 
       public static object LoadValidationEntities( List<DOSped> entities )
       {
-          dynamic ve = new System.Dynamic.ExpandoObject();
-          return ve;
+          return new System.Dynamic.ExpandoObject();
       }
 
       public virtual List<string> ValidateChecks( List<string> messages, SaveCtx saveCtx )

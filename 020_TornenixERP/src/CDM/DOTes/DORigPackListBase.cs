@@ -91,9 +91,7 @@ namespace Tornenix.ERP.CDM.DOTes
     {
       // No foreign key lookups for this entity, so the client gets an empty object rather than
       // null.
-      dynamic validationEntities = new System.Dynamic.ExpandoObject();
-
-      return validationEntities;
+      return new System.Dynamic.ExpandoObject();
     }
 
     /// <summary>

@@ -137,9 +137,7 @@ namespace Tornenix.ERP.CDM.DOTes
         /// </summary>
         public static object LoadValidationEntities(List<DOTotali> entities)
         {
-            dynamic validationEntities = new System.Dynamic.ExpandoObject();
-
-            return validationEntities;
+            return new System.Dynamic.ExpandoObject();
         }
 
         /// <summary>

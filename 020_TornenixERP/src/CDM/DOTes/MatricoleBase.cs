@@ -123,9 +123,7 @@ namespace Tornenix.ERP.CDM.DOTes
     /// <returns>Entities with key and raw row data, format to be used as validationEntities by js validations methods</returns>
     public static object LoadValidationEntities(List<Matricole> entities)
     {
-      dynamic validationEntities = new System.Dynamic.ExpandoObject();
-
-      return validationEntities;
+      return new System.Dynamic.ExpandoObject();
     }
 
     /// <summary>

@@ -78,9 +78,7 @@ namespace Tornenix.ERP.CDM.DOTes
 
         public static object LoadValidationEntities(List<Note> entities)
         {
-            dynamic validationEntities = new System.Dynamic.ExpandoObject();
-
-            return validationEntities;
+            return new System.Dynamic.ExpandoObject();
         }
 
         /// <summary>

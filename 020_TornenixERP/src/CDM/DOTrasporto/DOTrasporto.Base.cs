@@ -272,8 +272,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
 
         public static object LoadValidationEntities(List<DOTrasporto> entities)
         {
-            var ret = new ExpandoObject();
-            return ret;
+            return new ExpandoObject();
         }
 
         public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

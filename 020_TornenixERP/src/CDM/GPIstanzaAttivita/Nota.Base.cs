@@ -151,9 +151,7 @@ namespace Tornenix.ERP.CDM.GPIstanzaAttivita {
     }
 
     public static object LoadValidationEntities(List<Note> entities) {
-      dynamic validationEntities = new ExpandoObject();
-
-      return validationEntities;
+      return new ExpandoObject();
     }
 
     public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx) {

@@ -64,9 +64,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 		
 		public static dynamic LoadValidationEntities(List<IntraConsegna> entities)
 		{
-			dynamic entitiesView = new ExpandoObject();
-
-			return entitiesView;
+			return new ExpandoObject();
 		}
 
 		public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

@@ -93,8 +93,7 @@ namespace Tornenix.ERP.CDM.INTRATransazione
         /// <param name="entities">parameter.</param>
         public static object LoadValidationEntities(List<IntraTransazione> entities)
         {
-            dynamic ret = new ExpandoObject();
-            return ret;
+            return new ExpandoObject();
         }
 
         // definition for base

@@ -250,9 +250,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto {
 
 		#region LoadValidationEntities, ValidateChecks, AttachToContext
 		public static dynamic LoadValidationEntities(List<CDM.INTRATrasporto.IntraTrasporto> entities) {
-			dynamic _v=new System.Dynamic.ExpandoObject();
-
-			return _v;
+			return new System.Dynamic.ExpandoObject();
 		}
 
 		public virtual List<string> ValidateChecks(List<string> messages, CDM.INTRATrasporto.SaveCtx saveCtx) { 

@@ -100,9 +100,7 @@ namespace Tornenix.ERP.CDM.LSArticolo
         /// </summary>
         public static dynamic LoadValidationEntities(List<LSScaglione> entities)
         {
-            var result = new ExpandoObject();
-
-            return result;
+            return new ExpandoObject();
         }
 
         /// <summary>

@@ -414,9 +414,7 @@ namespace Tornenix.ERP.CDM.Lingua
 
     public static object LoadValidationEntities(List<Lingua> entities)
     {
-      dynamic vEntities = new ExpandoObject();
-
-      return vEntities;
+      return new ExpandoObject();
     }
 
     #endregion LoadValidationEntities

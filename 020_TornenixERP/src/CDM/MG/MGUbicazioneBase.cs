@@ -105,8 +105,7 @@ namespace Tornenix.ERP.CDM.MG
         /// <returns>Vedi <code>ExpandoObject</code></returns>
         public static dynamic LoadValidationEntities(List<Tornenix.ERP.CDM.MG.MGUbicazione> entities)
         {
-            dynamic oVe = new ExpandoObject();
-            return oVe;
+            return new ExpandoObject();
         }
 
         public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

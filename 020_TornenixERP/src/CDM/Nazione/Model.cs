@@ -330,8 +330,7 @@ namespace Tornenix.ERP.CDM.Nazione
 
         public static object LoadValidationEntities(List<Nazione> entities)
         {
-            dynamic validationEntities = new ExpandoObject();
-            return validationEntities;
+            return new ExpandoObject();
         }
 
         public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

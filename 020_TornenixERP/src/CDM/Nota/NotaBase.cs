@@ -70,9 +70,7 @@ namespace Tornenix.ERP.CDM.Nota
 
         public static object LoadValidationEntities(List<Nota> entities)
         {
-            dynamic entitiesExpando = new System.Dynamic.ExpandoObject();
-
-            return entitiesExpando;
+            return new System.Dynamic.ExpandoObject();
         }
 
         public virtual List<string> ValidateChecks(List<string> messages, SaveCtx saveCtx)

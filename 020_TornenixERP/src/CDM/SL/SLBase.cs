@@ -150,9 +150,7 @@ namespace Tornenix.ERP.CDM.SL
         #region LoadValidationEntities
         public static object LoadValidationEntities(List<SL> entities)
         {
-            dynamic entity = new ExpandoObject();
-
-            return entity;
+            return new ExpandoObject();
         }
         #endregion LoadValidationEntities
 

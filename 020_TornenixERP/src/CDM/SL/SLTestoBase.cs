@@ -158,9 +158,7 @@ namespace Tornenix.ERP.CDM.SL
         #region LoadValidationEntities
         public static object LoadValidationEntities(List<SLTesto> entities)
         {
-            dynamic entity = new ExpandoObject();
-
-            return entity;
+            return new ExpandoObject();
         }
         #endregion LoadValidationEntities
 

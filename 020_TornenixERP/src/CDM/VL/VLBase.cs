@@ -120,9 +120,7 @@ namespace Tornenix.ERP.CDM.VL
 
    public static dynamic LoadValidationEntities(List<VL> entities)
    {
-   dynamic validationEntities = new System.Dynamic.ExpandoObject();
-
-   return validationEntities;
+   return new System.Dynamic.ExpandoObject();
    }
 
 
