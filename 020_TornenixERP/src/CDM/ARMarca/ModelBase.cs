@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Dynamic;
-using IEnumerableExtensions = Tornenix.Extensions.IEnumerable_Extensions;
 
 namespace Tornenix.ERP.CDM.ARMarca
 {

@@ -13,7 +13,6 @@ using Tornenix.Remoting;
 using Tornenix.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TPL = System.Threading.Tasks;
 using Tornenix.ERP.DBM;
 using Tornenix;
 

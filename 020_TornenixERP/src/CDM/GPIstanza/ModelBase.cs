@@ -9,7 +9,6 @@ using Tornenix.ERP.DBM;
 using Tornenix.Extensions;
 using Tornenix;
 using System.Data.Linq.SqlClient;
-using SELF = Tornenix.ERP.CDM.GPIstanza.Model;
 using Tornenix.DBM;
 using System.Dynamic;
 using Tornenix.Serialization;

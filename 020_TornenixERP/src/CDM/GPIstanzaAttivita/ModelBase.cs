@@ -10,7 +10,6 @@ using Tornenix.CDM;
 using Tornenix.Serialization;
 using Tornenix.Extensions;
 
-using EF = System.Data.Linq;
 using Dlinq = Tornenix.ERP.DBM;
 
 namespace Tornenix.ERP.CDM.GPIstanzaAttivita

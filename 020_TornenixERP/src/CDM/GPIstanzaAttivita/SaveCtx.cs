@@ -1,6 +1,3 @@
-using Dlinq = Tornenix.ERP.DBM;
-using RefLinq = System.Data.Linq;
-
 namespace Tornenix.ERP.CDM.GPIstanzaAttivita
 {
   /// <summary>

@@ -7,8 +7,6 @@ using Tornenix.ERP.DBM;
 using Tornenix.CDM;
 
 using DC = Tornenix.ERP.DBM.DC;
-using LSArticoloEnt = Tornenix.ERP.DBM.LSArticolo;
-using LSScaglioneEnt = Tornenix.ERP.DBM.LSScaglione;
 
 namespace Tornenix.ERP.CDM.LSArticolo
 {

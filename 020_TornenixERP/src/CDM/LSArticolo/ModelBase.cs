@@ -13,7 +13,6 @@ using Tornenix.CDM;
 
 using DC = Tornenix.ERP.DBM.DC;
 using LSArticoloEnt = Tornenix.ERP.DBM.LSArticolo;
-using LSScaglioneEnt = Tornenix.ERP.DBM.LSScaglione;
 
 namespace Tornenix.ERP.CDM.LSArticolo
 {

@@ -6,7 +6,6 @@ using Tornenix.Extensions;
 using Tornenix.Data.Linq;
 using Tornenix.CDM;
 
-using dba	= Tornenix.ERP.DBM;			// shortcut to dbmodel
 
 namespace Tornenix.ERP.CDM.MGUbicazione
 {

@@ -13,9 +13,6 @@ using Tornenix.Remoting;
 using System.Data.Sql;
 using System.Xml.Xsl;
 
-using Row = System.Xml.Linq.XElement;
-using IResult = System.Collections.IEnumerable;
-using RunResult = System.Boolean;
 using Tornenix.Reflection;
 using System.Web.Http;
 using System.Net.Http;
