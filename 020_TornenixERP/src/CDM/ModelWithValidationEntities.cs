@@ -15,12 +15,4 @@ namespace Tornenix.ERP.CDM
             ValidationEntities = validationEntities;
         }
     }
-
-    /// <summary>
-    /// The short name most CDM controllers use for ModelWithValidationEntities.
-    /// </summary>
-    public class ch<TModel, TValidationEntities> : ModelWithValidationEntities<TModel, TValidationEntities>
-    {
-        public ch(TModel model, TValidationEntities validationEntities) : base(model, validationEntities) { }
-    }
 }

@@ -231,7 +231,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
                 model.LoadAsNew();
             else
                 model.LoadAsNew(loadCtx);
-            return Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -242,7 +242,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
                 model.Load(filters);
             else
                 model.Load(loadCtx, filters);
-            return Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -255,7 +255,7 @@ namespace Tornenix.ERP.CDM.AE_Paese
                 model.Save(saveCtx, validate);
             if (!reload || model.Empty)
             {
-                return Ok(new ch<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Tornenix.ERP.CDM.AE_Paese.Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

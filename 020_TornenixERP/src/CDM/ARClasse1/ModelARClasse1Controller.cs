@@ -109,7 +109,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 			{
 				model.LoadAsNew(loadCtx);
 			}
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -124,7 +124,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 			{
 				model.Load(loadCtx, filters);
 			}
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.ARClasse1
 			}
 			if (!reload || model.Empty)
 			{
-				return Ok(new ch<Model, object>(model, null));
+				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 			}
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 		}

@@ -144,7 +144,7 @@ namespace Tornenix.ERP.CDM.ARGruppo1
             else
                 model.LoadAsNew(loadCtx);
 
-            return Ok(new ch<Model, dynamic>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, dynamic>(model, model.LoadValidationEntities()));
         }
 
         // *****************************************************
@@ -158,7 +158,7 @@ namespace Tornenix.ERP.CDM.ARGruppo1
             else
                 model.Load(loadCtx, filters);
 
-            return Ok(new ch<Model, dynamic>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, dynamic>(model, model.LoadValidationEntities()));
         }
 
         // *****************************************************
@@ -175,7 +175,7 @@ namespace Tornenix.ERP.CDM.ARGruppo1
             //reload = 0
             if (!reload || model.Empty)
             {
-                return Ok(new ch<Model, dynamic>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, dynamic>(model, null));
             }
 
             //reload = 1

@@ -107,7 +107,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 				model.LoadAsNew();
 			else
 				model.LoadAsNew(loadCtx);
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -118,7 +118,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 				model.Load(filters);
 			else
 				model.Load(loadCtx, filters);
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -133,7 +133,7 @@ namespace Tornenix.ERP.CDM.ARGruppo2
 
 			if (!reload || model.Empty)
 			{
-				return Ok(new ch<Model, object>(model, null));
+				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 			}
 			else
 			{

@@ -25,7 +25,7 @@ namespace Tornenix.ERP.CDM.ARMisura
                 model.LoadAsNew(loadCtx);
             }
 
-            return Ok<ch<Model, object>>(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok<ModelWithValidationEntities<Model, object>>(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -42,7 +42,7 @@ namespace Tornenix.ERP.CDM.ARMisura
                 model.Load(loadCtx, filters);
             }
 
-            return Ok<ch<Model, object>>(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok<ModelWithValidationEntities<Model, object>>(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -65,7 +65,7 @@ namespace Tornenix.ERP.CDM.ARMisura
 
             if (!reload || model.Empty)
             {
-                return Ok<ch<Model, object>>(new ch<Model, object>(model, null));
+                return Ok<ModelWithValidationEntities<Model, object>>(new ModelWithValidationEntities<Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

@@ -135,7 +135,7 @@ namespace Tornenix.ERP.CDM.Agente
       else
         model.LoadAsNew(loadCtx);
     
-      return Ok<ch<Model, dynamic>>(new ch<Model, dynamic>(model, model.LoadValidationEntities()));
+      return Ok<ModelWithValidationEntities<Model, dynamic>>(new ModelWithValidationEntities<Model, dynamic>(model, model.LoadValidationEntities()));
     }
     
     [SmartRwRoute(GenerateProxy = false)]
@@ -148,7 +148,7 @@ namespace Tornenix.ERP.CDM.Agente
       else
         model.Load(loadCtx, filters);
       
-      return Ok<ch<Model, dynamic>>(new ch<Model, dynamic>(model, model.LoadValidationEntities()));
+      return Ok<ModelWithValidationEntities<Model, dynamic>>(new ModelWithValidationEntities<Model, dynamic>(model, model.LoadValidationEntities()));
     }
     
     [SmartRwRoute(GenerateProxy = false)]
@@ -162,7 +162,7 @@ namespace Tornenix.ERP.CDM.Agente
         model.Save(saveCtx, validate);
       
       if (reload == false || model.Empty)
-        return Ok<ch<Model, dynamic>>(new ch<Model, dynamic>(model, null));
+        return Ok<ModelWithValidationEntities<Model, dynamic>>(new ModelWithValidationEntities<Model, dynamic>(model, null));
       
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());
     }

@@ -106,7 +106,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo
                 model.LoadAsNew();
             else
                 model.LoadAsNew(loadCtx);
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -117,7 +117,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo
                 model.Load(filters);
             else
                 model.Load(loadCtx, filters);
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -131,7 +131,7 @@ namespace Tornenix.ERP.CDM.CACdaGruppo
                 model.Save(saveCtx, validate);
 
             if (!reload || model.Empty)
-                return Ok(new ch<Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

@@ -126,7 +126,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
                 model.LoadAsNew();
             }
 
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRouteAttribute(GenerateProxy = false)]
@@ -143,7 +143,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
                 model.Load(filters);
             }
 
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRouteAttribute(GenerateProxy = false)]
@@ -163,7 +163,7 @@ namespace Tornenix.ERP.CDM.CFClasse1
 
             return reload && !model.Empty
                 ? ModelLoad(saveCtx, model.BuildRootEntityWhere())
-                : Ok(new ch<Model, object>(model, null));
+                : Ok(new ModelWithValidationEntities<Model, object>(model, null));
         }
 
         #endregion ModelLoadAsNew/ModelLoad/ModelSave

@@ -111,7 +111,7 @@ namespace Tornenix.ERP.CDM.CFContatto
 			if(loadCtx == null) model.LoadAsNew();
 			else model.LoadAsNew(loadCtx);
 
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -122,7 +122,7 @@ namespace Tornenix.ERP.CDM.CFContatto
 			if(loadCtx == null) model.Load(filters);
 			else model.Load(loadCtx, filters);
 
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -132,7 +132,7 @@ namespace Tornenix.ERP.CDM.CFContatto
 			if(saveCtx == null) model.Save(validate);
 			else model.Save(saveCtx, validate);
 
-			if(!reload || model.Empty) return Ok(new ch<Model, object>(model, null));
+			if(!reload || model.Empty) return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 
 		}

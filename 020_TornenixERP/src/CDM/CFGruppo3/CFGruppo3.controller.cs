@@ -134,7 +134,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 			else
 				model.LoadAsNew (loadCtx);
 
-			return Ok (new ch<Model, object> (model, model.LoadValidationEntities ()));
+			return Ok (new ModelWithValidationEntities<Model, object> (model, model.LoadValidationEntities ()));
 		}
 
 		[SmartRwRouteAttribute (GenerateProxy= false)]
@@ -146,7 +146,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 			else
 				model.Load (loadCtx, filters);
 
-			return Ok (new ch<Model, object> (model, model.LoadValidationEntities ()));
+			return Ok (new ModelWithValidationEntities<Model, object> (model, model.LoadValidationEntities ()));
 		}
 
 		[SmartRwRouteAttribute (GenerateProxy= false)]
@@ -162,7 +162,7 @@ namespace Tornenix.ERP.CDM.CFGruppo3
 				model.Save (saveCtx, validate);
 
 			if (!reload || model.Empty)
-				return Ok (new ch<Model, object> (model, null));
+				return Ok (new ModelWithValidationEntities<Model, object> (model, null));
 	
 			// Reloads by the primary key of the saved root row, using the same context.
 			return ModelLoad (saveCtx, model.BuildRootEntityWhere ());

@@ -97,7 +97,7 @@ namespace Tornenix.ERP.CDM.CFSede
             else
                 model.LoadAsNew(loadCtx);
 
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -108,7 +108,7 @@ namespace Tornenix.ERP.CDM.CFSede
             else
                 model.Load(loadCtx, filters);
 
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -122,7 +122,7 @@ namespace Tornenix.ERP.CDM.CFSede
                 model.Save(saveCtx, validate);
 
             if (!reload || model.Empty) {
-                return Ok(new ch<Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, object>(model, null));
             }
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

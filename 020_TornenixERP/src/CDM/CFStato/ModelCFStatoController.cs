@@ -129,7 +129,7 @@ namespace Tornenix.ERP.CDM.CFStato
             else
                 model.LoadAsNew(loadCtx);
             
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -141,7 +141,7 @@ namespace Tornenix.ERP.CDM.CFStato
             else
                 model.Load(loadCtx, filters);
                 
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -159,7 +159,7 @@ namespace Tornenix.ERP.CDM.CFStato
             }
             else
             {
-                return Ok(new ch<Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, object>(model, null));
             }
         }
 

@@ -90,7 +90,7 @@ namespace Tornenix.ERP.CDM.CFZona
             if (loadCtx == null) m.LoadAsNew();
             else m.LoadAsNew(loadCtx);
 
-            return Ok(new ch<Model, object>(m, m.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(m, m.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -101,7 +101,7 @@ namespace Tornenix.ERP.CDM.CFZona
             if (loadCtx == null) m.Load(filters);
             else m.Load(loadCtx, filters);
 
-            return Ok(new ch<Model, object>(m, m.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(m, m.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -114,7 +114,7 @@ namespace Tornenix.ERP.CDM.CFZona
 
             if (reload == false || model.Empty)
             {
-                return Ok(new ch<Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, object>(model, null));
             }
 
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());

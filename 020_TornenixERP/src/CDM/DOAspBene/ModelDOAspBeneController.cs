@@ -122,7 +122,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
             else
                 model.LoadAsNew(loadCtx);
 
-            return Ok(new ch<Model, dynamic>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, dynamic>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -135,7 +135,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
             else
                 model.Load(loadCtx, filters);
 
-            return Ok(new ch<Model, dynamic>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, dynamic>(model, model.LoadValidationEntities()));
         }
 
         [SmartRwRoute(GenerateProxy = false)]
@@ -152,7 +152,7 @@ public  class ModelDOAspBeneController : ModelControllerBase
                 return ModelLoad(saveCtx, model.BuildRootEntityWhere());
             else
             {
-                return Ok(new ch<Model, dynamic>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, dynamic>(model, null));
             }
         }
 

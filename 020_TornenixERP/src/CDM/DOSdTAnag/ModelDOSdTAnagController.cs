@@ -140,7 +140,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 			{
 				model.LoadAsNew(loadCtx);
 			}
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 
@@ -158,7 +158,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 			{
 				model.Load(loadCtx, filters);
 			}
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 
@@ -179,7 +179,7 @@ namespace Tornenix.ERP.CDM.DOSdTAnag
 			}
 			if (!reload || model.Empty)
 			{
-				return Ok(new ch<Model, object>(model, null));
+				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 			}
 			else
 			{

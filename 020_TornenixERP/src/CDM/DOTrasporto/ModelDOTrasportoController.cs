@@ -95,7 +95,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
          var model = new Model();
          if( loadCtx == null ) model.LoadAsNew();
          else model.LoadAsNew( loadCtx );
-         return Ok( new ch<Model, object>( model, model.LoadValidationEntities() ) );
+         return Ok( new ModelWithValidationEntities<Model, object>( model, model.LoadValidationEntities() ) );
       }
 
       [Tornenix.Remoting.SmartRwRoute( GenerateProxy = false )]
@@ -104,7 +104,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
          var model = new Model();
          if( loadCtx == null ) model.Load( filters );
          else model.Load( loadCtx, filters );
-         return Ok( new ch<Model, object>( model, model.LoadValidationEntities() ) );
+         return Ok( new ModelWithValidationEntities<Model, object>( model, model.LoadValidationEntities() ) );
       }
 
       [Tornenix.Remoting.SmartRwRoute( GenerateProxy = false )]
@@ -119,7 +119,7 @@ namespace Tornenix.ERP.CDM.DOTrasporto
 
          // ricarico
          if( !reload || model.Empty )
-            return Ok( new ch<Model, object>( model, null ) );
+            return Ok( new ModelWithValidationEntities<Model, object>( model, null ) );
          else
             return ModelLoad( saveCtx, model.BuildRootEntityWhere() );
       }

@@ -131,7 +131,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 			else
 				m.LoadAsNew(loadCtx);
 
-			return Ok(new ch<Model, object>(m, m.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(m, m.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -143,7 +143,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 			else
 				m.Load(loadCtx, filters);
 
-			return Ok(new ch<Model, object>(m, m.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(m, m.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -157,7 +157,7 @@ namespace Tornenix.ERP.CDM.INTRAConsegna
 				model.Save(saveCtx, validate);
 
 			if (!reload || model.Empty)
-				return Ok(new ch<Model, object>(model, null));
+				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 
 			return ModelLoad(saveCtx, model.BuildRootEntityWhere());
 		}

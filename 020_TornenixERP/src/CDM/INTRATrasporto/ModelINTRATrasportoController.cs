@@ -147,7 +147,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
             else
                 o.LoadAsNew(loadCtx: loadCtx);
 
-            return Ok(new ch<Model, object>(o, o.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(o, o.LoadValidationEntities()));
         }
         #endregion
 
@@ -163,7 +163,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
             else
                 o.Load(loadCtx: loadCtx, filters: filters);
 
-            return Ok(new ch<Model, object>(o, o.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(o, o.LoadValidationEntities()));
         }
         #endregion
 
@@ -184,7 +184,7 @@ namespace Tornenix.ERP.CDM.INTRATrasporto
 
             if (!reload || model.Empty)
             {
-                return Ok(new ch<Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }

@@ -93,7 +93,7 @@ namespace Tornenix.ERP.CDM.Lingua {
 			else
 				model.LoadAsNew(loadCtx);
 
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -105,7 +105,7 @@ namespace Tornenix.ERP.CDM.Lingua {
 			else
 				model.Load(loadCtx, filters);
 
-			return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+			return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
 		}
 
 		[SmartRwRoute(GenerateProxy = false)]
@@ -121,7 +121,7 @@ namespace Tornenix.ERP.CDM.Lingua {
 				model.Save(saveCtx, validate);
 
 			if (!reload || model.Empty)
-				return Ok(new ch<Model, object>(model, null));
+				return Ok(new ModelWithValidationEntities<Model, object>(model, null));
 
 			var filter = model.BuildRootEntityWhere();
 			return ModelLoad(saveCtx, filter);

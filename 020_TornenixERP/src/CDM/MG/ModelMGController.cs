@@ -115,7 +115,7 @@ namespace Tornenix.ERP.CDM.MG
       else
         model.LoadAsNew(loadCtx);
 
-      return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+      return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
     }
 
     [SmartRwRoute(GenerateProxy = false)]
@@ -128,7 +128,7 @@ namespace Tornenix.ERP.CDM.MG
       else
         model.Load(loadCtx, filters);
 
-      return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+      return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
     }
 
     [SmartRwRoute(GenerateProxy = false)]
@@ -143,7 +143,7 @@ namespace Tornenix.ERP.CDM.MG
 
       if (!reload || model.Empty)
       {
-        return Ok(new ch<Model, object>(model, null));
+        return Ok(new ModelWithValidationEntities<Model, object>(model, null));
       }
 
       return ModelLoad(saveCtx, model.BuildRootEntityWhere());

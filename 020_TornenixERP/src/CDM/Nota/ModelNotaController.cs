@@ -92,7 +92,7 @@ namespace Tornenix.ERP.CDM.Nota
         {
             var model = new Model();
             if (loadCtx == null) model.LoadAsNew(); else model.LoadAsNew(loadCtx);
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         /// <summary>CDM Model Action - Load</summary>
@@ -101,7 +101,7 @@ namespace Tornenix.ERP.CDM.Nota
         {
             var model = new Model();
             if (loadCtx == null) model.Load(filters); else model.Load(loadCtx, filters);
-            return Ok(new ch<Model, object>(model, model.LoadValidationEntities()));
+            return Ok(new ModelWithValidationEntities<Model, object>(model, model.LoadValidationEntities()));
         }
 
         /// <summary>CDM Model Action - Save</summary>
@@ -112,7 +112,7 @@ namespace Tornenix.ERP.CDM.Nota
             if (saveCtx == null) model.Save(validate); else model.Save(saveCtx, validate);
             if (!reload || model.Empty)
             {
-                return Ok(new ch<Model, object>(model, null));
+                return Ok(new ModelWithValidationEntities<Model, object>(model, null));
             }
             return ModelLoad(saveCtx, model.BuildRootEntityWhere());
         }
