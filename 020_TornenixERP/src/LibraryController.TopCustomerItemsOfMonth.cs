@@ -56,8 +56,8 @@ namespace Tornenix.ERP
                             CodItem = g.Key.Cd_AR,
                             Description = g.Key.Descrizione,
                             UM = g.Key.UM,
-                            TotAmount = g.Sum(s => s.Omaggio == 2 || s.Omaggio == 3 ? 0 : s.PrezzoTotaleE * (short)s.SegnoFatturato),
-                            TotQty = g.Sum(s => s.TipoDocumento == "N" ? s.Qta * s.FattoreToUM1 * -1 : s.Qta * s.FattoreToUM1 * (short)s.SegnoFatturato)
+                            TotAmount = g.Sum(s => s.Omaggio == 2 || s.Omaggio == 3 ? 0 : s.PrezzoTotaleE * s.SegnoFatturato),
+                            TotQty = g.Sum(s => s.TipoDocumento == "N" ? s.Qta * s.FattoreToUM1 * -1 : s.Qta * s.FattoreToUM1 * s.SegnoFatturato)
                         })
                         .OrderByDescending(o => o.TotAmount)
                         .Take(top)

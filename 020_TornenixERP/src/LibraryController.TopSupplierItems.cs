@@ -67,7 +67,7 @@ namespace Tornenix.ERP
                 CodItem = g.Key.Cd_AR,
                 Description = g.Key.Descrizione,
                 UM = g.Key.UM,
-                TotAmount = g.Sum(s => ((int)s.Omaggio == 2 || (int)s.Omaggio == 3) ? 0 : s.PrezzoTotaleE * s.SegnoFatturato),
+                TotAmount = g.Sum(s => (s.Omaggio == 2 || s.Omaggio == 3) ? 0 : s.PrezzoTotaleE * s.SegnoFatturato),
                 TotQty = g.Sum(s => s.TipoDocumento == "N" ? ((s.Qta) * (s.FattoreToUM1)) * -1 : ((s.Qta) * (s.FattoreToUM1)) * s.SegnoFatturato)
             }).OrderByDescending(o => o.TotAmount).Take(top);
             // Materialising here runs the whole query once against the data context.

@@ -52,7 +52,7 @@ namespace Tornenix.ERP
                 }).FirstOrDefault();
                 var PrezzoTotaleE = result == null ? 0 : result.PrezzoTotaleE;
 
-                PrezzoTotaleEAnnoCorrente += (decimal)PrezzoTotaleE;
+                PrezzoTotaleEAnnoCorrente += PrezzoTotaleE;
 
                 var anyRowPrec = from doR in DC.Current.DORig
                                  join Do in DC.Current.DO on doR.Cd_DO equals Do.Cd_DO
@@ -72,7 +72,7 @@ namespace Tornenix.ERP
                 }).FirstOrDefault();
                 var PrezzoTotaleEPrec = resultPrec == null ? 0 : resultPrec.PrezzoTotaleE;
 
-                PrezzoTotaleEAnnoPrecedente += (decimal)PrezzoTotaleEPrec;
+                PrezzoTotaleEAnnoPrecedente += PrezzoTotaleEPrec;
 
                 // Each entry pairs a month's current-year value with the same month of the
                 // previous year.
