@@ -24,7 +24,7 @@ namespace Tornenix.ERP
                         // Counts one row per contact of each customer linked to the operator; only
                         // Cd_CF codes starting with "C" are included, and the join to Operatore
                         // drops links whose operator row is missing.
-                        int cCTmp = DC.Current.OperatoreCF
+                        int ownContacts = DC.Current.OperatoreCF
                             .Where(w => w.Cd_CF.StartsWith("C") && w.Id_Operatore.ToString() == Cd_Agente)
                             .Join(DC.Current.Operatore, OPCF => OPCF.Id_Operatore, OP => OP.Id_Operatore, (OPCF, OP) => new { OPCF, OP })
                             .Join(DC.Current.CFContatto, h => h.OPCF.Cd_CF, cfCont => cfCont.Cd_CF, (h, cfCont) => new
@@ -40,7 +40,7 @@ namespace Tornenix.ERP
                         return Ok(new infosProperty
                         {
                             Attivita = "contatti",
-                            Partial = cCTmp
+                            Partial = ownContacts
                         });
                     }
                     else return Unauthorized();
@@ -49,7 +49,7 @@ namespace Tornenix.ERP
             {
                 // Partial counts contact rows, not customers: a customer with three contacts adds
                 // 3, and a customer with no contact adds 0.
-                var c1 = DC.Current.CF
+                var assignedContacts = DC.Current.CF
                     .Where(w => w.Cd_Agente_1 != null)
                     .Join(DC.Current.CFContatto, cf => cf.Cd_CF, cfCont => cfCont.Cd_CF, (cf, cfCont) => new
                     {
@@ -60,7 +60,7 @@ namespace Tornenix.ERP
                     .Count();
 
                 // Total uses the same join with no agent filter, so Partial never exceeds it.
-                var c2 = DC.Current.CF
+                var allContacts = DC.Current.CF
                    .Join(DC.Current.CFContatto, cf => cf.Cd_CF, cfCont => cfCont.Cd_CF, (cf, cfCont) => new
                    {
                        descrizioneCont = cfCont.Descrizione,
@@ -72,15 +72,15 @@ namespace Tornenix.ERP
                 return Ok(new infosProperty
                 {
                     Attivita = "contatti",
-                    Partial = c1,
-                    Total = c2
+                    Partial = assignedContacts,
+                    Total = allContacts
                 });
             }
             else
             {
                 // Matches Cd_Agente_1 only; customers assigned to the agent under another agent
                 // field are not counted.
-                var c3 = DC.Current.CF
+                var agentContacts = DC.Current.CF
                     .Where(w => w.Cd_Agente_1 == Cd_Agente)
                     .Join(DC.Current.CFContatto, cf => cf.Cd_CF, cfCont => cfCont.Cd_CF, (cf, cfCont) => new
                     {
@@ -90,7 +90,7 @@ namespace Tornenix.ERP
                     })
                     .Count();
 
-                var c31 = DC.Current.CF
+                var allContacts = DC.Current.CF
                    .Join(DC.Current.CFContatto, cf => cf.Cd_CF, cfCont => cfCont.Cd_CF, (cf, cfCont) => new
                    {
                        descrizioneCont = cfCont.Descrizione,
@@ -102,8 +102,8 @@ namespace Tornenix.ERP
                 return Ok(new infosProperty
                 {
                     Attivita = "contatti",
-                    Partial = c3,
-                    Total = c31
+                    Partial = agentContacts,
+                    Total = allContacts
                 });
             }
         }

@@ -34,7 +34,7 @@ namespace Tornenix.ERP
                                              DataDocRif = dotes.DataDocRif,
                                              DataPag = dotes.DataPag
                                          };
-                    var totalCFiDormienti = from cf in DC.Current.CF
+                    var CFAssegnati = from cf in DC.Current.CF
                                             join OpCf in DC.Current.OperatoreCF on cf.Cd_CF equals OpCf.Cd_CF
                                             where cf.Cd_CF.StartsWith("C") && cf.Cd_CF != null && OpCf.Id_Operatore.ToString() == Cd_Agente
                                             select new
@@ -48,7 +48,7 @@ namespace Tornenix.ERP
                                                 id = DocTotal.Key,
                                                 code = from m in DocTotal select m.Cd_CF
                                             };
-                    var DateDOTesDormienti = from w in operatoriDOTes
+                    var CFConDocumentiRecenti = from w in operatoriDOTes
                                              where w.DataDoc > localDate && w.Id_Operatore.ToString() == Cd_Agente && w.Cd_CF.StartsWith("C")
                                              group w by w.Cd_CF into doc
                                              select new
@@ -57,9 +57,9 @@ namespace Tornenix.ERP
                                                  code = from m in doc select m.Cd_CF
                                              };
 
-                    int CFTotali = totalCFiDormienti.Count();
-                    int CFDormienti = DateDOTesDormienti.Count();
-                    int result = Math.Abs(CFTotali - CFDormienti);
+                    int CFTotali = CFAssegnati.Count();
+                    int CFAttivi = CFConDocumentiRecenti.Count();
+                    int result = Math.Abs(CFTotali - CFAttivi);
                     return Ok(new infosProperty() { Attivita = "dormienti", Partial = result });
                 }
                 return Unauthorized();
@@ -67,7 +67,7 @@ namespace Tornenix.ERP
 
             if (Cd_Agente.IsNullOrEmpty())
             {
-                var totalCFiDormienti = DC.Current.CF
+                var CFAssegnati = DC.Current.CF
                     .Where(w => (w.Cd_CF.StartsWith("C") || w.Cd_CF.StartsWith("P")) && w.Cd_Agente_1 != null)
                     .GroupBy(CF => CF.Cd_CF)
                     .Select(CFcont => new
@@ -79,7 +79,7 @@ namespace Tornenix.ERP
                                      join dotes in DC.Current.DOTes on cf.Cd_CF equals dotes.Cd_CF
                                      select new { cf, dotes };
 
-                var filteredOperatori = operatoriDOTes
+                var CFConDocumentiRecenti = operatoriDOTes
                                          .Where(row => (row.cf.Cd_CF.StartsWith("C") || row.cf.Cd_CF.StartsWith("P")) && row.cf.Cd_Agente_1 != null && row.dotes.DataDoc > localDate)
                                          .GroupBy(row => row.cf.Cd_CF, row => row.dotes)
                                          .Select(DocCont => new
@@ -88,15 +88,15 @@ namespace Tornenix.ERP
                                              code = from m in DocCont select m.Cd_CF
                                          });
 
-                int CFTotali = totalCFiDormienti;
-                var CFDormienti = filteredOperatori.Count();
-                int result = Math.Abs(CFTotali - CFDormienti);
+                int CFTotali = CFAssegnati;
+                var CFAttivi = CFConDocumentiRecenti.Count();
+                int result = Math.Abs(CFTotali - CFAttivi);
                 return Ok(new infosProperty() { Attivita = "dormienti", Date = localDate, Partial = result });
 
             }
             else
             {
-                var totalCFiDormienti = DC.Current.CF
+                var CFAssegnati = DC.Current.CF
                                     .Where(w => w.Cd_Agente_1 == Cd_Agente && (w.Cd_CF.StartsWith("C") || w.Cd_CF.StartsWith("P")))
                                     .GroupBy(CF => CF.Cd_CF)
                                     .Select(CFcont => new
@@ -108,7 +108,7 @@ namespace Tornenix.ERP
                                      join dotes in DC.Current.DOTes on cf.Cd_CF equals dotes.Cd_CF
                                      select new { cf, dotes };
 
-                var filteredOperatori = operatoriDOTes
+                var CFConDocumentiRecenti = operatoriDOTes
                                          .Where(row => (row.cf.Cd_CF.StartsWith("C") || row.cf.Cd_CF.StartsWith("P")) && row.cf.Cd_Agente_1 == Cd_Agente && row.dotes.DataDoc > localDate)
                                          .GroupBy(row => row.cf.Cd_CF, row => row.dotes)
                                          .Select(DocCont => new
@@ -118,9 +118,9 @@ namespace Tornenix.ERP
                                          })
                                          .Count();
 
-                int CFTotali = totalCFiDormienti;
-                int CFDormienti = filteredOperatori;
-                int result = Math.Abs(CFTotali - CFDormienti);
+                int CFTotali = CFAssegnati;
+                int CFAttivi = CFConDocumentiRecenti;
+                int result = Math.Abs(CFTotali - CFAttivi);
                 return Ok(new infosProperty() { Attivita = "dormienti", Date = localDate, Partial = result });
             }
 

@@ -50,21 +50,21 @@ namespace Tornenix.ERP
 		public IHttpActionResult Get_ContentForGpEmailEx(int Id_GPEmail, string fileName)
 		{
 			EmailContAndMimeType ret = new EmailContAndMimeType();
-			var gp_emailExMax = DC.Current.GpEmailEx.Where(e => e.Id_GPEmail == Id_GPEmail).Select(gpEmail => new { gpEmail.Content }).FirstOrDefault();
+			var gpEmailEx = DC.Current.GpEmailEx.Where(e => e.Id_GPEmail == Id_GPEmail).Select(gpEmail => new { gpEmail.Content }).FirstOrDefault();
 			System.IO.MemoryStream stream = new MemoryStream(); // | loads the data
-			stream.Write(gp_emailExMax.Content, 0, gp_emailExMax.Content.Length);
+			stream.Write(gpEmailEx.Content, 0, gpEmailEx.Content.Length);
 			new ZipArchive(stream, ZipArchiveMode.Read);
 			ZipArchive archive = new ZipArchive(stream);
-			foreach (var entry1 in archive.Entries)
+			foreach (var entry in archive.Entries)
 			{
-				if (entry1.Name.Count() > 0 && entry1.Name == fileName)
+				if (entry.Name.Count() > 0 && entry.Name == fileName)
 				{
-					using (Stream zipStream = entry1.Open())
+					using (Stream zipStream = entry.Open())
 					{
 						using (BinaryReader sr = new BinaryReader(zipStream))
 						{
-							ret.MimeType = System.Web.MimeMapping.GetMimeMapping(entry1.Name);
-							ret.Base64Cont = Convert.ToBase64String(sr.ReadBytes((int)entry1.Length));
+							ret.MimeType = System.Web.MimeMapping.GetMimeMapping(entry.Name);
+							ret.Base64Cont = Convert.ToBase64String(sr.ReadBytes((int)entry.Length));
 						}
 					}
 				}
@@ -84,7 +84,7 @@ namespace Tornenix.ERP
 		[SmartRwRoute]
 		public IHttpActionResult SaveEmailInDb(string From, string To, string Cc, string Ccn, string body, string Oggetto, int Id_GpIstanzaAttivita, List<AttchmentParams> attachmentList = null)
 		{
-			var gp_emailExMax = DC.Current.GPIstanzaAttivita.Where(u => u.Id_GPIstanzaAttivita == Id_GpIstanzaAttivita).Select(cfc => new { cfc.Id_CFContatto, Cd_CF = cfc.Cd_CF }).FirstOrDefault();
+			var activityContact = DC.Current.GPIstanzaAttivita.Where(u => u.Id_GPIstanzaAttivita == Id_GpIstanzaAttivita).Select(cfc => new { cfc.Id_CFContatto, Cd_CF = cfc.Cd_CF }).FirstOrDefault();
 			// serve per slavare file in zip
 			// salva file in zip
 			using (var msOut = new MemoryStream())
@@ -96,8 +96,8 @@ namespace Tornenix.ERP
 					{
 						foreach (var att in attachmentList)
 						{
-							var x = msInZip.CreateEntry("Attachments" + "/" + att.FileName, CompressionLevel.Optimal);
-							using (Stream stream1 = x.Open())
+							var entry = msInZip.CreateEntry("Attachments" + "/" + att.FileName, CompressionLevel.Optimal);
+							using (Stream stream1 = entry.Open())
 							{
 								var myByte = Convert.FromBase64String(att.FileContent);
 								stream1.Write(myByte, 0, myByte.Length);
@@ -139,8 +139,8 @@ namespace Tornenix.ERP
 							A = To ?? "",
 							Cc = Cc ?? "",
 							Ccn = Ccn ?? "",
-							Cd_CF = gp_emailExMax.Cd_CF,
-							Id_CFContatto = gp_emailExMax.Id_CFContatto
+							Cd_CF = activityContact.Cd_CF,
+							Id_CFContatto = activityContact.Id_CFContatto
 						};
 						Dc.InsertOnSubmit(gpEmailLink);
 						gpEmail.Set_GPEmailLink.Add(gpEmailLink);

@@ -34,12 +34,12 @@ namespace Tornenix.ERP
             if (!Cd_Agente.IsNullOrEmpty() && GS.User.WebRole == WebRole.AgenteArea && Cd_Agente != null && GS.User.IdOperatore.ToString() == Cd_Agente)
             {
                 // Only rows for this operator that are still flagged Contattato = 0 are counted.
-                var V = DC.Current.GPNonContattatiForAreaManagerEx(minDate)
+                var ownNeverContacted = DC.Current.GPNonContattatiForAreaManagerEx(minDate)
                         .Where(x => x.Id_Operatore.ToString() == Cd_Agente && x.Contattato == 0)
                         .Select(GpNon => new { GpNon.Id_Operatore })
                         .Count();
 
-                return Ok(new infosProperty { Attivita = "clientiMaiContattati", Partial = V });
+                return Ok(new infosProperty { Attivita = "clientiMaiContattati", Partial = ownNeverContacted });
             }
 
             // With no agent given, the count covers every customer that has an agent assigned,
@@ -48,21 +48,21 @@ namespace Tornenix.ERP
             {
                 // Rows with a null Cd_Agente are left out, so customers with no agent are never
                 // counted.
-                var A = DC.Current.GPNonContattatiEx(minDate)
+                var allNeverContacted = DC.Current.GPNonContattatiEx(minDate)
                     .Where(x => x.Cd_Agente != null)
                     .Select(gp => new { gp.Cd_Agente, gp.Cd_CF })
                         .Count();
 
-                return Ok(new infosProperty { Attivita = "clientiMaiConttati", Partial = A });
+                return Ok(new infosProperty { Attivita = "clientiMaiConttati", Partial = allNeverContacted });
             }
 
             // A non-empty Cd_Agente is matched exactly against the agent code.
-            var B = DC.Current.GPNonContattatiEx(minDate)
+            var agentNeverContacted = DC.Current.GPNonContattatiEx(minDate)
                 .Where(x => x.Cd_Agente != null && x.Cd_Agente == Cd_Agente)
                 .Select(gp => new { gp.Cd_Agente, gp.Cd_CF })
                     .Count();
 
-            return Ok(new infosProperty { Attivita = "clientiMaiConttati", Partial = B });
+            return Ok(new infosProperty { Attivita = "clientiMaiConttati", Partial = agentNeverContacted });
         }
 
         [SmartRwRoute]

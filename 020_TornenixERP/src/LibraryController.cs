@@ -320,8 +320,8 @@ namespace Tornenix.ERP
                         ? evadibile
                         : evasi.Count() > 0 && evadibile.Count() == 0 ? evasi : evadibile.Concat(evasi);
             var lst = union.Count() > 3 ? union.Take(3) : union;
-            var estrzio = union.Select(a => a.Id_DOTes).ToList();
-            return Ok(new { Lst = lst, estr = estrzio });
+            var idDOTesCollegati = union.Select(a => a.Id_DOTes).ToList();
+            return Ok(new { Lst = lst, estr = idDOTesCollegati });
         }
 
         [SmartRwRoute(GenerateProxy = false)]
