@@ -41,7 +41,7 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 		[SmartRwRoute]
 		public IHttpActionResult ContattoFromGpistanza(int Id_GPIstanza, int Id_GPIstanzaAttivita)
 		{
-			int noID = 0;
+			int idCFContatto = 0;
 			var res = DC.Current.GPIstanzaAttivita
 				.Where(e => e.Id_GPIstanza == Id_GPIstanza && e.Id_GPIstanzaAttivita == Id_GPIstanzaAttivita)
 				.Select(Gp => new { Id_CFContatto = Gp.Id_CFContatto })
@@ -51,17 +51,17 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 			// below then normally finds nothing and returns null content.
 			if (res.IsNull())
             {
-				noID = 0;
+				idCFContatto = 0;
             }
             else
             {
-				noID = res.Id_CFContatto;
+				idCFContatto = res.Id_CFContatto;
             }
 
 
 
 			var res1 = DC.Current.CFContatto
-				.Where(e => e.Id_CFContatto == noID)
+				.Where(e => e.Id_CFContatto == idCFContatto)
 				.Select(contatto => new { Id_CFContatto = contatto.Id_CFContatto, Descrizione = contatto.Descrizione, Nome = contatto.Nome })
 				.FirstOrDefault();
 
@@ -139,16 +139,16 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 		[SmartRwRoute]
 		public IHttpActionResult GetDmsMapRuleFromDOTes(string CliFor, int IdDOTes, string Cd_Do)
 		{
-			string iva = "";
+			string tipoDocumento = "";
 			if (!Cd_Do.IsNullOrEmpty())
 			{
-				iva = DC.Current.DO.Where(e => e.Cd_DO == Cd_Do).Select(o => o.TipoDocumento).FirstOrDefault();
+				tipoDocumento = DC.Current.DO.Where(e => e.Cd_DO == Cd_Do).Select(o => o.TipoDocumento).FirstOrDefault();
 			}
 
 			// The level 1 rule's Type is the customer/supplier flag plus the document type. When
-			// Cd_Do is empty or unknown, iva stays empty (or null, which concatenates as empty)
+			// Cd_Do is empty or unknown, tipoDocumento stays empty (or null, which concatenates as empty)
 			// and only CliFor is matched.
-			CliFor = CliFor + iva;
+			CliFor = CliFor + tipoDocumento;
 			// Builds the archive filing rule for a DOTES row with three levels of rules. Level 2
 			// is matched on the document code, level 1 on CliFor with the document's TipoDocumento
 			// appended, and level 0 is the base rule. For each field Coalesce takes the most
@@ -254,13 +254,13 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 			// An unknown item returns an empty object rather than null, so callers always get both
 			// fields.
 			noteFromAr targetNote = new noteFromAr();
-			noteFromAr cd_ARFromDO = DC.Current.AR
+			noteFromAr arNote = DC.Current.AR
 				.Where(x => x.Cd_AR == Cd_AR)
 				.Select(x => new noteFromAr { Note_AR = x.Note_AR, NoteXML = x.NoteXML })
 				.FirstOrDefault();
-			if (cd_ARFromDO != null)
+			if (arNote != null)
 			{
-				targetNote = cd_ARFromDO;
+				targetNote = arNote;
 			}
 
 			return Ok(targetNote);
@@ -273,10 +273,10 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 			IQueryable<aliasItems> arAliasItem = Queryable.AsQueryable(Enumerable.Empty<aliasItems>());
 			// The search text is trimmed before matching, but the alias is matched exactly as
 			// stored. Only the first matching alias is used.
-			ARAlias CD_ArFromAlias = DC.Current.ARAlias.Where(s => s.Alias == searchParam.Trim()).FirstOrDefault();
-			if (CD_ArFromAlias != null)
+			ARAlias arAlias = DC.Current.ARAlias.Where(s => s.Alias == searchParam.Trim()).FirstOrDefault();
+			if (arAlias != null)
 			{
-				arAliasItem = DC.Current.AR.Where(r => r.Cd_AR == CD_ArFromAlias.Cd_AR)
+				arAliasItem = DC.Current.AR.Where(r => r.Cd_AR == arAlias.Cd_AR)
 					.Select(z => new aliasItems { Descrizione = z.Descrizione, Cd_AR = z.Cd_AR, Cd_ARMisura = z.Cd_ARMisura, Cd_Aliquota_A = z.Cd_Aliquota_A });
 			}
 			// Returns an empty list when no alias matches. The AR query runs only when the

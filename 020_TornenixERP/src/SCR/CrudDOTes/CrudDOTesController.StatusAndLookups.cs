@@ -44,26 +44,26 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 
             if (query.Any())
             {
-                var address = query.FirstOrDefault();
-                result.tipoBlocco = address.Documenti;
+                var stato = query.FirstOrDefault();
+                result.tipoBlocco = stato.Documenti;
                 // "N" means documents are not blocked; in that case the message and notes stay
                 // empty.
                 if (result.tipoBlocco != "N")
                 {
-                    result.message = address.MessageD;
+                    result.message = stato.MessageD;
                     // AddNoteD of -1 returns the plain note text; a positive value instead selects
                     // XML notes whose PriorityNum is at or below it.
-                    if (address.AddNoteD == -1)
+                    if (stato.AddNoteD == -1)
                     {
-                        result.notaCliFor = address.Note_CF == null ? "" : address.Note_CF.Trim();
+                        result.notaCliFor = stato.Note_CF == null ? "" : stato.Note_CF.Trim();
                     }
                     else
                     {
-                        if (address.AddNoteD > 0 && address.NoteXML != null && !address.NoteXML.IsEmpty)
+                        if (stato.AddNoteD > 0 && stato.NoteXML != null && !stato.NoteXML.IsEmpty)
                         {
                             // A row with no PriorityNum attribute is formatted as an empty string
                             // before the short conversion.
-                            var descendants = address.NoteXML.Descendants("row").Where(r => $"{r.Attribute("PriorityNum")?.Value}".ToShort() <= address.AddNoteD).Select(element => element.Value);
+                            var descendants = stato.NoteXML.Descendants("row").Where(r => $"{r.Attribute("PriorityNum")?.Value}".ToShort() <= stato.AddNoteD).Select(element => element.Value);
                             // Only the first matching row is appended, even when several rows
                             // qualify.
                             if(descendants.Any())
