@@ -8,6 +8,7 @@ using Microsoft.VisualStudio.Text.Editor.Commanding;
 
 using Microsoft.VisualStudio.Text.Operations;
 using Microsoft.VisualStudio.Utilities;
+using TelsaVel.Extension;
 
 namespace HtmlScript.VSIX
 {
@@ -27,7 +28,7 @@ namespace HtmlScript.VSIX
 	/// InsertGuid command replaces the current selection with a new GUID string. 
 	/// </summary>
 	[Export(typeof(CommandBindingDefinition))]
-	[CommandBinding("1440eeb0-81f7-4062-b88a-99ca97249e33", 0x100, typeof(InsertGuidCommandArgs))]
+	[CommandBinding(PackageGuids.guidInsertGuidCmdSetString, PackageIds.cmdInsertGuid, typeof(InsertGuidCommandArgs))]
 	[Export(typeof(ICommandHandler))]
 	[Name("InsertGuid")]
 	[ContentType("any")]

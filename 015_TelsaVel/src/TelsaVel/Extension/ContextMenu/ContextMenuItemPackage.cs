@@ -94,7 +94,7 @@ namespace TelsaVel.Extension.ContextMenu
                 // Each of the 17 ids (256 to 272) is registered under the file, folder and project
                 // groups, so up to 51 commands exist; an id's offset from 256 is its index into
                 // the matched command list.
-                for (int i = 256; i <= 272; i++)
+                for (int i = PackageIds.cmdID_Base; i <= PackageIds.cmdID_About; i++)
                 {
                     addCommand(PackageGuids.guidFile, i);
                     addCommand(PackageGuids.guidFolder, i);
@@ -265,7 +265,7 @@ namespace TelsaVel.Extension.ContextMenu
             {
                 OleMenuCommand menuCommand = (OleMenuCommand)s;
                 // For example id 259 gives index 3, the fourth command matched for the selection.
-                int menuCommandIndex = menuCommand.CommandID.ID - 256;
+                int menuCommandIndex = menuCommand.CommandID.ID - PackageIds.cmdID_Base;
                 // Commands past the end of the matched list stay hidden, so at most 17 entries
                 // show; an item matching 20 commands shows only the first 17.
                 menuCommand.Visible = menuCommandIndex < this.cachedSelectedItemCommands.Count;
@@ -283,7 +283,7 @@ namespace TelsaVel.Extension.ContextMenu
             OleMenuCommand menuCommand = (OleMenuCommand)s;
             // Id 272 reloads the configuration instead of running a command; clearing the cache
             // makes the next menu opening match again against the new configuration.
-            if (menuCommand.CommandID.ID == 272)
+            if (menuCommand.CommandID.ID == PackageIds.cmdID_About)
             {
                 // UPDATE command
                 this.loadConfiguration(SolutionLifeCycle.Opening);
