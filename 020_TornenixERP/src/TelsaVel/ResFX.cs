@@ -39,11 +39,11 @@ namespace TelsaVel
   /// </summary>
   public class LiveBase
   {
-    const string xetKey = "FFX#GS#Live";
+    const string liveItemsKey = "FFX#GS#Live";
 
     protected T getVal<T>(string key, Func<T> action)
     {
-      var map = (Dictionary<string, object>)(HttpContext.Current.Items[xetKey] ?? (HttpContext.Current.Items[xetKey] = new Dictionary<string, object>()));
+      var map = (Dictionary<string, object>)(HttpContext.Current.Items[liveItemsKey] ?? (HttpContext.Current.Items[liveItemsKey] = new Dictionary<string, object>()));
 
       if (!map.TryGetValue(key, out object val))
         map.Add(key, val = action());
@@ -53,7 +53,7 @@ namespace TelsaVel
 
     protected void setVal<T>(string key, Func<T> action)
     {
-      var map = (Dictionary<string, object>)(HttpContext.Current.Items[xetKey] ?? (HttpContext.Current.Items[xetKey] = new Dictionary<string, object>()));
+      var map = (Dictionary<string, object>)(HttpContext.Current.Items[liveItemsKey] ?? (HttpContext.Current.Items[liveItemsKey] = new Dictionary<string, object>()));
 
       var val = action();
       map[key] = val;

@@ -378,11 +378,11 @@ namespace Tornenix.ERP.SCR.WorkAttacherProcessi
             {
                 DBMDc.SqlConnection.OpenIfClosed();
                 DBMDc.SqlConnection.BulkCopyToTempTable(list,tmpTableName);
-                var tornenixFnx = DBMDc.ExecuteQuery<tmpStmt>("Select col1 = dbo.afn_GPPush_GetStmt('" + tmpTableName + "')").FirstOrDefault();
+                var pushStatement = DBMDc.ExecuteQuery<tmpStmt>("Select col1 = dbo.afn_GPPush_GetStmt('" + tmpTableName + "')").FirstOrDefault();
 
-                if (tornenixFnx != null)
+                if (pushStatement != null)
                 {
-                    DBMDc.ExecuteCommand(tornenixFnx.col1);
+                    DBMDc.ExecuteCommand(pushStatement.col1);
                     List<AssociateParentIdToChildResult> list2 = DC.Current.GPIstanzaAttivita
                                    .Where(x=>x.Id_GPIstanzaAttivita_Parent == list[0].Id_GPIstanzaAttivita_Parent)
                                    .Select(row => new AssociateParentIdToChildResult
