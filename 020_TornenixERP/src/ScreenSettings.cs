@@ -24,10 +24,10 @@ namespace Tornenix.ERP
 		{
 			var ret = new KeyNames();
 
-			var whereFuession = System.Web.HttpContext.Current.Request.Headers["X-Tornenix-Referrer"];
-			var calcolato = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(whereFuession));
+			var referrer = System.Web.HttpContext.Current.Request.Headers["X-Tornenix-Referrer"];
+			var calcolato = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(referrer));
 
-			ret.Name1 = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(whereFuession)));
+			ret.Name1 = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(referrer)));
 			ret.Name2 = calcolato;
 
 			return ret;
