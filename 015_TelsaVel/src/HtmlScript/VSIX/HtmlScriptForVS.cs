@@ -58,8 +58,8 @@ namespace HtmlScript.VSIX
             {
                 // The theme counts as dark when the tool-window background's blue channel is below
                 // 64, and that choice picks between the two default palettes.
-                var vsBgColot = VSColorTheme.GetThemedColor(EnvironmentColors.ToolWindowBackgroundColorKey);
-                var isDark = vsBgColot.B < 64;
+                var vsBgColor = VSColorTheme.GetThemedColor(EnvironmentColors.ToolWindowBackgroundColorKey);
+                var isDark = vsBgColor.B < 64;
 
                 var cfg = new CFG();
                 // Colours can be overridden by .hsconfig.json in the solution directory. Any
