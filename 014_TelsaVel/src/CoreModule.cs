@@ -277,10 +277,10 @@ namespace TelsaVel
                     // The innermost exception is stored. Clearing the error stops ASP.NET from
                     // rendering its own error page, so EndRequest builds the failure response
                     // instead.
-                    var exp0 = ctx.AllErrors.Length > 0 ? ctx.AllErrors[0] : null;
-                    var exp1 = exp0?.GetBaseException();
+                    var firstError = ctx.AllErrors.Length > 0 ? ctx.AllErrors[0] : null;
+                    var baseError = firstError?.GetBaseException();
 
-                    SmartExceptionHandler.SetCurrentException(exp1);
+                    SmartExceptionHandler.SetCurrentException(baseError);
                     ctx.Server.ClearError();
                 };
             }

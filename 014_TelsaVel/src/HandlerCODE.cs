@@ -160,11 +160,11 @@ namespace TelsaVel {
 
 		static string generateETag(DateTime lastModified, DateTime now) {
 			var	lastModifiedTicks		= lastModified.ToFileTime();
-			var	now2					= now.ToFileTime();
+			var	nowTicks					= now.ToFileTime();
 			var formattedLastModifiedTicks	= lastModifiedTicks.ToString("X8", CultureInfo.InvariantCulture);
 			// A file written within the last 3 seconds gets a weak ETag, since it may still be
 			// changing; FILETIME ticks are 100 ns, so 3 s is 30,000,000 ticks.
-			var weak					= now2 - lastModifiedTicks <= TimeSpan.TicksPerSecond * 3L;
+			var weak					= nowTicks - lastModifiedTicks <= TimeSpan.TicksPerSecond * 3L;
 
 			return $"{(weak ? "W/\"" : "\"")}{formattedLastModifiedTicks}\"";
 		}

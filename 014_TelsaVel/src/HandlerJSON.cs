@@ -78,9 +78,9 @@ namespace TelsaVel {
 		/// </summary>
 		static string generateETag(DateTime lastModified, DateTime now) {
 			var lastModifiedTicks			= lastModified.ToFileTime();
-			var now2						= now.ToFileTime();
+			var nowTicks						= now.ToFileTime();
 			var formattedLastModifiedTicks	= lastModifiedTicks.ToString("X8", CultureInfo.InvariantCulture);
-			var weak						= now2 - lastModifiedTicks <= TimeSpan.TicksPerSecond * 3L;
+			var weak						= nowTicks - lastModifiedTicks <= TimeSpan.TicksPerSecond * 3L;
 
 			return $"{(weak ? "W/\"" : "\"")}{formattedLastModifiedTicks}\"";
 		}
