@@ -146,23 +146,23 @@ namespace Tornenix.ERP.CDM.DOTes
 		public object LoadValidationEntities()
 		{
 			dynamic x = new System.Dynamic.ExpandoObject();
-			var entity1 = DOTes;
-			var entity2 = entity1.SelectMany(e => e.Set_DORig).ToList();
-			var entity3 = entity2.SelectMany(e => e.Set_DORigPackList).ToList();
-			var entity4 = entity2.SelectMany(e => e.Set_Matricole).ToList();
-			var entity5 = entity1.SelectMany(e => e.Set_DORigSpesa).ToList();
+			var dotes = DOTes;
+			var doRig = dotes.SelectMany(e => e.Set_DORig).ToList();
+			var doRigPackList = doRig.SelectMany(e => e.Set_DORigPackList).ToList();
+			var matricole = doRig.SelectMany(e => e.Set_Matricole).ToList();
+			var doRigSpesa = dotes.SelectMany(e => e.Set_DORigSpesa).ToList();
 			// The totals record is optional per header, so nulls are left out before validation.
-			var entity6 = entity1.Select(e => e.Ext_DOTotali).Where(e => e != null).ToList();
-			var entity7 = entity1.SelectMany(e => e.Set_DmsDocument).ToList();
-			var entity8 = entity1.SelectMany(e => e.Set_Note).ToList();
-			x.DOTes = DOTesBase.LoadValidationEntities(entity1);
-			x.DORig = DORigBase.LoadValidationEntities(entity2);
-			x.DORigPackList = DORigPackListBase.LoadValidationEntities(entity3);
-			x.Matricole = MatricoleBase.LoadValidationEntities(entity4);
-			x.DORigSpesa = DORigSpesaBase.LoadValidationEntities(entity5);
-			x.DOTotali = DOTotaliBase.LoadValidationEntities(entity6);
-			x.DmsDocument = DmsDocumentBase.LoadValidationEntities(entity7);
-			x.Note = NoteBase.LoadValidationEntities(entity8);
+			var doTotali = dotes.Select(e => e.Ext_DOTotali).Where(e => e != null).ToList();
+			var dmsDocuments = dotes.SelectMany(e => e.Set_DmsDocument).ToList();
+			var notes = dotes.SelectMany(e => e.Set_Note).ToList();
+			x.DOTes = DOTesBase.LoadValidationEntities(dotes);
+			x.DORig = DORigBase.LoadValidationEntities(doRig);
+			x.DORigPackList = DORigPackListBase.LoadValidationEntities(doRigPackList);
+			x.Matricole = MatricoleBase.LoadValidationEntities(matricole);
+			x.DORigSpesa = DORigSpesaBase.LoadValidationEntities(doRigSpesa);
+			x.DOTotali = DOTotaliBase.LoadValidationEntities(doTotali);
+			x.DmsDocument = DmsDocumentBase.LoadValidationEntities(dmsDocuments);
+			x.Note = NoteBase.LoadValidationEntities(notes);
 			return x;
 		}
 		protected virtual void LoadChildren(DC dc, LoadCtx loadCtx, Tornenix.CDM.RootEntityWhere filterDOTes)

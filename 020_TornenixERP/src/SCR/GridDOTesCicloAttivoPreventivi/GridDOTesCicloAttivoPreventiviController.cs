@@ -52,7 +52,7 @@ namespace Tornenix.ERP.SCR.GridDOTesCicloAttivoPreventivi
 
             // The token sent here is what the polling loop looks for in the task log to find this
             // request's reply.
-            var axaDTOStrn = JsonConvert.SerializeObject(
+            var requestJson = JsonConvert.SerializeObject(
                 new
                 {
                     idOper = GS.User.IdOperatore,
@@ -60,7 +60,7 @@ namespace Tornenix.ERP.SCR.GridDOTesCicloAttivoPreventivi
                     Preventivo = Cd_Do_New,
                     TokenStartRequest = myGuid
                 });
-            DC.Current.AspDoPushPreventivo(axaDTOStrn);
+            DC.Current.AspDoPushPreventivo(requestJson);
 
             {
                 sw.Start();
