@@ -102,6 +102,13 @@ Insert Into SC (Id_SCDistinta, DataScadenza, ImportoE) Values (1, '2024-04-30', 
 			Assert.Contains("<th>Banca Uno</th><td>800.000000</td><td>500.000000</td><td></td></tr>", table);
 			Assert.Contains("<th>Banca Due</th><td></td><td></td><td>50.000000</td></tr>", table);
 			Assert.DoesNotContain("01/10/2024", table);
+
+			// With a bank in the query, that bank alone.
+			(status, body, _) = site.Get("CastellettoBanche/Grafico.aspx?data=20240301&banca=B02");
+			Assert.Equal(200, status);
+			table = Regex.Replace(body, @">\s+<", "><");
+			Assert.Contains("<th>Banca Due</th><td>50.000000</td></tr>", table);
+			Assert.DoesNotContain("Banca Uno", table);
 		}
 
 		[Fact]

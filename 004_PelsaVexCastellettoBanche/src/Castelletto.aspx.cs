@@ -31,7 +31,8 @@ namespace PelsaVex.CastellettoBanche {
 			dtRif = dtRif.ToLocalTime();
 			DranotraDB adb = pg.ADB;
 			DataTable dat = adb.ExecuteDatatable(SqlQueries.Castelletto,
-				new SqlParameter("@dtRif", dtRif.Date)
+				new SqlParameter("@dtRif", dtRif.Date),
+				new SqlParameter("@cdBanca", (object) cdBanca ?? DBNull.Value)
 			);
 			dat.Columns["Disponibile"].ReadOnly = false;
 

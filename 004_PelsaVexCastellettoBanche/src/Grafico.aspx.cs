@@ -18,7 +18,7 @@ namespace PelsaVex.CastellettoBanche {
 		protected string CdBanca { get { return Request.QueryString.GetString("banca", string.Empty); } }
 
 		public DataTable GetCastelletto(DateTime dtRif, string cdBanca) {
-			DataTable dt = Castelletto.GetCastellettoData(this, dtRif);
+			DataTable dt = Castelletto.GetCastellettoData(this, dtRif, cdBanca);
 			// The index only advances when a row is kept, because removing a row shifts the next
 			// one into position i.
 			for(int i = 0; i < dt.Rows.Count; ) {

@@ -44,7 +44,8 @@ namespace Tornenix.Sme.CastellettoBanche
 		{
 			dtRif = dtRif.ToLocalTime();
 			var dtCas = GS.ADB.ExecuteDatatable(SqlQueries.Castelletto
-									  , new SqlParameter("@dtRif", dtRif.Date));
+									  , new SqlParameter("@dtRif", dtRif.Date)
+									  , new SqlParameter("@cdBanca", (object)cdBanca ?? DBNull.Value));
 			dtCas.Columns["Disponibile"].ReadOnly = false;
 			DataRow lastROW = null;
 			var lastDS = 0.0m;

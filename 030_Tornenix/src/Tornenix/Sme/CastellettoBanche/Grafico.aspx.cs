@@ -40,7 +40,7 @@ namespace Tornenix.Sme.CastellettoBanche
 		#region methods
 		public DataTable GetCastelletto(DateTime dtRif, string cdBanca)
 		{
-			var dtCas = Castelletto.GetCastellettoData(this, dtRif);
+			var dtCas = Castelletto.GetCastellettoData(this, dtRif, cdBanca);
 			{
 				var i = 0;
 				while (i < dtCas.Rows.Count)
