@@ -194,4 +194,19 @@ public class Part014Tests
 			Directory.Delete(folder, true);
 		}
 	}
+
+	[Fact]
+	public void ProcessWithoutAReceiverForAStreamRunsToItsEnd()
+	{
+		// The child writes far more to standard error than a pipe holds, and nobody receives it.
+		var lines = new System.Collections.Concurrent.ConcurrentQueue<string>();
+		using (var process = Extensions.Execute("sh", "-c \"head -c 1000000 /dev/zero >&2; echo done\"", Path.GetTempPath(), lines.Enqueue, null))
+		{
+			bool ended = process.WaitForExit(30000);
+			if (!ended) process.Kill();
+			Assert.True(ended);
+			process.WaitForExit();
+			Assert.Equal(new[] { "done" }, lines);
+		}
+	}
 }

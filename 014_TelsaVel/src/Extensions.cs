@@ -508,8 +508,8 @@ namespace TelsaVel
                 };
             }
 
-            // Redirection needs UseShellExecute false; both streams are always redirected even
-            // without a receiver.
+            // Redirection needs UseShellExecute false; both streams are always redirected and read,
+            // so a stream without a receiver is drained and the child never blocks on a full pipe.
             var prc = new Process
             {
                 StartInfo = new ProcessStartInfo
@@ -534,11 +534,8 @@ namespace TelsaVel
             // BeginOutputReadLine needs a started process.
             prc.Start();
 
-            if (onOutputDataReceived != null)
-                prc.BeginOutputReadLine();
-
-            if (onErrorDataReceived != null)
-                prc.BeginErrorReadLine();
+            prc.BeginOutputReadLine();
+            prc.BeginErrorReadLine();
 
             // The caller owns the returned Process and must dispose it.
             return prc;
