@@ -105,8 +105,8 @@ Insert Into PRRisorsa (Cd_PRRisorsa, Gruppo) Values ('TORNIO', 0), ('REPARTO', 1
 			Assert.Equal("true", site.Post("Rilevazione/SignedInRileva.aspx", "[\"OP1\"]", cookie, "CheckOperatore", "oper").Body);
 			// An empty operator field is no operator.
 			Assert.Equal("false", site.Post("Rilevazione/SignedInRileva.aspx", "[\"\"]", cookie, "CheckOperatore", "oper").Body);
-			// Rileva2's check is called without a sender, its first argument in its place.
-			Assert.Equal("true", site.Post("Rilevazione/SignedInRileva2.aspx", "[null, \"OP2\"]", site.SignedIn("Rileva2"), "CheckOperatore").Body);
+			// Rileva2's check is called as Rileva's, its box the sender.
+			Assert.Equal("true", site.Post("Rilevazione/SignedInRileva2.aspx", "[\"OP2\"]", site.SignedIn("Rileva2"), "CheckOperatore", "oper").Body);
 		}
 
 		[Fact]

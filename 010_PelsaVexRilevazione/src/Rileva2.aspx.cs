@@ -27,7 +27,7 @@ namespace PelsaVex.Rilevazione
         /// <summary>
         /// True only when the operator code exists in Operatore; same query as the check on Rileva.
         /// </summary>
-        [jrpcMethod]
+        [jrpcMethod(WithSender=true)]
         public bool CheckOperatore(object sender, string codice)
         {
             var sql = "Select 1 From Operatore Where Cd_Operatore = @codice";
