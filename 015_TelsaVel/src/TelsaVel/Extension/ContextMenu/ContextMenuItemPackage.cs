@@ -92,8 +92,8 @@ namespace TelsaVel.Extension.ContextMenu
                 };
 
                 // Each of the 17 ids (256 to 272) is registered under the file, folder and project
-                // groups, so up to 51 commands exist; an id's offset from 256 is its index into
-                // the matched command list.
+                // groups, so up to 51 commands exist; the offset of ids 256 to 271 from 256 is their
+                // index into the matched command list, and 272 reloads the configuration.
                 for (int i = PackageIds.cmdID_Base; i <= PackageIds.cmdID_About; i++)
                 {
                     addCommand(PackageGuids.guidFile, i);
@@ -266,10 +266,11 @@ namespace TelsaVel.Extension.ContextMenu
                 OleMenuCommand menuCommand = (OleMenuCommand)s;
                 // For example id 259 gives index 3, the fourth command matched for the selection.
                 int menuCommandIndex = menuCommand.CommandID.ID - PackageIds.cmdID_Base;
-                // Commands past the end of the matched list stay hidden, so at most 17 entries
-                // show; an item matching 20 commands shows only the first 17.
-                menuCommand.Visible = menuCommandIndex < this.cachedSelectedItemCommands.Count;
-                if (menuCommand.Visible)
+                // Commands past the end of the matched list stay hidden, so at most 16 entries
+                // show; an item matching 20 commands shows only the first 16. Id 272, which
+                // reloads the configuration, always shows with its own text.
+                menuCommand.Visible = menuCommand.CommandID.ID == PackageIds.cmdID_About || menuCommandIndex < this.cachedSelectedItemCommands.Count;
+                if (menuCommand.Visible && menuCommand.CommandID.ID != PackageIds.cmdID_About)
                 {
                     Configuration.CommandInfo commandInfo = this.cachedSelectedItemCommands[menuCommandIndex];
                     menuCommand.Text = commandInfo.MenuText;
