@@ -302,6 +302,21 @@ public class Part020Tests
 		Assert.Equal("perm", content<object>(core.PermLoad()));
 	}
 
+	public class FirmBag { public int Decimali { get; set; } }
+
+	[Fact]
+	public void FirmSettingsOfARequestAreTheServersEvenWhenTheClientSendsBackAnOlderBag()
+	{
+		// The bag the page got before the firm went from 2 to 3 decimals, sent back as an image's address does.
+		var b64 = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"Decimali\":2}")).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/logo.image", "FFX-BAG-GSF=" + b64), new HttpResponse(new StringWriter()));
+
+		var firm = TelsaVel.ItemBase<FirmBag>.Load2(() => new FirmBag { Decimali = 3 });
+
+		Assert.Equal(3, firm.Decimali);
+		Assert.Same(firm, TelsaVel.ItemBase<FirmBag>.Load2(() => throw new InvalidOperationException("loaded twice in a request")));
+	}
+
 	#endregion
 
 	#region Mailer

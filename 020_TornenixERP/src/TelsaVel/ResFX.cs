@@ -69,14 +69,10 @@ namespace TelsaVel
       {
         var b64 = HttpContext.Current?.Request.Headers["FFX-BAG-GSF"] ?? HttpContext.Current?.Request.QueryString["FFX-BAG-GSF"];
 
-        if (b64 != null)
-          bag = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(atou(b64, urlSafe: true),
-            TelsaVel.Serialization.SerializerSettingsForSQL.Current);
-        else
-        {
+        // The bag a client sends back is not taken as the server's settings: they are loaded here.
+        if (b64 == null)
           PAL.AddCustomProperty?.Invoke("FFX-BAG-GSF", "Assente");
-          bag = load();
-        }
+        bag = load();
 
         HttpContext.Current.Items["FFX-BAG-GSF"] = bag;
       }
