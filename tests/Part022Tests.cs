@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using Tornenix;
 using Tornenix.Caching;
 using Tornenix.Configuration;
@@ -286,6 +288,33 @@ public class Part022Tests
 			Assert.Contains("Set @p0 = '20240305';", dc.GetCommandText(dc.GetTable<Tornenix.ERP.DBM.DOTes>().Where(d => d.DataDoc == new DateTime(2024, 3, 5))));
 	}
 
+	/// <summary>A serializable object of another type than the setting read.</summary>
+	[Serializable]
+	public class OtherStoredObject
+	{
+		public static bool Built;
+		public string Text;
+		[OnDeserialized] private void built(StreamingContext context) => Built = true;
+	}
+
+	[Fact]
+	public void StoredBinarySettingReadsBackAsTheTypeAskedForAndNoOther()
+	{
+		byte[] stored(object value)
+		{
+			using (var ms = new MemoryStream())
+			{
+				new BinaryFormatter().Serialize(ms, value);
+				return ms.ToArray();
+			}
+		}
+		var setting = UserSettingsBase.Deserialize<ScreenSettings.SettingsDataRaw>(stored(new ScreenSettings.SettingsDataRaw { Version = "1.0", jsonContent = "{\"a\":1}" }));
+		Assert.Equal(("1.0", "{\"a\":1}"), (setting.Version, setting.jsonContent));
+		Assert.Equal("{}", UserSettingsBase.Deserialize<ScreenSettings._TaskSettingsRaw>(stored(new ScreenSettings._TaskSettingsRaw { jsonContent = "{}" })).jsonContent);
+		Assert.Throws<SerializationException>(() => UserSettingsBase.Deserialize<ScreenSettings.SettingsDataRaw>(stored(new OtherStoredObject { Text = "x" })));
+		Assert.False(OtherStoredObject.Built);
+	}
+
 	#endregion
 
 	#region PFormula
@@ -310,3 +339,4 @@ public class Part022Tests
 
 	#endregion
 }
+

@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.Configuration;
 
@@ -79,10 +81,46 @@ namespace Tornenix
             T1 result;
             using (MemoryStream memStream = new MemoryStream(bytes))
             {
-                BinaryFormatter bFormatter = new BinaryFormatter();
+                BinaryFormatter bFormatter = new BinaryFormatter { Binder = new ExpectedTypesBinder(typeof(T1)) };
                 result = (T1)bFormatter.Deserialize(memStream);
             }
             return result;
+        }
+
+        /// <summary>
+        /// Lets the formatter build only the expected type and the types its serialized fields declare
+        /// (by name and assembly name, whatever the version); any other stored type is refused.
+        /// </summary>
+        private sealed class ExpectedTypesBinder : SerializationBinder
+        {
+            private readonly HashSet<Type> allowed = new HashSet<Type>();
+
+            public ExpectedTypesBinder(Type type)
+            {
+                add(type);
+            }
+
+            private void add(Type type)
+            {
+                if (type == null || !allowed.Add(type))
+                    return;
+                add(type.GetElementType());
+                foreach (Type argument in type.GetGenericArguments())
+                    add(argument);
+                for (Type t = type; t != null; t = t.BaseType)
+                    foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!field.IsNotSerialized)
+                            add(field.FieldType);
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string name = new AssemblyName(assemblyName).Name;
+                foreach (Type type in allowed)
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == name)
+                        return type;
+                throw new SerializationException("The stored setting holds a type that is not expected: " + typeName);
+            }
         }
 
     }
