@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Tornenix;
@@ -340,3 +342,37 @@ public class Part022Tests
 	#endregion
 }
 
+/// <summary>
+/// 022's web notifications, through the system's proxy (the http_proxy variable, which Mono's system proxy reads) set
+/// to a listener on this machine: out of parallel runs, since the variable is the process's.
+/// </summary>
+[CollectionDefinition("System proxy", DisableParallelization = true)]
+public class SystemProxyCollection { }
+
+[Collection("System proxy")]
+public class Part022ProxyTests
+{
+	[Fact]
+	public void LogoutNotificationGoesThroughAnEncryptedTunnel()
+	{
+		// The default proxy, which Mono reads once, is read before the variable changes.
+		_ = WebRequest.DefaultWebProxy;
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		string before = Environment.GetEnvironmentVariable("http_proxy");
+		try
+		{
+			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+			Tornenix.Web.Handler.NotificationsHub.LogLogoutEvent(new string('a', 32), DateTime.Now, 1);
+			var accepted = listener.AcceptTcpClientAsync();
+			Assert.True(accepted.Wait(TimeSpan.FromSeconds(30)));
+			using (var client = accepted.Result)
+				Assert.StartsWith("CONNECT liveupdate.example:443 ", new StreamReader(client.GetStream()).ReadLine());
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("http_proxy", before);
+			listener.Stop();
+		}
+	}
+}

@@ -25,8 +25,8 @@ namespace Tornenix.Web.Handler
 	{
 		const string aludUserName = "<user-name>";
 		const string aludPassword = "<password>";
-		const string aludLoginUri  = "http://liveupdate.example/Notify/ClientApp/Login";
-		const string aludLogoutUri = "http://liveupdate.example/Notify/ClientApp/Logout";
+		const string aludLoginUri  = "https://liveupdate.example/Notify/ClientApp/Login";
+		const string aludLogoutUri = "https://liveupdate.example/Notify/ClientApp/Logout";
 		public bool IsReusable { get { return true; } }
 
 		public void ProcessRequest(HttpContext context)
