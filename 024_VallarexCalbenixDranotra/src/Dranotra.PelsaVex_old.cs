@@ -406,6 +406,8 @@ sealed class LdapAuth_old {
 public bool validateLdapIdentity(string domain, string userName, string userPswd) {
 List<string> supportedLdapAuthMethods = new List<string>();
 bool authenticated = false;
+// REM  The bind goes to the server's own domain: the client's domain names only the account REM 
+string ldapServer = IPGlobalProperties.GetIPGlobalProperties().DomainName;
 
 	if(userName == String.Empty || String.IsNullOrEmpty(domain)) return false;
 
@@ -421,7 +423,7 @@ bool authenticated = false;
 
 	if(!authenticated && (supportedLdapAuthMethods.IndexOf("negotiate") >= 0)) {
 	  try {
-		using(LdapConnection connection = new LdapConnection(domain)) {
+		using(LdapConnection connection = new LdapConnection(ldapServer)) {
 		  connection.AuthType = AuthType.Negotiate;
 		  connection.Bind(new NetworkCredential(userName, userPswd, domain));
 		}
@@ -443,7 +445,7 @@ bool authenticated = false;
 
 	if(!authenticated && (supportedLdapAuthMethods.IndexOf("kerberos") >= 0)) {
 	  try {
-		using(LdapConnection connection = new LdapConnection(domain)) {
+		using(LdapConnection connection = new LdapConnection(ldapServer)) {
 		  connection.AuthType = AuthType.Kerberos;
 		  connection.Bind(new NetworkCredential(userName, userPswd, domain));
 		}
@@ -460,7 +462,7 @@ bool authenticated = false;
 
 	if(!authenticated && (supportedLdapAuthMethods.IndexOf("ntlm") >= 0)) {
 	  try {
-		using(LdapConnection connection = new LdapConnection(domain)) {
+		using(LdapConnection connection = new LdapConnection(ldapServer)) {
 		  connection.AuthType = AuthType.Ntlm;
 		  connection.Bind(new NetworkCredential(userName, userPswd, domain));
 		}
