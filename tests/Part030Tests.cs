@@ -385,6 +385,29 @@ namespace Tests
 			Assert.DoesNotContain("Di nessuna", body);
 		}
 
+		[Fact]
+		public void SearchGrid_TakesOnlyTheEntitysMembersAsFields()
+		{
+			exec("ADB_T030B", "Insert Into Operatore (Cd_Operatore, Descrizione) Values ('CMP1', 'Composto')");
+			string cookie = site.NewSession("T030B");
+
+			var (status, body, _) = site.Jrpc("Default.aspx", cookie, "Tornenix.Sme.SearchGrid.Srvc.ExportToHtml",
+				"[\"Operatore\", null, null, [{\"ColName\": \"Nome\", \"DataField\": \"Cd_Operatore + Descrizione\", \"ClrType\": \"String\"}], null, \"Operatori\"]");
+			Assert.Equal(500, status);
+			Assert.Contains("Il campo Cd_Operatore + Descrizione non è una proprietà di Operatore", body);
+			Assert.DoesNotContain("CMP1Composto", body);
+
+			body = site.Jrpc("Default.aspx", cookie, "Tornenix.Sme.SearchGrid.Srvc.GetData",
+				"[\"Operatore\", null, null, [{\"ColName\": \"Nome\", \"DataField\": \"Descrizione\", \"ClrType\": \"String\"}], "
+				+ "[{\"Items\": [{\"DataField\": \"Cd_Operatore + Descrizione\", \"ClrType\": \"String\", \"FilterMode\": 4, \"FilterValue\": \"CMP1Composto\"}]}], true, 0, 10]").Body;
+			Assert.Equal("{\"Data\":null,\"Error\":\"Il campo Cd_Operatore + Descrizione non è una proprietà di Operatore\"}", body);
+
+			body = site.Jrpc("Default.aspx", cookie, "Tornenix.Sme.SearchGrid.Srvc.GetData",
+				"[\"Operatore\", null, null, [{\"ColName\": \"Nome\", \"DataField\": \"Descrizione\", \"ClrType\": \"String\"}], "
+				+ "[{\"Items\": [{\"DataField\": \"Cd_Operatore\", \"ClrType\": \"String\", \"FilterMode\": 4, \"FilterValue\": \"CMP1\"}]}], true, 0, 10]").Body;
+			Assert.Equal("{\"Data\":{\"TotRecs\":1,\"Data\":[{\"Nome\":\"Composto\"}]},\"Error\":null}", body);
+		}
+
 		/// <summary>
 		/// A report of the company's folder on the report server (the stand-in's folder), its parameters from the address but
 		/// User, which is the session's operator; the local-mode pages first trust the reports' code assembly, which isn't here.

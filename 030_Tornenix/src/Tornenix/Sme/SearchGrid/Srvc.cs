@@ -390,6 +390,9 @@ namespace Tornenix.Sme.SearchGrid
 			var colSel = new StringBuilder();
 			foreach (ColumnDefC2S col in colInfo)
 			{
+				checkDataField(entityType, col.DataField);
+				if (!Regex.IsMatch(col.ColName, @"^\w+$") || !Regex.IsMatch(col.ClrType, @"^\w+\??$"))
+					throw new Exception("Colonna {0} non valida (field {1})".Merge(col.ColName, col.DataField));
 				string op;
 				if (col.ClrType == "String")
 					op = string.Format(",\nIntrinsic.TrimEnd({0})", col.DataField);
@@ -568,8 +571,21 @@ namespace Tornenix.Sme.SearchGrid
 				default:
 					throw new Exception("FilterMode {0} sconosciuto (field {1})".Merge(flt.FilterMode, flt.DataField));
 			}
-			condRule = condRule.Merge(flt.DataField);
+			condRule = condRule.Merge(checkDataField(entityType, flt.DataField));
 			return Tornenix.Linq.Dynamic.DynamicExpression.ParseLambda(entityType, typeof(bool), condRule, condParam);
+		}
+
+		/// <summary>
+		/// Verifica che il campo sia una proprietà dell'entità, o un percorso di proprietà (Ref_Filiale.Descrizione), anche come argomento di un campo 'intrinsic' (Intrinsic.EnumAsString(Stato)), prima di comporlo nelle espressioni: ritorna il campo.
+		/// </summary>
+		private static string checkDataField(Type entityType, string dataField)
+		{
+			Type t = entityType;
+			Match intrinsic = Regex.Match(dataField ?? "", @"^Intrinsic\.\w+\((.*)\)$");
+			foreach (string prop in (intrinsic.Success ? intrinsic.Groups[1].Value : dataField ?? "").Split('.'))
+				if ((t = t.GetProperty(prop, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)?.PropertyType) == null)
+					throw new Exception("Il campo {0} non è una proprietà di {1}".Merge(dataField, entityType.Name));
+			return dataField;
 		}
 
 
