@@ -6,9 +6,15 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Text;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
 using Newtonsoft.Json.Linq;
+using PelsaVex;
 using PelsaVex.B2C.Models;
+using Vallarex.Calbenix.Dranotra;
 using Xunit;
 
 namespace Tests
@@ -259,19 +265,48 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ShopSettingsAreChangedAndTheThemeStyleSheetIsDerivedFromThem()
+		public void ShopSettingsAreRefusedToAnAnonymousVisitorAndTheThemeStays()
 		{
 			var (_, form, _) = site.Get("B2C/Default/Settings");
 			Assert.Contains("<label for=\"ForegroundColor\">Colore testo</label>", form);
 
-			postForm("B2C/Default/Settings", new NameValueCollection { { "FontFamily", "Arial" }, { "FontSize", "10" }, { "ForegroundColor", "#CC3300" }, { "BackgroundColor", "#FFCC99" } });
+			var refused = Assert.Throws<WebException>(() => postForm("B2C/Default/Settings", new NameValueCollection { { "FontFamily", "Arial" }, { "FontSize", "10" }, { "ForegroundColor", "#CC3300" }, { "BackgroundColor", "#FFCC99" } }));
 			var theme = getBytes("B2C/Default/Theme");
 
+			// No one signs in here (the licence refuses it): the post is refused (403) and the theme is still the default one.
+			Assert.Equal(HttpStatusCode.Forbidden, ((HttpWebResponse)refused.Response).StatusCode);
 			Assert.Equal("text/css", theme.Headers[HttpResponseHeader.ContentType]);
-			string css = Encoding.UTF8.GetString(theme.Body);
-			Assert.Contains("body { font-family: Arial; font-size: 10pt; background-color: #FFCC99; color: #CC3300; }", css);
-			Assert.Contains("a { color: #B31A00; }", css);
-			Assert.Contains("input.dirty { background-color: #FFCC99; color: #FF3300; }", css);
+			Assert.Contains("body { font-family: Verdana, Tahoma, Arial; font-size: 8pt; background-color: #FFD47F; color: #FF2A00; }", Encoding.UTF8.GetString(theme.Body));
+		}
+
+		private class SessionWithUser : HttpSessionStateBase
+		{
+			private readonly DranotraUser user;
+			public SessionWithUser(DranotraUser user) { this.user = user; }
+			public override object this[string name] { get => name == DranotraSessName.User ? user : null; set { } }
+		}
+
+		private class ContextWithSession : HttpContextBase
+		{
+			private readonly HttpSessionStateBase session;
+			public ContextWithSession(HttpSessionStateBase session) { this.session = session; }
+			public override HttpSessionStateBase Session => session;
+		}
+
+		[Fact]
+		public void SignedInUsersSettingsReplaceTheShopsAndTheThemeIsDerivedFromThem()
+		{
+			// A signed-in user (its authentication state Ok) in the controller's session, in process.
+			var controller = new PelsaVex.B2C.Controllers.DefaultController();
+			var user = (DranotraUser)FormatterServices.GetUninitializedObject(typeof(DranotraUser));
+			controller.ControllerContext = new ControllerContext(new ContextWithSession(new SessionWithUser(user)), new RouteData(), controller);
+			var settings = new SettingsGenerator2 { FontFamily = "Arial", FontSize = 10, ForegroundColor = "#CC3300", BackgroundColor = "#FFCC99" };
+
+			Assert.Same(settings, ((ViewResult)controller.Settings(settings)).Model);
+			var theme = (Settings)((ViewResult)controller.Theme()).Model;
+
+			Assert.Equal(("Arial", 10, "#FFCC99", "#CC3300"), (theme.FontFamily, theme.FontSize, theme.BackgroundColor, theme.BodyColor));
+			Assert.Equal(("#B31A00", "#FFCC99", "#FF3300"), (theme.LinkColor, theme.InputDirtyBackgroundColor, theme.InputDirtyColor));
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Web.Mvc;
 using PelsaVex.B2C.Models;
 using PelsaVex.Mvc.Controllers;
@@ -273,6 +274,10 @@ namespace PelsaVex.B2C.Controllers
         [HttpPost]
         public ActionResult Settings(SettingsGenerator2 settings)
         {
+            // The settings are the whole site's: only a signed-in user replaces them.
+            if (!User.IsAuthenticated())
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
+
             _settings = settings;
             ViewData["Close"] = true;
             return View(_settings);
