@@ -293,13 +293,19 @@ namespace Tests
 			public override HttpSessionStateBase Session => session;
 		}
 
-		[Fact]
-		public void SignedInUsersSettingsReplaceTheShopsAndTheThemeIsDerivedFromThem()
+		/// <summary>The shop's controller, in process, with a signed-in user (its authentication state Ok) in its session.</summary>
+		private static PelsaVex.B2C.Controllers.DefaultController signedInController()
 		{
-			// A signed-in user (its authentication state Ok) in the controller's session, in process.
 			var controller = new PelsaVex.B2C.Controllers.DefaultController();
 			var user = (DranotraUser)FormatterServices.GetUninitializedObject(typeof(DranotraUser));
 			controller.ControllerContext = new ControllerContext(new ContextWithSession(new SessionWithUser(user)), new RouteData(), controller);
+			return controller;
+		}
+
+		[Fact]
+		public void SignedInUsersSettingsReplaceTheShopsAndTheThemeIsDerivedFromThem()
+		{
+			var controller = signedInController();
 			var settings = new SettingsGenerator2 { FontFamily = "Arial", FontSize = 10, ForegroundColor = "#CC3300", BackgroundColor = "#FFCC99" };
 
 			Assert.Same(settings, ((ViewResult)controller.Settings(settings)).Model);
@@ -307,6 +313,18 @@ namespace Tests
 
 			Assert.Equal(("Arial", 10, "#FFCC99", "#CC3300"), (theme.FontFamily, theme.FontSize, theme.BackgroundColor, theme.BodyColor));
 			Assert.Equal(("#B31A00", "#FFCC99", "#FF3300"), (theme.LinkColor, theme.InputDirtyBackgroundColor, theme.InputDirtyColor));
+		}
+
+		[Fact]
+		public void SettingsWithAColourLeftEmptyAreNotTakenAndTheThemeStays()
+		{
+			var controller = signedInController();
+			string before = ((Settings)((ViewResult)controller.Theme()).Model).BodyColor;
+
+			// An empty field is bound as null, which no theme can be derived from.
+			Assert.ThrowsAny<Exception>(() => controller.Settings(new SettingsGenerator2 { ForegroundColor = null }));
+
+			Assert.Equal(before, ((Settings)((ViewResult)controller.Theme()).Model).BodyColor);
 		}
 
 		[Fact]

@@ -278,6 +278,8 @@ namespace PelsaVex.B2C.Controllers
             if (!User.IsAuthenticated())
                 return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
 
+            // A colour that can't be read (an empty field is null) fails this post, not every later Theme.
+            settings.ToSettings();
             _settings = settings;
             ViewData["Close"] = true;
             return View(_settings);
