@@ -310,6 +310,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ClosestRuntimeType_OfSqlDbType_ByteTypesAreBinaryNotBoolean()
+        {
+            Assert.Equal(typeof(System.Data.Linq.Binary), SqlDbType.Binary.GetClosestRuntimeType());
+            Assert.Equal(typeof(System.Data.Linq.Binary), SqlDbType.Image.GetClosestRuntimeType());
+            Assert.Equal(typeof(System.Data.Linq.Binary), SqlDbType.Timestamp.GetClosestRuntimeType());
+            Assert.Equal(typeof(bool), SqlDbType.Bit.GetClosestRuntimeType());
+        }
+
+        [Fact]
         public void SizePrecisionAndScale_OnlyForTheTypesThatHaveThem()
         {
             Assert.True(SqlDbType.VarChar.HasSize());

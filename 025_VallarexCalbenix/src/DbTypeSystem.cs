@@ -70,10 +70,7 @@ namespace Vallarex.Calbenix
          {
             case SqlDbType.BigInt:
                return typeof (Int64);
-            case SqlDbType.Binary:
             case SqlDbType.Bit:
-            case SqlDbType.Image:
-            case SqlDbType.Timestamp:
                return typeof (Boolean);
             case SqlDbType.Char:
             case SqlDbType.NChar:
@@ -101,8 +98,11 @@ namespace Vallarex.Calbenix
                return typeof (short);
             case SqlDbType.TinyInt:
                return typeof (byte);
+            case SqlDbType.Binary:
+            case SqlDbType.Image:
+            case SqlDbType.Timestamp:
             case SqlDbType.VarBinary:
-               // VarBinary maps to the LINQ to SQL Binary wrapper and Xml maps to XDocument, both
+               // The byte types map to the LINQ to SQL Binary wrapper and Xml maps to XDocument, both
                // reference types.
                return typeof (Binary);
             case SqlDbType.Xml:
