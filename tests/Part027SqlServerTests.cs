@@ -64,6 +64,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EightValueTupleReadsItsRestTupleFromTheEighthColumnOn()
+		{
+			using (var conn = itemsDatabase("Items027Tuple8"))
+			{
+				const string query = "Select Id, Name, Qty, Id As Id2, Name As Name2, Qty As Qty2, Id As Id3, Id As Id4, Name As Name4 From dbo.Item Where Name = @Name";
+
+				var row = conn.ExecTuple<int, string, decimal, int, string, decimal, int, Tuple<int, string>>(query, "Nut".ToSqlParameter("@Name"));
+				var rowAsync = conn.ExecTupleAsync<int, string, decimal, int, string, decimal, int, Tuple<int, string>>(query, "Nut".ToSqlParameter("@Name")).Result;
+				var rows = conn.ExecTupleList<int, string, decimal, int, string, decimal, int, Tuple<int, string>>(query, "Washer".ToSqlParameter("@Name"));
+
+				Assert.Equal(new Tuple<int, string, decimal, int, string, decimal, int, Tuple<int, string>>(2, "Nut", 3m, 2, "Nut", 3m, 2, Tuple.Create(2, "Nut")), row);
+				Assert.Equal(row, rowAsync);
+				Assert.Equal(new[] { new Tuple<int, string, decimal, int, string, decimal, int, Tuple<int, string>>(3, "Washer", 40m, 3, "Washer", 40m, 3, Tuple.Create(3, "Washer")) }, rows);
+			}
+		}
+
+		[Fact]
 		public void QueryOfAMissingTableRaisesSqlServersError()
 		{
 			using (var conn = itemsDatabase("Items027Missing"))

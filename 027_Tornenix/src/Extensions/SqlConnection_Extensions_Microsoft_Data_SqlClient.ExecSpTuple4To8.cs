@@ -241,8 +241,9 @@ namespace Tornenix.Extensions
 		#region with 8 out parameters (and all overloads with async)
 
 		/// <summary>
-		/// The overloads for eight result sets follow the same order rule. The eighth type argument
-		/// maps to the eighth result set and becomes the final slot of the returned tuple.
+		/// The overloads for eight values follow the same order rule. The eighth type argument
+		/// is the Rest slot of the returned tuple: T8 is a Tuple type, whose items are read from the
+		/// eighth column on.
 		/// </summary>
 		public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> ExecSpTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, params SqlParameter[] sqlParms) => conn.execSpTuple<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, transaction: null, commandTimeout: null, sqlParms: sqlParms);
 		public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> ExecSpTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string procedure, SqlTransaction transaction, params SqlParameter[] sqlParms) => conn.execSpTuple<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, transaction: transaction, commandTimeout: null, sqlParms: sqlParms);

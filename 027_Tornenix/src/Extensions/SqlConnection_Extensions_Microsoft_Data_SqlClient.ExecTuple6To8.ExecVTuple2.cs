@@ -117,8 +117,9 @@ namespace Tornenix.Extensions {
 		#region ExecTuple<T1,T2...T8> -> Tuple<T1,T2...T8>
 
 		/// <summary>
-		/// In System.Tuple the eighth type argument is the Rest slot. Callers therefore read the
-		/// eighth value through Rest, not through an Item8 property.
+		/// In System.Tuple the eighth type argument is the Rest slot: T8 is a Tuple type, whose items
+		/// are read from the eighth column on. Callers therefore read the eighth value as
+		/// Rest.Item1, not through an Item8 property.
 		/// </summary>
 		public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> ExecTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlConnection conn, string queryText, params SqlParameter[] sqlParms) {
 			return execTuple<T1, T2, T3, T4, T5, T6, T7, T8>(conn, queryText, null, null, sqlParms);

@@ -191,7 +191,7 @@ namespace Tornenix.Extensions
         /// <summary>
         /// Eight-column variants. In System.Tuple with eight items, the eighth type is held in the
         /// Rest slot rather than as Item8. The result type therefore differs from a flat
-        /// eight-field tuple, and Rest is the member to read for the last column.
+        /// eight-field tuple: T8 is a Tuple type, whose items are read from the eighth column on.
         /// </summary>
         public static List<System.Tuple<T1, T2, T3, T4, T5, T6, T7, T8>> ExecSpTupleListWithRetry<T1, T2, T3, T4, T5, T6, T7, T8>(this System.Data.SqlClient.SqlConnection conn, string procedure,
            params System.Data.SqlClient.SqlParameter[] sqlParms)
@@ -199,7 +199,7 @@ namespace Tornenix.Extensions
             checkConnection(conn);
             return RetryManager.SqlPolicy.ExecuteAction(() =>
             {
-                // T8 maps to the eighth result column, as for every other position.
+                // T8 is the Rest tuple; its items map to the eighth result column on.
                 return conn.ExecSpTupleList<T1, T2, T3, T4, T5, T6, T7, T8>(procedure, sqlParms);
             });
         }

@@ -193,10 +193,20 @@ namespace Tornenix.Extensions
     public static Tuple<T1, T2, T3, T4, T5, T6, T7> LoadTuple<T1, T2, T3, T4, T5, T6, T7>( this SqlDataReader dr)
       => new Tuple<T1, T2, T3, T4, T5, T6, T7>( dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6));
     /// <summary>
-    /// The last constructor argument is the eighth column's value, used as the Rest item.
+    /// The last constructor argument is the Rest item: T8 is a Tuple type, whose items are read
+    /// from the eighth column on.
     /// </summary>
     public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> LoadTuple<T1, T2, T3, T4, T5, T6, T7, T8>( this SqlDataReader dr)
-      => new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>( dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), dr.GetFieldValueEx<T8>(7));
+      => new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>( dr.GetFieldValueEx<T1>(0), dr.GetFieldValueEx<T2>(1), dr.GetFieldValueEx<T3>(2), dr.GetFieldValueEx<T4>(3), dr.GetFieldValueEx<T5>(4), dr.GetFieldValueEx<T6>(5), dr.GetFieldValueEx<T7>(6), loadTupleRest<T8>( dr, 7));
+    private static T loadTupleRest<T>( SqlDataReader dr, int firstColIndex)
+    {
+      Type[] restTypes = typeof(T).GetGenericArguments();
+      object[] values = new object[restTypes.Length];
+      MethodInfo miGet = typeof(SqlDataReader_Extensions).GetMethod( "GetFieldValueEx", new Type[] { typeof(SqlDataReader), typeof(int) });
+      for (int i = 0; i < restTypes.Length; i++)
+        values[i] = miGet.MakeGenericMethod( restTypes[i]).Invoke( null, new object[] { dr, firstColIndex + i });
+      return (T) Activator.CreateInstance( typeof(T), values);
+    }
 
     /// <summary>
     /// Moves forward one row and loads it. It returns null when no row is left, so a caller can
@@ -320,7 +330,7 @@ namespace Tornenix.Extensions
       var t5= await dr.GetFieldValueExAsync<T5>(4, cancellationToken);
       var t6= await dr.GetFieldValueExAsync<T6>(5, cancellationToken);
       var t7= await dr.GetFieldValueExAsync<T7>(6, cancellationToken);
-      var t8= await dr.GetFieldValueExAsync<T8>(7, cancellationToken);
+      var t8= loadTupleRest<T8>( dr, 7);
       return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>( t1, t2, t3, t4, t5, t6, t7, t8);
     }
 

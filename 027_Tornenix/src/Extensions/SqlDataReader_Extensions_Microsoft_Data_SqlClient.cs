@@ -477,8 +477,8 @@ namespace Tornenix.Extensions {
             T7 item7 = await dr.GetFieldValueExAsync<T7>(6, cancellationToken);
             T8 item8 = loadTupleRest<T8>(dr, 7);
 
-            // The eighth item is passed as the TRest argument, and the Tuple constructor checks at
-            // run time that TRest is a tuple type.
+            // The Rest tuple (T8) is passed as the TRest argument, and the Tuple constructor checks
+            // at run time that TRest is a tuple type.
             return new Tuple<T1, T2, T3, T4, T5, T6, T7, T8>(item1, item2, item3, item4, item5, item6, item7, item8);
         }
 
