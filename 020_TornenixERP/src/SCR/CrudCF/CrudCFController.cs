@@ -634,7 +634,7 @@ namespace Tornenix.ERP.SCR.CrudCF
                     }
                 );
             var preExclude = DC.Current.CFContatto.Where(cont => (cont.Cd_CF == Cd_CF
-                && (cont.Id_CFContattoTipo > (hasDest ? -6 : 5) && cont.Id_CFContattoTipo < 0)))
+                && (cont.Id_CFContattoTipo > (hasDest ? -6 : -5) && cont.Id_CFContattoTipo < 0)))
                 .Select(cont => cont.Id_CFContattoTipo).Distinct();
 
             var result =

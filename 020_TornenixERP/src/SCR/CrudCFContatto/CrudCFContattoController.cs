@@ -37,12 +37,11 @@ namespace Tornenix.ERP.SCR.CrudCFContatto
                 .Where(o => o.dest.Cd_CF == Cd_CF && o.cont.Id_CFContattoTipo == -5)
                 .Select(o => 1).IsNull();
 
-            // Without a destination the bounds are greater than 5 and less than 0, which no value
-            // meets. Nothing is excluded and every contact type is offered. With one, the
-            // customer's types from -5 to -1 are removed.
+            // Without a destination the customer's types from -4 to -1 are removed; with one,
+            // those from -5 to -1.
             var exclude = (from cont in DC.Current.CFContatto
                           where cont.Cd_CF == Cd_CF
-                                && cont.Id_CFContattoTipo > (hasDest ? -6 : 5) // -6: se la destinazione esiste sono indisponibili tutti i valori tra -6 escluso e -1 incluso
+                                && cont.Id_CFContattoTipo > (hasDest ? -6 : -5) // -6: se la destinazione esiste sono indisponibili tutti i valori tra -6 escluso e -1 incluso
                                 && cont.Id_CFContattoTipo < 0
                           select cont.Id_CFContattoTipo).Distinct();
 
