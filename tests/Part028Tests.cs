@@ -300,6 +300,15 @@ public class Part028Tests
 	}
 
 	[Fact]
+	public void DateKeepsItsTimeInADynamicLinqFilterOnlyWhenAsked()
+	{
+		var at = new DateTime(2024, 3, 5, 10, 20, 30);
+		var rows = new[] { new { Id = 1, D = at }, new { Id = 2, D = at.Date } }.AsQueryable();
+		Assert.Equal(new[] { 1 }, rows.Where("D = " + at.ToDLinq(keepTimePart: true)).Select(r => r.Id).ToArray());
+		Assert.Equal(new[] { 2 }, rows.Where("D = " + at.ToDLinq()).Select(r => r.Id).ToArray());
+	}
+
+	[Fact]
 	public void DynamicTypeDerivesFromTheBaseClassWithTheGivenProperties()
 	{
 		var type = DynamicType.CreateClass(typeof(Order), new DynamicProperty("Price", typeof(decimal)));

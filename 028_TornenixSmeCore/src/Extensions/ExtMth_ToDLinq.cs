@@ -4,7 +4,7 @@ using System.Data.Linq.Mapping;
 
 namespace Tornenix.Sme.Core.Extensions {
   /// <summary>
-  /// Renders values as literals for a JavaScript-like expression text.
+  /// Renders values as literals for a Dynamic LINQ expression text.
   /// </summary>
   public static class ExtMth_ToDLinq {
 
@@ -38,11 +38,10 @@ namespace Tornenix.Sme.Core.Extensions {
     public static string ToDLinq(this bool? value) { return value == null ? "null" : value.Value.ToDLinq(); }
 
     public static string ToDLinq(this DateTime value, bool keepTimePart = false) {
-      // keepTimePart is inverted: true drops the time, false keeps it. The month is 0-based, so
-      // March prints as 2.
-      return keepTimePart ?
-        "new Date({0},{1},{2}, 0,  0,  0,  0 )".Merge(value.Year, value.Month - 1, value.Day) :
-        "new Date({0},{1},{2},{3},{4},{5},{6})".Merge(value.Year, value.Month - 1, value.Day, value.Hour, value.Minute, value.Second, value.Millisecond);
+      // Without keepTimePart the time is dropped: 05/03/2024 10:30 gives DateTime(2024,3,5).
+      return keepTimePart == false ?
+        "DateTime({0},{1},{2})".Merge(value.Year, value.Month, value.Day) :
+        "DateTime({0},{1},{2},{3},{4},{5},{6})".Merge(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, value.Millisecond);
     }
     public static string ToDLinq(this DateTime? value, bool keepTimePart = false) { return value == null ? "null" : value.Value.ToDLinq(keepTimePart); }
 
