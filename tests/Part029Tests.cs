@@ -313,6 +313,30 @@ public class Part029SqlServerTests
 	}
 
 	[Fact]
+	public void AccountAndItsGoodsOrExpenseKindAreReachedFromEachOther()
+	{
+		string cs = companyDatabase("Sme029Kind");
+		using (var conn = new SqlConnection(cs))
+		{
+			conn.Open();
+			new SqlCommand("Create Table enum.CGContoContoMerceSpesa (ContoMerceSpesa TinyInt Not Null Primary Key, Descrizione VarChar(50) Not Null);"
+				+ "Create Table dbo.CGConto (Cd_CGConto Char(12) Not Null Primary Key, SezioneBilancio Char(1) Null, TipoConto TinyInt Not Null, "
+				+ "Alias VarChar(20) Null, Cd_CAVda Char(3) Null, Cd_CGBil1 Char(12) Null, Cd_CGBil2 Char(12) Null, Cd_CGMastro4 Char(12) Not Null, "
+				+ "Cd_RRConfig Char(3) Null, ContoBanca Bit Not Null, ContoIva Bit Not Null, ContoMerceSpesa TinyInt Not Null, Descrizione VarChar(80) Not Null, "
+				+ "MastroClienti Bit Not Null, MastroFornitori Bit Not Null, RATipo TinyInt Not Null, RR_Enabled Bit Not Null, Ts Timestamp);"
+				+ "Insert Into enum.CGContoContoMerceSpesa Values (1, 'Merce'), (2, 'Spesa');"
+				+ "Insert Into dbo.CGConto (Cd_CGConto, TipoConto, Cd_CGMastro4, ContoBanca, ContoIva, ContoMerceSpesa, Descrizione, MastroClienti, MastroFornitori, "
+				+ "RATipo, RR_Enabled) Values ('6001', 1, '60', 0, 0, 2, 'Costi', 0, 0, 1, 0)", conn).ExecuteNonQuery();
+		}
+
+		using (var dc = new DC(new TornenixADB(cs)))
+		{
+			Assert.Equal("Spesa", dc.GetTable<CGConto>().Single().Ref_CGContoContoMerceSpesa.Descrizione);
+			Assert.Equal("6001", dc.GetTable<CGContoContoMerceSpesa>().Single(k => k.Descrizione == "Spesa").Set_CGConto.Single().Cd_CGConto);
+		}
+	}
+
+	[Fact]
 	public void InsertedParentIsSavedWithItsChildAndAnUpdateFromJsonChecksTheVersionItWasReadWith()
 	{
 		string cs = companyDatabase("Sme029Write");

@@ -15,7 +15,7 @@ namespace Tornenix.Sme.QDM.ADB
     [TableEx(Description="dbo.CGContoContoMerceSpesa")]
     public class CGContoContoMerceSpesa
 	{
-		private string _ContoMerceSpesa;
+		private byte _ContoMerceSpesa;
 		
 		private string _Descrizione;
 
@@ -30,12 +30,12 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         /// <summary>
-        /// Mapped as a string although the column is declared tinyint; the key reaches the database
+        /// A byte, as the tinyint column and CGConto.ContoMerceSpesa are; the key reaches the database
         /// through this mapping.
         /// </summary>
         [Column(Storage="_ContoMerceSpesa", DbType="tinyint Not Null", CanBeNull=false, IsPrimaryKey=true)]
         [TableEx(Description = "")]
-        public string ContoMerceSpesa
+        public byte ContoMerceSpesa
         {
             get
             {
