@@ -376,3 +376,52 @@ public class Part022ProxyTests
 		}
 	}
 }
+
+/// <summary>022's readers and data context extensions against SQL Server, here the stand-in.</summary>
+[Collection("SQL Server stand-in")]
+public class Part022SqlServerTests
+{
+	private readonly SqlServerFixture server;
+
+	public Part022SqlServerTests(SqlServerFixture server) { this.server = server; }
+
+	public class Number { public int N { get; set; } }
+	public class Word { public string W { get; set; } }
+
+	private System.Data.SqlClient.SqlConnection database(string name)
+	{
+		using (var master = new System.Data.SqlClient.SqlConnection(server.ConnectionString("master")))
+		{
+			master.Open();
+			master.ExecNonQuery("Create Database " + name);
+		}
+		var conn = new System.Data.SqlClient.SqlConnection(server.ConnectionString(name));
+		conn.Open();
+		return conn;
+	}
+
+	[Fact]
+	public void MultipleResultsQuery_SendsItsParameters()
+	{
+		using (var conn = database("Multi022"))
+		using (var dc = new System.Data.Linq.DataContext(conn))
+		{
+			var results = dc.ExecuteQuery<Number, Word>("Select {0} As N; Select {1} As W", 5, "x");
+			Assert.Equal(5, results.Item1.Single().N);
+			Assert.Equal("x", results.Item2.Single().W);
+		}
+	}
+
+	[Fact]
+	public async System.Threading.Tasks.Task TupleOfEight_ReadsItsRestTupleFromTheFollowingColumns()
+	{
+		using (var conn = database("Tuple022"))
+		{
+			const string query = "Select 1, 2, 3, 4, 5, 6, 7, 8, N'x'";
+			var row = new System.Data.SqlClient.SqlCommand(query, conn).ExecTuple<int, int, int, int, int, int, int, Tuple<int, string>>();
+			Assert.Equal(Tuple.Create(8, "x"), row.Rest);
+			var rows = await new System.Data.SqlClient.SqlCommand(query, conn).ExecTupleListAsync<int, int, int, int, int, int, int, Tuple<int, string>>();
+			Assert.Equal(Tuple.Create(8, "x"), rows.Single().Rest);
+		}
+	}
+}

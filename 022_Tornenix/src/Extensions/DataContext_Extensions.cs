@@ -71,10 +71,10 @@ namespace Tornenix.Extensions {
                 throw new ArgumentNullException(nameof(context));
             }
 
-            // The parameters array is not passed on, so placeholders in the query text are not
-            // substituted here. The reader is disposed after all result sets are read, so every
-            // list is fully materialized before the using block exits.
-            using (var reader = (context.Connection as SqlConnection).ExecReader(multipleResultsQuery)) {
+            // Each placeholder {i} of the query text becomes the parameter @pi with the i-th value.
+            // The reader is disposed after all result sets are read, so every list is fully
+            // materialized before the using block exits.
+            using (var reader = (context.Connection as SqlConnection).CreateCommand(multipleResultsQuery, parameters).ExecReader()) {
                 using (var multipleResults = context.Translate(reader)) {
                     // Each GetResult call advances to the next result set, so the type arguments
                     // must match the SELECT statements in order. Evaluating T1 before T2 depends
@@ -101,7 +101,7 @@ namespace Tornenix.Extensions {
                 throw new ArgumentNullException(nameof(context));
             }
 
-            using (var reader = (context.Connection as SqlConnection).ExecReader(multipleResultsQuery)) {
+            using (var reader = (context.Connection as SqlConnection).CreateCommand(multipleResultsQuery, parameters).ExecReader()) {
                 using (var multipleResults = context.Translate(reader)) {
                     // Result sets are consumed in order, T1 then T2 then T3. A missing or extra
                     // SELECT shifts every later type onto the wrong projection.
@@ -128,7 +128,7 @@ namespace Tornenix.Extensions {
                 throw new ArgumentNullException(nameof(context));
             }
 
-            using (var reader = (context.Connection as SqlConnection).ExecReader(multipleResultsQuery)) {
+            using (var reader = (context.Connection as SqlConnection).CreateCommand(multipleResultsQuery, parameters).ExecReader()) {
                 using (var multipleResults = context.Translate(reader)) {
                     // The four lists are read in argument order, one result set each; the ToList
                     // calls must run before the reader is disposed.
