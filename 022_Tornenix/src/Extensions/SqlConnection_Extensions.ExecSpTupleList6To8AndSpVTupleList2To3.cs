@@ -83,8 +83,9 @@ namespace Tornenix.Extensions
             => conn.execSpTupleListAsync<T1, T2, T3, T4, T5, T6, T7>(procedure, transaction, commandTimeout, cancellationToken, sqlParms);
 
         /// <summary>
-        /// Eight-column overloads return Tuple with eight type arguments, where the eighth element
-        /// is stored in Rest. They follow the same forwarding rules as the smaller arities: null
+        /// Eight-type overloads return Tuple with eight type arguments, where the eighth is a Tuple
+        /// type stored in Rest, its items read from the eighth column onward (Tuple requires its
+        /// Rest to be a tuple). They follow the same forwarding rules as the smaller arities: null
         /// transaction and defaultBulkCopyTimeout when those arguments are omitted.
         /// </summary>
         public static List<Tuple<T1, T2, T3, T4, T5, T6, T7, T8>>

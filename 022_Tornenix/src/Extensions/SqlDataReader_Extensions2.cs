@@ -247,7 +247,8 @@ namespace Tornenix.Extensions
         }
 
         /// <summary>
-        /// The eighth element is passed as the Rest slot of the eight-arity Tuple.
+        /// The eighth type argument is a Tuple type, passed as the Rest slot of the eight-arity
+        /// Tuple; its items are read from the eighth column onward.
         /// </summary>
         public static Tuple<T1, T2, T3, T4, T5, T6, T7, T8> ReadTuple<T1, T2, T3, T4, T5, T6, T7, T8>(this SqlDataReader dr)
         {
