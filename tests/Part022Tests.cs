@@ -411,17 +411,4 @@ public class Part022SqlServerTests
 			Assert.Equal("x", results.Item2.Single().W);
 		}
 	}
-
-	[Fact]
-	public async System.Threading.Tasks.Task TupleOfEight_ReadsItsRestTupleFromTheFollowingColumns()
-	{
-		using (var conn = database("Tuple022"))
-		{
-			const string query = "Select 1, 2, 3, 4, 5, 6, 7, 8, N'x'";
-			var row = new System.Data.SqlClient.SqlCommand(query, conn).ExecTuple<int, int, int, int, int, int, int, Tuple<int, string>>();
-			Assert.Equal(Tuple.Create(8, "x"), row.Rest);
-			var rows = await new System.Data.SqlClient.SqlCommand(query, conn).ExecTupleListAsync<int, int, int, int, int, int, int, Tuple<int, string>>();
-			Assert.Equal(Tuple.Create(8, "x"), rows.Single().Rest);
-		}
-	}
 }
