@@ -179,6 +179,10 @@ public class Part022Tests
 		=> Assert.Equal("new Date(2024,2,5,10,20,30,0)", new DateTime(2024, 3, 5, 10, 20, 30).ToJavascript(keepTimePart: true));
 
 	[Fact]
+	public void TextGoesToJavaScriptInHexModeAsOneEscapePerCharacter()
+		=> Assert.Equal("\"\\u0041\\u00E9\"", "A\u00E9".ToJavascript(hexMode: true));
+
+	[Fact]
 	public void TextWithABackslashStaysWholeInADynamicLinqLiteral()
 	{
 		var paths = new[] { new Row { Id = 1, Name = @"C:\temp" }, new Row { Id = 2, Name = "C:\temp" } };
@@ -335,6 +339,8 @@ public class Part022Tests
 	public void PFormulaRejectsBadSyntaxAndOutOfRangeNumbers()
 	{
 		Assert.Throws<SyntaxErrorException>(() => Evaluator.Eval("=100 *", 0));
+		// A character no operation starts with is an error, not the end of the formula.
+		Assert.Equal("#", Assert.Throws<SyntaxErrorException>(() => Evaluator.Eval("=100 # +10%", 0)).Errors.Single().Text);
 		Assert.StartsWith("I numeri devono", Assert.Throws<SyntaxErrorException>(() => Evaluator.Eval("=12345", 0)).Message);
 		Assert.Equal("=100 +10% AC(2)", Evaluator.Normalize("=100   +10%  AC( 2 )"));
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Tornenix.Extensions
 {
@@ -13,12 +14,8 @@ namespace Tornenix.Extensions
             {
                 if (hexMode)
                 {
-                    // Each UTF-16 code unit becomes two bytes with the low byte first, so "A"
-                    // gives "41-00" before the dashes are swapped.
-                    value = BitConverter.ToString(value.GetBytes());
-                    // Replacing every dash with "\x" and prefixing one more "\x" turns "41-00"
-                    // into "\x41\x00", one escape per byte.
-                    value = "\\x" + value.Replace("-", "\\x");
+                    // Each UTF-16 code unit becomes one \uXXXX escape, so "A" gives "\u0041".
+                    value = string.Concat(value.Select(c => "\\u" + ((int)c).ToString("X4")));
                 }
                 else
                 {

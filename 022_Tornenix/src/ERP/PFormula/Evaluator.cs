@@ -80,6 +80,9 @@ public class Evaluator {
     parser.RemoveErrorListeners();
     parser.AddErrorListener(listener);
     this.context = parser.pFormula();
+    // pFormula stops at the first token no operation starts with (an unknown character is an
+    // INVALID token): one left before the end is an error, not the end of the formula.
+    if (tokens.LA(1) != TokenConstants.EOF) parser.NotifyErrorListeners(tokens.LT(1), $"extraneous input '{tokens.LT(1).Text}'", null);
   }
 
   public string Normalize() {
