@@ -130,6 +130,13 @@ public class Part020Tests
 		Assert.NotEqual(FilterMode.Single, mode);
 	}
 
+	[Fact]
+	public void ProcessGridsFilterTheProcessIdAsANumberNotADate()
+	{
+		Assert.Equal(FilterMode.All, content<QueryMetadataResult>(new Tornenix.ERP.QDM.Controllers.QueryGPIstanzaController().GetMetadata()).ColumnsDef["Id_GPIstanza"].FilterMode);
+		Assert.Equal(FilterMode.All, content<QueryMetadataResult>(new Tornenix.ERP.QDM.Controllers.QueryGPIstanza_AnalisiAttivitaController().GetMetadata()).ColumnsDef["Id_GPIstanza"].FilterMode);
+	}
+
 	#endregion
 
 	/// <summary>The site's controllers are those of the library (the test run also loads assemblies a site doesn't have).</summary>

@@ -14,7 +14,7 @@ namespace Tornenix.ERP.QDM {
     public class GPIstanza : Entity
     {
 
-        [ColumnMetadataAttribute(Caption = "Id_GPIstanza", FilterMode = FilterMode.Date, TextAlign = HorizontalAlignment.Right, DbType = "int indentity(1,1) not null")]
+        [ColumnMetadataAttribute(Caption = "Id_GPIstanza", FilterMode = FilterMode.All, TextAlign = HorizontalAlignment.Right, DbType = "int indentity(1,1) not null")]
         public int Id_GPIstanza
         {
             get;

@@ -14,7 +14,7 @@ namespace Tornenix.ERP.QDM {
     public class GPIstanza_AnalisiAttivita : Entity
     {
 
-        [ColumnMetadataAttribute(Caption = "Id_GPIstanza", FilterMode = FilterMode.Date, TextAlign = HorizontalAlignment.Right, DbType = "int not null")]
+        [ColumnMetadataAttribute(Caption = "Id_GPIstanza", FilterMode = FilterMode.All, TextAlign = HorizontalAlignment.Right, DbType = "int not null")]
         public int Id_GPIstanza
         {
             get;
