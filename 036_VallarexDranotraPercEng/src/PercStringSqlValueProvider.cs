@@ -147,11 +147,13 @@ namespace Vallarex.Dranotra.PercEng {
         public string Cd_DOCommessa { get; private set; }
 
         /// <summary>
-        /// Opened on first use and then shared by every lazy of this instance. A provider whose
-        /// variables all return "" without querying never opens a connection.
+        /// Made on first use and then shared by every lazy of this instance. It is left closed:
+        /// each lookup's Exec helper opens it and closes it again when the lookup ends, so no
+        /// connection stays open after the provider. A provider whose variables all return ""
+        /// without querying never opens a connection.
         /// </summary>
         private readonly SimpleLazy<System.Data.SqlClient.SqlConnection> sqlConn = new SimpleLazy<SqlConnection>(() => {
-            return SqlConnectionHelper.CreateAndOpenSqlConnection();
+            return new SqlConnection("context connection=true");
         });
 
         public PercStringSqlValueProvider(
