@@ -143,12 +143,14 @@ namespace Tests
 		{
 			var (status, body, cookie) = site.Get("Part003/Articoli/List?page=2");
 
-			// The module's DranotraUser (its ADB from Sys.Config) is in the session; List gives the second page of ten.
+			// The module's DranotraUser (its ADB from Sys.Config) is in the session; List gives the second page of ten, and
+			// the count of the whole table.
 			Assert.Equal(200, status);
 			Assert.StartsWith("ASP.NET_SessionId=", cookie);
 			var json = JObject.Parse(body);
 			Assert.Equal(new[] { "A11", "A12" }, json["Items"].Select(i => (string)i["Cd_AR"]));
 			Assert.Equal("Articolo 12", (string)json["Items"][1]["Descrizione"]);
+			Assert.Equal(12, (int)json["TotalRowCount"]);
 		}
 
 		[Fact]

@@ -21,11 +21,12 @@ namespace PelsaVex.Mvc.Controllers
 
         public override ActionResult List(int? page) {
             // A null page number means page 1.
-            var js = Serializers.JsonSerializer.Serialize( Crud.List(new Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.Page(page??1)).ResultSet);
+            var rs = Crud.List(new Vallarex.Calbenix.Dranotra.SqlBuilder.SelectQueries.Page(page??1));
+            var js = Serializers.JsonSerializer.Serialize(rs.ResultSet);
 
-            // The JSON is built by concatenating strings. TotalRowCount is the constant 100, not
-            // taken from the result.
-            return Content("{ \"Items\": " + js.ToString() + ", \"TotalRowCount\": 100 }", "application/json", System.Text.Encoding.UTF8);
+            // The JSON is built by concatenating strings. TotalRowCount is the rows of the whole
+            // query, counted before paging.
+            return Content("{ \"Items\": " + js.ToString() + ", \"TotalRowCount\": " + rs.RecordsCount + " }", "application/json", System.Text.Encoding.UTF8);
         }
 
         public override ActionResult Read(TKey id) {
