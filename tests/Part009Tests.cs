@@ -91,6 +91,17 @@ namespace Tests
 			Assert.Equal(2, JObject.Parse(body)["d"].Count());
 		}
 
+		[Fact]
+		public void SessionThatOpenedAnotherPageOfTheSiteCallsTheWebMethodsOnItsUsersDatabase()
+		{
+			// The module made this session's user on another page; Cantiere.aspx has not loaded in it.
+			string other = site.Get("Rilevazione/Settings.aspx").Cookie.Split(';')[0];
+
+			var (status, body) = site.Call("GetTipologie", "{}", other);
+			Assert.Equal(200, status);
+			Assert.Equal(2, JObject.Parse(body)["d"].Count());
+		}
+
 		[Theory]
 		// The job sites, the records of a job site and day, their saving and deletion are the company database's own
 		// functions and procedures, which the stand-in can't hold: each call reaches the database with its statement.

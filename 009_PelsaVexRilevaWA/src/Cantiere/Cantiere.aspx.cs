@@ -15,12 +15,12 @@ namespace PelsaVex.RilevaWA.Cantiere
     {
         static DranotraAdbDB DB_Handler
         {
-            get { return (DranotraAdbDB)HttpContext.Current.Session["Cantiere_DB_Handler"]; }
+            get { return (DranotraAdbDB)HttpContext.Current.Session["Cantiere_DB_Handler"] ?? oUser.ADB; }
             set { HttpContext.Current.Session["Cantiere_DB_Handler"] = value; }
         }
         static DranotraUser oUser
         {
-            get { return (DranotraUser)HttpContext.Current.Session["Cantiere_oUser"]; }
+            get { return (DranotraUser)(HttpContext.Current.Session["Cantiere_oUser"] ?? HttpContext.Current.Session[Vallarex.Calbenix.Dranotra.DranotraSessName.User]); }
             set { HttpContext.Current.Session["Cantiere_oUser"] = value; }
         }
 
