@@ -81,8 +81,9 @@ namespace Tests
             // Procedure parameters: facet size, unset size, max, sysname, default value, by-ref output, decimal facet.
             Assert.Contains("@code NVarchar(50), @name NVarchar(4000), @note NVarchar(max), @flag NChar(1), @owner Sysname, "
                 + "@top Integer = 10, @count Integer output, @amount Decimal(9,2) As", adb);
-            // A function without the Dranotra attribute goes to ADB; one flagged Sys goes to ADB_System only.
-            Assert.Contains("Create Function Part034Scalar ( @value Float ) Returns Bit As External Name [Tests].[Tests.Part034Clr].Part034Scalar", adb);
+            // A function without the Dranotra attribute goes to ADB (a long, a byte, a Guid and a byte[] take their
+            // T-SQL types); one flagged Sys goes to ADB_System only.
+            Assert.Contains("Create Function Part034Scalar ( @value Float, @big Bigint, @kind Tinyint, @id Uniqueidentifier, @data Varbinary(max) ) Returns Bit As External Name [Tests].[Tests.Part034Clr].Part034Scalar", adb);
             Assert.Contains("Create Function Part034SysFn ( ) Returns Datetime As", sys);
             Assert.DoesNotContain("Part034SysFn", adb);
             // A table function flagged Adb | Adw lands in both scripts, with its table and order.
@@ -124,7 +125,7 @@ namespace Tests
         }
 
         [SqlFunction]
-        public static bool Part034Scalar(double value) { return false; }
+        public static bool Part034Scalar(double value, long big, SqlByte kind, Guid id, byte[] data) { return false; }
 
         [SqlFunction, DranotraSqlFunction(target = TargetDB.Sys)]
         public static DateTime Part034SysFn() { return DateTime.Now; }

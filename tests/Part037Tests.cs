@@ -304,10 +304,10 @@ namespace Tests
         }
 
         [Fact]
-        public void Analyzer_MapsLongAndADecimalWithoutFacet()
+        public void Analyzer_MapsLongByteGuidAndADecimalWithoutFacet()
         {
             // A decimal without a precision is plain Decimal (SQL Server's 18,0), not Decimal(0,0).
-            Assert.Contains("( @id Bigint, @rate Decimal, @flag Bit )", Flat(Analyzed("Part037Name").TSql4Create));
+            Assert.Contains("( @id Bigint, @rate Decimal, @kind Tinyint, @uid Uniqueidentifier, @flag Bit )", Flat(Analyzed("Part037Name").TSql4Create));
         }
 
         [Fact]
@@ -457,7 +457,7 @@ namespace Tests
 
         [SqlFunction(Name = "Part037Name"), TargetDB(Target = TargetDB.Sys)]
         [return: SqlFacet(MaxSize = 50)]
-        public static string Name(long id, decimal rate, bool flag) => null;
+        public static string Name(long id, decimal rate, SqlByte kind, Guid uid, bool flag) => null;
 
         [DranotraSqlFunction(Name = "Part037Rows", TableDefinition = "Id  Int,Amount   Decimal(18, 2)", FillRowMethodName = "FillRow", OrderedBy = "Id")]
         [TargetDB(Target = TargetDB.Adb | TargetDB.Adw)]

@@ -174,6 +174,11 @@ namespace GetDeployInfo
                     sb.AppendFormat("{0}({1})", unicodeFixedLenPrefix, len);
                 }
             }
+            else if (p.ParameterType == typeof(Byte) || p.ParameterType == typeof(SqlByte)
+                || p.ParameterType.FullName == "System.Byte&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlByte&")
+            {
+                sb.Append(@"Tinyint");
+            }
             else if (p.ParameterType == typeof(Int16) || p.ParameterType == typeof(SqlInt16) 
                 || p.ParameterType.FullName == "System.Int16&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlInt16&")
             {
@@ -216,11 +221,17 @@ namespace GetDeployInfo
             {
                 sb.Append(@"Float");
             }
+            else if (p.ParameterType == typeof(Guid) || p.ParameterType == typeof(SqlGuid)
+                || p.ParameterType.FullName == "System.Guid&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlGuid&")
+            {
+                sb.Append(@"Uniqueidentifier");
+            }
             else if (p.ParameterType == typeof(SqlXml) || p.ParameterType.FullName == "System.Data.SqlTypes.SqlXml&")
             {
                 sb.Append(@"Xml");
             }
-            else if (p.ParameterType == typeof(SqlBytes) || p.ParameterType.FullName == "System.Data.SqlTypes.SqlBytes&")
+            else if (p.ParameterType == typeof(byte[]) || p.ParameterType == typeof(SqlBytes)
+                || p.ParameterType.FullName == "System.Byte[]&" || p.ParameterType.FullName == "System.Data.SqlTypes.SqlBytes&")
             {
                 sb.Append(@"Varbinary(max)");
             }

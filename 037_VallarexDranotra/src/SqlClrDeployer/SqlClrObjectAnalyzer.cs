@@ -38,6 +38,7 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
                     return $"{sqlType}({sqlSize})";
                 }//if (SqlType == string)
 
+                if (type.IsIn(typeof(byte), typeof(byte).MakeByRefType(), typeof(SqlByte))) return "Tinyint";
                 if (type.IsIn(typeof(Int16), typeof(Int16).MakeByRefType(), typeof(SqlInt16))) return "Smallint";
                 if (type.IsIn(typeof(int), typeof(int).MakeByRefType(), typeof(SqlInt32))) return "Integer";
                 if (type.IsIn(typeof(long), typeof(long).MakeByRefType(), typeof(SqlInt64))) return "Bigint";
@@ -51,6 +52,7 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
                     return sqlFacet.Precision == 0 ? "Decimal" : $"Decimal({sqlFacet.Precision},{sqlFacet.Scale})";
                 if (type.IsIn(typeof(float), typeof(float).MakeByRefType(), typeof(SqlSingle))) return "Real";
                 if (type.IsIn(typeof(double), typeof(double).MakeByRefType(), typeof(SqlDouble))) return "Float";
+                if (type.IsIn(typeof(Guid), typeof(Guid).MakeByRefType(), typeof(SqlGuid))) return "Uniqueidentifier";
                 if (type == typeof(SqlXml)) return "Xml";
                 // Only byte[] and SqlBytes map here. A by-ref byte[] falls through to the
                 // unknown-type branch.
