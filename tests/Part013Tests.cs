@@ -15,7 +15,7 @@ namespace Tests
 {
 	/// <summary>
 	/// Part 013 (DravaNia setup wizard): the IIS configuration through ServerManagerExth, the initial
-	/// checks, and an install followed by the upgrade of that version. IIS is the stand-in's
+	/// checks, an install followed by the upgrade of that version, and the XML element readers. IIS is the stand-in's
 	/// applicationHost.config (IIS_APPLICATIONHOST_CONFIG), DISM the stubs/dism script on PATH with
 	/// its feature list in DISM_FEATURES. The wizard's tests need an X display (DISPLAY, Xvfb in CI)
 	/// and MONO_IOMAP=all for the folders the steps write with '\'.
@@ -182,6 +182,25 @@ namespace Tests
 			Assert.Equal("DranotraWApp_sales2", sm.ApplicationFind("/sales2").ApplicationPoolName);
 			Assert.Null(sm.ApplicationPoolFind("DranotraWApp_sales"));
 			Assert.Equal(ObjectState.Started, sm.ApplicationPoolFind("DranotraWApp_sales2").State);
+		}
+
+		[Fact]
+		public void ElementReaders_ReadNumbersAsXElementWritesThem_WhereTheDotGroupsThousands()
+		{
+			var culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				// The wizard is built with the library's readers in place of its own copy (apps/DravaNia/DravaNia.csproj).
+				var xml = new XElement("settings", new XElement("rate", 1.5m), new XElement("ratio", 2.5), new XElement("scale", 0.25f));
+				Assert.Equal(1.5m, Tornenix.Extensions.XElement_Extensions.ElementValueOrDefault(xml, "rate", 0m));
+				Assert.Equal(2.5, Tornenix.Extensions.XElement_Extensions.ElementValueOrDefault(xml, "ratio", 0d));
+				Assert.Equal(0.25f, Tornenix.Extensions.XElement_Extensions.ElementValueOrDefault(xml, "scale", 0f));
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 	}
 }
