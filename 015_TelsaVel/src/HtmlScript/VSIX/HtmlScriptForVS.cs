@@ -185,18 +185,19 @@ namespace HtmlScript.VSIX
             this.structClassification = classificationRegistry.GetClassificationType(StructElement);
 
             this.buffer = workBuffer;
+            this.snapshot = workBuffer.CurrentSnapshot;
             this.analyzer = new BackgroundAnalyzerForVS<object, IList<SnapshotSpan>>(this.buffer, this, true);
         }
 
         /// <summary>
-        /// Region line numbers are applied to the current snapshot. Each region's tag runs from
-        /// StartOffset on its first line to the end of its last line.
+        /// Region line numbers are applied to the snapshot they were found in. Each region's tag runs
+        /// from StartOffset on its first line to the end of its last line.
         /// </summary>
         public IEnumerable<ITagSpan<IOutliningRegionTag>> GetTags(NormalizedSnapshotSpanCollection spans)
         {
             if (this.buffer?.CurrentSnapshot is ITextSnapshot  sourceSnapshot && spans.Count != 0)
             {
-                ITextSnapshot snapshot = this.buffer.CurrentSnapshot;
+                ITextSnapshot snapshot = this.snapshot;
                 SnapshotSpan span = spans[0];
                 SnapshotSpan requestedSpan = new SnapshotSpan(span.Start, spans[spans.Count - 1].End);
                 SnapshotSpan translatedSpan = requestedSpan.TranslateTo(snapshot, SpanTrackingMode.EdgeExclusive);
@@ -396,6 +397,7 @@ namespace HtmlScript.VSIX
                 get; set;
             }
         }
+        private ITextSnapshot snapshot;
         private List<Region> regions = new List<Region>();
 
         public IList<SnapshotSpan> RunAnalysis(ITextSnapshot snapshot, object input, CancellationToken cancelToken)
@@ -406,7 +408,7 @@ namespace HtmlScript.VSIX
             // comment are skipped.
             commentSpans = locateComments(this.buffer);
 
-            ITextSnapshot oldSourceSnap = snapshot;
+            ITextSnapshot oldSourceSnap = this.snapshot;
             var oldRegions = this.regions;
             ITextSnapshot currentSnapshot = this.buffer.CurrentSnapshot;
             
@@ -454,13 +456,13 @@ namespace HtmlScript.VSIX
             }
             
             // Switch the snapshot
-            snapshot = currentSnapshot;
+            this.snapshot = currentSnapshot;
             // Updade desc regions
             this.regions = newRegions;
             
             if (start <= end)
             {
-                result.Add(new SnapshotSpan(snapshot, Span.FromBounds(start, end)));
+                result.Add(new SnapshotSpan(this.snapshot, Span.FromBounds(start, end)));
             }
 
             return result;
