@@ -31,6 +31,12 @@ namespace Tests
 				conn.ExecNonQuery("Create Table dbo.TipoReddito (Cd_TipoReddito Char(2) Not Null Primary Key, Descrizione VarChar(500) Null)");
 				conn.ExecNonQuery("Create Table dbo.F24ContributoInps (Cd_F24ContributoInps Char(4) Not Null Primary Key, Descrizione VarChar(60) Not Null, Ts Timestamp)");
 				conn.ExecNonQuery("Insert Into dbo.F24ContributoInps (Cd_F24ContributoInps, Descrizione) Values ('C10', 'Contributi')");
+				conn.ExecNonQuery("Create Table dbo.DORig (Id_DOTes Int Not Null, Id_DORig Int Not Null, Cd_AR VarChar(20) Null, Qta Numeric(18,8) Not Null, Primary Key (Id_DOTes, Id_DORig))");
+				conn.ExecNonQuery("Insert Into dbo.DORig (Id_DOTes, Id_DORig, Cd_AR, Qta) Values (7, 1, 'VITE', 5)");
+				conn.ExecNonQuery("Create Table dbo.F24DelegaInail (Id_F24DelegaInail Int Not Null Primary Key, Id_F24Delega Int Not Null, ImportoDebito Numeric(18,2) Not Null)");
+				conn.ExecNonQuery("Insert Into dbo.F24DelegaInail (Id_F24DelegaInail, Id_F24Delega, ImportoDebito) Values (1, 9, 120)");
+				conn.ExecNonQuery("Create Table dbo.FTELog (Id_FTELog Int Not Null Primary Key, Id_DOTes Int Not Null, Type TinyInt Not Null)");
+				conn.ExecNonQuery("Insert Into dbo.FTELog (Id_FTELog, Id_DOTes, Type) Values (1, 7, 2)");
 			}
 
 			using (var dc = new DC(cs, objectTrackingEnabled: true))
@@ -55,6 +61,16 @@ namespace Tests
 				Assert.Null(AE_Carica.FindByPK(dc, new object[] { "02" }, "Descrizione == \"Liquidatore\""));
 				Assert.Equal("Contributi", F24ContributoInps.FindByPK(dc, new object[] { "C10" }, "Descrizione == \"Contributi\"").Descrizione);
 				Assert.Null(F24ContributoInps.FindByPK(dc, new object[] { "C10" }, "Descrizione == \"Altro\""));
+				// With a projection, the extra filter still names the entity's columns, projected or not.
+				Assert.NotNull(DORig.FindByPK(dc, "Cd_AR", 7, 1, "Qta > 1"));
+				Assert.Null(DORig.FindByPK(dc, "Cd_AR", 7, 1, "Qta > 10"));
+				using (var reader = DORig.FindByPK1(dc, "Cd_AR", 7, 1, "Qta > 1"))
+					Assert.True(reader.Read() && reader.GetString(0) == "VITE");
+				using (var reader = F24DelegaInail.FindByPK1(dc, "Id_F24Delega", 1, "ImportoDebito > 100"))
+					Assert.True(reader.Read() && reader.GetInt32(0) == 9);
+				using (var reader = FTELog.FindByPK1(dc, "Id_DOTes", 1, "Type == 3"))
+					Assert.False(reader.Read());
+				Assert.NotNull(FTELog.FindByPK(dc, "Id_DOTes", 1, "Type == 2"));
 			}
 		}
 	}

@@ -69,11 +69,10 @@ public class AE_Carica : global::Tornenix.DBM.DbmEntity {
 	
 	public static object FindByPK(DC dc, string projection, string Cd_AE_Carica, string extraWhere = null) {
 		IQueryable query = findByPK(dc, Cd_AE_Carica);
-		// The projection and extraWhere are dynamic LINQ strings, parsed at run time. Projection
-		// comes before the filter, so extraWhere can only name members of the projected type when
-		// a projection is given.
-		if (projection != null) query = query.Select("new (" + projection + ")");
 		if (extraWhere != null) query = query.Where(extraWhere);
+		// The projection and extraWhere are dynamic LINQ strings, parsed at run time. extraWhere
+		// comes before the projection, so it can name any member of the entity, projected or not.
+		if (projection != null) query = query.Select("new (" + projection + ")");
 		return query.ToList<object>().FirstOrDefault();
 	}
 	
@@ -83,8 +82,8 @@ public class AE_Carica : global::Tornenix.DBM.DbmEntity {
 
 	public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_AE_Carica, string extraWhere = null) {
 		IQueryable query = findByPK(dc, Cd_AE_Carica);
-		if (projection != null) query = query.Select("new (" + projection + ")");
 		if (extraWhere != null) query = query.Where(extraWhere);
+		if (projection != null) query = query.Select("new (" + projection + ")");
 		// The reader is returned open, with CommandBehavior.Default, so the caller has to dispose
 		// it.
 		return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);

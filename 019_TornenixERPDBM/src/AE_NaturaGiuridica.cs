@@ -130,14 +130,14 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_AE_NaturaGiuridica);
+			if (extraWhere != null)
+			{
+				query = query.Where(extraWhere);
+			}
 			
 			if (projection != null)
 			{
 				query = query.Select("new(" + projection + ")");
-			}
-			if (extraWhere != null)
-			{
-				query = query.Where(extraWhere);
 			}
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -155,14 +155,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_AE_NaturaGiuridica);
+			if (extraWhere != null)
+			{
+				query = query.Where(extraWhere);
+			}
 			
 			if (projection != null)
 			{
 				query = query.Select("new(" + projection + ")");
-			}
-			if (extraWhere != null)
-			{
-				query = query.Where(extraWhere);
 			}
 			return dc.GetSqlCommand(query).ExecReader();
 		}

@@ -302,10 +302,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_AE_Paese, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_AE_Paese);
-            // The projection is applied before extraWhere, so the extra filter is written against
-            // the projected members, not against the entity columns.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so the extra filter is written against the
+            // entity columns, projected or not.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             return q.ToList<object>().FirstOrDefault();
         }
 
@@ -322,8 +322,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_AE_Paese, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_AE_Paese);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it.
             return dc.GetSqlCommand(q).ExecReader();
         }

@@ -207,13 +207,13 @@ namespace Tornenix.ERP.DBM
         /// <summary> Restituisce la projection indicata (come new anonymous object) che corrisponde alla chiave. </summary>
         public static object FindByPK(DC dc, string projection, string Cd_AR, string extraWhere = null)
         {
-            // The projection is applied before extraWhere, so the filter text must use member
-            // names from the projected shape rather than from AR.
+            // extraWhere is applied before the projection, so the filter text uses member names of AR,
+            // projected or not.
             IQueryable q = findByPK(dc, Cd_AR);
+            if (extraWhere != null) q = q.Where(extraWhere);
             // The projection is dynamic LINQ text wrapped in "new(...)". For example, "Cd_AR,
             // Descrizione" becomes "new(Cd_AR, Descrizione)".
             if (projection != null) q = q.Select("new(" + projection + ")");
-            if (extraWhere != null) q = q.Where(extraWhere);
             // The query runs here. It returns null when no row matches, or when extraWhere
             // excludes the row.
             return q.ToList<object>().FirstOrDefault();
@@ -229,8 +229,8 @@ namespace Tornenix.ERP.DBM
             // The projection and filter are built the same way as in the object-returning
             // overload, with the same ordering rule.
             IQueryable q = findByPK(dc, Cd_AR);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The reader is returned open, and the caller must close or dispose it. The query is
             // executed as a SQL command instead of being materialized by LINQ to SQL.
             return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);

@@ -104,10 +104,10 @@ namespace Tornenix.ERP.DBM
         {
             // The base query is the primary-key filter, so at most one row can result.
             IQueryable q = findByPK(dc, Cd_AR, Cd_ARMisura);
-            // The projection is applied before extraWhere. Any extra filter must therefore name
-            // members of the projected shape, not of the entity.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so the extra filter can name any member of
+            // the entity, projected or not.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The query is materialised as plain objects. Without a projection, each element is
             // the entity itself.
             return q.ToList<object>().FirstOrDefault();
@@ -126,8 +126,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_AR, string Cd_ARMisura, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_AR, Cd_ARMisura);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The query runs as raw SQL on the context's connection. The caller owns the returned
             // reader and must dispose it.
             return dc.GetSqlCommand(q).ExecReader();

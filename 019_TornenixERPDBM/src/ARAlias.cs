@@ -213,15 +213,15 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Alias, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Alias);
-			if (projection != null)
-			{
-				// The projection runs before extraWhere, so the extra filter can only reference
-				// members that the projection exposes.
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				// extraWhere is applied before the projection, so the extra filter can reference any
+				// member of the entity, projected or not.
+				q = q.Select("new(" + projection + ")");
 			}
 			// Every matching row is materialised before the first one is taken; on the primary key
 			// that is at most one row.
@@ -268,13 +268,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Alias, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Alias);
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			// The caller owns the returned reader and must dispose it to release the underlying
 			// connection.

@@ -143,13 +143,13 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, int Id_ARCategoria, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_ARCategoria);
+			if(extraWhere != null) {
+				query = query.Where(extraWhere);
+			}
 			if(projection != null) {
 				// The projection is wrapped in new(...). For example, "Id_ARCategoria,
 				// Descrizione" yields objects with just those two members.
 				query = query.Select("new(" + projection + ")");
-			}
-			if(extraWhere != null) {
-				query = query.Where(extraWhere);
 			}
 			// The query is materialised as a list of objects because the projected element type is
 			// known only at run time.
@@ -167,11 +167,11 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_ARCategoria, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_ARCategoria);
-			if(projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if(extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if(projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			// This returns an open reader. The caller owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();

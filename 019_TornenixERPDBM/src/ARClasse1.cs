@@ -156,15 +156,15 @@ namespace Tornenix.ERP.DBM
 		/// <param name="projection">Proiezione di Linq. Se null equivale a un refreshFromContext.</param>
     public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string extraWhere = null)
     {
-      // The projection is applied before extraWhere, so the extra filter runs on the projected
-      // shape and must use the member names the projection exposes.
+      // extraWhere is applied before the projection, so the extra filter runs on the entity and
+      // can use any of its member names, projected or not.
       var query = (IQueryable)findByPK(dc, Cd_ARClasse1);
-
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
       // Returns null when no row matches the key or the extra filter.
       return query.ToList<object>().FirstOrDefault();
@@ -197,11 +197,11 @@ namespace Tornenix.ERP.DBM
 		{
 			var query = (IQueryable)findByPK(dc, Cd_ARClasse1);
 
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
       // The caller owns the returned reader and must dispose it.
       return dc.GetSqlCommand(query).ExecReader();

@@ -264,10 +264,10 @@ namespace Tornenix.ERP.DBM {
         /// <returns>'DataRow' dell'entità richiesta restituita con le sole colonne specificate in 'projection' oppure 'NULL'.</returns>
         public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2);
+            if (extraWhere != null) query = query.Where(extraWhere);
             // The projection is wrapped as a dynamic "new(...)". For example, "Descrizione,
             // Sconto" becomes new(Descrizione, Sconto).
             if (projection != null) query = query.Select("new(" + projection + ")");
-            if (extraWhere != null) query = query.Where(extraWhere);
             // The result is materialised as a list and the first element is taken, so no match
             // yields null rather than an exception.
             return query.ToList<object>().FirstOrDefault();
@@ -315,8 +315,8 @@ namespace Tornenix.ERP.DBM {
         /// <remarks>I campi sono gli stessi della tabella 'dbo.ARClasse2' utilizzati nel 'DataContext'.</remarks>
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The same query that FindByPK builds is translated to a SqlCommand and executed as a
             // reader, not materialised as objects.
             return dc.GetSqlCommand(query).ExecReader();

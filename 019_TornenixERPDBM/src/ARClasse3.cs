@@ -157,15 +157,15 @@ namespace Tornenix.ERP.DBM
 		
 		/// <summary>
 		/// The projection string is placed inside "new(...)" for the dynamic LINQ Select. The extra
-		/// filter is applied after the projection, so it may refer only to projected members.
+		/// filter is applied before the projection, so it may refer to any member of the entity.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The key is unique, so the query returns at most one row; null means no match.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -186,10 +186,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 		    SqlCommand cmd = dc.GetSqlCommand(q);
 		    SqlDataReader dr = cmd.ExecReader(CommandBehavior.Default);
 			return dr;

@@ -194,10 +194,10 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_CF, string extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_AR, Cd_CF);
+            if (extraWhere != null) q = q.Where(extraWhere);
 
             //Dynamic queries
             if (projection != null) q = q.Select("new(" + projection + ")");
-            if (extraWhere != null) q = q.Where(extraWhere);
 
             // The query is materialized before taking the first item because the untyped
             // IQueryable offers no FirstOrDefault; the composite key yields at most one row.
@@ -211,10 +211,10 @@ namespace Tornenix.ERP.DBM
 
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_AR, string Cd_CF, string extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_AR, Cd_CF);
+            if (extraWhere != null) q = q.Where(extraWhere);
 
             //Dynamic queries
             if (projection != null) q = q.Select("new(" + projection + ")");
-            if (extraWhere != null) q = q.Where(extraWhere);
 
             // Returns an open reader; the caller must dispose it to release the connection.
             return dc.GetSqlCommand(q).ExecReader();

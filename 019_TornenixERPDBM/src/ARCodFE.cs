@@ -117,15 +117,15 @@ namespace Tornenix.ERP.DBM {
 		public static ARCodFE FindByPK(DC dc, object[] pks, string extraWhere = null) { return ARCodFE.FindByPK(dc, new PK(pks, dc), extraWhere: extraWhere); }
 
 		/// <summary>
-		/// Projection and extraWhere are Dynamic LINQ strings; the projection is applied before the
-		/// filter, so extraWhere must refer to names in the projected shape.
+		/// Projection and extraWhere are Dynamic LINQ strings; the filter is applied before the
+		/// projection, so extraWhere can refer to any member of the entity, projected or not.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_ARCodFE, string extraWhere = null) {
 			IQueryable query = ARCodFE.findByPK(dc, Id_ARCodFE);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// The projection text is inserted into "new(...)", so it must be a comma-separated
 			// field list valid in Dynamic LINQ.
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			if (extraWhere != null) query = query.Where(extraWhere);
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -138,8 +138,8 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_ARCodFE, string extraWhere = null) {
 			IQueryable query = ARCodFE.findByPK(dc, Id_ARCodFE);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(query).ExecReader();
 		}
 

@@ -240,13 +240,13 @@ namespace Tornenix.ERP.DBM {
 				findByPK(dc, 
             Cd_MGEsercizio, TipoCosto);
 
-      // The projection is applied before extraWhere, so extraWhere must name members of the
-      // projected "new(...)" shape, not only entity columns.
-      if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+      // extraWhere is applied before the projection, so it can name any entity column, not only
+      // the members of the projected "new(...)" shape.
+      if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
       // Matching is on the full primary key, so at most one row comes back. An empty result gives
       // null.
@@ -308,11 +308,11 @@ namespace Tornenix.ERP.DBM {
 				findByPK(dc, 
             Cd_MGEsercizio, TipoCosto);
 
-      if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+      if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The open reader is handed to the caller, who owns it and must dispose of it.
 			return dc.GetSqlCommand(q).ExecReader();

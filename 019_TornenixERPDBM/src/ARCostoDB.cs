@@ -125,13 +125,13 @@ namespace Tornenix.ERP.DBM
 			// expression, changes the shape of the result; with no projection whole ARCostoDB rows
 			// come back.
 			IQueryable query = findByPK(dc, Cd_MGEsercizio, TipoCosto);
+			// The extra filter is applied before the projection, so it can use any member name of the
+			// entity, projected or not.
+			if (extraWhere != null) query = query.Where(extraWhere);
 			if (projection != null)
 			{
 				query = query.Select("new(" + projection + ")");
 			}
-			// The extra filter is applied after the projection, so it can only use the projected
-			// member names.
-			if (extraWhere != null) query = query.Where(extraWhere);
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -148,11 +148,11 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, String projection, string Cd_MGEsercizio, string TipoCosto, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_MGEsercizio, TipoCosto);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			if (projection != null)
 			{
 				query = query.Select("new(" + projection + ")");
 			}
-			if (extraWhere != null) query = query.Where(extraWhere);
 			// The reader runs on the context's command; the caller owns it and has to close it.
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}

@@ -149,14 +149,13 @@ namespace Tornenix.ERP.DBM
 		}
 		public static object FindByPK(DC dc, string projection, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
 		{
-			// The query is built before anything runs, and the projection is applied before
-			// extraWhere. The extra filter must therefore name members of the projected shape, not
-			// of the entity.
+			// The query is built before anything runs, and extraWhere is applied before the
+			// projection. The extra filter can therefore name any entity member, projected or not.
 			IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
@@ -171,10 +170,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The returned reader holds an open command result, and the caller must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -190,12 +190,12 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
+            // extraWhere is applied before the projection, so it may refer to any member of the
+            // entity, projected or not.
+            if (extraWhere != null) q = q.Where(extraWhere);
             // The projection is wrapped in new(...) for Dynamic LINQ, so a list like "Cd_AR,
             // Costo" yields an anonymous object with those two members.
             if (projection != null) q = q.Select("new(" + projection + ")");
-            // extraWhere is applied after the projection, so it may only refer to members that the
-            // projection produced.
-            if (extraWhere != null) q = q.Where(extraWhere);
             // The key is unique, so at most one row comes back; null is returned when the key is
             // not found.
             return q.ToList<object>().FirstOrDefault();
@@ -214,8 +214,8 @@ namespace Tornenix.ERP.DBM
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(global::Tornenix.ERP.DBM.DC dc, string projection, string Cd_MGEsercizio, string TipoCosto, string Cd_AR, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_MGEsercizio, TipoCosto, Cd_AR);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The query is turned into a SqlCommand and executed as a reader; the caller owns the
             // returned SqlDataReader and must close it.
             return dc.GetSqlCommand(q).ExecReader();

@@ -123,15 +123,15 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so the filter can refer only to members
-		/// present in the projection. A null projection returns the whole entity as an object.
+		/// extraWhere is applied before the projection, so the filter can refer to any member of
+		/// the entity, projected or not. A null projection returns the whole entity as an object.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_ARExtraInfo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ARExtraInfo);
+			if (extraWhere != null) query = query.Where(extraWhere);
 
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			if (extraWhere != null) query = query.Where(extraWhere);
 
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -153,9 +153,9 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARExtraInfo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ARExtraInfo);
+			if (extraWhere != null) query = query.Where(extraWhere);
 
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			if (extraWhere != null) query = query.Where(extraWhere);
 
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}

@@ -257,14 +257,14 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_ARGruppo1, string extraWhere = null) {
             IQueryable q = findByPK(dc,Cd_ARGruppo1);
+            // The extra filter is applied before the projection, so it can use any member name of the
+            // entity, projected or not.
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
             // The projection is joined into a Dynamic LINQ "new(...)" expression. It has to be a
             // valid field list, for example "Cd_ARGruppo1, Descrizione".
             if (projection != null)
                 q = q.Select("new(" + projection + ")");
-            // The extra filter is applied after the projection, so it can only use names that are
-            // present in the projected shape.
-            if (extraWhere != null)
-                q = q.Where(extraWhere);
             // The query is materialised before FirstOrDefault is called, so the dynamic result is
             // read in full. It returns null when no row matches.
             return q.ToList<object>().FirstOrDefault();
@@ -289,10 +289,10 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARGruppo1, string extraWhere = null) {
             IQueryable q = findByPK(dc,Cd_ARGruppo1);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // Returns a live SqlDataReader. The caller owns it and has to dispose it to release
             // the connection.
             return dc.GetSqlCommand(q).ExecReader();

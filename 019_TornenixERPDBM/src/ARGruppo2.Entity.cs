@@ -153,8 +153,8 @@ namespace Tornenix.ERP.DBM
 			// The projection is passed to Dynamic LINQ as the body of new(...), so it must be a
 			// comma-separated member list that is valid in that syntax.
 			IQueryable query = findByPK(dc, Cd_ARGruppo1, Cd_ARGruppo2);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 		    
 		    // The projected result is returned as an object, or null when no row matches.
 		    return query.ToList<object>().FirstOrDefault();
@@ -176,8 +176,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARGruppo1, string Cd_ARGruppo2, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ARGruppo1, Cd_ARGruppo2);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 		    
 		    // The projected query is turned into a SQL command and returned as a data reader
 		    // instead of objects.

@@ -254,16 +254,16 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_ARGruppo1, string Cd_ARGruppo2, string Cd_ARGruppo3, string extraWhere = null)
         {
             IQueryable query = findByPK(dc,Cd_ARGruppo1, Cd_ARGruppo2, Cd_ARGruppo3);
-            
-            // The projection is applied before the extra filter, so the extra filter is evaluated
-            // against the projected shape and may only name members that the projection keeps.
-            if (projection != null) 
-            {
-                query = query.Select("new(" + projection +")");
-            }
             if (extraWhere != null) 
             {
                 query = query.Where(extraWhere);
+            }
+            
+            // The extra filter is applied before the projection, so it is evaluated against the entity
+            // and may name any of its members, projected or not.
+            if (projection != null) 
+            {
+                query = query.Select("new(" + projection +")");
             }
             
             // The query is materialised as a list and the first item taken; since all three key
@@ -283,14 +283,14 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARGruppo1, string Cd_ARGruppo2, string Cd_ARGruppo3, string extraWhere = null)
         {
             IQueryable query = findByPK(dc,Cd_ARGruppo1, Cd_ARGruppo2, Cd_ARGruppo3);
+            if (extraWhere != null) 
+            {
+                query = query.Where(extraWhere);
+            }
             
             if (projection != null) 
             {
                 query = query.Select("new(" + projection +")");
-            }
-            if (extraWhere != null) 
-            {
-                query = query.Where(extraWhere);
             }
             
 

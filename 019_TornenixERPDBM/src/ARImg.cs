@@ -156,18 +156,18 @@ namespace Tornenix.ERP.DBM
       {
         IQueryable query = findByPK(dc, Id_ARImg);
 
+        if (extraWhere != null)
+        {
+          // The extra filter is applied before the projection, so it can name any member of the
+          // entity, projected or not.
+          query = query.Where(extraWhere);
+        }
+
         if (projection != null)
         {
           // The projection text is parsed at run time into an anonymous type. A misspelled member
           // fails only when the query is built.
           query = query.Select($"new({projection})");
-        }
-
-        if (extraWhere != null)
-        {
-          // The extra filter is applied after the projection, so it can only name members present
-          // in the projected shape.
-          query = query.Where(extraWhere);
         }
 
         // The query is materialised and then the first element is taken. The result is null when
@@ -190,14 +190,14 @@ namespace Tornenix.ERP.DBM
       {
         IQueryable query = findByPK(dc, Id_ARImg);
 
-        if (projection != null)
-        {
-          query = query.Select($"new({projection})");
-        }
-
         if (extraWhere != null)
         {
           query = query.Where(extraWhere);
+        }
+
+        if (projection != null)
+        {
+          query = query.Select($"new({projection})");
         }
 
         // The reader stays open on the context's connection, and the caller is responsible for

@@ -515,15 +515,15 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_ARImgWeb, string extraWhere = null)
         {
             System.Linq.IQueryable q = findByPK(dc, Id_ARImgWeb);
-            if ((projection != null))
-            {
-                // The projection is applied before extraWhere. The filter therefore runs on the
-                // projected shape and may use only members named in the projection.
-                q = global::Tornenix.Linq.Dynamic.DynamicQueryable.Select(q, "new(" + projection + ")", new object[0]);
-            }
             if ((extraWhere != null))
             {
                 q = global::Tornenix.Linq.Dynamic.DynamicQueryable.Where(q, extraWhere, new object[0]);
+            }
+            if ((projection != null))
+            {
+                // extraWhere is applied before the projection. The filter therefore runs on the entity and
+                // may use any of its members, projected or not.
+                q = global::Tornenix.Linq.Dynamic.DynamicQueryable.Select(q, "new(" + projection + ")", new object[0]);
             }
             // The query is run and materialised before the first element is taken. The result is
             // null when nothing matches.
@@ -543,15 +543,14 @@ namespace Tornenix.ERP.DBM
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_ARImgWeb, string extraWhere = null)
         {
             System.Linq.IQueryable q = findByPK(dc, Id_ARImgWeb);
-            if ((projection != null))
-            {
-                // Same order as in FindByPK: the projection first, then the extra filter on its
-                // result.
-                q = global::Tornenix.Linq.Dynamic.DynamicQueryable.Select(q, "new(" + projection + ")", new object[0]);
-            }
             if ((extraWhere != null))
             {
                 q = global::Tornenix.Linq.Dynamic.DynamicQueryable.Where(q, extraWhere, new object[0]);
+            }
+            if ((projection != null))
+            {
+                // Same order as in FindByPK: the extra filter first, then the projection.
+                q = global::Tornenix.Linq.Dynamic.DynamicQueryable.Select(q, "new(" + projection + ")", new object[0]);
             }
             // The reader comes back open, and the caller must read and dispose it. The query text
             // comes from the LINQ provider for this context.

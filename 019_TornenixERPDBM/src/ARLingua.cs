@@ -212,8 +212,8 @@ where
 		}
 		
 		/// <summary>
-		/// The projection and extraWhere are Dynamic LINQ text, spliced in as given. The projection
-		/// is applied before the filter, so extraWhere must name members of the projected shape.
+		/// The projection and extraWhere are Dynamic LINQ text, spliced in as given. The filter is
+		/// applied before the projection, so extraWhere can name any member of the entity.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, 
 			short Id_Lingua, 
@@ -223,10 +223,10 @@ where
 			IQueryable q = findByPK(dc, 
 			              Id_Lingua, 
 			              Cd_AR);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 		
@@ -253,10 +253,10 @@ where
 			IQueryable q = findByPK(dc, 
 			              Id_Lingua, 
 			              Cd_AR);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// Returns an open reader, and the caller must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -119,12 +119,12 @@ namespace Tornenix.ERP.DBM {
 	
 		public static object     FindByPK(DC dc, string projection, string Cd_AR,string Cd_ARLotto, string extraWhere=null) {
 			IQueryable q = findByPK(dc, Cd_AR,Cd_ARLotto);
+			if(null!=extraWhere) q=q.Where(extraWhere);
 			// The projection goes into a Dynamic LINQ "new(...)" call, so it must be a comma
 			// separated list of members, such as "Cd_AR, Descrizione". Because extraWhere is
-			// applied after the projection, it can only refer to projected members.
+			// applied before the projection, it can refer to any member of the entity.
 			if(null!=projection)
 				q=q.Select($"new({projection})");
-			if(null!=extraWhere) q=q.Where(extraWhere);
 			// The whole result is materialized before taking the first row; a primary key match
 			// gives at most one row anyway.
 			return q.ToList<object>().FirstOrDefault();
@@ -136,9 +136,9 @@ namespace Tornenix.ERP.DBM {
 
 		public static D          FindByPK1(DC dc, string projection, string Cd_AR,string Cd_ARLotto, string extraWhere=null) {
 			IQueryable q = findByPK(dc, Cd_AR,Cd_ARLotto);
+			if(null!=extraWhere) q=q.Where(extraWhere);
 			if(null!=projection)
 				q=q.Select($"new({projection})");
-			if(null!=extraWhere) q=q.Where(extraWhere);
 			// This returns an open SqlDataReader built from the generated SQL; the caller owns it
 			// and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -249,16 +249,16 @@ namespace Tornenix.ERP.DBM
 			IQueryable query;
 			
 			query = findByPK(dc, Cd_AR,Cd_MG,Cd_MGUbicazione);
+				
+			// extraWhere is applied before the projection, so it can name any member of the entity,
+			// projected or not.
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
 			
 			// The projection string is inserted into a dynamic LINQ "new(...)" selector, so it has
 			// to be a valid member list such as "Cd_AR, DefaultMGUbicazione".
 			if (projection != null)
 				query = query.Select("new(" + projection + ")");
-				
-			// extraWhere is applied after the projection, so it can only name members that the
-			// projection keeps.
-			if (extraWhere != null)
-				query = query.Where(extraWhere);
 	    	
 	    
 			// The query is enumerated fully before FirstOrDefault; at most one row can match
@@ -285,12 +285,12 @@ namespace Tornenix.ERP.DBM
 			IQueryable query;
 			
 			query = findByPK(dc, Cd_AR,Cd_MG,Cd_MGUbicazione);
-			
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 				
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 	    	
 	    	// The reader is opened on the context's connection; the caller has to dispose it, and
 	    	// the connection stays busy until then.

@@ -115,10 +115,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_ARMarca, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_ARMarca);
-            // The projection is applied before extraWhere, so extraWhere must refer to members of
-            // the projected shape, not of ARMarca.
-            if (projection != null) { q = q.Select($"new({projection})"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+            // extraWhere is applied before the projection, so it can refer to any member of ARMarca,
+            // projected or not.
+            if (projection != null) { q = q.Select($"new({projection})"); }
             // At most one row can match, because Cd_ARMarca is the only primary key column.
             return q.ToList<object>().FirstOrDefault();
         }
@@ -136,10 +136,10 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARMarca, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_ARMarca);
+            if (extraWhere != null) { q = q.Where(extraWhere); }
             // The same query is built as in FindByPK, but it returns an open data reader. The
             // caller must close it.
             if (projection != null) { q = q.Select($"new({projection})"); }
-            if (extraWhere != null) { q = q.Where(extraWhere); }
             return dc.GetSqlCommand(q).ExecReader(); ;
         }
 

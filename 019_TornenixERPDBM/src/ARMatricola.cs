@@ -146,13 +146,13 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_ARMatricola, string extraWhere = null)
         {
-            // The projection is applied before extraWhere. extraWhere therefore filters the
-            // projected shape and may only name members that appear in the projection.
+            // extraWhere is applied before the projection. extraWhere therefore filters the entity and
+            // may name any of its members, projected or not.
             IQueryable query = findByPK(dc, Cd_AR, Cd_ARMatricola);
+            if (extraWhere != null) { query = query.Where(extraWhere); }
             // projection is a dynamic-LINQ member list wrapped in new(...), for example "Cd_AR,
             // Note", so the result is an anonymous object rather than an ARMatricola.
             if (projection != null) { query = query.Select("new(" + projection + ")"); }
-            if (extraWhere != null) { query = query.Where(extraWhere); }
             // Materialises the result and returns the first item, or null when nothing matches.
             List<object> data = query.ToList<object>();
             return data.FirstOrDefault();
@@ -169,14 +169,14 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// Same query as the projection FindByPK, with the same Select-then-Where order, but it is
+        /// Same query as the projection FindByPK, with the same Where-then-Select order, but it is
         /// run as raw SQL. The caller owns the returned reader and must dispose it.
         /// </summary>
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_AR, string Cd_ARMatricola, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_AR, Cd_ARMatricola);
-            if (projection != null) { query = query.Select("new(" + projection + ")"); }
             if (extraWhere != null) { query = query.Where(extraWhere); }
+            if (projection != null) { query = query.Select("new(" + projection + ")"); }
             return dc.GetSqlCommand(query).ExecReader();
         }
 

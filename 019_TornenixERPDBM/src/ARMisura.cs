@@ -160,13 +160,13 @@ namespace Tornenix.ERP.DBM
 		/// <param name="extraWhere">Condizioni DLINQ aggiuntive da aggiungere alla query separate da and.</param>
 		public static object FindByPK(DC dc, string projection, string Cd_ARMisura, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_ARMisura);
+			// The extra filter is applied before the projection, so it can name any member of the
+			// entity, projected or not.
+			if (extraWhere != null) q = q.Where(extraWhere);
 			// The projection is wrapped in new(...), so it must be a comma-separated list of
 			// members, for example "Cd_ARMisura, Descrizione". The result is then a dynamic type,
 			// not an ARMisura.
 			if (projection != null) q = q.Select("new("+ projection +")");
-			// The extra filter is applied after the projection, so it can only name members kept
-			// by the projection.
-			if (extraWhere != null) q = q.Where(extraWhere);
 			// The query runs and is fully loaded before taking the first item; at most one row can
 			// match the key.
 			return q.ToList<object>().FirstOrDefault();
@@ -205,8 +205,8 @@ namespace Tornenix.ERP.DBM
 			// Projection and filter behave as in the object-returning overload, but the rows are
 			// read through a raw SqlDataReader instead of being materialised.
 			IQueryable q = findByPK(dc, Cd_ARMisura);
-			if (projection != null) q = q.Select("new("+ projection +")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new("+ projection +")");
 			// The returned reader is open on the context's connection; the caller owns it and must
 			// close it.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -124,15 +124,15 @@ namespace Tornenix.ERP.DBM
 		/// <summary>
 		/// The projection is wrapped in "new(...)" for dynamic LINQ, so it must be a
 		/// comma-separated member list such as "Cd_AROther, Descrizione". The extra filter is
-		/// applied after the projection, so it can only refer to projected members.
+		/// applied before the projection, so it can refer to any member of the entity.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_AROther, string extraWhere = null)
 		{
 			IQueryable linq = findByPK(dc, Cd_AROther);
-			if (projection != null)
-				linq = linq.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				linq = linq.Where(extraWhere);
+			if (projection != null)
+				linq = linq.Select("new(" + projection + ")");
 			// The query is materialised before FirstOrDefault; a missing key returns null.
 			return linq.ToList<object>().FirstOrDefault();
 		}
@@ -151,10 +151,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_AROther, string extraWhere = null)
 		{
 			IQueryable linq = findByPK(dc, Cd_AROther);
-			if (projection != null)
-				linq = linq.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				linq = linq.Where(extraWhere);
+			if (projection != null)
+				linq = linq.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(linq).ExecReader();
 		}
 		

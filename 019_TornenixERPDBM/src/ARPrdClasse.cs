@@ -133,16 +133,16 @@ namespace Tornenix.ERP.DBM
     public static object FindByPK(DC dc, string projection, string Cd_ARPrdClasse, string extraWhere = null)
       {
       IQueryable query = findByPK(dc, Cd_ARPrdClasse);
-      if (projection != null)
-        {
-        // The projection string is parsed by dynamic LINQ into an anonymous type, e.g.
-        // "Descrizione" becomes new(Descrizione); it is applied before extraWhere, so the filter
-        // can only name projected members.
-        query = query.Select("new(" + projection + ")");
-        }
       if (extraWhere != null)
         {
         query = query.Where(extraWhere);
+        }
+      if (projection != null)
+        {
+        // The projection string is parsed by dynamic LINQ into an anonymous type, e.g.
+        // "Descrizione" becomes new(Descrizione); extraWhere is applied before it, so the filter
+        // can name any member of the entity.
+        query = query.Select("new(" + projection + ")");
         }
       // At most one row can match the key, so materialising the list and taking the first yields
       // that row or null.
@@ -164,13 +164,13 @@ namespace Tornenix.ERP.DBM
     public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ARPrdClasse, string extraWhere = null)
       {
       IQueryable query = findByPK(dc, Cd_ARPrdClasse);
-      if (projection != null)
-        {
-        query = query.Select("new(" + projection + ")");
-        }
       if (extraWhere != null)
         {
         query = query.Where(extraWhere);
+        }
+      if (projection != null)
+        {
+        query = query.Select("new(" + projection + ")");
         }
       // The reader is returned open; the caller owns it and must dispose it.
       return dc.GetSqlCommand(query).ExecReader();

@@ -137,14 +137,14 @@ public class ARStato : DbmEntity {
 	/// The projection goes through the dynamic "new(...)" select, so a malformed field list fails
 	/// only when the query runs.
 	/// </summary>
-	public  static object                   FindByPK(DC dc, string projection, string Cd_ARStato, string extraWhere=null)			 { IQueryable e = findByPK(dc, Cd_ARStato);  if (projection!=null) e = e.Select("new("+projection+")"); if (extraWhere!=null) e = e.Where(extraWhere);  return e.ToList<object>().FirstOrDefault(); }
+	public  static object                   FindByPK(DC dc, string projection, string Cd_ARStato, string extraWhere=null)			 { IQueryable e = findByPK(dc, Cd_ARStato);  if (extraWhere!=null) e = e.Where(extraWhere);  if (projection!=null) e = e.Select("new("+projection+")"); return e.ToList<object>().FirstOrDefault(); }
 	public  static object                   FindByPK(DC dc, string projection, PK pk, string extraWhere=null)						 { return FindByPK(dc, projection, pk.Cd_ARStato, extraWhere); }
 	public  static object                   FindByPK(DC dc, string projection, object[] pks, string extraWhere=null)				 { return FindByPK(dc, projection, new PK(pks, dc), extraWhere); }
 	/// <summary>
 	/// The command runs straight on the connection; the caller owns the returned reader and must
 	/// close it.
 	/// </summary>
-	public  static SqlDataReader            FindByPK1(DC dc, string projection, string Cd_ARStato, string extraWhere=null)			 { IQueryable e = findByPK(dc, Cd_ARStato);  if (projection!=null) e = e.Select("new("+projection+")"); if (extraWhere!=null) e = e.Where(extraWhere);  return dc.GetSqlCommand(e).ExecReader(); }
+	public  static SqlDataReader            FindByPK1(DC dc, string projection, string Cd_ARStato, string extraWhere=null)			 { IQueryable e = findByPK(dc, Cd_ARStato);  if (extraWhere!=null) e = e.Where(extraWhere);  if (projection!=null) e = e.Select("new("+projection+")"); return dc.GetSqlCommand(e).ExecReader(); }
 	public  static SqlDataReader            FindByPK1(DC dc, string projection, PK pk, string extraWhere=null)						 { return FindByPK1(dc, projection, pk.Cd_ARStato, extraWhere); }
 	public  static SqlDataReader            FindByPK1a(DC dc, string projection, object[] pks, string extraWhere=null)				 { return FindByPK1(dc, projection, new PK(pks, dc), extraWhere); }
 

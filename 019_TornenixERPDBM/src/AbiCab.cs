@@ -189,20 +189,20 @@ namespace Tornenix.ERP.DBM
 		}
  
 		/// <summary>
-		/// The projection is Dynamic LINQ text wrapped in new(...), and extraWhere is applied after
-		/// the projection, so it can only refer to projected members. Returns null when no row
+		/// The projection is Dynamic LINQ text wrapped in new(...), and extraWhere is applied before
+		/// the projection, so it can refer to any member of the entity. Returns null when no row
 		/// matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_AbiCab, string extraWhere = null)
 		{ 	
 			IQueryable source = findByPK(dc, Id_AbiCab);
 
-			if (projection != null)	{
-				source = source.Select("new(" + projection + ")"); 
-			}
-
 			if (extraWhere != null) {
 				source = source.Where(extraWhere);
+			}
+
+			if (projection != null)	{
+				source = source.Select("new(" + projection + ")"); 
 			}
 
 			return source.ToList<object>().FirstOrDefault();
@@ -225,12 +225,12 @@ namespace Tornenix.ERP.DBM
 		{ 
 			IQueryable source = findByPK(dc, Id_AbiCab);
 
-			if (projection != null)	{
-				source = source.Select("new(" + projection + ")"); 
-			}
-
 			if (extraWhere != null) {
 				source = source.Where(extraWhere);
+			}
+
+			if (projection != null)	{
+				source = source.Select("new(" + projection + ")"); 
 			}
 
 			return dc.GetSqlCommand(source).ExecReader(); 

@@ -260,13 +260,13 @@ namespace Tornenix.ERP.DBM
             // a Dynamic LINQ anonymous type.
             IQueryable q = findByPK(dc, Cd_Agente);
 
-            // The projection is applied before extraWhere, so the extra clause must refer to the
-            // projected fields, not to the entity's columns.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+            // extraWhere is applied before the projection, so the extra clause can refer to any of the
+            // entity's columns, projected or not.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // ToList runs the whole query before FirstOrDefault picks a row, so the filter is done
             // in SQL but the result is built in memory.
@@ -316,11 +316,11 @@ namespace Tornenix.ERP.DBM
             // through a command and the open reader is returned; the caller has to close it.
             IQueryable q = findByPK(dc, Cd_Agente);
 
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // Projection and extraWhere are joined into the query text and sent to the server as
             // given.

@@ -352,13 +352,13 @@ namespace Tornenix.ERP.DBM
 			// The primary key filter is applied first, so at most the one matching row reaches the
 			// projection.
 			global::System.Linq.IQueryable query = findByPK(dc, Cd_Aliquota);
+			// The extra filter is applied before the projection, so it can refer to any member of
+			// the entity, whether or not the projection names it.
+			if (extraWhere != null) query = query.Where(extraWhere);
 
 			// The projection is a dynamic LINQ member list wrapped in new(...), for example
 			// "Cd_Aliquota, Descrizione". The result is an anonymous object, not an Aliquota.
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			// The extra filter is applied after the projection, so it can refer only to members
-			// named in projection when one is given.
-			if (extraWhere != null) query = query.Where(extraWhere);
 
 			// The query runs here; the result is null when no row has this code.
 			return query.ToList<object>().FirstOrDefault();
@@ -377,9 +377,9 @@ namespace Tornenix.ERP.DBM
 		public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_Aliquota, string extraWhere = null)
 		{
 			global::System.Linq.IQueryable query = findByPK(dc, Cd_Aliquota);
+			if (extraWhere != null) query = query.Where(extraWhere);
 
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			if (extraWhere != null) query = query.Where(extraWhere);
 
 			// The dynamic query is turned into a SqlCommand instead of being run through the
 			// context.

@@ -117,13 +117,12 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, int Id_AliquotaCodFE, string extraWhere = null)
         {
-            // Projection is applied before extraWhere, so extraWhere is evaluated against the
-            // projected shape and may only name members listed in the projection; a filter on an
-            // unprojected column fails at query time.
+            // extraWhere is applied before the projection, so extraWhere is evaluated against the
+            // entity and may name any of its members, projected or not.
             IQueryable qry = findByPK(dc, Id_AliquotaCodFE);
+            if (extraWhere != null) qry = qry.Where(extraWhere);   
 
             if (projection != null) qry = qry.Select("new(" + projection + ")");        
-            if (extraWhere != null) qry = qry.Where(extraWhere);   
         
             return qry.ToList<object>().FirstOrDefault();
         }
@@ -140,13 +139,13 @@ namespace Tornenix.ERP.DBM
 
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_AliquotaCodFE, string extraWhere = null)
         {
-            // Same order as the object-returning overload: projection first, then extraWhere on
-            // the projected members. The query is sent as a SqlCommand and the open reader is
-            // returned; closing it is left to the caller.
+            // Same order as the object-returning overload: extraWhere first, then the projection.
+            // The query is sent as a SqlCommand and the open reader is returned; closing it is left
+            // to the caller.
             IQueryable qry = findByPK(dc, Id_AliquotaCodFE);
+            if (extraWhere != null) qry = qry.Where(extraWhere);   
 
             if (projection != null) qry = qry.Select("new(" + projection + ")");        
-            if (extraWhere != null) qry = qry.Where(extraWhere);   
         
             return dc.GetSqlCommand(qry).ExecReader();
         }

@@ -169,13 +169,13 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static object FindByPK(DC dc, string projection, Int32 Id_Attributo, string extraWhere = null)
         {
-            // The projection is applied before extraWhere. The dynamic filter therefore runs on
-            // the projected shape, and it can only name members that the projection exposes.
+            // extraWhere is applied before the projection. The dynamic filter therefore runs on the
+            // entity, and it can name any of its members, projected or not.
             IQueryable query = findByPK(dc, Id_Attributo);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // Materialises at most the single key match. It returns null when the key is absent or
             // extraWhere filters the row out.
             return query.ToList<object>().FirstOrDefault();
@@ -203,10 +203,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_Attributo, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_Attributo);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The query is translated to SQL and executed as a reader. The caller owns the
             // returned SqlDataReader and must dispose it to release the connection.
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);

@@ -228,10 +228,10 @@ namespace Tornenix.ERP.DBM
         public static Object FindByPK(DC dc, String projection, String Cd_BU, String extraWhere = null)
         {
             IQueryable queryable = findByPK(dc, Cd_BU);
-            // The projection is applied before the extra filter, so extraWhere must name members
-            // of the projection rather than of BU.
-            if (projection != null) queryable = queryable.Select("new(" + projection + ")");
             if (extraWhere != null) queryable = queryable.Where(extraWhere);
+            // extraWhere is applied before the projection, so it can name any member of BU,
+            // projected or not.
+            if (projection != null) queryable = queryable.Select("new(" + projection + ")");
             // Returns null when no row matches.
             return queryable.ToList<Object>().FirstOrDefault();
         }
@@ -248,8 +248,8 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, String Cd_BU, String extraWhere = null)
         {
             IQueryable queryable = findByPK(dc, Cd_BU);
-            if (projection != null) queryable = queryable.Select("new(" + projection + ")");
             if (extraWhere != null) queryable = queryable.Where(extraWhere);
+            if (projection != null) queryable = queryable.Select("new(" + projection + ")");
             // The query is run as raw SQL and returns an open reader; closing it is left to the
             // caller.
             return dc.GetSqlCommand(queryable).ExecReader();

@@ -128,13 +128,13 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, string Cd_BUCausale, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_BUCausale);
-			if (projection != null) {
-				// The projection is applied before extraWhere. Any extraWhere filter must
-				// therefore use members of the projected shape, not of BUCausale.
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				// extraWhere is applied before the projection. Any extraWhere filter can
+				// therefore use any member of BUCausale, projected or not.
+				q = q.Select("new(" + projection + ")");
 			}
 			// ToList runs the whole query. At most one row is expected because Cd_BUCausale is the
 			// primary key.
@@ -151,11 +151,11 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_BUCausale, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_BUCausale);
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -83,13 +83,13 @@ namespace Tornenix.ERP.DBM {
 		}
 		static public object FindByPK(DC dc, string projection, int Id_BUMov, string extraWhere = null) { 
 			// Projection and extraWhere are Dynamic LINQ strings inserted straight into the query
-			// text, so they must name BUMov members, and after a projection extraWhere can only
-			// use the projected names.
+			// text, so they must name BUMov members; extraWhere is applied before the projection, so
+			// it can use any of them.
 			IQueryable q = findByPK(dc, Id_BUMov);
-			if(projection != null) 
-				q = q.Select("new(" + projection + ")");
 			if(extraWhere != null) 
 				q = q.Where(extraWhere);
+			if(projection != null) 
+				q = q.Select("new(" + projection + ")");
 			// At most one row matches the identity key, so FirstOrDefault returns that row or
 			// null; it never picks among several.
 			return q.ToList<object>().FirstOrDefault(); 
@@ -102,10 +102,10 @@ namespace Tornenix.ERP.DBM {
 		}
 		static public System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_BUMov, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_BUMov);
-			if(projection != null) 
-				q = q.Select("new(" + projection + ")");
 			if(extraWhere != null) 
 				q = q.Where(extraWhere);
+			if(projection != null) 
+				q = q.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(q).ExecReader();
 		}
 		static public System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) {

@@ -154,17 +154,17 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(Took.DC dc, string projection, string Cd_BUQualita, string extraWhere = null)
 		{
             IQueryable query   = findByPK(dc, Cd_BUQualita);
+            if (extraWhere != null)
+            {
+                // Applied before the projection, so the filter can name any member of the entity,
+                // projected or not.
+                query = query.Where(extraWhere);
+            }
             if (projection != null)
             {
                 // The projection is a comma-separated member list for a dynamic "new(...)" select,
                 // e.g. "Cd_BUQualita, Descrizione".
                 query = query.Select($"new({projection})");
-            }
-            if (extraWhere != null)
-            {
-                // Applied after the projection, so the filter can only name members the projection
-                // kept.
-                query = query.Where(extraWhere);
             }
             // Returns null when the key is missing or the extra filter excludes the row.
             return query.ToList<object>().FirstOrDefault();
@@ -186,13 +186,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(Took.DC dc, string projection, string Cd_BUQualita, string extraWhere = null)
 		{
             IQueryable query   = findByPK(dc, Cd_BUQualita);
-            if (projection != null)
-            {
-                query = query.Select($"new({projection})");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                query = query.Select($"new({projection})");
             }
             // The caller owns the returned reader and must dispose it.
             return dc.GetSqlCommand(query).ExecReader();

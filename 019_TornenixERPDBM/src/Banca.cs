@@ -200,10 +200,10 @@ namespace Tornenix.ERP.DBM {
 		#endregion 2
 		public static object FindByPK(DC dc, string projection, string Cd_CGConto, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_CGConto);
-			// The projection is applied before extraWhere, so the extra filter must refer to names
-			// in the projected shape, not the entity's columns.
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			// extraWhere is applied before the projection, so the extra filter can refer to any of the
+			// entity's columns, projected or not.
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) {
@@ -216,8 +216,8 @@ namespace Tornenix.ERP.DBM {
 #pragma warning restore 612,618
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGConto, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_CGConto);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// Returns an open reader; the caller owns it and must close it.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

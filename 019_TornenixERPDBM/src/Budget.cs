@@ -208,15 +208,15 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK (DC dc, string projection, bool CicloAttivo, string Cd_Budget, string extraWhere = null)
 		{   
 			IQueryable query = findByPK (dc, CicloAttivo, Cd_Budget);
+			if (extraWhere != null)
+			{
+			    query = query.Where (extraWhere);
+			}
 			if (projection != null)
 			{
 				// The projection is spliced into a dynamic "new(...)" expression, so it must be a
 				// comma list of valid member names or the call throws.
 				query = query.Select ("new(" + projection + ")");
-			}
-			if (extraWhere != null)
-			{
-			    query = query.Where (extraWhere);
 			}
 			return query.ToList<object> ().FirstOrDefault ();
 		}
@@ -237,13 +237,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1 (DC dc, string projection, bool CicloAttivo, string Cd_Budget, string extraWhere = null)
 		{
 			IQueryable query = findByPK (dc, CicloAttivo, Cd_Budget);
-			if (projection != null)
-			{
-				query = query.Select ("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 			    query = query.Where (extraWhere);
+			}
+			if (projection != null)
+			{
+				query = query.Select ("new(" + projection + ")");
 			}
 			// The caller owns the returned reader and must dispose it; the query is executed as
 			// SQL rather than through materialised entities.

@@ -152,15 +152,15 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, String Cd_BudgetDimension, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_BudgetDimension);
-                
-            
-            // The projection is applied first, so extraWhere is evaluated against the projected
-            // members. A filter can only name columns that appear in the projection.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
 
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+                
+            
+            // extraWhere is applied first, so it is evaluated against the entity. A filter can name
+            // any column, whether or not it appears in the projection.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // Returns null when no row matches the key or the filter. The result is an anonymous
             // projected object when a projection is given, otherwise the entity.
@@ -181,19 +181,19 @@ namespace Tornenix.ERP.DBM
         #region FindByPK1-Projection
 
         /// <summary>
-        /// Shares its query-building rules with the projecting FindByPK: projection first, then
-        /// extraWhere on the projected shape.
+        /// Shares its query-building rules with the projecting FindByPK: extraWhere first, then
+        /// the projection.
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, String Cd_BudgetDimension, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_BudgetDimension);
+
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
                 
             
             if (projection != null)
                 q = q.Select("new(" + projection + ")");
-
-            if (extraWhere != null)
-                q = q.Where(extraWhere);
             
             // Returns an open reader, and the caller owns it. Dispose it to release the reader and
             // allow further commands on the connection.

@@ -166,13 +166,13 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string extraWhere = null)
 		{
 			IQueryable e = findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision);
-			if (projection != null) {
-				// The projection is applied first, so extraWhere is evaluated against the
-				// projected members rather than the entity.
-				e = e.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				e = e.Where(extraWhere);
+			}
+			if (projection != null) {
+				// extraWhere is applied first, so it is evaluated against the entity rather than the
+				// projected members.
+				e = e.Select("new(" + projection + ")");
 			}
 			return e.ToList<object>().FirstOrDefault();
 		}
@@ -191,11 +191,11 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string extraWhere = null)
 		{
 			IQueryable e = findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision);
-			if (projection != null) {
-				e = e.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				e = e.Where(extraWhere);
+			}
+			if (projection != null) {
+				e = e.Select("new(" + projection + ")");
 			}
 			// Executes the query directly and returns an open reader. The caller owns it and must
 			// dispose it.

@@ -197,13 +197,13 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string Key1, string Key2, byte Mese, string extraWhere = null) {
 			IQueryable e = findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision, Key1, Key2, Mese);
-			if (projection != null) {
-				// The projection is applied before extraWhere, so the filter must name members of
-				// the projected shape, not of the entity.
-				e = e.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				e = e.Where(extraWhere);
+			}
+			if (projection != null) {
+				// extraWhere is applied before the projection, so the filter can name any member of the
+				// entity, projected or not.
+				e = e.Select("new(" + projection + ")");
 			}
 			// The result is null when no row matches the key or the extra filter.
 			return e.ToList<object>().FirstOrDefault();
@@ -219,11 +219,11 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, bool CicloAttivo, string Cd_Budget, short Anno, byte Revision, string Key1, string Key2, byte Mese, string extraWhere = null) {
 			IQueryable e = findByPK(dc, CicloAttivo, Cd_Budget, Anno, Revision, Key1, Key2, Mese);
-			if (projection != null) {
-				e = e.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				e = e.Where(extraWhere);
+			}
+			if (projection != null) {
+				e = e.Select("new(" + projection + ")");
 			}
 			// The reader is returned open, so the caller must read and dispose it.
 			return dc.GetSqlCommand(e).ExecReader();

@@ -257,19 +257,19 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection, string Cd_CACda, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CACda);
+			
+			if (extraWhere != null)
+			{
+				// The extra filter is applied before the projection, so it can refer to any member of the
+				// entity, projected or not.
+				query = query.Where(extraWhere);
+			}
 
 			if (projection != null)
 			{
 				// The projection is Dynamic LINQ text, for example "Cd_CACda, Descrizione", placed
 				// inside new(...), so it must name properties of this entity.
 				query = query.Select("new(" + projection + ")");
-			}
-			
-			if (extraWhere != null)
-			{
-				// The extra filter is applied after the projection, so it can refer only to the
-				// projected members.
-				query = query.Where(extraWhere);
 			}
 			
 			// ToList runs the query; FirstOrDefault then returns null when no row matches.
@@ -316,14 +316,14 @@ namespace Tornenix.ERP.DBM {
 		{
 			IQueryable query = findByPK(dc, Cd_CACda);
 			
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
-			
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 			
 			// The reader is returned open, and disposing of it is up to the caller.

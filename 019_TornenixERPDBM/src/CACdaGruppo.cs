@@ -128,12 +128,12 @@ namespace Tornenix.ERP.DBM {
 		) {
 			IQueryable _query = findByPK(dc, Id_CACdaGruppo);
 
-			// The projection is applied before extraWhere. This means extraWhere must name members
-			// of the projected shape, not of the entity.
+			if (extraWhere != null) _query = _query.Where(extraWhere);
+
+			// extraWhere is applied before the projection. This means extraWhere can name any member
+			// of the entity, projected or not.
 			if (projection != null)
 				_query = _query.Select("new(" + projection + ")");
-
-			if (extraWhere != null) _query = _query.Where(extraWhere);
 
 			// The key filter yields at most one row, so materialising the list and taking the
 			// first returns that row or null.
@@ -158,10 +158,10 @@ namespace Tornenix.ERP.DBM {
 		) {
 			IQueryable _query = findByPK(dc, Id_CACdaGruppo);
 
+			if (extraWhere != null) _query = _query.Where(extraWhere);
+
 			if (projection != null)
 				_query = _query.Select("new(" + projection + ")");
-
-			if (extraWhere != null) _query = _query.Where(extraWhere);
 
 			// The reader is returned open, and the caller owns it and must dispose it.
 			return dc.GetSqlCommand(_query).ExecReader();

@@ -694,13 +694,13 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_CAFormula, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_CAFormula);
-            // The projection is inserted as-is into a Dynamic LINQ new(...) expression and runs
-            // before extraWhere. Because of that order, extraWhere can refer only to the projected
-            // members, not to every column.
-            if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+            // The projection is inserted as-is into a Dynamic LINQ new(...) expression and runs
+            // after extraWhere. Because of that order, extraWhere can refer to every column of the
+            // entity, not only to the projected members.
+            if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The query is materialized before the first row is taken. Since the filter is on the
 			// primary key, at most one row comes back.
 			return q.ToList<object>().FirstOrDefault();
@@ -721,10 +721,10 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CAFormula, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_CAFormula);
-            if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+            if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and has to dispose it.
 			var cmd = dc.GetSqlCommand(q);
 			return cmd.ExecReader();

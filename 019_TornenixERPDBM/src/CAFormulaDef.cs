@@ -164,13 +164,13 @@ namespace Tornenix.ERP.DBM
 		public static System.Object FindByPK(DC dc, System.String projection, System.Int32 Id_CAFormulaRev, System.String Cd_CACda, System.String extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CAFormulaRev, Cd_CACda);
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -190,13 +190,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, System.String projection, System.Int32 Id_CAFormulaRev, System.String Cd_CACda, System.String extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CAFormulaRev, Cd_CACda);
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 
 			return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);

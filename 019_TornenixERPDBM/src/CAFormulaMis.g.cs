@@ -119,10 +119,10 @@ namespace Tornenix.ERP.DBM
     public static object FindByPK(DC dc, string projection, int Id_CAFormulaMis, string extraWhere = null)
     {
       Linq::IQueryable q = findByPK(dc, Id_CAFormulaMis);
-      if(projection != null)
-        q = q.Select("new(" + projection + ")");
       if(extraWhere != null)
         q = q.Where(extraWhere);
+      if(projection != null)
+        q = q.Select("new(" + projection + ")");
       return q.ToList<object>().FirstOrDefault();
     }
 
@@ -139,10 +139,10 @@ namespace Tornenix.ERP.DBM
      public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CAFormulaMis, string extraWhere = null)
      {
       Linq::IQueryable q = findByPK(dc, Id_CAFormulaMis);
-      if(projection != null)
-        q = q.Select("new(" + projection + ")");
       if(extraWhere != null)
         q = q.Where(extraWhere);
+      if(projection != null)
+        q = q.Select("new(" + projection + ")");
       return dc.GetSqlCommand(q).ExecReader();
     }
 

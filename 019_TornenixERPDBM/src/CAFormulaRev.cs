@@ -94,14 +94,14 @@ DaData=daData;
    public  static CAFormulaRev FindByPK(DC dc, object[] pks, string extraWhere = null) => FindByPK(dc, new PK(pks, dc), extraWhere);
 
     /// <summary>
-    /// Projection and extra filter are dynamic LINQ strings applied after the key filter, so the
-    /// extra filter is evaluated against the projected shape and may only name projected members.
+    /// Projection and extra filter are dynamic LINQ strings applied after the key filter; the
+    /// extra filter comes before the projection, so it may name any member of the entity.
     /// </summary>
     public static object FindByPK(DC dc, string projection, string Cd_CAFormula, DateTime DaData, string extraWhere = null)
     {
        IQueryable q = findByPK(dc, Cd_CAFormula, DaData);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       return q.ToList<object>().FirstOrDefault();
     }
    public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) => FindByPK(dc, projection, pk.Cd_CAFormula, pk.DaData, extraWhere);
@@ -110,8 +110,8 @@ DaData=daData;
     public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CAFormula, DateTime DaData, string extraWhere = null)
     {
       IQueryable q = findByPK(dc, Cd_CAFormula, DaData);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       return dc.GetSqlCommand(q).ExecReader();
     }
    public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) => FindByPK1(dc, projection, pk.Cd_CAFormula, pk.DaData, extraWhere);

@@ -147,9 +147,9 @@ using Newtonsoft.Json;
 		
 		
 		/// <summary>
-		/// projection is spliced into a dynamic "new(...)" expression, and extraWhere then filters
-		/// that projected shape, so extraWhere may only name projected members. The result is the
-		/// first row, or null when nothing matches.
+		/// extraWhere filters the entity first and projection is then spliced into a dynamic
+		/// "new(...)" expression, so extraWhere may name any member of the entity. The result is
+		/// the first row, or null when nothing matches.
 		/// </summary>
 		public static object FindByPK(
 			DC dc,
@@ -158,11 +158,11 @@ using Newtonsoft.Json;
 			string extraWhere = null
 		) {
 		    IQueryable result = findByPK(dc, Id_CAP);
-		    if (projection != null) {
-		        result = result.Select("new(" + projection + ")");
-		    }
 		    if (extraWhere != null) {
 		        result = result.Where(extraWhere);
+		    }
+		    if (projection != null) {
+		        result = result.Select("new(" + projection + ")");
 		    }
 		    return result.ToList<object>().FirstOrDefault();
 		}
@@ -201,11 +201,11 @@ using Newtonsoft.Json;
 			string extraWhere = null
 		) {
 		    IQueryable result = findByPK(dc, Id_CAP);
-		    if (projection != null) {
-		        result = result.Select("new(" + projection + ")");
-		    }
 		    if (extraWhere != null) {
 		        result = result.Where(extraWhere);
+		    }
+		    if (projection != null) {
+		        result = result.Select("new(" + projection + ")");
 		    }
 		    return dc.GetSqlCommand(result).ExecReader();
 		}

@@ -190,10 +190,10 @@ namespace Tornenix.ERP.DBM
       // The projection is wrapped as "new(...)". For example, "Descrizione, Ts" becomes
       // "new(Descrizione, Ts)". A null projection keeps the whole entity.
       IQueryable q = findByPK(dc, Ud_CARic);
-      if (projection != null) q = q.Select("new(" + projection + ")");
-      // extraWhere is applied after the projection, so its member names must be ones the
-      // projection keeps.
+      // extraWhere is applied before the projection, so its member names can be any of the
+      // entity's, projected or not.
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // Returns null when no row matches the key and the filter.
       return q.ToList<object>().FirstOrDefault();
     }
@@ -235,8 +235,8 @@ namespace Tornenix.ERP.DBM
     public static SqlDataReader FindByPK1(DC dc, string projection, Guid Ud_CARic, string extraWhere = null)
     {
       IQueryable q = findByPK(dc, Ud_CARic);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The reader is returned open. The caller owns it and must dispose it.
       return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
     }

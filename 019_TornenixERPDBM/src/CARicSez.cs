@@ -137,18 +137,18 @@ namespace Tornenix.ERP.DBM
 		}
 		public static object FindByPK(DC dc, string projection, global::System.Guid Ud_CARicSez, string extraWhere = null)
 		{
-			// With no projection the result is the entity itself; extraWhere is applied after the
-			// projection, so it can only name members the projection exposes.
+			// With no projection the result is the entity itself; extraWhere is applied before the
+			// projection, so it can name any member of the entity.
 			IQueryable query = findByPK(dc, Ud_CARicSez);
+			if (extraWhere != null)
+			{
+                query = DynamicQueryable.Where(query, extraWhere);
+			}
 			if (projection != null)
 			{
                 // The projection is a Dynamic LINQ member list, for example "Descrizione, Tipo"
                 // becomes new(Descrizione, Tipo).
                 query = DynamicQueryable.Select(query, $"new({projection})");
-			}
-			if (extraWhere != null)
-			{
-                query = DynamicQueryable.Where(query, extraWhere);
 			}
 
 			// The key is unique, so at most one row comes back; null means no row matched the key
@@ -167,13 +167,13 @@ namespace Tornenix.ERP.DBM
 		public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, global::System.Guid Ud_CARicSez, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Ud_CARicSez);
-			if (projection != null)
-			{
-                query = DynamicQueryable.Select(query, $"new({projection})");
-			}
 			if (extraWhere != null)
 			{
                 query = DynamicQueryable.Where(query, extraWhere);
+			}
+			if (projection != null)
+			{
+                query = DynamicQueryable.Select(query, $"new({projection})");
 			}
 
 			// The caller owns the returned reader and must dispose it, which also releases the

@@ -121,12 +121,12 @@ namespace Tornenix.ERP.DBM
       , string extraWhere = null
     ) {
       System.Linq.IQueryable q = findByPK(dc, Ud_CARicSezSez);
+      // The extra filter is applied before the projection, so it can name any member of the
+      // entity, projected or not.
+      if (extraWhere != null) q = q.Where(extraWhere);
       // The projection is placed inside "new(...)" as a dynamic LINQ selector, so it must be a
       // comma-separated member list such as "Segno, Sequenza".
       if (projection != null) q = q.Select("new(" + projection + ")");
-      // The extra filter is applied after the projection, so it can only name members that the
-      // projection kept.
-      if (extraWhere != null) q = q.Where(extraWhere);
       return q.ToList<object>().FirstOrDefault();
     }
 
@@ -150,8 +150,8 @@ namespace Tornenix.ERP.DBM
       , string extraWhere = null
     ) {
       System.Linq.IQueryable q = findByPK(dc, Ud_CARicSezSez);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it.
       return dc.GetSqlCommand(q).ExecReader();
     }

@@ -354,13 +354,13 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable q = findByPK(dc, Ud_CARicSezVda);
 
-			// The projection is applied before extraWhere, so the filter must name members of the
-			// projection, not of the entity.
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			// extraWhere is applied before the projection, so the filter can name any member of the
+			// entity, projected or not.
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// This returns null when no row matches the key or when extraWhere rejects the row.
 			var item = q.ToList<object>().FirstOrDefault();
@@ -402,13 +402,13 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable q = findByPK(dc, Ud_CARicSezVda);
 
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
+
 			// The projection and filter follow the same order as the object overload. The query is
 			// executed as SQL and handed back as a reader instead of as materialized objects.
 			if (projection != null)
 				q = q.Select("new(" + projection + ")");
-
-			if (extraWhere != null)
-				q = q.Where(extraWhere);
 
 			return dc.GetSqlCommand(q).ExecReader();
 		}

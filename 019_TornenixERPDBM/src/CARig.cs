@@ -200,16 +200,16 @@ namespace Tornenix.ERP.DBM
       {
         IQueryable r = findByPK(dc, Id_CARig);
 
+        // extraWhere is applied before the projection, so it can refer to any member of the
+        // entity, projected or not.
+        if (extraWhere != null) r = r.Where(extraWhere);
+
         if (projection != null) 
         {
           // projection is a Dynamic LINQ member list wrapped in "new(...)". For example, "Riga,
           // ImportoE" yields an object with those two members.
           r = r.Select("new(" + projection + ")");
         }
-
-        // extraWhere is applied after the projection, so it can refer only to the projected
-        // members, or to entity members when projection is null.
-        if (extraWhere != null) r = r.Where(extraWhere);
 
         // The query is keyed on the primary key, so it yields at most one element; null means the
         // row does not exist.
@@ -257,12 +257,12 @@ namespace Tornenix.ERP.DBM
       {
         IQueryable r = findByPK(dc, Id_CARig);
 
+        if (extraWhere != null) r = r.Where(extraWhere);
+
         if (projection != null) 
         {
           r = r.Select("new(" + projection + ")");
         }
-
-        if (extraWhere != null) r = r.Where(extraWhere);
 
 
         // The reader is executed on the context's command and returned open; the caller must

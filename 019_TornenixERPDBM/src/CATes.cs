@@ -275,13 +275,13 @@ public class CATes: DbmEntity, ISqlIdentity
 	static public object FindByPK(DC dc, string projection, int Id_CATes, string extraWhere = null)
 	{
 		IQueryable q = findByPK(dc, Id_CATes);
+		// The filter is applied before the projection, so extraWhere can refer to any member of
+		// the entity, projected or not.
+		if (extraWhere != null) q = q.Where(extraWhere);
 		// The projection and extraWhere strings are spliced into a dynamic LINQ query, not
 		// parameters. The projection is wrapped as new(...), so it must be a comma-separated
 		// member list.
 		if (projection != null) q = q.Select("new(" + projection + ")");
-		// The filter is applied after the projection, so extraWhere can only refer to the
-		// projected members.
-		if (extraWhere != null) q = q.Where(extraWhere);
 		return q.ToList<object>().FirstOrDefault();
 	}
 
@@ -308,8 +308,8 @@ public class CATes: DbmEntity, ISqlIdentity
 	static public SqlDataReader FindByPK1(DC dc, string projection, int Id_CATes, string extraWhere = null)
 	{
 		IQueryable q = findByPK(dc, Id_CATes);
-		if (projection != null) q = q.Select("new(" + projection + ")");
 		if (extraWhere != null) q = q.Where(extraWhere);
+		if (projection != null) q = q.Select("new(" + projection + ")");
 		// Returns an open SqlDataReader, and the caller owns it. Disposal is left to the caller.
 		var cmd = dc.GetSqlCommand(q);
 		return cmd.ExecReader();

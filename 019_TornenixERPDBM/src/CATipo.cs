@@ -90,12 +90,12 @@ namespace Tornenix.ERP.DBM
     public static Object FindByPK(DC dc, String projection, String Cd_CATipo, String extraWhere = null)
     {
       IQueryable query = findByPK(dc, Cd_CATipo);
-      if (projection != null)
-        query = query.Select($"new({projection})");
-      // extraWhere is applied after the projection, so it can only name members the projection
-      // exposes; with no projection it filters the entity itself.
+      // extraWhere is applied before the projection, so it filters the entity itself and can
+      // name any of its members, projected or not.
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select($"new({projection})");
       return query.ToList<object>().FirstOrDefault();
     }
 
@@ -105,10 +105,10 @@ namespace Tornenix.ERP.DBM
     public static SqlDataReader FindByPK1(DC dc, String projection, String Cd_CATipo, String extraWhere = null)
     {
       IQueryable query = findByPK(dc, Cd_CATipo);
-      if (projection != null)
-        query = query.Select($"new({projection})");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select($"new({projection})");
       return dc.GetSqlCommand(query).ExecReader();
     }
     public static SqlDataReader FindByPK1(DC dc, String projection, PK pk, String extraWhere = null) => FindByPK1(dc, projection, pk.Cd_CATipo, extraWhere);

@@ -201,10 +201,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_CAVda, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CAVda);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The query runs here. With no match the result is null.
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -222,10 +222,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CAVda, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CAVda);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The reader is returned still open, and the caller has to close or dispose it.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

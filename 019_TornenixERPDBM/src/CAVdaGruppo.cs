@@ -281,20 +281,20 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection is applied before extraWhere, so extraWhere is checked against the
-        /// projected members, not against the full entity. A null projection returns the entity
-        /// itself, and a missing row returns null.
+        /// extraWhere is applied before the projection, so extraWhere is checked against the full
+        /// entity, not only the projected members. A null projection returns the entity itself,
+        /// and a missing row returns null.
         /// </summary>
         public static object FindByPK(DC dc, string projection, Int32 Id_CAVdaGruppo, string extraWhere = null)
         {
             System.Linq.IQueryable q = findByPK(dc, Id_CAVdaGruppo);
-            if (projection != null)
-            {
-                q = q.Select($"new({projection})");
-            }
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                q = q.Select($"new({projection})");
             }
             return q.ToList<object>().FirstOrDefault();
         }
@@ -312,13 +312,13 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_CAVdaGruppo, string extraWhere = null)
         {
             System.Linq.IQueryable q = findByPK(dc, Id_CAVdaGruppo);
-            if (projection != null)
-            {
-                q = q.Select($"new({projection})");
-            }
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                q = q.Select($"new({projection})");
             }
             // The caller owns the returned reader and must close it.
             return dc.GetSqlCommand(q).ExecReader();

@@ -124,15 +124,15 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_CDI_Bdgt, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CDI_Bdgt);
+			// The extra filter is applied before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
 			// The projection is inserted inside "new(...)", so it must be a comma-separated member
 			// list valid for the dynamic LINQ parser. For example, "DataRif, ImportoE" selects
 			// only those two columns.
 			if (projection != null)
 				query = query.Select("new(" + projection + ")");
-			// The extra filter is applied after the projection, so it can refer only to members
-			// the projection keeps.
-			if (extraWhere != null)
-				query = query.Where(extraWhere);
 			// The query is fully materialized before taking the first element; the key filter
 			// limits it to at most one row.
 			return query.ToList<object>().FirstOrDefault();
@@ -148,10 +148,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CDI_Bdgt, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CDI_Bdgt);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

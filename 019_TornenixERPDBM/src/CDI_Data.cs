@@ -123,12 +123,12 @@ namespace Tornenix.ERP.DBM
         {
             // The query is filtered on the key first, so at most one row is projected.
             global::System.Linq.IQueryable query = findByPK(dc, Id_CDI_Data);
+            // The filter is applied before the projection, so extraWhere sees the full entity, with or
+            // without a projection.
+            if (extraWhere != null) query = query.Where(extraWhere);
             // The projection is a Dynamic LINQ member list wrapped in new(...), so the result is
             // an anonymous object rather than a CDI_Data.
             if (projection != null)  query = query.Select("new(" + projection + ")");
-            // The filter is applied after the projection, so extraWhere can only refer to members
-            // the projection kept; with no projection it sees the full entity.
-            if (extraWhere != null) query = query.Where(extraWhere);
             // Returns null when no row has the key or when extraWhere excludes it.
             return query.ToList<object>().FirstOrDefault();
         }
@@ -151,8 +151,8 @@ namespace Tornenix.ERP.DBM
             // Builds the same query as FindByPK with a projection, but executes it as a raw
             // command.
             global::System.Linq.IQueryable query = findByPK(dc, Id_CDI_Data);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The reader is returned open, so the caller must read and dispose it; disposing it is
             // what releases the command's use of the connection.
             return dc.GetSqlCommand(query).ExecReader(global::System.Data.CommandBehavior.Default);

@@ -182,19 +182,19 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// Applies the projection first and then extraWhere, so extraWhere is evaluated against the
-		/// projected members. Returns the first row or null.
+		/// Applies extraWhere first and then the projection, so extraWhere is evaluated against the
+		/// entity. Returns the first row or null.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_CDI_RettificheR, string extraWhere = null)
 		{
 			IQueryable queryable = findByPK(dc, Id_CDI_RettificheR);
-			if (projection != null)
-			{
-				queryable = queryable.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				queryable = queryable.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				queryable = queryable.Select("new(" + projection + ")");
 			}
 			return queryable.ToList<object>().FirstOrDefault();
 		}
@@ -215,13 +215,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CDI_RettificheR, string extraWhere = null)
 		{
 			IQueryable queryable = findByPK(dc, Id_CDI_RettificheR);
-			if (projection != null)
-			{
-				queryable = queryable.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				queryable = queryable.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				queryable = queryable.Select("new(" + projection + ")");
 			}
 			return dc.GetSqlCommand(queryable).ExecReader();
 		}

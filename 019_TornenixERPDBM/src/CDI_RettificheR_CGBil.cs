@@ -131,16 +131,16 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Id_CDI_RettificheR_CGBil);
 
-            // The projection is applied before extraWhere, so when both are given, extraWhere must
-            // use the member names of the projected shape, not the entity's columns.
-            if (projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
-
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+
+            // extraWhere is applied before the projection, so when both are given, extraWhere can
+            // use any of the entity's columns, projected or not.
+            if (projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
 
             // This returns null when no row matches. With a projection, the result is the
@@ -160,14 +160,14 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Id_CDI_RettificheR_CGBil);
 
-            if (projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
-
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+
+            if (projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
 
             // The returned SqlDataReader is open. The caller owns it and must dispose of it.

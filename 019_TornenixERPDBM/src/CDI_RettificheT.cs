@@ -117,12 +117,12 @@ namespace Tornenix.ERP.DBM
     /// <summary>Ritorna l'oggetto specificatonei campi project individuato tramite la chiave primaria. [T4:M015]</summary>
     public static object FindByPK(DC dc, string projection, int Id_CDI_RettificheT, string extraWhere = null)
     {
-      // Select runs before Where. The extraWhere clause is therefore evaluated against the
-      // projected shape and can only name projected fields. For example, projection "Descrizione,
+      // Where runs before Select. The extraWhere clause is therefore evaluated against the
+      // entity and can name any of its fields. For example, projection "Descrizione,
       // Ordine" becomes "new(Descrizione, Ordine)".
       IQueryable q = CDI_RettificheT.findByPK(dc, Id_CDI_RettificheT);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // Returns null when no row matches.
       return q.ToList<object>().FirstOrDefault();
     }
@@ -144,8 +144,8 @@ namespace Tornenix.ERP.DBM
     public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CDI_RettificheT, string extraWhere = null)
     {
       IQueryable q = CDI_RettificheT.findByPK(dc, Id_CDI_RettificheT);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it. CommandBehavior.Default does not
       // close the connection when the reader closes.
       return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);

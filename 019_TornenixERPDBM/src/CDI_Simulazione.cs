@@ -115,9 +115,9 @@ namespace Tornenix.ERP.DBM
     public static object FindByPK(DC dc, string projection, string Cd_CDI_Simulazione, string extraWhere = null)
     {
       IQueryable q = CDI_Simulazione.findByPK(dc, Cd_CDI_Simulazione);
-      // Select runs before Where. The extraWhere clause sees only the projected fields.
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      // Where runs before Select. The extraWhere clause sees all the entity's fields.
+      if (projection != null) q = q.Select("new(" + projection + ")");
       return q.ToList<object>().FirstOrDefault();
     }
     
@@ -138,8 +138,8 @@ namespace Tornenix.ERP.DBM
     public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CDI_Simulazione, string extraWhere = null)
     {
       IQueryable q = CDI_Simulazione.findByPK(dc, Cd_CDI_Simulazione);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The caller must dispose the reader. The connection stays open after the reader closes.
       return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
     }

@@ -343,18 +343,18 @@ namespace Tornenix.ERP.DBM
 			// The projection and filter are dynamic LINQ strings applied on top of the key query;
 			// with both null the whole entity is returned.
 			IQueryable q = findByPK(dc, Cd_CF);
+			if (extraWhere != null)
+			{
+				// The filter is applied before the projection, so it can refer to any member of the
+				// entity, projected or not.
+				q = q.Where(extraWhere); 
+			}
 
 			if (projection != null)
 			{
 				// The projection text is wrapped in "new(...)", so it must be a comma separated
 				// list of members valid inside that expression.
 				q = q.Select("new(" + projection + ")"); 
-			}
-			if (extraWhere != null)
-			{
-				// The filter is applied after the projection, so it can refer only to members the
-				// projection exposes.
-				q = q.Where(extraWhere); 
 			}
 			// The query is run in full and then the first element is taken; null is returned when
 			// no row matches.
@@ -383,14 +383,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, String projection,  String Cd_CF, String extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CF);
+			if (extraWhere != null)
+			{
+				q = q.Where(extraWhere); 
+			}
 			
 			if (projection != null)
 			{
 				q = q.Select("new(" + projection + ")"); 
-			}
-			if (extraWhere != null)
-			{
-				q = q.Where(extraWhere); 
 			}
 			// The reader is returned open with the default behavior, so the caller must close it.
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);

@@ -275,8 +275,8 @@ namespace Tornenix.ERP.DBM
 		static public object FindByPK(DC dc, string projection, string Cd_CFClasse1, string extraWhere=null)
 		{
             IQueryable query = findByPK(dc,Cd_CFClasse1);
-			if(projection != null)  query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)  query = query.Where(extraWhere);
+			if(projection != null)  query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere=null)
@@ -291,8 +291,8 @@ namespace Tornenix.ERP.DBM
 		static public SqlDataReader FindByPK1(DC dc, string projection, string Cd_CFClasse1, string extraWhere=null)
 		{
 			IQueryable query = findByPK(dc,Cd_CFClasse1);
-			if(projection != null)  query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)  query = query.Where(extraWhere);
+			if(projection != null)  query = query.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(query).ExecReader();
 		}
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere=null)

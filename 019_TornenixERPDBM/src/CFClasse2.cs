@@ -117,14 +117,13 @@ using global::Tornenix.DBM.Attributes;
         /// </summary>
         public static object FindByPK(DC dc, String projection, String Cd_CFClasse1, String Cd_CFClasse2, String extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2);
-            if (projection != null) {
-                // Projection and extraWhere are dynamic LINQ text parsed at run time. Projection
-                // is applied first, so extraWhere must name members of the projected shape, not of
-                // the entity.
-                q = q.Select($"new({projection})");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null) {
+                // Projection and extraWhere are dynamic LINQ text parsed at run time. extraWhere
+                // is applied first, so it can name any member of the entity, projected or not.
+                q = q.Select($"new({projection})");
             }
             // ToList runs the whole query before the first row is taken. This returns null when no
             // row matches.
@@ -146,11 +145,11 @@ using global::Tornenix.DBM.Attributes;
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, String projection, String Cd_CFClasse1, String Cd_CFClasse2, String extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2);
-            if (projection != null) {
-                q = q.Select($"new({projection})");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null) {
+                q = q.Select($"new({projection})");
             }
             // The caller owns the returned reader and must dispose it.
             return dc.GetSqlCommand(q).ExecReader();

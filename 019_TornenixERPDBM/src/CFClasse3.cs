@@ -291,10 +291,10 @@ namespace Tornenix.ERP.DBM
           )
         {
             IQueryable res = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3);
-            // The projection is applied before extraWhere. The extra filter is therefore evaluated
-            // against the projected members, and any name it uses must appear in the projection.
-            if (projection != null) res = res.Select("new(" + projection + ")");
             if (extraWhere != null) res = res.Where(extraWhere);
+            // extraWhere is applied before the projection. The extra filter is therefore evaluated
+            // against the entity, and any of its members can be named, projected or not.
+            if (projection != null) res = res.Select("new(" + projection + ")");
             return res.ToList<object>().FirstOrDefault();
         }
 
@@ -326,10 +326,10 @@ namespace Tornenix.ERP.DBM
           )
         {
             IQueryable res = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3);
-            if (projection != null) res = res.Select("new(" + projection + ")");
             if (extraWhere != null) res = res.Where(extraWhere);
+            if (projection != null) res = res.Select("new(" + projection + ")");
             // The reader is returned open, and the caller must dispose it. The query is built the
-            // same way as FindByPK, projection first and then the filter.
+            // same way as FindByPK, the filter first and then the projection.
             return dc.GetSqlCommand(res).ExecReader();
         }
 

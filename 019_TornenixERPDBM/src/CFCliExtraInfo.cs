@@ -165,14 +165,14 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_CFCliExtraInfo, string extraWhere = null) {
             // The projection text is wrapped as "new(...)" for a dynamic Select; extraWhere is
-            // applied after it, so it must name projected members, not entity columns.
+            // applied before it, so it can name any entity column, projected or not.
             IQueryable query = findByPK(dc, Cd_CFCliExtraInfo);
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
             if ((projection != null)) {
                 query = query.Select(("new(" 
                                 + (projection + ")")));
-            }
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
             // The query is materialised as a whole list and the first row taken; the key filter
             // gives at most one row.
@@ -204,12 +204,12 @@ namespace Tornenix.ERP.DBM {
         /// <returns>SqlDataReader</returns>
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CFCliExtraInfo, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_CFCliExtraInfo);
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
             if ((projection != null)) {
                 query = query.Select(("new(" 
                                 + (projection + ")")));
-            }
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
             // Runs the translated SQL directly and returns an open reader; the caller must dispose
             // it.

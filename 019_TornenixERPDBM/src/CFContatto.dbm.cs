@@ -228,12 +228,12 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, string Cd_CF, int Id_CFContatto, string extraWhere = null) {
 			IQueryable e = findByPK(dc, Cd_CF, Id_CFContatto);
+			// The extra filter is applied before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			if(extraWhere != null) e = e.Where(extraWhere);
 			// The projection is a Dynamic LINQ member list wrapped in new(...), for example "Nome,
 			// Cognome" returns an anonymous object with those two members.
 			if(projection != null) e = e.Select($"new({projection})");
-			// The extra filter is applied after the projection, so it can only refer to members
-			// that the projection keeps.
-			if(extraWhere != null) e = e.Where(extraWhere);
 			return e.ToList<object>().FirstOrDefault();
 		}
 
@@ -247,8 +247,8 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CF, int Id_CFContatto, string extraWhere = null) {
 			IQueryable e = findByPK(dc, Cd_CF, Id_CFContatto);
-			if(projection != null) e = e.Select($"new({projection})");
 			if(extraWhere != null) e = e.Where(extraWhere);
+			if(projection != null) e = e.Select($"new({projection})");
 			// Runs the query as a plain SqlCommand. The caller owns the returned reader and must
 			// dispose it.
 			return dc.GetSqlCommand(e).ExecReader();

@@ -138,12 +138,12 @@ namespace Tornenix.ERP.DBM {
 
 		public static object? FindByPK(DC dc, string? projection, System.Int32 Id_CFContattoTipo, string? extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CFContattoTipo);
+			// extraWhere is applied before the projection, so it can name any member of the entity,
+			// projected or not.
+			if (extraWhere != null) q = q.Where(extraWhere);
 			// The projection string is wrapped as "new(...)", so it must be a list of members
 			// valid inside a dynamic LINQ new expression.
 			if (projection != null) q = q.Select("new("+projection+")");
-			// extraWhere is applied after the projection, so it can only name members that the
-			// projection keeps.
-			if (extraWhere != null) q = q.Where(extraWhere);
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -168,8 +168,8 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string? projection, System.Int32 Id_CFContattoTipo, string? extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CFContattoTipo);
-			if (projection != null) q = q.Select("new("+projection+")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new("+projection+")");
 			// The reader is returned open, and the caller must dispose it.
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
 		}

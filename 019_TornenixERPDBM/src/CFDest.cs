@@ -1250,13 +1250,13 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_CF, string Cd_CFDest, string extraWhere=null) {
             IQueryable q = findByPK(dc, Cd_CF, Cd_CFDest);
-            if (projection != null) {
-                // The projection is applied before extraWhere, so the extra filter is evaluated
-                // against the projected members and can only name fields listed in the projection.
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null) {
+                // extraWhere is applied before the projection, so the extra filter is evaluated
+                // against the entity and can name any of its fields, projected or not.
+                q = q.Select("new(" + projection + ")");
             }
             // The key selects at most one row, so the list holds zero or one element, and zero
             // yields null.
@@ -1284,11 +1284,11 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CF, string Cd_CFDest, string extraWhere=null) {
             IQueryable q = findByPK(dc, Cd_CF, Cd_CFDest);
-            if (projection != null) {
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null) {
+                q = q.Select("new(" + projection + ")");
             }
             // The reader is handed back open. The caller owns it and must dispose it to release
             // the command's connection.

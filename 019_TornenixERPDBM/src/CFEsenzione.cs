@@ -137,14 +137,14 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, int Id_CFEsenzione, string extraWhere = null)
         {
-			// The query stays on the primary key filter. The projection is applied first as a
-			// Dynamic LINQ "new(...)" selection, and extraWhere then filters the projected shape,
-			// so it may only refer to members named in the projection.
+			// The query stays on the primary key filter. extraWhere filters the entity first, so it
+			// may refer to any of its members, and the projection is then applied as a Dynamic LINQ
+			// "new(...)" selection.
 			var qry = (IQueryable)findByPK(dc, Id_CFEsenzione);
-			if (projection != null)
-				qry = qry.Select("new(" + projection + ")");
             if (extraWhere != null)
 				qry = qry.Where(extraWhere);
+			if (projection != null)
+				qry = qry.Select("new(" + projection + ")");
             // The primary key is unique, so at most one element comes back. The method returns
             // null when nothing matches or when extraWhere filters out the row.
             return qry.ToList<object>().FirstOrDefault();
@@ -164,10 +164,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CFEsenzione, string extraWhere = null)
         {
 			var qry = (IQueryable)findByPK(dc, Id_CFEsenzione);
-			if (projection != null)
-				qry = qry.Select("new(" + projection + ")");
             if (extraWhere != null)
 				qry = qry.Where(extraWhere);
+			if (projection != null)
+				qry = qry.Select("new(" + projection + ")");
             // The query is turned into a SqlCommand and a live reader is returned. The caller owns
             // the reader and must dispose it, and the connection stays busy until then.
             return dc.GetSqlCommand(qry).ExecReader();

@@ -164,14 +164,14 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection, string Cd_CFForExtraInfo, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_CFForExtraInfo);
 
-			if (projection != null) {
-				// The projection is applied before extraWhere, so the extraWhere expression must
-				// refer to members of the projected type, not to entity columns.
-				query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				// extraWhere is applied before the projection, so the extraWhere expression can
+				// refer to any entity column, projected or not.
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// Runs at most the single-key query and returns the first row, or null when no row
@@ -192,12 +192,12 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CFForExtraInfo, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_CFForExtraInfo);
 
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// Returns an open reader; the caller owns it and must dispose it.

@@ -113,12 +113,11 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_CFGrpT, int Id_CFGrpR, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CFGrpT, Id_CFGrpR);
+			// extraWhere is applied before any projection, so it can name any entity member.
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// The projection is dynamic LINQ text, for example "Id_CFGrpR, Sequenza", wrapped as
 			// new(...). The result is an anonymous object, not a CFGrpR.
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			// When a projection is given, extraWhere is applied after it, so it can only name
-			// members the projection includes.
-			if (extraWhere != null) query = query.Where(extraWhere);
 			// The query is fully materialised before the first element is taken; the key filter
 			// limits it to at most one row.
 			return query.ToList<object>().FirstOrDefault();
@@ -137,8 +136,8 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CFGrpT, int Id_CFGrpR, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CFGrpT, Id_CFGrpR);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it. It reads the same filtered
 			// query with no FirstOrDefault.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -107,10 +107,10 @@ namespace Tornenix.ERP.DBM
         public static global::System.Object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_CFGrpT, int Id_CFGrpR_TC, string extraWhere = null)
         {
             global::System.Linq.IQueryable result = findByPK(dc, Id_CFGrpT, Id_CFGrpR_TC);
-            // The projection is applied before extraWhere. The extra filter therefore runs against
-            // the projected members, so it can only name fields included in the projection.
-            if (projection != null) { result = result.Select("new(" + projection + ")"); }
             if (extraWhere != null) { result = result.Where(extraWhere); }
+            // extraWhere is applied before the projection. The extra filter therefore runs against
+            // the entity, so it can name any of its fields, projected or not.
+            if (projection != null) { result = result.Select("new(" + projection + ")"); }
             // The query is fully materialized and then the first row is taken. A composite-key
             // match gives at most one row, or null when nothing matches.
             return result.ToList<object>().FirstOrDefault();
@@ -130,8 +130,8 @@ namespace Tornenix.ERP.DBM
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_CFGrpT, int Id_CFGrpR_TC, string extraWhere = null)
         {
             global::System.Linq.IQueryable result = findByPK(dc, Id_CFGrpT, Id_CFGrpR_TC);
-            if (projection != null) { result = result.Select("new(" + projection + ")"); }
             if (extraWhere != null) { result = result.Where(extraWhere); }
+            if (projection != null) { result = result.Select("new(" + projection + ")"); }
             // This returns an open SqlDataReader, and the caller is responsible for disposing it.
             // Projection and extraWhere follow the same order as the object-returning overload.
             return dc.GetSqlCommand(result).ExecReader(global::System.Data.CommandBehavior.Default);

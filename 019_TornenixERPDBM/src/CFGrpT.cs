@@ -120,13 +120,13 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, int Id_CFGrpT, string extraWhere = null)
         {
-            // The projection, when given, is applied before extraWhere, so extraWhere is evaluated
-            // against the projected members, not the entity's columns.
+            // extraWhere is applied before the projection, when one is given, so extraWhere is
+            // evaluated against the entity's columns.
             IQueryable query = findByPK(dc, Id_CFGrpT);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             return query.ToList<object>().FirstOrDefault();
         }
 
@@ -143,10 +143,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CFGrpT, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_CFGrpT);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The reader is returned still open, and the caller must dispose it.
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
         }

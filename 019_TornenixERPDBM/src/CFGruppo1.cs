@@ -177,18 +177,18 @@ namespace Tornenix.ERP.DBM {
 			IQueryable query = 
 				findByPK(dc, Cd_CFGruppo1);
 
+			// The filter is applied before the projection, so extraWhere may name any member of the
+			// entity, with or without a projection.
+			if (extraWhere != null)
+			{
+                query = query.Where(extraWhere);
+			}
+
 			if (projection != null)
 			{
                 // The projection text goes straight into a dynamic Select, so it must be a valid
                 // member list for CFGruppo1, for example "Cd_CFGruppo1, Descrizione".
                 query = query.Select("new(" + projection + ")");
-			}
-
-			// The filter is applied after the projection, so extraWhere may only name members that
-			// the projection kept, or entity members when there is no projection.
-			if (extraWhere != null)
-			{
-                query = query.Where(extraWhere);
 			}
 
 			// The query is run in full by ToList before the first row is taken.
@@ -210,14 +210,14 @@ namespace Tornenix.ERP.DBM {
 			IQueryable query =
 				findByPK(dc, Cd_CFGruppo1);
 
-			if (projection != null)
-			{
-                query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
                 query = query.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+                query = query.Select("new(" + projection + ")");
 			}
 
 			// The reader is returned open; the caller owns it and must close it.

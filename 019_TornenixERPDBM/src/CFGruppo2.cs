@@ -135,32 +135,32 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, String projection, String Cd_CFGruppo1, String Cd_CFGruppo2, String extraWhere=null)
 		{
 			IQueryable entity = findByPK(dc,Cd_CFGruppo1,Cd_CFGruppo2);
-			// The projection is applied before extraWhere. Field names in extraWhere must
-			// therefore refer to the projected members, not to the entity columns.
-			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
+			// extraWhere is applied before the projection. Field names in extraWhere can
+			// therefore refer to any of the entity columns, projected or not.
+			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			return entity.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, String projection, CFGruppo2.PK pk, String extraWhere=null)
 		{
 			IQueryable entity = findByPK(dc,pk.Cd_CFGruppo1,pk.Cd_CFGruppo2);
-			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
+			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			return entity.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, String projection, object[] pks, String extraWhere=null)
 		{
 			IQueryable entity = findByPK(dc,Convert.ToString(pks[0]),Convert.ToString(pks[1]));
-			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
+			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			return entity.ToList<object>().FirstOrDefault();
 		}
 		
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, String Cd_CFGruppo1, String Cd_CFGruppo2, String extraWhere=null)
 		{
 			IQueryable entity = findByPK(dc, Cd_CFGruppo1,Cd_CFGruppo2);
-			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
+			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			// This overload builds the same query but runs it as a raw SqlCommand. The caller owns
 			// the returned reader and must dispose of it.
 			System.Data.SqlClient.SqlCommand cmd = dc.GetSqlCommand(entity);
@@ -169,16 +169,16 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, CFGruppo2.PK pk, String extraWhere=null)
 		{
 			IQueryable entity = findByPK(dc, pk.Cd_CFGruppo1,pk.Cd_CFGruppo2);
-			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
+			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			System.Data.SqlClient.SqlCommand cmd = dc.GetSqlCommand(entity);
 			return cmd.ExecReader();
 		}
 		public static System.Data.SqlClient.SqlDataReader FindByPK1a(DC dc, string projection, object[] pks, string extraWhere=null)
 		{
 			IQueryable entity = findByPK(dc, Convert.ToString(pks[0]),Convert.ToString(pks[1]));
-			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			if (extraWhere!=null) entity = entity.Where(extraWhere);
+			if (projection!=null) entity = entity.Select("new(" + projection + ")");
 			System.Data.SqlClient.SqlCommand cmd = dc.GetSqlCommand(entity);
 			return cmd.ExecReader();
 		}

@@ -218,16 +218,16 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3);
 
-			if (projection != null)
-			{
-				// The projection is a dynamic LINQ member list, e.g. "Descrizione, Sconto"; after
-				// it, extraWhere can only name projected members.
-				query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				// The projection is a dynamic LINQ member list, e.g. "Descrizione, Sconto"; extraWhere,
+				// applied before it, can name any member of the entity.
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The whole result is materialised before taking the first item; with a full key it
@@ -272,14 +272,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3);
 
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The caller owns the returned reader and must dispose it; the query runs as SQL

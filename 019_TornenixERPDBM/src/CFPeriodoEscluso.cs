@@ -153,12 +153,12 @@ namespace Tornenix.ERP.DBM {
     #region FindByPK (by Projection)
     public static object FindByPK(DC dc, string projection, string Cd_CF, string TipoRata, byte MeseInizio, byte GiornoInizio, byte MeseFine, byte GiornoFine, string extraWhere = null) {
       IQueryable query = findByPK(dc, Cd_CF, TipoRata, MeseInizio, GiornoInizio, MeseFine, GiornoFine);
-      // The projection text is placed inside a Dynamic LINQ "new(...)" and must use that syntax.
-      // extraWhere is applied after the projection, so it can only refer to projected members.
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      // The projection text is placed inside a Dynamic LINQ "new(...)" and must use that syntax.
+      // extraWhere is applied before the projection, so it can refer to any member of the entity.
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
       return query.ToList<object>().FirstOrDefault();
     }
     public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) {
@@ -172,10 +172,10 @@ namespace Tornenix.ERP.DBM {
     #region FindByPK1 (by Native SQL, Static)
     public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CF, string TipoRata, byte MeseInizio, byte GiornoInizio, byte MeseFine, byte GiornoFine, string extraWhere = null) {
       IQueryable query = findByPK(dc, Cd_CF, TipoRata, MeseInizio, GiornoInizio, MeseFine, GiornoFine);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it, along with whatever connection it
       // holds open.
       return dc.GetSqlCommand(query).ExecReader();

@@ -889,10 +889,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_CF, string Cd_CFSede, string extraWhere = null)
         {
             IQueryable x = findByPK(dc, Cd_CF, Cd_CFSede);
-            // The projection is applied before extraWhere, so extraWhere must refer to the
-            // projected member names and not to entity columns.
-            if (projection != null) { x = x.Select("new(" + projection + ")"); }
             if (extraWhere != null) { x = x.Where(extraWhere); }
+            // extraWhere is applied before the projection, so extraWhere can refer to any of the
+            // entity columns, projected or not.
+            if (projection != null) { x = x.Select("new(" + projection + ")"); }
             // The query is executed here, and the result is the projected anonymous object or null
             // when no row matches.
             return x.ToList<object>().FirstOrDefault();
@@ -911,8 +911,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CF, string Cd_CFSede, string extraWhere = null)
         {
             IQueryable x = findByPK(dc, Cd_CF, Cd_CFSede);
-            if (projection != null) { x = x.Select("new(" + projection + ")"); }
             if (extraWhere != null) { x = x.Where(extraWhere); }
+            if (projection != null) { x = x.Select("new(" + projection + ")"); }
             // The caller owns the returned reader and the connection state it holds, so it must
             // dispose of it.
             return dc.GetSqlCommand(x).ExecReader();

@@ -194,10 +194,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, String Cd_CFSettore, String extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CFSettore);
-			// The projection is applied before extraWhere, so extraWhere must use the member names
-			// of the projected object, not of the entity.
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can use any member name
+			// of the entity, projected or not.
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The query is materialized before FirstOrDefault, so the result is null when no row
 			// matches.
 			return query.ToList<object>().FirstOrDefault();
@@ -244,10 +244,10 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, String Cd_CFSettore, String extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CFSettore);
-			// Projection and extraWhere follow the same order as in FindByPK, so extraWhere refers
-			// to the projected members.
-			if (projection     != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere); 
+			// Projection and extraWhere follow the same order as in FindByPK, so extraWhere refers
+			// to the entity's members.
+			if (projection     != null) query = query.Select("new(" + projection + ")");
 			// The open reader goes back to the caller, which owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

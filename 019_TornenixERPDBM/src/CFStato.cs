@@ -220,14 +220,14 @@ namespace Tornenix.ERP.DBM {
         public static CFStato FindByPK(DC dc, object[] pks, string extraWhere = null) 
             => FindByPK(dc, new PK(pks, dc: dc), extraWhere);
         /// <summary>
-        /// The projection is applied before extraWhere. The extra filter therefore runs on the
-        /// projected shape and can only name fields the projection includes.
+        /// extraWhere is applied before the projection. The extra filter therefore runs on the
+        /// entity and can name any of its fields, projected or not.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string TipoCF, string Cd_CFStato, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, TipoCF, Cd_CFStato);
-            if (projection != null) query = query.Select("new("+projection+ ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new("+projection+ ")");
             return query.ToList<object>().FirstOrDefault();
         }
         public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) 
@@ -241,8 +241,8 @@ namespace Tornenix.ERP.DBM {
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string TipoCF, string Cd_CFStato, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, TipoCF, Cd_CFStato);
-            if (projection != null) query = query.Select("new("+projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new("+projection + ")");
             return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);
         }
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) 

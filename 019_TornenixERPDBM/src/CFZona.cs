@@ -120,15 +120,15 @@ namespace Tornenix.ERP.DBM {
 		// config.cfg -> findByPK<PK>-projection
 		public static object FindByPK(DC dc, string projection, string Cd_CFZona, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_CFZona);
-			// apply projections
-			if (projection != null) {
-				// The projection is applied before extraWhere. The filter is therefore evaluated
-				// against the projected shape and can only name members listed in projection.
-				query = query.Select("new(" + projection + ")");
-			}
 			// apply extra-where
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			// apply projections
+			if (projection != null) {
+				// extraWhere is applied before the projection. The filter is therefore evaluated
+				// against the entity and can name any of its members, projected or not.
+				query = query.Select("new(" + projection + ")");
 			}
 			// The query is materialised to a list and then the first element is taken. The result
 			// is null when no zone has that code or the filter excludes it.
@@ -148,13 +148,13 @@ namespace Tornenix.ERP.DBM {
 		// config.cfg -> findByPK1(sqlClient)
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CFZona, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_CFZona);
-			// apply projections
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			// apply extra-where
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			// apply projections
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			// The open reader is handed to the caller, who must dispose of it to release the
 			// connection.

@@ -166,18 +166,17 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere. With a projection, extraWhere must name
-		/// members of the projected shape, not entity columns. For example, projection
-		/// "Descrizione" allows "Descrizione != \"\"" but not "Livello &gt; 0". At most one row is
-		/// returned, because the key is the full primary key.
+		/// extraWhere is applied before the projection, so it can name any entity column, projected
+		/// or not. For example, projection "Descrizione" allows both "Descrizione != \"\"" and
+		/// "Livello &gt; 0". At most one row is returned, because the key is the full primary key.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_CGBil, int Id_CGBilTassonomia, string extraWhere = null) {
 			IQueryable qry = findByPK(dc,Cd_CGBil, Id_CGBilTassonomia);
-			if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+			if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
 			return qry.ToList<object>().FirstOrDefault();
 		}
@@ -196,11 +195,11 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGBil, int Id_CGBilTassonomia, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Cd_CGBil, Id_CGBilTassonomia);			
-            if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+            if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
             return dc.GetSqlCommand(qry).ExecReader();
 		}

@@ -118,15 +118,15 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection, int Id_CGBilTassonomia, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CGBilTassonomia);
 			
-			// The projection is applied before extraWhere. When both are given, the filter must
-			// name members of the projected "new(...)" type, not the entity's columns.
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
-			
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
 			}						
+			
+			// extraWhere is applied before the projection. When both are given, the filter can
+			// name any of the entity's columns, projected or not.
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
+			}
 			
 			// The key is the primary key, so the list holds at most one row. FirstOrDefault
 			// returns null when nothing matches.
@@ -145,12 +145,12 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CGBilTassonomia, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CGBilTassonomia);
 			
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
-			
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			
 			// The reader comes back open and the caller must dispose it. CommandBehavior.Default

@@ -323,9 +323,9 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>
 		/// Projection is a Dynamic LINQ member list wrapped in "new(...)". extraWhere is applied
-		/// after the projection, so it can only refer to projected members.
+		/// before the projection, so it can refer to any member of the entity.
 		/// </summary>
-		public static object FindByPK(DC dc, string projection, string Cd_CGCausale, string extraWhere = null) { IQueryable q = findByPK(dc,Cd_CGCausale); if (projection != null) q = q.Select("new(" + projection + ")"); if (extraWhere != null) q = q.Where(extraWhere); return q.ToList<object>().FirstOrDefault(); }
+		public static object FindByPK(DC dc, string projection, string Cd_CGCausale, string extraWhere = null) { IQueryable q = findByPK(dc,Cd_CGCausale); if (extraWhere != null) q = q.Where(extraWhere); if (projection != null) q = q.Select("new(" + projection + ")"); return q.ToList<object>().FirstOrDefault(); }
 
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) { return FindByPK(dc, projection, pk.Cd_CGCausale, extraWhere); }
 
@@ -334,7 +334,7 @@ namespace Tornenix.ERP.DBM
 		/// <summary>
 		/// This returns an open SqlDataReader. The caller owns it and must dispose it.
 		/// </summary>
-		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGCausale, string extraWhere = null) { IQueryable q = findByPK(dc,Cd_CGCausale); if (projection != null) q = q.Select("new(" + projection + ")"); if (extraWhere != null) q = q.Where(extraWhere); return dc.GetSqlCommand(q).ExecReader(); }
+		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGCausale, string extraWhere = null) { IQueryable q = findByPK(dc,Cd_CGCausale); if (extraWhere != null) q = q.Where(extraWhere); if (projection != null) q = q.Select("new(" + projection + ")"); return dc.GetSqlCommand(q).ExecReader(); }
 
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) { return FindByPK1(dc, projection, pk.Cd_CGCausale, extraWhere); }
 

@@ -198,11 +198,11 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_CGCausaleAuto, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_CGCausaleAuto);
-            // The projection text is spliced into a Linq.Dynamic "new(...)" expression. Example:
-            // "Riga, TipoRiga" becomes "new(Riga, TipoRiga)". The extra filter is applied after
-            // the projection, so it must refer to projected members.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // The projection text is spliced into a Linq.Dynamic "new(...)" expression. Example:
+            // "Riga, TipoRiga" becomes "new(Riga, TipoRiga)". The extra filter is applied before
+            // the projection, so it can refer to any member of the entity.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // At most one row can match the identity key; with no match the result is null.
             return q.ToList<object>().FirstOrDefault();
         }
@@ -228,8 +228,8 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CGCausaleAuto, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_CGCausaleAuto);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it; the query runs as SQL
             // without materializing entities.
             return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);

@@ -267,17 +267,16 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_CGConto, string extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, Cd_CGConto);
-			
-			// The projection is applied before extraWhere, so extraWhere is evaluated against the
-			// projected shape and may only name members that the projection keeps. For example,
-			// the projection "Cd_CGConto, Descrizione" becomes "new(Cd_CGConto, Descrizione)", and
-			// a filter on TipoConto would then find no such member. When projection is null,
-			// extraWhere filters the CGConto entity itself.
-			if(projection != null)
-				q = q.Select("new(" + projection + ")");
 
 			if(extraWhere != null)
 				q = q.Where(extraWhere);
+			
+			// extraWhere is applied before the projection, so extraWhere is evaluated against the
+			// CGConto entity and may name any of its members. For example, the projection
+			// "Cd_CGConto, Descrizione" becomes "new(Cd_CGConto, Descrizione)", and a filter on
+			// TipoConto still finds that member.
+			if(projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The query runs at this point. It matches on the whole key, so the list holds at most
 			// one row, and FirstOrDefault returns null when no account matches or when extraWhere
@@ -287,7 +286,7 @@ namespace Tornenix.ERP.DBM
 
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere=null)
 		{
-			// This forwards extraWhere unchanged, so the projection-before-filter rule above
+			// This forwards extraWhere unchanged, so the filter-before-projection rule above
 			// applies here as well.
 			return FindByPK(dc, projection, pk.Cd_CGConto, extraWhere);
 		}
@@ -295,19 +294,19 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, object[] pks, string extraWhere=null)
 		{
 			// This converts the array to a PK and goes through the projected path, so the same
-			// rule applies: projection first, then filter.
+			// rule applies: filter first, then projection.
 			return FindByPK(dc, projection, new PK(pks, dc), extraWhere);
 		}
 
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGConto, string extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, Cd_CGConto);
-			
-			if(projection != null)
-				q = q.Select("new(" + projection + ")");
 
 			if(extraWhere != null)
 				q = q.Where(extraWhere);
+			
+			if(projection != null)
+				q = q.Select("new(" + projection + ")");
 			
 			// The reader is returned open, and the caller owns it and must close or dispose it.
 			// The query text comes from the same projection and filter steps as FindByPK, so the

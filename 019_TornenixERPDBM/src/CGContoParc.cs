@@ -210,11 +210,11 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_CGContoParc, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{
             IQueryable q = findByPK(dc, Id_CGContoParc);
-
-			// The projection comes before extraWhere, so the extra filter is applied to the
-			// projected fields, not to the entity columns.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+
+			// extraWhere comes before the projection, so the extra filter is applied to the
+			// entity columns, projected or not.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 
 			// The query is materialised and the first row is taken; null when no row matches the
 			// key.
@@ -236,9 +236,9 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CGContoParc, /*ATTENZIONE: NON USARE IN USER-INPUT*/ string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_CGContoParc);
+			if (extraWhere != null) q = q.Where(extraWhere);
 
 			if (projection != null) q = q.Select("new(" + projection + ")");
-			if (extraWhere != null) q = q.Where(extraWhere);
 
 			// The caller owns the returned reader and has to dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

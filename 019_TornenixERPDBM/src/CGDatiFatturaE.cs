@@ -199,15 +199,15 @@ namespace Tornenix.ERP.DBM
 			IQueryable _tmp = findByPK(dc
 				, Id_CGDatiFatturaE
 				);
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape, not of the entity.
-			if (projection != null)
-			{
-				_tmp = _tmp.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				_tmp = _tmp.Where(extraWhere);
+			}
+			// extraWhere is applied before the projection, so extraWhere can name any member of the
+			// entity, projected or not.
+			if (projection != null)
+			{
+				_tmp = _tmp.Select("new(" + projection + ")");
 			}
 			// The query filters on the primary key, so at most one row comes back and ToList does
 			// not load extra rows.
@@ -238,13 +238,13 @@ namespace Tornenix.ERP.DBM
 			IQueryable _tmp = findByPK(dc
 				, Id_CGDatiFatturaE
 				);
-			if (projection != null)
-			{
-				_tmp = _tmp.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				_tmp = _tmp.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				_tmp = _tmp.Select("new(" + projection + ")");
 			}
 			// Returns an open reader. The caller owns it and must dispose it to release the
 			// connection.

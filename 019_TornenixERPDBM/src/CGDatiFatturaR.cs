@@ -327,12 +327,12 @@ namespace Tornenix.ERP.DBM
 		/// <returns>The values in the projection of the entity found or null.</returns>
 		public static object FindByPK(DC dc, string projection, int Id_CGDatiFatturaR, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so the filter expression must refer to
-			// the projected names, not the entity's properties.
+			// extraWhere is applied before the projection, so the filter expression can refer to
+			// any of the entity's properties, projected or not.
 			IQueryable query = findByPK(dc, Id_CGDatiFatturaR);
+			if(extraWhere != null) query = query.Where(extraWhere);
 			// The projection text is inserted into a Dynamic LINQ "new(...)" expression as given.
 			if(projection != null) query = query.Select("new(" + projection + ")");
-			if(extraWhere != null) query = query.Where(extraWhere);
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -355,8 +355,8 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CGDatiFatturaR, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CGDatiFatturaR);
-			if(projection != null) query = query.Select("new(" + projection + ")");
 			if(extraWhere != null) query = query.Where(extraWhere);
+			if(projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open; the caller must dispose it to release the connection.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

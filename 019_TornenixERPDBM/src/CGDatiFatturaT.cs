@@ -230,12 +230,12 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, int Id_CGDatiFatturaT, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_CGDatiFatturaT);
+            // The filter is applied before the projection, so it can refer to any member of the
+            // entity, with or without a projection.
+            if (extraWhere != null) { q = q.Where(extraWhere); }
             // The projection is wrapped in new(...). For example, "Descrizione, AnnoImposta"
             // becomes "new(Descrizione, AnnoImposta)".
             if(projection != null) { q = q.Select("new(" + projection + ")"); }
-            // The filter is applied after the projection, so it can only refer to members named in
-            // the projection. Without a projection it refers to the entity.
-            if (extraWhere != null) { q = q.Where(extraWhere); }
             // Returns null when no row matches, or when the filter excludes the matching row.
             return q.ToList<object>().FirstOrDefault(); 
         }
@@ -253,8 +253,8 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1 (DC dc, string projection, int Id_CGDatiFatturaT, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_CGDatiFatturaT);
-            if(projection != null) { q = q.Select("new(" + projection + ")"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+            if(projection != null) { q = q.Select("new(" + projection + ")"); }
             // The query runs as a raw SqlCommand. The returned reader is open, and the caller must
             // read and dispose it.
             return dc.GetSqlCommand(q).ExecReader();

@@ -189,12 +189,12 @@ namespace Tornenix.ERP.DBM
        public static object FindByPK(DC dc, string projection, string Cd_CGEsercizio, string extraWhere = null)
        {
            IQueryable iqueryable = findByPK(dc, Cd_CGEsercizio);
-           if (projection != null)
-               iqueryable = iqueryable.Select("new(" + projection + ")");
-           // The extra filter is applied after the projection, so it can only name members that
-           // the projection kept.
+           // The extra filter is applied before the projection, so it can name any member of the
+           // entity, projected or not.
            if (extraWhere != null)
                iqueryable = iqueryable.Where(extraWhere);
+           if (projection != null)
+               iqueryable = iqueryable.Select("new(" + projection + ")");
            // The query is materialized, and only the first row, or null when the key is missing,
            // is returned.
            return iqueryable.ToList<object>().FirstOrDefault();
@@ -218,10 +218,10 @@ namespace Tornenix.ERP.DBM
        public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGEsercizio, string extraWhere = null)
        {
            IQueryable iqueryable = findByPK(dc, Cd_CGEsercizio);
-           if (projection != null)
-               iqueryable = iqueryable.Select("new(" + projection + ")");
            if (extraWhere != null)
                iqueryable = iqueryable.Where(extraWhere);
+           if (projection != null)
+               iqueryable = iqueryable.Select("new(" + projection + ")");
            return dc.GetSqlCommand(iqueryable).ExecReader();
        }
 

@@ -547,10 +547,10 @@ namespace Tornenix.ERP.DBM {
         /// <summary>Find a record for the CGLiq table by primary key.</summary>
         public static Object FindByPK(DC dc, String projection, String Cd_CGLiq, string extraWhere = null) {
             IQueryable sql = findByPK(dc, Cd_CGLiq);
-            // The projection is applied before the extra filter, so the filter must name members
-            // of the projected shape, not of CGLiq.
-            if (projection != null) sql = sql.Select("new(" + projection + ")");
             if (extraWhere != null) sql = sql.Where(extraWhere);
+            // The extra filter is applied before the projection, so the filter can name any member
+            // of CGLiq, projected or not.
+            if (projection != null) sql = sql.Select("new(" + projection + ")");
             // The query runs at this point, and the result is null when no row matches.
             return sql.ToList<Object>().FirstOrDefault();
         }
@@ -579,8 +579,8 @@ namespace Tornenix.ERP.DBM {
         /// <summary>Find a record for the CGLiq table by primary key.</summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, String Cd_CGLiq, string extraWhere = null) {
             IQueryable sql = findByPK(dc, Cd_CGLiq);
-            if (projection != null) sql = sql.Select("new(" + projection + ")");
             if (extraWhere != null) sql = sql.Where(extraWhere);
+            if (projection != null) sql = sql.Select("new(" + projection + ")");
             // The reader is returned open, and the caller must dispose of it.
             // CommandBehavior.Default leaves the connection open when the reader closes.
             return dc.GetSqlCommand(sql).ExecReader(CommandBehavior.Default);

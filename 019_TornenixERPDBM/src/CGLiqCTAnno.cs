@@ -138,17 +138,17 @@ namespace Tornenix.ERP.DBM {
         
         /// <summary>
         /// The projection is wrapped as "new(...)" for a dynamic select; e.g. "Anno, Importo"
-        /// becomes "new(Anno, Importo)". The extraWhere filter is applied after the projection, so
-        /// it can only refer to projected members.
+        /// becomes "new(Anno, Importo)". The extraWhere filter is applied before the projection, so
+        /// it can refer to any member of the entity.
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_CGLiqCtAnno, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_CGLiqCtAnno);
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
             if ((projection != null)) {
                 query = query.Select(("new(" 
                                 + (projection + ")")));
-            }
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
             // Returns null when no row matches the key and filter.
             return query.ToList<object>().FirstOrDefault();
@@ -164,12 +164,12 @@ namespace Tornenix.ERP.DBM {
         
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CGLiqCtAnno, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_CGLiqCtAnno);
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
             if ((projection != null)) {
                 query = query.Select(("new(" 
                                 + (projection + ")")));
-            }
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
             // The reader is returned open and the caller must dispose it.
             return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);

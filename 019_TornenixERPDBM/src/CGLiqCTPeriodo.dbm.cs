@@ -285,10 +285,10 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, 
                 Id_CGLiqCtAnno, Periodo);
-            // The projection is applied before extraWhere. The extra filter therefore runs against
-            // the projected members, and it can only name properties listed in the projection.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // extraWhere is applied before the projection. The extra filter therefore runs against
+            // the entity, and it can name any of its properties, projected or not.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The query is materialized as a list, and then the first element or null is taken.
             // The key is unique, so at most one item is returned.
             return q.ToList<object>().FirstOrDefault();
@@ -313,8 +313,8 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, 
                 Id_CGLiqCtAnno, Periodo);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it. The query runs as plain SQL
             // through the context's command rather than materializing entities.
             return dc.GetSqlCommand(q).ExecReader();

@@ -167,15 +167,15 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable ss = findByPK(dc, Id_CGLiqIva
 				);
-			if (projection != null)
-			{
-				// The projection is applied before extraWhere. Because of that, the extra filter
-				// must refer to members of the projection, not to entity columns left out of it.
-				ss = ss.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				ss = ss.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				// extraWhere is applied before the projection. Because of that, the extra filter
+				// can refer to any entity column, including those left out of the projection.
+				ss = ss.Select("new(" + projection + ")");
 			}
 
 			// Results are materialised before the first item is taken, and null is returned when
@@ -217,13 +217,13 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable ss = findByPK(dc, Id_CGLiqIva
 				);
-			if (projection != null)
-			{
-				ss = ss.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				ss = ss.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				ss = ss.Select("new(" + projection + ")");
 			}
 
 			// The query executes at this call, and the returned reader walks the projected

@@ -422,6 +422,12 @@ namespace Tornenix.ERP.DBM
                                     string extraWhere = null)
       {
          IQueryable query = dc.CGLiqIva02.Where(e => e.Sez1_1_Anno == Sez1_1_Anno);
+         if (extraWhere != null)
+         {
+            // The filter is added before the projection, so it is checked against the entity and
+            // can name any mapped property, whether or not the projection includes it.
+            query = query.Where(extraWhere);
+         }
          if (projection != null)
          {
             // The projection is spliced as raw text into "new(...)" and parsed by Dynamic LINQ, so
@@ -429,14 +435,6 @@ namespace Tornenix.ERP.DBM
             // "Sez1_1_Anno, Sez1_1_CF". Once it is applied, the query element is an anonymous
             // dynamic type, no longer a CGLiqIva02.
             query = query.Select("new(" + projection + ")");
-         }
-         if (extraWhere != null)
-         {
-            // The filter is added after the projection, so it is checked against the projected
-            // shape. When a projection is given, the filter may only name members that the
-            // projection includes, or Dynamic LINQ fails to parse it. Without a projection, it can
-            // name any mapped property.
-            query = query.Where(extraWhere);
          }
          // The query is fully materialized before FirstOrDefault takes the first row. Because the
          // key is the primary key, at most one row comes back. The result is null when no row
@@ -479,16 +477,16 @@ namespace Tornenix.ERP.DBM
                                             int Sez1_1_Anno,
                                             string extraWhere = null)
       {
-         // Builds the same query as the object-returning FindByPK, with the same rule that a
-         // filter coming after a projection can only see projected members.
+         // Builds the same query as the object-returning FindByPK, with the same rule that the
+         // filter comes before the projection and can see every member of the entity.
          IQueryable query = dc.CGLiqIva02.Where(e => e.Sez1_1_Anno == Sez1_1_Anno);
-         if (projection != null)
-         {
-            query = query.Select("new(" + projection + ")");
-         }
          if (extraWhere != null)
          {
             query = query.Where(extraWhere);
+         }
+         if (projection != null)
+         {
+            query = query.Select("new(" + projection + ")");
          }
          // Returns an open SqlDataReader instead of materialized objects. The caller owns the
          // reader and must dispose it, and the connection stays busy while it is open.

@@ -209,10 +209,10 @@ namespace Tornenix.ERP.DBM {
 		// --------------------- FindByPK PROJECTION ------------------
 		static public Object FindByPK(DC dc, string projection, int Id_CGLiqPlafond, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_CGLiqPlafond);
-			// The projection is applied before extraWhere, so extraWhere is evaluated against the
-			// projected shape and can only name fields kept in the projection.
-			if(projection != null) query = query.Select("new(" + projection + ")");
 			if(extraWhere != null) query = query.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere is evaluated against the
+			// entity and can name any of its fields, projected or not.
+			if(projection != null) query = query.Select("new(" + projection + ")");
 			// Avoid returning an IQueryable, so DataContext can be closed
 			return query.ToList<Object>().FirstOrDefault();		
 		}
@@ -228,8 +228,8 @@ namespace Tornenix.ERP.DBM {
 
 		static public System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CGLiqPlafond, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_CGLiqPlafond);
-			if(projection != null) query = query.Select("new(" + projection + ")");
 			if(extraWhere != null) query = query.Where(extraWhere);
+			if(projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open; the caller owns it and must dispose it, and the
 			// DataContext connection must stay open until then.
 			return dc.GetSqlCommand(query).ExecReader();		

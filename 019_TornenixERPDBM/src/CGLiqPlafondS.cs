@@ -150,14 +150,13 @@ namespace Tornenix.ERP.DBM {
 
 		static public object FindByPK(DC dc, string projection, int Id_CGLiqPlafondS, string extraWhere = null) {
 			IQueryable iQuery = findByPK(dc, Id_CGLiqPlafondS);
+			// The extra filter is applied before the projection, so it can name any member of the
+			// entity, including members left out of the projection.
+			if (extraWhere != null) iQuery = iQuery.Where(extraWhere);
 			// The projection is wrapped as "new(...)" for Dynamic LINQ, so it must be a
 			// comma-separated member list such as "Id_CGLiqPlafondS, DataInizio". After the
 			// projection, the rows are anonymous objects.
 			if (projection != null) iQuery = iQuery.Select("new(" + projection + ")");
-			// The extra filter is applied after the projection, so it can only name members that
-			// the projection kept. A member left out of the projection makes the dynamic Where
-			// fail.
-			if (extraWhere != null) iQuery = iQuery.Where(extraWhere);
 			return iQuery.ToList<object>().FirstOrDefault();
 		}
 
@@ -175,8 +174,8 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		static public SqlDataReader FindByPK1(DC dc, string projection, int Id_CGLiqPlafondS, string extraWhere = null) {
 			IQueryable iQuery = findByPK(dc, Id_CGLiqPlafondS);
-			if (projection != null) iQuery = iQuery.Select("new(" + projection + ")");
 			if (extraWhere != null) iQuery = iQuery.Where(extraWhere);
+			if (projection != null) iQuery = iQuery.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(iQuery).ExecReader();
 		}
 

@@ -158,16 +158,15 @@ namespace Tornenix.ERP.DBM {
 		/// <param name="Id_CGLiqRighe">Id_CGLiqRighe.</param>
 		/// <returns>Proiezione della Entity con la Chiave Primaria specificata o null.</returns>
 		public static object FindByPK(DC dc, string projection, System.Int32 Id_CGLiqRighe, string extraWhere = null) {
-			// The projection is applied before extraWhere, so the extraWhere filter must refer to
-			// the projected member names, not to entity columns that were left out of the
-			// projection.
+			// extraWhere is applied before the projection, so the extraWhere filter can refer to
+			// any entity column, including those left out of the projection.
 			IQueryable query = findByPK(dc, Id_CGLiqRighe);
-
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			// The whole result is materialised and then the first item is taken. Because the
 			// primary key filter matches at most one row, the list holds zero or one element.
@@ -196,11 +195,11 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, System.Int32 Id_CGLiqRighe, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_CGLiqRighe);
 
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			// The SqlDataReader is returned still open. The caller owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);

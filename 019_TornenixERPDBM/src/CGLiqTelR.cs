@@ -251,13 +251,13 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable query = findByPK(dc, Id_CGLiqTelR);
 
+      if (extraWhere != null)
+        query = query.Where(extraWhere);
+
       // The projection is wrapped in new(...), so the caller passes only the comma-separated
       // member list.
       if (projection != null)
         query = query.Select("new(" + projection + ")");
-
-      if (extraWhere != null)
-        query = query.Where(extraWhere);
 
       // The query runs immediately and yields the first projected object, or null when nothing
       // matches.
@@ -278,11 +278,11 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable query = findByPK(dc, Id_CGLiqTelR);
 
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
-
       if (extraWhere != null)
         query = query.Where(extraWhere);
+
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
 
       // The reader is returned open, so the caller must dispose it. Closing the connection is up
       // to the caller as well.

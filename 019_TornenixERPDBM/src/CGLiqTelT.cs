@@ -908,14 +908,14 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_CGLiqTelT, string extraWhere = null)
 		{
 			System.Linq.IQueryable q = findByPK(dc, Id_CGLiqTelT);
+			// The filter is applied before the projection, so extraWhere can refer to any member of
+			// the entity, projected or not.
+			if(extraWhere != null)
+				q = q.Where(extraWhere);
 			// The projection is wrapped in "new(...)". For example, "AnnoImposta, PeriodoImposta"
 			// becomes "new(AnnoImposta, PeriodoImposta)".
 			if(projection != null)
 				q = q.Select("new(" + projection + ")");
-			// The filter is applied after the projection, so extraWhere can refer only to members
-			// named in the projection.
-			if(extraWhere != null)
-				q = q.Where(extraWhere);
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -932,10 +932,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CGLiqTelT, string extraWhere = null)
 		{
 			System.Linq.IQueryable q = findByPK(dc, Id_CGLiqTelT);
-			if(projection != null)
-				q = q.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				q = q.Where(extraWhere);
+			if(projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -149,16 +149,16 @@ namespace Tornenix.ERP.DBM
 		/// <summary>
 		/// The projection text is spliced into a Dynamic LINQ "new(...)" expression, so it must be
 		/// a valid member list of CGLiqTotale. The result is then an anonymous object rather than a
-		/// CGLiqTotale. The filter is applied after the projection, so extraWhere can only
-		/// reference projected members.
+		/// CGLiqTotale. The filter is applied before the projection, so extraWhere can
+		/// reference any member of CGLiqTotale.
 		/// </summary>
 		public static Object FindByPK(DC dc, String projection, Int32 Id_CGLiqTotale, String extraWhere=null) {
 			IQueryable query = findByPK(dc, Id_CGLiqTotale);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			return query.ToList<Object>().FirstOrDefault();
 		}
@@ -175,11 +175,11 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, Int32 Id_CGLiqTotale, String extraWhere=null) {
 			IQueryable query = findByPK(dc, Id_CGLiqTotale);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			return dc.GetSqlCommand(query).ExecReader();
 		}

@@ -108,10 +108,10 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, string Cd_CGMastro1, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_CGMastro1);
-			// The projection is applied before extraWhere, so the filter is evaluated against the
-			// projected shape and can refer only to members the projection exposes.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so the filter is evaluated against the
+			// entity and can refer to any of its members, projected or not.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The query is materialised with ToList before taking the first element, so every
 			// matching row is read; by primary key that is at most one.
 			return q.ToList<object>().FirstOrDefault();
@@ -127,8 +127,8 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGMastro1, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_CGMastro1);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Returns an open SqlDataReader; disposing it is up to the caller.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -157,11 +157,11 @@ namespace Tornenix.ERP.DBM
 			public static object FindByPK(DC dc, string projection, string Cd_CGMastro2, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Cd_CGMastro2);
-
-				// The projection is applied before extraWhere, so extraWhere is evaluated against
-				// the projected shape and can only use the names the projection exposes.
-				if (projection != null) query = query.Select("new("+projection+")");
 				if (extraWhere != null) query = query.Where(extraWhere);
+
+				// extraWhere is applied before the projection, so extraWhere is evaluated against
+				// the entity and can use any of its member names, projected or not.
+				if (projection != null) query = query.Select("new("+projection+")");
 				
 				return query.ToList<object>().FirstOrDefault();
 			}
@@ -179,9 +179,9 @@ namespace Tornenix.ERP.DBM
 			public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGMastro2, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Cd_CGMastro2);
+				if (extraWhere != null) query = query.Where(extraWhere);
 
 				if (projection != null) query = query.Select("new("+projection+")");
-				if (extraWhere != null) query = query.Where(extraWhere);
 				
 				// The reader is returned open; the caller owns it and must dispose it.
 				return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);

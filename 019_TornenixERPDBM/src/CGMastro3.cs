@@ -321,16 +321,15 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static object FindByPK (DC dc, string projection, string Cd_CGMastro3, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so extraWhere is evaluated against the
-			// projected shape and may only name fields the projection includes. With no projection
-			// it filters the entity columns.
+			// extraWhere is applied before the projection, so extraWhere is evaluated against the
+			// entity columns and may name any of them, with or without a projection.
 			IQueryable qry = findByPK (dc, Cd_CGMastro3);
-			
-			if (projection.IsNotNull ())
-				qry = qry.Select ("new(" + projection + ")");
 	        
 			if (extraWhere.IsNotNull ())
 				qry = qry.Where (extraWhere);
+			
+			if (projection.IsNotNull ())
+				qry = qry.Select ("new(" + projection + ")");
 			
 			// The key is the primary key, so the list holds at most one row, and FirstOrDefault
 			// returns null when nothing matches.
@@ -379,12 +378,12 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1 (DC dc, string projection, string Cd_CGMastro3, string extraWhere = null)
 		{
 			IQueryable qry = findByPK (dc, Cd_CGMastro3);
-			
-			if (projection.IsNotNull ())
-				qry = qry.Select ("new(" + projection + ")");
 	        
 			if (extraWhere.IsNotNull ())
 				qry = qry.Where (extraWhere);
+			
+			if (projection.IsNotNull ())
+				qry = qry.Select ("new(" + projection + ")");
 			
 			// The query runs as a raw command and returns an open reader. The caller owns it and
 			// must dispose it.

@@ -221,10 +221,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_CGMastro4, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CGMastro4);
-			// The projection is applied before extraWhere. The extra filter is therefore evaluated
-			// against the projected shape and can only name members the projection keeps.
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			// extraWhere is applied before the projection. The extra filter is therefore evaluated
+			// against the entity and can name any of its members, projected or not.
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 		
@@ -259,8 +259,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGMastro4, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CGMastro4);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open. The caller owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}

@@ -491,14 +491,14 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_CGMovR, string extraWhere = null)
         {
-        	// When a projection is given, extraWhere runs after the Select. It is then evaluated
-        	// against the projected shape, so it may only name members listed in projection.
+        	// extraWhere runs before the Select. It is evaluated against the entity, so it may
+        	// name any of its members, projected or not.
         	IQueryable q = findByPK(dc, Id_CGMovR);
+            if (extraWhere != null) q = q.Where(extraWhere);
             // The projection string is wrapped in new(...) and parsed by dynamic LINQ at run time.
             // Only a syntax error or an unknown member surfaces as a run-time exception, not at
             // compile time.
             if (projection != null) q = q.Select("new(" + projection + ")");
-            if (extraWhere != null) q = q.Where(extraWhere);
             // The query filters on the primary key, so it yields at most one row. ToList runs it,
             // and FirstOrDefault then returns that row or null.
             return q.ToList<object>().FirstOrDefault();
@@ -534,10 +534,10 @@ namespace Tornenix.ERP.DBM
 			// The query is still deferred at this point. It is only turned into a SQL command
 			// further down.
 			IQueryable q = findByPK(dc, Id_CGMovR);
-            // The same ordering rule applies here. The projection comes first, so extraWhere must
-            // refer to projected member names.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // The same ordering rule applies here. extraWhere comes first, so it can refer to any
+            // member of the entity.
+            if (projection != null) q = q.Select("new(" + projection + ")");
 			// The returned reader is still open on the data context's connection. The caller owns
 			// it and must dispose it. CommandBehavior.Default leaves the connection open when the
 			// reader is closed.

@@ -266,18 +266,18 @@ namespace Tornenix.ERP.DBM {
 		}
 		
 		/// <summary>
-		/// Returns null when no row matches. When a projection is given, extraWhere is applied
-		/// after the Select. It must then name members of the projected shape, not of CGMovT.
+		/// Returns null when no row matches. extraWhere is applied before the Select, so it can
+		/// name any member of CGMovT, projected or not.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_CGMovT, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Id_CGMovT);
+			if (extraWhere != null) {
+				qry = qry.Where(extraWhere);
+			}
 			if (projection != null) {
 				// The projection text goes into "new(...)" as-is. For example, "Id_CGMovT, DtReg"
 				// selects an anonymous object with those two members.
 				qry = qry.Select("new(" + projection + ")");
-			}
-			if (extraWhere != null) {
-				qry = qry.Where(extraWhere);
 			}
 			return qry.ToList<object>().FirstOrDefault();
 		}
@@ -295,15 +295,15 @@ namespace Tornenix.ERP.DBM {
 
 		/// <summary>
 		/// The returned SqlDataReader is open, and the caller must dispose it. It is built from the
-		/// same query as the object overload: projection first, then extraWhere.
+		/// same query as the object overload: extraWhere first, then the projection.
 		/// </summary>
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CGMovT, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Id_CGMovT);
-			if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+			if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
 			#pragma warning disable 618
 			// GetSqlCommand is marked obsolete, so warning 618 is turned off for this call only.

@@ -123,10 +123,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere=null)
         {
             IQueryable q = findByPK(dc, Cd_CN, NumProt, Year_DtReg);
-            // The projection is applied before extraWhere, so the filter can only name members the
-            // projection keeps.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so the filter can name any member of the
+            // entity, projected or not.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The whole result is read into a list before FirstOrDefault, which, with a full
             // primary key, holds at most one row.
             return q.ToList<object>().FirstOrDefault();
@@ -145,8 +145,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere=null)
         {
             IQueryable q = findByPK(dc, Cd_CN, NumProt, Year_DtReg);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it to release the command and
             // connection.
             return dc.GetSqlCommand(q).ExecReader();

@@ -182,17 +182,17 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_CGRegistro, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_CGRegistro);
+            // The filter is applied before the projection, so extraWhere can refer to any member of
+            // the entity, projected or not.
+            if (extraWhere != null)
+            {
+                q = q.Where(extraWhere);
+            }
             if (projection != null)
             {
                 // Projection is a dynamic LINQ member list wrapped in new(...). For example,
                 // "Descrizione, Tipo" becomes new(Descrizione, Tipo).
                 q = q.Select("new(" + projection + ")");
-            }
-            // The filter is applied after the projection, so extraWhere can only refer to members
-            // kept by the projection.
-            if (extraWhere != null)
-            {
-                q = q.Where(extraWhere);
             }
             // Returns null when no row matches the code.
             return q.ToList<object>().FirstOrDefault();
@@ -220,13 +220,13 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CGRegistro, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_CGRegistro);
-            if (projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
             // The reader is returned open, and disposing it is up to the caller.
             return dc.GetSqlCommand(q).ExecReader();

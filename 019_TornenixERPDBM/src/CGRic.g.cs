@@ -165,11 +165,11 @@ namespace Tornenix.ERP.DBM {
                     IQueryable q =
                         findByPK(dc,
                             Ud_CGRic);
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
             if (projection != null) {
                             q = q.Select("new(" + projection + ")");
             }
-            if (extraWhere != null)
-                q = q.Where(extraWhere);
             return q.ToList<object>().FirstOrDefault();
         }
         
@@ -187,11 +187,11 @@ namespace Tornenix.ERP.DBM {
                         IQueryable q =
                             findByPK(dc,
                                 Ud_CGRic);
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
             if (projection != null) {
                 q = q.Select("new(" + projection + ")");
             }
-            if (extraWhere != null)
-                q = q.Where(extraWhere);
             return dc.GetSqlCommand(q).ExecReader();
         }
         

@@ -211,15 +211,15 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static object FindByPK(DC dc, string projection, Guid Ud_CGRicVoce, string extraWhere = null) {
             IQueryable query = findByPK(dc, Ud_CGRicVoce);
+            if (extraWhere != null) {
+                // The filter is applied before the projection, so extraWhere can name any member of the
+                // entity, projected or not.
+                query = query.Where(extraWhere);
+            }
             if (projection != null) {
                 // The projection text is put inside "new(...)" and parsed as Dynamic LINQ, so it
                 // must be a comma-separated list of member expressions.
                 query = query.Select("new(" + projection + ")");
-            }
-            if (extraWhere != null) {
-                // The filter is applied after the projection, so extraWhere can only name members
-                // that the projection has kept.
-                query = query.Where(extraWhere);
             }
             return query.ToList<object>().FirstOrDefault();
         }
@@ -243,11 +243,11 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, Guid Ud_CGRicVoce, string extraWhere = null) {
             IQueryable query = findByPK(dc, Ud_CGRicVoce);
-            if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null) {
+                query = query.Select("new(" + projection + ")");
             }
             // The caller owns the returned reader and must dispose it.
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);

@@ -240,14 +240,14 @@ namespace Tornenix.ERP.DBM {
 			IQueryable query = findByPK(dc, 
 				Id_CGRicVoceConto);
 
-			// The projection is applied first, so extraWhere is evaluated against the projected
-			// members, not the entity's columns.
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+
+			// extraWhere is applied first, so it is evaluated against the entity's columns, not
+			// only the projected members.
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			// The query is materialised before taking the first item, because a projected
 			// non-generic IQueryable has no typed FirstOrDefault.
@@ -270,12 +270,12 @@ namespace Tornenix.ERP.DBM {
 			IQueryable query = findByPK(dc,
 				Id_CGRicVoceConto);
 
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The open reader is handed to the caller, who must dispose it.

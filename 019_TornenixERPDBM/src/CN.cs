@@ -224,10 +224,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_CN, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CN);
-			// The projection is applied before extraWhere, so the dynamic filter runs on the
-			// projected shape and may only name members listed in the projection.
-			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			// extraWhere is applied before the projection, so the dynamic filter runs on the entity
+			// and may name any of its members, projected or not.
+			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			// The query is materialised before taking the first item. A lookup on the full key
 			// returns at most one row.
 			return query.ToList<object>().FirstOrDefault();
@@ -246,8 +246,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CN, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CN);
-			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			// The open SqlDataReader goes back to the caller, who must dispose it to release the
 			// connection.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -214,14 +214,14 @@ namespace Tornenix.ERP.DBM
 			IQueryable<CRConf> query = findByPK(dc, Id_CRConf);
 			
 			var q = query as IQueryable;
+			// The extra filter is applied before the projection, so it can name any member of the
+			// entity, projected or not.
+			if (extraWhere != null) 
+				q = q.Where(extraWhere); 
 			// The projection is a dynamic LINQ string that builds an anonymous type; null returns
 			// whole CRConf rows.
 			if (projection != null)
 				q = q.Select("new(" + projection + ")"); 
-			// The extra filter is applied after the projection, so it can only name members that
-			// the projection exposes.
-			if (extraWhere != null) 
-				q = q.Where(extraWhere); 
 
 			// The query is materialized in full before taking the first item; at most one row
 			// matches the key.
@@ -249,10 +249,10 @@ namespace Tornenix.ERP.DBM
 			IQueryable<CRConf> query = findByPK(dc, Id_CRConf);
 			
 			var q = query as IQueryable;
-			if (projection != null)
-				q = q.Select("new(" + projection + ")"); 
 			if (extraWhere != null) 
 				q = q.Where(extraWhere); 
+			if (projection != null)
+				q = q.Select("new(" + projection + ")"); 
 
 			var res = dc.GetSqlCommand(q).ExecReader();
 			

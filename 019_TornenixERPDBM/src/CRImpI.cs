@@ -182,15 +182,14 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable q = findByPK(dc, Id_CRImpI);
 
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
-
       if (extraWhere != null)
         q = q.Where(extraWhere);
 
-      // Projection is applied before extraWhere, so extraWhere is evaluated against the projected
-      // anonymous type and may only name members the projection exposes; with no projection it
-      // filters CRImpI rows directly.
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
+
+      // extraWhere is applied before the projection, so extraWhere is evaluated against CRImpI
+      // rows and may name any of their members, projected or not.
       return q.ToList<object>().FirstOrDefault();
     }
 
@@ -220,14 +219,14 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable q = findByPK(dc, Id_CRImpI);
 
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
-
       if (extraWhere != null)
         q = q.Where(extraWhere);
 
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
+
       // The reader is returned open to the caller, who must dispose it; the same
-      // projection-then-filter order as the object overload applies.
+      // filter-then-projection order as the object overload applies.
       return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
     }
 

@@ -394,18 +394,18 @@ namespace Tornenix.ERP.DBM
 		{ 			
 			IQueryable query = findByPK(dc, Id_CRImpR);
 
+			// extraWhere is applied before the projection, so it can use any CRImpR field, projected
+			// or not.
+			if(extraWhere != null)
+			{
+				query = query.Where(extraWhere);
+			}
+
 			if(projection != null)
 			{
 				// The projection text goes into a dynamic LINQ "new(...)" select, so it must be a
 				// comma-separated list of property names on CRImpR.
 				query = query.Select("new(" + projection + ")", Type.EmptyTypes);
-			}
-
-			// extraWhere is applied after the projection, so it can only use the projected fields,
-			// or CRImpR fields when projection is null.
-			if(extraWhere != null)
-			{
-				query = query.Where(extraWhere);
 			}
 
 			// Every matching row is materialised before the first one is taken; since the filter
@@ -453,14 +453,14 @@ namespace Tornenix.ERP.DBM
 		{ 			
 			IQueryable query = findByPK(dc, Id_CRImpR);
 
-			if(projection != null)
-			{
-				query = query.Select("new(" + projection + ")", Type.EmptyTypes);
-			}
-
 			if(extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+
+			if(projection != null)
+			{
+				query = query.Select("new(" + projection + ")", Type.EmptyTypes);
 			}
 
             // The returned reader is open and bound to the context's connection; the caller must

@@ -215,10 +215,10 @@ namespace Tornenix.ERP.DBM
 		public static Object FindByPK(DC dc, string projection, Int32 Id_CRImpT, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CRImpT);
-			if(projection != null)
-				query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				query = query.Where(extraWhere);
+			if(projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The projection and the extra filter are applied before the query runs. A primary-key
 			// match gives at most one row, so FirstOrDefault returns it or null.
 			return query.ToList<object>().FirstOrDefault();
@@ -238,10 +238,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_CRImpT, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CRImpT);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The query is translated to a command and returned as a reader, without materializing
 			// entities.
 			return dc.GetSqlCommand(query).ExecReader();

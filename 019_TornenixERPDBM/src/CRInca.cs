@@ -218,16 +218,16 @@ namespace Tornenix.ERP.DBM
         )
         {
             // Filtering by key comes first, so extraWhere can only narrow the single keyed row
-            // further, and it runs after the projection, so its names must refer to members of the
-            // projected shape.
+            // further, and it runs before the projection, so its names can refer to any member of
+            // the entity.
             IQueryable q = findByPK(dc, Id_CRInca);
-            if(projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
             if(extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if(projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
 
             // The query runs in full and the first element, or null when nothing matches, is
@@ -260,13 +260,13 @@ namespace Tornenix.ERP.DBM
         )
         {
             IQueryable q = findByPK(dc, Id_CRInca);
-            if(projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
             if(extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if(projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
 
             // The reader stays open on the context's connection, so the caller must dispose it.

@@ -112,11 +112,10 @@ namespace Tornenix.ERP.DBM {
 		}
 		public static object FindByPK(DC dc, string projection, int Id_CRRegi, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CRRegi); 
-			// The projection and extraWhere strings are Dynamic LINQ expressions composed into the
-			// query; projection is applied first, so extraWhere must refer to the projected
-			// members.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// The projection and extraWhere strings are Dynamic LINQ expressions composed into the
+			// query; extraWhere is applied first, so it can refer to any member of the entity.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) {
@@ -127,8 +126,8 @@ namespace Tornenix.ERP.DBM {
 		}
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CRRegi, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_CRRegi); 
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Returns an open SqlDataReader; the caller owns it and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -96,12 +96,12 @@ namespace  Tornenix.ERP.DBM {
     
     public static object FindByPK(DC dc, string projection, int Id_CRRegiAliq, string extraWhere=null) {
       IQueryable q = findByPK(dc,Id_CRRegiAliq);
-      // The projection comes first, so extraWhere is evaluated against the projected members. Any
-      // member it names must be in the projection.
-      if (projection!=null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere!=null)
         q = q.Where(extraWhere);
+      // extraWhere comes first, so it is evaluated against the entity. Any member it names can
+      // be left out of the projection.
+      if (projection!=null)
+        q = q.Select("new(" + projection + ")");
       // The whole result is materialized before taking the first item. By primary key that is at
       // most one row.
       return q.ToList<object>()
@@ -118,10 +118,10 @@ namespace  Tornenix.ERP.DBM {
     
     public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CRRegiAliq, string extraWhere=null) {
       IQueryable q = findByPK(dc,Id_CRRegiAliq);
-      if (projection!=null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere!=null)
         q = q.Where(extraWhere);
+      if (projection!=null)
+        q = q.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it to free the connection.
       return dc.GetSqlCommand(q)
                .ExecReader();

@@ -119,12 +119,12 @@ namespace Tornenix.ERP.DBM {
 		// ***** Find per chiave primaria con proiezione gestita dal chiamante - 1 * PK - (NO-PAGING).
 		public static object FindByPK(DC dc, string projection, int Id_CRRegiInca		, string extraWhere = null) { //FindMethod_PK.P
 			IQueryable queryable = findByPK(dc, Id_CRRegiInca		);
+			// The extra filter runs before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			queryable = (extraWhere == null) ? queryable : queryable.Where(extraWhere);
 			// The projection is spliced into a dynamic LINQ "new(...)" expression, so it must be a
 			// comma-separated member list in that syntax.
 			queryable = (projection == null) ? queryable : queryable.Select("new(" + projection + ")");
-			// The extra filter runs after the projection, so it can only refer to projected
-			// members when one is given.
-			queryable = (extraWhere == null) ? queryable : queryable.Where(extraWhere);
 			// The key is unique, so the list holds at most one item; null means no match or the
 			// filter removed it.
 			return queryable.ToList<object>().FirstOrDefault();
@@ -143,8 +143,8 @@ namespace Tornenix.ERP.DBM {
 		// ***** Find per chiave primaria con proiezione gestita dal chiamante e esecuzione su ADO - 1 * PK - (NO-PAGING).
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_CRRegiInca		, string extraWhere = null) { //FindMethod_PK.P1
 			IQueryable queryable = findByPK(dc, Id_CRRegiInca		);
-			queryable = (projection == null) ? queryable : queryable.Select("new(" + projection + ")");
 			queryable = (extraWhere == null) ? queryable : queryable.Where(extraWhere);
+			queryable = (projection == null) ? queryable : queryable.Select("new(" + projection + ")");
 			SqlCommand cmd = dc.GetSqlCommand(queryable);
 			// The caller owns the returned reader and must dispose of it.
 			return cmd.ExecReader();

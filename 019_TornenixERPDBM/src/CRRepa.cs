@@ -144,14 +144,14 @@ namespace Tornenix.ERP.DBM
         
         /// <summary>
         /// The projection is wrapped as "new(...)", so a value like "Cd_CRRepa, Descrizione" yields
-        /// an object with those two members; extraWhere is applied after the projection, so it can
-        /// refer only to projected members.
+        /// an object with those two members; extraWhere is applied before the projection, so it can
+        /// refer to any member of the entity.
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_CRRepa, string extraWhere = null)
         {
             IQueryable iq = findByPK(dc, Id_CRRepa);
-            if (projection != null) iq = iq.Select("new(" + projection + ")");
             if (extraWhere != null) iq = iq.Where(extraWhere);
+            if (projection != null) iq = iq.Select("new(" + projection + ")");
             return iq.ToList<object>().FirstOrDefault();
         }
 
@@ -174,8 +174,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_CRRepa, string extraWhere = null)
         {
             IQueryable iq = findByPK(dc, Id_CRRepa);
-            if (projection != null) iq = iq.Select("new(" + projection + ")");
             if (extraWhere != null) iq = iq.Where(extraWhere);
+            if (projection != null) iq = iq.Select("new(" + projection + ")");
             return dc.GetSqlCommand(iq).ExecReader();
         }
 

@@ -545,12 +545,12 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_CS, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CS);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-			// The filter is applied after the projection, so it can name only the columns kept by
-			// the projection.
+			// The filter is applied before the projection, so it can name any column of the entity,
+			// projected or not.
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The query runs here; the result is an anonymous row when a projection is given, or
 			// null when nothing matches.
 			object result = q.ToList<object>().FirstOrDefault();
@@ -575,10 +575,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CS, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CS);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			SqlDataReader result = dc.GetSqlCommand(q).ExecReader();
 			return result;
 		}

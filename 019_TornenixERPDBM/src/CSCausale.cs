@@ -213,10 +213,10 @@ namespace Tornenix.ERP.DBM
 		public static Object FindByPK(DC dc, string projection, string Cd_CSCausale, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CSCausale);
-			// The projection is applied first, so extraWhere is evaluated against the projected
-			// members. Any column it names must also be in the projection.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied first, so it is evaluated against the entity. Any column it names
+			// can be left out of the projection.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -240,8 +240,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CSCausale, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CSCausale);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The reader is handed to the caller open, and the caller must dispose it.
 			var cmd = dc.GetSqlCommand(q);
 			return cmd.ExecReader();

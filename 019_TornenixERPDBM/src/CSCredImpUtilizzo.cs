@@ -262,19 +262,19 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// The projection is applied before the extra filter, so the filter expression has to use
-		/// names from the projected shape rather than from the entity columns.
+		/// The extra filter is applied before the projection, so the filter expression can use
+		/// any entity column, projected or not.
 		/// </summary>
 		public static Object FindByPK(DC dc, string projection,
 			Int32 Id_CSCredImpUtilizzo, string extraWhere = null) {
 			// The projection text is spliced into "new(...)" and handed to dynamic LINQ, so it
 			// must be a valid field list for this entity.
 			IQueryable query = findByPK(dc, Id_CSCredImpUtilizzo);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -292,11 +292,11 @@ namespace Tornenix.ERP.DBM {
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection,
 			Int32 Id_CSCredImpUtilizzo, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_CSCredImpUtilizzo);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			// Returns an open data reader on the translated command; the caller owns the reader
 			// and must dispose it.

@@ -189,10 +189,10 @@ namespace Tornenix.ERP.DBM
 			// query. With a projection, the result is the projected object instead of a CSGruppo,
 			// or null when no row matches.
 			IQueryable query = findByPK(dc, Cd_CSGruppo);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -209,10 +209,10 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, String Cd_CSGruppo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_CSGruppo);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// This returns an open SqlDataReader. The caller owns it and must dispose it to
 			// release the connection.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -249,16 +249,16 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable qry = findByPK( dc, Id_CSMov);
 
-			if (projection != null)
-			{
-				qry = qry.Select("new(" + projection + ")");
-			}
-
-			// extraWhere is applied after the projection. It can therefore only name members that
-			// the projection kept, unless projection is null.
+			// extraWhere is applied before the projection. It can therefore name any member of the
+			// entity, projected or not.
 			if (extraWhere != null)
 			{
 				qry = qry.Where( extraWhere);
+			}
+
+			if (projection != null)
+			{
+				qry = qry.Select("new(" + projection + ")");
 			}
 
 			// ToList runs the query in full before FirstOrDefault is taken. Because the filter is
@@ -284,14 +284,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable qry = findByPK( dc, Id_CSMov);
 
-			if (projection != null)
-			{
-				qry = qry.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				qry = qry.Where( extraWhere);
+			}
+
+			if (projection != null)
+			{
+				qry = qry.Select("new(" + projection + ")");
 			}
 
 			// The caller owns the returned reader and must close it. The query runs as raw SQL

@@ -288,11 +288,11 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable qry = findByPK(dc, Id_CSMovimento);
 
-      if (projection != null)
-        qry = Linq.Dynamic.DynamicQueryable.Select(qry, "new(" + projection + ")");
-
       if (extraWhere != null)
         qry = Linq.Dynamic.DynamicQueryable.Where(qry, extraWhere);
+
+      if (projection != null)
+        qry = Linq.Dynamic.DynamicQueryable.Select(qry, "new(" + projection + ")");
 
       // At most one row can match the primary key, so materializing the list and taking the first
       // element costs no extra rows. The result is null when no row has this key.
@@ -317,13 +317,13 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable qry = findByPK(dc, Id_CSMovimento);
 
-      // As in FindByPK, the projection comes first, so extraWhere must refer to projected member
-      // names.
-      if (projection != null)
-        qry = Linq.Dynamic.DynamicQueryable.Select(qry, "new(" + projection + ")");
-
       if (extraWhere != null)
         qry = Linq.Dynamic.DynamicQueryable.Where(qry, extraWhere);
+
+      // As in FindByPK, extraWhere comes first, so it can refer to any member of the entity,
+      // projected or not.
+      if (projection != null)
+        qry = Linq.Dynamic.DynamicQueryable.Select(qry, "new(" + projection + ")");
 
       return (dc as System.Data.Linq.DataContext).GetSqlCommand(qry).ExecReader(System.Data.CommandBehavior.Default);
     }

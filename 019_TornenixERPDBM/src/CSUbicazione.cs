@@ -141,16 +141,16 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable e1 = findByPK(dc, Cd_CSUbicazione); 
 
-			// The projection is applied before extraWhere. So extraWhere must name members of the
-			// projected shape, not of CSUbicazione.
-			if(projection != null)
-			{
-				e1 = e1.Select("new(" + projection + ")");
-			}
-
 			if(extraWhere != null)
 			{
 				e1 = e1.Where(extraWhere);
+			}
+
+			// extraWhere is applied before the projection. So extraWhere can name any member of
+			// CSUbicazione, projected or not.
+			if(projection != null)
+			{
+				e1 = e1.Select("new(" + projection + ")");
 			}
 
 			// The query is keyed on the primary key, so it gives at most one row. A missing key
@@ -172,14 +172,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable e1 = findByPK(dc, Cd_CSUbicazione); 
 
-			if(projection != null)
-			{
-				e1 = e1.Select("new(" + projection + ")");
-			}
-
 			if(extraWhere != null)
 			{
 				e1 = e1.Where(extraWhere);
+			}
+
+			if(projection != null)
+			{
+				e1 = e1.Select("new(" + projection + ")");
 			}
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(e1).ExecReader();

@@ -203,10 +203,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_Contribuente, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_Contribuente);
-			// The projection is applied before extraWhere. That means extraWhere can only refer to
-			// the projected members, not to every column of Contribuente.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection. That means extraWhere can refer to
+			// every column of Contribuente, not only to the projected members.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// This returns the projected anonymous object, or null when no row matches.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -227,8 +227,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_Contribuente, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_Contribuente);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The query is translated to SQL and run directly, so rows are not materialised as
 			// entities and are not tracked.
 			return dc.GetSqlCommand(q).ExecReader();

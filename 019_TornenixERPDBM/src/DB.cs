@@ -142,13 +142,13 @@ namespace Tornenix.ERP.DBM
 
 		public static object FindByPK (DC dc, string projection, string Cd_AR, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so the extra filter must name members
-			// of the projected shape, not of DB.
+			// extraWhere is applied before the projection, so the extra filter can name any member
+			// of DB, projected or not.
 			IQueryable q = findByPK( dc, Cd_AR);
-			if( projection != null)
-				q = q.Select( "new(" + projection + ")");
 			if( extraWhere != null)
 				q = q.Where( extraWhere);
+			if( projection != null)
+				q = q.Select( "new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		} // FindByPK
 
@@ -169,10 +169,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_AR, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_AR);
-			if(projection != null)
-				q = q.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				q = q.Where(extraWhere);
+			if(projection != null)
+				q = q.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(q).ExecReader();
 		} // FindByPK
 		public static SqlDataReader FindByPK1(DC dc, string projection, DB.PK pk, string extraWhere = null)

@@ -226,12 +226,12 @@ namespace Tornenix.ERP.DBM
 		static public object FindByPK(DC dc, string projection, int Id_DBCiclo, string extraWhere = null)
 		{ 
 			IQueryable query = findByPK(dc, Id_DBCiclo);
+            // extraWhere is applied before the projection, so it may use any member name of the
+            // entity, projected or not.
+            if (extraWhere != null) query = query.Where(extraWhere);
 			// The projection is wrapped as new(...). For example, "Descrizione, Sequenza" becomes
 			// "new(Descrizione, Sequenza)". A null projection returns whole entities.
 			if (projection != null) query = query.Select("new(" + projection + ")");            
-            // extraWhere is applied after the projection, so it may only use names that appear in
-            // the projected shape.
-            if (extraWhere != null) query = query.Where(extraWhere);
             // The query is materialised and the first row is taken. The key filter yields at most
             // one row, so the result is null when the key is not found.
             return query.ToList<object>().FirstOrDefault();
@@ -259,8 +259,8 @@ namespace Tornenix.ERP.DBM
 		static public SqlDataReader FindByPK1(DC dc, string projection, int Id_DBCiclo, string extraWhere = null)
 		{ 
 			IQueryable query = findByPK(dc, Id_DBCiclo);
-			if (projection != null) query = query.Select("new(" + projection + ")");            
             if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");            
 			// This returns an open SqlDataReader on the context's connection, and the caller must
 			// dispose it. The reader also bypasses entity tracking.
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);

@@ -269,15 +269,14 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection, if given, is placed inside a dynamic "new(...)" and runs before the
-        /// extra filter. The extra filter therefore has to name members of the projection, not of
-        /// DBFase.
+        /// The projection, if given, is placed inside a dynamic "new(...)" and runs after the
+        /// extra filter. The extra filter can therefore name any DBFase member, projected or not.
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_DBFase, string extraWhere = null)
         {
             IQueryable qry = findByPK(dc, Id_DBFase);
-            if (projection != null) qry = qry.Select("new(" + projection + ")");
             if (extraWhere != null) qry = qry.Where(extraWhere);
+            if (projection != null) qry = qry.Select("new(" + projection + ")");
             return qry.ToList<object>().FirstOrDefault();
         }
 
@@ -298,8 +297,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DBFase, string extraWhere = null)
         {
             IQueryable qry = findByPK(dc, Id_DBFase);
-            if (projection != null) qry = qry.Select("new(" + projection + ")");
             if (extraWhere != null) qry = qry.Where(extraWhere);
+            if (projection != null) qry = qry.Select("new(" + projection + ")");
             return (dc as DataContext).GetSqlCommand(qry).ExecReader();
         }
 

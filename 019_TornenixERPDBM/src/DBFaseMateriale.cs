@@ -139,11 +139,11 @@ namespace Tornenix.ERP.DBM
         // The key filter is applied first, so projection and extraWhere act on at most one row.
         IQueryable q = findByPK(dc, Id_DBFaseMateriale);
 
-        if (projection != null)
-            q = q.Select("new("+ projection +")");
-
         if (extraWhere != null)
             q = q.Where(extraWhere);
+
+        if (projection != null)
+            q = q.Select("new("+ projection +")");
 
         return q.ToList<object>().FirstOrDefault();
     }
@@ -168,11 +168,11 @@ namespace Tornenix.ERP.DBM
     {
         IQueryable q = findByPK(dc, Id_DBFaseMateriale);
 
-        if (projection != null)
-            q = q.Select("new("+ projection +")");
-
         if (extraWhere != null)
             q = q.Where(extraWhere);
+
+        if (projection != null)
+            q = q.Select("new("+ projection +")");
 
 		// The caller owns the returned reader and must dispose it.
 		return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);

@@ -170,17 +170,17 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, int Id_DBMateriale, string extraWhere= null)
         {
             IQueryable query = findByPK(dc, Id_DBMateriale);
+
+			if (null != extraWhere)
+                query = query.Where(extraWhere);
             
             // The projection is parsed by Dynamic LINQ as "new(...)", so it must be a list of
             // members separated by commas.
             if (null != projection)
                 query = query.Select("new("+projection+")");
-
-			if (null != extraWhere)
-                query = query.Where(extraWhere);
                 
-            // The projection is applied before extraWhere, so the filter must refer to the names
-            // of the projected members. The result is materialised as a list, and then the first
+            // extraWhere is applied before the projection, so the filter can refer to any member of
+            // the entity. The result is materialised as a list, and then the first
             // element, or null, is returned.
             return query.ToList<object>().FirstOrDefault();
         }
@@ -202,12 +202,12 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DBMateriale, string extraWhere=null)
         {
             IQueryable query = findByPK(dc, Id_DBMateriale);
-            
-            if (null != projection)
-                query = query.Select("new("+projection+")");
 
 			if (null != extraWhere)
                 query = query.Where(extraWhere);
+            
+            if (null != projection)
+                query = query.Select("new("+projection+")");
                 
             // The caller owns the returned reader and must dispose of it, for example in
             // try/finally.

@@ -266,8 +266,8 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_DBVariante, string extraWhere = null)
 		{
 			IQueryable qry = findByPK(dc, Id_DBVariante);
-			if (projection != null) qry = qry.Select("new(" + projection + ")");
 			if (extraWhere != null) qry = qry.Where(extraWhere);
+			if (projection != null) qry = qry.Select("new(" + projection + ")");
 			return qry.ToList<object>().FirstOrDefault();
 		}
 		
@@ -281,8 +281,8 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_DBVariante, string extraWhere = null)
 		{
 			IQueryable qry = findByPK(dc, Id_DBVariante);
-			if (projection != null) qry = qry.Select("new(" + projection + ")");
 			if (extraWhere != null) qry = qry.Where(extraWhere);
+			if (projection != null) qry = qry.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(qry).ExecReader();
 		}
 		

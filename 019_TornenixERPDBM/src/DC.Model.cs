@@ -208,12 +208,12 @@ namespace Tornenix.ERP.DBM
 		public static Object FindByPK(DC dc, string projection, int Id_Operatore, string Cd_Agente, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Operatore, Cd_Agente);
+			// extraWhere is applied before any projection, so it can refer to any member of the
+			// entity, projected or not.
+			if (extraWhere != null) q = q.Where(extraWhere);
 			// The projection is the body of a Dynamic LINQ new(...), for example "Cd_Agente,
 			// Id_Operatore". When it is null, whole entities are returned.
 			if (projection != null) q = q.Select("new(" + projection + ")");
-			// When a projection is given, extraWhere is applied after Select, so it can only refer
-			// to members named in that projection.
-			if (extraWhere != null) q = q.Where(extraWhere);
 			// The result is either an OrsAgente2 or a dynamic projected object. It is null when no
 			// row matches.
 			return q.ToList<object>().FirstOrDefault();
@@ -240,8 +240,8 @@ namespace Tornenix.ERP.DBM
 		public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_Operatore, string Cd_Agente, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Operatore, Cd_Agente);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The query is turned into a SqlCommand and run directly. The caller owns the returned
 			// reader and must dispose it.
 			var cmd = dc.GetSqlCommand(q);
@@ -663,10 +663,10 @@ namespace Tornenix.ERP.DBM
 		public static Object FindByPK(DC dc, string projection, int Id_Operatore, string Cd_CF, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Operatore, Cd_CF);
-			// When a projection is present, extraWhere runs after the projection and may refer
-			// only to projected members.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere runs before the projection, so it may refer to any member of the entity,
+			// projected or not.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 		/// <summary>
@@ -691,8 +691,8 @@ namespace Tornenix.ERP.DBM
 		public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_Operatore, string Cd_CF, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Operatore, Cd_CF);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			var cmd = dc.GetSqlCommand(q);
 			return cmd.ExecReader();

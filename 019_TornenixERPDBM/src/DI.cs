@@ -280,15 +280,15 @@ namespace Tornenix.ERP.DBM
 		{
 			// The query only filters on the key, so at most one row is expected.
 			IQueryable q = findByPK(dc, Id_DI);
+
+			// The extra filter is applied before the projection, so it can refer to any member of
+			// the entity, projected or not.
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
 			// The projection text is inserted into new(...), so the caller passes only the member
 			// list.
 			if (projection != null)
 				q = q.Select("new(" + projection + ")");
-
-			// The extra filter is applied after the projection, so it can only refer to members
-			// that the projection kept.
-			if (extraWhere != null)
-				q = q.Where(extraWhere);
 
 			// The query is materialised and then the first element is taken, so a missing row
 			// gives null and not an exception.
@@ -320,11 +320,11 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_DI, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_DI);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The open reader is handed to the caller, who owns it and must close it, together
 			// with whatever it holds open.

@@ -810,16 +810,15 @@ namespace Tornenix.ERP.DBM {
     /// <returns>The projection instance; otherwise null.</returns>
     public static Object FindByPK(DC dc, String projection, String Cd_DO, String extraWhere=null) {
       IQueryable o = findByPK(dc, Cd_DO);
+      // The extra filter is applied before the projection, so it is parsed against DO and can
+      // name any of its columns, including those left out of the projection.
+      if (extraWhere != null)
+          o = o.Where(extraWhere);
       // The key filter from findByPK is already in the query, so the projection narrows the
       // columns of at most the one row that matches Cd_DO. A null projection returns the full DO
       // entity as Object.
       if (projection != null)
           o = o.Select("new(" + projection + ")");
-      // The extra filter is applied after the projection, so when a projection is given it is
-      // parsed against the projected members, not against DO. A filter that names a column left
-      // out of the projection will not resolve.
-      if (extraWhere != null)
-          o = o.Where(extraWhere);
       // ToList runs the query once. Because the key filter limits the result to the row with this
       // primary key, FirstOrDefault sees zero or one item and returns null when no row matches.
       return o.ToList<Object>().FirstOrDefault();
@@ -855,13 +854,12 @@ namespace Tornenix.ERP.DBM {
     /// <returns>The SqlDataReader instance.</returns>
     public static SqlDataReader FindByPK1(DC dc, String projection, String Cd_DO, String extraWhere=null) {
       IQueryable o = findByPK(dc, Cd_DO);
-      // This builds the same query as the projection overload of FindByPK: key filter first, then
-      // the optional projection, then the optional extra filter evaluated against the projected
-      // shape.
-      if (projection != null)
-          o = o.Select("new(" + projection + ")");
       if (extraWhere != null)
           o = o.Where(extraWhere);
+      // This builds the same query as the projection overload of FindByPK: key filter first, then
+      // the optional extra filter evaluated against the entity, then the optional projection.
+      if (projection != null)
+          o = o.Select("new(" + projection + ")");
       // The reader is handed back open, and the caller owns it and must dispose it. With
       // CommandBehavior.Default, closing the reader does not close the underlying connection.
       return dc.GetSqlCommand(o).ExecReader(System.Data.CommandBehavior.Default);

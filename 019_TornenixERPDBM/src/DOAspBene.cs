@@ -182,12 +182,12 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_DOAspBene, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_DOAspBene);
-            // The projection is applied before extraWhere, so the extra filter runs against the
-            // projected shape and may only name members the projection includes.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so the extra filter runs against the
+            // entity and may name any of its members, projected or not.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The query is materialised as a list and the first element is taken, so a missing key
             // returns null.
             return q.ToList<object>().FirstOrDefault();
@@ -221,10 +221,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOAspBene, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_DOAspBene);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // The caller owns the returned reader and must dispose it. The query runs as plain
             // SQL, not through entity materialisation.

@@ -190,11 +190,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_DOCommessa, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_DOCommessa);
-            // The projection is applied before extraWhere, so extraWhere filters the projected
-            // shape. It may refer only to members named in the projection, or to the entity itself
-            // when there is no projection.
-            if (null != projection) q = q.Select("new(" + projection + ")");
             if (null != extraWhere) q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so extraWhere filters the entity. It
+            // may refer to any of its members, whether or not the projection names them.
+            if (null != projection) q = q.Select("new(" + projection + ")");
             // The query matches at most one row by primary key, and this returns null when there
             // is none.
             return q.ToList<object>().FirstOrDefault();
@@ -210,8 +209,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOCommessa, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_DOCommessa);
-            if (null != projection) q = q.Select("new(" + projection + ")");
             if (null != extraWhere) q = q.Where(extraWhere);
+            if (null != projection) q = q.Select("new(" + projection + ")");
             // The returned reader is open, and the caller must dispose it to release the
             // connection.
             return dc.GetSqlCommand(q).ExecReader();

@@ -107,10 +107,10 @@ namespace Tornenix.ERP.DBM
             // The projection string is parsed by the dynamic LINQ Select into an anonymous
             // "new(...)" shape; a null projection keeps whole DODB entities.
             IQueryable query = findByPK(dc, Id_DODB);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The result is at most one item, because the query filters on the primary key.
             return query.ToList<object>().FirstOrDefault();
         }
@@ -119,10 +119,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DODB, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_DODB);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // This returns an open SqlDataReader; the caller owns it and must dispose it to
             // release the connection.
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);

@@ -122,17 +122,17 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so extraWhere must name members of the
-		/// projected shape, not the entity's columns. Both strings are parsed as Dynamic LINQ.
+		/// extraWhere is applied before the projection, so extraWhere can name any of the entity's
+		/// columns, projected or not. Both strings are parsed as Dynamic LINQ.
 		/// Returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_DODBAttivita, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc,Id_DODBAttivita);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			return query
 				.ToList<object>()
@@ -157,10 +157,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DODBAttivita, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc,Id_DODBAttivita);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			return dc.GetSqlCommand(query).ExecReader();
 		}

@@ -159,10 +159,10 @@ namespace Tornenix.ERP.DBM {
         
         public static object FindByPK(DC dc, string projection, int Id_DODBMateriale, string extraWhere = null) {
             global::System.Linq.IQueryable query = findByPK(dc, Id_DODBMateriale);
-            // The projection is applied before extraWhere. Because of that, extraWhere must refer
-            // to the projected member names, not the entity columns.
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            // extraWhere is applied before the projection. Because of that, extraWhere can refer
+            // to any entity column, projected or not.
+            if (projection != null) query = query.Select("new(" + projection + ")");
             return global::Tornenix.Extensions.IEnumerable_Extensions.ToList<object>(query).FirstOrDefault();
         }
         
@@ -177,8 +177,8 @@ namespace Tornenix.ERP.DBM {
         
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_DODBMateriale, string extraWhere = null) {
             global::System.Linq.IQueryable query = findByPK(dc, Id_DODBMateriale);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it to release the connection.
             return (global::System.Data.SqlClient.SqlDataReader) dc.GetSqlCommand(query).ExecReader();
         }

@@ -103,13 +103,13 @@ namespace Tornenix.ERP.DBM {
 		
 		public static object FindByPK(DC dc, string projection, string Cd_DO, string Cd_DO_Prelevabile, string extraWhere = null) {
 			IQueryable temp = findByPK(dc, Cd_DO, Cd_DO_Prelevabile);
-			if (projection != null) {
-				// The projection is applied before extraWhere, so extraWhere has to name the
-				// projected members, not the entity's columns.
-				temp = temp.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				temp = temp.Where(extraWhere);
+			}
+			if (projection != null) {
+				// extraWhere is applied before the projection, so extraWhere can name any of the
+				// entity's columns, projected or not.
+				temp = temp.Select("new(" + projection + ")");
 			}
 			// The whole result is materialised before taking the first item; the key filter limits
 			// it to at most one row.
@@ -127,11 +127,11 @@ namespace Tornenix.ERP.DBM {
 		
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_DO, string Cd_DO_Prelevabile, string extraWhere = null) {
 			IQueryable temp = findByPK(dc, Cd_DO, Cd_DO_Prelevabile);
-			if (projection != null) {
-				temp = temp.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				temp = temp.Where(extraWhere);
+			}
+			if (projection != null) {
+				temp = temp.Select("new(" + projection + ")");
 			}
 			// The caller owns the returned reader and must dispose it to release the connection.
 			return dc.GetSqlCommand(temp).ExecReader();

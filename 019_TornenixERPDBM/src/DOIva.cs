@@ -166,14 +166,14 @@ namespace Tornenix.ERP.DBM {
 
     public static object FindByPK(DC dc, string projection, int Id_DOIva, string extraWhere = null) {
       IQueryable query = findByPK(dc, Id_DOIva);
-      if(projection != null) {
-        query = query.Select("new(" + projection + ")");
-      }
       if(extraWhere != null) {
         query = query.Where(extraWhere);
       }
-      // The projection is applied before extraWhere, so the extra filter must name members of the
-      // projected shape, not of DOIva. The query runs in full and then returns the first element,
+      if(projection != null) {
+        query = query.Select("new(" + projection + ")");
+      }
+      // extraWhere is applied before the projection, so the extra filter can name any member of
+      // DOIva, projected or not. The query runs in full and then returns the first element,
       // or null when no row matches.
       return query.ToList<object>().FirstOrDefault();
     }
@@ -191,11 +191,11 @@ namespace Tornenix.ERP.DBM {
 
     public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DOIva, string extraWhere = null) {
       IQueryable query = findByPK(dc, Id_DOIva);
-      if(projection != null) {
-        query = query.Select("new(" + projection + ")");
-      }
       if(extraWhere != null) {
         query = query.Where(extraWhere);
+      }
+      if(projection != null) {
+        query = query.Select("new(" + projection + ")");
       }
       // This returns an open reader over the SQL generated from the query. The caller is
       // responsible for disposing it.

@@ -108,15 +108,14 @@ public class DOPorto : DbmEntity
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere. The extra filter is therefore evaluated
-		/// against the projected shape, so it may reference only fields that the projection
-		/// includes.
+		/// extraWhere is applied before the projection. The extra filter is therefore evaluated
+		/// against the entity, so it may reference any of its fields, projected or not.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_DOPorto, string extraWhere = null)
 		{
 			IQueryable data = findByPK(dc, Cd_DOPorto);
-			if (projection != null) data = data.Select("new(" + projection + ")");
 			if (extraWhere != null) data = data.Where(extraWhere);
+			if (projection != null) data = data.Select("new(" + projection + ")");
 			return data.ToList<object>().FirstOrDefault();
 		}
 
@@ -136,8 +135,8 @@ public class DOPorto : DbmEntity
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOPorto, string extraWhere = null)
 		{
 			IQueryable data = findByPK(dc, Cd_DOPorto);
-			if (projection != null) data = data.Select("new(" + projection + ")");
 			if (extraWhere != null) data = data.Where(extraWhere);
+			if (projection != null) data = data.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(data).ExecReader();
 		}
 

@@ -61,14 +61,14 @@ namespace Tornenix.ERP.DBM {
 
         public static Object FindByPK(DC dc, String projection, Int32 Id_DOTes, Int32 Id_DORig, String extraWhere = null) {
             IQueryable query = findByPK(dc, Id_DOTes, Id_DORig);
+            // The extra filter is applied before the projection, so it can name any member of the
+            // entity, projected or not.
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
             // The projection is spliced into "new(...)" as text, so it must be a valid
             // dynamic-LINQ member list, for example "Id_DOTes, Id_DORig".
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            // The extra filter is applied after the projection, so it can name only the projected
-            // members.
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
             // The dynamic query is non-generic, so rows are materialized as Object; with no match
             // the result is null.
             return query.ToList<Object>().FirstOrDefault();
@@ -84,10 +84,10 @@ namespace Tornenix.ERP.DBM {
 
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, String projection, Int32 Id_DOTes, Int32 Id_DORig, String extraWhere = null) {
             IQueryable query = findByPK(dc, Id_DOTes, Id_DORig);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it; the command runs against
             // the context's connection.
             return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);

@@ -82,10 +82,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, Int32 Id_DORigPackList, string extraWhere = null)
 		{
 			IQueryable e = findByPK(dc, Id_DORigPackList);
-			// The projection is applied before extraWhere, so extraWhere is evaluated against the
-			// projected shape and may only name members listed in projection.
-			if (projection != null) e = e.Select("new(" + projection + ")");
 			if (extraWhere != null) e = e.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere is evaluated against the
+			// entity and may name any of its members, projected or not.
+			if (projection != null) e = e.Select("new(" + projection + ")");
 			// Returns null when no row has this key or extraWhere filters it out.
 			return e.ToList<object>().FirstOrDefault();
 		}
@@ -95,8 +95,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_DORigPackList, string extraWhere = null)
 		{
 			IQueryable e = findByPK(dc, Id_DORigPackList);
-			if (projection != null) e = e.Select("new(" + projection + ")");
 			if (extraWhere != null) e = e.Where(extraWhere);
+			if (projection != null) e = e.Select("new(" + projection + ")");
 			// The query runs through a raw SqlCommand instead of materializing entities, and the
 			// caller must dispose the returned reader.
 			return ((DataContext) dc).GetSqlCommand(e).ExecReader();

@@ -284,17 +284,17 @@ using Tornenix.Linq.Dynamic;
 		
 		public new static Object FindByPK(DC dc, string projection, Int32 Id_DOTes, Int32 Id_DORigSpesa, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so the filter expression must name the
-			// projected members, not the entity's columns.
+			// extraWhere is applied before the projection, so the filter expression can name any of
+			// the entity's columns, projected or not.
 			IQueryable q = findByPK(dc, Id_DOTes,Id_DORigSpesa);
+				
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
 			
 			// The projection text goes inside "new(...)" as Dynamic LINQ, so it must be a
 			// comma-separated member list.
 			if (projection != null)
 				q = q.Select("new(" + projection + ")");
-				
-			if (extraWhere != null)
-				q = q.Where(extraWhere);
 				
 			// Runs the query and returns the first projected object, or null when no row matches.
 			return q.ToList<object>().FirstOrDefault();
@@ -313,12 +313,12 @@ using Tornenix.Linq.Dynamic;
 		public new static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_DOTes, Int32 Id_DORigSpesa, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_DOTes,Id_DORigSpesa);
-			
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// Returns an open reader over the same query. The caller owns it and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);

@@ -112,13 +112,13 @@ namespace Tornenix.ERP.DBM {
       /// <param name="Cd_DOSdTAnag">Codice menmonico del'anagrafica.</param>
       public static object FindByPK(DC dc, string projection, string Cd_DOSdTAnag, string extraWhere = null)
       {
-         // The projection is applied before extraWhere. The extra filter is therefore evaluated on
-         // the projected shape and may only name projected columns.
+         // extraWhere is applied before the projection. The extra filter is therefore evaluated on
+         // the entity and may name any of its columns, projected or not.
          IQueryable iq = findByPK(dc , Cd_DOSdTAnag);
-         if (projection != null)
-            iq = iq.Select("new(" + projection + ")");
          if (extraWhere != null)
             iq = iq.Where(extraWhere);
+         if (projection != null)
+            iq = iq.Select("new(" + projection + ")");
          // The query already filters on the full primary key, so at most one row is expected.
          return iq.ToList<object>().FirstOrDefault();
       }
@@ -146,10 +146,10 @@ namespace Tornenix.ERP.DBM {
       public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOSdTAnag, string extraWhere = null)
       {
          IQueryable iq = findByPK(dc , Cd_DOSdTAnag);
-         if (projection != null)
-            iq = iq.Select("new(" + projection + ")");
          if (extraWhere != null)
             iq = iq.Where(extraWhere);
+         if (projection != null)
+            iq = iq.Select("new(" + projection + ")");
          // The SQL of the built query is executed directly. The caller owns the returned reader
          // and must close it.
          return dc.GetSqlCommand(iq).ExecReader(CommandBehavior.Default);

@@ -261,12 +261,12 @@ namespace Tornenix.ERP.DBM
                     dc: dc,
                     Cd_DOSottoCommessa: Cd_DOSottoCommessa
                 );
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
 
             // Add projection and extra filter
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
 
             // Return result
             return query.ToList<object>().FirstOrDefault();
@@ -324,12 +324,12 @@ namespace Tornenix.ERP.DBM
                     dc: dc,
                     Cd_DOSottoCommessa: Cd_DOSottoCommessa
                 );
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
 
             // Add projection and extra filter
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
 
             // Execute query and return SqlDataReader
             return dc.GetSqlCommand(query).ExecReader();

@@ -153,13 +153,13 @@ public class DOSped: Tornenix.DBM.DbmEntity
 	}
 	public static object FindByPK(DC dc, string projection, string Cd_DOSped, string extraWhere = null)
 	{
-		// The key filter runs first, then the projection, then extraWhere, so extraWhere is
-		// evaluated against the projected shape, not the entity.
+		// The key filter runs first, then extraWhere, then the projection, so extraWhere is
+		// evaluated against the entity.
 		IQueryable q = findByPK(dc,Cd_DOSped);
-		if (projection != null)
-			q = q.Select("new(" + projection + ")");
 		if (extraWhere != null)
 			q = q.Where(extraWhere);
+		if (projection != null)
+			q = q.Select("new(" + projection + ")");
 		return q.ToList<object>().FirstOrDefault(); 
 	}
 	public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null)
@@ -173,10 +173,10 @@ public class DOSped: Tornenix.DBM.DbmEntity
 	public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOSped, string extraWhere = null)
 	{
 		IQueryable q = findByPK(dc, Cd_DOSped);
-		if (projection != null)
-			q = q.Select("new(" + projection + ")");
 		if (extraWhere != null)
 			q = q.Where(extraWhere);
+		if (projection != null)
+			q = q.Select("new(" + projection + ")");
 		// Returns an open reader; the caller owns it and must dispose it.
 		return dc.GetSqlCommand(q).ExecReader();
 	}

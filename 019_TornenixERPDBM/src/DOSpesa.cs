@@ -121,17 +121,17 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Cd_DO, Cd_DOSpesa);
 
-            // The projection is wrapped as new(...) for a dynamic LINQ select, so it must be a
-            // comma-separated list of members of this record, such as "Descrizione, ImportoE".
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
-            // The extra filter is applied after the projection, so it can refer only to members
-            // the projection kept when a projection is given.
+            // The extra filter is applied before the projection, so it can refer to any member of
+            // the entity, with or without a projection.
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
             }
+
+            // The projection is wrapped as new(...) for a dynamic LINQ select, so it must be a
+            // comma-separated list of members of this record, such as "Descrizione, ImportoE".
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // The whole query result is materialized before taking the first item; with a two-part
             // key at most one row can match.
@@ -146,13 +146,13 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Cd_DO, Cd_DOSpesa);
 
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
             }
+
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // The caller owns the returned reader and must close it; CommandBehavior.Default
             // leaves the connection open after the reader is closed.

@@ -207,16 +207,16 @@ public static DOTes FindByPK(DC dc, object[] pks, string extraWhere = null) {
 }
 public static object FindByPK(DC dc, string projection, int Id_DOTes, string extraWhere = null) {
 	System.Linq.IQueryable result = findByPK(dc, Id_DOTes);
+	if (extraWhere != null) {
+		// Because this filter is applied before any projection, it can refer to any member of
+		// the entity, projected or not.
+		result = result.Where(extraWhere);
+    }
 	if (projection != null) {
 		// The projection is a Dynamic LINQ member list wrapped in new(...). The result becomes an
 		// anonymous shape rather than a DOTes.
 		result = result.Select("new(" + projection + ")");
 	}
-	if (extraWhere != null) {
-		// Because this filter is applied after any projection, it can only refer to members that
-		// the projection kept.
-		result = result.Where(extraWhere);
-    }
     // The query is materialised as objects. The result is null when the key matches no row or the
     // extra filter excludes it.
     return result.ToList<object>().FirstOrDefault();
@@ -230,12 +230,12 @@ public static object FindByPK(DC dc, string projection, object[] pks, string ext
 }
 public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DOTes, string extraWhere = null) {
 	System.Linq.IQueryable result = findByPK(dc, Id_DOTes);
-	if (projection != null) {
-		result = result.Select("new(" + projection + ")");
-	}
 	if (extraWhere != null) {
 		result = result.Where(extraWhere);
     }
+	if (projection != null) {
+		result = result.Select("new(" + projection + ")");
+	}
     // The open SqlDataReader goes to the caller, who must close or dispose it to release the
     // connection's reader.
     return dc.GetSqlCommand(result).ExecReader(System.Data.CommandBehavior.Default);

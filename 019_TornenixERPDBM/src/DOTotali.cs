@@ -294,14 +294,13 @@ namespace Tornenix.ERP.DBM {
 		/// Il parametro projection indica quali campi estrarre eventualmente rinominandoli
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_DOTes, string extraWhere = null) {
-			// The projection is applied before the extra filter. Because of that, extraWhere is
-			// evaluated against the projected shape, so it can only name fields that the
-			// projection exposes.
+			// The extra filter is applied before the projection. Because of that, extraWhere is
+			// evaluated against the entity, so it can name any of its fields, projected or not.
 			IQueryable q = findByPK(dc, Id_DOTes);
+			if(extraWhere != null) q = q.Where(extraWhere);
 			// projection is pasted straight into a Dynamic LINQ "new(...)" expression. It must be
 			// a valid field list, such as "Id_DOTes, TotDocumentoE as Tot".
 			if(projection != null) q = q.Select("new("+ projection +")");
-			if(extraWhere != null) q = q.Where(extraWhere);
 			// Materialises the query and returns the first item, or null when the row is missing.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -322,8 +321,8 @@ namespace Tornenix.ERP.DBM {
 			// The difference is that this one returns an open SqlDataReader, which the caller must
 			// read and then dispose.
 			IQueryable q = findByPK(dc, Id_DOTes);
-			if(projection != null) q = q.Select("new("+ projection +")");
 			if(extraWhere != null) q = q.Where(extraWhere);
+			if(projection != null) q = q.Select("new("+ projection +")");
 			var cmd = dc.GetSqlCommand( q );
 			return cmd.ExecReader();
 		}

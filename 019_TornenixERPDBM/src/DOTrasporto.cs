@@ -109,13 +109,13 @@ namespace Tornenix.ERP.DBM
         /// <summary>
         /// The projection is wrapped in "new(...)", so it must be a comma-separated list of members
         /// in Dynamic LINQ syntax, for example "Cd_DOTrasporto, Descrizione". When extraWhere is
-        /// given, it applies to the projected shape, so it can only name projected members.
+        /// given, it applies to the entity before the projection, so it can name any member.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_DOTrasporto, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_DOTrasporto);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The key is unique, so at most one row is returned; null means no match.
             return query.ToList<object>().FirstOrDefault();            
         }
@@ -137,8 +137,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOTrasporto, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_DOTrasporto);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
         }
 

@@ -231,11 +231,11 @@ namespace Tornenix.ERP.DBM {
       // --------------------
       public static object FindByPK(DC dc, string projection, string Cd_DOVettore, string extraWhere = null) {
          IQueryable q = findByPK(dc, Cd_DOVettore);
+         if (extraWhere != null)
+            q = q.Where(extraWhere);
 
          if (projection != null)
             q = q.Select("new(" + projection + ")");
-         if (extraWhere != null)
-            q = q.Where(extraWhere);
 
          // ToList runs the query. FirstOrDefault returns null when no row matches.
          return q.ToList<object>().FirstOrDefault();
@@ -252,11 +252,11 @@ namespace Tornenix.ERP.DBM {
       // --------------------
       public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_DOVettore, string extraWhere = null) {
          IQueryable query = findByPK(dc, Cd_DOVettore);
+         if (extraWhere != null)
+            query = query.Where(extraWhere);
 
          if (projection != null)
             query = query.Select("new(" + projection + ")");
-         if (extraWhere != null)
-            query = query.Where(extraWhere);
 
          return dc.GetSqlCommand(query).ExecReader();
       }

@@ -103,17 +103,17 @@ namespace Tornenix.ERP.DBM {
         public static object FindByPK(DC dc, string projection, int Id_DmsClass1, string extraWhere = null) {		            
             IQueryable qry = findByPK(dc, Id_DmsClass1);
 
+            // The extra filter runs before the projection, so it can name any member of the
+            // entity, projected or not.
+            if (extraWhere != null) {
+                qry = qry.Where(extraWhere);
+            }
+
             // The projection text goes into a Dynamic LINQ "new(...)" call, so "Id_DmsClass1,
             // Descrizione" yields an anonymous object with those two members; null keeps the whole
             // entity.
             if (projection != null) {
                 qry = qry.Select($"new({projection})");
-            }
-
-            // The extra filter runs after the projection, so it can only name members the
-            // projection kept.
-            if (extraWhere != null) {
-                qry = qry.Where(extraWhere);
             }
             
             // At most one row matches the identity key; the result is null when nothing matches or
@@ -137,13 +137,13 @@ namespace Tornenix.ERP.DBM {
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_DmsClass1, string extraWhere = null) {		            
             IQueryable qry = findByPK(dc, Id_DmsClass1);
 
-            if (projection != null) {
-                qry = qry.Select($"new({projection})");
-            }
-
             if (extraWhere != null) {
                 qry = qry.Where(extraWhere);
             }                
+
+            if (projection != null) {
+                qry = qry.Select($"new({projection})");
+            }
             
             // Unlike FindByPK, this runs the built query as a raw SQL command and hands back an
             // open reader, which the caller must dispose.

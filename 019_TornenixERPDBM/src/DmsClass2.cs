@@ -130,17 +130,17 @@ namespace Tornenix.ERP.DBM
 		/// </remarks>
 		public static object FindByPK(DC dc, string projection, int Id_DmsClass1, int Id_DmsClass2, string extraWhere = null)
 		{
-			// Projection is applied before extraWhere, so the extraWhere filter must use names
-			// from the projected result, not the entity's columns, whenever a projection is given.
+			// extraWhere is applied before the projection, so the extraWhere filter can use any
+			// of the entity's columns, whether or not a projection is given.
 			IQueryable q = findByPK(dc, Id_DmsClass1, Id_DmsClass2);
+
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
 
 			// A null projection returns the whole DmsClass2 entity; the projection text is wrapped
 			// in "new(...)" for the dynamic Select.
 			if (projection != null)
 				q = q.Select("new(" + projection + ")");
-
-			if (extraWhere != null)
-				q = q.Where(extraWhere);
 
 			// The query is fully read with ToList before taking the first item; with a full key it
 			// returns at most one row, and null when nothing matches.
@@ -168,11 +168,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable q = findByPK(dc, Id_DmsClass1, Id_DmsClass2);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

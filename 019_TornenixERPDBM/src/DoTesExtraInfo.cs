@@ -130,12 +130,12 @@ namespace Tornenix.ERP.DBM
         {
             // The projection and extraWhere are Dynamic LINQ strings, parsed at run time. A bad
             // member name fails when the query is built or run, not at compile time. extraWhere is
-            // applied after the projection, so it must refer to the projected members.
+            // applied before the projection, so it can refer to any member of the entity.
             IQueryable q = findByPK(dc, Cd_DoTesExtraInfo);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // At most one row can match, because the primary key is a single column.
             return q.ToList<object>().FirstOrDefault();
         }
@@ -157,10 +157,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_DoTesExtraInfo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_DoTesExtraInfo);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose of it.
             return dc.GetSqlCommand(q).ExecReader();
         }

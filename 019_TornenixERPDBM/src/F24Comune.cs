@@ -150,18 +150,18 @@ public class F24Comune : DbmEntity
 		IQueryable query;
 		query = findByPK(dc, Cd_F24Comune);
 
+		if (extraWhere != null)
+		{
+			// extraWhere is applied before the projection, so it may refer to any member of the
+			// entity, projected or not.
+			query = query.Where(extraWhere);
+		}
+
 		if (projection != null)
 		{
 			// projection is Dynamic LINQ text placed inside new(...); the result is a projected
 			// anonymous object, or null when nothing matches.
 			query = query.Select("new(" + projection + ")");
-		}
-
-		if (extraWhere != null)
-		{
-			// extraWhere is applied after the projection, so it may only refer to members that the
-			// projection exposes.
-			query = query.Where(extraWhere);
 		}
 
 		return query.ToList<object>().FirstOrDefault();
@@ -188,14 +188,14 @@ public class F24Comune : DbmEntity
 		IQueryable query;
 		query = findByPK(dc, Cd_F24Comune);
 
-		if (projection != null)
-		{
-			query = query.Select("new(" + projection + ")");
-		}
-
 		if (extraWhere != null)
 		{
 			query = query.Where(extraWhere);
+		}
+
+		if (projection != null)
+		{
+			query = query.Select("new(" + projection + ")");
 		}
 
 		// The caller owns the returned reader and must dispose it.

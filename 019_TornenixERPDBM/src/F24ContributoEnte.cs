@@ -136,10 +136,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_F24ContributoEnte, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_F24ContributoEnte);
-            // The projection is applied before the filter, so extraWhere is evaluated against the
-            // projected members. It can only name fields included in the projection.
-            if (projection != null) q = q.Select($"new({projection})");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // The filter is applied before the projection, so extraWhere is evaluated against the
+            // entity. It can name any of its fields, projected or not.
+            if (projection != null) q = q.Select($"new({projection})");
             return q.ToList<object>().FirstOrDefault();
         }
 
@@ -160,8 +160,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_F24ContributoEnte, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_F24ContributoEnte);
-            if (projection != null) q = q.Select($"new({projection})");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select($"new({projection})");
             // The open reader goes to the caller, who must dispose it to release the command and
             // connection resources.
             return dc.GetSqlCommand(q).ExecReader();

@@ -130,15 +130,15 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable ret = findByPK(dc,
                 Cd_F24ContributoInps);
+            if (extraWhere != null) {
+                // The filter is applied before the projection, so it can name any member of the entity,
+                // projected or not.
+                ret = ret.Where(extraWhere);
+            }
             if (projection != null) {
                 // The projection is Dynamic LINQ text placed inside new(...), for example
                 // "Descrizione" or "Cd_F24ContributoInps, Descrizione".
                 ret = ret.Select("new(" + projection + ")");
-            }
-            if (extraWhere != null) {
-                // The filter is applied after the projection, so it can only name members that the
-                // projection selects.
-                ret = ret.Where(extraWhere);
             }
             // This returns null when no row matches the key.
             return ret.ToList<object>().FirstOrDefault();
@@ -164,11 +164,11 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable ret = findByPK(dc,
                 Cd_F24ContributoInps);
-            if (projection != null) {
-                ret = ret.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 ret = ret.Where(extraWhere);
+            }
+            if (projection != null) {
+                ret = ret.Select("new(" + projection + ")");
             }
             // The query runs as a plain SqlCommand. The caller owns the returned reader and must
             // dispose it.

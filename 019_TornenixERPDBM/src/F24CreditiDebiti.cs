@@ -212,19 +212,18 @@ namespace Tornenix.ERP.DBM
                 Id_F24CreditiDebiti
             );
 
+            if (extraWhere != null)
+            {
+                // The extra filter is applied before the projection. It can therefore refer to any
+                // member of the entity, with or without a projection.
+                query = query.Where(extraWhere);
+            }
+
             if (projection != null)
             {
                 // The projection is built into a dynamic LINQ "new(...)" expression. It must be a
                 // comma-separated list of member names or expressions, such as "Anno, Importo".
                 query = query.Select("new(" + projection + ")");
-            }
-
-            if (extraWhere != null)
-            {
-                // The extra filter is applied after the projection. It can therefore refer only to
-                // members included in the projection, or to entity members when no projection is
-                // given.
-                query = query.Where(extraWhere);
             }
             // The result is materialized into a list before FirstOrDefault is taken, because the
             // query is non-generic.
@@ -258,14 +257,14 @@ namespace Tornenix.ERP.DBM
                 Id_F24CreditiDebiti
             );
 
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
-
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
             // The projection and filter are converted to SQL by the context and executed directly,
             // without materializing entities.

@@ -132,8 +132,8 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection , int Id_F24CreditiDebitiUtilizzo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_F24CreditiDebitiUtilizzo);
-			if (projection != null) query = query.Select( $"new({projection})");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select( $"new({projection})");
 			return query.ToList<object>().FirstOrDefault();
 		}
 		
@@ -154,8 +154,8 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_F24CreditiDebitiUtilizzo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_F24CreditiDebitiUtilizzo);
-			if (projection != null) query = query.Select( $"new({projection})");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select( $"new({projection})");
 			return dc.GetSqlCommand(query).ExecReader();
 		}
 		

@@ -173,15 +173,15 @@ namespace Tornenix.ERP.DBM {
  
         /// <summary>
         /// projection and extraWhere are Dynamic LINQ text concatenated into the query expression;
-        /// null skips the step. The projection is applied before the filter, so extraWhere can
-        /// refer only to the projected members.
+        /// null skips the step. The filter is applied before the projection, so extraWhere can
+        /// refer to any member of the entity.
         /// </summary>
         public static Object FindByPK(DC dc, string projection, Int32 Id_F24Delega, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_F24Delega);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             return q.ToList<object>().FirstOrDefault();
         }
 
@@ -199,10 +199,10 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_F24Delega, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_F24Delega);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             return dc.GetSqlCommand(q).ExecReader();
         }
 

@@ -164,11 +164,11 @@ namespace Tornenix.ERP.DBM {
 
     public static object FindByPK(DC dc, string projection, int Id_F24DelegaEnte, string extraWhere = null) {
       IQueryable q = findByPK(dc, Id_F24DelegaEnte);
-      // The projection text goes inside a Dynamic LINQ "new(...)", for example "Anno1, Mese1"
-      // becomes "new(Anno1, Mese1)". The filter is applied after the projection, so extraWhere may
-      // use only projected members.
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      // The projection text goes inside a Dynamic LINQ "new(...)", for example "Anno1, Mese1"
+      // becomes "new(Anno1, Mese1)". The filter is applied before the projection, so extraWhere may
+      // use any member of the entity.
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The key is the identity primary key, so the list holds at most one element. With no match
       // the result is null.
       return q.ToList<dynamic>().FirstOrDefault();
@@ -179,8 +179,8 @@ namespace Tornenix.ERP.DBM {
 
     public static SqlDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaEnte, string extraWhere = null) {
       IQueryable q = findByPK(dc, Id_F24DelegaEnte);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The query runs as a raw SqlCommand and the open reader is returned. The caller must
       // dispose it, which also releases the command's connection use.
       return dc.GetSqlCommand(q).ExecReader();

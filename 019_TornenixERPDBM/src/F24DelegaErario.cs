@@ -541,17 +541,17 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>
 		/// The projection and extraWhere are Dynamic LINQ text that gets spliced into the query.
-		/// The filter is applied after the projection, so it can only refer to the projected
-		/// members. With projection "Anno, Rata_N", a filter such as "Anno &gt; 2000" works, but
-		/// one on Rata_T does not.
+		/// The filter is applied before the projection, so it can refer to any member of the
+		/// entity. With projection "Anno, Rata_N", a filter such as "Anno &gt; 2000" works, and so
+		/// does one on Rata_T.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_F24DelegaErario, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_F24DelegaErario);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -572,10 +572,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaErario, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_F24DelegaErario);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			var cmd = dc.GetSqlCommand(query);
 			return cmd.ExecReader();
 		}

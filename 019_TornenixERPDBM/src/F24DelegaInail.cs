@@ -246,13 +246,13 @@ namespace Tornenix.ERP.DBM {
          IQueryable query = findByPK(dc, 
                Id_F24DelegaInail);
 
+         if (extraWhere != null) 
+            query = query.Where(extraWhere);
+
          // The caller passes only the column list. It is wrapped in "new(...)" here, so "a, b"
          // becomes "new(a, b)".
          if (projection != null) 
             query = query.Select("new(" + projection + ")");
-
-         if (extraWhere != null) 
-            query = query.Where(extraWhere);
 
          // The projected rows are materialised as objects and the first one, or null, is returned.
          return query.ToList<object>().FirstOrDefault();
@@ -293,11 +293,11 @@ namespace Tornenix.ERP.DBM {
          IQueryable query = findByPK(dc, 
                Id_F24DelegaInail);
 
-         if (projection != null) 
-            query = query.Select("new(" + projection + ")");
-
          if (extraWhere != null) 
             query = query.Where(extraWhere);
+
+         if (projection != null) 
+            query = query.Select("new(" + projection + ")");
 
          // The reader is returned open, so the caller owns it and must close it.
          return dc.GetSqlCommand(query).ExecReader ();

@@ -242,15 +242,15 @@ namespace Tornenix.ERP.DBM {
 		//-------------------------------------------------
 		public static object FindByPK(DC dc, string projection, int Id_F24DelegaInps, string extraWhere = null) {
 			IQueryable q = findByPK( dc, Id_F24DelegaInps );
+			if( extraWhere != null ) {
+				// The extra filter is applied before the projection, so it can refer to any field of the
+				// entity, projected or not.
+				q = q.Where( extraWhere );
+			}
 			if( projection != null ) {
 				// The projection is used as the body of a dynamic new(...). It must be a list of
 				// fields valid for dynamic LINQ, and null returns the whole entity.
 				q = q.Select( $"new({projection})" );
-			}
-			if( extraWhere != null ) {
-				// The extra filter is applied after the projection, so it can only refer to the
-				// projected fields.
-				q = q.Where( extraWhere );
 			}
 			// The query is materialised as a list before the first element is taken. With no
 			// matching row the result is null.
@@ -290,11 +290,11 @@ namespace Tornenix.ERP.DBM {
 		//-------------------------------------------------
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaInps, string extraWhere = null) {
 			IQueryable q = findByPK( dc, Id_F24DelegaInps );
-			if( projection != null ) {
-				q = q.Select( $"new({projection})" );
-			}
 			if( extraWhere != null ) {
 				q = q.Where( extraWhere );
+			}
+			if( projection != null ) {
+				q = q.Select( $"new({projection})" );
 			}
 			// The caller owns the returned reader and must dispose of it. The projection and
 			// filter rules are the same as in the object overload.

@@ -220,15 +220,15 @@ namespace Tornenix.ERP.DBM {
 		#region FindByPK (1 key, 1 projection, 1 extraWhere)
 
 		/// <summary>
-		/// Select runs before Where, so extraWhere is evaluated against the projected "new(...)"
-		/// members, not the entity. A filter on a column left out of the projection cannot be
-		/// resolved. The result is the first projected row, or null when the key or the filter
+		/// Where runs before Select, so extraWhere is evaluated against the entity, not the
+		/// projected "new(...)" members. A filter on a column left out of the projection is
+		/// resolved too. The result is the first projected row, or null when the key or the filter
 		/// matches nothing.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_F24DelegaRegione, string extraWhere = null) {
 			global::System.Linq.IQueryable q = findByPK(dc, Id_F24DelegaRegione);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -247,11 +247,10 @@ namespace Tornenix.ERP.DBM {
 
 		/// <summary>(usa DataReader)</summary>
 		public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaRegione, string extraWhere = null) {
-			// Same composition order as the projected FindByPK: projection first, then extraWhere
-			// on the projected members.
+			// Same composition order as the projected FindByPK: extraWhere, then projection.
 			global::System.Linq.IQueryable q = findByPK(dc, Id_F24DelegaRegione);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The open SqlDataReader is returned to the caller, who owns it and must dispose it to
 			// release the connection.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -205,14 +205,14 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, String Cd_F24EnteErarioIci, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_F24EnteErarioIci);
+            // The extra filter is applied before the projection, so it works on the whole entity and
+            // can name any of its members, projected or not.
+            if (extraWhere != null)
+                    query = query.Where(extraWhere);
             // The projection is a Dynamic LINQ member list wrapped in new(...), e.g. "Descrizione"
             // gives new(Descrizione), and the result is an anonymous object, not an entity.
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            // The extra filter is applied after the projection, so it can only name members that
-            // the projection keeps; without a projection it works on the whole entity.
-            if (extraWhere != null)
-                    query = query.Where(extraWhere);
                 return query.ToList<object>().FirstOrDefault();
         }
 
@@ -228,10 +228,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, String Cd_F24EnteErarioIci, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_F24EnteErarioIci);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it to release the connection.
             return dc.GetSqlCommand(query).ExecReader();
         }

@@ -125,12 +125,12 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_F24EntePrevidenziale, string extraWhere=null)
 		{
 		    IQueryable q = findByPK(dc, Cd_F24EntePrevidenziale);
+		    if (extraWhere != null)
+				q = q.Where(extraWhere);
 		    // The projection is parsed by the dynamic LINQ Select as the body of new(...), for
 		    // example "Cd_F24EntePrevidenziale, Descrizione".
 		    if (projection != null)
 				q = q.Select("new(" + projection + ")");
-		    if (extraWhere != null)
-				q = q.Where(extraWhere);
 		    // At most one row can match the single-column primary key. FirstOrDefault returns null
 		    // when no row matches.
 		    return q.ToList<object>().FirstOrDefault();
@@ -147,10 +147,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_F24EntePrevidenziale, string extraWhere=null)
 		{
 		    IQueryable q = findByPK(dc, Cd_F24EntePrevidenziale);
-		    if (projection != null)
-				q = q.Select("new(" + projection + ")");
 		    if (extraWhere != null)
 				q = q.Where(extraWhere);
+		    if (projection != null)
+				q = q.Select("new(" + projection + ")");
             // The query is turned into a SqlCommand and executed directly. The caller owns the
             // returned reader and must dispose it.
             var cmd = dc.GetSqlCommand(q);

@@ -166,12 +166,12 @@ namespace Tornenix.ERP.DBM
             // The projection is wrapped as "new(...)". For example, "Descrizione" becomes
             // "new(Descrizione)", so the result is an anonymous object rather than an F24Regione.
             IQueryable q = findByPK(dc, Cd_F24Regione);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-            // The filter is applied after the projection, so extraWhere may only name members that
-            // the projection kept.
+            // The filter is applied before the projection, so extraWhere may name any member of the
+            // entity, projected or not.
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The query is materialised with ToList before FirstOrDefault. The result is null when
             // nothing matches.
             return q.ToList<object>()
@@ -201,10 +201,10 @@ namespace Tornenix.ERP.DBM
             // Builds the same query as the object-returning overload, but runs it as a raw
             // SqlDataReader. The caller owns the reader and must dispose it.
             IQueryable q = findByPK(dc, Cd_F24Regione);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The SQL is generated from the composed query, so the projection and extraWhere end
             // up in the command text.
             var command     = dc.GetSqlCommand(q);

@@ -157,12 +157,12 @@ namespace Tornenix.ERP.DBM
             // The projection text becomes "new(" + projection + ")". For example,
             // "Cd_F24SedeEnpals, Descrizione" yields an anonymous object with those two members.
             IQueryable q = findByPK(dc, Cd_F24SedeEnpals);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-            // extraWhere runs against the projected shape, so it can only refer to members kept by
-            // the projection.
+            // extraWhere runs against the entity before the projection, so it can refer to any of
+            // its members, projected or not.
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             return q.ToList<object>()
                 .FirstOrDefault();
         }
@@ -189,10 +189,10 @@ namespace Tornenix.ERP.DBM
         {
             // Returns an open SqlDataReader over the generated SQL. The caller must dispose it.
             IQueryable q = findByPK(dc, Cd_F24SedeEnpals);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             var command     = dc.GetSqlCommand(q);
             return command.ExecReader();
         }

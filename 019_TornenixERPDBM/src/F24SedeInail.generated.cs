@@ -146,18 +146,18 @@ namespace Tornenix.ERP.DBM
 
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so extraWhere must name members of the
-		/// projected shape, not of the entity. Returns null when no row matches.
+		/// extraWhere is applied before the projection, so extraWhere can name any member of the
+		/// entity, projected or not. Returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(Tornenix.ERP.DBM.DC dc, string projection, string Cd_F24SedeInail, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_F24SedeInail);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -179,11 +179,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable q = findByPK(dc, Cd_F24SedeInail);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -117,11 +117,10 @@ namespace Tornenix.ERP.DBM {
 
 		public static Object FindByPK(DC dc, string projection, string Cd_F24Ufficio, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_F24Ufficio);
-			// The projection and extraWhere strings are parsed as dynamic LINQ and must name
-			// members of F24Ufficio; the projection is applied first, so extraWhere sees only the
-			// projected members.
-			if (projection != null)	q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)	q = q.Where(extraWhere);
+			// The projection and extraWhere strings are parsed as dynamic LINQ and must name
+			// members of F24Ufficio; extraWhere is applied first, so it sees every entity member.
+			if (projection != null)	q = q.Select("new(" + projection + ")");
 
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -137,8 +136,8 @@ namespace Tornenix.ERP.DBM {
 		
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_F24Ufficio, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_F24Ufficio);
-			if (projection != null)	q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)	q = q.Where(extraWhere);
+			if (projection != null)	q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
 		}

@@ -105,13 +105,13 @@ namespace Tornenix.ERP.DBM {
       return FindByPK(dc, (new PK(pks, dc)), extraWhere);
     }
     /// <summary>
-    /// The projection is applied before extraWhere, so the filter must use the projected member
-    /// names. Returns the first row, or null.
+    /// extraWhere is applied before the projection, so the filter can use any member name of
+    /// the entity. Returns the first row, or null.
     /// </summary>
     public static object FindByPK(DC dc, string projection, string Cd_FFTipologia, string extraWhere= null) {
       IQueryable sql = findByPK(dc, Cd_FFTipologia);
-      if (projection != null) sql = sql.Select("new(" + projection + ")");
       if (extraWhere != null) sql= sql.Where(extraWhere);
+      if (projection != null) sql = sql.Select("new(" + projection + ")");
       return sql.ToList<object>().FirstOrDefault();
     }
     public static object FindByPK(DC dc, string projection, PK pk, string extraWhere= null) {
@@ -124,8 +124,8 @@ namespace Tornenix.ERP.DBM {
     /// </summary>
     public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_FFTipologia, string extraWhere= null) {
       IQueryable sql = findByPK(dc, Cd_FFTipologia);
-      if (projection != null) sql = sql.Select("new(" + projection + ")");
       if (extraWhere != null) sql= sql.Where(extraWhere);
+      if (projection != null) sql = sql.Select("new(" + projection + ")");
       return dc.GetSqlCommand(sql).ExecReader();
     }
     public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere= null) {

@@ -152,13 +152,13 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, Id_FTELog);
 
-			// The projection is applied before extraWhere, so extraWhere must refer to the
-			// projected members, not the entity's.
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			// extraWhere is applied before the projection, so extraWhere can refer to any member of
+			// the entity, projected or not.
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -181,11 +181,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, Id_FTELog);
 
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}

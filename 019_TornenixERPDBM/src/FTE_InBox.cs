@@ -93,12 +93,11 @@ namespace Tornenix.ERP.DBM
 		public static Object FindByPK(DC dc, string projection, Int32 IdFatturaRX, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, IdFatturaRX);
-			// The projection runs before the extra filter, so extraWhere is evaluated against the
-			// projected anonymous type and may only name members listed in the projection. For
-			// example, projection "NomeFile, Visualizzata" with extraWhere "Visualizzata == false"
-			// works, while extraWhere "TotaleFattura > 0" cannot be resolved.
-			if (projection != null) { query = query.Select($"new({projection})"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			// extraWhere runs before the projection, so it is evaluated against the entity and may
+			// name any of its members. For example, projection "NomeFile, Visualizzata" works with
+			// extraWhere "Visualizzata == false" and with extraWhere "TotaleFattura > 0" alike.
+			if (projection != null) { query = query.Select($"new({projection})"); }
 			// ToList runs the query. An id with no match, or an extraWhere that excludes the row,
 			// yields null.
 			return query.ToList<object>().FirstOrDefault();
@@ -110,8 +109,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, Int32 IdFatturaRX, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, IdFatturaRX);
-			if (projection != null) { query = query.Select($"new({projection})"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select($"new({projection})"); }
 			// This runs the query as a raw SqlDataReader rather than materializing entities. The
 			// caller owns the reader and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -159,13 +159,13 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, string Cd_CF_For, string Tipo, string extraWhere = null) {
             IQueryable q1 = findByPK(dc, Cd_CF_For, Tipo);
+            if (extraWhere!=null){
+                q1 = q1.Where(extraWhere);
+            }
             if (projection!=null){
                 // The projection is a Dynamic LINQ member list, e.g. "Cd_CF_For, Tipo" gives
                 // new(Cd_CF_For, Tipo). The result is an anonymous object, not an FTE_Suggest.
                 q1 = q1.Select("new(" + projection + ")");
-            }
-            if (extraWhere!=null){
-                q1 = q1.Where(extraWhere);
             }
             // The query is materialized before taking the first element, so it returns null when
             // no row matches.
@@ -180,11 +180,11 @@ namespace Tornenix.ERP.DBM
 
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_CF_For, string Tipo, string extraWhere = null) {
             IQueryable q1 = findByPK(dc, Cd_CF_For, Tipo);
-            if (projection != null) {
-                q1 = q1.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 q1 = q1.Where(extraWhere);
+            }
+            if (projection != null) {
+                q1 = q1.Select("new(" + projection + ")");
             }
             // The query is turned into a SQL command and executed as a reader, which the caller
             // must close.

@@ -298,9 +298,9 @@ namespace Tornenix.ERP.DBM
 			// "Cd_CGConto_Interessi, SistemaRischi" yields an anonymous object with those two
 			// members.
 			IQueryable q = findByPK(dc, Id_FactoringConfig);
-			if (projection != null) q = q.Select("new(" + projection + ")");
-			// The filter is applied after the projection, so it may only name projected members.
+			// The filter is applied before the projection, so it may name any member of the entity.
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The result is materialized as a list before taking the first item. It returns null
 			// when nothing matches.
 			return q.ToList<object>().FirstOrDefault();
@@ -338,8 +338,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_FactoringConfig, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_FactoringConfig);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The query is run as a raw SqlCommand. The returned reader holds an open connection
 			// resource, and the caller must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -214,10 +214,10 @@ namespace Tornenix.ERP.DBM {
 		}
 		public static object FindByPK(DC dc, string projection, string Numero, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Numero);
+			if(extraWhere != null) qry = qry.Where(extraWhere);
 			// The projection is a Dynamic LINQ field list wrapped in new(...), so each row comes
 			// back as an anonymous object rather than a FactoringProject.
 			if(projection != null) qry = qry.Select("new(" + projection + ")");
-			if(extraWhere != null) qry = qry.Where(extraWhere);
 			// Returns null when no row matches the key and the extra filter.
 			return qry.ToList<object>().FirstOrDefault();
 		}
@@ -229,8 +229,8 @@ namespace Tornenix.ERP.DBM {
 		}
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Numero, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Numero);
-			if(projection != null) qry = qry.Select("new(" + projection + ")");
 			if(extraWhere != null) qry = qry.Where(extraWhere);
+			if(projection != null) qry = qry.Select("new(" + projection + ")");
 			// The command runs right away. The caller owns the returned reader and has to close
 			// it.
 			return dc.GetSqlCommand(qry).ExecReader(CommandBehavior.Default);

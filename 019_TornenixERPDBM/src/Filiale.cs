@@ -166,19 +166,19 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Id_Filiale);
 
+            // The extra filter is applied before the projection, so it can name any member of the
+            // entity, projected or not.
+            if (extraWhere != null) 
+            { 
+                q = q.Where(extraWhere);
+            }
+
             if (projection != null)
             {
                 // The projection is a comma-separated list of members; for example, "Id_Filiale,
                 // Descrizione" becomes "new(Id_Filiale, Descrizione)".
                 string select = "new(" + projection + ")";
                 q = q.Select(select);
-            }
-
-            // The extra filter is applied after the projection, so it can only name members that
-            // the projection keeps.
-            if (extraWhere != null) 
-            { 
-                q = q.Where(extraWhere);
             }
 
             // The key is unique, so the list holds at most one row, and null is returned when the
@@ -200,15 +200,15 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Id_Filiale);
 
+            if (extraWhere != null) 
+            { 
+                q = q.Where(extraWhere);
+            }
+
             if (projection != null)
             {
                 string select = "new(" + projection + ")";
                 q = q.Select(select);
-            }
-
-            if (extraWhere != null) 
-            { 
-                q = q.Where(extraWhere);
             }
 
             // The caller owns the returned reader and must dispose of it.

@@ -133,17 +133,16 @@ namespace Tornenix.ERP.DBM
 
 		public static /*dynamic*/ object FindByPK(DC dc, string projection, int Id_GPArea, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so extraWhere filters the projected
-			// shape and can only name members listed in the projection, not arbitrary GPArea
-			// columns.
+			// extraWhere is applied before the projection, so extraWhere filters the entity
+			// and can name any GPArea column, whether or not the projection lists it.
 			IQueryable query = findByPK(dc, Id_GPArea);
-			if (null != projection)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			if (null != extraWhere)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (null != projection)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// ToList runs the query against the database each call; FirstOrDefault then returns
@@ -166,13 +165,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_GPArea, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_GPArea);
-			if (null != projection)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			if (null != extraWhere)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (null != projection)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The returned reader holds an open command on the context's connection; the caller

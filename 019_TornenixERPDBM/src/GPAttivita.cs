@@ -235,15 +235,15 @@ namespace Tornenix.ERP.DBM {
     // in projection
     public static object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_GPAttivita, string extraWhere = null) {
       System.Linq.IQueryable query = findByPK(dc, Id_GPAttivita);
+      // The filter is applied before the projection, so extraWhere can refer to any of the
+      // entity's own members, with or without a projection.
+      if (extraWhere != null) {
+        query = query.Where(extraWhere);
+      }
       if (projection != null) {
         // The projection text is wrapped as "new(...)" for Dynamic LINQ. For example,
         // "Id_GPAttivita, Descrizione" selects an anonymous object with those two members.
         query = query.Select("new(" + projection + ")");
-      }
-      // The filter is applied after the projection, so extraWhere can only refer to members that
-      // the projection exposes; with no projection, it can refer to the entity's own members.
-      if (extraWhere != null) {
-        query = query.Where(extraWhere);
       }
       // The query runs in full and the first row is returned, or null when nothing matches.
       return query.ToList<object>().FirstOrDefault();
@@ -261,11 +261,11 @@ namespace Tornenix.ERP.DBM {
     // Recupera un dataReader
     public static SqlDataReader FindByPK1(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_GPAttivita, string extraWhere = null) {
       System.Linq.IQueryable query = findByPK(dc, Id_GPAttivita);
-      if (projection != null) {
-        query = query.Select("new(" + projection + ")");
-      }
       if (extraWhere != null) {
         query = query.Where(extraWhere);
+      }
+      if (projection != null) {
+        query = query.Select("new(" + projection + ")");
       }
       // The reader is returned open. The caller owns it and must dispose it to release the
       // connection.

@@ -137,17 +137,17 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, global::System.Int32 Id_GPAttivita, global::System.Int32 Id_GPExtraInfo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_GPAttivita, Id_GPExtraInfo);
-            if (projection != null)
-            {
-                // The projection is wrapped as "new(...)" for Dynamic LINQ; for example "Sequenza,
-                // Ts" becomes "new(Sequenza, Ts)". The extra filter is applied after the
-                // projection, so it can only name projected members.
-                string sel = "new(" + projection + ")";
-                q = q.Select(sel);
-            }
 
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+            {
+                // The projection is wrapped as "new(...)" for Dynamic LINQ; for example "Sequenza,
+                // Ts" becomes "new(Sequenza, Ts)". The extra filter is applied before the
+                // projection, so it can name any member of the entity.
+                string sel = "new(" + projection + ")";
+                q = q.Select(sel);
+            }
 
             // The whole result is materialised before the first element is taken.
             return q.ToList<object>().FirstOrDefault();
@@ -166,14 +166,14 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, global::System.Int32 Id_GPAttivita, global::System.Int32 Id_GPExtraInfo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_GPAttivita, Id_GPExtraInfo);
+
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
             if (projection != null)
             {
                 string sel = "new(" + projection + ")";
                 q = q.Select(sel);
             }
-
-            if (extraWhere != null)
-                q = q.Where(extraWhere);
 
             // The reader comes from the SQL that the query translates to; the caller owns it and
             // must dispose it.

@@ -142,15 +142,15 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query;
 			query = findByPK(dc, Id_GPEmail);
+			// The extra filter runs before the projection, so it can name any entity member,
+			// including those left out of the projection.
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
 
 			// The projection is wrapped in "new(...)", so callers pass a bare column list; a value
 			// already starting with "new(" would be wrapped twice.
 			if (projection != null)
 				query = query.Select("new(" + projection + ")");
-			// The extra filter runs after the projection, so it must name columns or aliases of
-			// the projected shape, not entity members that were left out.
-			if (extraWhere != null)
-				query = query.Where(extraWhere);
 			// The query is materialised to a list before taking the first item, so the projection
 			// is never composed further on the server.
 			return query.ToList<object>().FirstOrDefault();
@@ -183,10 +183,10 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query;
 			query = findByPK(dc, Id_GPEmail);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The reader is returned open; the caller owns it and must dispose it, along with
 			// whatever connection the command holds.
 			return dc.GetSqlCommand(query).ExecReader();

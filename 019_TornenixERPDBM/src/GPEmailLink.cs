@@ -167,11 +167,11 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, Int32 Id_GPEmailLink, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_GPEmailLink);
-			// The projection is wrapped as new(...) for Dynamic LINQ, for example "A, Cc" becomes
-			// new(A, Cc). When a projection is given, extraWhere is applied to the projected
-			// shape, so it can only name projected members.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// The projection is wrapped as new(...) for Dynamic LINQ, for example "A, Cc" becomes
+			// new(A, Cc). extraWhere is applied to the entity before the projection, so it can
+			// name any of its members.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -188,8 +188,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_GPEmailLink, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_GPEmailLink);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The reader is returned open. The caller owns it and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

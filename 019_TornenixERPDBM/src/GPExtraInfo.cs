@@ -144,12 +144,12 @@ namespace Tornenix.ERP.DBM
     {
       // When projection is null, the entity itself is returned, typed as object.
       IQueryable qry = findByPK(dc, Id_GPExtraInfo);
-      if (projection != null)
-        qry = qry.Select("new(" + projection + ")");
       if (extraWhere != null)
         qry = qry.Where(extraWhere);
-      // extraWhere is applied after the projection, so it must name members of the projected
-      // shape, not entity columns that were left out. The query is materialized before taking the
+      if (projection != null)
+        qry = qry.Select("new(" + projection + ")");
+      // extraWhere is applied before the projection, so it can name any member of the entity,
+      // including columns left out of the projection. The query is materialized before taking the
       // first row.
       var result = qry.ToList<object>();
       return result.FirstOrDefault();
@@ -182,10 +182,10 @@ namespace Tornenix.ERP.DBM
     public static SqlDataReader FindByPK1(DC dc, string projection, int Id_GPExtraInfo, string extraWhere = null)
     {
       IQueryable qry = findByPK(dc, Id_GPExtraInfo);
-      if (projection != null)
-        qry = qry.Select("new(" + projection + ")");
       if (extraWhere != null)
         qry = qry.Where(extraWhere);
+      if (projection != null)
+        qry = qry.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it.
       return dc.GetSqlCommand(qry).ExecReader();
     }

@@ -138,15 +138,15 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable q = findByPK(dc, Id_GPIstanza);
 
+			// The filter is applied before the projection. It can therefore name any member of
+			// the entity, projected or not.
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
+
 			// The projection is a Dynamic LINQ member list and is wrapped in new(...). An example
 			// is "Id_GPIstanza, Descrizione". A null projection returns whole entities.
 			if (projection != null)
 				q = q.Select("new(" + projection + ")");
-
-			// The filter is applied after the projection. It can therefore name only the members
-			// the projection keeps.
-			if (extraWhere != null)
-				q = q.Where(extraWhere);
 			
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -168,11 +168,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable q = findByPK(dc, Id_GPIstanza);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -257,10 +257,10 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK (DC dc, string projection, int Id_GPIstanza, int Id_GPIstanzaAttivita, string extraWhere = null) {
 			IQueryable dr = findByPK (dc, Id_GPIstanza, Id_GPIstanzaAttivita);
-			// The projection is applied before extraWhere. As a result, extraWhere can only name
-			// members that the projection exposes, not all entity columns.
-			if (projection!=null) dr = dr.Select ("new("+projection+")");
 			if (extraWhere!=null) dr = dr.Where (extraWhere);
+			// extraWhere is applied before the projection. As a result, extraWhere can name
+			// any entity column, not only the members that the projection exposes.
+			if (projection!=null) dr = dr.Select ("new("+projection+")");
 			return dr.ToList<object>().FirstOrDefault();
 		}
 
@@ -275,12 +275,12 @@ namespace Tornenix.ERP.DBM {
 
 		/// <summary>
 		/// Returns an open SqlDataReader, which the caller must dispose. The same
-		/// projection-then-filter order applies as in FindByPK.
+		/// filter-then-projection order applies as in FindByPK.
 		/// </summary>
 		public static SqlDataReader FindByPK1 (DC dc, string projection, int Id_GPIstanza, int Id_GPIstanzaAttivita, string extraWhere = null) {
 			IQueryable dr = findByPK (dc, Id_GPIstanza, Id_GPIstanzaAttivita);
-			if (projection!=null) dr = dr.Select ("new("+projection+")");
 			if (extraWhere!=null) dr = dr.Where (extraWhere);
+			if (projection!=null) dr = dr.Select ("new("+projection+")");
 			return dc.GetSqlCommand (dr).ExecReader();
 		}
 

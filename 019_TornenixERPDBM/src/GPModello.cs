@@ -155,12 +155,12 @@ namespace Tornenix.ERP.DBM
 		int Id_GPModello , string extraWhere = null )
 		{
 			IQueryable q = findByPK( dc , Id_GPModello );
+			// The extra filter is applied before the projection, so it can refer to any member of
+			// the entity, projected or not.
+			if( extraWhere != null ) q = q.Where( extraWhere );
 			// The projection is wrapped as "new(...)" for the dynamic Select, so it must be a
 			// comma-separated member list, such as "Id_GPModello, Descrizione".
 			if( projection != null ) q = q.Select( "new("+projection+")" );
-			// The extra filter is applied after the projection, so it can only refer to members
-			// that the projection kept.
-			if( extraWhere != null ) q = q.Where( extraWhere );
 			// Returns null when no row matches.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -184,8 +184,8 @@ namespace Tornenix.ERP.DBM
 		int Id_GPModello , string extraWhere = null )
 		{
 			IQueryable q = findByPK( dc , Id_GPModello );
-			if( projection != null ) q = q.Select( "new("+projection+")" );
 			if( extraWhere != null ) q = q.Where( extraWhere );
+			if( projection != null ) q = q.Select( "new("+projection+")" );
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand( q ).ExecReader();
 		}

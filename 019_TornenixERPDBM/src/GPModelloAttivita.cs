@@ -272,17 +272,17 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable iq = findByPK(dc, Id_GPModello, Id_GPModelloAttivita);
 
-			// The projection is applied before extraWhere, so the filter is evaluated against the
-			// projected type. It can only name members that appear in the projection. A null
+			if (extraWhere != null)
+			{
+				iq = iq.Where(extraWhere);
+			}
+
+			// extraWhere is applied before the projection, so the filter is evaluated against the
+			// entity. It can name any of its members, projected or not. A null
 			// projection keeps whole entities.
 			if (projection != null)
 			{
 				iq = iq.Select("new(" + projection + ")");
-			}
-
-			if (extraWhere != null)
-			{
-				iq = iq.Where(extraWhere);
 			}
 
 			// The query is run in full and the first element is taken in memory. The key limits
@@ -307,14 +307,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable iq = findByPK(dc, Id_GPModello, Id_GPModelloAttivita);
 
-			if (projection != null)
-			{
-				iq = iq.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				iq = iq.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				iq = iq.Select("new(" + projection + ")");
 			}
 
 			// The query is turned into a SqlCommand and executed directly, not materialized

@@ -155,10 +155,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_GPModello, int Id_GPModelloAttivitaRoot, string extraWhere = null)
 		{
 			IQueryable ie = findByPK(dc, Id_GPModello, Id_GPModelloAttivitaRoot);
-			// The projection is applied before the filter, so extraWhere can refer only to members
-			// the projection exposes, and it runs on the projected shape.
-			if (projection != null) ie = ie.Select("new(" + projection + ")");
 			if (extraWhere != null) ie = ie.Where(extraWhere);
+			// The filter is applied before the projection, so extraWhere runs on the entity and can
+			// refer to any of its members, projected or not.
+			if (projection != null) ie = ie.Select("new(" + projection + ")");
 			// Materializes every matching row and then takes the first. Because the key is
 			// complete, at most one row matches.
 			return ie.ToList<object>().FirstOrDefault();
@@ -171,8 +171,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_GPModello, int Id_GPModelloAttivitaRoot, string extraWhere = null)
 		{
 			IQueryable ie = findByPK(dc, Id_GPModello, Id_GPModelloAttivitaRoot);
-			if (projection != null) ie = ie.Select("new(" + projection + ")");
 			if (extraWhere != null) ie = ie.Where(extraWhere);
+			if (projection != null) ie = ie.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it. The query is sent as raw
 			// SQL, so no entities are tracked.
 			return dc.GetSqlCommand(ie).ExecReader(CommandBehavior.Default);

@@ -248,16 +248,16 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_Impostazione, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_Impostazione);
-			if (projection != null)
-			{
-				// projection is Dynamic LINQ text, parsed into an anonymous type such as
-				// "new(Cd_Impostazione, Descrizione)". The result is no longer Impostazione, so
-				// extraWhere must refer to the projected member names.
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				// projection is Dynamic LINQ text, parsed into an anonymous type such as
+				// "new(Cd_Impostazione, Descrizione)". The result is no longer Impostazione; extraWhere,
+				// applied before the projection, refers to the entity's member names.
+				query = query.Select("new(" + projection + ")");
 			}
 			// The query runs in full before FirstOrDefault, which costs nothing extra because at
 			// most one row can match.
@@ -277,14 +277,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_Impostazione, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_Impostazione);
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
 			}	
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
+			}
 			// The open SqlDataReader goes back to the caller, who must dispose it; the connection
 			// stays in use until then.
 			return dc.GetSqlCommand(query).ExecReader(System.Data.CommandBehavior.Default);

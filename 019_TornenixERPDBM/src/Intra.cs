@@ -385,16 +385,16 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Id_Intra);
 
+            // This filter is applied before the projection, so it can name any member of the
+            // entity, projected or not.
+            if (extraWhere != null)
+                q = q.Where(extraWhere);
+
             // The projection is Dynamic LINQ text placed inside new(...), as a comma-separated
             // member list such as "Id_Intra, Anno". A null projection returns whole Intra
             // entities.
             if (projection != null)
                 q = q.Select("new(" + projection + ")");
-
-            // This filter is applied after the projection, so it can only name members of the
-            // projected shape.
-            if (extraWhere != null)
-                q = q.Where(extraWhere);
 
             // The query is filtered on the primary key, so it yields at most one row.
             // FirstOrDefault returns null when none matches.
@@ -424,11 +424,11 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable q = findByPK(dc, Id_Intra);
 
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // This returns an open reader that the caller owns and must dispose. The query is the
             // same as FindByPK's, sent as SQL instead of being materialised.

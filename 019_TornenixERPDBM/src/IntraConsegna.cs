@@ -130,10 +130,10 @@ namespace Tornenix.ERP.DBM
         public static Object FindByPK(DC dc, String projection, String Cd_IntraConsegna, String extraWhere=null)
         {
             IQueryable query = findByPK(dc, Cd_IntraConsegna);
-            // The projection is applied first, so the extraWhere that follows filters the
-            // projected shape. It may only name fields that appear in the projection.
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            // The extra filter is applied first, so extraWhere filters the entity. It may name any
+            // of its fields, whether or not they appear in the projection.
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // Materialising the list is needed because a non-generic IQueryable has no
             // FirstOrDefault. The key filter means at most one row comes back.
             return query.ToList<Object>().FirstOrDefault();            
@@ -155,8 +155,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, String projection, String Cd_IntraConsegna, String extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_IntraConsegna);
-            if (projection != null)  query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null)  query = query.Select("new(" + projection + ")");
             // The open reader is handed back, and the caller must dispose it to release the
             // connection.
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default); 

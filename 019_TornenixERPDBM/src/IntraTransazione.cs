@@ -121,10 +121,10 @@ namespace Tornenix.ERP.DBM {
             // The projection and extraWhere are Dynamic LINQ strings applied on top of the key
             // filter. Without a projection, whole entities are returned.
             IQueryable q = findByPK(dc, Cd_IntraTransazione);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The key is unique, so the list holds at most one row. The result is null when no row
             // matches or when extraWhere excludes it.
             return q.ToList<object>().FirstOrDefault();
@@ -140,10 +140,10 @@ namespace Tornenix.ERP.DBM {
         
         public static SqlDataReader FindByPK1(DC dc, string  projection, string Cd_IntraTransazione, string extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_IntraTransazione);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The command runs immediately, and the caller owns the returned reader and must
             // dispose it.
             return dc.GetSqlCommand(q).ExecReader();

@@ -113,10 +113,10 @@ namespace Tornenix.ERP.DBM {
             // The Dynamic LINQ projection and filter are layered over the key match. Without a
             // projection, whole entities come back.
             IQueryable q = findByPK(dc, Cd_IntraTrasporto);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // There is at most one row per key. The result is null when the key is missing or
             // extraWhere filters the row out.
             return q.ToList<object>().FirstOrDefault();
@@ -132,10 +132,10 @@ namespace Tornenix.ERP.DBM {
         
         public static SqlDataReader FindByPK1(DC dc, string  projection, string Cd_IntraTrasporto, string extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_IntraTrasporto);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // Executes immediately, and the caller must dispose the returned reader.
             return dc.GetSqlCommand(q).ExecReader();
         }

@@ -234,11 +234,11 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_LS, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_LS);
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
 
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
 
             // The query is materialised, then the first row is taken. When no list has the code,
             // the result is null.
@@ -269,11 +269,11 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_LS, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_LS);
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
 
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
 
             // The reader stays open on the context's connection, so the caller must close or
             // dispose it before issuing other commands on that connection.

@@ -123,10 +123,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_LSArticolo, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_LSArticolo);
-			// The projection is applied before extraWhere, so the extra filter must name members
-			// of the projected shape, not of LSArticolo.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so the extra filter can name any member
+			// of LSArticolo, projected or not.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The key is unique, so at most one row comes back. null means no match.
 			return q.ToList<object>().FirstOrDefault();
 		   }
@@ -144,8 +144,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_LSArticolo, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_LSArticolo);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The reader is returned open and belongs to the caller, who must dispose it.
 			return dc.GetSqlCommand(q).ExecReader(); 
 		}

@@ -227,15 +227,15 @@ namespace Tornenix.ERP.DBM
 
 			IQueryable toRet1 = findByPK(dc, Id_LSRevisione);
 
+			// The filter is applied before the projection, so it can name any member of the entity,
+			// projected or not.
+			if(extraWhere != null)
+				toRet1 = toRet1.Where(extraWhere);
+
 			// The projection is a Dynamic LINQ member list wrapped in new(...), for example
 			// "Id_LSRevisione, Descrizione". A null projection returns whole entities.
 			if(projection != null)
 				toRet1 = toRet1.Select("new(" + projection + ")");
-
-			// The filter is applied after the projection, so it can only name members that the
-			// projection keeps.
-			if(extraWhere != null)
-				toRet1 = toRet1.Where(extraWhere);
 
 			// Null when no row matches.
 			return toRet1.ToList<object>().FirstOrDefault();
@@ -262,11 +262,11 @@ namespace Tornenix.ERP.DBM
 
 			IQueryable toRet1 = findByPK(dc, Id_LSRevisione);
 
-			if(projection != null)
-				toRet1 = toRet1.Select("new(" + projection + ")");
-
 			if(extraWhere != null)
 				toRet1 = toRet1.Where(extraWhere);
+
+			if(projection != null)
+				toRet1 = toRet1.Select("new(" + projection + ")");
 
 			// Returns an open reader. The caller owns it and must dispose it to release the
 			// connection.

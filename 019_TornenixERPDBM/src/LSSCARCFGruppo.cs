@@ -203,14 +203,14 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>
 		/// projection is spliced into a Dynamic LINQ "new(...)" text, so it must be a
-		/// comma-separated list of members valid on this entity. extraWhere is applied after the
-		/// projection, so it can only refer to projected members.
+		/// comma-separated list of members valid on this entity. extraWhere is applied before the
+		/// projection, so it can refer to any member of the entity.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_LSScARCFGruppo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScARCFGruppo);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -231,8 +231,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_LSScARCFGruppo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScARCFGruppo);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			var cmd = dc.GetSqlCommand(query);
 			return cmd.ExecReader();
 		}

@@ -282,10 +282,10 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, int Id_LSScCFARGruppo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_LSScCFARGruppo);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
-            // The extra filter is applied after the projection, so it can only name members
-            // present in the projection text. A null projection keeps the whole entity.
+            if (projection != null) q = q.Select("new(" + projection + ")");
+            // The extra filter is applied before the projection, so it can name any member of the
+            // entity, projected or not. A null projection keeps the whole entity.
             return q.ToList<object>().FirstOrDefault();
         }
 
@@ -315,8 +315,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_LSScCFARGruppo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_LSScCFARGruppo);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The returned SqlDataReader is open, and the caller owns it and must dispose it.
             return dc.GetSqlCommand(q).ExecReader();
         }

@@ -155,10 +155,10 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, int Id_LSScCFGruppoARGruppo, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_LSScCFGruppoARGruppo);
-			// The projection is a dynamic LINQ field list wrapped as new(...). The filter is then
-			// applied to the projected shape, so it can only name projected members.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// The projection is a dynamic LINQ field list wrapped as new(...). The filter is applied
+			// before it, to the entity, so it can name any of its members.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -172,8 +172,8 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_LSScCFGruppoARGruppo, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_LSScCFGruppoARGruppo);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must close it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -217,14 +217,14 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_LSScAgenteARGruppo, string extraWhere = null)
 		{
-			// The projection and extraWhere are Dynamic LINQ text spliced into the query. With a
-			// projection the result is an anonymous object, not an entity, and extraWhere then
-			// filters the projected fields.
+			// The projection and extraWhere are Dynamic LINQ text spliced into the query. extraWhere
+			// filters the entity's fields first; with a projection the result is then an anonymous
+			// object, not an entity.
 			IQueryable query = findByPK(dc, Id_LSScAgenteARGruppo);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The key is unique, so this returns at most one row; it returns null when nothing
 			// matches.
 			return query.ToList<object>().FirstOrDefault();
@@ -252,10 +252,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_LSScAgenteARGruppo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScAgenteARGruppo);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The reader holds the context's connection open. The caller must close the reader and
 			// then the connection.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -350,10 +350,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_LSScaglione, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScaglione);
-			// The projection is applied before extraWhere. The filter therefore runs on the
-			// projected anonymous type and can only refer to members named in the projection.
-			if (projection != null) query = query.Select($"new({projection})");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			// extraWhere is applied before the projection. The filter therefore runs on the
+			// entity and can refer to any of its members, projected or not.
+			if (projection != null) query = query.Select($"new({projection})");
 			return query.ToList<object>().FirstOrDefault();
 		}
 		
@@ -370,8 +370,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_LSScaglione, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScaglione);
-			if (projection != null) query = query.Select($"new({projection})");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select($"new({projection})");
 			// Returns an open SqlDataReader; the caller owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
 		}

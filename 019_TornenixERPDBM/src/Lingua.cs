@@ -266,15 +266,15 @@ namespace Tornenix.ERP.DBM
     /// <param name="projection">Lambda Dynamic-LINQ projection, like "new {....}"; Or null for all fields.</param>
     public static object FindByPK(DC dc, string projection, Int16 Id_Lingua, string extraWhere = null)
     {
-      // The projection is applied before extraWhere, so extraWhere is evaluated against the
-      // projected shape and can use only the fields named in the projection.
+      // extraWhere is applied before the projection, so extraWhere is evaluated against the
+      // entity and can use any of its fields, projected or not.
       IQueryable q = findByPK(dc, Id_Lingua);
-
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
 
       if (extraWhere != null)
         q = q.Where(extraWhere);
+
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
 
       // The query is materialized before taking the first element; the key filter limits it to at
       // most one row.
@@ -300,11 +300,11 @@ namespace Tornenix.ERP.DBM
     {
       IQueryable q = findByPK(dc, Id_Lingua);
 
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
-
       if (extraWhere != null)
         q = q.Where(extraWhere);
+
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
 
       // The caller owns the returned reader and must dispose it to release the connection.
       return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);

@@ -207,14 +207,14 @@ namespace Tornenix.ERP.DBM
 		)
 		{
 			IQueryable query = findByPK(dc, Cd_MG);
+			// extraWhere is applied before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			if (extraWhere != null)
+                query = query.Where(extraWhere);
 			// The projection is placed inside a Dynamic LINQ "new(...)" expression, so it must be
 			// a comma-separated member list, for example "Cd_MG, Descrizione".
 			if (projection != null)
                 query = query.Select("new(" + projection + ")");
-			// extraWhere is applied after the projection, so it can refer only to the projected
-			// members.
-			if (extraWhere != null)
-                query = query.Where(extraWhere);
 			// ToList runs the query. The key is unique, so the result has at most one element, and
 			// null is returned when no row matches.
 			return query.ToList<object>().FirstOrDefault();
@@ -239,10 +239,10 @@ namespace Tornenix.ERP.DBM
 		)
 		{
 			IQueryable query = findByPK(dc, Cd_MG);
-			if (projection != null)
-                query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
                 query = query.Where(extraWhere);
+			if (projection != null)
+                query = query.Select("new(" + projection + ")");
 			// This runs the same query as a SQL command and returns an open reader. The caller
 			// owns the reader and must dispose of it.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -384,15 +384,15 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_MGCausale, string extraWhere = null)
         {
            IQueryable query = findByPK(dc, Cd_MGCausale);
+           // The extra filter is applied before the projection. Any member of the entity can
+           // therefore be named, projected or not.
+           if (extraWhere != null)
+               query = query.Where(extraWhere);
 
            // The projection is wrapped in "new(...)", so it must be a Dynamic LINQ member list
            // such as "Cd_MGCausale, Descrizione". A null projection returns whole entities.
            if (projection != null)
                 query = query.Select("new(" + projection + ")");
-           // The extra filter is applied after the projection. Any member it names must therefore
-           // be in the projected shape.
-           if (extraWhere != null)
-               query = query.Where(extraWhere);
 
             // The query is materialized and the first element is taken. The result is null when
             // nothing matches.
@@ -415,11 +415,11 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_MGCausale, string extraWhere = null)
         {
            IQueryable query = findByPK(dc, Cd_MGCausale);
+           if (extraWhere != null)
+               query = query.Where(extraWhere);
 
            if (projection != null)
                 query = query.Select("new(" + projection + ")");
-           if (extraWhere != null)
-               query = query.Where(extraWhere);
 
            // The reader is returned open, and CommandBehavior.Default does not close the
            // connection with it. The caller owns the reader and must dispose it.

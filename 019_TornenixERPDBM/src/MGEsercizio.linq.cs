@@ -137,14 +137,14 @@ namespace Tornenix.ERP.DBM {
 
 
         /// <summary>
-        /// The projection is applied before extraWhere, so the filter can only name members that
-        /// the projection keeps. A null projection returns the whole entity as an object.
+        /// extraWhere is applied before the projection, so the filter can name any member of the
+        /// entity, projected or not. A null projection returns the whole entity as an object.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_MGEsercizio, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_MGEsercizio);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The query runs in full before the first row is taken. Because the key is unique, at
             // most one row is expected.
             return q.ToList<object>().FirstOrDefault();
@@ -163,8 +163,8 @@ namespace Tornenix.ERP.DBM {
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_MGEsercizio, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_MGEsercizio);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // Runs the same query built by FindByPK as a raw reader. The caller owns the reader
             // and must dispose it.
             return dc.GetSqlCommand(q).ExecReader();

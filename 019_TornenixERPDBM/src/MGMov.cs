@@ -323,16 +323,16 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_MGMov, string extraWhere = null) {
             IQueryable query = MGMov.findByPK(dc, Id_MGMov);
+            // The filter is applied before the projection, so extraWhere may name any member of
+            // the entity, with or without a projection.
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
             // The projection text is wrapped as "new(...)". For example, "Quantita, Valore"
             // becomes "new(Quantita, Valore)", so it must be a comma list of member expressions.
             if ((projection != null)) {
                 query = query.Select(("new(" 
                                 + (projection + ")")));
-            }
-            // The filter is applied after the projection, so when a projection is given,
-            // extraWhere may only name members that the projection exposes.
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
             return query.ToList<object>().FirstOrDefault();
         }
@@ -351,12 +351,12 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_MGMov, string extraWhere = null) {
             IQueryable query = MGMov.findByPK(dc, Id_MGMov);
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
             if ((projection != null)) {
                 query = query.Select(("new(" 
                                 + (projection + ")")));
-            }
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
             // The query is translated to a SqlCommand on the context's connection instead of being
             // materialized through LINQ to SQL.

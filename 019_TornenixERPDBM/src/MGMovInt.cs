@@ -175,13 +175,13 @@ namespace Tornenix.ERP.DBM  {
 
 		public static object FindByPK(DC dc, string projection, Int32 Id_MGMovInt, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_MGMovInt);
+			if (extraWhere != null) {
+				q = q.Where(extraWhere);
+			}
 			if (projection != null) {
 				// The projection is dynamic LINQ field text wrapped in new(...), so the result is
 				// an anonymous object, not an MGMovInt.
 				q = q.Select("new(" + projection + ")");
-			}
-			if (extraWhere != null) {
-				q = q.Where(extraWhere);
 			}
 			// The query returns at most one row because the key filter comes first. An unknown key
 			// returns null.
@@ -200,11 +200,11 @@ namespace Tornenix.ERP.DBM  {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_MGMovInt, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_MGMovInt);
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			// This returns an open SqlDataReader. The caller must dispose it.
 			return dc.GetSqlCommand(q).ExecReader();

@@ -213,16 +213,15 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>
 		/// The projection is a dynamic LINQ member list wrapped as new(...). extraWhere is applied
-		/// after the projection, so it may only refer to projected members when a projection is
-		/// given.
+		/// before the projection, so it may refer to any member of the entity, projected or not.
 		/// </summary>
 		public static Object FindByPK(DC dc, String projection, Int32 Id_MGOrdImp, String extraWhere = null)
 		{
 			IQueryable temp = findByPK(dc, Id_MGOrdImp);
-			if (projection != null)
-			    temp = temp.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				temp = temp.Where(extraWhere);
+			if (projection != null)
+			    temp = temp.Select("new(" + projection + ")");
 			// Returns null when no row matches the key.
 			return temp.ToList<object>().FirstOrDefault();
 		} 
@@ -240,10 +239,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, String projection, Int32 Id_MGOrdImp, String extraWhere = null)
 		{
 			IQueryable temp = findByPK(dc,  Id_MGOrdImp);
-			if (projection != null)
-			    temp = temp.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				temp = temp.Where(extraWhere);
+			if (projection != null)
+			    temp = temp.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose of it.
 			return dc.GetSqlCommand(temp).ExecReader();
 		} 

@@ -156,12 +156,12 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_MG, Cd_MGUbicazione);
-			// The projection is applied before extraWhere, so extraWhere must refer to the
-			// projected member names, not to entity columns left out of the projection.
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can refer to any entity
+			// column, including those left out of the projection.
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The query is materialised before taking the first item. Filtering on the full key
 			// yields at most one row, so this reads a single record.
 			return query.ToList<object>().FirstOrDefault();
@@ -177,10 +177,10 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_MG, Cd_MGUbicazione);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// Returns an open reader over the command. The caller owns it and must dispose it to
 			// release the connection.
 			return dc.GetSqlCommand(query).ExecReader();

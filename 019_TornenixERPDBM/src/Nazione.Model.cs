@@ -191,16 +191,15 @@ namespace Tornenix.ERP.DBM {
 
 
 		/// <summary>
-		/// The projection is applied before the extra filter. The extra filter's expression is
-		/// therefore evaluated against the projected shape, not against Nazione, so it may only
-		/// name projected members.
+		/// The extra filter is applied before the projection. The extra filter's expression is
+		/// therefore evaluated against Nazione, so it may name any member, projected or not.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_Nazione, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_Nazione);
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// Both the projection and the filter are dynamic LINQ strings passed straight through.
 			// Their text decides the SQL that is produced.
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			if (extraWhere != null) query = query.Where(extraWhere);
 			// The query is run to a list, and then the first element is taken. The result is null
 			// when no row matches the key or the filter.
 			return query.ToList<object>().FirstOrDefault();
@@ -215,13 +214,13 @@ namespace Tornenix.ERP.DBM {
 		}
 
 		/// <summary>
-		/// This follows the same order as the object-returning overload: the projection first, then
-		/// the extra filter on the projected shape.
+		/// This follows the same order as the object-returning overload: the extra filter first,
+		/// then the projection.
 		/// </summary>
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_Nazione, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_Nazione);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// This returns an open reader rather than materialised objects. The caller owns the
 			// reader and must dispose of it.
 			return dc.GetSqlCommand(query).ExecReader();

@@ -176,14 +176,14 @@ public int Id_Nota;
 		}
 
 		public static object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null) {
-			// The projection is applied before extraWhere, so the extra filter must name members
-			// of the projected shape, not of Nota, whenever a projection is given.
+			// extraWhere is applied before the projection, so the extra filter can name any member
+			// of Nota, projected or not.
 			IQueryable q = findByPK(dc, Id_Nota);
-			if(projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if(extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if(projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -197,11 +197,11 @@ public int Id_Nota;
 		}
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_Nota, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_Nota);
-			if(projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if(extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if(projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 
 			// The reader is returned open; the caller owns it and must dispose it to release the

@@ -226,8 +226,8 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection is applied before extraWhere, so the filter is evaluated against the
-        /// projected shape. It may only name members that the projection selects. The result list
+        /// extraWhere is applied before the projection, so the filter is evaluated against the
+        /// entity. It may name any of its members, projected or not. The result list
         /// is materialized and then the first item is taken, which gives null when nothing matches.
         /// </summary>
         public static object FindByPK(DC dc, string projection,
@@ -237,12 +237,12 @@ namespace Tornenix.ERP.DBM
             IQueryable query = findByPK(dc,
                                     Id_Operatore, Cd_Agente
 );
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
             // A null projection returns the whole entity. An empty string still goes through
             // "new()".
             if (projection != null)
                 query = query.Select("new(" + projection + ")");
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
 
             return query.ToList<object>().FirstOrDefault();
         }
@@ -268,10 +268,10 @@ namespace Tornenix.ERP.DBM
             IQueryable query = findByPK(dc,
                                     Id_Operatore, Cd_Agente
                                     );
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
 
             return dc.GetSqlCommand(query).ExecReader();
         }

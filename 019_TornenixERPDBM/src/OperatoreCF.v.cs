@@ -220,7 +220,7 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// extraWhere is applied after the projection, so it can only refer to projected members.
+        /// extraWhere is applied before the projection, so it can refer to any member of the entity.
         /// Returns null when there is no match.
         /// </summary>
         public static object FindByPK(DC dc, string projection,
@@ -230,10 +230,10 @@ namespace Tornenix.ERP.DBM
             IQueryable query = findByPK(dc,
                                     Id_Operatore, Cd_CF
 );
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
 
             return query.ToList<object>().FirstOrDefault();
         }
@@ -258,10 +258,10 @@ namespace Tornenix.ERP.DBM
             IQueryable query = findByPK(dc,
                                     Id_Operatore, Cd_CF
                                     );
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
 
             return dc.GetSqlCommand(query).ExecReader();
         }

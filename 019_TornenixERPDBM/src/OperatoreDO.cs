@@ -144,15 +144,15 @@ namespace Tornenix.ERP.DBM
 
         public static object FindByPK(DC dc, string projection, int Id_Operatore, String Cd_DO, string extraWhere = null)
         {
-            // Projection runs before the extra filter, so extraWhere must name members of the
-            // projected shape, not of the entity.
+            // The extra filter runs before the projection, so extraWhere can name any member of the
+            // entity, projected or not.
             IQueryable query = findByPK(dc, Id_Operatore, Cd_DO);
-
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
 
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
 
             // The query is materialized as a list before taking the first item, so every matching
             // row is fetched; with the full key this is at most one.
@@ -173,11 +173,11 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable query = findByPK(dc, Id_Operatore, Cd_DO);
 
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
 
             // Returns an open reader; the caller must dispose it, and until then the connection
             // stays busy.

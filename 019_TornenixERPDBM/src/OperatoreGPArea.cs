@@ -161,10 +161,10 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             public static Object FindByPK(DC dc, string projection, int Id_Operatore, int Id_GPArea, string extraWhere = null) {
                 IQueryable query = findByPK(dc, Id_Operatore, Id_GPArea);
-                // The projection is applied before extraWhere, so the filter must use the names
-                // the projection produces, not the entity columns.
-                if (projection != null) query = query.Select("new(" + projection + ")");
                 if (extraWhere != null) query = query.Where(extraWhere);
+                // extraWhere is applied before the projection, so the filter can use any entity
+                // column, projected or not.
+                if (projection != null) query = query.Select("new(" + projection + ")");
                 // Rows are loaded into a list before the first is taken. Because the key is
                 // unique, at most one row comes back. Returns null when nothing matches.
                 return query.ToList<object>().FirstOrDefault();
@@ -187,8 +187,8 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             public static SqlDataReader FindByPK1(DC dc, string projection, int Id_Operatore, int Id_GPArea, string extraWhere = null) {
                 IQueryable query = findByPK(dc, Id_Operatore, Id_GPArea);
-                if (projection != null) query = query.Select("new(" + projection + ")");
                 if (extraWhere != null) query = query.Where(extraWhere);
+                if (projection != null) query = query.Select("new(" + projection + ")");
                 // Builds the SQL for the same key, projection and filter as FindByPK, but runs it
                 // as a raw command instead of materializing objects.
                 var command = dc.GetSqlCommand(query);

@@ -147,10 +147,10 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             public static Object FindByPK(DC dc, string projection, int Id_Operatore, string Cd_MG, string extraWhere = null) {
                 IQueryable query = findByPK(dc, Id_Operatore, Cd_MG);
-                // The projection is applied first, so extraWhere must refer to the projected
-                // member names.
-                if (projection != null) query = query.Select("new(" + projection + ")");
                 if (extraWhere != null) query = query.Where(extraWhere);
+                // extraWhere is applied first, so it can refer to any member name of the entity,
+                // projected or not.
+                if (projection != null) query = query.Select("new(" + projection + ")");
                 // Loads the matches into a list and takes the first; at most one row comes back
                 // for a unique key. Returns null when nothing matches.
                 return query.ToList<object>().FirstOrDefault();
@@ -173,8 +173,8 @@ namespace Tornenix.ERP.DBM {
             /// </summary>
             public static SqlDataReader FindByPK1(DC dc, string projection, int Id_Operatore, string Cd_MG, string extraWhere = null) {
                 IQueryable query = findByPK(dc, Id_Operatore, Cd_MG);
-                if (projection != null) query = query.Select("new(" + projection + ")");
                 if (extraWhere != null) query = query.Where(extraWhere);
+                if (projection != null) query = query.Select("new(" + projection + ")");
                 var command = dc.GetSqlCommand(query);
                 // The reader is returned open. The caller must dispose it to free the connection.
                 return command.ExecReader();

@@ -190,12 +190,12 @@ namespace Tornenix.ERP.DBM
 			// The query runs only at ToList, so the projection and filter are part of one SQL
 			// statement.
 			IQueryable _result = findByPK(dc, Id_Operatore, Id_Ruolo);
+            if (extraWhere != null)
+                _result = _result.Where(extraWhere);
             // A null projection leaves the entity itself as the result element, which is why the
             // return type is object.
             if (projection != null)
                 _result = _result.Select("new(" + projection + ")");
-            if (extraWhere != null)
-                _result = _result.Where(extraWhere);
 
             // Materialises at most one row, since the key is unique. Returns null when the key or
             // extraWhere matches nothing.
@@ -232,10 +232,10 @@ namespace Tornenix.ERP.DBM
             // Builds the same query as the object-returning overload but leaves reading to the
             // caller.
             IQueryable _result = findByPK(dc, Id_Operatore, Id_Ruolo);
-            if (projection != null)
-                _result = _result.Select("new(" + projection + ")");
             if (extraWhere != null)
                 _result = _result.Where(extraWhere);
+            if (projection != null)
+                _result = _result.Select("new(" + projection + ")");
 
             // The caller owns the returned reader and must dispose it to release the connection.
             return dc.GetSqlCommand(_result).ExecReader();

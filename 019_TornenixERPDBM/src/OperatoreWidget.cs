@@ -177,10 +177,10 @@ namespace Tornenix.ERP.DBM
 			// Nothing runs until ToList, so the projection and the filter both become part of one
 			// SQL statement.
 			IQueryable _result = findByPK(dc, Id_Operatore, Ud_Widget);
-            if (projection != null)
-                _result = _result.Select("new(" + projection + ")");
             if (extraWhere != null)
                 _result = _result.Where(extraWhere);
+            if (projection != null)
+                _result = _result.Select("new(" + projection + ")");
 
             // Returns null when no row matches. The key is unique, so there is at most one row.
             return _result.ToList<object>().FirstOrDefault();
@@ -214,10 +214,10 @@ namespace Tornenix.ERP.DBM
         FindByPK1(DC dc, string projection, Int32 Id_Operatore, Guid Ud_Widget, string extraWhere = null)
         {
             IQueryable _result = findByPK(dc, Id_Operatore, Ud_Widget);
-            if (projection != null)
-                _result = _result.Select("new(" + projection + ")");
             if (extraWhere != null)
                 _result = _result.Where(extraWhere);
+            if (projection != null)
+                _result = _result.Select("new(" + projection + ")");
 
             // The reader stays open on the connection. The caller must dispose it.
             return dc.GetSqlCommand(_result).ExecReader();

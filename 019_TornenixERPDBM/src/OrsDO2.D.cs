@@ -74,15 +74,15 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, int Id_Operatore, string Cd_DO, string extraWhere = null)
         {
             IQueryable queryable = findByPK(dc, Id_Operatore, Cd_DO);
-            if (projection != null )
-            {
-                // The projection is applied before the extra filter, so extraWhere must use the
-                // projected member names, not the entity's columns.
-                queryable = queryable.Select($"new({projection})");
-            }
             if( extraWhere != null)
             {
                 queryable = queryable.Where(extraWhere);
+            }
+            if (projection != null )
+            {
+                // The extra filter is applied before the projection, so extraWhere can use any of the
+                // entity's columns, projected or not.
+                queryable = queryable.Select($"new({projection})");
             }
             // The query is materialised with ToList before taking the first element, so every
             // matching row is fetched; the key normally limits this to one.
@@ -95,14 +95,14 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_Operatore, string Cd_DO, string extraWhere = null)
         {
             IQueryable queryable = findByPK(dc, Id_Operatore, Cd_DO);
+            if( extraWhere != null)
+            {
+                // The same ordering applies here: the filter runs on the entity before the projection.
+                queryable = queryable.Where(extraWhere);
+            }
             if (projection != null )
             {
                 queryable = queryable.Select($"new({projection})");
-            }
-            if( extraWhere != null)
-            {
-                // The same ordering applies here: the filter runs on the projected shape.
-                queryable = queryable.Where(extraWhere);
             }
             var cmd = dc.GetSqlCommand(queryable);
             return cmd.ExecReader();

@@ -724,14 +724,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable rows = findByPK(dc, Cd_PG);
 
-			// The projection is raw Dynamic LINQ member text wrapped in new(...), for example
-			// "Cd_PG, Descrizione". The filter is applied after it, so extraWhere can only name
-			// the projected members.
-			if (projection != null)
-				rows = rows.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				rows = rows.Where(extraWhere);
+
+			// The projection is raw Dynamic LINQ member text wrapped in new(...), for example
+			// "Cd_PG, Descrizione". The filter is applied before it, so extraWhere can name any
+			// member of the entity.
+			if (projection != null)
+				rows = rows.Select("new(" + projection + ")");
 
 			// With a projection, the result is an anonymous dynamic type, not a PG. The result is
 			// null when no row matches.
@@ -752,11 +752,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable rows = findByPK(dc, Cd_PG);
 
-			if (projection != null)
-				rows = rows.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				rows = rows.Where(extraWhere);
+
+			if (projection != null)
+				rows = rows.Select("new(" + projection + ")");
 
 			// Runs the SQL that the query translates to and returns an open reader. The caller
 			// owns the reader and has to dispose of it.

@@ -87,12 +87,12 @@ namespace Tornenix.ERP.DBM {
 
     public static object FindByPK(DC dc, string projection, int Id_PGRata, string extraWhere = null) {
       IQueryable q = findByPK(dc, Id_PGRata);
+      // extraWhere is applied before the projection, so it can name any member of the entity,
+      // projected or not.
+      if (extraWhere != null) q = q.Where(extraWhere);
       // The projection is wrapped in new(...). For example, "Giorni, Spese" becomes "new(Giorni,
       // Spese)".
       if (projection != null) q = q.Select("new(" + projection + ")");
-      // extraWhere is applied after the projection, so it can name only the projected members when
-      // a projection is given.
-      if (extraWhere != null) q = q.Where(extraWhere);
       return q.ToList<object>().FirstOrDefault();
     }
 
@@ -106,9 +106,9 @@ namespace Tornenix.ERP.DBM {
 
     public static SqlDataReader FindByPK1(DC dc, string projection, int Id_PGRata, string extraWhere = null) {
       IQueryable q = findByPK(dc, Id_PGRata);
+      if (extraWhere != null) q = q.Where(extraWhere);
       // Same projection and filter order as FindByPK, but the query is executed as a reader.
       if (projection != null) q = q.Select("new(" + projection + ")");
-      if (extraWhere != null) q = q.Where(extraWhere);
       // Returns an open SqlDataReader, which the caller must dispose.
       return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
     }

@@ -177,11 +177,11 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, string Cd_PRAttivita, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_PRAttivita);
+            if (extraWhere != null) q = q.Where(extraWhere);
             // The projection text is wrapped as "new(...)" for Dynamic LINQ. For example,
             // "Cd_PRAttivita, Descrizione" becomes "new(Cd_PRAttivita, Descrizione)". The extra
-            // filter is applied after the projection, so it can only name projected members.
+            // filter is applied before the projection, so it can name any member of the entity.
             if (projection != null) q = q.Select("new(" + projection + ")");
-            if (extraWhere != null) q = q.Where(extraWhere);
             // The query returns at most one row because it filters on the whole primary key. The
             // result is null when no row matches.
             return q.ToList<dynamic>().FirstOrDefault();
@@ -197,8 +197,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_PRAttivita, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_PRAttivita);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The reader is returned open. The caller must dispose it.
             return dc.GetSqlCommand(q).ExecReader();
         }

@@ -180,18 +180,18 @@ namespace Tornenix.ERP.DBM
 			// The query is cast to the non-generic IQueryable so the string-based Dynamic Linq
 			// Select and Where below can be applied to it.
 			var q = findByPK(dc, Id_PRAttivitaRisorsa)  as IQueryable;
-			if (projection != null)
-			{
-				// The projection is applied before extraWhere, so extraWhere is evaluated against
-				// the projected shape. With projection "Sequenza, FattCoda", a filter "Sequenza >
-				// 0" resolves, while a filter on Cd_PRRisorsa does not resolve unless that column
-				// is also projected.
-				q = q.Select("new(" + projection + ")");
-			}
             if (extraWhere != null)
             {
 				q = q.Where(extraWhere);
             }
+			if (projection != null)
+			{
+				// extraWhere is applied before the projection, so extraWhere is evaluated against
+				// the entity. With projection "Sequenza, FattCoda", a filter "Sequenza >
+				// 0" resolves, and so does a filter on Cd_PRRisorsa, although that column
+				// is not projected.
+				q = q.Select("new(" + projection + ")");
+			}
 			// Returns null when no row matches the key or when extraWhere excludes the only row.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -209,14 +209,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_PRAttivitaRisorsa, string extraWhere = null)
 		{
 			var q = findByPK(dc, Id_PRAttivitaRisorsa) as IQueryable;
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
             if (extraWhere != null)
             {
 				q = q.Where(extraWhere);
             }
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
+			}
 			// Returns an open SqlDataReader, and the caller owns it and must dispose it. The
 			// projection and extraWhere are applied in the same order as in FindByPK above.
 			return dc.GetSqlCommand(q).ExecReader();

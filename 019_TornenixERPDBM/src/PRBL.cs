@@ -141,10 +141,10 @@ namespace Tornenix.ERP.DBM {
 			// The projection string is wrapped in a Dynamic LINQ "new(...)" expression. For
 			// example, "Data, Numero" becomes "new(Data, Numero)".
 			var projection2 = ("new(" + projection + ")");
-			if (projection != null) { x = x.Select(projection2); }
-			// The extra filter is applied after the projection, so it can refer only to members
-			// the projection produced.
+			// The extra filter is applied before the projection, so it can refer to any member of
+			// the entity, projected or not.
 			if (extraWhere != null) { x = x.Where(extraWhere); }
+			if (projection != null) { x = x.Select(projection2); }
 			return x.ToList<object>().FirstOrDefault();
 		}
 
@@ -160,8 +160,8 @@ namespace Tornenix.ERP.DBM {
 			IQueryable x = findByPK(dc, Id_PRBL);
 
 			var projection2 = ("new(" + projection + ")");
-			if (projection != null) { x = x.Select(projection2); }
 			if (extraWhere != null) { x = x.Where(extraWhere); }
+			if (projection != null) { x = x.Select(projection2); }
 			// This returns an open reader, and the caller owns it and must dispose it.
 			return dc.GetSqlCommand(x).ExecReader(System.Data.CommandBehavior.Default);
 		}

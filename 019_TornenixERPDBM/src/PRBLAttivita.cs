@@ -207,19 +207,19 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection is applied before the extra filter, so extraWhere must refer to the
-        /// projected member names, not the table columns.
+        /// The extra filter is applied before the projection, so extraWhere can refer to any of
+        /// the table columns, projected or not.
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_PRBLAttivita, string extraWhere = null)
         {
             IQueryable q =
                 findByPK(dc, Id_PRBLAttivita);
 
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             // The query is executed in full before the first element is taken; null when nothing
             // matches.
@@ -247,11 +247,11 @@ namespace Tornenix.ERP.DBM
             IQueryable q =
                 findByPK(dc, Id_PRBLAttivita);
 
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
 
             return ((DataContext)dc)
                 .GetSqlCommand(q)

@@ -251,14 +251,14 @@ namespace Tornenix.ERP.DBM {
         /// </example>
         public static object FindByPK(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_PRBLAttivita, int Id_PRBLMateriale, string extraWhere = null) {
             global::System.Linq.IQueryable query = PRBLMateriale.findByPK(dc, Id_PRBLAttivita, Id_PRBLMateriale);
-            // The projection is applied before the filter, so extraWhere must refer to members of
-            // the projected "new(...)" shape, not to the entity. The projection text is
+            if (extraWhere != null) {
+                query = query.Where(extraWhere);
+            }
+            // The filter is applied before the projection, so extraWhere can refer to any member of
+            // the entity, not only the projected "new(...)" shape. The projection text is
             // concatenated into the dynamic expression as given.
             if (projection != null) {
                 query = query.Select("new(" + projection + ")");
-            }
-            if (extraWhere != null) {
-                query = query.Where(extraWhere);
             }
             // The query is run here. When no row matches, or extraWhere filters it out, the result
             // is null.
@@ -290,11 +290,11 @@ namespace Tornenix.ERP.DBM {
         /// <returns>The SqlDataReader.</returns>
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(global::Tornenix.ERP.DBM.DC dc, string projection, int Id_PRBLAttivita, int Id_PRBLMateriale, string extraWhere = null) {
             global::System.Linq.IQueryable query = PRBLMateriale.findByPK(dc, Id_PRBLAttivita, Id_PRBLMateriale);
-            if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null) {
+                query = query.Select("new(" + projection + ")");
             }
             // The command runs the same projected and filtered query. The returned reader is still
             // open, and the caller must read and dispose of it.

@@ -187,10 +187,10 @@ namespace Tornenix.ERP.DBM
 			)
 		{
 			IQueryable q = findByPK(dc, Cd_PRCal);
-			if (projection != null) 
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) 
 				q = q.Where(extraWhere);
+			if (projection != null) 
+				q = q.Select("new(" + projection + ")");
 			// The rows are materialized and the first one is taken. The result is null when no
 			// calendar has this code.
 			return q
@@ -221,10 +221,10 @@ namespace Tornenix.ERP.DBM
 			)
 		{
 			IQueryable q = findByPK(dc, Cd_PRCal);
-			if (projection != null) 
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) 
 				q = q.Where(extraWhere);
+			if (projection != null) 
+				q = q.Select("new(" + projection + ")");
 			// The reader is returned open, and the caller is responsible for disposing it.
 			return dc.GetSqlCommand(q)
 				.ExecReader(System.Data.CommandBehavior.Default);

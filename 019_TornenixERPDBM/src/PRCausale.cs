@@ -239,16 +239,16 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_PRCausale, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_PRCausale);
-			if (projection != null)
-			{
-				// The projection is applied before extraWhere, so extraWhere can refer only to the
-				// projected members. Null for either one skips that step.
-				query = query.Select("new(" + projection + ")");
-			}
 
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				// extraWhere is applied before the projection, so extraWhere can refer to any member of
+				// the entity. Null for either one skips that step.
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The query runs in full and the first element is taken. The Id filter yields at most
@@ -270,14 +270,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_PRCausale, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_PRCausale);
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The caller owns the returned reader and must close it.

@@ -137,17 +137,17 @@ namespace Tornenix.ERP.DBM
 
         /// <summary>
         /// Projection is inserted into a Dynamic LINQ "new(...)" selector, for example
-        /// "Descrizione, Note". ExtraWhere is applied after the projection, so it can only refer to
-        /// projected members.
+        /// "Descrizione, Note". ExtraWhere is applied before the projection, so it can refer to any
+        /// member of the entity.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_PRCausaleFermo, string extraWhere = null)
         {
 
             IQueryable q = findByPK(dc, Cd_PRCausaleFermo);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // Materializes the query and returns the first element, or null when there are no
             // rows.
             return q.ToList<object>().FirstOrDefault();
@@ -171,10 +171,10 @@ namespace Tornenix.ERP.DBM
         {
 
             IQueryable q = findByPK(dc, Cd_PRCausaleFermo);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             return dc.GetSqlCommand(q).ExecReader();
         }
 

@@ -121,17 +121,17 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection becomes a Dynamic LINQ "new(...)" selector. ExtraWhere runs after it, so
-        /// it may refer only to projected members.
+        /// The projection becomes a Dynamic LINQ "new(...)" selector. ExtraWhere runs before it, so
+        /// it may refer to any member of the entity.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_PRCausaleScarto, string extraWhere = null)
         {
 
             IQueryable q = findByPK(dc, Cd_PRCausaleScarto);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             return q.ToList<object>().FirstOrDefault();
         }
 
@@ -152,10 +152,10 @@ namespace Tornenix.ERP.DBM
         {
 
             IQueryable q = findByPK(dc, Cd_PRCausaleScarto);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             return dc.GetSqlCommand(q).ExecReader();
         }
 

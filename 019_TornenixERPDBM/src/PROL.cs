@@ -286,12 +286,12 @@ namespace Tornenix.ERP.DBM
 		static public object FindByPK(DC dc, string projection, int Id_PROL, string extraWhere = null/*enhancement*/)
 		{
 			IQueryable query = findByPK(dc, Id_PROL);
-			// The projection is applied before the extra filter, so the extra filter must name
-			// fields of the projected type, not of PROL.
-			if(projection != null)
-				query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				query = query.Where(extraWhere);
+			// The extra filter is applied before the projection, so the extra filter can name any
+			// field of PROL, projected or not.
+			if(projection != null)
+				query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -312,10 +312,10 @@ namespace Tornenix.ERP.DBM
 		static public SqlDataReader FindByPK1(DC dc, string projection, int Id_PROL, string extraWhere = null/*enhancement*/)
 		{
 			IQueryable query = findByPK(dc, Id_PROL);
-			if(projection != null)
-				query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				query = query.Where(extraWhere);
+			if(projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The reader is returned open. The caller is responsible for disposing it.
 			return (dc.GetSqlCommand(query) as SqlCommand).ExecReader();
 		}

@@ -176,18 +176,18 @@ namespace Tornenix.ERP.DBM
 		{
 				IQueryable qry = findByPK(dc, Id_PRRLAttivita);
 
+			// The extra filter is applied before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			if (extraWhere != null)
+			{
+				qry = qry.Where(extraWhere);
+			}
+
 			if (projection != null)
 			{
 				// The projection is spliced in as Dynamic LINQ text, for example "Id_PRRLAttivita,
 				// Quantita" becomes "new(Id_PRRLAttivita, Quantita)".
 				qry = qry.Select("new(" + projection + ")");
-			}
-
-			// The extra filter is applied after the projection, so it can only refer to the
-			// projected members.
-			if (extraWhere != null)
-			{
-				qry = qry.Where(extraWhere);
 			}
 
 			return qry.ToList<object>().FirstOrDefault();
@@ -207,14 +207,14 @@ namespace Tornenix.ERP.DBM
 		{
 				IQueryable qry = findByPK(dc, Id_PRRLAttivita);
 
-			if (projection != null)
-			{
-				qry = qry.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				qry = qry.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				qry = qry.Select("new(" + projection + ")");
 			}
 
 			// Returns an open reader; the caller must dispose it.

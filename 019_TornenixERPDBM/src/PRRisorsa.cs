@@ -342,16 +342,16 @@ namespace Tornenix.ERP.DBM
        {
            IQueryable q = findByPK(dc, Cd_PRRisorsa);
 
-           if (projection != null)
-           {
-               // The projection is applied before extraWhere. The filter therefore has to name
-               // members of the projected shape, not of PRRisorsa.
-               q = q.Select("new(" + projection + ")");
-           }
-
            if (extraWhere != null)
            {
                q = q.Where(extraWhere);
+           }
+
+           if (projection != null)
+           {
+               // extraWhere is applied before the projection. The filter can therefore name any
+               // member of PRRisorsa, projected or not.
+               q = q.Select("new(" + projection + ")");
            }
 
            // The key is the primary key, so at most one row comes back. With no match, the method
@@ -388,14 +388,14 @@ namespace Tornenix.ERP.DBM
        {
            IQueryable q = findByPK(dc, Cd_PRRisorsa);
 
-           if (projection != null)
-           {
-               q = q.Select("new(" + projection + ")");
-           }
-
            if (extraWhere != null)
            {
                q = q.Where(extraWhere);
+           }
+
+           if (projection != null)
+           {
+               q = q.Select("new(" + projection + ")");
            }
 
            // The reader is opened and returned. The caller owns it and must dispose it.

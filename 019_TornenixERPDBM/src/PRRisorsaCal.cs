@@ -124,13 +124,13 @@ public partial class PRRisorsaCal : DbmEntity, ISqlIdentity {
     /// <param name="Id_PRRisorsaCal">Valore chiave.</param>
     public static object FindByPK( DC dc, string projection, int Id_PRRisorsaCal, string extraWhere = null ) {
         IQueryable query = findByPK( dc, Id_PRRisorsaCal );
-        if( projection != null ) {
-            // The projection is applied before extraWhere, so extraWhere is evaluated against the
-            // projected members. Any column it filters on must be listed in the projection.
-            query = query.Select( "new(" + projection + ")" );
-        }
         if( extraWhere != null ) {
             query = query.Where( extraWhere );
+        }
+        if( projection != null ) {
+            // extraWhere is applied before the projection, so extraWhere is evaluated against the
+            // entity. A column it filters on need not be listed in the projection.
+            query = query.Select( "new(" + projection + ")" );
         }
         // The query is materialised into a list and the first element is taken. The result is null
         // when no row has the key or when extraWhere excludes it.
@@ -155,13 +155,13 @@ public partial class PRRisorsaCal : DbmEntity, ISqlIdentity {
     /// <param name="Id_PRRisorsaCal">Valore chiave.</param>
     public static SqlDataReader FindByPK1( DC dc, string projection, int Id_PRRisorsaCal, string extraWhere = null ) {
         // This builds the same query as the object-returning overload, with the same order:
-        // projection first, then filter.
+        // filter first, then projection.
         IQueryable query = findByPK( dc, Id_PRRisorsaCal );
-        if( projection != null ) {
-            query = query.Select( "new(" + projection + ")" );
-        }
         if( extraWhere != null ) {
             query = query.Where( extraWhere );
+        }
+        if( projection != null ) {
+            query = query.Select( "new(" + projection + ")" );
         }
         // The reader is returned open. The caller owns it and must dispose it to release the
         // command and connection resources.

@@ -144,11 +144,11 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, int Id_PRTRAttivita, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_PRTRAttivita);
-
-            // The projection is wrapped in "new(...)" to build a dynamic type; with a projection,
-            // the extraWhere filter applies to the projected members, not the entity.
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+
+            // The projection is wrapped in "new(...)" to build a dynamic type; the extraWhere filter,
+            // applied before it, works on the entity's members.
+            if (projection != null) query = query.Select("new(" + projection + ")");
 
             // The key is unique, so the list has at most one row; a missing row gives null.
             return query.ToList<object>().FirstOrDefault();
@@ -170,9 +170,9 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_PRTRAttivita, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_PRTRAttivita);
+            if (extraWhere != null) query = query.Where(extraWhere);
 
             if (projection != null) query = query.Select("new(" + projection + ")");
-            if (extraWhere != null) query = query.Where(extraWhere);
 
             // The query is run as a raw reader so the projected rows are not materialized; the
             // caller owns the reader and must dispose it.

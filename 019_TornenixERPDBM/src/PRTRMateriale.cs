@@ -923,18 +923,18 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable exec = findByPK(dc, Id_PRTRMateriale);
 
+			// The extra filter runs before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			if (extraWhere != null)
+			{
+				exec = exec.Where(extraWhere);
+			}
+
 			// The projection is placed inside "new(...)" as dynamic LINQ text, so it must be a
 			// list of members of this entity.
 			if (projection != null)
 			{
 				exec = exec.Select("new(" + projection + ")");
-			}
-
-			// The extra filter runs after the projection, so it can refer only to the projected
-			// members.
-			if (extraWhere != null)
-			{
-				exec = exec.Where(extraWhere);
 			}
 
 			// The query runs as a list and takes the first element. Because the key is the
@@ -964,14 +964,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable exec = findByPK(dc, Id_PRTRMateriale);
 
-			if (projection != null)
-			{
-				exec = exec.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				exec = exec.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				exec = exec.Select("new(" + projection + ")");
 			}
 
 			// The caller owns the returned reader and must dispose of it.

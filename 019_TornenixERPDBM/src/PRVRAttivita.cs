@@ -307,18 +307,18 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_PRVRAttivita, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_PRVRAttivita);
+			// The extra filter is applied before the projection, so it can name any member of the
+			// entity, projected or not.
+			if (extraWhere != null)
+			{
+				query = query.Where(extraWhere);
+			}
 
 			if (projection != null)
 			{
 				// The projection is wrapped in new(...), so callers pass just the field list, for
 				// example "Id_PRVRAttivita, Quantita".
 				query = query.Select("new(" + projection + ")");
-			}
-			// The extra filter is applied after the projection, so it must name members of the
-			// projected type, not of the entity.
-			if (extraWhere != null)
-			{
-				query = query.Where(extraWhere);
 			}
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -357,14 +357,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_PRVRAttivita, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_PRVRAttivita);
+			if (extraWhere != null)
+			{
+				query = query.Where(extraWhere);
+			}
 
 			if (projection != null)
 			{
 				query = query.Select("new(" + projection + ")");
-			}
-			if (extraWhere != null)
-			{
-				query = query.Where(extraWhere);
 			}
 
 			// The composed query is turned into a raw command, and its reader is returned unread.

@@ -219,16 +219,16 @@ namespace Tornenix.ERP.DBM
 
         public static Object FindByPK(DC dc, string projection, int Id_PRVRMateriale, string extraWhere = null)
         {
-          // The projection is applied before extraWhere, so extraWhere is evaluated on the
-          // projected object. It can only refer to members included in the projection.
+          // extraWhere is applied before the projection, so extraWhere is evaluated on the
+          // entity. It can refer to any of its members, projected or not.
           IQueryable q = findByPK(dc, Id_PRVRMateriale);
-		  if (projection != null)
-		  {
-		    q = q.Select("new(" + projection + ")");
-		  }
 		  if (extraWhere != null)
 		  {
 		    q = q.Where(extraWhere);
+		  }
+		  if (projection != null)
+		  {
+		    q = q.Select("new(" + projection + ")");
 		  }
           // The primary key filter returns at most one row, so FirstOrDefault yields that row, or
           // null when none matches.
@@ -251,14 +251,14 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_PRVRMateriale, string extraWhere = null)
         {
           IQueryable q = findByPK(dc, Id_PRVRMateriale);
+		  if (extraWhere != null)
+		  {
+		    q = q.Where(extraWhere);
+		  }
           
 		  if (projection != null)
 		  {
 		    q = q.Select("new(" + projection + ")");
-		  }
-		  if (extraWhere != null)
-		  {
-		    q = q.Where(extraWhere);
 		  }
           // The reader comes from running the SQL generated for q.
           return dc.GetSqlCommand(q).ExecReader();

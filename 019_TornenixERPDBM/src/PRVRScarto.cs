@@ -96,13 +96,13 @@ namespace Tornenix.ERP.DBM {
 
 		public static object FindByPK(DC dc, string projection, int Id_PRVRAttivita, string Cd_PRCausaleScarto, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_PRVRAttivita, Cd_PRCausaleScarto);
-			if(projection != null) {
-				// The projection is applied before extraWhere, so extraWhere can only name members
-				// of the projected shape.
-				q = q.Select("new(" + projection + ")");
-			}
 			if(extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if(projection != null) {
+				// extraWhere is applied before the projection, so extraWhere can name any member
+				// of the entity, projected or not.
+				q = q.Select("new(" + projection + ")");
 			}
 			// The query is materialised and the first row taken; null when no row matches the key.
 			return q.ToList<object>().FirstOrDefault();
@@ -117,11 +117,11 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_PRVRAttivita, string Cd_PRCausaleScarto, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_PRVRAttivita, Cd_PRCausaleScarto);
-			if(projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if(extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if(projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			// The reader runs with CommandBehavior.Default, so the caller must dispose it to
 			// release the connection.

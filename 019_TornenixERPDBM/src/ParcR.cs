@@ -590,18 +590,18 @@ namespace Tornenix.ERP.DBM
             string extraWhere = null
         )
         {
-            // Projection is applied before extraWhere, so the filter refers to projected names,
-            // not entity columns. A null projection returns the whole entity.
+            // extraWhere is applied before the projection, so the filter refers to entity columns,
+            // projected or not. A null projection returns the whole entity.
             global::System.Linq.IQueryable iq = findByPK(dc, Id_ParcR);
+            if (extraWhere != null)
+            {
+                iq = iq.Where(extraWhere);
+            }
             if (projection != null)
             {
                 iq = iq.Select(String.Concat("new(",
                                              projection,
                                              ")"));
-            }
-            if (extraWhere != null)
-            {
-                iq = iq.Where(extraWhere);
             }
             // The query runs here and yields at most the first result, or null when none.
             return iq
@@ -660,15 +660,15 @@ namespace Tornenix.ERP.DBM
         )
         {
             global::System.Linq.IQueryable iq = findByPK(dc, Id_ParcR);
+            if (extraWhere != null)
+            {
+                iq = iq.Where(extraWhere);
+            }
             if (projection != null)
             {
                 iq = iq.Select(String.Concat("new(",
                                              projection,
                                              ")"));
-            }
-            if (extraWhere != null)
-            {
-                iq = iq.Where(extraWhere);
             }
             // The reader is returned open; the caller owns it and must dispose it.
             return ((global::System.Data.Linq.DataContext)dc)

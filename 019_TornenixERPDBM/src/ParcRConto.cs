@@ -167,14 +167,14 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_ParcRConto, string extraWhere=null) {
 			// The projection and extraWhere are dynamic-LINQ text pasted into the query as given.
-			// The filter is applied after the projection, so it can only name projected members.
+			// The filter is applied before the projection, so it can name any member of the entity.
 			IQueryable qry = findByPK(dc, Id_ParcRConto); 
-
-			if (projection != null)
-				qry = qry.Select("new(" + projection + ")");
 
 			if (extraWhere != null)
 				qry = qry.Where(extraWhere);
+
+			if (projection != null)
+				qry = qry.Select("new(" + projection + ")");
 
 			return qry.ToList<object>().FirstOrDefault();
 		}
@@ -202,11 +202,11 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_ParcRConto, string extraWhere=null) {
 			IQueryable qry = findByPK(dc, Id_ParcRConto); 
 
-			if (projection != null)
-				qry = qry.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				qry = qry.Where(extraWhere);
+
+			if (projection != null)
+				qry = qry.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it; CommandBehavior.Default
 			// leaves the connection open when the reader is closed.

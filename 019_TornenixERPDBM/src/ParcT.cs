@@ -141,14 +141,14 @@ namespace Tornenix.ERP.DBM
 
 		public static object FindByPK(DC dc, string projection, string Cd_ParcT, string extraWhere = null)
 		{
-			// The query is filtered by key first; the projection and extraWhere are then applied
-			// as dynamic LINQ strings. extraWhere runs after the projection, so it can only refer
-			// to projected members.
+			// The query is filtered by key first; extraWhere and the projection are then applied
+			// as dynamic LINQ strings. extraWhere runs before the projection, so it can refer
+			// to any member of the entity.
 			IQueryable query = findByPK(dc, Cd_ParcT);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The key query matches at most one row, so FirstOrDefault returns that row or null.
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -170,10 +170,10 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string Cd_ParcT, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ParcT);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			var cmd = dc.GetSqlCommand(query);
 			return cmd.ExecReader(System.Data.CommandBehavior.Default);
 		}

@@ -174,16 +174,16 @@ namespace Tornenix.ERP.DBM
 		}
 		
         /// <summary>
-        /// The projection is applied before extraWhere, so extraWhere has to refer to the projected
-        /// members rather than the entity columns.
+        /// extraWhere is applied before the projection, so extraWhere can refer to any of the
+        /// entity columns, projected or not.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string DocumentFileName, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, DocumentFileName);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			return query.ToList<object>().FirstOrDefault();
 		}
 
@@ -200,10 +200,10 @@ namespace Tornenix.ERP.DBM
         public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, string DocumentFileName, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, DocumentFileName);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The reader is built from the SQL of the query; the caller owns it and must close it.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

@@ -120,15 +120,15 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, 
 						Id_PeriodoEscluso);
-						
-			// The projection is wrapped as "new(...)" for Dynamic LINQ. It is applied before
-			// extraWhere, so extraWhere must refer to the projected members rather than the
-			// entity's columns. Null on either skips that step.
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+						
+			// The projection is wrapped as "new(...)" for Dynamic LINQ. It is applied after
+			// extraWhere, so extraWhere can refer to any of the entity's columns, projected or
+			// not. Null on either skips that step.
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 				
 			// At most one row matches the key. Returns null when there is none.
 			return query.ToList<object>().FirstOrDefault();
@@ -157,12 +157,12 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, 
 						Id_PeriodoEscluso);
-						
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+						
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 				
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();

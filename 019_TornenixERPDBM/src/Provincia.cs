@@ -234,16 +234,16 @@ namespace Tornenix.ERP.DBM {
         /// <summary>
         /// Returns an anonymous projection instead of the entity. projection is a Dynamic LINQ
         /// field list placed inside new(...), for example "Cd_Provincia, Descrizione". extraWhere
-        /// is Dynamic LINQ applied to the projected shape, so it can only name fields that appear
-        /// in the projection.
+        /// is Dynamic LINQ applied to the entity before the projection, so it can name any of its
+        /// fields.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_Nazione, string Cd_Provincia, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_Nazione, Cd_Provincia);
-            if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null) {
+                query = query.Select("new(" + projection + ")");
             }
             // ToList runs the query, and FirstOrDefault then yields null when no row matches.
             return query.ToList<object>().FirstOrDefault();
@@ -263,11 +263,11 @@ namespace Tornenix.ERP.DBM {
         /// </summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_Nazione, string Cd_Provincia, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_Nazione, Cd_Provincia);
-            if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null) {
+                query = query.Select("new(" + projection + ")");
             }
             return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
         }

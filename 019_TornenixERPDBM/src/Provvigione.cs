@@ -185,12 +185,12 @@ namespace Tornenix.ERP.DBM {
         /// <summary>Find Entity using the Primary Key and optional extra filter.</summary>
         public static object FindByPK(DC dc, string projection, int Id_Provvigione, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_Provvigione);
+            // The filter is applied before the projection, so it can name any member of the entity,
+            // with or without a projection.
+            if (extraWhere != null)		query = query.Where(extraWhere);
             // The projection is wrapped as "new(...)" for Dynamic LINQ. For example,
             // "Id_Provvigione, ProvvigioneE" returns an anonymous object holding those two fields.
             if (projection != null)		query = query.Select("new(" + projection + ")");
-            // The filter is applied after the projection, so it can only name members that are in
-            // the projection. When projection is null it can name any member of the entity.
-            if (extraWhere != null)		query = query.Where(extraWhere);
 			// The query is fully read into a list before the first row is taken. At most one row
 			// can match the key.
 			return query.ToList<object>().FirstOrDefault();
@@ -209,8 +209,8 @@ namespace Tornenix.ERP.DBM {
         /// <summary>Find Entity using the Primary Key and optional extra filter, and returns a SqlDataReader.</summary>
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_Provvigione, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_Provvigione);
-            if (projection != null)		query = query.Select("new(" + projection + ")");
             if (extraWhere != null)		query = query.Where(extraWhere);
+            if (projection != null)		query = query.Select("new(" + projection + ")");
             // The reader is returned open. Its connection stays in use until the caller disposes
             // the reader.
             return dc.GetSqlCommand(query).ExecReader();

@@ -148,13 +148,13 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_CF, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_CF);
+			if (extraWhere != null) {
+				// extraWhere is applied before the projection, so it can refer to any member of the
+				// entity, projected or not.
+				q = q.Where(extraWhere);
+			}
 			if (projection != null) {
 				q = q.Select("new(" + projection + ")");
-			}
-			if (extraWhere != null) {
-				// extraWhere is applied after the projection, so it can only refer to the names
-				// the projection exposes.
-				q = q.Where(extraWhere);
 			}
 			// The primary key filter means at most one row, so FirstOrDefault returns null when
 			// nothing matches.
@@ -172,11 +172,11 @@ namespace Tornenix.ERP.DBM {
 
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_CF, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_CF);
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			// Returns an open reader over the same query. The caller owns it and must dispose it
 			// to release the connection.

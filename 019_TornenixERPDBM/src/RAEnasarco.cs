@@ -142,15 +142,15 @@ namespace Tornenix.ERP.DBM {
         #region public static object FindByPK(DC dc, string projection, int Id_RAEnasarco, string extraWhere = null)
         public static object FindByPK(DC dc, string projection, Int32 Id_RAEnasarco, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_RAEnasarco);
+            // The filter is applied before the projection. Its member names therefore refer to
+            // the entity, whether or not a projection is given.
+            if (extraWhere != null) {
+                query = query.Where(extraWhere);
+            }
             if (projection != null) {
                 // The projection text is placed inside new(...) as a dynamic LINQ expression. A
                 // null projection keeps whole RAEnasarco entities.
                 query = query.Select("new(" + projection + ")");
-            }
-            // The filter is applied after the projection. Its member names must therefore refer to
-            // the projected shape, not to the entity, whenever a projection is given.
-            if (extraWhere != null) {
-                query = query.Where(extraWhere);
             }
             // The query filters on the primary key, so at most one row is materialized. A missing
             // key yields null.
@@ -174,11 +174,11 @@ namespace Tornenix.ERP.DBM {
         #region public static SqlDataReader FindByPK1(DC dc, string projection, int Id_RAEnasarco, string extraWhere = null)
         public static SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_RAEnasarco, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_RAEnasarco);
-            if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null) {
+                query = query.Select("new(" + projection + ")");
             }
             // The query runs as a raw SQL command and returns an open reader. The caller owns it
             // and must dispose it to release the connection.

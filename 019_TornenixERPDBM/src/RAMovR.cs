@@ -163,19 +163,19 @@ namespace Tornenix.ERP.DBM
 
 		/// <summary>
 		/// projection is a dynamic LINQ member list wrapped in new(...). extraWhere is applied
-		/// after the projection, so it must name projected members, not entity columns. Returns
+		/// before the projection, so it can name any entity column, projected or not. Returns
 		/// null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_RAMovR, string extraWhere = null)
 		{
             IQueryable query = findByPK(dc, Id_RAMovR);
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
             return query.ToList<object>().FirstOrDefault();
         }
@@ -197,13 +197,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_RAMovR, string extraWhere = null)
 		{
             IQueryable query = findByPK(dc, Id_RAMovR);
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
             return dc.GetSqlCommand(query).ExecReader();
         }

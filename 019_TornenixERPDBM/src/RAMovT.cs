@@ -260,15 +260,15 @@ namespace Tornenix.ERP.DBM {
             // The projection is a Dynamic LINQ member list wrapped in new(...). The result is an
             // anonymous shape, not an RAMovT.
             IQueryable q = findByPK(dc, Id_RAMovT);
-            if (projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
-            // The filter is applied after the projection, so extraWhere can only name members that
-            // the projection selected, whenever a projection is given.
+            // The filter is applied before the projection, so extraWhere can name any member of the
+            // entity, whether or not a projection is given.
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
             // At most one row can match the primary key, so materialising the list before
             // FirstOrDefault reads no more than that row. The result is null when nothing matches.
@@ -288,13 +288,13 @@ namespace Tornenix.ERP.DBM {
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_RAMovT, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_RAMovT);
-            if (projection != null)
-            {
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                q = q.Select("new(" + projection + ")");
             }
             // The returned SqlDataReader is open, and the caller is responsible for closing or
             // disposing it.

@@ -107,15 +107,15 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable query = findByPK(dc, CD_RBCausale);
 
+            // extraWhere runs before the projection, so it may refer to any member of the entity,
+            // whether or not a projection is given.
+            if (extraWhere != null)
+                query = query.Where(extraWhere);
+
             // projection is a comma list of members for Dynamic LINQ, for example "CD_RBCausale,
             // Descrizione" becomes new(CD_RBCausale, Descrizione).
             if (projection != null)
                 query = query.Select(string.Format("new({0})", projection));
-
-            // extraWhere runs after the projection, so it may refer only to projected members when
-            // a projection is given.
-            if (extraWhere != null)
-                query = query.Where(extraWhere);
 
             // Materializes the whole result and then takes the first row; with a key filter that
             // is at most one row.
@@ -150,11 +150,11 @@ namespace Tornenix.ERP.DBM
         {
             IQueryable query = findByPK(dc, CD_RBCausale);
 
-            if (projection != null)
-                query = query.Select(string.Format("new({0})", projection));
-
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+
+            if (projection != null)
+                query = query.Select(string.Format("new({0})", projection));
 
             // Returns an open reader; the caller must dispose it, and the connection is tied up
             // until then.

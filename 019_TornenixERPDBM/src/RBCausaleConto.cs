@@ -232,22 +232,21 @@ namespace Tornenix.ERP.DBM
 
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so extraWhere can only refer to the
-		/// projected members, not to columns left out of the projection. Returns null when nothing
-		/// matches.
+		/// extraWhere is applied before the projection, so extraWhere can refer to any member of
+		/// the entity, including columns left out of the projection. Returns null on no match.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, Int32 Id_RBCausaleConto, string extraWhere = null)
 		{
             IQueryable find = findByPK(dc, Id_RBCausaleConto);
 
-            if (projection != null)
-            {
-                find = find.Select("new({0})".Merge(projection));
-            }
-
             if (extraWhere != null)
             {
                 find = find.Where(extraWhere);
+            }
+
+            if (projection != null)
+            {
+                find = find.Select("new({0})".Merge(projection));
             }
 
 			// The query is materialised in full before the first item is taken; since it filters
@@ -273,14 +272,14 @@ namespace Tornenix.ERP.DBM
 		{
             IQueryable find = findByPK(dc, Id_RBCausaleConto);
 
-            if (projection != null)
-            {
-                find = find.Select("new({0})".Merge(projection));
-            }
-
             if (extraWhere != null)
             {
                 find = find.Where(extraWhere);
+            }
+
+            if (projection != null)
+            {
+                find = find.Select("new({0})".Merge(projection));
             }
 
             return dc.GetSqlCommand(find).ExecReader();

@@ -241,15 +241,15 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, Id_RBRig);
 
+			// The filter is applied before the projection, so it can name any member of the
+			// entity, projected or not.
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
+
 			// The projection string is wrapped as "new(...)", so callers pass only the member
 			// list, for example "Id_RBRig, Importo"; a null projection returns the whole entity.
 			if (projection != null)
 				query = query.Select($"new({projection})");
-
-			// The filter is applied after the projection, so it can only name members that the
-			// projection exposes.
-			if (extraWhere != null)
-				query = query.Where(extraWhere);
 
 			return query.ToList<object>().FirstOrDefault();
 		}
@@ -286,11 +286,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc, Id_RBRig);
 
-			if (projection != null)
-				query = query.Select($"new({projection})");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select($"new({projection})");
 
 			// The reader is returned open; the caller owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();

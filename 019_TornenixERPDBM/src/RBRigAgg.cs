@@ -221,12 +221,12 @@ namespace Tornenix.ERP.DBM
                             	,
                                 Id_RBRigAgg)
                            ;
-            // The projection is applied before extraWhere, so extraWhere must refer to members of
-            // the projected shape, not to entity columns left out of it.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so extraWhere can refer to any entity
+            // column, including those left out of the projection.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The query runs here and the results are materialised into a list before the first
             // element is taken; when no row matches, the result is null.
             return q.ToList<dynamic>()
@@ -264,12 +264,11 @@ namespace Tornenix.ERP.DBM
                             	,
                                 Id_RBRigAgg)
                            ;
-            // Same composition as the object-returning overload: projection first, then extraWhere
-            // on the projected shape.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            // Same composition as the object-returning overload: extraWhere, then projection.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // Returns an open SqlDataReader; the caller owns it and must dispose it to release the
             // connection.
             return dc.GetSqlCommand(q).ExecReader();

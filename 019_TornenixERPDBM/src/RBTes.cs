@@ -153,10 +153,10 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, Int32 Id_RBTes, string extraWhere = null) {
 			IQueryable result = findByPK(dc, Id_RBTes);
-			if (projection != null) result = result.Select("new(" + projection + ")");
-			// The filter runs after the projection, so extraWhere must refer to members of the
-			// projected shape. When projection is null, it refers to RBTes members.
+			// The filter runs before the projection, so extraWhere refers to members of RBTes,
+			// whether or not a projection is given.
 			if (extraWhere != null) result = result.Where(extraWhere);
+			if (projection != null) result = result.Select("new(" + projection + ")");
 			return result.ToList<object>().FirstOrDefault();
 		}
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) { return FindByPK(dc, projection, pk.Id_RBTes, extraWhere); }
@@ -167,8 +167,8 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, Int32 Id_RBTes, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_RBTes);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return (System.Data.SqlClient.SqlDataReader)dc.GetSqlCommand(q).ExecReader();
 		}
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) { return FindByPK1(dc, projection, pk.Id_RBTes, extraWhere); }

@@ -155,14 +155,14 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection and extraWhere strings are parsed as Dynamic LINQ. Projection is applied
-        /// before the filter, so extraWhere can only name fields included in the projection.
+        /// The projection and extraWhere strings are parsed as Dynamic LINQ. The filter is applied
+        /// before the projection, so extraWhere can name any field of the entity.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_RRConfig, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_RRConfig);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             return q.ToList<object>().FirstOrDefault();
         }
 
@@ -183,8 +183,8 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_RRConfig, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_RRConfig);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             var cmd = dc.GetSqlCommand(q);
             return cmd.ExecReader(CommandBehavior.Default);
         }

@@ -185,10 +185,10 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_RRInfra, string extraWhere = null)
 		{
 			IQueryable q	= findByPK(dc, Id_RRInfra);
-			// The projection runs before extraWhere, so the filter must name members of the
-			// projected shape, not of the entity.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere runs before the projection, so the filter can name any member of the
+			// entity, projected or not.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Materialises the result list and returns the first item, or null when no row
 			// matches.
 			return q.ToList<object>().FirstOrDefault();
@@ -203,8 +203,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_RRInfra, string extraWhere = null)
 		{
 			IQueryable q	= findByPK(dc, Id_RRInfra);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Sends the generated SQL straight to a data reader. The caller owns the reader and
 			// must dispose of it.
 			return dc.GetSqlCommand(q).ExecReader();

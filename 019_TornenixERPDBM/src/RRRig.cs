@@ -861,15 +861,15 @@ namespace Tornenix.ERP.DBM
         public static object FindByPK(DC dc, string projection, int Id_RRRig, string extraWhere = null)
         {
             global::System.Linq.IQueryable query = findByPK(dc, Id_RRRig);
-            if (projection != null)
-            {
-                // The projection is applied first, so extraWhere below must name members of the
-                // projected shape, not entity columns that were left out.
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                // extraWhere is applied first, so it can name any member of the entity, including
+                // columns that the projection leaves out.
+                query = query.Select("new(" + projection + ")");
             }
             // The query is materialised and the first element is returned, or null when nothing
             // matches.
@@ -886,13 +886,13 @@ namespace Tornenix.ERP.DBM
         public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_RRRig, string extraWhere = null)
         {
             global::System.Linq.IQueryable query = findByPK(dc, Id_RRRig);
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
             // The reader is returned open. The caller owns it and must dispose it.
             return dc.GetSqlCommand(query).ExecReader(global::System.Data.CommandBehavior.Default);

@@ -290,15 +290,15 @@ namespace Tornenix.ERP.DBM
 
 
 		/// <summary>
-		/// The projection is applied before the extra filter, so extraWhere must refer to the
-		/// projected member names, not the entity's columns, when a projection is given.
+		/// The extra filter is applied before the projection, so extraWhere can refer to any of
+		/// the entity's columns, whether or not a projection is given.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_RRTes, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_RRTes);
+			if (extraWhere != null) q = q.Where(extraWhere);
 
 			if (projection != null) q = q.Select("new(" + projection + ")");
-			if (extraWhere != null) q = q.Where(extraWhere);
       object Temp = q.ToList<object>().FirstOrDefault();
       return Temp;
 		}
@@ -321,9 +321,9 @@ namespace Tornenix.ERP.DBM
 		public static System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, int Id_RRTes, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_RRTes);
+			if (extraWhere != null) q = q.Where(extraWhere);
 
 			if (projection != null) q = q.Select("new(" + projection + ")");
-			if (extraWhere != null) q = q.Where(extraWhere);
 			
 			return dc.GetSqlCommand(q).ExecReader();
 		}

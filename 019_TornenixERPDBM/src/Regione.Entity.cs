@@ -195,10 +195,10 @@ namespace Tornenix.ERP.DBM
 			IQueryable query = findByPK(dc,
 				Cd_Nazione,
 				Cd_Regione);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The whole query is materialized before taking the first row. For a full key this is
 			// at most one row.
 			return query.ToList<object>().FirstOrDefault();
@@ -240,10 +240,10 @@ namespace Tornenix.ERP.DBM
 			IQueryable query = findByPK(dc,
 				Cd_Nazione,
 				Cd_Regione);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();						
 		}

@@ -140,18 +140,18 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, string Cd_ReverseCharge, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ReverseCharge);
+			// The filter is applied before the projection, so extraWhere can name every column of
+			// the entity, projected or not.
+			if (extraWhere != null) 
+			{
+				query = query.Where(extraWhere);
+			}
 			if (projection != null)
 			{
 				// The projection text goes into a Dynamic LINQ "new(...)" expression as given, so
 				// it must be a valid member list of ReverseCharge, for example "Cd_ReverseCharge,
 				// Descrizione".
 				query = query.Select("new(" + projection + ")");
-			}
-			// The filter is applied after the projection, so extraWhere can only name members that
-			// the projection kept, not every column of the entity.
-			if (extraWhere != null) 
-			{
-				query = query.Where(extraWhere);
 			}
 			// ToList materialises every matching row before FirstOrDefault; with the key filter
 			// this is at most one row, but a looser extraWhere does not narrow it further.
@@ -177,13 +177,13 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_ReverseCharge, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ReverseCharge);
-			if (projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) 
 			{
 				query = query.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 			// The query is turned into a SQL command and run as a reader; the caller owns the
 			// returned SqlDataReader and must dispose it to free the connection.

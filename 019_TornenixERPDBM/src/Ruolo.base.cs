@@ -138,12 +138,12 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_Ruolo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_Ruolo);
+			// The extra filter is applied before the projection, so it can refer to any member of the
+			// entity, projected or not.
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// The projection is wrapped in new(...), so it must be a comma-separated list of
 			// members in dynamic LINQ syntax, e.g. "Id_Ruolo, Descrizione".
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			// The extra filter is applied after the projection, so it can only refer to the
-			// projected members.
-			if (extraWhere != null) query = query.Where(extraWhere);
 			// The query is materialised in full before the first element is taken; at most one row
 			// can match the primary key.
 			return query.ToList<object>().FirstOrDefault();
@@ -166,8 +166,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_Ruolo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_Ruolo);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open; the caller owns it and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();
 		}

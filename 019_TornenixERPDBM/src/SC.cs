@@ -390,8 +390,8 @@ namespace Tornenix.ERP.DBM
  */        public static object FindByPK(DC dc, string projection, int Id_SC, string extraWhere = null)
         {
             IQueryable ret = findByPK(dc, Id_SC);
-            if (projection != null) { ret = ret.Select("new(" + projection + ")"); }
             if (extraWhere != null) { ret = ret.Where(extraWhere); }
+            if (projection != null) { ret = ret.Select("new(" + projection + ")"); }
             return ret.ToList<object>().FirstOrDefault();
         }
 
@@ -434,8 +434,8 @@ namespace Tornenix.ERP.DBM
  */        public static SqlDataReader FindByPK1(DC dc, string projection, int Id_SC, string extraWhere = null)
         {
             IQueryable ret = findByPK(dc, Id_SC);
-            if (projection != null) { ret = ret.Select("new(" + projection + ")"); }
             if (extraWhere != null) { ret = ret.Where(extraWhere); }
+            if (projection != null) { ret = ret.Select("new(" + projection + ")"); }
             return dc.GetSqlCommand(ret).ExecReader();
         }
 

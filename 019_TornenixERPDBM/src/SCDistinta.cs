@@ -157,14 +157,13 @@ namespace Tornenix.ERP.DBM
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, global::System.Int32 Id_SCDistinta, string extraWhere = null)
 		{
-			// Filters on the key come first. Any projection or extra filter is then applied in
-			// Dynamic LINQ on top, so extraWhere must name members of the projected shape when a
-			// projection is given.
+			// Filters on the key come first. Any extra filter is then applied in Dynamic LINQ on
+			// the entity, before any projection, so extraWhere can name any member of the entity.
 			IQueryable q = findByPK(dc, Id_SCDistinta);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// At most one row can match the key, so the result is that row or null.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -197,10 +196,10 @@ namespace Tornenix.ERP.DBM
 		public static global::System.Data.SqlClient.SqlDataReader FindByPK1(DC dc, string projection, global::System.Int32 Id_SCDistinta, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_SCDistinta);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The query is turned into a SQL command and read straight back. The caller owns the
 			// returned reader and must dispose it.
 			return dc.GetSqlCommand(query).ExecReader();

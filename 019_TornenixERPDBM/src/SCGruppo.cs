@@ -170,16 +170,16 @@ namespace Tornenix.ERP.DBM
 		
 		public static object FindByPK(DC dc, string projection, int Id_SCGruppo, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape. For example, with projection "Descrizione" it can filter on
-			// Descrizione only.
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// the entity. For example, with projection "Descrizione" it can filter on
+			// Descrizione or on any other column.
 			IQueryable tmp = findByPK(dc, Id_SCGruppo);
-			
-			if (projection != null)
-				tmp = tmp.Select($"new({projection})");
 
 			if (extraWhere != null)
 				tmp = tmp.Where(extraWhere);
+			
+			if (projection != null)
+				tmp = tmp.Select($"new({projection})");
 				
 			return tmp.ToList<object>().FirstOrDefault();
 		}
@@ -198,11 +198,11 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable tmp = findByPK(dc, Id_SCGruppo);
 
-			if (projection != null)
-				tmp = tmp.Select($"new({projection})");
-
 			if (extraWhere != null)
 				tmp = tmp.Where(extraWhere);
+
+			if (projection != null)
+				tmp = tmp.Select($"new({projection})");
 				
 			// The caller receives the open reader and must dispose it.
 			return dc.GetSqlCommand(tmp).ExecReader();

@@ -162,11 +162,11 @@ namespace Tornenix.ERP.DBM
 		static public Object FindByPK(DC dc, String projection, Int32 Id_SCPrevista, String extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, Id_SCPrevista);
-
-			// The projection is applied before extraWhere, so the filter must name members of the
-			// projected type.
-			if(projection != null) q = q.Select("new(" + projection + ")");
 			if(extraWhere != null) q = q.Where(extraWhere);
+
+			// extraWhere is applied before the projection, so the filter can name any member of the
+			// entity, projected or not.
+			if(projection != null) q = q.Select("new(" + projection + ")");
 			return (q.ToList<Object>().FirstOrDefault());
 		}
 
@@ -183,9 +183,9 @@ namespace Tornenix.ERP.DBM
 		static public SqlDataReader FindByPK1(DC dc, String projection, Int32 Id_SCPrevista, String extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, Id_SCPrevista);
+			if(extraWhere != null) q = q.Where(extraWhere);
 
 			if(projection != null) q = q.Select("new(" + projection + ")");
-			if(extraWhere != null) q = q.Where(extraWhere);
 			// The reader keeps the connection busy until it is disposed. The caller owns it.
 			return dc.GetSqlCommand(q).ExecReader();
 		}

@@ -135,13 +135,13 @@ namespace Tornenix.ERP.DBM {
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, System.String Cd_SL, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Cd_SL);
-			if (projection != null) {
-				// The projection is applied before the extra filter, so extraWhere must name
-				// members of the projected shape, not of SL, once a projection is given.
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				// The extra filter is applied before the projection, so extraWhere can name any
+				// member of SL, whether or not a projection is given.
+				query = query.Select("new(" + projection + ")");
 			}
 
 			// The result is typed object because a projection may hold calculated fields that
@@ -179,14 +179,14 @@ namespace Tornenix.ERP.DBM {
 		/// Restituisce il risultato (entità completa o "projection") in un SqlDataReader!!!
 		/// </summary>
 		public static SqlDataReader FindByPK1(DC dc, string projection, System.String Cd_SL, string extraWhere = null) {
-			// Same query build as the object-returning overload: projection first, then the extra
-			// filter.
+			// Same query build as the object-returning overload: the extra filter first, then the
+			// projection.
 			IQueryable query = findByPK(dc, Cd_SL);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			// The open reader goes back to the caller, who must dispose it to release the command
 			// and connection.

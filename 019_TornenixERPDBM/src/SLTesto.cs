@@ -158,10 +158,10 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection, string Cd_SL, byte Sollecito, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_SL, Sollecito);
-			// The projection is applied before extraWhere, so the filter can only refer to members
-			// the projection exposes.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so the filter can refer to any member of
+			// the entity, projected or not.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Returns null when no row matches.
 			return q.ToList<object>().FirstOrDefault();
 		}
@@ -183,8 +183,8 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_SL, byte Sollecito, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_SL, Sollecito);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
 		}

@@ -117,18 +117,18 @@ namespace Tornenix.ERP.DBM {
         }
 
         /// <summary>
-        /// The projection is applied before extraWhere. That means extraWhere can only name members
-        /// that the projection keeps.
+        /// extraWhere is applied before the projection. That means extraWhere can name any member
+        /// of the entity, projected or not.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_Simulazione, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_Simulazione);
+            if (extraWhere != null) {
+                query = query.Where(extraWhere);
+            }
             if (projection != null) {
                 // The projection is Dynamic LINQ text put inside "new(...)", for example
                 // "Cd_Simulazione, Descrizione". A null projection returns whole entities.
                 query = query.Select("new(" + projection + ")");
-            }
-            if (extraWhere != null) {
-                query = query.Where(extraWhere);
             }
             return query.ToList<object>().FirstOrDefault();
         }
@@ -143,11 +143,11 @@ namespace Tornenix.ERP.DBM {
 
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_Simulazione, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_Simulazione);
-            if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null) {
+                query = query.Select("new(" + projection + ")");
             }
             // The caller owns the returned reader and must dispose it. The query runs as SQL
             // rather than being materialised.

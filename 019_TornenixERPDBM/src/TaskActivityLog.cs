@@ -243,18 +243,18 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, int Id_TaskActivityLog, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_TaskActivityLog);
+			
+			if (extraWhere != null)
+			{
+				// Because this runs before the projection, extraWhere may use any member of the entity,
+				// whether or not a projection is given.
+				q = q.Where(extraWhere);
+			}
 			if (projection != null)
 			{
 				// The projection is wrapped as "new(...)" for the dynamic LINQ Select. For
 				// example, "Cd_Task, StartTime" becomes "new(Cd_Task, StartTime)".
 				q = q.Select("new(" + projection + ")");
-			}
-			
-			if (extraWhere != null)
-			{
-				// Because this runs after the projection, extraWhere may only use members that the
-				// projection kept. When there is no projection, it can use the entity's members.
-				q = q.Where(extraWhere);
 			}
 			
 			// ToList loads every matching row before FirstOrDefault takes the first one. Since the
@@ -286,14 +286,14 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, int Id_TaskActivityLog, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_TaskActivityLog);
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			
 			// This returns an open SqlDataReader, which the caller must dispose. The projection

@@ -144,8 +144,8 @@ namespace Tornenix.ERP.DBM {
     
     public static Object FindByPK(DC dc, string projection, string Cd_TipoIva, string extraWhere = null) {
       IQueryable query = findByPK(dc, Cd_TipoIva);
-      if ( projection != null ) query = query.Select( "new(" + projection + ")" );
       if ( extraWhere != null ) query = query.Where( extraWhere );
+      if ( projection != null ) query = query.Select( "new(" + projection + ")" );
       return query.ToList<object>().FirstOrDefault();
     }
     
@@ -165,8 +165,8 @@ namespace Tornenix.ERP.DBM {
     /// <param name="dc">Il DataContext da utilizzare</param>
     public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_TipoIva, string extraWhere = null) {
       IQueryable query = findByPK(dc, Cd_TipoIva);
-      if ( projection != null ) query = query.Select( "new(" + projection + ")" );
       if ( extraWhere != null ) query = query.Where( extraWhere );
+      if ( projection != null ) query = query.Select( "new(" + projection + ")" );
       return dc.GetSqlCommand(query).ExecReader(CommandBehavior.Default);
     }
     

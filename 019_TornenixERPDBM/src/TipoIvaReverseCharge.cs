@@ -218,14 +218,14 @@ namespace Tornenix.ERP.DBM
         }
 
         /// <summary>
-        /// The projection is applied before extraWhere, so extraWhere must name members of the
-        /// projected shape and not entity columns. Returns null when no row matches.
+        /// extraWhere is applied before the projection, so extraWhere can name any entity column,
+        /// projected or not. Returns null when no row matches.
         /// </summary>
         public static object FindByPK( DC dc, string projection, string Cd_TipoIva, byte TipoFattura_R, string extraWhere = null ) {
             IQueryable query = findByPK( dc, Cd_TipoIva, TipoFattura_R );
+            if ( extraWhere != null ) query = query.Where( extraWhere );
 
             if ( projection != null ) query = query.Select( "new(" + projection + ")" );
-            if ( extraWhere != null ) query = query.Where( extraWhere );
             
             return query.ToList<object>().FirstOrDefault();
         }
@@ -244,9 +244,9 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static SqlDataReader FindByPK1( DC dc, string projection, string Cd_TipoIva, byte TipoFattura_R, string extraWhere = null ) {
             IQueryable query = findByPK( dc, Cd_TipoIva, TipoFattura_R );
+            if ( extraWhere != null ) query = query.Where( extraWhere );
 
             if ( projection != null ) query = query.Select( "new(" + projection + ")" );
-            if ( extraWhere != null ) query = query.Where( extraWhere );
 
             return dc.GetSqlCommand( query ).ExecReader();
         }

@@ -259,15 +259,15 @@ namespace Tornenix.ERP.DBM {
         public static object FindByPK(DC dc, string projection, string Cd_TipoReddito, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_TipoReddito);
 
+            // The extra filter is applied before the projection, so it can refer to any of the entity
+            // columns, projected or not.
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
+
             if ((projection != null)) {
                 var projectionString = "new(" + projection + ")";
                 query = query.Select(projectionString);
-            }
-
-            // The extra filter is applied after the projection, so it must refer to the projected
-            // members, not to the entity columns.
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
 
             // The query is materialized before taking the first row, so every matching row is
@@ -286,13 +286,13 @@ namespace Tornenix.ERP.DBM {
         public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_TipoReddito, string extraWhere = null) {
             IQueryable query = findByPK(dc, Cd_TipoReddito);
 
+            if ((extraWhere != null)) {
+                query = query.Where(extraWhere);
+            }
+
             if ((projection != null)) {
                 var projectionString = "new(" + projection + ")";
                 query = query.Select(projectionString);
-            }
-
-            if ((extraWhere != null)) {
-                query = query.Where(extraWhere);
             }
 
             // The query is turned into a SQL command and returned as an open reader, which the

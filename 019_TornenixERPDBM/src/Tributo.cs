@@ -138,16 +138,16 @@ namespace Tornenix.ERP.DBM
 		}
 		
 		/// <summary>
-		/// Applies the projection before extraWhere, so a filter given together with a projection
-		/// sees only the projected members. Returns null when no row matches.
+		/// Applies extraWhere before the projection, so a filter given together with a projection
+		/// sees every member of the entity. Returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, System.String Cd_Tributo, string extraWhere = null)
 		{
 			IQueryable tmp = findByPK(dc, Cd_Tributo);
-			if (projection != null)
-				tmp = tmp.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				tmp = tmp.Where(extraWhere);
+			if (projection != null)
+				tmp = tmp.Select("new(" + projection + ")");
 			return tmp.ToList<object>().FirstOrDefault();
 		}
 
@@ -168,10 +168,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, System.String Cd_Tributo, string extraWhere = null)
 		{
 			IQueryable tmp = findByPK(dc, Cd_Tributo);
-			if (projection != null)
-				tmp = tmp.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				tmp = tmp.Where(extraWhere);
+			if (projection != null)
+				tmp = tmp.Select("new(" + projection + ")");
 			return dc.GetSqlCommand(tmp).ExecReader();
 		}
 

@@ -457,11 +457,11 @@ namespace Tornenix.ERP.DBM
 		/// <returns></returns>
 		public static object FindByPK(DC dc, string projection, string Cd_VBCassa, string extraWhere = null)
 		{
-			// The projection is applied before the extra filter, so names in extraWhere must refer
-			// to members of the projected shape, not to the entity columns.
+			// The extra filter is applied before the projection, so names in extraWhere can refer
+			// to any of the entity columns, projected or not.
 			IQueryable q = findByPK(dc, Cd_VBCassa);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Since the query is on the whole primary key it yields at most one row, so listing it
 			// before taking the first costs at most one object.
 			return q.ToList<object>().FirstOrDefault();
@@ -499,10 +499,10 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_VBCassa, string extraWhere = null)
 		{
 			// The same order holds as in the projected lookup: the extra filter is applied to the
-			// projected shape.
+			// entity before the projection.
 			IQueryable q = findByPK(dc, Cd_VBCassa);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The open reader is returned to the caller, who owns it and has to dispose it to
 			// release the connection's reader.
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);

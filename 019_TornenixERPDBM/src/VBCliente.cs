@@ -322,13 +322,13 @@ namespace Tornenix.ERP.DBM
     /// <param name="extraWhere">Eventuali ulteriori condizioni da aggiungerer oltre alla condizione della primary key.</param>
     public static object FindByPK(DC dc, string projection, string Cd_VBCliente, string extraWhere = null)
     {
-      // The projection is applied before extraWhere, so extraWhere can only name members of the
-      // projected shape, not other columns of VBCliente.
+      // extraWhere is applied before the projection, so extraWhere can name any column of
+      // VBCliente, projected or not.
       IQueryable q = findByPK(dc, Cd_VBCliente);
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere != null)
         q = q.Where(extraWhere);
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
 
       // The whole result is read into memory before taking the first element; filtering by key
       // leaves at most one row.
@@ -354,10 +354,10 @@ namespace Tornenix.ERP.DBM
     public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_VBCliente, string extraWhere = null)
     {
       IQueryable q = findByPK(dc, Cd_VBCliente);
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere != null)
         q = q.Where(extraWhere);
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
 
 
       // The reader returned here must be closed by the caller.

@@ -241,10 +241,10 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection, string Cd_VBReparto, string extraWhere = null) 
 		{
             IQueryable select = findByPK(dc, Cd_VBReparto);
-            // The projection is applied before extraWhere, so extraWhere must name members of the
-            // projected object, not of VBReparto.
-            if (projection != null) select = select.Select("new(" + projection + ")");
             if (extraWhere != null) select = select.Where(extraWhere);
+            // extraWhere is applied before the projection, so extraWhere can name any member of
+            // VBReparto, projected or not.
+            if (projection != null) select = select.Select("new(" + projection + ")");
             // The query is materialised to a list before taking the first element.
             return select.ToList<object>().FirstOrDefault();
         }
@@ -280,8 +280,8 @@ namespace Tornenix.ERP.DBM {
 		public static SqlDataReader FindByPK1(DC dc, string projection, string Cd_VBReparto, string extraWhere = null)
 		{
             IQueryable select = findByPK(dc, Cd_VBReparto);
-            if (projection != null) select = select.Select("new(" + projection + ")");
             if (extraWhere != null) select = select.Where(extraWhere);
+            if (projection != null) select = select.Select("new(" + projection + ")");
             // The returned reader keeps the connection in use; the caller has to dispose it.
             return dc.GetSqlCommand(select).ExecReader(CommandBehavior.Default);
         }

@@ -150,14 +150,14 @@ namespace Tornenix.ERP.DBM {
 		public static object FindByPK(DC dc, string projection, global::System.Int32 Id_VBSconP, string extraWhere = null)
 		{ 
 			IQueryable q = findByPK(dc, Id_VBSconP);
-			// The projection and the extra filter are spliced into Dynamic LINQ text as given, so
-			// they must be valid expressions over the entity or the projected shape. The filter is
-			// applied after the projection, so it sees only projected members.
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 
 			if (extraWhere != null)
 				q = q.Where(extraWhere); 
+			// The projection and the extra filter are spliced into Dynamic LINQ text as given, so
+			// they must be valid expressions over the entity. The filter is
+			// applied before the projection, so it sees every member of the entity.
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// Materialising the list first means an empty result yields null rather than an
 			// exception from the dynamic sequence.
@@ -178,11 +178,11 @@ namespace Tornenix.ERP.DBM {
 		{ 
 			IQueryable q = findByPK(dc, Id_VBSconP);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere); 
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			return dc.GetSqlCommand(q).ExecReader();
 		} // FindByPK1 

@@ -137,11 +137,11 @@ namespace Tornenix.ERP.DBM {
     public static object FindByPK(Tornenix.ERP.DBM.DC dc, string projection, int Id_VBSconR, string extraWhere = null)
     { 
       IQueryable q = findByPK(dc, Id_VBSconR);
-      // The projection is a Dynamic LINQ member list wrapped in new(...), for example "Qta,
-      // PrezzoTotale". The extra filter is applied after the projection, so it can only refer to
-      // projected members.
-      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       if (extraWhere != null) { q = q.Where(extraWhere); }
+      // The projection is a Dynamic LINQ member list wrapped in new(...), for example "Qta,
+      // PrezzoTotale". The extra filter is applied before the projection, so it can refer to any
+      // member of the entity.
+      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       // Returns null when no row has this key.
       return q.ToList<object>().FirstOrDefault();
     }
@@ -153,8 +153,8 @@ namespace Tornenix.ERP.DBM {
     public static System.Data.SqlClient.SqlDataReader FindByPK1(Tornenix.ERP.DBM.DC dc, string projection, int Id_VBSconR, string extraWhere = null)
     { 
       IQueryable q = findByPK(dc, Id_VBSconR);
-      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       if (extraWhere != null) { q = q.Where(extraWhere); }
+      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       // The reader is returned open. The caller owns it and must dispose it.
       return dc.GetSqlCommand(q).ExecReader(System.Data.CommandBehavior.Default);
     }

@@ -304,13 +304,13 @@ namespace Tornenix.ERP.DBM
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_VBSconT, string extraWhere = null)
         {
-            // Projection and extra filter are applied in that order. The filter is then evaluated
-            // against the projected shape, so it may name only members the projection exposes.
+            // The extra filter and the projection are applied in that order. The filter is evaluated
+            // against the entity, so it may name any of its members, projected or not.
             IQueryable query = findByPK(dc, Id_VBSconT);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The query is materialised into a list and then the first element is taken, or null
             // when nothing matches.
             return query.ToList<object>().FirstOrDefault();
@@ -352,10 +352,10 @@ namespace Tornenix.ERP.DBM
         public static SqlDataReader FindByPK1(DC dc, string projection, int Id_VBSconT, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_VBSconT);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null)
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The reader is returned open. The caller owns it and must close it.
             return dc.GetSqlCommand(query).ExecReader();
         }

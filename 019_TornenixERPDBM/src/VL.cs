@@ -183,15 +183,14 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so the extra filter is written against the
-		/// projected members, not the entity's columns. Both strings are parsed as dynamic LINQ
-		/// text.
+		/// extraWhere is applied before the projection, so the extra filter is written against the
+		/// entity's columns, projected or not. Both strings are parsed as dynamic LINQ text.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, String Cd_VL, string extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, Cd_VL);
-			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			if (null != extraWhere) {q = q.Where(extraWhere);}
+			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			// Materialises the query and returns the first row, or null when no currency has that
 			// code or the filter rejects it.
 			return q.ToList<object>().FirstOrDefault();
@@ -200,8 +199,8 @@ namespace Tornenix.ERP.DBM
 		public static object FindByPK(DC dc, string projection, PK pk, string extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, pk.Cd_VL);
-			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			if (null != extraWhere) {q = q.Where(extraWhere);}
+			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			return q.ToList<object>().FirstOrDefault();
 		}
 
@@ -213,8 +212,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, String Cd_VL, string extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, Cd_VL);
-			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			if (null != extraWhere) {q = q.Where(extraWhere);}
+			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			// Returns an open data reader built from the same query; the caller owns it and must
 			// dispose it.
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
@@ -223,8 +222,8 @@ namespace Tornenix.ERP.DBM
 		public static SqlDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere=null)
 		{
 			IQueryable q = findByPK(dc, pk.Cd_VL);
-			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			if (null != extraWhere) {q = q.Where(extraWhere);}
+			if (null != projection) {q = q.Select("new(" + projection + ")");}
 			return dc.GetSqlCommand(q).ExecReader(CommandBehavior.Default);
 		}
 

@@ -116,19 +116,18 @@ namespace Tornenix.ERP.DBM
 		/// <summary>Reperimento filtrato delle colonne.</summary>
 		public static object FindByPK(DC dc, string projection, string Cd_VL,System.DateTime Data, string extraWhere = null)
 		{
-			// The key filter is applied first. A projection then turns the rows into dynamic
-			// objects, so extraWhere is evaluated against the projected members and can only use
-			// fields named in the projection.
+			// The key filter is applied first, then extraWhere on the entity, so it can use any of
+			// its fields. A projection then turns the rows into dynamic objects.
 			IQueryable query = findByPK(dc,Cd_VL,Data);
-			
-		    if(projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
 			
 			if(extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			
+		    if(projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 			
 			// This returns null when no row matches.
@@ -153,14 +152,14 @@ namespace Tornenix.ERP.DBM
 		{
 			IQueryable query = findByPK(dc,Cd_VL,Data);
 			
-		    if(projection != null)
-			{
-				query = query.Select("new(" + projection + ")");
-			}
-			
 			if(extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			
+		    if(projection != null)
+			{
+				query = query.Select("new(" + projection + ")");
 			}
 			
 			// The reader is returned open, and the caller must consume and dispose it.

@@ -194,10 +194,10 @@ namespace Tornenix.ERP.DBM
 	    public static object FindByPK(DC dc, string projection, string Nome, string extraWhere = null) 
         {
 			IQueryable result = findByPK(dc, Nome);
-			// The projection goes in after the key filter, so extraWhere, applied next, has to
-			// name fields of the projected shape rather than entity columns.
-			if (projection != null) result = result.Select("new(" + projection + ")");
             if (extraWhere != null) result = result.Where(extraWhere);
+			// The extra filter is applied after the key filter and before the projection, so
+			// extraWhere can name any field of the entity, projected or not.
+			if (projection != null) result = result.Select("new(" + projection + ")");
             // Null when no row matches; otherwise the projected anonymous object, or the Widget
             // itself if projection is null.
             return result.ToList<object>().FirstOrDefault();
@@ -211,8 +211,8 @@ namespace Tornenix.ERP.DBM
     	public static SqlDataReader FindByPK1(DC dc, string projection, string Nome, string extraWhere = null) 
         {
 			IQueryable result = findByPK(dc, Nome);
-			if (projection != null) result = result.Select("new(" + projection + ")");
             if (extraWhere != null) result = result.Where(extraWhere);
+			if (projection != null) result = result.Select("new(" + projection + ")");
             // Query execution goes through a SqlCommand built from the query, so the caller owns
             // the returned reader and must dispose it.
             var cmd =  dc.GetSqlCommand(result);
