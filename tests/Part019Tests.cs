@@ -164,6 +164,22 @@ public class Part019Tests
 	}
 
 	[Fact]
+	public void ColumnsOfTheTablesAreReadAndWrittenByTheirEntities()
+	{
+		using (var dc = new OfflineDC())
+		{
+			Assert.Contains("[t0].[DaData]", dc.GetCommand(dc.PRRisorsaCal).CommandText);
+			Assert.Contains("[t0].[RivalsaRitenuta]", dc.GetCommand(dc.ParcR).CommandText);
+			Assert.Contains("[t0].[Interno]", dc.GetCommand(dc.ReverseCharge).CommandText);
+		}
+		// A detached change of the flag is recorded, so it is saved too.
+		var reverseCharge = new ReverseCharge("RC1");
+		reverseCharge.MarkAsUnchanged();
+		reverseCharge.Interno = true;
+		Assert.Equal(false, reverseCharge.GetOriginalValues()["Interno"]);
+	}
+
+	[Fact]
 	public void ContextBuiltWithRelatedRowsLoadsThemInTheSameCommand()
 	{
 		Expression<Func<DORig, object>> withHeader = r => r.Ref_DOTes;

@@ -365,6 +365,7 @@ public partial class PRRisorsaCal : DbmEntity, ISqlIdentity {
     }
 
     [ColumnEx( Length = 4, Precision = 16, SqlUserTypeId = 58 )]
+    [global::System.Data.Linq.Mapping.ColumnAttribute( Storage = "_DaData", DbType = "smalldatetime Not Null", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.Never )]
     public DateTime DaData {
         get { return _DaData; }
         set {

@@ -337,6 +337,7 @@ namespace Tornenix.ERP.DBM
         /// 1= rigo solo ritenuta cassa previdenziale, 2= solo rivalsa con aliquota
         /// </summary>
         [global::Tornenix.DBM.Attributes.ColumnEx(Length = 4, Precision = 10, SqlUserTypeId = 56, ChkName = "CK_ParcR_RivalsaRitenuta", ChkExpr = "([RivalsaRitenuta]=(1) OR [RivalsaRitenuta]=(2))")]
+        [global::System.Data.Linq.Mapping.Column(Storage = "_RivalsaRitenuta", DbType = "int Not Null", CanBeNull = false, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.WhenChanged)]
         public int RivalsaRitenuta
         {
             get => this._RivalsaRitenuta;

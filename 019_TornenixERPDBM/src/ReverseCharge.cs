@@ -474,11 +474,12 @@ namespace Tornenix.ERP.DBM
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private bool _Interno;
-		/// <summary>
-		/// This member has no LINQ to SQL Column attribute, so the DataContext neither reads nor
-		/// writes it; only ColumnEx describes it.
-		/// </summary>
 		[ColumnEx(Length=1, Precision=1, SqlUserTypeId=104, DefaultTS="false")]
+		[Column
+			( Storage="_Interno", DbType="bit Not Null"
+			, CanBeNull=false
+			, UpdateCheck=UpdateCheck.WhenChanged
+			)]
 		public bool Interno
 		{
 			get { return this._Interno; }
@@ -486,7 +487,7 @@ namespace Tornenix.ERP.DBM
 			{
 				if ((this._Interno != value))
 				{
-					this.SendPropertyChanging("Interno");
+					this.SendPropertyChanging("Interno", this._Interno, value);
 					this._Interno = value;
 					this.SendPropertyChanged("Interno");
 				}

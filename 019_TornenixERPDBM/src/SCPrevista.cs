@@ -354,10 +354,10 @@ namespace Tornenix.ERP.DBM
 		}
 
 		/// <summary>
-		/// This column has no Column attribute, so it is not mapped through that attribute. The
-		/// PGRata association still uses it as ThisKey.
+		/// The PGRata association uses this column as ThisKey.
 		/// </summary>
 		[ColumnEx(Length=4, Precision=10, SqlUserTypeId=56, VEName="PGRata")]
+		[Column(Storage="_Id_PGRata", DbType="int Null", UpdateCheck=UpdateCheck.Never)]
 		public Int32? Id_PGRata
 		{
 			get
