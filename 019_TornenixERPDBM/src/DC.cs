@@ -321,12 +321,12 @@ namespace Tornenix.ERP.DBM
             if (cd_CFNew.Length > 0)
             {
                 SqlConnection.ExecNonQuery(@"Exec asp_CFPotenzialeToCF @Cd_CF, @Cd_CFNew;
-											  select @newCd_CF = Cd_CF from CF where Id_CF = IDENT_CURRENT('CF')", cd_CF.ToSqlParameter("@Cd_CF", ParameterDirection.Input), cd_CFNew.ToSqlParameter("@Cd_CFNew", ParameterDirection.Input), newCd_CF);
+											  select @newCd_CF = Cd_CF from CF where Id_CF = @@IDENTITY", cd_CF.ToSqlParameter("@Cd_CF", ParameterDirection.Input), cd_CFNew.ToSqlParameter("@Cd_CFNew", ParameterDirection.Input), newCd_CF);
             }
             else
             {
                 SqlConnection.ExecNonQuery(@"Exec asp_CFPotenzialeToCF @Cd_CF;
-											  select @newCd_CF = Cd_CF from CF where Id_CF = IDENT_CURRENT('CF')", cd_CF.ToSqlParameter("@Cd_CF", ParameterDirection.Input), newCd_CF);
+											  select @newCd_CF = Cd_CF from CF where Id_CF = @@IDENTITY", cd_CF.ToSqlParameter("@Cd_CF", ParameterDirection.Input), newCd_CF);
             }
 
             return newCd_CF.GetString();
