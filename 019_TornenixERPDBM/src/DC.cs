@@ -335,7 +335,7 @@ namespace Tornenix.ERP.DBM
         {
             SqlParameter Return1 = 0.ToSqlParameter("@Return1", ParameterDirection.Output);
             SqlParameter Return2 = 0.ToSqlParameter("@Return2", ParameterDirection.Output);
-            SqlConnection.ExecNonQuery(@"Exec @Return2 = asp_DO_Begin @Id_DoTes, @SkipUsed, @Return1 Output", idDoTes.ToSqlParameter("@Id_DoTes", ParameterDirection.Input), skipUsed.ToSqlParameter("@SkipUsed", ParameterDirection.Input), Return1, Return2);
+            using (SqlCommand cmd = SqlConnection.CreateCommand(@"Exec @Return2 = asp_DO_Begin @Id_DoTes, @SkipUsed, @Return1 Output", idDoTes.ToSqlParameter("@Id_DoTes", ParameterDirection.Input), skipUsed.ToSqlParameter("@SkipUsed", ParameterDirection.Input), Return1, Return2)) { cmd.Transaction = transaction; cmd.ExecNonQuery(); }
             return (AspDoBeginWarnEnum)Return1.GetInt32();
         }
         public enum AspDoBeginWarnEnum
@@ -351,7 +351,7 @@ namespace Tornenix.ERP.DBM
         {
             SqlParameter Return1 = 0.ToSqlParameter("@Return1", ParameterDirection.Output);
             SqlParameter Return2 = 0.ToSqlParameter("@Return2", ParameterDirection.Output);
-            SqlConnection.ExecNonQuery(@"Exec @Return2 = asp_DO_End @Id_DoTes, @Options, @Return1 Output", idDoTes.ToSqlParameter("@Id_DoTes", ParameterDirection.Input), options.ToSqlParameter("@options", ParameterDirection.Input), Return1, Return2);
+            using (SqlCommand cmd = SqlConnection.CreateCommand(@"Exec @Return2 = asp_DO_End @Id_DoTes, @Options, @Return1 Output", idDoTes.ToSqlParameter("@Id_DoTes", ParameterDirection.Input), options.ToSqlParameter("@options", ParameterDirection.Input), Return1, Return2)) { cmd.Transaction = transaction; cmd.ExecNonQuery(); }
             return (AspDoEndWarnEnum)Return1.GetInt32();
         }
         /// <summary>
