@@ -309,6 +309,9 @@ public class Part029SqlServerTests
 			Assert.Equal(8, e.Ts.Length);
 			Assert.Equal("Dettaglio", e.Ref_CFClasse2.Descrizione);
 			Assert.Null(CFClasse3.FindByPK(dc, "A", "B", "E"));
+			// With a projection, the extra filter still names the entity's columns, projected or not.
+			Assert.NotNull(CFClasse3.FindByPK(dc, "Descrizione", "A", "B", "C", "Sconto == \"10+5\""));
+			Assert.Null(CFClasse3.FindByPK(dc, "Descrizione", "A", "B", "C", "Sconto == \"5\""));
 		}
 	}
 

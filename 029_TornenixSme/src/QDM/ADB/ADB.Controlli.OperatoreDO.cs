@@ -254,15 +254,15 @@ namespace Tornenix.Sme.QDM.ADB
 			// The projection text goes inside new(...): "Cd_DO, Ts" becomes "new(Cd_DO, Ts)".
 			IQueryable q = findByPK(dc, Cd_DO, Id_Operatore);
 
+ 			// The filter runs before the projection. When a projection is given, extraWhere can
+ 			// still name any entity column, projected or not.
+ 			if (extraWhere != null)
+			 	q = q.Where(extraWhere);
+
 			// Metodo d'estensione che permette di creare elementi LambdaExpression direttamente da una stringa di filtro 
 			// la libreria utilizzata è System.Linq.Dynamic.DynamicQueryable
  			if (projection != null)
 			 	q = q.Select("new(" + projection + ")");
-
- 			// The filter runs after the projection. When a projection is given, extraWhere must
- 			// name the projected members, not the entity columns.
- 			if (extraWhere != null)
-			 	q = q.Where(extraWhere);
 
 
 			// Enumerating executes the query. A full key matches at most one row.
@@ -299,13 +299,13 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Cd_DO, Id_Operatore);
 
+ 			if (extraWhere != null)
+			 	q = q.Where(extraWhere);
+
 			// Metodo d'estensione che permette di creare elementi LambdaExpression direttamente da una stringa di filtro 
 			// la libreria utilizzata è System.Linq.Dynamic.DynamicQueryable
  			if (projection != null)
 			 	q = q.Select("new(" + projection + ")");
-
- 			if (extraWhere != null)
-			 	q = q.Where(extraWhere);
 
             // The reader is returned open, and the caller must read and dispose it.
             return dc.GetCommand(q).ExecuteReader();

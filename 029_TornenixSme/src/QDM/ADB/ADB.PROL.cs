@@ -232,14 +232,14 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static Object FindByPK(DC dc, string projection, int Id_PROL, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_PROL);
 
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape.
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// the entity, projected or not.
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 
 			var lst = ((IEnumerable<object>) q).ToList();
@@ -259,12 +259,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_PROL, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_PROL);
 
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 
 			// The connection of dc must already be open. The caller owns the returned reader and

@@ -324,10 +324,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_VBCliente, string extraWhere = null)
 		{		
 			IQueryable q = findByPK(dc, Cd_VBCliente);
-			if (projection != null) q = q.Select("new(" + projection + ")");
-			// extraWhere is applied after the projection, so it may only name the members listed
-			// in projection. Without a projection it filters whole VBCliente rows.
+			// extraWhere is applied before the projection, so it may name any VBCliente member,
+			// listed in projection or not. Without a projection it filters whole VBCliente rows.
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			var q2 = ((IEnumerable<object>)q).ToList();
 			if (q2.Count == 0) return null;
 			return q2[0];
@@ -346,8 +346,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_VBCliente, string extraWhere = null)
 		{		
 			IQueryable q = findByPK(dc, Cd_VBCliente);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The reader comes straight from the command. The DataContext connection must already
 			// be open, and the caller owns and must dispose the reader.
 			return dc.GetCommand(q).ExecuteReader();		

@@ -194,15 +194,15 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_AE_NaturaGiuridica);
-			if ((projection is object))
-			{
-				// Projection runs before extraWhere, so extraWhere must name members of the
-				// projected shape. A column left out of the projection cannot be filtered on.
-				query = query.Select($"new({projection})");
-			}
 			if ((extraWhere is object))
 			{
 				query = query.Where(extraWhere);
+			}
+			if ((projection is object))
+			{
+				// extraWhere runs before the projection, so it can name any member of the
+				// entity. A column left out of the projection can still be filtered on.
+				query = query.Select($"new({projection})");
 			}
 			// With no projection the query is typed as entities, which still casts to
 			// IEnumerable<object> because the interface is covariant. Only the first row is kept,
@@ -224,13 +224,13 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_AE_NaturaGiuridica, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_AE_NaturaGiuridica);
-			if ((projection is object))
-			{
-				query = query.Select($"new({projection})");
-			}
 			if ((extraWhere is object))
 			{
 				query = query.Where(extraWhere);
+			}
+			if ((projection is object))
+			{
+				query = query.Select($"new({projection})");
 			}
 			// The command runs against the context's connection. The caller owns the returned
 			// reader and must dispose it.

@@ -297,15 +297,15 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK( DC dc, string projection, string Cd_AE_Paese, string extraWhere = null )
 		{
 			IQueryable query = findByPK( dc, Cd_AE_Paese );
-			if( projection != null )
-			{
-				// The projection is applied first, so extraWhere must use member names that exist
-				// in the projection.
-				query = query.Select( "new(" + projection + ")" );
-			}
 			if( extraWhere != null )
 			{
 				query = query.Where( extraWhere );
+			}
+			if( projection != null )
+			{
+				// extraWhere is applied first, so it can use any member name of the entity,
+				// whether or not it is in the projection.
+				query = query.Select( "new(" + projection + ")" );
 			}
 			// Cd_AE_Paese is the whole primary key, so the list holds at most one row.
 			var lista = ( (IEnumerable<object>)query ).ToList();
@@ -352,13 +352,13 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1( DC dc, string projection, string Cd_AE_Paese, string extraWhere = null )
 		{
 			IQueryable query = findByPK( dc, Cd_AE_Paese );
-			if( projection != null )
-			{
-				query = query.Select( "new(" + projection + ")" );
-			}
 			if( extraWhere != null )
 			{
 				query = query.Where( extraWhere );
+			}
+			if( projection != null )
+			{
+				query = query.Select( "new(" + projection + ")" );
 			}
 			// The caller owns the returned reader and must close it, as the example above does.
 			return dc.GetCommand( query ).ExecuteReader();

@@ -308,15 +308,15 @@ _Ts =  _Ts ?? new Binary (new byte[8]);
 
         public static object FindByPK(DC dc,string projection , string Cd_AR, string extraWhere = null)
 		{
-            // The projection is applied before the filter. Once a projection is given, extraWhere
-            // can only name the projected members; a column left out of the projection cannot be
-            // filtered. Both strings are dynamic LINQ expressions parsed at run time, so a syntax
-            // error surfaces only when the method is called.
+            // The filter is applied before the projection, so extraWhere can name any member of
+            // the entity, including a column left out of the projection. Both strings are dynamic
+            // LINQ expressions parsed at run time, so a syntax error surfaces only when the
+            // method is called.
             var r = findByPK(dc,   Cd_AR ) as IQueryable;
-            if(projection != null)
-                r = r.Select("new(" + projection + ")");
             if(extraWhere != null)
                 r = r.Where(extraWhere);
+            if(projection != null)
+                r = r.Select("new(" + projection + ")");
             // All matching rows are read into memory, then the first one is returned, or null when
             // none match. Filtering on the primary key allows at most one row.
             var l = ((IEnumerable<object>)r).ToList();
@@ -334,13 +334,13 @@ _Ts =  _Ts ?? new Binary (new byte[8]);
 
         public static DbDataReader FindByPK1(DC dc,string projection , string Cd_AR, string extraWhere = null)
 		{
-            // The same composition order applies as in FindByPK: projection first, then
-            // extraWhere.
+            // The same composition order applies as in FindByPK: extraWhere first, then the
+            // projection.
             var r = findByPK(dc,   Cd_AR ) as IQueryable;
-            if(projection != null)
-                r = r.Select("new(" + projection + ")");
             if(extraWhere != null)
                 r = r.Where(extraWhere);
+            if(projection != null)
+                r = r.Select("new(" + projection + ")");
             // The generated SQL runs directly and returns an open reader. The caller owns it and
             // must dispose it. The reader exposes the projected columns, or all mapped columns
             // when the projection is null.

@@ -192,22 +192,22 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 		
 		/// <summary>
-		/// The filter is applied after the projection, so extraWhere may only name members that the
-		/// projection selects, e.g. projection "Riga, UmFatt" allows "UmFatt &gt; 1" but not "Cd_AR
-		/// = ...". Returns null when no row matches.
+		/// The filter is applied before the projection, so extraWhere may name any member of the
+		/// entity, e.g. projection "Riga, UmFatt" allows "UmFatt &gt; 1" and also "Cd_AR = ...".
+		/// Returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_ARMisura, string extraWhere = null)
 		{
 			IQueryable queryable = findByPK(dc, Cd_AR, Cd_ARMisura);
 			
-			if (projection != null)
-			{
-				queryable = queryable.Select("new(" + projection + ")");
-			}
-			
 			if (extraWhere != null)
 			{
 				queryable = queryable.Where(extraWhere);
+			}
+			
+			if (projection != null)
+			{
+				queryable = queryable.Select("new(" + projection + ")");
 			}
 			
 			var rows = ((IEnumerable<object>)queryable).ToList();
@@ -238,14 +238,14 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable queryable = findByPK(dc, Cd_AR, Cd_ARMisura);
 			
-			if (projection != null)
-			{
-				queryable = queryable.Select("new(" + projection + ")");
-			}
-			
 			if (extraWhere != null)
 			{
 				queryable = queryable.Where(extraWhere);
+			}
+			
+			if (projection != null)
+			{
+				queryable = queryable.Select("new(" + projection + ")");
 			}
 			
 			var command = dc.GetCommand(queryable);

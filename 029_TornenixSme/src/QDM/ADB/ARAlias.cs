@@ -211,11 +211,11 @@ e.Alias == Alias
 
     public static object FindByPK(DC dc, String projection, string Alias, string extraWhere = null) {
         IQueryable ie = findByPK(dc, Alias);
-        // The projection is applied before extraWhere, so the filter runs on the projected shape
-        // and may name only projected members. With projection "Alias, Riga", extraWhere can test
-        // Riga but not Cd_AR.
-        if (projection != null) ie = ie.Select("new("+projection+")");
         if (extraWhere != null) ie = ie.Where(extraWhere);
+        // extraWhere is applied before the projection, so the filter runs on the entity and may
+        // name any of its members. With projection "Alias, Riga", extraWhere can test Riga and
+        // also Cd_AR.
+        if (projection != null) ie = ie.Select("new("+projection+")");
         var l = ((IEnumerable<object>)ie).ToList();
         if (l.Count == 0) { return null; }
         else {return l[0];}
@@ -233,8 +233,8 @@ e.Alias == Alias
     public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Alias, string extraWhere = null)
     {
         IQueryable ie = findByPK(dc, Alias);
-        if (projection != null) ie = ie.Select("new("+projection+")");
         if (extraWhere != null) ie = ie.Where(extraWhere);
+        if (projection != null) ie = ie.Select("new("+projection+")");
         // The caller owns the returned reader and must dispose it. ExecuteReader needs the
         // context's connection to be open.
         var cmd = dc.GetCommand(ie);

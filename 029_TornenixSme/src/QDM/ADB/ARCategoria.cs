@@ -389,10 +389,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_ARCategoria, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_ARCategoria);
-            // The projection is applied before extraWhere. A filter must therefore name the
-            // projected members, not the table columns.
-            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+            // extraWhere is applied before the projection. A filter can therefore name any of
+            // the table columns, projected or not.
+            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             // Returns the first match, or null when the key or the filter matches nothing.
             var values = ((IEnumerable<object>)q).ToList();
             if (values.Count == 0) return null;
@@ -412,8 +412,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_ARCategoria, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_ARCategoria);
-			if (projection != null) { q = q.Select("new(" + projection + ")"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+			if (projection != null) { q = q.Select("new(" + projection + ")"); }
             // The caller owns the returned reader and must dispose it.
             return dc.GetCommand(q).ExecuteReader();
 		}

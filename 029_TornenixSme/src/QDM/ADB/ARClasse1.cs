@@ -149,10 +149,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_ARClasse1);
-            // The projection is applied before extraWhere, so the filter must name members of the
-            // projected "new(...)" object, not entity columns that were left out of it.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // extraWhere is applied before the projection, so the filter can name any entity
+            // column, including those left out of the projected "new(...)" object.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // Running the query materialises every row. The first row is returned, or null when
             // none match.
             var rows = ((IEnumerable<object>)q).ToList();
@@ -170,8 +170,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_ARClasse1, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_ARClasse1);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The command runs on dc's connection, which must already be open. The caller owns the
             // returned reader and must dispose it.
             return dc.GetCommand(q).ExecuteReader();

@@ -162,10 +162,10 @@ namespace Tornenix.Sme.QDM.ADB
 	public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null)
 	{
 		IQueryable where = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2);
-		// The projection is applied before extraWhere, so when a projection is given, extraWhere
-		// can only refer to the projected members.
-		if (projection != null) where = where.Select("new(" + projection + ")");
 		if (extraWhere != null) where = where.Where(extraWhere);
+		// extraWhere is applied before the projection, so when a projection is given, extraWhere
+		// can still refer to any member of the entity.
+		if (projection != null) where = where.Select("new(" + projection + ")");
 		// Returns the first match, or null when nothing matches.
 		var items = ((IEnumerable<object>)where).ToList();
 		return items.Count != 0 ? items[0] : null;
@@ -184,8 +184,8 @@ namespace Tornenix.Sme.QDM.ADB
 	public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string extraWhere = null)
 	{
 		IQueryable iq = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2);
-		if (projection != null) iq = iq.Select("new(" + projection + ")");
 		if (extraWhere != null) iq = iq.Where(extraWhere);
+		if (projection != null) iq = iq.Select("new(" + projection + ")");
 		// Returns an open reader, and the caller must dispose of it.
 		return dc.GetCommand(iq).ExecuteReader();
 	}

@@ -398,11 +398,11 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static object FindByPK(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null) {
             IQueryable t = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
-            // The projection is applied before extraWhere, so extraWhere must name projected
-            // members. For example, with projection "Descrizione, Sconto" the filter can only use
-            // Descrizione or Sconto.
-            if (projection != null) t = t.Select("new(" + projection + ")");
             if (extraWhere != null) t = t.Where(extraWhere);
+            // extraWhere is applied before the projection, so it can name any member of the
+            // entity. For example, with projection "Descrizione, Sconto" the filter can also use
+            // columns other than Descrizione or Sconto.
+            if (projection != null) t = t.Select("new(" + projection + ")");
             // The key is the full primary key, so at most one row comes back. An empty result
             // gives null.
             var l = ((IEnumerable<object>)t).ToList();
@@ -417,8 +417,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_ARClasse1, string Cd_ARClasse2, string Cd_ARClasse3, string extraWhere = null) {
 			IQueryable ie = findByPK(dc, Cd_ARClasse1, Cd_ARClasse2, Cd_ARClasse3);
-			if (projection != null) ie = ie.Select("new(" + projection + ")");
 			if (extraWhere != null) ie = ie.Where(extraWhere);
+			if (projection != null) ie = ie.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it. ExecuteReader needs the
             // command's connection to be open.
             return dc.GetCommand(ie).ExecuteReader();

@@ -119,17 +119,17 @@ public static ARCodCF FindByPK(DC dc, PK pk, string extraWhere = null) {return F
 public static ARCodCF FindByPK(DC dc, object[] pk, string extraWhere = null) {return FindByPK(dc, new PK(pk), extraWhere);}
 /// <summary>
 /// The projection is wrapped in "new(...)", so it is a comma-separated member list. extraWhere is
-/// applied after the projection, so it can only name projected members. The result is the first
-/// row, or null when none match.
+/// applied before the projection, so it can name any member of the entity, projected or not. The
+/// result is the first row, or null when none match.
 /// </summary>
-public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_CF, string extraWhere = null) {IQueryable query = findByPK(dc, Cd_AR, Cd_CF); if (projection != null) query = query.Select("new(" + projection + ")"); if (extraWhere != null) query = query.Where(extraWhere); var list = ((IEnumerable<object>)query).ToList(); if (list.Count == 0) return null; return list[0];}
+public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_CF, string extraWhere = null) {IQueryable query = findByPK(dc, Cd_AR, Cd_CF); if (extraWhere != null) query = query.Where(extraWhere); if (projection != null) query = query.Select("new(" + projection + ")"); var list = ((IEnumerable<object>)query).ToList(); if (list.Count == 0) return null; return list[0];}
 public static object FindByPK(DC dc, string projection, PK pk, string extraWhere = null) {return FindByPK(dc, projection, pk.Cd_AR, pk.Cd_CF, extraWhere);}
 public static object FindByPK(DC dc, string projection, object[] pks, string extraWhere = null) {return FindByPK(dc, projection, new PK(pks), extraWhere);}
 /// <summary>
 /// The returned reader is open on the context's connection, and the caller owns it and must dispose
 /// it.
 /// </summary>
-public static DbDataReader FindByPK1(DC dc,string  projection, string Cd_AR, string Cd_CF, string extraWhere = null) {IQueryable query = findByPK(dc, Cd_AR, Cd_CF); if (projection != null) query = query.Select("new(" + projection + ")"); if (extraWhere != null) query = query.Where(extraWhere); return dc.GetCommand(query).ExecuteReader();}
+public static DbDataReader FindByPK1(DC dc,string  projection, string Cd_AR, string Cd_CF, string extraWhere = null) {IQueryable query = findByPK(dc, Cd_AR, Cd_CF); if (extraWhere != null) query = query.Where(extraWhere); if (projection != null) query = query.Select("new(" + projection + ")"); return dc.GetCommand(query).ExecuteReader();}
 public static DbDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) {return FindByPK1(dc,projection, pk.Cd_AR, pk.Cd_CF, extraWhere);}
 public static DbDataReader FindByPK1a(DC dc, string projection, object[] pks, string extraWhere = null) {return FindByPK1(dc, projection, new PK(pks), extraWhere);}
 public void AttachToContext(DC dc)

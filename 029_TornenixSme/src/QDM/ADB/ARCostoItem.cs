@@ -85,10 +85,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_MGEsercizio, string TipoCosto, string extraWhere = null)
 		{
 			IQueryable t = findByPK(dc, Cd_AR, Cd_MGEsercizio, TipoCosto);
-			if( projection != null )
-				t = t.Select("new(" + projection + ")");
 			if( extraWhere != null )
 				t = t.Where(extraWhere);
+			if( projection != null )
+				t = t.Select("new(" + projection + ")");
 			var result = ((IEnumerable<object>)t).ToList();
 			return result.Count > 0 ? result[0] : null;
 		}
@@ -108,10 +108,10 @@ namespace Tornenix.Sme.QDM.ADB
 																string extraWhere = null)
 		{
 			IQueryable t = findByPK(dc, Cd_AR, Cd_MGEsercizio, TipoCosto);
-			if( projection != null )
-				t = t.Select("new(" + projection + ")");
 			if( extraWhere != null )
 				t = t.Where(extraWhere);
+			if( projection != null )
+				t = t.Select("new(" + projection + ")");
 			
 			// The reader runs against the open connection, and the caller must dispose it.
 			return dc.GetCommand(t).ExecuteReader();

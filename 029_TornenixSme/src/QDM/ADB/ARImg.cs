@@ -187,14 +187,14 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_ARImg, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_ARImg);
-			if (projection != null) {
-				// The projection is a comma-separated member list wrapped into a Dynamic LINQ
-				// "new(...)". The extra filter is applied after it, so it may only name projected
-				// members.
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				// The projection is a comma-separated member list wrapped into a Dynamic LINQ
+				// "new(...)". The extra filter is applied before it, so it may name any member of
+				// the entity, projected or not.
+				q = q.Select("new(" + projection + ")");
 			}
 			// The key filter yields at most one row, so the first element is the match and an
 			// empty list means not found.
@@ -221,11 +221,11 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_ARImg, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_ARImg);
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 			// The reader is returned open; the caller owns it and must dispose it.
 			return dc.GetCommand(q).ExecuteReader();

@@ -167,16 +167,16 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static object FindByPK(DC dc, string projection, int Id_ARImgWeb, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so the filter runs against the
-			// projected shape and may only name fields the projection kept.
+			// extraWhere is applied before the projection, so the filter runs against the
+			// entity and may name any of its fields, kept by the projection or not.
 			IQueryable q = findByPK(dc, Id_ARImgWeb);
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere!=null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			var r = ((IEnumerable<object>)q).ToList();
 			return (r.Count == 0) ? null : r[0];
@@ -193,13 +193,13 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_ARImgWeb, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_ARImgWeb);
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere!=null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			// Runs the translated SQL directly and returns an open reader; the caller owns it and
 			// must close it.

@@ -212,13 +212,13 @@ namespace Tornenix.Sme.QDM.ADB
         /// <returns></returns>
         public static object FindByPK(DC dc, string projection, string Cd_AR, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null)
         {
-            // When a projection is given, extraWhere is applied to the projected shape. It can
-            // then only refer to fields named in the projection.
+            // extraWhere is applied to the entity before the projection, so it can refer to
+            // any of its fields, whether or not the projection names them.
             IQueryable qy = findByPK(dc, Cd_AR, Cd_MG, Cd_MGUbicazione);
-            if (projection != null)
-                qy = qy.Select("new(" + projection + ")");
             if (extraWhere != null)
                 qy = qy.Where(extraWhere);
+            if (projection != null)
+                qy = qy.Select("new(" + projection + ")");
             // The full key is filtered, so at most one row comes back. Materialising the query and
             // taking the first item gives null when nothing matches.
             var li = ((IEnumerable<object>)qy).ToList();
@@ -267,10 +267,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_AR, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null)
         {
             IQueryable qy = findByPK(dc, Cd_AR, Cd_MG, Cd_MGUbicazione);
-            if (projection != null)
-                qy = qy.Select("new(" + projection + ")");
             if (extraWhere != null)
                 qy = qy.Where(extraWhere);
+            if (projection != null)
+                qy = qy.Select("new(" + projection + ")");
             // The command runs on the connection of dc, so that connection must already be open.
             // The caller owns the returned reader and must dispose it.
             return dc.GetCommand(qy).ExecuteReader();

@@ -137,14 +137,14 @@ namespace Tornenix.Sme.QDM.ADB {
     /// <summary>Query LINQ/Dynamic con uno o piu' elementi nella <see cref="System.Linq.Dynamic.DynamicQueryable.Select(IQueryable, String, Object[])"/>.</summary>
     public static object FindByPK(DC dc, string projection, String Cd_ARMarca, string extraWhere = null) {
       IQueryable res = findByPK(dc, Cd_ARMarca);
-      if (projection != null) {
-        // The projection is placed inside a Dynamic LINQ "new(...)", so it must be a list of
-        // members such as "Cd_ARMarca, Descrizione". Once it is applied, extraWhere runs against
-        // the projected type and can only name members that were projected.
-        res = res.Select("new(" + projection + ")");
-      }
       if (extraWhere != null) {
         res = res.Where(extraWhere);
+      }
+      if (projection != null) {
+        // The projection is placed inside a Dynamic LINQ "new(...)", so it must be a list of
+        // members such as "Cd_ARMarca, Descrizione". extraWhere is applied before it, runs
+        // against the entity and can name any of its members, projected or not.
+        res = res.Select("new(" + projection + ")");
       }
       // Enumerating runs the query. The first row is returned, or null when nothing matches.
       var list = ((IEnumerable<object>)res).ToList();
@@ -164,11 +164,11 @@ namespace Tornenix.Sme.QDM.ADB {
     /// <summary>Query LINQ/Dynamic con uno o piu' elementi nella <see cref="System.Linq.Dynamic.DynamicQueryable.Select(IQueryable, String, Object[])"/>.<para>Ritorna il <see cref="System.Data.Common.DbDataReader"/> associato al comando.</para></summary>
     public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, String Cd_ARMarca, string extraWhere = null) {
       IQueryable res = findByPK(dc, Cd_ARMarca);
-      if (projection != null) {
-        res = res.Select("new(" + projection + ")");
-      }
       if (extraWhere != null) {
         res = res.Where(extraWhere);
+      }
+      if (projection != null) {
+        res = res.Select("new(" + projection + ")");
       }
       // The reader is returned open. The caller owns it and must dispose it.
       return dc.GetCommand(res).ExecuteReader(); // No using here!.

@@ -221,16 +221,15 @@ namespace Tornenix.Sme.QDM.ADB {
 
         // Basic fetch for projected class ARMisura
         public static object FindByPK(DC dc, string projection, String Cd_ARMisura, string extraWhere = null) {
-            // extraWhere is applied after the projection, so it must name the projected members
-            // rather than the entity columns. With a null projection the query still yields whole
-            // ARMisura rows, returned as dynamic. Returns the first row, or null when nothing
-            // matches.
+            // extraWhere is applied before the projection, so it can name any entity column,
+            // projected or not. With a null projection the query still yields whole ARMisura
+            // rows, returned as dynamic. Returns the first row, or null when nothing matches.
             IQueryable q = ARMisura.findByPK(dc, Cd_ARMisura);
-            if (projection != null) {
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null) {
+                q = q.Select("new(" + projection + ")");
             }
             List<dynamic> l = ((IEnumerable<dynamic>)q).ToList();
             return l.Count == 0 ? null : l[0];
@@ -255,14 +254,14 @@ namespace Tornenix.Sme.QDM.ADB {
         // Basic fetch for projected class ARMisura, for high performance not ORMapped results
         public static DbDataReader FindByPK1(DC dc, string projection, String Cd_ARMisura, string extraWhere = null) {
             IQueryable q = ARMisura.findByPK(dc, Cd_ARMisura);
-            if (projection != null) {
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
             }
+            if (projection != null) {
+                q = q.Select("new(" + projection + ")");
+            }
             // Runs the same query as the projected FindByPK but hands back the open reader, which
-            // the caller owns and must dispose. extraWhere again refers to projected member names.
+            // the caller owns and must dispose. extraWhere again can name any entity column.
             return dc.GetCommand(q).ExecuteReader();
         }
         // Basic fetch for projected class ARMisura, for high performance not ORMapped results

@@ -362,13 +362,13 @@ namespace Tornenix.Sme.QDM.ADB
         static public object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null)
         {
             IQueryable queryable = findByPK(dc, Id_Nota);
+            // This filter runs before the projection, so it may name any member of the entity,
+            // listed in the projection or not.
+            if (extraWhere != null)
+                queryable = queryable.Where(extraWhere);
             //-Projected---------------------------------------------
             if (projection != null)
                 queryable = queryable.Select("new(" + projection + ")");
-            // This filter runs after the projection, so it may name only the members listed in the
-            // projection.
-            if (extraWhere != null)
-                queryable = queryable.Where(extraWhere);
             //Return list
             var lista = ((IEnumerable<object>)queryable).ToList();
             // The key is the primary key, so the list has at most one row. No row gives null, not
@@ -409,12 +409,12 @@ namespace Tornenix.Sme.QDM.ADB
         static public DbDataReader FindByPK1(DC dc, string projection, int Id_Nota, string extraWhere = null)
         {
             IQueryable queryable = findByPK(dc, Id_Nota);
+            // As in FindByPK, the filter applies to the entity before the projection.
+            if (extraWhere != null)
+                queryable = queryable.Where(extraWhere);
             //-Projected---------------------------------------------
             if (projection != null)
                 queryable = queryable.Select("new(" + projection + ")");
-            // As in FindByPK, the filter applies to the projected members.
-            if (extraWhere != null)
-                queryable = queryable.Where(extraWhere);
             //Return list
             return dc.GetCommand(queryable).ExecuteReader();
         }

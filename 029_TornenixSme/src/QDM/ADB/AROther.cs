@@ -180,16 +180,16 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so the filter is evaluated on the projected
-		/// shape and may only name members listed in the projection. Returns the first row or null
-		/// when nothing matches.
+		/// extraWhere is applied before the projection, so the filter is evaluated on the entity
+		/// and may name any of its members, listed in the projection or not. Returns the first row
+		/// or null when nothing matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_AROther, string extraWhere = null) {
 			IQueryable q=findByPK(dc, Cd_AROther);
+			if(extraWhere!=null)q=q.Where(extraWhere);
 			// The projection is a Dynamic LINQ member list. For example, "Cd_AROther, Prezzo"
 			// becomes new(Cd_AROther, Prezzo).
 			if(projection!=null)q=q.Select("new(" + projection + ")");
-			if(extraWhere!=null)q=q.Where(extraWhere);
 			// The cast to IEnumerable<object> is what runs the query.
 			var l=((IEnumerable<object>)q).ToList();
 			return l.Count==0?null:l[0];
@@ -209,8 +209,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_AROther, string extraWhere = null) {
 			IQueryable q=findByPK(dc, Cd_AROther);
-			if(projection!=null)q=q.Select("new(" + projection + ")");
 			if(extraWhere!=null)q=q.Where(extraWhere);
+			if(projection!=null)q=q.Select("new(" + projection + ")");
 			return ((DataContext)dc).GetCommand(q).ExecuteReader();
 		}
 

@@ -156,10 +156,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_ARPrdClasse, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ARPrdClasse);
-			if (projection != null) query = query.Select("new("+projection+")");
-			// Applied after the projection, so a filter here can only name members that the
-			// projection kept.
+			// Applied before the projection, so a filter here can name any member of the
+			// entity, projected or not.
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new("+projection+")");
 			var rows = ((IEnumerable<object>)query).ToList();
 			return rows.Count == 0 ? null : rows[0];
 		}
@@ -177,8 +177,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_ARPrdClasse, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_ARPrdClasse);
-			if (projection != null) query = query.Select("new("+projection+")");
 			if (extraWhere  != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new("+projection+")");
 			// The caller owns the returned open reader and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();
 		}

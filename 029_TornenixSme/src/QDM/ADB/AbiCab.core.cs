@@ -95,11 +95,11 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_AbiCab, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_AbiCab);
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape. Dynamic LINQ's new(...) produces a runtime type, which is why the
-			// result is object.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// the entity, projected or not. Dynamic LINQ's new(...) produces a runtime type,
+			// which is why the result is object.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			List<object> l = ((IEnumerable<object>)q).ToList();
 			// Zero matches give null.
 			return l.Count > 0 ? l[0] : null;
@@ -118,8 +118,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_AbiCab, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_AbiCab);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The reader is returned open; the caller has to dispose it.
 			return dc.GetCommand(q).ExecuteReader();
 		}

@@ -150,14 +150,14 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		/// <summary>
-		/// extraWhere is applied after the projection, so it must name members of the projected
-		/// shape, not of Agente. With projection "Cd_Agente, Email" the query selects
+		/// extraWhere is applied before the projection, so it can name any member of Agente,
+		/// projected or not. With projection "Cd_Agente, Email" the query selects
 		/// new(Cd_Agente, Email). Returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_Agente, string extraWhere = null) {
 			IQueryable select = findByPK(dc, Cd_Agente);
-			if (projection != null) select = select.Select("new(" + projection + ")");
 			if (extraWhere != null) select = select.Where(extraWhere);
+			if (projection != null) select = select.Select("new(" + projection + ")");
 			return ((IEnumerable<object>)select).ToList().FirstOrDefault();
 		}
 
@@ -172,12 +172,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Returns an open reader, which the caller must dispose. The command runs on the context's
 		/// connection, and that connection must already be open for ExecuteReader to succeed. Uses
-		/// the same projection-then-filter order as FindByPK.
+		/// the same filter-then-projection order as FindByPK.
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_Agente, string extraWhere = null) {
 			IQueryable select = findByPK(dc, Cd_Agente);
-			if (projection != null) select = select.Select("new(" + projection + ")");
 			if (extraWhere != null) select = select.Where(extraWhere);
+			if (projection != null) select = select.Select("new(" + projection + ")");
 			return dc.GetCommand(select).ExecuteReader();
 		}
 

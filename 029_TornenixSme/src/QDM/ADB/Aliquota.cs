@@ -300,18 +300,18 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so extraWhere sees only the projected
-		/// members. Example: projection "Cd_Aliquota, Aliquota1" becomes new(Cd_Aliquota,
-		/// Aliquota1), and extraWhere can then test Aliquota1 but not Descrizione. Both strings use
+		/// extraWhere is applied before the projection, so extraWhere sees every member of the
+		/// entity. Example: projection "Cd_Aliquota, Aliquota1" becomes new(Cd_Aliquota,
+		/// Aliquota1), and extraWhere can test Aliquota1 and also Descrizione. Both strings use
 		/// Dynamic LINQ syntax. Returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_Aliquota, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_Aliquota);
-			if (projection != null) {
-				q = q.Select("new(" +projection +")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				q = q.Select("new(" +projection +")");
 			}
 			// Filtering on the primary key leaves at most one row, so the list holds zero or one
 			// element.
@@ -335,11 +335,11 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_Aliquota, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Cd_Aliquota);
-			if (projection != null) {
-				q = q.Select("new(" +projection +")");
-			}
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+			if (projection != null) {
+				q = q.Select("new(" +projection +")");
 			}
 			return dc.GetCommand(q).ExecuteReader();
 		}

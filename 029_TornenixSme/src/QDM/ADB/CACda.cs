@@ -278,14 +278,14 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <summary> Ricerca entità CACda per chiave primaria e restituisce un elenco di tipo dinamico.
         /// La proiezione è facoltativa (default tutte le colonne).</summary>
         public static object FindByPK(DC dc, string projection, string Cd_CACda, string extraWhere = null) {
-            // The projection is applied before extraWhere, so the filter must name members of the
-            // projected shape, not entity columns. With projection "Descrizione", a filter on
-            // Cd_CAFormula fails at runtime.
+            // extraWhere is applied before the projection, so the filter can name any entity
+            // column, projected or not. With projection "Descrizione", a filter on Cd_CAFormula
+            // works.
             IQueryable q = findByPK(dc, Cd_CACda);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // At most one row can match, since the filter is on the whole primary key. No match
             // returns null.
             var ret = ((IEnumerable<object>)q).ToList();
@@ -313,10 +313,10 @@ namespace Tornenix.Sme.QDM.ADB {
         /// </summary>
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CACda, string extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_CACda);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The command's connection must already be open. The caller owns the returned reader
             // and must dispose it.
             return dc.GetCommand(q).ExecuteReader();

@@ -118,15 +118,15 @@ namespace Tornenix.Sme.QDM.ADB
     /// </summary>
     public static Object FindByPK(DC dc, string projection, int Id_CACdaGruppo, string extraWhere = null)
     {
-      // The predicate and the projection are both Dynamic LINQ strings. extraWhere runs after the
-      // projection, so it can only use members that the projection keeps. With no projection, it
-      // filters on the entity itself.
+      // The predicate and the projection are both Dynamic LINQ strings. extraWhere runs before
+      // the projection, so it filters on the entity itself and can use any of its members, kept
+      // by the projection or not.
       IQueryable query = findByPK(dc, Id_CACdaGruppo);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
-
       if (extraWhere != null)
         query = query.Where(extraWhere);
+
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
 
       var ritorno = ((IEnumerable<Object>)query).ToList();
       if (ritorno.Count > 0)
@@ -157,11 +157,11 @@ namespace Tornenix.Sme.QDM.ADB
     public static DbDataReader FindByPK1(DC dc, string projection, int Id_CACdaGruppo, string extraWhere = null)
     {
       IQueryable query = findByPK(dc, Id_CACdaGruppo);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
-
       if (extraWhere != null)
         query = query.Where(extraWhere);
+
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
 
       // The caller owns the returned reader and must dispose it. As in ADO.NET, ExecuteReader
       // needs the command's connection to be open already.

@@ -166,10 +166,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static CAFormulaDef FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
 
 		public static object FindByPK(DC dc, string projection, string Cd_CACda, int Id_CAFormulaRev, string extraWhere = null) { IQueryable query = findByPK(dc, Cd_CACda, Id_CAFormulaRev);
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape, not of the entity.
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// the entity, projected or not.
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			var list = ((IEnumerable<object>)query).ToList();
 			if (list.Count > 0) return list[0];
 			return null; }
@@ -177,8 +177,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, object[] pks, string extraWhere = null) { return FindByPK(dc, projection, new PK(pks), extraWhere); }
 
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_CACda, int Id_CAFormulaRev, string extraWhere = null) { IQueryable query = findByPK(dc, Cd_CACda, Id_CAFormulaRev);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open; the caller owns it and must dispose it.
 			return dc.GetCommand(query).ExecuteReader(); }
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) { return FindByPK1(dc, projection, pk.Cd_CACda, pk.Id_CAFormulaRev, extraWhere); }

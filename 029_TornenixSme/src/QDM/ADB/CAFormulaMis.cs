@@ -204,10 +204,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static object FindByPK(DC dc, String projection, Int32 Id_CAFormulaMis, String extraWhere = null)
     {
       IQueryable q = findByPK(dc, Id_CAFormulaMis);
-      // The projection is applied before extraWhere, so extraWhere is evaluated on the projected
-      // shape and can name only columns listed in projection.
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      // extraWhere is applied before the projection, so extraWhere is evaluated on the entity
+      // and can name any of its columns, listed in projection or not.
+      if (projection != null) q = q.Select("new(" + projection + ")");
       // The key is unique, so the list holds at most one row.
       var lst = ((IEnumerable<object>)q).ToList();
       if (lst.Count > 0) return lst[0];
@@ -240,10 +240,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static DbDataReader FindByPK1(DC dc, String projection, Int32 Id_CAFormulaMis, String extraWhere = null)
     {
       IQueryable q = findByPK(dc, Id_CAFormulaMis);
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere != null)
         q = q.Where(extraWhere);
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
       // The returned reader is open and the caller owns it and must dispose it.
       return dc.GetCommand(q).ExecuteReader();
     }

@@ -159,10 +159,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_CAFormula, DateTime DaData, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_CAFormula, DaData);
-            // The projection is applied first, so extraWhere can only name members of the
-            // projected new(...) type.
-            if (projection != null) { q = q.Select("new(" + projection + ")"); };
             if (extraWhere != null) { q = q.Where(extraWhere); };
+            // extraWhere is applied first, so it can name any member of the entity, not only
+            // those of the projected new(...) type.
+            if (projection != null) { q = q.Select("new(" + projection + ")"); };
             // The query runs here. No match returns null.
             var list = ((IEnumerable<object>)q).ToList();
             if (list.Count == 0) { return null; }
@@ -182,8 +182,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CAFormula, DateTime DaData, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_CAFormula, DaData);
-            if (projection != null) { q = q.Select("new(" + projection + ")"); };
             if (extraWhere != null) { q = q.Where(extraWhere); };
+            if (projection != null) { q = q.Select("new(" + projection + ")"); };
             // The connection must already be open. The caller owns the returned reader and
             // disposes it.
             return dc.GetCommand(q).ExecuteReader();

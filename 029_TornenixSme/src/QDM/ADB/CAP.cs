@@ -171,10 +171,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static Object FindByPK(DC dc, string projection, int Id_CAP, string extraWhere = null)
 		{
 			IQueryable s = findByPK(dc, Id_CAP);
-			// The projection is applied before extraWhere, so with a projection, extraWhere can
-			// only use the names it selects. Returns null when no row matches.
-			if (projection != null) s = s.Select("new(" + projection + ")");
 			if (extraWhere != null) s = s.Where(extraWhere);
+			// extraWhere is applied before the projection, so with a projection, extraWhere can
+			// still use any entity name, selected or not. Returns null when no row matches.
+			if (projection != null) s = s.Select("new(" + projection + ")");
 
 			var l = s.Cast<object>().ToList();
 			if (l.Count == 0) return null;
@@ -200,8 +200,8 @@ namespace Tornenix.Sme.QDM.ADB
 			// The caller owns the returned reader and must dispose it. The command runs on the
 			// context's connection.
 			IQueryable s = findByPK(dc, Id_CAP);
-			if (projection != null) s = s.Select("new(" + projection + ")");
 			if (extraWhere != null) s = s.Where(extraWhere);
+			if (projection != null) s = s.Select("new(" + projection + ")");
 			var com = dc.GetCommand(s);
 			return com.ExecuteReader();
 

@@ -263,14 +263,14 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Ud_CARic);
 
-			if (projection != null) {
-				// The filter below is applied after this projection, so with a projection the
-				// extraWhere text can only name members that the projection exposes.
-				q = q.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				// The filter above is applied before this projection, so with a projection the
+				// extraWhere text can still name any member of the entity.
+				q = q.Select("new(" + projection + ")");
 			}
 
 			// All matching rows are materialised and the first is returned; null means no row
@@ -294,12 +294,12 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, System.Guid Ud_CARic, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Ud_CARic);
-			if (projection != null) {
-				q = q.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null) {
 				q = q.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				q = q.Select("new(" + projection + ")");
 			}
 
 			// The reader is returned open and the caller must dispose it; ExecuteReader needs the

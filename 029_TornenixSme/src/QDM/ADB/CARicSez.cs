@@ -263,12 +263,12 @@ namespace Tornenix.Sme.QDM.ADB
         {
             System.Linq.IQueryable q = findByPK(dc, Ud_CARicSez);
  
-            // The projection is applied first, so extraWhere must use the projected member names
-            // rather than the entity's.
+            if(extraWhere != null) q = q.Where(extraWhere);
+
+            // extraWhere is applied first, so it can use the entity's member names, projected or
+            // not.
             if(projection != null)
                 q = q.Select("new(" + projection + ")");  
-
-            if(extraWhere != null) q = q.Where(extraWhere);
  
             var l = System.Linq.Enumerable.ToList((System.Collections.Generic.IEnumerable<object>)q);
             return l.Count > 0 ? l[0] : null;
@@ -288,10 +288,10 @@ namespace Tornenix.Sme.QDM.ADB
         {
             System.Linq.IQueryable q = findByPK(dc, Ud_CARicSez);
  
+            if(extraWhere != null) q = q.Where(extraWhere);
+
             if(projection != null)
                 q = q.Select("new(" + projection + ")");  
-
-            if(extraWhere != null) q = q.Where(extraWhere);
  
             // The caller owns the returned reader and must dispose it.
             return dc.GetCommand(q).ExecuteReader();

@@ -186,14 +186,14 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable q = findByPK(dc, Ud_CARicSezSez);
             
-            if(projection != null) {
-                // The projection is put into a Dynamic LINQ "new(...)": "Segno, Sequenza" becomes
-                // new(Segno, Sequenza). The projection is applied before extraWhere, so the filter
-                // can only name projected members.
-                q = q.Select(string.Format("new({0})", projection));
-            }
             if(extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if(projection != null) {
+                // The projection is put into a Dynamic LINQ "new(...)": "Segno, Sequenza" becomes
+                // new(Segno, Sequenza). extraWhere is applied before the projection, so the filter
+                // can name any member of the entity.
+                q = q.Select(string.Format("new({0})", projection));
             }
 
             // Without a projection the items are entities, otherwise projected objects. The result
@@ -216,11 +216,11 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable q = findByPK(dc, Ud_CARicSezSez);
             
-            if(projection != null) {
-                q = q.Select(string.Format("new({0})", projection));
-            }
             if(extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if(projection != null) {
+                q = q.Select(string.Format("new({0})", projection));
             }
             
             // The caller owns the returned reader and must dispose it. ExecuteReader needs the

@@ -365,11 +365,11 @@ namespace Tornenix.Sme.QDM.ADB
 			=> FindByPK(dc, new PK(pk), extraWhere);
 		public static object FindByPK(DC dc, string projection, System.Guid Ud_CARicSezVda, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Ud_CARicSezVda);
-			// The projection is a Dynamic LINQ field list. For example, "Cd_CAVda, Ts" yields
-			// objects with just those two properties. The Where is applied after the Select, so
-			// extraWhere may only name projected fields.
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);			
+			// The projection is a Dynamic LINQ field list. For example, "Cd_CAVda, Ts" yields
+			// objects with just those two properties. The Where is applied before the Select,
+			// so extraWhere may name any field of the entity.
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			var list = ((IEnumerable<object>)query).ToList();
 			// The key is unique, so this returns the single row or null when none matches.
 			return list.Count == 0 ? null : list[0];
@@ -381,8 +381,8 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static DbDataReader FindByPK1(DC dc, string projection, System.Guid Ud_CARicSezVda, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Ud_CARicSezVda);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);			
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open, and the caller must dispose it.
 			return dc.GetCommand(query).ExecuteReader();
 		}

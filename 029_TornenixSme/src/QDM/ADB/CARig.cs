@@ -237,12 +237,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static object FindByPK(DC dc, string projection, int Id_CARig, string extraWhere=null) {
 			IQueryable query = findByPK(dc, Id_CARig);
 
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape, not of CARig.
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// CARig, projected or not.
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			var res = ((IEnumerable<object>)query).ToList();
 			if (res.Count == 0) return null;
@@ -262,10 +262,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_CARig, string extraWhere=null) {
 			IQueryable query = findByPK(dc, Id_CARig);
 
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			// ExecuteReader needs the context's connection to be open. The caller owns the
 			// returned reader and must dispose it.

@@ -220,17 +220,17 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere. After Select("new(...)") the filter can
-		/// name only projected members; e.g. projection "Descrizione" with extraWhere "Bloccato =
-		/// 0" has no Bloccato to filter on.
+		/// extraWhere is applied before the projection, so the filter can name any entity member;
+		/// e.g. projection "Descrizione" with extraWhere "Bloccato = 0" filters on Bloccato,
+		/// though it is not projected.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_CATes, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CATes);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// Without a projection the elements are CATes. The result is the first element, or
 			// null when no row matches.
 			var list = ((IEnumerable<object>)query).ToList();
@@ -250,10 +250,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_CATes, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_CATes);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// ExecuteReader needs the command's connection to be open. The open reader is handed
 			// to the caller, who must close it.
 			return dc.GetCommand(query).ExecuteReader();

@@ -202,10 +202,10 @@ namespace Tornenix.Sme.QDM.ADB {
         public static object FindByPK(DC dc, string projection, string Cd_CATipo, string extraWhere = null)
         {
             IQueryable sel = findByPK(dc, Cd_CATipo);
-            if (projection != null)
-                sel = sel.Select("new(" + projection + ")");
             if (extraWhere != null)
                 sel = sel.Where(extraWhere);
+            if (projection != null)
+                sel = sel.Select("new(" + projection + ")");
             var list = ((IEnumerable<object>)sel).ToList();
             // Returns the first projected row, or null when the key or extraWhere matches nothing.
             if (list.Count > 0)
@@ -255,10 +255,10 @@ namespace Tornenix.Sme.QDM.ADB {
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CATipo, string extraWhere = null)
         {
             IQueryable sel = findByPK(dc, Cd_CATipo);
-            if (projection != null)
-                sel = sel.Select("new(" + projection + ")");
             if (extraWhere != null)
                 sel = sel.Where(extraWhere);
+            if (projection != null)
+                sel = sel.Select("new(" + projection + ")");
             // The command runs as built, so dc.Connection must already be open. The caller owns
             // the returned reader and must dispose it.
             var cmd = dc.GetCommand(sel);

@@ -226,14 +226,14 @@ namespace Tornenix.Sme.QDM.ADB
         {
 			IQueryable qry = findByPK(dc, Id_CAVdaGruppo);
 
-            // A projection such as "Descrizione, Sequenza" becomes "new(Descrizione, Sequenza)".
-            // Because extraWhere is applied after the projection, it may only name projected
-            // members.
-            if (null != projection)
-                qry = qry.Select("new(" + projection + ")");
-
             if (null != extraWhere)
                 qry = qry.Where(extraWhere);
+
+            // A projection such as "Descrizione, Sequenza" becomes "new(Descrizione, Sequenza)".
+            // Because extraWhere is applied before the projection, it may name any member of the
+            // entity.
+            if (null != projection)
+                qry = qry.Select("new(" + projection + ")");
 
             var lst = ((IEnumerable<object>)qry).ToList();
             // Returns the first match, or null when none is found.
@@ -256,11 +256,11 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable qry = findByPK(dc, Id_CAVdaGruppo);
 
-            if (null != projection)
-                qry = qry.Select("new(" + projection + ")");
-
             if (null != extraWhere)
                 qry = qry.Where(extraWhere);
+
+            if (null != projection)
+                qry = qry.Select("new(" + projection + ")");
 
             // The caller owns the returned reader and must dispose it.
             return dc.GetCommand(qry).ExecuteReader();

@@ -23,11 +23,11 @@ public partial class CF : Tornenix.Sme.IEntity<Tornenix.Sme.QDM.ADB.CF>, Torneni
 	{
 		System.Linq.IQueryable q = findByPK(dc, Cd_CF);
 
-		// The projection is wrapped in "new(...)" for Dynamic LINQ, so it must be a
-		// comma-separated member list. Because the filter is applied after the projection,
-		// extraWhere can only refer to members that survive the projection.
-		if (projection != null) q = q.Select("new(" + projection + ")");
 		if (extraWhere != null) q = q.Where(extraWhere);
+		// The projection is wrapped in "new(...)" for Dynamic LINQ, so it must be a
+		// comma-separated member list. Because the filter is applied before the projection,
+		// extraWhere can refer to any member of the entity, projected or not.
+		if (projection != null) q = q.Select("new(" + projection + ")");
 
 		// The whole result is materialized, and then the first row is returned, or null when
 		// nothing matches. The returned object is either a CF or a dynamic projection type,
@@ -52,8 +52,8 @@ public partial class CF : Tornenix.Sme.IEntity<Tornenix.Sme.QDM.ADB.CF>, Torneni
 	{
 		System.Linq.IQueryable q = findByPK(dc, Cd_CF);
 
-		if (projection != null) q = q.Select("new(" + projection + ")");
 		if (extraWhere != null) q = q.Where(extraWhere);
+		if (projection != null) q = q.Select("new(" + projection + ")");
 
 		// The query runs as a raw command and the open reader is handed back. The caller must read
 		// and dispose it before the connection can serve another command.

@@ -234,10 +234,10 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Cd_CFClasse1);
 
-			// The projection is applied before extraWhere, so when a projection is given, the
-			// filter must name the projected members, not the entity columns.
-			q = projection == null ? q : q.Select("new(" + projection + ")");
 			q = extraWhere == null ? q : q.Where(extraWhere);
+			// extraWhere is applied before the projection, so when a projection is given, the
+			// filter can still name any entity column, projected or not.
+			q = projection == null ? q : q.Select("new(" + projection + ")");
 
 			var result = ((IEnumerable<object>)q).ToList();
 			// Null when no row matches; otherwise the first row.
@@ -259,8 +259,8 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Cd_CFClasse1);
 
-			q = projection == null ? q : q.Select("new(" + projection + ")");
 			q = extraWhere == null ? q : q.Where(extraWhere);
+			q = projection == null ? q : q.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(q).ExecuteReader();

@@ -291,11 +291,12 @@ public class CFClasse2 : IEntity<CFClasse2>, INotifyPropertyChanging, INotifyPro
   public static Object FindByPK(DC dc, String projection, String Cd_CFClasse1, String Cd_CFClasse2, String extraWhere = null)
   {
     IQueryable q = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2);
+    // Applied before the projection, so extraWhere can name any entity member, listed in
+    // projection or not.
+    if (extraWhere != null) q = q.Where(extraWhere);
     // projection is a comma-separated Dynamic LINQ member list, e.g. "Descrizione, Sconto" becomes
     // "new(Descrizione, Sconto)". When projection is null, whole entities are returned.
     if (projection != null) q = q.Select("new("+ projection +")");
-    // Applied after the projection, so extraWhere can only name members listed in projection.
-    if (extraWhere != null) q = q.Where(extraWhere);
     // Returns the first row, or null when there is none. The key matches at most one row.
     var oRes = ((IEnumerable<object>)q).ToList();
     return oRes.Count == 0 ? null : oRes[0];
@@ -317,8 +318,8 @@ public class CFClasse2 : IEntity<CFClasse2>, INotifyPropertyChanging, INotifyPro
   public static System.Data.Common.DbDataReader FindByPK1(DC dc, String projection, String Cd_CFClasse1, String Cd_CFClasse2, String extraWhere = null)
   {
       IQueryable q = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2);
-      if (projection != null) q = q.Select("new("+ projection +")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new("+ projection +")");
       // Runs the translated command directly. The returned reader belongs to the caller, who must
       // dispose it.
       return ((DataContext)dc).GetCommand(q).ExecuteReader();

@@ -269,16 +269,16 @@ namespace Tornenix.Sme.QDM.ADB {
         {
             // IQueryable non generico per consentire l'uso di 'DynamicQuery'.
             IQueryable q = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3);
+            // The extra filter is applied before the projection. When a projection is given,
+            // the filter can still name any entity field: with projection "Cd_CFClasse3,
+            // Descrizione", a filter on Sconto works.
+            if (extraWhere != null) {  // Aggiungiamo l'EXTRA WHERE, se c'e
+                q = q.Where(extraWhere);
+            }
             // The projection uses Dynamic LINQ syntax, e.g. "Cd_CFClasse3, Descrizione" becomes
             // new(Cd_CFClasse3, Descrizione). A null projection returns the whole entity.
             if (projection != null) {
                 q = q.Select("new(" + projection + ")");
-            }
-            // The extra filter is applied after the projection. When a projection is given, the
-            // filter may only name the projected fields: with projection "Cd_CFClasse3,
-            // Descrizione", a filter on Sconto fails when the query is built.
-            if (extraWhere != null) {  // Aggiungiamo l'EXTRA WHERE, se c'e
-                q = q.Where(extraWhere);
             }
             // The whole result is read into a list. With a full key at most one row matches, and
             // when a projection is given the result is a projected object rather than a CFClasse3.
@@ -333,11 +333,11 @@ namespace Tornenix.Sme.QDM.ADB {
         {
             // IQueryable non generico per consentire l'uso di 'DynamicQuery'.
             IQueryable q = findByPK(dc, Cd_CFClasse1, Cd_CFClasse2, Cd_CFClasse3);
-            if (projection != null) {
-                q = q.Select("new(" + projection + ")");
-            }
             if (extraWhere != null) {
                 q = q.Where(extraWhere);
+            }
+            if (projection != null) {
+                q = q.Select("new(" + projection + ")");
             }
             // The command runs on the context's connection, which must already be open. The caller
             // owns the reader and must dispose it.

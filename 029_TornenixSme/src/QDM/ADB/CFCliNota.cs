@@ -217,17 +217,17 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable oq = findByPK(dc, Id_Nota);
 
-			if (projection != null)
-			{
-				// The projection is wrapped as new(...), so "Id_Nota, Cd_Nota" becomes
-				// "new(Id_Nota, Cd_Nota)". Because the projection is applied first, extraWhere
-				// then filters the projected shape and can only name projected members.
-				oq = oq.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				oq = oq.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				// The projection is wrapped as new(...), so "Id_Nota, Cd_Nota" becomes
+				// "new(Id_Nota, Cd_Nota)". Because extraWhere is applied first, it filters the
+				// entity and can name any of its members, projected or not.
+				oq = oq.Select("new(" + projection + ")");
 			}
 
 			// The query is materialized and the first element is taken. The result is null when no
@@ -272,14 +272,14 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable oq = findByPK(dc, Id_Nota);
 
-			if (projection != null)
-			{
-				oq = oq.Select("new(" + projection + ")");
-			}
-
 			if (extraWhere != null)
 			{
 				oq = oq.Where(extraWhere);
+			}
+
+			if (projection != null)
+			{
+				oq = oq.Select("new(" + projection + ")");
 			}
 
 			// The caller owns the returned reader and must dispose it. The command runs on the

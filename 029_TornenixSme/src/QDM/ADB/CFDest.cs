@@ -386,15 +386,15 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
 		{
 			IQueryable items = findByPK(dc, Cd_CF, Cd_CFDest);
 			
-			// The projection is applied before extraWhere. When both are given, the filter runs
-			// against the projected shape and may name only projected members. Both strings are
-			// parsed as System.Linq.Dynamic expressions. A null projection returns the whole
-			// entity.
-			if (projection != null)
-				items = items.Select("new(" + projection + ")");
-			
 			if (extraWhere != null)
 				items = items.Where(extraWhere);
+			
+			// extraWhere is applied before the projection. When both are given, the filter runs
+			// against the entity and may name any of its members, projected or not. Both
+			// strings are parsed as System.Linq.Dynamic expressions. A null projection returns
+			// the whole entity.
+			if (projection != null)
+				items = items.Select("new(" + projection + ")");
 			
 			// Both the entity and a dynamic projection are reference types, so the rows can be
 			// read as IEnumerable<object>. The key matches at most one row, so the result is that
@@ -429,11 +429,11 @@ this._ChangeTracker = new ChangeTracker<CFDest>();
 		{
 			IQueryable items = findByPK(dc, Cd_CF, Cd_CFDest);
 			
-			if (projection != null)
-				items = items.Select("new(" + projection + ")");
-			
 			if (extraWhere != null)
 				items = items.Where(extraWhere);
+			
+			if (projection != null)
+				items = items.Select("new(" + projection + ")");
 
             return dc.GetCommand(items).ExecuteReader();
 		}

@@ -176,14 +176,14 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_CF, DateTime DataFine, DateTime DataInizio, string extraWhere = null)
 		{
 			IQueryable rows = findByPK(dc, Cd_CF, DataFine, DataInizio);
+			// The filter runs before the projection, so it can name any field of the entity,
+			// kept by the projection or not.
+			if (extraWhere != null)
+				rows = rows.Where(extraWhere);
 			// Dynamic LINQ wraps the list, so projection is a comma list of members, e.g. "Cd_CF,
 			// Cd_Aliquota".
 			if (projection != null)
 				rows = rows.Select("new(" + projection + ")");
-			// The filter runs after the projection, so it can only name fields kept by the
-			// projection when one is given.
-			if (extraWhere != null)
-				rows = rows.Where(extraWhere);
 			// Enumerating runs the query. Only the first row is returned, and null when the key
 			// matches nothing.
 			var rowsList = ((IEnumerable<object>)rows).ToList();
@@ -205,10 +205,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CF, DateTime DataFine, DateTime DataInizio, string extraWhere = null)
 		{
 			IQueryable rows = findByPK(dc, Cd_CF, DataFine, DataInizio);
-			if (projection != null)
-				rows = rows.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				rows = rows.Where(extraWhere);
+			if (projection != null)
+				rows = rows.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(rows).ExecuteReader();
 		}

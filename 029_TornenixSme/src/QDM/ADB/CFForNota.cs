@@ -147,12 +147,12 @@ namespace Tornenix.Sme.QDM.ADB {
         /// Select Remote: la projection è in stile DLinq e si applica anche la extraWhere, quindi il risultato può essere a piacere...
         /// </summary>
         public static object FindByPK(DC dc, string projection, System.Int32 Id_Nota, string extraWhere = null) {
-            // With a projection, the Where runs after the Select, so extraWhere must name members
-            // of the projected shape rather than the entity's columns.
+            // With a projection, the Where runs before the Select, so extraWhere can name any of
+            // the entity's columns, projected or not.
             IQueryable q = findByPK(dc, Id_Nota);
 
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // Returns the first row, or null when nothing matches.
             var l = ((IEnumerable<object>)q).ToList();
             if (l.Count == 0) return null;
@@ -171,8 +171,8 @@ namespace Tornenix.Sme.QDM.ADB {
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, System.Int32 Id_Nota, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_Nota);
 
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             
             // The command's connection must already be open for ExecuteReader to succeed, and the
             // caller owns and must dispose the returned reader.

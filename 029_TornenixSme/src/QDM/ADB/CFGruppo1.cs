@@ -146,11 +146,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Cd_CFGruppo1);
 
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape, not entity columns. For example, projection "Cd_CFGruppo1,
-			// Descrizione" becomes "new(Cd_CFGruppo1, Descrizione)".
-			if(projection != null) q = q.Select("new({0})".Merge(projection));
 			if(extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can name any entity
+			// column, projected or not. For example, projection "Cd_CFGruppo1, Descrizione"
+			// becomes "new(Cd_CFGruppo1, Descrizione)".
+			if(projection != null) q = q.Select("new({0})".Merge(projection));
 
 			// The key is unique, so this holds at most one item. An empty result gives null.
 			var lst = ((IEnumerable<object>)q).ToList();
@@ -171,8 +171,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CFGruppo1, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CFGruppo1);
-			if(projection != null) q = q.Select("new({0})".Merge(projection));
 			if(extraWhere != null) q = q.Where(extraWhere);
+			if(projection != null) q = q.Select("new({0})".Merge(projection));
 
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(q).ExecuteReader();

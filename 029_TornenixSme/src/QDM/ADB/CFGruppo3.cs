@@ -315,13 +315,13 @@ public static object FindByPK(
 {
     IQueryable query = findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3);
 
-    // The projection is applied before extraWhere, so the filter must use the projected member
-    // names.
-    if (projection != null)
-        query = query.Select("new(" + projection + ")");
-
     if (extraWhere != null)
         query = query.Where(extraWhere);
+
+    // extraWhere is applied before the projection, so the filter can use any member name of
+    // the entity, projected or not.
+    if (projection != null)
+        query = query.Select("new(" + projection + ")");
 
     // The query matches on the full primary key and yields at most one row. The result is null
     // when the key is absent or the filter excludes the row.
@@ -360,11 +360,11 @@ public static DbDataReader FindByPK1(
 {
     IQueryable query = findByPK(dc, Cd_CFGruppo1, Cd_CFGruppo2, Cd_CFGruppo3);
 
-    if (projection != null)
-        query = query.Select("new(" + projection + ")");
-
     if (extraWhere != null)
         query = query.Where(extraWhere);
+
+    if (projection != null)
+        query = query.Select("new(" + projection + ")");
 
     // The reader is returned open, and the caller owns it and must dispose it.
     return dc.GetCommand(query).ExecuteReader();

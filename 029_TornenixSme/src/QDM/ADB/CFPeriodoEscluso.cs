@@ -200,10 +200,10 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// si crea la query
 			IQueryable query = findByPK(dc, Cd_CF, GiornoFine, GiornoInizio, MeseFine, MeseInizio, TipoRata);
-			if(projection != null)
-				query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				query = query.Where(extraWhere);
+			if(projection != null)
+				query = query.Select("new(" + projection + ")");
 			// Materializes every matching row and returns the first, or null when none match.
 			var lstObj = ((IEnumerable<object>)query).ToList();
 			if(lstObj.Count < 1)
@@ -225,10 +225,10 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			// si crea la query
 			IQueryable query = findByPK(dc, Cd_CF, GiornoFine, GiornoInizio, MeseFine, MeseInizio, TipoRata);
-			if(projection != null)
-				query = query.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				query = query.Where(extraWhere);
+			if(projection != null)
+				query = query.Select("new(" + projection + ")");
 			// Returns an open reader that the caller must dispose. ExecuteReader needs the
 			// DataContext's connection to be open already.
 			return dc.GetCommand(query).ExecuteReader();

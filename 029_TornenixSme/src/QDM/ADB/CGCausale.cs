@@ -122,16 +122,16 @@ namespace Tornenix.Sme.QDM.ADB
 		#region ALTRE VERSIONI
 		
 		/// <summary>
-		/// The projection is inserted into a Dynamic LINQ "new(...)". extraWhere is applied after
-		/// the Select, so it may refer only to the projected members. The key filter matches at
-		/// most one row. An empty result gives null.
+		/// The projection is inserted into a Dynamic LINQ "new(...)". extraWhere is applied
+		/// before the Select, so it may refer to any member of the entity. The key filter matches
+		/// at most one row. An empty result gives null.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_CGCausale, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CGCausale);
 
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 
 			var result = ((IEnumerable<object>)q).ToList();
 			
@@ -157,8 +157,8 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Cd_CGCausale);
 
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 
 			return dc.GetCommand(q).ExecuteReader();
 		}

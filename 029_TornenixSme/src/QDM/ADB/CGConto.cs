@@ -671,21 +671,21 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable query = CGConto.findByPK(dc, Cd_CGConto);
 
+            // The filter is applied before the projection, so extraWhere is read against the
+            // entity, not the projected members. Example: projection "Cd_CGConto, Descrizione"
+            // with extraWhere "Alias != null" works, although Alias is not in the projection. The
+            // filter sees every CGConto member, with or without a projection.
+            if (extraWhere != null)
+            {
+                query = query.Where(extraWhere); 
+            }
+
             if (projection != null)
             {
                 // System.Linq.Dynamic builds a new class from this text, so projection is a
                 // comma-separated member list such as "Cd_CGConto, Descrizione". It changes the
                 // element type of the query from CGConto to that class.
                 query = query.Select("new(" + projection + ")"); 
-            }
-
-            // The filter is applied after the projection, so extraWhere is read against the
-            // projected members, not the entity. Example: projection "Cd_CGConto, Descrizione"
-            // with extraWhere "Alias != null" fails, because Alias is not in the projection. With
-            // a null projection the filter sees every CGConto member.
-            if (extraWhere != null)
-            {
-                query = query.Where(extraWhere); 
             }
 
             // The cast holds for both element shapes because they are reference types and
@@ -712,20 +712,20 @@ namespace Tornenix.Sme.QDM.ADB
       
         /// <summary>
         /// Composes the query the same way as the projecting FindByPK, including
-        /// where-after-select, but returns rows through a DbDataReader.
+        /// where-before-select, but returns rows through a DbDataReader.
         /// </summary>
         public static DbDataReader FindByPK1(DC dc, String projection, string Cd_CGConto, string extraWhere = null) 
         {
             IQueryable query = CGConto.findByPK(dc, Cd_CGConto);
 
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")"); 
-            }
-
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere); 
+            }
+
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")"); 
             }
 
             // Unlike FindByPK, nothing is materialised here. The caller gets an open reader over

@@ -127,10 +127,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 		public static object FindByPK(DC dc, string projection, int Id_CGLiqCtAnno, string extraWhere=null) {
 			IQueryable q = findByPK(dc, Id_CGLiqCtAnno);
-			if (projection!=null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere!=null)
 				q = q.Where(extraWhere);
+			if (projection!=null)
+				q = q.Select("new(" + projection + ")");
 			List<object> result = ((IEnumerable<object>)q).ToList();
 			// Returns null when no row matches the key and filter.
 			return (result.Count==0) ? null : result[0];
@@ -143,10 +143,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_CGLiqCtAnno, string extraWhere=null) {
 			IQueryable q = findByPK(dc, Id_CGLiqCtAnno);
-			if (projection!=null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere!=null)
 				q = q.Where(extraWhere);
+			if (projection!=null)
+				q = q.Select("new(" + projection + ")");
 			// The reader is left open. The caller owns it and must dispose it.
 			return dc.GetCommand(q).ExecuteReader();
 		}

@@ -162,10 +162,10 @@ namespace Tornenix.Sme.QDM.ADB {
         public static object FindByPK(DC dc, string projection, int Id_CGLiqCtAnno,byte Periodo, string extraWhere=null)
         {
             IQueryable q = findByPK(dc, Id_CGLiqCtAnno,Periodo);
-            // Projection is applied before extraWhere. When a projection is given, extraWhere can
-            // only name members of that projection.
-            if(projection!=null) q=q.Select("new("+projection+")");
             if(extraWhere!=null) q=q.Where(extraWhere);
+            // extraWhere is applied before the projection. When a projection is given, extraWhere
+            // can still name any member of the entity, projected or not.
+            if(projection!=null) q=q.Select("new("+projection+")");
             var list=((IEnumerable<object>)q).ToList();
             // The filter covers the whole key, so at most one row is expected. An empty result
             // gives null.
@@ -203,8 +203,8 @@ namespace Tornenix.Sme.QDM.ADB {
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_CGLiqCtAnno,byte Periodo, string extraWhere=null)
         {
             IQueryable q = findByPK(dc, Id_CGLiqCtAnno,Periodo);
-            if(projection!=null) q=q.Select("new("+projection+")");
             if(extraWhere!=null) q=q.Where(extraWhere);
+            if(projection!=null) q=q.Select("new("+projection+")");
             // The command runs on the context's connection, which ExecuteReader needs open. The
             // caller owns the reader and must close it.
             return dc.GetCommand(q).ExecuteReader();

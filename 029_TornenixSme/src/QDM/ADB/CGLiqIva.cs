@@ -414,13 +414,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		 		
 		public static object FindByPK(DC dc, string projection, int Id_CGLiqIva, string extraWhere = null) {
 			IQueryable rc = findByPK(dc,Id_CGLiqIva);
+			// extraWhere is applied before the projection. It filters the entity itself, so it
+			// can name any of its members, with or without a projection.
+			if(extraWhere != null) rc = rc.Where(extraWhere);
 			// projection is Dynamic LINQ member text placed inside new(...). For example, "Anno,
 			// Periodo" yields an object with just those two members.
 			if(projection != null) rc = rc.Select("new(" + projection + ")");
-			// extraWhere is applied after the projection. When a projection is given, it can only
-			// name members of that projection. With a null projection it filters the entity
-			// itself.
-			if(extraWhere != null) rc = rc.Where(extraWhere);
 			// Matches are materialized as a list. The key is unique, so the list holds at most one
 			// row; it is empty when the key is missing or extraWhere rejects the row.
 			var lst = ((IEnumerable<object>)rc).ToList();
@@ -443,8 +442,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_CGLiqIva, string extraWhere = null) {
 			IQueryable rc = findByPK(dc,Id_CGLiqIva);
-			if(projection != null) rc = rc.Select("new(" + projection + ")");
 			if(extraWhere != null) rc = rc.Where(extraWhere);
+			if(projection != null) rc = rc.Select("new(" + projection + ")");
 			return ((DataContext)dc).GetCommand(rc).ExecuteReader();
 		}
 	

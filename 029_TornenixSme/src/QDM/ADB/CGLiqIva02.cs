@@ -216,13 +216,13 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Sez1_1_Anno, string extraWhere = null)
 		{
 			// The projection is a System.Linq.Dynamic member list wrapped in "new(...)".
-			// extraWhere is applied after the projection, so it can only name projected members.
-			// For example, projection "Sez1_1_Anno, Sez1_3" allows extraWhere "Sez1_3 != null" but
-			// not a condition on Sez1_7.
+			// extraWhere is applied before the projection, so it can name any member of the
+			// entity. For example, projection "Sez1_1_Anno, Sez1_3" allows extraWhere "Sez1_3 !=
+			// null" and also a condition on Sez1_7.
 			IQueryable query = findByPK(dc, Sez1_1_Anno);
 
-			if(projection != null) query = query.Select("new(" + projection + ")");
 			if(extraWhere != null) query = query.Where(extraWhere);
+			if(projection != null) query = query.Select("new(" + projection + ")");
 
 			// The rows are materialized into a list. Null is returned when the key together with
 			// extraWhere matches nothing.
@@ -249,8 +249,8 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable query = findByPK(dc, Sez1_1_Anno);
 
-			if(projection != null) query = query.Select("new(" + projection + ")");
 			if(extraWhere != null) query = query.Where(extraWhere);
+			if(projection != null) query = query.Select("new(" + projection + ")");
 
 			return dc.GetCommand(query).ExecuteReader(); // -> DbDataReader
 		}

@@ -225,17 +225,17 @@ namespace Tornenix.Sme.QDM.ADB
       {
          IQueryable q = findByPK(dc, Id_CGLiqPlafond);
 
-         if (projection != null)
-         {
-            // Projection is applied before extraWhere, so the filter runs on the projected shape
-            // and can use only projected members. With projection "Anno, Mese" a filter on Mese
-            // works, but one on CS_Mese_X fails because that member is no longer there.
-            q = q.Select("new(" + projection + ")");
-         }
-
          if (extraWhere != null)
          {
             q = q.Where(extraWhere);
+         }
+
+         if (projection != null)
+         {
+            // extraWhere is applied before the projection, so the filter runs on the entity and
+            // can use any of its members. With projection "Anno, Mese" a filter on Mese works,
+            // and so does one on CS_Mese_X, which the projection leaves out.
+            q = q.Select("new(" + projection + ")");
          }
 
          // The query is run here. With the key being unique there is at most one row, and null is
@@ -281,14 +281,14 @@ namespace Tornenix.Sme.QDM.ADB
       {
          IQueryable q = findByPK(dc, Id_CGLiqPlafond);
 
-         if (projection != null)
-         {
-            q = q.Select("new(" + projection + ")");
-         }
-
          if (extraWhere != null)
          {
             q = q.Where(extraWhere);
+         }
+
+         if (projection != null)
+         {
+            q = q.Select("new(" + projection + ")");
          }
 
          // The query runs as a raw command, so the caller gets an open reader and is responsible

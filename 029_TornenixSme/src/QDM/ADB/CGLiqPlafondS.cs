@@ -152,13 +152,14 @@ namespace Tornenix.Sme.QDM.ADB
 			int Id_CGLiqPlafondS, string extraWhere = null )
 		{
 			IQueryable ret = findByPK( dc, Id_CGLiqPlafondS );
-			// The projection is wrapped in "new(...)", so callers pass a comma-separated member
-			// list such as "Id_CGLiqPlafondS, UtilizzoPrec". The filter is applied after the
-			// projection, so when both are given, extraWhere can only name members of that list.
-			if ( projection != null )
-				ret = ret.Select( "new(" + projection + ")" );
 			if ( extraWhere != null )
 				ret = ret.Where( extraWhere );
+			// The projection is wrapped in "new(...)", so callers pass a comma-separated member
+			// list such as "Id_CGLiqPlafondS, UtilizzoPrec". The filter is applied before the
+			// projection, so when both are given, extraWhere can name any member of the entity,
+			// in that list or not.
+			if ( projection != null )
+				ret = ret.Select( "new(" + projection + ")" );
 			// This runs the query. When no row matches, the result is null rather than an
 			// exception.
 			var list = ((IEnumerable<object>)ret).ToList();
@@ -179,12 +180,12 @@ namespace Tornenix.Sme.QDM.ADB
 			int Id_CGLiqPlafondS, string extraWhere = null )
 		{
 			IQueryable ret = findByPK( dc, Id_CGLiqPlafondS );
+			if ( extraWhere != null )
+				ret = ret.Where( extraWhere );
 			// This builds the same projection and filter as the object-returning overload, so the
 			// same rule on member names applies.
 			if ( projection != null )
 				ret = ret.Select( "new(" + projection + ")" );
-			if ( extraWhere != null )
-				ret = ret.Where( extraWhere );
 			// The caller owns the returned reader and must dispose it. ExecuteReader needs dc's
 			// connection to be open already.
 			return dc.GetCommand( ret ).ExecuteReader();

@@ -215,14 +215,14 @@ namespace Tornenix.Sme.QDM.ADB {
                             , Id_CGLiqRighe
                         );
 
-			// The projection is applied before extraWhere, so extraWhere must refer to the
-			// projected members and not to the entity's columns.
-			if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }            
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
             }
+			// extraWhere is applied before the projection, so extraWhere can refer to any of
+			// the entity's columns, projected or not.
+			if (projection != null) {
+                query = query.Select("new(" + projection + ")");
+            }            
             var resList = ((IEnumerable<object>)query).ToList();
             // Returns null when no row matches and otherwise the first result.
             return (resList.Count == 0) ? null : resList[0];
@@ -255,12 +255,12 @@ namespace Tornenix.Sme.QDM.ADB {
                             , Id_CGLiqRighe
                         );
 
-			if (projection != null) {
-                query = query.Select("new(" + projection + ")");
-            }            
             if (extraWhere != null) {
                 query = query.Where(extraWhere);
             }
+			if (projection != null) {
+                query = query.Select("new(" + projection + ")");
+            }            
             // The caller owns the returned open reader and must dispose it.
             return dc.GetCommand(query).ExecuteReader();
         }

@@ -172,11 +172,11 @@ namespace Tornenix.Sme.QDM.ADB {
 
        public static object FindByPK(DC dc, String projection, string Cd_CGMastro1, String extraWhere = null) {
            IQueryable q = findByPK(dc, Cd_CGMastro1);
-           // The projection is wrapped as "new(...)" for Dynamic LINQ. extraWhere is applied after
-           // it, so when a projection is given the filter can only name members that the
-           // projection selects.
-           if (projection != null) q = q.Select("new(" + projection + ")");
            if (extraWhere != null) q = q.Where(extraWhere);
+           // The projection is wrapped as "new(...)" for Dynamic LINQ. extraWhere is applied
+           // before it, so when a projection is given the filter can still name any member of the
+           // entity, selected or not.
+           if (projection != null) q = q.Select("new(" + projection + ")");
            // This returns null when no row matches the key.
            return ((IEnumerable<object>)q).ToList().FirstOrDefault();
         }
@@ -191,8 +191,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static DbDataReader FindByPK1(DC dc, String projection, string Cd_CGMastro1, String extraWhere = null) {
             IQueryable q = findByPK(dc, Cd_CGMastro1);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The returned reader belongs to the caller, who must dispose it.
             return dc.GetCommand(q).ExecuteReader();
         }

@@ -180,16 +180,16 @@ namespace Tornenix.Sme.QDM.ADB
 
     /// <summary>
     /// A projection such as "Descrizione, TipoConto" becomes "new(Descrizione, TipoConto)". Because
-    /// extraWhere is applied after the projection, it can only name projected members. The result
-    /// is the first row, or null when there is none.
+    /// extraWhere is applied before the projection, it can name any member of the entity. The
+    /// result is the first row, or null when there is none.
     /// </summary>
     public static object FindByPK(DC dc, string projection, string Cd_CGMastro2, string extraWhere = null)
     {
       IQueryable query = findByPK(dc,Cd_CGMastro2);
-      if (projection != null)
-        query = query.Select("new("+projection+")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new("+projection+")");
       var list = ((IEnumerable<object>)query).ToList();
       return (list.Count == 0 ? null : list[0]);
     }
@@ -205,10 +205,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static global::System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_CGMastro2, string extraWhere = null)
     {
       IQueryable query = findByPK(dc,Cd_CGMastro2);
-      if (projection != null)
-        query = query.Select("new("+projection+")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new("+projection+")");
       // The caller owns the returned reader and must dispose it.
       var cmd = dc.GetCommand(query);
       return cmd.ExecuteReader();

@@ -186,9 +186,9 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static object FindByPK(DC dc, string projection, string Cd_CGMastro4, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere. With a projection, the filter can only
-			// name members listed in it.
-			IQueryable query = findByPK(dc, Cd_CGMastro4: Cd_CGMastro4); if (projection != null) { query = query.Select("new(" + projection + ")"); } if (extraWhere != null) { query = query.Where(extraWhere); }
+			// extraWhere is applied before the projection. With a projection, the filter can
+			// still name any member of the entity, listed in it or not.
+			IQueryable query = findByPK(dc, Cd_CGMastro4: Cd_CGMastro4); if (extraWhere != null) { query = query.Where(extraWhere); } if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			var results = ((IEnumerable<object>)query).ToList();
 			// A missing key yields null rather than an exception.
 			if (results.Count == 0) { return null; }
@@ -199,7 +199,7 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CGMastro4, string extraWhere = null)
 		{
-			IQueryable query = findByPK(dc, Cd_CGMastro4: Cd_CGMastro4); if (projection != null) { query = query.Select("new(" + projection + ")"); } if (extraWhere != null) { query = query.Where(extraWhere); }
+			IQueryable query = findByPK(dc, Cd_CGMastro4: Cd_CGMastro4); if (extraWhere != null) { query = query.Where(extraWhere); } if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();
 		}

@@ -360,16 +360,17 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		/// <summary>
 		/// projection is a Dynamic LINQ member list wrapped in new(...). For example, "Id_CGMovT,
-		/// DtReg" yields an object with just those two members. extraWhere is applied after the
-		/// projection, so when projection is given the filter can only name members kept in it.
+		/// DtReg" yields an object with just those two members. extraWhere is applied before the
+		/// projection, so when projection is given the filter can still name any member of the
+		/// entity.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_CGMovT, string extraWhere = null)
 		{
 			IQueryable query = findByPK( dc, Id_CGMovT);
-			if (projection != null) 
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null) 
+				query = query.Select("new(" + projection + ")");
 
 			// At most one row can match, because the filter is on the primary key. null comes back
 			// both when the key is absent and when extraWhere filters the row out.
@@ -397,10 +398,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_CGMovT, string extraWhere = null)
 		{
 			IQueryable query = findByPK( dc, Id_CGMovT);
-			if (projection != null) 
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null) 
+				query = query.Select("new(" + projection + ")");
 
 			return (dc).GetCommand( query).ExecuteReader();  // .GetCommand() is a Linq-To-Sql method.
 		}

@@ -183,10 +183,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere = null)
 		{
             IQueryable all = findByPK(dc, Cd_CN, NumProt, Year_DtReg); 
-			// The projection is applied before extraWhere, so when a projection is given,
-			// extraWhere must name projected members.
-			if(projection != null) all = all.Select("new(" + projection + ")");
 			if(extraWhere != null) all = all.Where(extraWhere);
+			// extraWhere is applied before the projection, so when a projection is given,
+			// extraWhere can still name any entity member, projected or not.
+			if(projection != null) all = all.Select("new(" + projection + ")");
 			// The full key matches at most one row, so materialising the whole list costs no more
 			// than a single fetch.
 			var result = ((IEnumerable<object>)all).ToList();
@@ -225,8 +225,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CN, string NumProt, int Year_DtReg, string extraWhere = null)
 		{
 			IQueryable all = findByPK(dc, Cd_CN, NumProt, Year_DtReg);
-			if(projection != null) all = all.Select("new(" + projection + ")");
 			if(extraWhere != null) all = all.Where(extraWhere);
+			if(projection != null) all = all.Select("new(" + projection + ")");
 			return dc.GetCommand(all).ExecuteReader();
 		}
 

@@ -265,13 +265,13 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Ricerca su chiave primaria con colonne specifiche.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_CGOver3000C, string extraWhere = null) {
-			// The projection is applied before extraWhere, so extraWhere must use the names of the
-			// projected members, not entity columns, once a projection is given.
+			// extraWhere is applied before the projection, so extraWhere can use the names of any
+			// entity column, projected or not.
 			IQueryable iq = findByPK(dc, Cd_CGOver3000C);
-			if (projection != null)
-				iq = iq.Select("new("+projection+")");
 			if (extraWhere != null)
 				iq = iq.Where(extraWhere);
+			if (projection != null)
+				iq = iq.Select("new("+projection+")");
 			// Casting to IEnumerable<object> and calling ToList runs the query. No match returns
 			// null; otherwise the first row, either the entity or the projected object, is
 			// returned.
@@ -305,10 +305,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CGOver3000C, string extraWhere = null) {
 			IQueryable iq = findByPK(dc, Cd_CGOver3000C);
-			if (projection != null)
-				iq = iq.Select("new("+projection+")");
 			if (extraWhere != null)
 				iq = iq.Where(extraWhere);
+			if (projection != null)
+				iq = iq.Select("new("+projection+")");
 			// The reader is executed on dc's connection. The caller owns the returned reader and
 			// must dispose it.
 			return dc.GetCommand(iq).ExecuteReader();

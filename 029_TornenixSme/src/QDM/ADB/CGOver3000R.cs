@@ -315,14 +315,14 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		/// <summary>
 		/// Projection is Dynamic LINQ text wrapped in new(...). For example, "Id_CGOver3000R,
-		/// Importo" becomes new(Id_CGOver3000R, Importo). The Where clause is applied after the
-		/// projection, so extraWhere may only name members the projection keeps. The query runs
-		/// here and returns the first projected object, or null when no row matches.
+		/// Importo" becomes new(Id_CGOver3000R, Importo). The Where clause is applied before
+		/// the projection, so extraWhere may name any member of the entity. The query runs here
+		/// and returns the first projected object, or null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_CGOver3000R, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_CGOver3000R);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			var res = ((IEnumerable<object>)query).ToList();
 			return res.Count == 0 ? null : res[0];
 		}
@@ -341,8 +341,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_CGOver3000R, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_CGOver3000R);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			return dc.GetCommand(query).ExecuteReader();
 		}
 

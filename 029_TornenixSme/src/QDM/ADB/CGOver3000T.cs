@@ -310,11 +310,11 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable query = findByPK(dc, Id_CGOver3000T);
 
+            if(extraWhere != null) query = query.Where(extraWhere);
             // The projection is wrapped as "new(...)" for Dynamic LINQ. extraWhere is applied
-            // after that Select, so it must use the projected member names, not the entity's.
+            // before that Select, so it uses the entity's member names, projected or not.
             // Example: projection "Anno" with extraWhere "Anno > 0" works.
             if(projection != null) query = query.Select("new(" + projection + ")");
-            if(extraWhere != null) query = query.Where(extraWhere);
 
             // The whole result is materialized, but the key filter allows at most one row, so this
             // returns that row or null.
@@ -338,8 +338,8 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable query = findByPK(dc, Id_CGOver3000T);
 
-            if(projection != null) query = query.Select("new(" + projection + ")");
             if(extraWhere != null) query = query.Where(extraWhere);
+            if(projection != null) query = query.Select("new(" + projection + ")");
 
             // The reader is returned open and the caller must dispose it. The query runs on the
             // command of dc.

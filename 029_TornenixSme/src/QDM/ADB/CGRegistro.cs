@@ -159,16 +159,16 @@ namespace Tornenix.Sme.QDM.ADB {
 
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so a filter used with a projection must
-		/// name members of the projected type. Example: projection "Descrizione" and extraWhere
-		/// "Tipo = \"1\"" fails because Tipo is not projected. Returns null when nothing matches.
-		/// The key is the primary key, so at most one row is expected.
+		/// extraWhere is applied before the projection, so a filter used with a projection can
+		/// name any member of the entity. Example: projection "Descrizione" and extraWhere "Tipo
+		/// = \"1\"" works, although Tipo is not projected. Returns null when nothing matches. The
+		/// key is the primary key, so at most one row is expected.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_CGRegistro, string extraWhere = null)
 		 {
 			IQueryable q = findByPK(dc, Cd_CGRegistro);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			var ret=((IEnumerable<object>)q).ToList();
 			if (ret.Count == 0) {	return null; 
 			} else {	return ret[0]; 
@@ -189,8 +189,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_CGRegistro, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CGRegistro);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return dc.GetCommand(q).ExecuteReader();
 		}
 	

@@ -193,18 +193,18 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable ents = findByPK( dc, Ud_CGRic );
 
+            if( extraWhere != null )
+            {
+                // This filter is applied before the projection, so when a projection is given
+                // it can still refer to any field of the full record.
+                ents = ents.Where( extraWhere );
+            }
+
             if( projection != null )
             {
                 // The projection is wrapped in new(...), so it is a comma-separated Dynamic LINQ
                 // field list, e.g. "Ud_CGRic, Descrizione".
                 ents = ents.Select( "new(" + projection + ")" );
-            }
-
-            if( extraWhere != null )
-            {
-                // This filter is applied after the projection, so when a projection is given it
-                // must refer to the projected fields, not the full record.
-                ents = ents.Where( extraWhere );
             }
 
             // The query runs here; null is returned when no row matches.
@@ -230,14 +230,14 @@ namespace Tornenix.Sme.QDM.ADB
 
             IQueryable ents = findByPK( dc, Ud_CGRic );
 
-            if( projection != null )
-            {
-                ents = ents.Select( "new(" + projection + ")" );
-            }
-
             if( extraWhere != null )
             {
                 ents = ents.Where( extraWhere );
+            }
+
+            if( projection != null )
+            {
+                ents = ents.Select( "new(" + projection + ")" );
             }
 
             // The command runs on the context's connection, and the caller owns the returned

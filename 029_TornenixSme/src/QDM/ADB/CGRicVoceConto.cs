@@ -187,10 +187,10 @@ namespace Tornenix.Sme.QDM.ADB
 			IQueryable query;
 			
 			query =  findByPK(dc, Id_CGRicVoceConto);
-			// The projection is applied before extraWhere. When a projection is given, the filter
-			// runs on the projected type and can only name its members.
-			if (projection != null)			query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)			query = query.Where(extraWhere);
+			// extraWhere is applied before the projection. When a projection is given, the filter
+			// still runs on the entity and can name any of its members.
+			if (projection != null)			query = query.Select("new(" + projection + ")");
 
 			var list = ((IEnumerable<object>)query).ToList();
 			// This returns null when no row matches the key and the filter.
@@ -217,8 +217,8 @@ namespace Tornenix.Sme.QDM.ADB
 			IQueryable query;
 			
 			query =  findByPK(dc, Id_CGRicVoceConto);
-			if (projection != null)			query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)			query = query.Where(extraWhere);
+			if (projection != null)			query = query.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();

@@ -280,12 +280,12 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, String projection, string Cd_CN, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CN);
-			// The projection is applied before the filter, so extraWhere must name members of the
-			// projected type, not columns of CN.
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			// The filter is applied before the projection, so extraWhere can name any column of
+			// CN, projected or not.
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The projection yields an anonymous dynamic type, so results are read through
 			// IEnumerable<object>.
 			var l = ((IEnumerable<object>)q).ToList();
@@ -307,10 +307,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, String projection, string Cd_CN, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_CN);
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			// The reader comes from a raw command, so the connection must be open and the caller
 			// must dispose the reader.
 			return dc.GetCommand(q).ExecuteReader();

@@ -504,18 +504,18 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		static public object FindByPK(DC dc, string projection, string Cd_CS, string extraWhere = null)
 		{
-			// Select runs before Where. When a projection is given, extraWhere is evaluated
-			// against the projected shape and may only name projected members. For example,
+			// Where runs before Select. When a projection is given, extraWhere is still
+			// evaluated against the entity and may name any of its members. For example,
 			// projection "Cd_CS, Descrizione" builds "new(Cd_CS, Descrizione)", and extraWhere
-			// "Usato" would then fail.
+			// "Usato" still works.
 			IQueryable qry = findByPK(dc, Cd_CS);
-
-			if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
 
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
 
 			// The key filter allows at most one row, so materializing the list costs one row at
@@ -548,15 +548,15 @@ namespace Tornenix.Sme.QDM.ADB
 		static public DbDataReader FindByPK1(DC dc, string projection, string Cd_CS, string extraWhere = null)
 		{
 			// The same query is built as in the object-returning FindByPK, so the same rule
-			// applies: extraWhere sees the projected members when a projection is given.
+			// applies: extraWhere sees the entity's members, with or without a projection.
 			IQueryable qry = findByPK(dc, Cd_CS);
-
-			if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
 
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+
+			if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
 
 			// GetCommand only builds the SQL command; the reader returned below is open, and the

@@ -219,12 +219,12 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(Tornenix.Sme.QDM.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)
 		{
 			IQueryable iq = findByPK(dc, Cd_CSGruppo);
+			// The filter is applied before the projection, so it filters whole CSGruppo rows
+			// and can name any of their members, kept by the projection or not.
+			if (extraWhere != null) iq = iq.Where(extraWhere);
 			// The projection uses Dynamic LINQ syntax and is wrapped as "new(...)". For example,
 			// "Descrizione, Metodo" yields objects with just those two members.
 			if (projection != null) iq = iq.Select("new(" + projection + ")");
-			// The filter is applied after the projection, so it can only name members that the
-			// projection kept. With no projection, it filters whole CSGruppo rows.
-			if (extraWhere != null) iq = iq.Where(extraWhere);
 			var ret = ((IEnumerable<object>)iq).ToList();
 			// The key is unique, so at most one row is expected. A missing key returns null rather
 			// than throwing.
@@ -247,8 +247,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(Tornenix.Sme.QDM.ADB.DC dc, string projection, string Cd_CSGruppo, string extraWhere = null)
 		{
 			IQueryable iq = findByPK(dc, Cd_CSGruppo);
-			if (projection != null) iq = iq.Select("new(" + projection + ")");
 			if (extraWhere != null) iq = iq.Where(extraWhere);
+			if (projection != null) iq = iq.Select("new(" + projection + ")");
 			// The reader is returned open and the caller owns it. ADO.NET requires the command's
 			// connection to be open at this point.
 			return dc.GetCommand(iq).ExecuteReader();

@@ -998,16 +998,16 @@ namespace Tornenix.Sme.QDM.ADB {
 			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary>
-		/// Projection and extraWhere are Dynamic LINQ strings. The filter is applied after the
-		/// projection, so it must name the projected members, not the table columns. The method
+		/// Projection and extraWhere are Dynamic LINQ strings. The filter is applied before the
+		/// projection, so it can name any of the table columns, projected or not. The method
 		/// returns null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_CSMov, string extraWhere = null) {
 		   IQueryable res = findByPK(dc, Id_CSMov);
-		   if (projection != null)
-			   res = res.Select("new(" + projection + ")");
 		   if( extraWhere != null)
 			   res = res.Where(extraWhere);
+		   if (projection != null)
+			   res = res.Select("new(" + projection + ")");
 		   // The cast works because Dynamic LINQ projections produce reference types.
 		   var list = ((IEnumerable<object>)res).ToList();
 		   return (list.Count == 0 ? null : list[0]);
@@ -1025,10 +1025,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_CSMov, string extraWhere = null) {
 		   IQueryable res = findByPK(dc, Id_CSMov);
-		   if (projection != null)
-			   res = res.Select("new(" + projection + ")");
 		   if( extraWhere != null)
 			   res = res.Where(extraWhere);
+		   if (projection != null)
+			   res = res.Select("new(" + projection + ")");
 		   return dc.GetCommand( res).ExecuteReader();
 		}
 	   public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null) {

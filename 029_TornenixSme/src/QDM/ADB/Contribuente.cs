@@ -363,14 +363,14 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary>
         /// projection is a Dynamic LINQ member list wrapped in "new(...)". For example,
         /// "Cd_Contribuente, RagioneSociale" yields objects with those two properties. extraWhere
-        /// is applied after the projection, so it may name only projected members; with projection
-        /// null it filters Contribuente itself.
+        /// is applied before the projection, so it filters Contribuente itself and may name any of
+        /// its members, projected or not.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_Contribuente, string extraWhere = null)
         {
 			IQueryable query = findByPK(dc, Cd_Contribuente);
-			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			// The cast to IEnumerable<object> holds because Contribuente and the Dynamic LINQ
 			// projection types are both classes. An empty result gives null.
 			var arr = ((IEnumerable<object>)query).ToList();
@@ -401,8 +401,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_Contribuente, string extraWhere = null)
         {
 			IQueryable query = findByPK(dc, Cd_Contribuente);
-			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			return dc.GetCommand(query).ExecuteReader();
 		}
 

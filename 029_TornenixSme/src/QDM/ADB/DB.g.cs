@@ -180,10 +180,10 @@ namespace Tornenix.Sme.QDM.ADB
     {
       IQueryable le = findByPK(dc, Cd_AR);
 
-      if (projection != null)
-        le = le.Select("new(" + projection + ")");
       if (extraWhere != null)
         le = le.Where(extraWhere);
+      if (projection != null)
+        le = le.Select("new(" + projection + ")");
 
       var result = ((IEnumerable<object>)le).ToList();
       if (result.Count > 0)
@@ -205,10 +205,10 @@ namespace Tornenix.Sme.QDM.ADB
     {
       IQueryable le = findByPK(dc, Cd_AR);
 
-      if (projection != null)
-        le = le.Select("new(" + projection + ")");
       if (extraWhere != null)
         le = le.Where(extraWhere);
+      if (projection != null)
+        le = le.Select("new(" + projection + ")");
 
       var cmd = dc.GetCommand(le);
       return cmd.ExecuteReader();

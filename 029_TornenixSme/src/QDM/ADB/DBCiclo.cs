@@ -139,15 +139,15 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 	}
 
 	/// <summary>
-	/// The projection is built as a Dynamic LINQ "new(...)" type. extraWhere runs after it, so it
-	/// must name projected members. The result is the first match or null.
+	/// The projection is built as a Dynamic LINQ "new(...)" type. extraWhere runs before it, so
+	/// it can name any member of the entity. The result is the first match or null.
 	/// </summary>
 	public static object FindByPK(DC dc, string projection, int Id_DBCiclo, string extraWhere = null) {
         IQueryable query = findByPK(dc, Id_DBCiclo);
-        if (projection != null)
-			query = query.Select("new(" + projection + ")");
 		if (extraWhere != null)
 			query = query.Where(extraWhere);
+        if (projection != null)
+			query = query.Select("new(" + projection + ")");
 		var list = ((IEnumerable<object>)query).ToList();
 		return ((list.Count == 0) ? null : list[0]);
 	}
@@ -163,10 +163,10 @@ public class DBCiclo : IEntity<DBCiclo>, System.ComponentModel.INotifyPropertyCh
 	// Static Select methods (DataReader)
 	public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_DBCiclo, string extraWhere = null) {
         IQueryable query = findByPK(dc, Id_DBCiclo);
-        if (projection != null)
-			query = query.Select("new(" + projection + ")");
 		if (extraWhere != null)
 			query = query.Where(extraWhere);
+        if (projection != null)
+			query = query.Select("new(" + projection + ")");
 		// The caller owns the reader and must dispose it. GetCommand does not open the connection,
 		// so ExecuteReader needs it already open.
 		var command = dc.GetCommand(query);

@@ -599,10 +599,10 @@ namespace Tornenix.Sme.QDM.ADB
 			// "new(Cd_DO, Descrizione)", yielding rows of a dynamic class instead of DO.
 			IQueryable miniModel = findByPK(dc, Cd_DO);
 
-			if (projection != null) miniModel = (DynamicQueryable.Select(miniModel, "new(" + projection + ")"));
-			// extraWhere is applied after the projection. When a projection is given, the filter
-			// may name only the projected members; with a null projection it filters DO rows.
+			// extraWhere is applied before the projection. It filters DO rows, so it may name
+			// any DO member, with or without a projection.
 			if (extraWhere != null) miniModel = DynamicQueryable.Where(miniModel, extraWhere);
+			if (projection != null) miniModel = (DynamicQueryable.Select(miniModel, "new(" + projection + ")"));
 
 			// The key filter leaves at most one row. The result is that row, or null when the key
 			// matches nothing or extraWhere drops it.
@@ -629,8 +629,8 @@ namespace Tornenix.Sme.QDM.ADB
 			// Builds the same query as the object-returning FindByPK but runs it as a raw command.
 			IQueryable miniModel = findByPK(dc, Cd_DO);
 
-			if (projection != null) miniModel = (DynamicQueryable.Select(miniModel, "new(" + projection + ")"));
 			if (extraWhere != null) miniModel = DynamicQueryable.Where(miniModel, extraWhere);
+			if (projection != null) miniModel = (DynamicQueryable.Select(miniModel, "new(" + projection + ")"));
 
 			// The returned reader is open and belongs to the caller, who must dispose it.
 			// ExecuteReader does not open the connection, so dc.Connection must already be open.

@@ -323,15 +323,15 @@ namespace Tornenix.Sme.QDM.ADB
         /// <param name="extraWhere">Additional where.</param>
         public static object FindByPK(DC dc, string projection, string Cd_DOCommessa, string extraWhere = null)
         {
-            // The projection is applied before extraWhere, so a filter given together with a
-            // projection can only name the projected columns. When projection is null, whole
+            // extraWhere is applied before the projection, so a filter given together with a
+            // projection can name any column, projected or not. When projection is null, whole
             // entities are returned.
             IQueryable query = findByPK(dc, Cd_DOCommessa);
 
+            if (extraWhere != null) query = query.Where(extraWhere);
             // System.Linq.Dynamic builds a new type from the listed columns. For example,
             // "Cd_DOCommessa, Descrizione" yields objects with just those two properties.
             if (projection != null) query = query.Select("new(" + projection + ")");
-            if (extraWhere != null) query = query.Where(extraWhere);
 
             var list = ((IEnumerable<object>)query).ToList();
             // The key is unique, so the list holds at most one element. An empty list gives null.
@@ -388,8 +388,8 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable query = findByPK(dc, Cd_DOCommessa);
 
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
 
             // ExecuteReader needs the context's connection to be open already. The caller owns the
             // returned reader: it starts before the first row, so call Read first, and dispose it

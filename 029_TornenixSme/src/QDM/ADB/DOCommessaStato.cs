@@ -224,13 +224,13 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_DOCommessaStato, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_DOCommessaStato);
+			// The extra filter is applied before the projection, so it can name any entity
+			// column, listed in projection or not.
+			if ((extraWhere != null)) q = q.Where(extraWhere);
 			// The projection is wrapped in "new(...)", so callers pass a bare comma-separated list
 			// such as "Cd_DOCommessaStato, Descrizione", and each result is an anonymous object
 			// with those fields.
 			if (projection != null) q = q.Select("new("+projection+")");
-			// The extra filter is applied after the projection, so it can only name the fields
-			// listed in projection, or any entity column when projection is null.
-			if ((extraWhere != null)) q = q.Where(extraWhere);
 			// The dynamic query is a non-generic IQueryable, so it is cast to enumerate it; ToList
 			// runs the query. Because the key is the primary key, at most one row comes back.
 			var result = ((IEnumerable<object>)q).ToList();
@@ -269,8 +269,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_DOCommessaStato, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Cd_DOCommessaStato);
-			if (projection != null) q = q.Select("new("+projection+")");
 			if ((extraWhere != null)) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new("+projection+")");
 			
 			// The reader is returned open, so the caller owns it and must close it.
 			return dc.GetCommand(q).ExecuteReader();

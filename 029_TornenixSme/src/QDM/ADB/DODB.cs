@@ -272,18 +272,19 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
 		/// <summary>
-		/// The projection is applied before extraWhere, so extraWhere must name members of the
-		/// projected shape. The method returns the first match, or null when nothing matches.
+		/// extraWhere is applied before the projection, so extraWhere can name any member of
+		/// the entity, projected or not. The method returns the first match, or null when
+		/// nothing matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_DODB, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_DODB);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 			
 			var x = ((IEnumerable<object>)q).ToList();
 			return x.Count == 0 ? null : x[0];
@@ -306,11 +307,11 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable q = findByPK(dc, Id_DODB);
 
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
     
             return dc.GetCommand(q).ExecuteReader();
         }

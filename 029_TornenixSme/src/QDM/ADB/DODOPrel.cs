@@ -145,10 +145,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static object FindByPK(DC dc, String projection, String Cd_DO, String Cd_DO_Prelevabile, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_DO, Cd_DO_Prelevabile);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The whole result is materialized and the first row returned; a full key matches at
 			// most one row.
 			var queryResults = query.Cast<object>().ToList();
@@ -169,10 +169,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DbDataReader FindByPK1(DC dc, String projection, String Cd_DO, String Cd_DO_Prelevabile, string extraWhere = null)
 		{
 			IQueryable result = findByPK(dc, Cd_DO, Cd_DO_Prelevabile);
-			if (projection != null)
-				result = result.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				result = result.Where(extraWhere);
+			if (projection != null)
+				result = result.Select("new(" + projection + ")");
 			// The reader is returned open, and the caller must dispose it.
 			return (dc.GetCommand(result)).ExecuteReader();
 		} 

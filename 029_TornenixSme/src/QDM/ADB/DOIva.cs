@@ -708,8 +708,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <returns>object containing the projection or null.</returns>
 		public static object FindByPK(DC dc, string projection, Int32 Id_DOIva, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_DOIva);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			var list = ((IEnumerable<object>)q).ToList();
 			return list.Count != 0 ? list[0] : null;
 		}
@@ -750,8 +750,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <returns>object containing the projection or null.</returns>
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, Int32 Id_DOIva, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_DOIva);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			return dc.GetCommand(q).ExecuteReader();
 		}
 		/// <summary>See FindByPK(int Id_DOIva) for comment use</summary> 

@@ -144,12 +144,12 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null)
 		{
 			IQueryable items = findByPK(dc, Id_Nota);
-			// The projection is applied before extraWhere, so extraWhere must name members of the
-			// projected shape.
-			if (projection != null)
-				items = items.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				items = items.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// the entity, projected or not.
+			if (projection != null)
+				items = items.Select("new(" + projection + ")");
 			
 			var list = ((IEnumerable<object>)items).ToList();
 			
@@ -172,10 +172,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_Nota, string extraWhere = null)
 		{
 			IQueryable items = findByPK(dc, Id_Nota);
-			if (projection != null)
-				items = items.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				items = items.Where(extraWhere);
+			if (projection != null)
+				items = items.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it. The command's connection
 			// must already be open.
 			return dc.GetCommand(items).ExecuteReader();

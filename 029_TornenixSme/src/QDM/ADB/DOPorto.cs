@@ -255,10 +255,10 @@ namespace Tornenix.Sme.QDM.ADB {
         public static object FindByPK(DC dc, string projection, string Cd_DOPorto, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_DOPorto);
-            if (projection != null) query = query.Select("new(" + projection + ")");
-            // This filter runs after the projection, so it may name only members of the projected
-            // shape. When projection is null it can use any entity member.
+            // This filter runs before the projection, so it can use any entity member, with or
+            // without a projection.
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The key is unique, so the list holds at most one item. The result is null when no
             // row matches or when the filter rejects the row.
             List<object> entities = ((IEnumerable<object>)query).ToList();
@@ -281,8 +281,8 @@ namespace Tornenix.Sme.QDM.ADB {
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_DOPorto, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_DOPorto);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The reader stays open on the context's connection; the caller owns it and must
             // dispose it.
             return dc.GetCommand(query).ExecuteReader();

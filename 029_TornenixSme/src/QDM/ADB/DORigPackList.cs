@@ -227,15 +227,15 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static object FindByPK( DC dc, string projection, int Id_DORigPackList, string extraWhere = null ) {
 			IQueryable query = findByPK( dc, Id_DORigPackList);
+			if( extraWhere != null ) {
+				// Runs before the projection, so the filter can name any of the entity's
+				// columns, projected or not.
+				query = query.Where( extraWhere );
+			}
 			if( projection != null ) {
 				// Wraps the list in Dynamic LINQ's new(...). For example, "Qta, Riga" yields an
 				// object with just those two members.
 				query = query.Select( "new(" + projection + ")" );
-			}
-			if( extraWhere != null ) {
-				// Runs after the projection, so the filter must name members of the projected
-				// type, not the entity's columns.
-				query = query.Where( extraWhere );
 			}
 
 			// The key filter leaves at most one row. No match returns null.
@@ -257,11 +257,11 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static DbDataReader FindByPK1( DC dc, string projection, int Id_DORigPackList, string extraWhere=null ) {
 			IQueryable query = findByPK( dc, Id_DORigPackList );
-			if( projection != null ) {
-				query = query.Select( "new(" + projection + ")" );
-			}
 			if( extraWhere != null ) {
 				query = query.Where( extraWhere );
+			}
+			if( projection != null ) {
+				query = query.Select( "new(" + projection + ")" );
 			}
 
 			// The context's connection must already be open. The caller owns the reader and must

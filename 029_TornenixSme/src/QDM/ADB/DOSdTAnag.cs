@@ -239,15 +239,16 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable query = findByPK(dc, Cd_DOSdTAnag);
 
-            if (projection != null)
-            {
-                // The projection is applied before extraWhere, so names in extraWhere must refer
-                // to members of the projected new(...) type, not to the entity's columns.
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                // extraWhere is applied before the projection, so names in extraWhere can refer
+                // to any of the entity's columns, not only to members of the projected new(...)
+                // type.
+                query = query.Select("new(" + projection + ")");
             }
 
             // This runs the whole query to fetch the first row. It returns null when no row
@@ -285,13 +286,13 @@ namespace Tornenix.Sme.QDM.ADB
         {
             IQueryable query = findByPK(dc, Cd_DOSdTAnag);
 
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
 
             // The returned reader is open and belongs to the caller, who must dispose it.

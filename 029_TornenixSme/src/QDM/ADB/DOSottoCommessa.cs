@@ -285,13 +285,13 @@ namespace Tornenix.Sme.QDM.ADB
         static public object FindByPK(DC dc, string projection, String Cd_DOSottoCommessa, String extraWhere=null)
         {
             IQueryable query = findByPK(dc: dc, Cd_DOSottoCommessa: Cd_DOSottoCommessa);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
-            // The filter is applied after the projection, so with a projection it can only name
-            // projected members. Both strings are parsed by System.Linq.Dynamic into an expression
-            // before any SQL is built.
+            // The filter is applied before the projection, so with a projection it can still name
+            // any member of the entity. Both strings are parsed by System.Linq.Dynamic into an
+            // expression before any SQL is built.
             if (extraWhere != null) 
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The primary key filter yields at most one row, so this returns that row or null when
             // none matches.
             List<object> list0 = ((IEnumerable<object>)query).ToList();
@@ -310,10 +310,10 @@ namespace Tornenix.Sme.QDM.ADB
         static public System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, String Cd_DOSottoCommessa, String extraWhere=null)
         {
             IQueryable query = findByPK(dc: dc, Cd_DOSottoCommessa: Cd_DOSottoCommessa);
-            if (projection != null)
-                query = query.Select("new(" + projection + ")");
             if (extraWhere != null) 
                 query = query.Where(extraWhere);
+            if (projection != null)
+                query = query.Select("new(" + projection + ")");
             // The returned reader stays open on the context's connection and the caller must
             // dispose it. ExecuteReader needs that connection to be open already.
             return 

@@ -157,11 +157,12 @@ namespace Tornenix.Sme.QDM.ADB {
 			// The projection is wrapped in new(...) here, so callers pass only the member list,
 			// for example "Cd_DO, Perc". A null projection returns the whole entity.
 			System.Linq.IQueryable resultSet = findByPK(dc,Cd_DO, Cd_DOSpesa);
-			if(projection != null)
-				resultSet = resultSet.Select("new(" + projection + ")");
-			// The filter is applied after the projection, so it can only name projected members.
+			// The filter is applied before the projection, so it can name any member of the
+			// entity, projected or not.
 			if(extraWhere != null)
 				resultSet = resultSet.Where(extraWhere);
+			if(projection != null)
+				resultSet = resultSet.Select("new(" + projection + ")");
 			// All matching rows are materialized, and the first is returned or null when there are
 			// none.
 			var list = ((IEnumerable<object>)resultSet).ToList();
@@ -182,10 +183,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_DO, string Cd_DOSpesa, string extraWhere = null)
 		{
 			System.Linq.IQueryable resultSet = findByPK(dc,Cd_DO, Cd_DOSpesa);
-			if(projection != null)
-				resultSet = resultSet.Select("new(" + projection + ")");
 			if(extraWhere != null)
 				resultSet = resultSet.Where(extraWhere);
+			if(projection != null)
+				resultSet = resultSet.Select("new(" + projection + ")");
 			// This executes a query command and hands back the reader. The caller owns it and must
 			// dispose it.
 			return dc.GetCommand(resultSet).ExecuteReader();

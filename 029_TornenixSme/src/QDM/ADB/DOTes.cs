@@ -509,10 +509,10 @@ namespace Tornenix.Sme.QDM.ADB
 			// Dynamic LINQ: projection is a comma-separated member list. For example, "Id_DOTes,
 			// NumeroDoc" becomes "new(Id_DOTes, NumeroDoc)".
 			IQueryable query = findByPK(dc, Id_DOTes);
-			if (projection != null) { query = query.Select("new("+projection+")"); }
-			// The filter is applied after the projection, so it can name only projected members
-			// when a projection is given.
+			// The filter is applied before the projection, so it can name any member of the
+			// entity, even when a projection is given.
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new("+projection+")"); }
 			var lista = ((IEnumerable<object>)query).ToList();
 			// At most one row can match the key; null when none does.
 			if (lista.Count > 0) return lista[0]; else return null;
@@ -540,8 +540,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_DOTes, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_DOTes);
-			if (projection != null) { query = query.Select("new("+projection+")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new("+projection+")"); }
 			// Runs the translated SQL on the context's connection, which must already be open. The
 			// caller owns the reader and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();

@@ -237,11 +237,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		
 		public static object FindByPK(DC dc, string projection, int Id_DOTes, string extraWhere = null)  {
 			IQueryable q = findByPK(dc, Id_DOTes);
-			// The projection is applied before extraWhere, so extraWhere runs against the
-			// projected shape. It can only name members listed in projection, or entity members
-			// when projection is null.
-			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { q = q.Where(extraWhere); }
+			// extraWhere is applied before the projection, so extraWhere runs against the
+			// entity. It can name any entity member, listed in projection or not.
+			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			// Id_DOTes is the only key column, so the list holds at most one row. With no match
 			// the method returns null.
 			var l = ((IEnumerable<object>)q).ToList();
@@ -262,8 +261,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_DOTes, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_DOTes);
-			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { q = q.Where(extraWhere); }
+			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			return dc.GetCommand(q).ExecuteReader();
 		}
 		

@@ -109,16 +109,16 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 		
 		/// <summary>
-		/// The Dynamic LINQ projection is applied before extraWhere. This means extraWhere can
-		/// refer only to members named in the projection.
+		/// extraWhere is applied before the Dynamic LINQ projection. This means extraWhere can
+		/// refer to any member of the entity, named in the projection or not.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_DOVettore, string extraWhere = null)
 		{
 			IQueryable iq = findByPK(dc, Cd_DOVettore);
-			if (projection != null)
-				iq = iq.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				iq = iq.Where(extraWhere);
+			if (projection != null)
+				iq = iq.Select("new(" + projection + ")");
 			// The key is unique, so the list holds at most one row. The method returns null when
 			// nothing matches.
 			List<object> rows = ((IEnumerable<object>)iq).ToList();
@@ -140,10 +140,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_DOVettore, string extraWhere = null)
 		{
 			IQueryable iq = findByPK(dc, Cd_DOVettore);
-			if (projection != null)
-				iq = iq.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				iq = iq.Where(extraWhere);
+			if (projection != null)
+				iq = iq.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it. The command runs on the
 			// context's connection, which must already be open for ExecuteReader to succeed.

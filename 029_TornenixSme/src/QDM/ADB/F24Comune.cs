@@ -168,13 +168,13 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// The projection becomes a Dynamic LINQ "new(...)" selector. Because extraWhere is applied
-        /// after it, extraWhere may name only projected members.
+        /// before it, extraWhere may name any member of the entity.
         /// </summary>
         public static object FindByPK(DC dc, string projection, String Cd_F24Comune, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_F24Comune);
-            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             // The key is unique, so the list holds at most one row. No match returns null.
             List<object> r = ((IEnumerable<object>)q).ToList<object>();
             return (r.Count == 0) ? null : r[0];
@@ -195,8 +195,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, String Cd_F24Comune, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_F24Comune);
-            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             // The caller owns the reader and must dispose it. The command runs on dc's connection
             // as it stands, because this method does not open it.
             return dc.GetCommand(q).ExecuteReader();

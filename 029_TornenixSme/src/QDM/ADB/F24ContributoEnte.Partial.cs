@@ -138,10 +138,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_F24ContributoEnte, string extraWhere = null)
 		{
 			IQueryable rows = findByPK(dc, Cd_F24ContributoEnte);
-						// The projection is applied before extraWhere, so the filter runs on the
-						// projected shape and may only name projected members.
-						if (projection != null) rows = rows.Select("new(" + projection + ")");
 			if (extraWhere != null) rows = rows.Where(extraWhere);
+						// extraWhere is applied before the projection, so the filter runs on the
+						// entity and may name any of its members, projected or not.
+						if (projection != null) rows = rows.Select("new(" + projection + ")");
 			var list = ((IEnumerable<object>)rows).ToList();
 			return list.Count == 0 ? null : list[0];
 		}
@@ -159,8 +159,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_F24ContributoEnte, string extraWhere = null)
 		{
 			IQueryable rows = findByPK(dc, Cd_F24ContributoEnte);
-			if (projection != null) rows = rows.Select("new(" + projection + ")");
 			if (extraWhere != null) rows = rows.Where(extraWhere);
+			if (projection != null) rows = rows.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(rows).ExecuteReader();
 		}

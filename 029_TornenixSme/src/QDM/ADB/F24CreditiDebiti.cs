@@ -284,12 +284,13 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_F24CreditiDebiti, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_F24CreditiDebiti);
+            // This filter runs before the projection. With a projection it can still name any
+            // member of the entity. For example, "Importo > 0" works whether or not Importo is in
+            // the projection list.
+            if (extraWhere != null) { query = query.Where(extraWhere); }
             // The projection is a Dynamic LINQ member list wrapped in new(...). For example,
             // "Importo, Anno" yields an object with just those two members.
             if (projection != null) { query = query.Select("new(" + projection + ")"); }
-            // This filter runs after the projection. With a projection it can name only the
-            // projected members. For example, "Importo > 0" needs Importo in the projection list.
-            if (extraWhere != null) { query = query.Where(extraWhere); }
             // The non-generic query can be cast to IEnumerable<object> because the entity and the
             // projected Dynamic LINQ class are both reference types. At most one row can match the
             // key, so only e[0] is used.
@@ -314,8 +315,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_F24CreditiDebiti, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_F24CreditiDebiti);
-            if (projection != null) { query = query.Select("new(" + projection + ")"); }
             if (extraWhere != null) { query = query.Where(extraWhere); }
+            if (projection != null) { query = query.Select("new(" + projection + ")"); }
             return dc.GetCommand(query).ExecuteReader();
         }
 

@@ -322,14 +322,14 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable query = findByPK(dc, Id_F24Delega);
 
+			// The filter is applied before the projection, so extraWhere can name any field of
+			// the entity, listed in projection or not.
+			if (extraWhere != null)
+				query = query.Where(extraWhere);
+
 			// With a null projection the whole F24Delega is returned.
 			if (projection != null)
 				query = query.Select("new(" + projection + ")");
-
-			// The filter is applied after the projection, so extraWhere can name only fields
-			// listed in projection.
-			if (extraWhere != null)
-				query = query.Where(extraWhere);
 
 			var res = ((IEnumerable<object>)query).ToList();
 
@@ -351,11 +351,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable query = findByPK(dc, Id_F24Delega);
 
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it. Key, projection and filter
 			// are applied in the same order as in FindByPK.

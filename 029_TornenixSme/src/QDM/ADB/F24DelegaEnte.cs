@@ -243,14 +243,14 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 		public static object FindByPK(DC dc, string projection, int Id_F24DelegaEnte, string extraWhere = null) {
 			IQueryable query =findByPK(dc, Id_F24DelegaEnte) ;
-			// The projection is applied before extraWhere, so extraWhere must use the names of the
-			// projected members, not entity columns. Example: projection "Anno1 as A" needs
-			// extraWhere "A > 2000".
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			// extraWhere is applied before the projection, so extraWhere uses the names of the
+			// entity columns, not of the projected members. Example: with projection "Anno1 as A",
+			// extraWhere names Anno1, as in "Anno1 > 2000".
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			var retval = query.Cast<object>().ToList();
 			// The query filters on the primary key, so it yields at most one row. Null means no
@@ -265,11 +265,11 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaEnte, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_F24DelegaEnte) ;
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			// The reader is handed to the caller, who owns it and must dispose it. The query is
 			// not run through the DataContext, so its rows are not tracked entities.

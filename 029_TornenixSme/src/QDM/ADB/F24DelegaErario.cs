@@ -833,15 +833,15 @@ namespace Tornenix.Sme.QDM.ADB
 			// example "Anno, Rata_N" gives new(Anno, Rata_N).
 			IQueryable q = findByPK(dc, Id_F24DelegaErario);
 			
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
-			// extraWhere is applied after the projection, so it can only name members that the
-			// projection keeps (or the entity's members when projection is null).
+			// extraWhere is applied before the projection, so it can name any member of the
+			// entity, whether the projection keeps it or not.
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
             // Materializes the query and returns the first row, or null when no row matches.
             var r = ((IEnumerable<object>)q).ToList();
@@ -877,13 +877,13 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Id_F24DelegaErario);
 			
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			
 			// The caller owns the returned reader and must dispose it. ExecuteReader needs the

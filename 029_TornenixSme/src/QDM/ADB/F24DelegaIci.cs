@@ -296,12 +296,12 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_F24DelegaIci, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_F24DelegaIci);
-            // The projection text is placed inside Dynamic LINQ "new(...)". The Where runs after
-            // the Select, so extraWhere can name only projected members. Example: projection
-            // "Anno, Saldo" with extraWhere "Saldo" works, but extraWhere "Rata_N > 0" fails
-            // because Rata_N was not projected.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // The projection text is placed inside Dynamic LINQ "new(...)". The Where runs
+            // before the Select, so extraWhere can name any member of the entity. Example:
+            // projection "Anno, Saldo" with extraWhere "Saldo" works, and so does extraWhere
+            // "Rata_N > 0", though Rata_N is not projected.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The query is materialized into a list. The key limits it to at most one row.
             var rows = ((IEnumerable<object>)q).ToList();
             // Returns null both when the key is missing and when extraWhere filters the row out.
@@ -322,10 +322,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaIci, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_F24DelegaIci);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The command runs on the context's connection, which must already be open. The caller
-            // owns the returned reader and must dispose it. The same projection-then-filter order
+            // owns the returned reader and must dispose it. The same filter-then-projection order
             // as FindByPK applies.
             return dc.GetCommand(q).ExecuteReader();
         }

@@ -263,15 +263,15 @@ namespace Tornenix.Sme.QDM.ADB
 
     #region [ Object ]
     /// <summary>
-    /// The projection is applied with Dynamic LINQ before extraWhere. That means extraWhere must
-    /// use the member names of the projected object, not of the entity. The result is null when no
-    /// row matches.
+    /// extraWhere is applied before the Dynamic LINQ projection. That means extraWhere uses the
+    /// member names of the entity, not of the projected object. The result is null when no row
+    /// matches.
     /// </summary>
     public static object FindByPK(DC dc, string projection, int Id_F24DelegaInail, string extraWhere = null)
     {
       IQueryable i = F24DelegaInail.findByPK(dc, Id_F24DelegaInail);
-      if (projection != null) i = i.Select("new(" + projection + ")");
       if (extraWhere != null) i = i.Where(extraWhere);
+      if (projection != null) i = i.Select("new(" + projection + ")");
       var retv = ((IEnumerable<object>)i).ToList();
       return retv.Count == 0 ? null : retv[0];
     }
@@ -292,8 +292,8 @@ namespace Tornenix.Sme.QDM.ADB
     public static DbDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaInail, string extraWhere = null)
     {
       IQueryable i = F24DelegaInail.findByPK(dc, Id_F24DelegaInail);
-      if (projection != null) i = i.Select("new(" + projection + ")");
       if (extraWhere != null) i = i.Where(extraWhere);
+      if (projection != null) i = i.Select("new(" + projection + ")");
       return dc.GetCommand(i).ExecuteReader();
     }
     public static DbDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -262,14 +262,14 @@ namespace Tornenix.Sme.QDM.ADB
         {
 			  IQueryable q = F24DelegaInps.findByPK(dc, Id_F24DelegaInps);
 
-			  if (projection!=null)
-					q = q.Select( "new(" + projection + ")" );
-
-			  // The filter runs after the projection, so extraWhere can use only the members that
-			  // projection names. For example, projection "Anno1, Mese1" builds "new(Anno1,
-			  // Mese1)", and extraWhere "Anno1 > 2000" is then evaluated against that shape.
+			  // The filter runs before the projection, so extraWhere can use any member of the
+			  // entity. For example, projection "Anno1, Mese1" builds "new(Anno1, Mese1)", and
+			  // extraWhere "Anno1 > 2000" is evaluated against the entity before that.
 			  if (extraWhere!=null)
 					q = q.Where(extraWhere);
+
+			  if (projection!=null)
+					q = q.Select( "new(" + projection + ")" );
 
 			  // At most one row comes back, since Id is the key. With no row, the method returns
 			  // null.
@@ -292,11 +292,11 @@ namespace Tornenix.Sme.QDM.ADB
         {
 			  IQueryable q = F24DelegaInps.findByPK(dc, Id_F24DelegaInps);
 
-			  if (projection!=null)
-					q = q.Select( "new(" + projection + ")" );
-
 			  if (extraWhere!=null)
 					q = q.Where(extraWhere);
+
+			  if (projection!=null)
+					q = q.Select( "new(" + projection + ")" );
 
 			  // The reader is returned open, and the caller must dispose it. GetCommand only
 			  // builds the command from the query, so the connection of dc must already be open

@@ -304,13 +304,13 @@ namespace Tornenix.Sme.QDM.ADB {
 			// and the result is an instance of a generated class, not an F24DelegaRegione.
 			IQueryable qry = findByPK(dc, Id_F24DelegaRegione);
 
-			if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
-			// extraWhere is applied after the projection. When a projection is given, it can refer
-			// only to the projected members.
+			// extraWhere is applied before the projection. When a projection is given, it can
+			// still refer to any member of the entity.
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+			if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
 			// The key filter yields at most one row. If nothing matches, the method returns null.
 			var list = ((IEnumerable<object>)qry).ToList();
@@ -355,11 +355,11 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_F24DelegaRegione, string extraWhere = null) {
 			IQueryable qry = findByPK(dc, Id_F24DelegaRegione);
 
-			if (projection != null) {
-				qry = qry.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				qry = qry.Where(extraWhere);
+			}
+			if (projection != null) {
+				qry = qry.Select("new(" + projection + ")");
 			}
 			var cmd = dc.GetCommand(qry);
 			return cmd.ExecuteReader();

@@ -251,18 +251,18 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_F24EntePrevidenziale, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_F24EntePrevidenziale);
+            if ((extraWhere != null))
+            {
+                // The filter is applied before the projection, so when a projection is given,
+                // extraWhere still uses the entity's column names, projected or not.
+                q = q.Where(extraWhere);
+            }
             if ((projection != null))
             {
                 // The projection is a comma-separated member list wrapped into a dynamic
                 // "new(...)". For example, "Descrizione, AbilitaSede" gives an object with just
                 // those two members.
                 q = q.Select("new(" + projection + ")");
-            }
-            if ((extraWhere != null))
-            {
-                // The filter is applied after the projection, so when a projection is given,
-                // extraWhere must use the projected member names rather than the entity's columns.
-                q = q.Where(extraWhere);
             }
             // The key is unique, so at most one row comes back. The result is null when nothing
             // matches the key or the extra filter.
@@ -300,13 +300,13 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_F24EntePrevidenziale, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_F24EntePrevidenziale);
-            if ((projection != null))
-            {
-                q = q.Select("new(" + projection + ")");
-            }
             if ((extraWhere != null))
             {
                 q = q.Where(extraWhere);
+            }
+            if ((projection != null))
+            {
+                q = q.Select("new(" + projection + ")");
             }
             // The reader runs on the command built from dc. The caller owns it and must close it.
             return dc.GetCommand(q).ExecuteReader();

@@ -170,10 +170,10 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static object FindByPK(DC dc, string projection, int Id_Filiale, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_Filiale);
-            // The projection is applied before the filter, so extraWhere must name members of the
-            // projected shape.
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            // The filter is applied before the projection, so extraWhere can name any member of
+            // the entity, projected or not.
+            if (projection != null) query = query.Select("new(" + projection + ")");
 
             // Enumerating runs the query. Without a projection, the element is a Filiale.
             var rows = ((IEnumerable<object>)query).ToList();
@@ -188,8 +188,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_Filiale, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_Filiale);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
 
             // The command's connection must already be open, and the caller owns the returned
             // reader and must dispose it.

@@ -419,16 +419,16 @@ namespace Tornenix.Sme.QDM.ADB
 			return FindByPK(dc, new PK(pk), extraWhere);
 		}
 		/// <summary>
-		/// extraWhere is applied after the projection, so it must name members of the projected
-		/// type, not of Intra; when projection is null it filters Intra itself. Example: projection
-		/// "Id_Intra, Anno" builds "new(Id_Intra, Anno)", and extraWhere may then test Anno but not
-		/// Mese. Returns the first object, or null when no row matches.
+		/// extraWhere is applied before the projection, so it filters Intra itself and can name any
+		/// of its members, with or without a projection. Example: projection "Id_Intra, Anno"
+		/// builds "new(Id_Intra, Anno)", and extraWhere may test Anno and also Mese. Returns the
+		/// first object, or null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_Intra, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Intra);
-			if ((projection != null)) q = q.Select("new(" + projection + ")");
 			if ((extraWhere != null)) q = q.Where(extraWhere);
+			if ((projection != null)) q = q.Select("new(" + projection + ")");
 			List<object> res = ((IEnumerable<object>)q).ToList();
 			return (res.Count > 0) ? res[0] : null;
     	}
@@ -447,8 +447,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_Intra, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Intra);
-			if ((projection != null)) q = q.Select("new(" + projection + ")");
 			if ((extraWhere != null)) q = q.Where(extraWhere);
+			if ((projection != null)) q = q.Select("new(" + projection + ")");
 			return dc.GetCommand(q).ExecuteReader();
     	}
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, PK pk, string extraWhere = null)

@@ -287,11 +287,11 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_LS, string extraWhere = null)
 		{
 			var q = (IQueryable)findByPK(dc, Cd_LS);
-			// Dynamic LINQ projection. For example, projection "Cd_LS, Descrizione" yields an
-			// anonymous object with just those two members. extraWhere is applied after the
-			// projection, so it may only name projected members.
-			if(projection != null) q = q.Select("new(" + projection + ")");
 			if(extraWhere != null) q = q.Where(extraWhere);
+			// Dynamic LINQ projection. For example, projection "Cd_LS, Descrizione" yields an
+			// anonymous object with just those two members. extraWhere is applied before the
+			// projection, so it may name any member of the entity.
+			if(projection != null) q = q.Select("new(" + projection + ")");
 			var list = ((IEnumerable<object>)q).ToList();
 			// Returns null when no row matches the key and filter, not an empty object.
 			return list.Count == 0 ? null : list[0];
@@ -309,8 +309,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_LS, string extraWhere = null)
 		{
 			var q = (IQueryable)findByPK(dc, Cd_LS);
-			if(projection != null) q = q.Select("new(" + projection + ")");
 			if(extraWhere != null) q = q.Where(extraWhere);
+			if(projection != null) q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it. The query text is the same
 			// as in the object-returning FindByPK overload.
 			return dc.GetCommand(q).ExecuteReader();

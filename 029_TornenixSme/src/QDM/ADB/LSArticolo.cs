@@ -214,10 +214,10 @@ namespace Tornenix.Sme.QDM.ADB {
             // "Cd_AR,Prezzo" becomes "new(Cd_AR,Prezzo)". A null projection keeps the whole
             // entity.
             IQueryable qin = findByPK(dc, Cd_AR, Id_LSRevisione);
-            if (projection != null)
-                qin = qin.Select("new(" + projection + ")");
             if (extraWhere != null)
                 qin = qin.Where(extraWhere);
+            if (projection != null)
+                qin = qin.Select("new(" + projection + ")");
 
             var lst = ((IEnumerable<Object>)qin).ToList();
             // Returns null when no row matches.
@@ -251,10 +251,10 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <param name="projection">Projection string: {"A,B,C.D"}</param>
         public static DbDataReader FindByPK1(DC dc, String projection, String Cd_AR, Int32 Id_LSRevisione, string extraWhere = null) {
             IQueryable qin = findByPK(dc, Cd_AR, Id_LSRevisione);
-            if (projection != null)
-                qin = qin.Select("new(" + projection + ")");
             if (extraWhere != null)
                 qin = qin.Where(extraWhere);
+            if (projection != null)
+                qin = qin.Select("new(" + projection + ")");
 
             // The caller owns the returned reader and must dispose it.
             return dc.GetCommand(qin).ExecuteReader();

@@ -207,13 +207,13 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static Object FindByPK(DC dc, string projection, global::System.Int32 Id_LSRevisione, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_LSRevisione);
+			// extraWhere is applied before the projection, so it can name any member of the
+			// entity. For example, with projection "Cd_LS, Descrizione" extraWhere can use
+			// Cd_LS and also Ts.
+			if (extraWhere != null) query = query.Where(extraWhere);
 			// Dynamic LINQ needs the member list wrapped in new(...), so pass bare names such as
 			// "Cd_LS, DaData".
 			if (projection != null) query = query.Select("new(" + projection + ")");
-			// extraWhere is applied after the projection, so it can name only members of the
-			// projected type. For example, projection "Cd_LS, Descrizione" lets extraWhere use
-			// Cd_LS but not Ts.
-			if (extraWhere != null) query = query.Where(extraWhere);
 			var l = ((IEnumerable<Object>)query).ToList();
 			return l.Count == 0 ? null : l[0];
 		}
@@ -228,8 +228,8 @@ namespace Tornenix.Sme.QDM.ADB
 
 		public static DbDataReader FindByPK1(DC dc, string projection, global::System.Int32 Id_LSRevisione, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_LSRevisione);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The caller owns the open reader and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();
 		}

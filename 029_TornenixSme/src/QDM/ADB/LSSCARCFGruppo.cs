@@ -281,11 +281,11 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_LSScARCFGruppo, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_LSScARCFGruppo);
-			// Projection is applied before extraWhere, so the filter runs against the projected
-			// shape and may only name projected members. With projection "Cd_AR, Prezzo", the
-			// filter "Prezzo > 0" works, but "Tipo = 3" fails in Dynamic LINQ.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so the filter runs against the
+			// entity and may name any of its members. With projection "Cd_AR, Prezzo", both the
+			// filter "Prezzo > 0" and "Tipo = 3" work.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Materializes every matching row and returns the first, or null when none matches.
 			var result = ((IEnumerable<object>)q).ToList();
 			return result.Count > 0 ? result[0] : null;
@@ -316,8 +316,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_LSScARCFGruppo, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_LSScARCFGruppo);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Runs the query immediately. The context's connection must already be open, and the
 			// caller owns the returned reader and must dispose it.
 			return dc.GetCommand(q).ExecuteReader();

@@ -203,11 +203,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_LSScAgenteARGruppo, string extraWhere = null)
         {
 				IQueryable q = findByPK(dc, Id_LSScAgenteARGruppo);
-				// The projection is applied before the filter, so when a projection is given,
-				// extraWhere must name members of the projected shape rather than columns of the
-				// entity.
-				if (projection != null) { q = q.Select("new(" + projection + ")"); }
 				if (extraWhere != null) { q = q.Where(extraWhere); }
+				// The filter is applied before the projection, so when a projection is given,
+				// extraWhere can still name any column of the entity, projected or not.
+				if (projection != null) { q = q.Select("new(" + projection + ")"); }
 				// Enumerating runs the query. The first row is returned, or null when the key or
 				// the filter matches nothing.
 				var l = ((IEnumerable<object>)q).ToList();
@@ -222,8 +221,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_LSScAgenteARGruppo, string extraWhere = null)
         {
 				IQueryable q = findByPK(dc, Id_LSScAgenteARGruppo);
-            if (projection != null) { q = q.Select("new(" + projection + ")"); }
             if (extraWhere != null) { q = q.Where(extraWhere); }
+            if (projection != null) { q = q.Select("new(" + projection + ")"); }
 				// The reader runs on the context's connection. The caller owns it and must dispose
 				// it.
 				return dc.GetCommand(q).ExecuteReader();}

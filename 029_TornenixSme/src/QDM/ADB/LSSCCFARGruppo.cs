@@ -709,8 +709,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_LSScCFARGruppo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScCFARGruppo);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			var ris = ((IEnumerable<object>)query).ToList();
 			if (ris.Count == 0) return null;
 			return ris[0];
@@ -735,8 +735,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_LSScCFARGruppo, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_LSScCFARGruppo);
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			return dc.GetCommand(query).ExecuteReader();
 		}
 		/// <summary>Ritorna un DbDataReader per la projection richiesta che ha il valore della chiave primaria corrispondente.

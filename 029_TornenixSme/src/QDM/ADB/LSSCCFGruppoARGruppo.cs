@@ -370,12 +370,12 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_LSScCFGruppoARGruppo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_LSScCFGruppoARGruppo);
+            // The filter is applied before the projection, so extraWhere filters the entity itself
+            // and may name any of its members, with or without a projection.
+            if(extraWhere != null) q = q.Where(extraWhere);
             // The projection is a Dynamic LINQ member list placed inside "new(...)". For example,
             // "Prezzo, Sconto" becomes Select("new(Prezzo, Sconto)").
             if(projection != null) q = q.Select("new(" + projection + ")");
-            // The filter is applied after the projection, so with a projection extraWhere may name
-            // only the projected members. Without a projection it filters the entity itself.
-            if(extraWhere != null) q = q.Where(extraWhere);
             // This cast is what runs the query. With a projection the element is a Dynamic LINQ
             // generated class rather than this entity. The method returns the first element, or
             // null when no row matches.
@@ -403,8 +403,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_LSScCFGruppoARGruppo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_LSScCFGruppoARGruppo);
-            if(projection != null) q = q.Select("new(" + projection + ")");
             if(extraWhere != null) q = q.Where(extraWhere);
+            if(projection != null) q = q.Select("new(" + projection + ")");
             return dc.GetCommand(q).ExecuteReader();
         }
 

@@ -192,9 +192,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, String projection, Int32 Id_LSScaglione, string extraWhere = null)
 		{
 			IQueryable qry = findByPK(dc, Id_LSScaglione);
-			// The projection is applied first, so with a projection extraWhere must name the
-			// projected members, not the entity columns.
-			if (projection != null) { qry = qry.Select("new(" + projection + ")"); } 			if (extraWhere != null) { qry = qry.Where(extraWhere); }
+			// extraWhere is applied first, so with a projection extraWhere can still name any
+			// entity column, projected or not.
+			if (extraWhere != null) { qry = qry.Where(extraWhere); } 			if (projection != null) { qry = qry.Select("new(" + projection + ")"); }
 			// The query targets one primary key, so the list holds at most one row.
 			var list = ((IEnumerable<object>)qry).ToList();
 			if (list.Count > 0) { return list[0]; }
@@ -215,7 +215,7 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, String projection, Int32 Id_LSScaglione, string extraWhere = null)
 		{
 			IQueryable qry = findByPK(dc, Id_LSScaglione);
-			if (projection != null) { qry = qry.Select("new(" + projection + ")"); } 			if (extraWhere != null) { qry = qry.Where(extraWhere); }
+			if (extraWhere != null) { qry = qry.Where(extraWhere); } 			if (projection != null) { qry = qry.Select("new(" + projection + ")"); }
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(qry).ExecuteReader();
 		}

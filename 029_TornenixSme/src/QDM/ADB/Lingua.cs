@@ -181,12 +181,12 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, short Id_Lingua, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_Lingua);
+            // The Where runs before the Select, so when a projection is given, extraWhere can
+            // still refer to any member of the entity.
+            if (extraWhere != null) query = query.Where(extraWhere);
             // Wrapping in new(...) means even a single field comes back as an object holding one
             // property, so the text must be a valid member list for new().
             if (projection != null) query = query.Select("new(" + projection + ")");
-            // The Where runs after the Select, so when a projection is given, extraWhere can only
-            // refer to members named in that projection.
-            if (extraWhere != null) query = query.Where(extraWhere);
             // The dynamic query is non-generic, so it is cast in order to enumerate it. Returns
             // null when no row matches the key.
             var list = ((IEnumerable<object>)query).ToList();
@@ -216,8 +216,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, short Id_Lingua, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Id_Lingua);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The reader is returned open, and the caller must dispose of it.
             return dc.GetCommand(query).ExecuteReader();
         }

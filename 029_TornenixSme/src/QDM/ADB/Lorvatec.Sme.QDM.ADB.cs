@@ -156,10 +156,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static object FindByPK(DC dc, string projection, System.Guid Ud_CGRicVoce, string extraWhere = null)
     {
       IQueryable iq = findByPK(dc, Ud_CGRicVoce);
-      // The projection is applied before extraWhere, so extraWhere must name members of the
-      // projected type, not of the entity.
-      if (projection != null) iq = iq.Select("new(" + projection + ")"); 
       if (extraWhere != null) iq = iq.Where(extraWhere);
+      // extraWhere is applied before the projection, so extraWhere can name any member of the
+      // entity, projected or not.
+      if (projection != null) iq = iq.Select("new(" + projection + ")"); 
       var l = ((IEnumerable<object>) iq).ToList(); 
       // Returns null when the key matches no row.
       if (l.Count == 0) return null;
@@ -176,8 +176,8 @@ namespace Tornenix.Sme.QDM.ADB
     public static global::System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, System.Guid Ud_CGRicVoce, string extraWhere = null)
     {
       IQueryable iq = findByPK(dc, Ud_CGRicVoce);
-      if (projection != null) iq = iq.Select("new(" + projection + ")"); 
       if (extraWhere != null) iq = iq.Where(extraWhere);
+      if (projection != null) iq = iq.Select("new(" + projection + ")"); 
       // Returns an open reader, and the caller must dispose it.
       return dc.GetCommand(iq).ExecuteReader();
     }

@@ -127,15 +127,15 @@ namespace Tornenix.Sme.QDM.ADB
          // element type to an anonymous class.
          IQueryable     query = findByPK(dc, Cd_MGCausale);
 
-         if (projection != null) {
-            // The projection is applied before extraWhere, so the filter can only name members
-            // that the projection keeps. For example, projection "Descrizione" with filter
-            // "Descrizione != \"\"" works, but filtering on another column fails.
-            query = query.Select("new(" + projection +")");
-         }
-
          if (extraWhere != null) {
             query = query.Where(extraWhere);
+         }
+
+         if (projection != null) {
+            // extraWhere is applied before the projection, so the filter can name any member
+            // of the entity. For example, projection "Descrizione" with filter "Descrizione !=
+            // \"\"" works, and so does filtering on another column.
+            query = query.Select("new(" + projection +")");
          }
 
          // At most one row can match the primary key; any extra rows from the projection are
@@ -161,11 +161,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable  query = findByPK(dc, Cd_MGCausale);
 
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			// The SQL is run directly on the context's connection, with no object materialization.
 			// The caller owns the returned reader and must dispose it.

@@ -194,16 +194,16 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <returns>Elemento MGEsercizio, se presente.</returns>
         public static Object FindByPK( DC dc, string projection, string Cd_MGEsercizio, string extraWhere = null ) {
             IQueryable query = MGEsercizio.findByPK( dc, Cd_MGEsercizio );
+            if( extraWhere != null ) {
+                // Applied before the projection, so with a projection set the filter can still
+                // name every column, projected or not.
+                query = query.Where( extraWhere );
+            }
             if( projection != null ) {
                 // Dynamic LINQ needs the field list wrapped in new(). For example "Cd_MGEsercizio,
                 // Descrizione" becomes "new(Cd_MGEsercizio, Descrizione)". A null projection
                 // returns whole MGEsercizio rows.
                 query = query.Select( "new(" + projection + ")" );
-            }
-            if( extraWhere != null ) {
-                // Applied after the projection, so with a projection set the filter can only name
-                // the projected fields, not every column.
-                query = query.Where( extraWhere );
             }
 
             // The cast runs the query. At most one row can match the key, so the list holds zero
@@ -252,11 +252,11 @@ namespace Tornenix.Sme.QDM.ADB {
         /// <returns>Elemento MGEsercizio, se presente.</returns>
         public static DbDataReader FindByPK1( DC dc, string projection, string Cd_MGEsercizio, string extraWhere = null ) {
             IQueryable query = MGEsercizio.findByPK( dc, Cd_MGEsercizio );
-            if( projection != null ) {
-                query = query.Select( "new(" + projection + ")" );
-            }
             if( extraWhere != null ) {
                 query = query.Where( extraWhere );
+            }
+            if( projection != null ) {
+                query = query.Select( "new(" + projection + ")" );
             }
 
             // The command runs on the context's connection, which must be open when ExecuteReader

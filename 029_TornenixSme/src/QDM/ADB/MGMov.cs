@@ -328,18 +328,18 @@ namespace Tornenix.Sme.QDM.ADB
 			}
 
 			/// <summary>
-			/// The projection is applied before extraWhere. Once a projection is given, extraWhere
-			/// must name the projected members, not the entity's columns. Returns the first row, or
-			/// null when no row matches.
+			/// extraWhere is applied before the projection. Once a projection is given, extraWhere
+			/// can still name any of the entity's columns, projected or not. Returns the first row,
+			/// or null when no row matches.
 			/// </summary>
 			public static object FindByPK(DC dc, string projection, int Id_MGMov, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Id_MGMov);
-				if (projection != null) {
-					query = query.Select("new(" + projection + ")");
-				}
 				if (extraWhere != null) {
 					query = query.Where(extraWhere);
+				}
+				if (projection != null) {
+					query = query.Select("new(" + projection + ")");
 				}
 				// Both the entity query and the dynamic projection yield reference types, so the
 				// covariant cast to IEnumerable<object> holds.
@@ -367,11 +367,11 @@ namespace Tornenix.Sme.QDM.ADB
 			/// </summary>
 			public static DbDataReader FindByPK1(DC dc, string projection, int Id_MGMov, string extraWhere = null) {
 				IQueryable query = findByPK(dc, Id_MGMov);
-				if (projection != null) {
-					query = query.Select("new(" + projection + ")");
-				}
 				if (extraWhere != null) {
 					query = query.Where(extraWhere);
+				}
+				if (projection != null) {
+					query = query.Select("new(" + projection + ")");
 				}
 				return dc.GetCommand(query).ExecuteReader();
 			}

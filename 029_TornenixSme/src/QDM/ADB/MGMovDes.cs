@@ -171,11 +171,11 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, byte Id_MGMovDes, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_MGMovDes);
-			// The projection goes inside "new(...)", so "Id_MGMovDes, Descrizione" yields an
-			// object with just those two members. The extra filter is applied after the
-			// projection, so it may only name projected members.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// The projection goes inside "new(...)", so "Id_MGMovDes, Descrizione" yields an
+			// object with just those two members. The extra filter is applied before the
+			// projection, so it may name any member of the entity.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// Yields the first row, or null when no row matches.
 			var r = ((IEnumerable<object>)q).ToList();
 			return (r.Count > 0) ? r[0] : null;
@@ -194,8 +194,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, byte Id_MGMovDes, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_MGMovDes);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it; the command's connection
 			// must already be open.
 			return dc.GetCommand(q).ExecuteReader();

@@ -261,12 +261,12 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary> Cerca una Entity utilizzando i singoli valori che compongono la chiave primaria.</summary>
         public static object FindByPK(DC dc, string projection, Int32 Id_MGMovInt, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_MGMovInt);
-            // Select runs before Where. When a projection is given, extraWhere must name members
-            // of the projected type, not entity columns.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            // Where runs before Select. When a projection is given, extraWhere can still name
+            // any entity column, projected or not.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             var res = ((IEnumerable<object>)q).ToList();
             // The primary key is unique, so the list holds at most one row. An empty list returns
             // null.
@@ -284,10 +284,10 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary> Cerca e restituisce un IDataReader su di un record in base ai i singoli valori che compongono la chiave primaria.</summary>
         public static DbDataReader FindByPK1(DC dc, string projection, Int32 Id_MGMovInt, string extraWhere = null) {
             IQueryable q = findByPK(dc, Id_MGMovInt);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it. ExecuteReader needs the
             // context's connection to be open already.
             return dc.GetCommand(q as IQueryable).ExecuteReader();

@@ -261,16 +261,16 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		/// <summary>
 		/// projection is a Dynamic LINQ member list, e.g. "Cd_AR, Quantita", wrapped into new(...).
-		/// When a projection is given, extraWhere is applied after it, so the filter can only name
-		/// projected members. Returns the first row, or null when no row has the key.
+		/// extraWhere is applied before it, so the filter can name any member of the entity,
+		/// projected or not. Returns the first row, or null when no row has the key.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_MGOrdImp, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_MGOrdImp);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			var results = ((IEnumerable<object>)query).ToList();
 			if (results.Count != 0) {
@@ -293,11 +293,11 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_MGOrdImp, string extraWhere = null) {
 			IQueryable query = findByPK(dc, Id_MGOrdImp);
-			if (projection != null) {
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null) {
 				query = query.Where(extraWhere);
+			}
+			if (projection != null) {
+				query = query.Select("new(" + projection + ")");
 			}
 			return ((DataContext)dc).GetCommand(query).ExecuteReader();
 		}

@@ -244,16 +244,16 @@ namespace Tornenix.Sme.QDM.ADB
     }
 
     /// <summary>
-    /// The projection is applied before extraWhere, so extraWhere must name members of the
-    /// projected shape. Returns null when no row matches, otherwise the first row.
+    /// extraWhere is applied before the projection, so extraWhere can name any member of the
+    /// entity, projected or not. Returns null when no row matches, otherwise the first row.
     /// </summary>
     public static object FindByPK(DC dc, string projection, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null)
     {
       IQueryable query = findByPK(dc, Cd_MG, Cd_MGUbicazione);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
       var result = ((IEnumerable<object>)query).ToList();
       return result.Count == 0 ? null : result[0];
     }
@@ -271,10 +271,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static DbDataReader FindByPK1(DC dc, string projection, string Cd_MG, string Cd_MGUbicazione, string extraWhere = null)
     {
       IQueryable query = findByPK(dc, Cd_MG, Cd_MGUbicazione);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it to release the command's
       // resources.
       return dc.GetCommand(query).ExecuteReader();

@@ -343,12 +343,12 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_Nazione, string extraWhere = null)
         {
             IQueryable l = findByPK(dc, Cd_Nazione);
+            // The extra filter is applied before the projection, so it can name any column of
+            // Nazione, kept by the projection or not.
+            if (extraWhere != null) l = l.Where(extraWhere);
             // The projection text is wrapped in new(...), so callers pass only the member list,
             // for example "Cd_Nazione, Descrizione".
             if (projection != null) l = l.Select("new(" + projection + ")");
-            // The extra filter is applied after the projection, so it can only name members that
-            // the projection kept. When projection is null, it can name any column of Nazione.
-            if (extraWhere != null) l = l.Where(extraWhere);
 
             // The query runs here. An empty result returns null rather than throwing.
             var v = ((IEnumerable<object>)l).ToList();
@@ -395,8 +395,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_Nazione, string extraWhere = null)
         {
             IQueryable l = findByPK(dc, Cd_Nazione);
-            if (projection != null) l = l.Select("new(" + projection + ")");
             if (extraWhere != null) l = l.Where(extraWhere);
+            if (projection != null) l = l.Select("new(" + projection + ")");
 
             // The reader is returned open and the caller owns it and must dispose it. The command
             // runs on the context's connection, which ADO.NET requires to be open when

@@ -204,12 +204,12 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_Nota);
-            // The projection runs before extraWhere, so a filter used with a projection must refer
-            // to the projected member names, not the entity columns.
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            // extraWhere runs before the projection, so a filter used with a projection can refer
+            // to any entity column, projected or not.
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The query runs here, and every matching row is materialized. Only the first is
             // returned, or null when nothing matches.
             List<object> p = ((IEnumerable<object>)q).ToList();
@@ -229,10 +229,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_Nota, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_Nota);
-            if (projection != null)
-                q = q.Select("new(" + projection + ")");
             if (extraWhere != null)
                 q = q.Where(extraWhere);
+            if (projection != null)
+                q = q.Select("new(" + projection + ")");
             // The reader runs over the DataContext's connection. The caller owns it and must
             // dispose it.
             return dc.GetCommand(q).ExecuteReader();

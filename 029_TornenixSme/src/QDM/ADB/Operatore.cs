@@ -331,12 +331,11 @@ namespace Tornenix.Sme.QDM.ADB {
     /// <param name="extraWhere">Eventuale ulteriore condizione di selezione da applicare ai dati.</param>
     /// <seealso cref="FindByPK1(DC,string,int,string)"/>
     public static object FindByPK(DC dc, string projection, int Id_Operatore, string extraWhere = null) {
-      // Select runs before Where, so extraWhere is evaluated against the projected "new(...)"
-      // object. It can only name members listed in the projection, and when projection is null it
-      // names Operatore members.
+      // Where runs before Select, so extraWhere is evaluated against Operatore, not the projected
+      // "new(...)" object. It can name any Operatore member, listed in the projection or not.
       IQueryable e = findByPK(dc, Id_Operatore);
-      if (projection != null) e = e.Select("new(" + projection + ")");
       if (extraWhere != null) e = e.Where(extraWhere);
+      if (projection != null) e = e.Select("new(" + projection + ")");
       // The cast to IEnumerable<object> runs the query. The first row, or null when there are
       // none, is returned.
       var le = ((IEnumerable<object>)e).ToList();
@@ -369,8 +368,8 @@ namespace Tornenix.Sme.QDM.ADB {
     /// <seealso cref="FindByPK1(DC,string,int,string)"/>
     public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_Operatore, string extraWhere = null) {
       IQueryable e = findByPK(dc, Id_Operatore);
-      if (projection != null) e = e.Select("new(" + projection + ")");
       if (extraWhere != null) e = e.Where(extraWhere);
+      if (projection != null) e = e.Select("new(" + projection + ")");
       // The command runs on dc's connection, which ExecuteReader needs open. The caller owns the
       // returned reader and must dispose it.
       var cmd = dc.GetCommand(e);

@@ -142,20 +142,20 @@ namespace Tornenix.Sme.QDM.ADB
         public static OperatoreAgente FindByPK(DC dc, object[] pk, string extraWhere = null) { return FindByPK(dc, new PK(pk), extraWhere); }
         /// <summary>
         /// The projection is Dynamic LINQ inserted into "new(...)". For example, "Cd_Agente, Ts"
-        /// yields an object with just those two members. extraWhere runs after the projection, so
-        /// it can only name projected members. The result is the first row, or null when none
-        /// match.
+        /// yields an object with just those two members. extraWhere runs before the projection,
+        /// so it can name any member of the entity. The result is the first row, or null when
+        /// none match.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_Agente, int Id_Operatore, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_Agente, Id_Operatore);
-            if(projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if(extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if(projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
             var data = ((IEnumerable<object>)query).ToList();
             return (data.Count == 0 ? null : data[0]);
@@ -170,13 +170,13 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_Agente, int Id_Operatore, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_Agente, Id_Operatore);
-            if(projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if(extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if(projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
             var cmd = dc.GetCommand(query);
             return cmd.ExecuteReader();

@@ -148,10 +148,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static Object FindByPK(DC dc, string projection, string Cd_CF,int Id_Operatore,string extraWhere = null )
 		{
 			IQueryable query = findByPK(dc,Cd_CF,Id_Operatore);
-		    if (projection != null) { query = query.Select("new(" + projection + ")"); }
-		    // The extra filter is applied after the projection, so it must name members of the
-		    // projected shape, not the entity's columns.
+		    // The extra filter is applied before the projection, so it can name any of the
+		    // entity's columns, projected or not.
 		    if (extraWhere != null) { query = query.Where(extraWhere); }
+		    if (projection != null) { query = query.Select("new(" + projection + ")"); }
 		    List<Object> response = ((IEnumerable<Object>)query).ToList();
 		    // Only the first row is returned; null when the query yields none.
 		    if (response.Count > 0) return response[0];
@@ -166,8 +166,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_CF,int Id_Operatore,string extraWhere = null )
 		{
 			IQueryable query = findByPK(dc,Cd_CF,Id_Operatore);
-		    if (projection != null) { query = query.Select("new(" + projection + ")"); }
 		    if (extraWhere != null) { query = query.Where(extraWhere); }
+		    if (projection != null) { query = query.Select("new(" + projection + ")"); }
 		    // The caller owns the returned reader and must dispose it.
 		    return dc.GetCommand(query).ExecuteReader();
 		}

@@ -381,16 +381,16 @@ namespace Tornenix.Sme.QDM.ADB
                 public static object FindByPK(DC dc, string projection, int Id_Operatore, int Id_Ruolo, string extraWhere = null)
         {
             IQueryable projected = findByPK(dc, Id_Operatore, Id_Ruolo);
+            if (extraWhere != null)
+            {
+                projected = projected.Where(extraWhere);
+            }
             if (projection != null)
             {
                 // The projection is a Dynamic LINQ member list wrapped in new(...). For example,
                 // "Id_Ruolo, Ts" yields an object with just those two properties. extraWhere is
-                // applied after this step, so it can only name projected members.
+                // applied before this step, so it can name any member of the entity.
                 projected = projected.Select("new(" + projection + ")");
-            }
-            if (extraWhere != null)
-            {
-                projected = projected.Where(extraWhere);
             }
 			// The projected query holds at most one row because the key is unique. null is
 			// returned when nothing matches.
@@ -419,13 +419,13 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_Operatore, int Id_Ruolo, string extraWhere = null)
         {
             IQueryable projected = findByPK(dc, Id_Operatore, Id_Ruolo);
-            if (projection != null)
-            {
-                projected = projected.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 projected = projected.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                projected = projected.Select("new(" + projection + ")");
             }
 
             // The query is sent straight to the database as a command. The returned reader belongs

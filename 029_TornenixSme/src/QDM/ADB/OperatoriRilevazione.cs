@@ -539,10 +539,10 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static object FindByPK(DC dc, string projection, int Id_Operatore, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_Operatore);
-            // The projection is applied before extraWhere, so extraWhere must use the projected
-            // member names, not the entity's columns.
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            // extraWhere is applied before the projection, so extraWhere can use any of the
+            // entity's column names, projected or not.
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // At most one row, since the filter is on the primary key.
             var rows = ((IEnumerable<object>)query).ToList();
             return (rows.Count > 0) ? rows[0] : null;
@@ -558,8 +558,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_Operatore, string extraWhere = null) {
             IQueryable query = findByPK(dc, Id_Operatore);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             // The caller owns the returned open reader and must dispose it.
             return dc.GetCommand(query).ExecuteReader();
         }

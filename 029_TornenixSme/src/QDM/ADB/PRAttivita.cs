@@ -195,10 +195,10 @@ namespace Tornenix.Sme.QDM.ADB {
 
   public static object FindByPK(DC dc, string projection, string Cd_PRAttivita, string extraWhere = null) {
    IQueryable q = findByPK(dc, Cd_PRAttivita);
-   // The projection is applied first, so extraWhere can name only members of the projected shape,
-   // not the entity's own columns.
-   if (projection != null) q = q.Select("new(" + projection + ")");
    if (extraWhere != null) q = q.Where(extraWhere);
+   // extraWhere is applied first, so it can name any of the entity's own columns, not only
+   // members of the projected shape.
+   if (projection != null) q = q.Select("new(" + projection + ")");
    List<object> lst = ((IEnumerable<object>)q).ToList();
    // Returns the first row, either the entity or its projection, or null when nothing matches.
    if (lst.Count != 0) return lst[0];
@@ -215,8 +215,8 @@ namespace Tornenix.Sme.QDM.ADB {
 
   public static DbDataReader FindByPK1(DC dc, string projection, string Cd_PRAttivita, string extraWhere = null) {
    IQueryable q = findByPK(dc, Cd_PRAttivita);
-   if (projection != null) q = q.Select("new(" + projection + ")");
    if (extraWhere != null) q = q.Where(extraWhere);
+   if (projection != null) q = q.Select("new(" + projection + ")");
    // The reader comes from the command built for this query. The command's connection must already
    // be open, and the caller owns the reader and must dispose it.
    var cmd = dc.GetCommand(q);

@@ -117,15 +117,15 @@ namespace Tornenix.Sme.QDM.ADB
             IQueryable query = findByPK(dc, 
                 Id_PRAttivitaRisorsa);
 
-            if (projection != null)
-            {
-                // Dynamic LINQ builds an anonymous type from the projection, and the filter below
-                // is applied after it, so extraWhere may only refer to the projected member names.
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                // Dynamic LINQ builds an anonymous type from the projection, and the filter above
+                // is applied before it, so extraWhere may refer to any member of the entity.
+                query = query.Select("new(" + projection + ")");
             }
             // The key is the primary key, so the list holds at most one row; an empty result
             // returns null.
@@ -157,13 +157,13 @@ namespace Tornenix.Sme.QDM.ADB
             IQueryable query = findByPK(dc , 
                     Id_PRAttivitaRisorsa);
 
-            if (projection != null)
-            {
-                query = query.Select("new(" + projection + ")");
-            }
             if (extraWhere != null)
             {
                 query = query.Where(extraWhere);
+            }
+            if (projection != null)
+            {
+                query = query.Select("new(" + projection + ")");
             }
 
             // Returns an open reader; the caller owns it and must dispose it, and ExecuteReader

@@ -160,12 +160,12 @@ namespace Tornenix.Sme.QDM.ADB
     public static object FindByPK(DC dc, string projection, int Id_PRBL, string extraWhere = null)
     {
       IQueryable q = findByPK(dc, Id_PRBL);
-      // The projection is applied before extraWhere. When a projection is given, extraWhere must
-      // use the projected member names.
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere != null)
         q = q.Where(extraWhere);
+      // extraWhere is applied before the projection. When a projection is given, extraWhere can
+      // still use any member name of the entity.
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
       var list = ((IEnumerable<object>)q).ToList();
       return list.Count > 0 ? list[0] : null;
     }
@@ -183,10 +183,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_PRBL, string extraWhere = null)
     {
       IQueryable q = findByPK(dc, Id_PRBL);
-      if (projection != null)
-        q = q.Select("new(" + projection + ")");
       if (extraWhere != null)
         q = q.Where(extraWhere);
+      if (projection != null)
+        q = q.Select("new(" + projection + ")");
       // The caller owns the returned reader and must dispose it.
       return dc.GetCommand(q).ExecuteReader();
     }

@@ -282,12 +282,12 @@ namespace Tornenix.Sme.QDM.ADB {
 		
 		public static object FindByPK(DC dc, string projection, int Id_PRBLAttivita, string extraWhere = null) {
 			// The projection is wrapped as a Dynamic LINQ "new(...)" and extraWhere is applied
-			// after it. So extraWhere can name only members kept by the projection: projection
-			// "Id_PRBLAttivita, Sequenza" allows extraWhere "Sequenza > 0". With a null
-			// projection, extraWhere runs against the entity.
+			// before it. So extraWhere runs against the entity and can name any of its
+			// members: with projection "Id_PRBLAttivita, Sequenza", extraWhere "Sequenza > 0"
+			// works, as does a filter on a column the projection leaves out.
 			IQueryable query = findByPK(dc, Id_PRBLAttivita);
-			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			// The key is unique, so the list holds at most one item. Null means no row matched the
 			// key or extraWhere filtered it out.
 			var items = ((IEnumerable<object>)query).ToList();
@@ -309,8 +309,8 @@ namespace Tornenix.Sme.QDM.ADB {
 			// directly. The reader is returned open and the caller owns it and must dispose it.
 			// ExecuteReader needs the context's connection to be open already.
 			IQueryable query = findByPK(dc, Id_PRBLAttivita);
-			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { query = query.Where(extraWhere); }
+			if (projection != null) { query = query.Select("new(" + projection + ")"); }
 			return dc.GetCommand(query).ExecuteReader();
 		}
 		

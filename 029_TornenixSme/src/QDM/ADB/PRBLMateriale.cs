@@ -265,14 +265,14 @@ namespace Tornenix.Sme.QDM.ADB {
       
       IQueryable result = findByPK(dc, Id_PRBLMateriale, Id_PRBLAttivita);
       
-      // The projection is applied before extraWhere. The filter then runs against the projected
-      // shape and can only name fields listed in the projection, for example projection "Cd_AR,
-      // Consumo" with extraWhere "Consumo > 0".
-      if (projection != null)
-        result = result.Select("new(" + projection + ")");
-        
       if (extraWhere != null)
         result = result.Where(extraWhere);
+        
+      // extraWhere is applied before the projection. The filter then runs against the entity
+      // and can name any of its fields, listed in the projection or not, for example projection
+      // "Cd_AR, Consumo" with extraWhere "Consumo > 0".
+      if (projection != null)
+        result = result.Select("new(" + projection + ")");
       
       // The cast relies on IQueryable<T> being covariant. That works for the entity type and for
       // the dynamic classes built by Select, but not for value-type rows.
@@ -296,11 +296,11 @@ namespace Tornenix.Sme.QDM.ADB {
       
       IQueryable result = findByPK(dc, Id_PRBLMateriale, Id_PRBLAttivita);
       
-      if (projection != null)
-        result = result.Select("new(" + projection + ")");
-        
       if (extraWhere != null)
         result = result.Where(extraWhere);
+        
+      if (projection != null)
+        result = result.Select("new(" + projection + ")");
       
       // The reader is returned open on the DataContext's connection. That connection must already
       // be open, and the caller owns and must dispose the reader.

@@ -270,14 +270,13 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			var q = findByPK(dc, Cd_PRCal) as IQueryable;
 
-			// The projection is applied before extraWhere, so extraWhere may only name members of
-			// the projection. With projection "Cd_PRCal, Descrizione", a filter on DayType0 fails
-			// to parse.
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			// extraWhere is applied before the projection, so extraWhere may name any member of
+			// the entity. With projection "Cd_PRCal, Descrizione", a filter on DayType0 works.
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// This cast works because PRCal and Dynamic LINQ projection types are reference types,
 			// so IEnumerable<T> converts covariantly. The result is the first row, or null when
@@ -309,11 +308,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			var q = findByPK(dc, Cd_PRCal) as IQueryable;
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The command runs outside the context's own query pipeline, so no entities are
 			// materialized. The caller owns the returned reader and must dispose it.

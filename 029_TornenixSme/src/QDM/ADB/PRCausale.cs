@@ -220,10 +220,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_PRCausale, string extraWhere = null)
 		{
 			var query = findByPK(dc, Id_PRCausale) as IQueryable;
-			// The projection is applied before the filter. With a projection, extraWhere can only
-			// name the projected members.
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			// The filter is applied before the projection. With a projection, extraWhere can
+			// still name any member of the entity.
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			var result = (query as IEnumerable<object>).ToList();
 			// A key matches one row or none, so this returns the first row or null.
 			return result.Count != 0 ? result[0] : null;
@@ -240,8 +240,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_PRCausale, string extraWhere = null)
 		{
 			var query = findByPK(dc, Id_PRCausale) as IQueryable;
-			if (projection != null) query = query.Select("new(" + projection + ")");
 			if (extraWhere != null) query = query.Where(extraWhere);
+			if (projection != null) query = query.Select("new(" + projection + ")");
 			// The reader is returned open and the caller owns it. It must be disposed to release
 			// the command's connection.
 			return dc.GetCommand(query as IQueryable).ExecuteReader();

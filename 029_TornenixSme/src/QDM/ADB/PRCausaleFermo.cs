@@ -108,10 +108,11 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_PRCausaleFermo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_PRCausaleFermo);
-            // The projection is applied before the filter. Names in extraWhere must therefore
-            // refer to projected members, e.g. projection "Cd_PRCausaleFermo, Descrizione".
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // The filter is applied before the projection. Names in extraWhere can therefore
+            // refer to any entity member, projected or not, e.g. with projection
+            // "Cd_PRCausaleFermo, Descrizione".
+            if (projection != null) q = q.Select("new(" + projection + ")");
 
             // At most one row can match the key. The first one is returned, or null when none
             // matches.
@@ -133,8 +134,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_PRCausaleFermo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_PRCausaleFermo);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
 
             // The caller owns the returned reader and must dispose it. ExecuteReader needs the
             // context's connection to be open already.

@@ -128,10 +128,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static Object FindByPK(DC dc, string projection, String Cd_PRCausaleScarto, string extraWhere = null)
 		{
 			IQueryable pks = findByPK(dc, Cd_PRCausaleScarto);
-			// The filter below runs after the projection, so extraWhere must refer to the
-			// projected fields.
-			if (projection != null) pks = pks.Select("new(" + projection + ")");
 			if (extraWhere != null) pks = pks.Where(extraWhere);
+			// The filter above runs before the projection, so extraWhere can refer to any
+			// field of the entity.
+			if (projection != null) pks = pks.Select("new(" + projection + ")");
 			var lst = ((IEnumerable<object>)pks).ToList();
 			// Returns the first matching row, or null when the key does not exist.
 			return lst.Count > 0 ? lst[0] : null;
@@ -141,8 +141,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, String Cd_PRCausaleScarto, string extraWhere = null)
 		{
 			IQueryable pks = findByPK(dc, Cd_PRCausaleScarto);
-			if (projection != null) pks = pks.Select("new(" + projection + ")");
 			if (extraWhere != null) pks = pks.Where(extraWhere);
+			if (projection != null) pks = pks.Select("new(" + projection + ")");
 			// Returns an open reader, and the caller is responsible for disposing it.
 			return ((System.Data.Linq.DataContext)dc).GetCommand(pks).ExecuteReader();
 		}

@@ -301,13 +301,13 @@ public static PRRLAttivita FindByPK(DC dc, object[] pk, string extraWhere = null
 } // FindByPK
 /// <summary>
 /// projection is the body of a Dynamic LINQ "new(...)", for example "DataOra, Quantita". Without it
-/// the entity itself is returned. extraWhere is applied after the projection, so it can only name
-/// members the projection kept. Returns null when nothing matches.
+/// the entity itself is returned. extraWhere is applied before the projection, so it can name any
+/// member of the entity. Returns null when nothing matches.
 /// </summary>
 public static Object FindByPK(DC dc , string projection, int Id_PRRLAttivita, string extraWhere = null) {
     IQueryable q = PRRLAttivita.findByPK(dc: dc, Id_PRRLAttivita: Id_PRRLAttivita);
-    if (projection != null) q = q.Select("new(" + projection + ")");
     if (extraWhere != null) q = q.Where(extraWhere);
+    if (projection != null) q = q.Select("new(" + projection + ")");
     // The query yields only reference types, either the entity or a Dynamic LINQ projection class,
     // so the cast to IEnumerable<object> holds.
     var res = ((IEnumerable<object>)q).ToList();
@@ -331,8 +331,8 @@ public static Object FindByPK(DC dc, string projection, object[] pks, string ext
 /// </summary>
 public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, int Id_PRRLAttivita, string extraWhere = null) {
     IQueryable q = PRRLAttivita.findByPK(dc: dc, Id_PRRLAttivita: Id_PRRLAttivita);
-    if (projection != null) q = q.Select("new(" + projection + ")");
     if (extraWhere != null) q = q.Where(extraWhere);
+    if (projection != null) q = q.Select("new(" + projection + ")");
     return dc.GetCommand(q).ExecuteReader();
 } // FindByPK
 public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, PRRLAttivita.PK pk, string extraWhere = null) {

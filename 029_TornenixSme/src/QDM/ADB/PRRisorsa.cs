@@ -192,12 +192,12 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_PRRisorsa, string extraWhere = null)
         {
             IQueryable preResult = findByPK(dc, Cd_PRRisorsa);
-            // The projection is applied before extraWhere. Once a projection is given, extraWhere
-            // can only name members listed in the projection, not other columns of the entity. For
-            // example, projection "Descrizione" with extraWhere "Gruppo" fails, because the
+            if (extraWhere != null) preResult = preResult.Where(extraWhere);
+            // extraWhere is applied before the projection. Once a projection is given, extraWhere
+            // can still name any column of the entity, listed in the projection or not. For
+            // example, projection "Descrizione" with extraWhere "Gruppo" works, though the
             // projected type has no Gruppo.
             if (projection != null) preResult = preResult.Select("new(" + projection + ")");
-            if (extraWhere != null) preResult = preResult.Where(extraWhere);
             // Elements are either PRRisorsa or the projected class, both reference types, so the
             // cast to IEnumerable<object> holds. The query is run in full before the first element
             // is taken.
@@ -219,8 +219,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_PRRisorsa, string extraWhere = null)
         {
             IQueryable preResult = findByPK(dc, Cd_PRRisorsa);
-            if (projection != null) preResult = preResult.Select("new(" + projection + ")");
             if (extraWhere != null) preResult = preResult.Where(extraWhere);
+            if (projection != null) preResult = preResult.Select("new(" + projection + ")");
             // The reader is open when returned, and the caller owns it and must dispose it. The
             // command runs on dc's connection, which must already be open when this is called.
             return dc.GetCommand(preResult).ExecuteReader();

@@ -207,12 +207,12 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <param name='extraWhere'>E' un filtro extra dinamico</param>
 		public static object FindByPK(DC dc, string projection, int Id_PRRisorsaCal, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so extraWhere is evaluated against the
-			// projected shape and may name only projected members. For example, projection
-			// "Descrizione, DaData" produces rows whose only members are those two.
+			// extraWhere is applied before the projection, so extraWhere is evaluated against the
+			// entity and may name any of its members. For example, projection "Descrizione,
+			// DaData" produces rows whose only members are those two.
 			IQueryable qry = findByPK(dc, Id_PRRisorsaCal);
-			if (projection != null) { qry = qry.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { qry = qry.Where(extraWhere); }
+			if (projection != null) { qry = qry.Select("new(" + projection + ")"); }
 			var reader = ((IEnumerable<object>)qry).ToList();
 			return (reader.Count == 0) ? null : reader[0];
 		}
@@ -242,8 +242,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_PRRisorsaCal, string extraWhere = null)
 		{
 			IQueryable qry = findByPK(dc, Id_PRRisorsaCal);
-			if (projection != null) { qry = qry.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { qry = qry.Where(extraWhere); }
+			if (projection != null) { qry = qry.Select("new(" + projection + ")"); }
 			// The caller owns the returned reader and should dispose it.
 			return dc.GetCommand(qry).ExecuteReader();
 		}

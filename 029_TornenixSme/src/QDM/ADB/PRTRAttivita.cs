@@ -197,16 +197,16 @@ namespace Tornenix.Sme.QDM.ADB {
     public static dynamic FindByPK(DC dc, string projection, int Id_PRTRAttivita, string extraWhere = null)
     {
       IQueryable query = findByPK(dc, Id_PRTRAttivita);
-      if (projection != null)
-      {
-        // Select runs before Where, so extraWhere is evaluated against the projected members. A
-        // filter must only name members listed in projection, e.g. projection "Quantita, Data"
-        // allows extraWhere "Quantita > 1".
-        query = query.Select("new(" + projection + ")");
-      }
       if (extraWhere != null)
       {
         query = query.Where(extraWhere);
+      }
+      if (projection != null)
+      {
+        // Where runs before Select, so extraWhere is evaluated against the entity. A filter can
+        // name any of its members, listed in projection or not, e.g. projection "Quantita,
+        // Data" allows extraWhere "Quantita > 1".
+        query = query.Select("new(" + projection + ")");
       }
       // The query filters on the primary key, so the list holds at most one row. With no match, or
       // when extraWhere excludes the row, the result is null.
@@ -231,13 +231,13 @@ namespace Tornenix.Sme.QDM.ADB {
     public static DbDataReader FindByPK1(DC dc, string projection, int Id_PRTRAttivita, string extraWhere = null)
     {
       IQueryable query = findByPK(dc, Id_PRTRAttivita);
-      if (projection != null)
-      {
-        query = query.Select("new(" + projection + ")");
-      }
       if (extraWhere != null)
       {
         query = query.Where(extraWhere);
+      }
+      if (projection != null)
+      {
+        query = query.Select("new(" + projection + ")");
       }
       // The caller owns the returned reader and must dispose it. The projection and filter are
       // applied in SQL, as in the dynamic overload.

@@ -1016,17 +1016,17 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
 		/// <summary>
-		/// Dynamic LINQ applies extraWhere after the projection, so it can only name members of the
-		/// projected type. For example, projecting "Id_PRTRMateriale" and then filtering on Tipo
-		/// fails. The result is the first row, or null when none match.
+		/// Dynamic LINQ applies extraWhere before the projection, so it can name any member of the
+		/// entity. For example, projecting "Id_PRTRMateriale" and filtering on Tipo works. The
+		/// result is the first row, or null when none match.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_PRTRMateriale, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_PRTRMateriale);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			var result = ((IEnumerable<object>)query).ToList();
 			if (result.Count == 0)
 				return null;
@@ -1044,10 +1044,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_PRTRMateriale, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Id_PRTRMateriale);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();
 		}

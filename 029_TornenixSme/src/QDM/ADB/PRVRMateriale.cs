@@ -295,15 +295,15 @@ namespace Tornenix.Sme.QDM.ADB
         {
 			IQueryable qry = findByPK(dc, Id_PRVRMateriale);
 
+			// The filter is applied before the projection, so it can name any member of the
+			// entity, exposed by the projection or not.
+			if (extraWhere != null)
+				qry = qry.Where(extraWhere);
+
 			// The projection text is wrapped in new(...). For example, "Consumo, Tipo" becomes
 			// "new(Consumo, Tipo)".
 			if (projection != null)
 				qry = qry.Select("new(" + projection + ")");
-
-			// The filter is applied after the projection, so it can only name members the
-			// projection exposes.
-			if (extraWhere != null)
-				qry = qry.Where(extraWhere);
 
 			// The cast needs reference-type rows. Both the entity and the class built by a
 			// "new(...)" projection qualify. No row gives null, and only the first row is
@@ -351,11 +351,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable qry = findByPK(dc, Id_PRVRMateriale);
 			
-			if (projection != null)
-				qry = qry.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				qry = qry.Where(extraWhere);
+
+			if (projection != null)
+				qry = qry.Select("new(" + projection + ")");
 
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(qry).ExecuteReader();

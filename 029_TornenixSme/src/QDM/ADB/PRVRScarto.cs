@@ -142,16 +142,16 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_PRCausaleScarto,Int32 Id_PRVRAttivita, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_PRCausaleScarto,Id_PRVRAttivita);
-			if(projection != null)
-			{
-				// The projection is a Dynamic LINQ field list that gets wrapped in new(...). For
-				// example, "Quantita, Ts" becomes "new(Quantita, Ts)". The filter is applied after
-				// the projection, so extraWhere must name only projected fields.
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if(projection != null)
+			{
+				// The projection is a Dynamic LINQ field list that gets wrapped in new(...). For
+				// example, "Quantita, Ts" becomes "new(Quantita, Ts)". The filter is applied
+				// before the projection, so extraWhere can name any field of the entity.
+				query = query.Select("new(" + projection + ")");
 			}
 			// Enumerating runs the query. The first row comes back, or null when no row matches.
 			List<object> list = ((IEnumerable<object>)query).ToList();
@@ -174,15 +174,15 @@ namespace Tornenix.Sme.QDM.ADB
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_PRCausaleScarto,Int32 Id_PRVRAttivita, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_PRCausaleScarto,Id_PRVRAttivita);
-			if(projection != null)
-			{
-				// Same order as above: project first, then filter. extraWhere therefore sees only
-				// the projected fields.
-				query = query.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				query = query.Where(extraWhere);
+			}
+			if(projection != null)
+			{
+				// Same order as above: filter first, then project. extraWhere therefore sees
+				// every field of the entity.
+				query = query.Select("new(" + projection + ")");
 			}
 			// The reader runs the SQL of the composed query directly, and the caller owns the
 			// reader and must dispose it.

@@ -208,16 +208,16 @@ namespace Tornenix.Sme.QDM.ADB
 		///</summary>
 		public static object FindByPK( DC dc, string projection, int Id_PeriodoEscluso, string extraWhere = null )
 		{
-			// Projection is applied before extraWhere, so when both are given extraWhere is parsed
-			// against the projected anonymous type. It can then name only the columns listed in
-			// projection.
+			// extraWhere is applied before the projection, so when both are given extraWhere is
+			// parsed against the entity. It can then name any of its columns, listed in projection
+			// or not.
 			IQueryable q = findByPK(dc, Id_PeriodoEscluso);
-			
-			// projection
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			
 			// extraWhere
 			if (extraWhere != null) q = q.Where(extraWhere);
+			
+			// projection
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			
 			// The query filters by primary key, so the list holds at most one element. An empty
 			// result, including one removed by extraWhere, returns null.
@@ -259,15 +259,16 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static DbDataReader FindByPK1( DC dc, string projection, int Id_PeriodoEscluso, string extraWhere = null )
 		{
-			// The same order applies here: projection first, then extraWhere on the projected
-			// shape. The returned reader is open, and the caller must close or dispose it.
+			// The same order applies here: extraWhere first on the entity, then the
+			// projection. The returned reader is open, and the caller must close or dispose
+			// it.
 			IQueryable q = findByPK(dc, Id_PeriodoEscluso);
-			
-			// projection
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			
 			// extraWhere
 			if (extraWhere != null) q = q.Where(extraWhere);
+			
+			// projection
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			
 			// return 
 			return dc.GetCommand(q).ExecuteReader();

@@ -276,12 +276,12 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable query = findByPK(dc, Cd_Nazione, 
 				Cd_Provincia);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
-			// The filter runs after the projection, so when a projection is given it must use the
-			// projected member names.
+			// The filter runs before the projection, so when a projection is given it can still
+			// use the entity's member names.
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			var l = ((IEnumerable<object>)query).ToList();
 			// The key matches at most one row. No match returns null rather than throwing.
 			if (l.Count == 0)
@@ -310,10 +310,10 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable query = findByPK(dc, Cd_Nazione, 
 				Cd_Provincia);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 			// The reader is returned open. The caller owns it and must dispose it.
 			return dc.GetCommand(query).ExecuteReader();
 		}

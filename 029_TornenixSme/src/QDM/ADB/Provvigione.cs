@@ -347,15 +347,15 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Id_Provvigione);
 
+			// The filter is applied before the projection, so when a projection is given it can
+			// still use the entity's member names.
+			if (extraWhere != null)
+				q = q.Where(extraWhere);
+
 			// A null projection leaves whole entities. Otherwise the text is passed to Dynamic
 			// LINQ as the member list of new(...).
 			if (projection != null)
 				q = q.Select("new(" + projection + ")");
-
-			// The filter is applied after the projection, so when a projection is given it must
-			// use the projected member names.
-			if (extraWhere != null)
-				q = q.Where(extraWhere);
 
 			// The return value is the first match, or null when nothing matches. With no
 			// projection the item is a Provvigione; otherwise it is a dynamic object.
@@ -385,11 +385,11 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable q = findByPK(dc, Id_Provvigione);
 
-			if (projection != null)
-				q = q.Select("new(" + projection + ")");
-
 			if (extraWhere != null)
 				q = q.Where(extraWhere);
+
+			if (projection != null)
+				q = q.Select("new(" + projection + ")");
 
 			// The command runs on the connection of the context, which must already be open. The
 			// caller owns the returned reader and should dispose it.

@@ -184,14 +184,14 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static object FindByPK(DC dc, string projection, String Cd_CGMastro3, string extraWhere = null) {
 			IQueryable f = findByPK(dc, Cd_CGMastro3);
-			if(projection != null) {
-				// Dynamic LINQ projection, for example "Descrizione, TipoConto". The extraWhere
-				// that follows runs on the projected shape, so it can name only projected fields.
-				f = f.Select("new(" + projection + ")");
-			}
-
 			if(extraWhere != null) {
 				f = f.Where(extraWhere);
+			}
+
+			if(projection != null) {
+				// Dynamic LINQ projection, for example "Descrizione, TipoConto". The extraWhere
+				// before it runs on the entity, so it can name any field, projected or not.
+				f = f.Select("new(" + projection + ")");
 			}
 			// The key filter matches at most one row, so at most one row is materialized.
 			var res = ((IEnumerable<object>)f).ToList();
@@ -208,12 +208,12 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static DbDataReader FindByPK1(DC dc, string projection, String Cd_CGMastro3, string extraWhere = null) {
 			IQueryable f = findByPK(dc, Cd_CGMastro3);
-			if(projection != null) {
-				f = f.Select("new(" + projection + ")");
-			}
-
 			if(extraWhere != null) {
 				f = f.Where(extraWhere);
+			}
+
+			if(projection != null) {
+				f = f.Select("new(" + projection + ")");
 			}
 			// The caller owns the returned reader and must dispose it.
 			return dc.GetCommand(f).ExecuteReader();

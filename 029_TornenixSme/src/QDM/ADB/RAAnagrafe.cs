@@ -491,17 +491,16 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_CF, string extraWhere = null)
         {
 
-            // With a projection, Select runs before Where, so extraWhere is parsed against the
-            // projected members and can only name fields the projection exposes. Example:
-            // projection "Nome" with extraWhere "Cognome != null" fails to parse, because Cognome
-            // is not part of the projected type. Without a projection, extraWhere applies to the
-            // entity columns.
+            // Where runs before Select, so extraWhere is parsed against the entity members and
+            // can name any of them, with or without a projection. Example: projection "Nome" with
+            // extraWhere "Cognome != null" works, although Cognome is not part of the projected
+            // type.
             System.Linq.IQueryable linq = findByPK(dc, Cd_CF);
+            if (extraWhere != null) linq = linq.Where(extraWhere);
             // The projection text is wrapped in "new(...)", so it must be a Dynamic LINQ member
             // list. For example, "Cd_CF, Nome" becomes "new(Cd_CF, Nome)". With a null projection
             // the rows stay RAAnagrafe entities and the entity itself is returned.
             if (projection != null) linq = linq.Select("new(" + projection + ")");
-            if (extraWhere != null) linq = linq.Where(extraWhere);
 
             // The cast holds because every element is a reference type, either the entity or a
             // generated Dynamic LINQ class. ToList runs the query. The primary key filter leaves
@@ -565,10 +564,10 @@ namespace Tornenix.Sme.QDM.ADB
         {
 
             System.Linq.IQueryable linq = findByPK(dc, Cd_CF);
-            // Same ordering as the object overload: extraWhere filters the projected shape, not
-            // the entity, when a projection is given.
-            if (projection != null) linq = linq.Select("new(" + projection + ")");
             if (extraWhere != null) linq = linq.Where(extraWhere);
+            // Same ordering as the object overload: extraWhere filters the entity, not the
+            // projected shape, when a projection is given.
+            if (projection != null) linq = linq.Select("new(" + projection + ")");
 
             // GetCommand only translates the query into SQL. Nothing here opens dc.Connection, so
             // it must already be open when ExecuteReader runs. The returned reader stays open

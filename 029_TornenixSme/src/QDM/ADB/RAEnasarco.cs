@@ -214,11 +214,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, Int32 Id_RAEnasarco, string extraWhere = null) {
 			IQueryable q = findByPK(dc, Id_RAEnasarco);
-			// The projection is applied before extraWhere, so extraWhere can only name members of
-			// the projection. With projection "Id_RAEnasarco, Minimale", a filter on Massimale
-			// fails.
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			// extraWhere is applied before the projection, so extraWhere can name any member of
+			// the entity. With projection "Id_RAEnasarco, Minimale", a filter on Massimale works.
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			var res = ((IEnumerable<object>)q).ToList(); 
 			// Null when no row matches. The key is unique, so at most one row comes back.
 			return res.Count==0 ? null : res[0];
@@ -243,8 +242,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// </summary>
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, Int32 Id_RAEnasarco, string extraWhere = null) { 
 			IQueryable q = findByPK(dc, Id_RAEnasarco);
-			if (projection != null) q = q.Select("new(" + projection + ")");
 			if (extraWhere != null) q = q.Where(extraWhere);
+			if (projection != null) q = q.Select("new(" + projection + ")");
 			// The caller owns the returned reader and must close it before issuing another command
 			// on dc.
 			return ((DataContext)dc).GetCommand(q).ExecuteReader();

@@ -190,10 +190,10 @@ namespace Tornenix.Sme.QDM.ADB
         {
 
             IQueryable q = findByPK(dc, Id_RAMovR) ;
-            if (projection != null)
-                q = q.Select("new(" + projection + ")") ;
             if (extraWhere != null)
                 q = q.Where(extraWhere) ;
+            if (projection != null)
+                q = q.Select("new(" + projection + ")") ;
 
             List<object> ret = ((IEnumerable<object>)q).ToList() ;
             return ret.Count == 0 ? null : ret[0] ;
@@ -212,10 +212,10 @@ namespace Tornenix.Sme.QDM.ADB
         {
 
             IQueryable q = findByPK(dc, Id_RAMovR) ;
-            if (projection != null)
-                q = q.Select("new(" + projection + ")") ;
             if (extraWhere != null)
                 q = q.Where(extraWhere) ; 
+            if (projection != null)
+                q = q.Select("new(" + projection + ")") ;
             var comm = dc.GetCommand(q); 
 
             return comm.ExecuteReader();

@@ -323,18 +323,17 @@ namespace Tornenix.Sme.QDM.ADB
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, int Id_RAMovT, string extraWhere = null)
 		{
-			// When a projection is given, the Where is applied after the Select. An extraWhere
-			// must then name members of the projection and not entity columns. With projection
-			// "Id_RAMovT, Stampato", a filter on Stampato works but a filter on Tot_Ritenuta does
-			// not.
+			// When a projection is given, the Where is applied before the Select. An extraWhere
+			// can then name any entity column, projected or not. With projection "Id_RAMovT,
+			// Stampato", a filter on Stampato works and so does a filter on Tot_Ritenuta.
 			IQueryable q = findByPK(dc, Id_RAMovT);
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			// The list is materialised and at most one item is returned. Without a projection the
 			// item is the RAMovT itself, and with no match the result is null.
@@ -365,13 +364,13 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_RAMovT, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_RAMovT);
-			if (projection != null)
-			{
-				q = q.Select("new(" + projection + ")");
-			}
 			if (extraWhere != null)
 			{
 				q = q.Where(extraWhere);
+			}
+			if (projection != null)
+			{
+				q = q.Select("new(" + projection + ")");
 			}
 			// The returned reader is open, and the caller owns it and must dispose it.
 			// ExecuteReader needs the command's connection to be open already.

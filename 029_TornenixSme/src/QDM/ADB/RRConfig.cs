@@ -155,17 +155,17 @@ namespace Tornenix.Sme.QDM.ADB
 
 		/// <summary>
 		/// The projection is a Dynamic LINQ member list wrapped in new(...). extraWhere is applied
-		/// after the projection, so it may only name projected members. The method returns the
+		/// before the projection, so it may name any member of the entity. The method returns the
 		/// first row, or null when there are none.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, string Cd_RRConfig, string extraWhere = null)
 		{
 			IQueryable query = findByPK(dc, Cd_RRConfig);
 
-			if (projection != null)
-				query = query.Select(("new(" + projection + ")"));
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select(("new(" + projection + ")"));
 
 			var all = ((IEnumerable<object>)query).ToList();
 			return (all.Count == 0 ? null : all[0]);
@@ -185,10 +185,10 @@ namespace Tornenix.Sme.QDM.ADB
 		{
 			IQueryable query = findByPK(dc, Cd_RRConfig);
 
-			if (projection != null)
-				query = query.Select(("new(" + projection + ")"));
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select(("new(" + projection + ")"));
 
 			// The reader is returned open, and the caller must dispose it.
 			return dc.GetCommand(query).ExecuteReader();

@@ -215,15 +215,14 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
     }
 
     /// <summary>
-    /// The projection is applied before extraWhere, so extraWhere is evaluated against the
-    /// projected object and must use the member names listed in projection. Without a projection it
-    /// runs on RRRig. Returns the first row or null.
+    /// extraWhere is applied before the projection, so extraWhere is evaluated against RRRig and
+    /// can use any of its member names, listed in projection or not. Returns the first row or null.
     /// </summary>
     public static object FindByPK (DC dc, string projection, Int32 Id_RRRig, string extraWhere = null)
     {
         IQueryable query = findByPK (dc, Id_RRRig);
-        if (projection != null) query = query.Select ("new(" + projection + ")");
         if (extraWhere != null) query = query.Where (extraWhere);
+        if (projection != null) query = query.Select ("new(" + projection + ")");
         var results = ((IEnumerable<object>)query).ToList();
         if (results.Count < 1) return null;
         return results[0];
@@ -246,8 +245,8 @@ public class RRRig : IEntity<RRRig>, IEntity, INotifyPropertyChanging, INotifyPr
     public static System.Data.Common.DbDataReader FindByPK1 (DC dc, string projection, Int32 Id_RRRig, string extraWhere = null)
     {
         IQueryable query = findByPK (dc, Id_RRRig);
-        if (projection != null) query = query.Select ("new(" + projection + ")");
         if (extraWhere != null) query = query.Where (extraWhere);
+        if (projection != null) query = query.Select ("new(" + projection + ")");
         return dc.GetCommand (query).ExecuteReader();
     }
 

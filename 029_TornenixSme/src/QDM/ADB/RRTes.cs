@@ -163,14 +163,13 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static object FindByPK(DC dc, string projection, Int32 Id_RRTes, string extraWhere = null)
 		{
-			// The projection is applied before extraWhere, so when a projection is given the
-			// filter can only name members of the projected shape. Returns the first match or
-			// null.
+			// extraWhere is applied before the projection, so when a projection is given the
+			// filter can still name any member of the entity. Returns the first match or null.
 			IQueryable result = findByPK(dc, Id_RRTes);
-			if (projection != null)
-				result = result.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				result = result.Where(extraWhere);
+			if (projection != null)
+				result = result.Select("new(" + projection + ")");
 			var list = ((IEnumerable<object>)result).ToList();
 			if (list.Count > 0)
 				return list[0];
@@ -195,10 +194,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public static DbDataReader FindByPK1(DC dc, string projection, Int32 Id_RRTes, string extraWhere = null)
 		{
 			IQueryable result = findByPK(dc, Id_RRTes);
-			if (projection != null)
-				result = result.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				result = result.Where(extraWhere);
+			if (projection != null)
+				result = result.Select("new(" + projection + ")");
 			// The context's connection must already be open for ExecuteReader, and the caller owns
 			// the returned reader and must dispose it.
 			return dc.GetCommand(result).ExecuteReader();

@@ -156,10 +156,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary> FindByPK ritorna un oggetto con solo i campi indicati in projection </summary>
 		public static object FindByPK(DC dc, string projection,string Cd_Nazione,string Cd_Regione,string extraWhere=null) {
 			IQueryable q1 = findByPK(dc,Cd_Nazione,Cd_Regione);
-			// Dynamic LINQ turns "Cd_Regione, Descrizione" into new(Cd_Regione, Descrizione). The
-			// Where runs after the projection, so extraWhere can only use projected fields.
-			if (projection!=null) q1=q1.Select("new("+projection+ ")"); 
 			if (extraWhere!=null) q1=q1.Where(extraWhere); 
+			// Dynamic LINQ turns "Cd_Regione, Descrizione" into new(Cd_Regione, Descrizione). The
+			// Where runs before the projection, so extraWhere can use any field of the entity.
+			if (projection!=null) q1=q1.Select("new("+projection+ ")"); 
 			var r1 =((IEnumerable<object>)q1).ToList(); 
 			// The filter covers the whole primary key, so at most one row exists. Null means no
 			// match.
@@ -175,8 +175,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary> FindByPK ritorna un DbDataReader con solo i campi indicati in projection </summary>
 		public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection,string Cd_Nazione,string Cd_Regione,string extraWhere=null) {
 			IQueryable q1 =findByPK(dc,Cd_Nazione,Cd_Regione);
-			if (projection!=null) q1=q1.Select("new("+projection+ ")"); 
 			if (extraWhere!=null) q1=q1.Where(extraWhere);
+			if (projection!=null) q1=q1.Select("new("+projection+ ")"); 
 			// The caller owns the returned reader and must dispose it. The context's connection
 			// must already be open.
 			return dc.GetCommand(q1).ExecuteReader();

@@ -237,10 +237,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, int Id_Ruolo, string extraWhere = null)
         {
             IQueryable x = findByPK(dc, Id_Ruolo);
-            if (projection != null) x = x.Select("new(" + projection + ")");
-            // The filter runs after the projection. When a projection is given, extraWhere may
-            // only name members of the projected shape.
+            // The filter runs before the projection. When a projection is given, extraWhere
+            // may still name any member of the entity.
             if (extraWhere != null) x = x.Where(extraWhere);
+            if (projection != null) x = x.Select("new(" + projection + ")");
             var Ruolos = ((IEnumerable<object>)x).ToList();
             // Returns the first row, or null when the key, or the key plus filter, matches
             // nothing.
@@ -264,8 +264,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, int Id_Ruolo, string extraWhere = null)
         {
             IQueryable x = findByPK(dc, Id_Ruolo);
-            if (projection != null) x = x.Select("new(" + projection + ")");
             if (extraWhere != null) x = x.Where(extraWhere);
+            if (projection != null) x = x.Select("new(" + projection + ")");
             // The caller owns the returned reader and must dispose it.
             return ((DataContext)dc).GetCommand(x).ExecuteReader();
         }

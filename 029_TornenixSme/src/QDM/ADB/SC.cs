@@ -759,16 +759,16 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         /// <summary>
-        /// The projection is applied before extraWhere, so extraWhere is parsed against the
-        /// projected type. It may only name members listed in the projection, or members of SC when
-        /// projection is null. Both strings are Dynamic LINQ text, not SQL.
+        /// extraWhere is applied before the projection, so extraWhere is parsed against SC. It may
+        /// name any member of SC, listed in the projection or not. Both strings are Dynamic LINQ
+        /// text, not SQL.
         /// </summary>
         public static object FindByPK(DC dc, string projection, int Id_SC, string extraWhere = null)
         {
 
             IQueryable q1 = findByPK(dc, Id_SC);
-			if (projection != null) q1 = q1.Select("new(" + projection + ")");
 			if (extraWhere != null) q1 = q1.Where(extraWhere);
+			if (projection != null) q1 = q1.Select("new(" + projection + ")");
 
 			// The cast works because every element is a reference type: an SC, or a class built by
 			// Dynamic LINQ. The key filter limits the result to at most one row, so ToList reads
@@ -796,8 +796,8 @@ namespace Tornenix.Sme.QDM.ADB
         {
 
             IQueryable q1 = findByPK(dc, Id_SC);
-			if (projection != null) q1 = q1.Select("new(" + projection + ")");
 			if (extraWhere != null) q1 = q1.Where(extraWhere);
+			if (projection != null) q1 = q1.Select("new(" + projection + ")");
 
 			return dc.GetCommand(q1).ExecuteReader();
         }

@@ -326,15 +326,15 @@ namespace Tornenix.Sme.QDM.ADB
 			public static object FindByPK(DC dc, string projection, Int32 Id_SCDistinta, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Id_SCDistinta);
-				if (projection != null) {
-					// The projection text is spliced into Dynamic LINQ "new(...)", e.g.
-					// "NumeroDistinta, Descrizione". It runs before extraWhere, so extraWhere can
-					// only name members kept by the projection.
-					query = query.Select("new(" + projection + ")");
-				}
-
 				if (extraWhere != null) {
 					query = query.Where(extraWhere);
+				}
+
+				if (projection != null) {
+					// The projection text is spliced into Dynamic LINQ "new(...)", e.g.
+					// "NumeroDistinta, Descrizione". It runs after extraWhere, so extraWhere can
+					// name any member of the entity, kept by the projection or not.
+					query = query.Select("new(" + projection + ")");
 				}
 
 				// The key filter limits the query to at most one row. An empty result returns
@@ -359,12 +359,12 @@ namespace Tornenix.Sme.QDM.ADB
 			public static DbDataReader FindByPK1(DC dc, string projection, Int32 Id_SCDistinta, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Id_SCDistinta);
-				if (projection != null) {
-					query = query.Select("new(" + projection + ")");
-				}
-
 				if (extraWhere != null) {
 					query = query.Where(extraWhere);
+				}
+
+				if (projection != null) {
+					query = query.Select("new(" + projection + ")");
 				}
 
 				// The reader is handed back open. The caller owns it and must dispose it.

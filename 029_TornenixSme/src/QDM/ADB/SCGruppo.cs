@@ -147,14 +147,14 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary>
         /// projection is a Dynamic LINQ member list such as "Id_SCGruppo, Descrizione". With it the
         /// result is a generated object holding only those members; without it the result is the
-        /// entity. extraWhere is applied after the projection, so it may only name projected
-        /// members. Returns null when no row matches.
+        /// entity. extraWhere is applied before the projection, so it may name any member of the
+        /// entity. Returns null when no row matches.
         /// </summary>
         public static Object FindByPK(DC dc, string projection, Int32 Id_SCGruppo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_SCGruppo);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             var l = ((IEnumerable<object>)q).ToList();
             return l.Count == 0 ? null : l[0];
         }
@@ -176,8 +176,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, Int32 Id_SCGruppo, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_SCGruppo);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             return dc.GetCommand(q).ExecuteReader();
         }
 

@@ -139,14 +139,14 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// projection is a Dynamic LINQ member list such as "Id_Nota, Descrizione"; without it the
-        /// entity is returned. extraWhere runs after the projection, so it may only name projected
-        /// members. Returns null when no row matches.
+        /// entity is returned. extraWhere runs before the projection, so it may name any member of
+        /// the entity. Returns null when no row matches.
         /// </summary>
         public static Object FindByPK(DC dc, string projection, Int32 Id_Nota, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_Nota);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             var l = ((IEnumerable<object>)q).ToList();
             return l.Count == 0 ? null : l[0];
         }
@@ -168,8 +168,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, Int32 Id_Nota, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Id_Nota);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             return dc.GetCommand(q).ExecuteReader();
         }
 

@@ -164,10 +164,10 @@ namespace Tornenix.Sme.QDM.ADB
     )
     {
       IQueryable q = findByPK(dc, Id_SCPrevista);
-      // The extra filter is applied after the projection. When a projection is given, the filter
-      // can only name members that the projection exposes.
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      // The extra filter is applied before the projection. When a projection is given, the
+      // filter can still name any member of the entity.
+      if (projection != null) q = q.Select("new(" + projection + ")");
 
       // A primary-key lookup gives at most one row. The result is that row, or null when nothing
       // matches.
@@ -193,8 +193,8 @@ namespace Tornenix.Sme.QDM.ADB
           int Id_SCPrevista, string extraWhere = null)
     {
       IQueryable q = findByPK(dc, Id_SCPrevista);
-      if (projection != null) q = q.Select("new(" + projection + ")");
       if (extraWhere != null) q = q.Where(extraWhere);
+      if (projection != null) q = q.Select("new(" + projection + ")");
 
       // The caller owns the returned reader and must dispose it.
       return dc.GetCommand(q).ExecuteReader();

@@ -130,13 +130,13 @@ namespace Tornenix.Sme.QDM.ADB
 
     /// <summary>
     /// The projection is wrapped for Dynamic LINQ, so "Cd_SL, Descrizione" becomes "new(Cd_SL,
-    /// Descrizione)". extraWhere is applied after the projection, so it can only name projected
-    /// members. With no matching row the result is null.
+    /// Descrizione)". extraWhere is applied before the projection, so it can name any member of
+    /// the entity. With no matching row the result is null.
     /// </summary>
     public static object FindByPK(DC dc, string projection, System.String Cd_SL, string extraWhere = null) {
       IQueryable q = findByPK(dc, Cd_SL);
-      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       if (extraWhere != null) { q = q.Where(extraWhere); }
+      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       var list = ((IEnumerable<object>)q).ToList();
       return list.Count>0 ? list[0] : null;
     }
@@ -145,8 +145,8 @@ namespace Tornenix.Sme.QDM.ADB
 
     public static DbDataReader FindByPK1(DC dc, string projection, System.String Cd_SL, string extraWhere = null) {
       IQueryable q = findByPK(dc, Cd_SL);
-      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       if (extraWhere != null) { q = q.Where(extraWhere); }
+      if (projection != null) { q = q.Select("new(" + projection + ")"); }
       // The reader runs the command built for q. The caller owns it and must dispose it, and the
       // context's connection must already be open.
       return dc.GetCommand(q).ExecuteReader();

@@ -205,17 +205,17 @@ namespace Tornenix.Sme.QDM.ADB
     /// <returns>The object mapped from query, or null if not found.</returns>
     public static object FindByPK(DC dc, string projection, string Cd_SL, byte Sollecito, string extraWhere = null)
     {
-      // Select runs before Where, so extraWhere is checked against the projected type and must use
-      // its names or aliases. When projection is null it uses SLTesto members.
+      // Where runs before Select, so extraWhere is checked against SLTesto and uses its member
+      // names, not the projection's aliases, with or without a projection.
       IQueryable query = findByPK(dc, Cd_SL, Sollecito);
 
-      if (projection != null)
-      {
-        query = query.Select("new(" + projection + ")");
-      }
       if (extraWhere != null)
       {
         query = query.Where(extraWhere);
+      }
+      if (projection != null)
+      {
+        query = query.Select("new(" + projection + ")");
       }
 
       // This cast works because IEnumerable<T> is covariant and Dynamic LINQ projections are
@@ -251,13 +251,13 @@ namespace Tornenix.Sme.QDM.ADB
     {
       IQueryable query = findByPK(dc, Cd_SL, Sollecito);
 
-      if (projection != null)
-      {
-        query = query.Select("new(" + projection + ")");
-      }
       if (extraWhere != null)
       {
         query = query.Where(extraWhere);
+      }
+      if (projection != null)
+      {
+        query = query.Select("new(" + projection + ")");
       }
 
       // The reader is returned open on the DataContext's connection. The caller must dispose it.

@@ -307,14 +307,13 @@ namespace Tornenix.Sme.QDM.ADB {
         {
             IQueryable tmp = findByPK(dc, Cd_TipoIva);
 
-            // The projection is applied before extraWhere, so extraWhere must name members of the
-            // projected shape rather than the entity's columns, unless those columns are also
-            // projected.
-            if (projection != null)
-                tmp = tmp.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 tmp = tmp.Where(extraWhere);
+
+            // extraWhere is applied before the projection, so extraWhere can name any of the
+            // entity's columns, whether or not they are also projected.
+            if (projection != null)
+                tmp = tmp.Select("new(" + projection + ")");
 
             // The key is unique, so at most one row is materialized.
             List<object> result = ((IEnumerable<object>)tmp).ToList();
@@ -338,11 +337,11 @@ namespace Tornenix.Sme.QDM.ADB {
         {
             IQueryable tmp = findByPK(dc, Cd_TipoIva);
 
-            if (projection != null)
-                tmp = tmp.Select("new(" + projection + ")");
-
             if (extraWhere != null)
                 tmp = tmp.Where(extraWhere);
+
+            if (projection != null)
+                tmp = tmp.Select("new(" + projection + ")");
 
             // The command is executed directly, so dc's connection must already be open. The
             // caller owns the returned reader and must dispose it.

@@ -250,13 +250,12 @@ namespace Tornenix.Sme.QDM.ADB
     public static object FindByPK(DC dc, string projection, string Cd_PG, string extraWhere = null)
     {
       IQueryable iq = findByPK(dc, Cd_PG);
+      // The filter is applied before the projection, so extraWhere is evaluated against the
+      // entity. With projection "Cd_PG, Descrizione", a filter on Blocco still resolves.
+      if (extraWhere != null) iq = iq.Where(extraWhere);
       // The projection is a Dynamic LINQ member list. "Cd_PG, Descrizione" becomes new(Cd_PG,
       // Descrizione), and each row comes back as an object holding those two members.
       if (projection != null) iq = iq.Select("new(" + projection + ")");
-      // The filter is applied after the projection, so extraWhere is evaluated against the
-      // projected members. With projection "Cd_PG, Descrizione", a filter on Blocco cannot be
-      // resolved.
-      if (extraWhere != null) iq = iq.Where(extraWhere);
       // At most one row matches the primary key, so the materialized list holds zero or one
       // element, and zero gives null.
       var ql = ((IEnumerable<object>)iq).ToList();
@@ -276,8 +275,8 @@ namespace Tornenix.Sme.QDM.ADB
     public static DbDataReader FindByPK1(DC dc, string projection, string Cd_PG, string extraWhere = null)
     {
       IQueryable iq = findByPK(dc, Cd_PG);
-      if (projection != null) iq = iq.Select("new(" + projection + ")");
       if (extraWhere != null) iq = iq.Where(extraWhere);
+      if (projection != null) iq = iq.Select("new(" + projection + ")");
       // The reader goes to the caller, who must dispose it. ExecuteReader needs the command's
       // connection to be open.
       return dc.GetCommand(iq).ExecuteReader();

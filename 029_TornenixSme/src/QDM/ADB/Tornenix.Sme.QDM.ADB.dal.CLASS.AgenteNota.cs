@@ -167,10 +167,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_Nota, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Nota);
-			// The projection is applied before extraWhere, so extraWhere must use the field names
-			// of the projected shape, not those of the entity.
-			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { q = q.Where(extraWhere); }
+			// extraWhere is applied before the projection, so extraWhere uses the field names of
+			// the entity, not those of the projected shape.
+			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			// At most one row matches the key; the first row is returned, or null when none is
 			// found.
 			var rows = ((IEnumerable<object>)q).ToList();
@@ -200,10 +200,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_Nota, string extraWhere = null)
 		{
 			IQueryable q = findByPK(dc, Id_Nota);
-			// Same order as the object form: with a projection, extraWhere filters the projected
-			// fields. The caller owns the returned reader and must dispose it.
-			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			if (extraWhere != null) { q = q.Where(extraWhere); }
+			// Same order as the object form: extraWhere filters the entity before the
+			// projection. The caller owns the returned reader and must dispose it.
+			if (projection != null) { q = q.Select("new(" + projection + ")"); }
 			return dc.GetCommand(q).ExecuteReader();
 		}
 

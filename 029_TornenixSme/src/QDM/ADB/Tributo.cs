@@ -242,15 +242,15 @@ namespace Tornenix.Sme.QDM.ADB
 
     /// <summary>
     /// The projection is wrapped as "new(...)" for the dynamic LINQ library. extraWhere is applied
-    /// after the projection, so it must refer to projected members, not entity columns.
+    /// before the projection, so it can refer to any entity column, projected or not.
     /// </summary>
     public static Object FindByPK(DC dc, String projection, String Cd_Tributo, String extraWhere = null)
     {
       IQueryable query = findByPK(dc, Cd_Tributo);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
       // The query runs here. The result is the first projected row, or null when no row has this
       // key.
       var dynamicList = ((IEnumerable<object>)query).ToList();
@@ -271,10 +271,10 @@ namespace Tornenix.Sme.QDM.ADB
     public static DbDataReader FindByPK1(DC dc, String projection, String Cd_Tributo, String extraWhere = null)
     {
       IQueryable query = findByPK(dc, Cd_Tributo);
-      if (projection != null)
-        query = query.Select("new(" + projection + ")");
       if (extraWhere != null)
         query = query.Where(extraWhere);
+      if (projection != null)
+        query = query.Select("new(" + projection + ")");
       // Returns an open reader on the context's connection. The caller owns it and must dispose it
       // before that connection is used again.
       return dc.GetCommand(query).ExecuteReader();

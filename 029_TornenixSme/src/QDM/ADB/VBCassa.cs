@@ -455,13 +455,12 @@ namespace Tornenix.Sme.QDM.ADB
 			public static object FindByPK(DC dc, string projection, string Cd_VBCassa, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Cd_VBCassa);
-				if(projection != null) query = query.Select("new(" + projection + ")");
-				// Select runs before Where, so when a projection is given, extraWhere is parsed
-				// against the projected type and may only use names that the projection includes.
-				// With no projection it filters the entity itself. For example, projection
-				// "Descrizione" with extraWhere "Ecr_Pag_Pos > 1" fails, because Ecr_Pag_Pos is
-				// not a member of the projected object.
+				// Where runs before Select, so extraWhere is parsed against the entity and may
+				// use any of its names, whether or not the projection includes them. For example,
+				// projection "Descrizione" with extraWhere "Ecr_Pag_Pos > 1" works, though
+				// Ecr_Pag_Pos is not a member of the projected object.
 				if(extraWhere != null) query = query.Where(extraWhere);
+				if(projection != null) query = query.Select("new(" + projection + ")");
 				// Utilizziamo ToList() per fare in modo che al chiamante venga ritornato un object e non un IQueryable<object>
 				var result = ((IEnumerable<object>)query).ToList();
 				// At most one row exists for a key, so this returns that row's projection, or null
@@ -481,8 +480,8 @@ namespace Tornenix.Sme.QDM.ADB
 			public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_VBCassa, string extraWhere = null)
 			{
 				IQueryable query = findByPK(dc, Cd_VBCassa);
-				if(projection != null) query = query.Select("new(" + projection + ")");
 				if(extraWhere != null) query = query.Where(extraWhere);
+				if(projection != null) query = query.Select("new(" + projection + ")");
 				// The reader is returned open and the caller owns it, including disposing it.
 				// ExecuteReader needs the context's connection to be open already, because
 				// GetCommand only builds the command and does not run it.

@@ -230,9 +230,9 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, string Cd_VBReparto, string extraWhere = null)
 		{
 		    IQueryable query = findByPK(dc, Cd_VBReparto);
+		    if (extraWhere != null) query = query.Where(extraWhere);
 		    if (projection != null)
 		        query = query.Select("new(" + projection + ")"); // Evita errori in compilazione compatibilità applicazioni legacy
-		    if (extraWhere != null) query = query.Where(extraWhere);
 		    // At most one row can match because the filter is on the full primary key.
 		    var lq = ((IEnumerable<object>)query).ToList();
 		    if (lq.Count > 0) return lq[0];
@@ -254,10 +254,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, string Cd_VBReparto, string extraWhere = null)
 		{
 		    IQueryable query = findByPK(dc, Cd_VBReparto);
+		    if (extraWhere != null) query = query.Where(extraWhere);
+		    
 		    if (projection != null)
 		        query = query.Select("new(" + projection + ")"); // Evita errori in compilazione compatibilità applicazioni legacy
-		    
-		    if (extraWhere != null) query = query.Where(extraWhere);
 		        
             // The caller owns the returned reader and must dispose it.
             return dc.GetCommand(query).ExecuteReader();        

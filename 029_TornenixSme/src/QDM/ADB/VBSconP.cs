@@ -148,11 +148,10 @@ namespace Tornenix.Sme.QDM.ADB
 		public static object FindByPK(DC dc, string projection, int Id_VBSconP, string extraWhere = null)
 		{
 			IQueryable res = findByPK(dc, Id_VBSconP);
-			// The projection is wrapped in "new(...)", so pass only the member list. It is applied
-			// before extraWhere, so extraWhere must use the projected names, not the entity
-			// columns.
-			if(projection != null) { res = res.Select("new(" + projection + ")"); }
 			if(extraWhere != null) { res = res.Where(extraWhere); }
+			// The projection is wrapped in "new(...)", so pass only the member list. extraWhere is
+			// applied before it, so extraWhere uses the entity columns, projected or not.
+			if(projection != null) { res = res.Select("new(" + projection + ")"); }
 			var ls = ((IEnumerable<object>)res).ToList();
 			// Returns null when no row matches the key or the extra filter.
 			return (0==ls.Count?null:ls[0]);
@@ -186,8 +185,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public static DbDataReader FindByPK1(DC dc, string projection, int Id_VBSconP, string extraWhere = null)
 		{
 			IQueryable res = findByPK(dc, Id_VBSconP);
-			if(projection != null) { res = res.Select("new(" + projection + ")"); }
 			if(extraWhere != null) { res = res.Where(extraWhere); }
+			if(projection != null) { res = res.Select("new(" + projection + ")"); }
 			// The command's connection must already be open. The caller owns the returned reader
 			// and must close it.
 			return dc.GetCommand(res).ExecuteReader();

@@ -246,13 +246,13 @@ namespace Tornenix.Sme.QDM.ADB
         {
             var ie = (IQueryable)findByPK(dc, Id_VBSconT);
 
-            // The projection is applied before extraWhere. That means extraWhere is evaluated
-            // against the projected shape and may only name members listed in the projection. With
-            // no projection, it sees the whole entity.
-            if (projection != null)
-                ie = ie.Select("new(" + projection + ")");
             if (extraWhere != null)
                 ie = ie.Where(extraWhere);
+            // extraWhere is applied before the projection. That means extraWhere is evaluated
+            // against the whole entity and may name any of its members, listed in the projection
+            // or not.
+            if (projection != null)
+                ie = ie.Select("new(" + projection + ")");
 
             // Materialises the query. The key filter leaves at most one row, so the result is that
             // row or null.
@@ -276,10 +276,10 @@ namespace Tornenix.Sme.QDM.ADB
         {
             var ie = (IQueryable)findByPK(dc, Id_VBSconT);
 
-            if (projection != null)
-                ie = ie.Select("new(" + projection + ")");
             if (extraWhere != null)
                 ie = ie.Where(extraWhere);
+            if (projection != null)
+                ie = ie.Select("new(" + projection + ")");
 
             // The reader runs on the context's own connection, which ExecuteReader needs open. The
             // caller owns the reader, must dispose it, and the connection stays busy until then.

@@ -311,16 +311,15 @@ namespace Tornenix.Sme.QDM.ADB
         }
         
         /// <summary>
-        /// Where is applied after Select, so extraWhere can name only members present in the
-        /// projection. Example: projection "Cd_VL, Descrizione" becomes "new(Cd_VL, Descrizione)",
-        /// and a filter on Decimali would then fail. Returns the first row, or null when nothing
-        /// matches.
+        /// Where is applied before Select, so extraWhere can name any member of the entity.
+        /// Example: projection "Cd_VL, Descrizione" becomes "new(Cd_VL, Descrizione)", and a
+        /// filter on Decimali still works. Returns the first row, or null when nothing matches.
         /// </summary>
         public static object FindByPK(DC dc, string projection, string Cd_VL, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_VL);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             var result = ((IEnumerable<object>)query).ToList();
             if (result.Count > 0) return result[0]; else return null;
         }
@@ -342,8 +341,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_VL, string extraWhere = null)
         {
             IQueryable query = findByPK(dc, Cd_VL);
-            if (projection != null) query = query.Select("new(" + projection + ")");
             if (extraWhere != null) query = query.Where(extraWhere);
+            if (projection != null) query = query.Select("new(" + projection + ")");
             return dc.GetCommand(query).ExecuteReader(); 
         }
 

@@ -162,9 +162,10 @@ namespace Tornenix.Sme.QDM.ADB
         public static object FindByPK(DC dc, string projection, string Cd_VL, DateTime Data, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_VL, Data);
-            // Select runs before Where, so extraWhere must use the projected field names.
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            // Where runs before Select, so extraWhere uses the entity's field names, projected
+            // or not.
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The key matches at most one row, so the list has either no items or one.
             var l = ((IEnumerable<object>)q).ToList();
             return l.Count == 0 ? null : l[0];
@@ -181,8 +182,8 @@ namespace Tornenix.Sme.QDM.ADB
         public static DbDataReader FindByPK1(DC dc, string projection, string Cd_VL, DateTime Data, string extraWhere = null)
         {
             IQueryable q = findByPK(dc, Cd_VL, Data);
-            if (projection != null) q = q.Select("new(" + projection + ")");
             if (extraWhere != null) q = q.Where(extraWhere);
+            if (projection != null) q = q.Select("new(" + projection + ")");
             // The caller owns the reader and must dispose it. ADO.NET requires the context's
             // connection to be open already.
             return dc.GetCommand(q).ExecuteReader();

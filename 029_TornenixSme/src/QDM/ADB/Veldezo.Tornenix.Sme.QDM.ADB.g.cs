@@ -141,10 +141,10 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		public static object FindByPK(DC dc, string projection, string Cd_MG, string extraWhere=null) {
 			IQueryable query = findByPK(dc, Cd_MG);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			var ienumerable = ((IEnumerable<object>)query).ToList();
 			if (ienumerable.Count > 0)
@@ -161,10 +161,10 @@ namespace Tornenix.Sme.QDM.ADB {
 
         public static System.Data.Common.DbDataReader FindByPK1(DC dc, string projection, string Cd_MG, string extraWhere=null) {
 			IQueryable query = findByPK(dc, Cd_MG);
-			if (projection != null)
-				query = query.Select("new(" + projection + ")");
 			if (extraWhere != null)
 				query = query.Where(extraWhere);
+			if (projection != null)
+				query = query.Select("new(" + projection + ")");
 
 			return (System.Data.Common.DbDataReader) dc.GetCommand(query).ExecuteReader();
 		}

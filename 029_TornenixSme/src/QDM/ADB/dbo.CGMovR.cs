@@ -712,15 +712,15 @@ private EntitySet<CATes> _Set_CATes;
 		
 		/// <summary>
 		/// The projection is a Dynamic LINQ member list wrapped in new(...), and null keeps the
-		/// whole entity. extraWhere is applied after the Select, so it can only use projected
-		/// members: with projection "Riga, ImportoE", "ImportoE &gt; 0" works but a filter on Cd_CF
-		/// cannot parse. The result is null when no row matches.
+		/// whole entity. extraWhere is applied before the Select, so it can use any entity member:
+		/// with projection "Riga, ImportoE", "ImportoE &gt; 0" works and so does a filter on Cd_CF.
+		/// The result is null when no row matches.
 		/// </summary>
 		public static object FindByPK(DC dc, string projection, Int32 Id_CGMovR, string extraWhere=null)
 		{
 			IQueryable iq = findByPK(dc, Id_CGMovR);
-			if(projection != null) iq = iq.Select("new(" + projection + ")", null);
 			if(extraWhere != null) iq = iq.Where(extraWhere, null);
+			if(projection != null) iq = iq.Select("new(" + projection + ")", null);
 			var list = ((IEnumerable<object>)iq).ToList();
 			if(list.Count == 0) return null;
 			return list[0];
@@ -744,8 +744,8 @@ private EntitySet<CATes> _Set_CATes;
 		public static DbDataReader FindByPK1(DC dc, string projection, Int32 Id_CGMovR, string extraWhere=null)
 		{
 			IQueryable iq = findByPK(dc, Id_CGMovR);
-			if(projection != null) iq = iq.Select("new(" + projection + ")", null);
 			if(extraWhere != null) iq = iq.Where(extraWhere, null);
+			if(projection != null) iq = iq.Select("new(" + projection + ")", null);
 			return dc.GetCommand(iq).ExecuteReader();
 		}
 		
