@@ -264,8 +264,8 @@ namespace Vallarex.Dranotra.SqlClrDeployer
                             Console.WriteLine($"{detail.Name}.dll assembly non presente -> non eseguo DROP ASSEMBLY");
                         else if (detail.SameVersion && !this.force)
                             Console.WriteLine($"{detail.Name}.dll già presente, stessa versione -> non eseguo DROP ASSEMBLY");
-                        else
-                            ProcessHelper.ExecuteWait("cmd.exe", "/c \"" + filAssemblyDrop + "\"", this.outDir);
+                        else if (ProcessHelper.ExecuteWait("cmd.exe", "/c \"" + filAssemblyDrop + "\"", this.outDir) != 0)
+                            throw new InvalidOperationException($"DROP ASSEMBLY {detail.Name} fallito in {this.database}.");
                         // Create runs even when the assembly was absent, provided it has objects
                         // and either differs in version or /force is given.
                         if (detail.SameVersion && !this.force)
@@ -274,10 +274,12 @@ namespace Vallarex.Dranotra.SqlClrDeployer
                             Console.WriteLine($"{detail.Name}.dll non contiene oggetti SQL CLR  -> non eseguo CREATE ASSEMBLY");
                         else
                         {
-                            // Exit codes are not checked, so object creation still runs if
-                            // creating the assembly failed.
-                            ProcessHelper.ExecuteWait("cmd.exe", "/c \"" + filAssemblyCreate + "\"", this.outDir);
-                            ProcessHelper.ExecuteWait("cmd.exe", "/c \"" + filObjCreationCmd + "\"", this.outDir);
+                            // A failing sqlcmd (-b) ends the batch with a non-zero exit code, which stops
+                            // the later steps and, through Main, the tool with ErrCodes.Exception.
+                            if (ProcessHelper.ExecuteWait("cmd.exe", "/c \"" + filAssemblyCreate + "\"", this.outDir) != 0)
+                                throw new InvalidOperationException($"CREATE ASSEMBLY {detail.Name} fallito in {this.database}.");
+                            if (ProcessHelper.ExecuteWait("cmd.exe", "/c \"" + filObjCreationCmd + "\"", this.outDir) != 0)
+                                throw new InvalidOperationException($"Creazione oggetti SQL CLR di {detail.Name} fallita in {this.database}.");
                         }
                         Console.WriteLine();
                     } // end else of if (genFilesOnly)
