@@ -62,18 +62,23 @@ namespace HtmlScript.VSIX
                 var isDark = vsBgColor.B < 64;
 
                 var cfg = new CFG();
-                // Colours can be overridden by .hsconfig.json in the solution directory. Any
-                // colour left null or empty falls back to the theme default.
+                // Colours can be overridden by .hsconfig.json in the solution directory; a file that is
+                // empty or not valid JSON counts as missing. Any colour left null or empty, or that is
+                // not an HTML colour, falls back to the theme default.
                 var pathToCfg = Path.Combine(EnvDte.SolutionDir(EnvDte.Current.Solution), ".hsconfig.json");
                 if (File.Exists(pathToCfg))
                 {
-                    cfg = JsonConvert.DeserializeObject<CFG>(File.ReadAllText(pathToCfg, System.Text.Encoding.UTF8));
+                    try
+                    {
+                        cfg = JsonConvert.DeserializeObject<CFG>(File.ReadAllText(pathToCfg, System.Text.Encoding.UTF8)) ?? cfg;
+                    }
+                    catch (JsonException) { }
                 }
 
-                if (cfg.prefixColor == null || cfg.prefixColor == "") cfg.prefixColor = isDark ? "#90be6d" : "#649141";
-                if (cfg.nativeColor == null || cfg.nativeColor == "") cfg.nativeColor = isDark ? "#fcbf49" : "#e19703";
-                if (cfg.customColor == null || cfg.customColor == "") cfg.customColor = isDark ? "#ee6c4d" : "#cb3813";
-                if (cfg.structColor == null || cfg.structColor == "") cfg.structColor = isDark ? "#9ed0e6" : "#41a4ce";
+                if (cfg.prefixColor == null || cfg.prefixColor == "" || !IsHtmlColor(cfg.prefixColor)) cfg.prefixColor = isDark ? "#90be6d" : "#649141";
+                if (cfg.nativeColor == null || cfg.nativeColor == "" || !IsHtmlColor(cfg.nativeColor)) cfg.nativeColor = isDark ? "#fcbf49" : "#e19703";
+                if (cfg.customColor == null || cfg.customColor == "" || !IsHtmlColor(cfg.customColor)) cfg.customColor = isDark ? "#ee6c4d" : "#cb3813";
+                if (cfg.structColor == null || cfg.structColor == "" || !IsHtmlColor(cfg.structColor)) cfg.structColor = isDark ? "#9ed0e6" : "#41a4ce";
 
                 // Values are parsed as HTML colour strings, such as "#90be6d", and converted to
                 // WPF colours with alpha kept.
@@ -86,6 +91,19 @@ namespace HtmlScript.VSIX
             public static System.Windows.Media.Color ToMediaColor(System.Drawing.Color color)
             {
                 return System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B);
+            }
+
+            static bool IsHtmlColor(string html)
+            {
+                try
+                {
+                    System.Drawing.ColorTranslator.FromHtml(html);
+                    return true;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
             }
 
             public class CFG
