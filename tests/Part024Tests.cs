@@ -152,7 +152,7 @@ namespace Tests
 		[Fact]
 		public void TextBoxEx_RendersItsLabelOnTheLeftAndItsCapitalization()
 		{
-			var box = new TextBoxEx { ID = "cod", Text = "x", LabelText = "Codice", LabelWidth = "80px", LabelPosition = LabelPosition.OnLeft, CapitalizationMode = CapitalizationMode.Lower };
+			var box = new TextBoxEx { ID = "cod", Text = "x", LabelText = "Codice", LabelWidth = "80px", LabelPosition = LabelPosition.OnLeft, CapitalizationMode = CapitalizationMode.Lower, ChangingRex = @"^\d+$" };
 			var html = new StringWriter();
 
 			box.RenderControl(new HtmlTextWriter(html));
@@ -161,6 +161,7 @@ namespace Tests
 			Assert.Contains("text-transform:lowercase", html.ToString());
 			Assert.Contains("left:80px", html.ToString());
 			Assert.Contains("$('#cod').tVal(\"x\");", html.ToString());
+			Assert.Contains("$('#cod').ChangingRex(\"^\\\\d+$\");", html.ToString());
 		}
 
 		#endregion

@@ -581,7 +581,7 @@ namespace Vallarex.Calbenix.Dranotra.Web.Controls
             writer.Write(js.Merge(
                                     ClientID,                                                                          // {0}
                                     valore,                                                                            // {1}
-                                    (ChangingRex.IsNullOrWhiteSpace()) ? "null" : "\"{0}\"".Merge(ChangingRex),        // {2}
+                                    (ChangingRex.IsNullOrWhiteSpace()) ? "null" : HttpUtility.JavaScriptStringEncode(ChangingRex, true), // {2}
                                     (ChangingJS1.IsNullOrWhiteSpace()) ? "null" : fmt.Merge(ChangingJS1),              // {3}
                                     (ChangingFKSelect.IsNullOrWhiteSpace()) ? "null" : "\"{0}\"".Merge(ChangingFKSelect),// {4}
                                     (ChangingJRPC.IsNullOrWhiteSpace()) ? "null" : "\"{0}\"".Merge(ChangingJRPC),      // {5}
