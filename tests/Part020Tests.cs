@@ -522,6 +522,12 @@ public class Part020DefinitionTests : IDisposable
 		Assert.Equal("Rossi srl", connection.ExecScalar<string>("Select Customer From dbo.Invoice Where Id_Invoice = 1"));
 		Assert.Equal(1, connection.ExecScalar<int>("Select Count(*) From dbo.InvoiceLine Where Id_Invoice = 1"));
 		Assert.Equal(1m, connection.ExecScalar<decimal>("Select Total From dbo.Invoice Where Id_Invoice = 1"));
+
+		// A deleted record with its deleted rows: the rows go first, so the foreign key holds.
+		var gone = model.LoadJson(@"{ ""invoice"": [ { ""$rowstate"": ""Deleted"", ""id_invoice"": 1, ""customer"": ""Rossi srl"",
+			""set_invoiceline"": [ { ""$rowstate"": ""Deleted"", ""line"": 1, ""item"": ""A1"", ""qty"": 1 } ] } ] }");
+		Assert.Equal(2, gone.Update());
+		Assert.Equal(0, connection.ExecScalar<int>("Select Count(*) From dbo.Invoice"));
 	}
 
 	[Fact]

@@ -165,8 +165,8 @@ public static class DataSet_Extesions
     var transaction = SqlConnectionFactory.Invoke().BeginTransaction();
     var cmd = SqlConnectionFactory.Invoke().CreateCommand();
     // Tables are saved level by level in top-down order, so parent rows are written before the
-    // child rows that reference them.
-    var dataTableLevels = dataset.TopDownTableLevels_Get()?.Values;
+    // child rows that reference them; deleted rows go first, level by level bottom-up.
+    var dataTableLevels = dataset.TopDownTableLevels_Get()?.OrderBy(e => e.Key).Select(e => e.Value).ToList();
 
 
     try
@@ -202,6 +202,9 @@ public static class DataSet_Extesions
       }
       if (dataTableLevels != null)
       {
+        foreach (var level in Enumerable.Reverse(dataTableLevels))
+          foreach (var t in level)
+            n = n + t.Update(transaction, t.Select(null, null, DataViewRowState.Deleted));
         foreach (var level in dataTableLevels)
         {
           foreach (var t in level)

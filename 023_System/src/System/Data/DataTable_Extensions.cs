@@ -238,8 +238,9 @@ public static class DataTable_Extensions
   /// <summary>
   /// Needs an adapter attached by AddDataAdapter first. Every command runs inside the given
   /// transaction, and the return value is the number of rows the adapter reports as updated.
+  /// Given rows, only those are saved.
   /// </summary>
-  public static int Update(this DataTable dataTable, SqlTransaction transaction)
+  public static int Update(this DataTable dataTable, SqlTransaction transaction, DataRow[] rows = null)
   {
     var dataAdapter = dataTable.GetDataAdapter();
     if(dataAdapter == null) throw new Exception("dataTable has not a valid DataAdapter associated.");
@@ -247,9 +248,9 @@ public static class DataTable_Extensions
     // Built once before Update, so every insert in this call shares the same reload statement; it
     // is null when the table has no AutoIncrement column, and then inserts are sent unchanged.
     var reloadStmt = getReloadStmt();
-    // The handler is added on every call and never removed, so repeated Update calls on the same
-    // table stack handlers on the shared adapter.
-    dataAdapter.RowUpdating += (s, e) =>
+    // The handler is added on every call and removed when the adapter's Update returns, so calls
+    // do not stack handlers on the shared adapter.
+    SqlRowUpdatingEventHandler onRowUpdating = (s, e) =>
                                {
                                  // Set transaction
                                  e.Command.Transaction = transaction;
@@ -265,10 +266,13 @@ public static class DataTable_Extensions
                                    e.Command.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
                                  }
                                };
-    var result = dataAdapter.Update(dataTable);
+    dataAdapter.RowUpdating += onRowUpdating;
+    var result = rows == null ? dataAdapter.Update(dataTable) : dataAdapter.Update(rows);
+    dataAdapter.RowUpdating -= onRowUpdating;
     // Rows are marked unchanged only after the adapter returns; if Update throws, the pending
-    // changes stay so the caller can retry or roll back.
-    dataTable.AcceptChanges();
+    // changes stay so the caller can retry or roll back. Given rows are accepted one by one by the
+    // adapter, and the table's other changes stay pending.
+    if (rows == null) dataTable.AcceptChanges();
     return result;
 
     string getReloadStmt()
