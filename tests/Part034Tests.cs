@@ -92,6 +92,13 @@ namespace Tests
             Assert.DoesNotContain("Part034Scalar", adw);
             // An aggregate without the Dranotra attribute goes to ADB, described by Accumulate and Terminate.
             Assert.Contains("Create Aggregate [Part034Sum] ( @value Real ) Returns Sql_variant External Name [Tests].[Tests.Part034Sum]", adb);
+            // Its alter form drops and creates it, as T-SQL has no Alter Aggregate.
+            Type info = typeof(GetDeployInfo.TargetDBSorrogate).Assembly.GetType("GetDeployInfo.GetDeployInfo");
+            string alter = null;
+            foreach (object o in (System.Collections.IEnumerable)info.GetMethod("ExtractInfo").Invoke(Activator.CreateInstance(info), new object[] { Path.Combine(dir, "Tests.dll"), null }))
+                if ((string)o.GetType().GetField("Name").GetValue(o) == "Part034Sum")
+                    alter = Regex.Replace((string)o.GetType().GetField("TSql4Alter").GetValue(o), @"\s+", " ");
+            Assert.StartsWith("If Exists(Select * From sys.objects Where Name = 'Part034Sum') Drop Aggregate Part034Sum Go Create Aggregate [Part034Sum] ( @value Real )", alter);
             // Objects are sorted by kind then name: procedures before scalar, then table functions, then aggregates.
             Assert.True(adb.IndexOf("Procedure usp_Part034") < adb.IndexOf("Function Part034Scalar")
                 && adb.IndexOf("Function Part034Scalar") < adb.IndexOf("Function Part034Table")

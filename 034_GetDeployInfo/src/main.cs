@@ -414,7 +414,8 @@ namespace GetDeployInfo
             // SAVE TSQL STATEMENTS
             ret.Name = t.Name;
             ret.TSql4Create = sb.ToString().Replace("<<Create>>", "Create");
-            ret.TSql4Alter = sb.ToString().Replace("<<Create>>", "Alter");
+            // T-SQL has no Alter Aggregate: the alter form drops the aggregate if it exists and creates it anew.
+            ret.TSql4Alter = string.Format("If Exists(Select * From sys.objects Where Name = '{0}') Drop Aggregate {0}\nGo\n", t.Name) + ret.TSql4Create;
             ret.TSql4CreatePrn = string.Format("Print 'Create Aggregate {0}'", t.Name);
             ret.TSql4AlterPrn = string.Format("Print 'Alter Aggregate {0}'", t.Name);
             ret.TSql4Delete = string.Format("Drop Aggregate {0}", t.Name);
