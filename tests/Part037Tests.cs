@@ -331,6 +331,9 @@ namespace Tests
             Assert.Equal("Create Function dbo.Part037Rows ( @top Integer ) Returns Table ( Id Int, Amount Decimal(18,2) ) Order (Id) As External Name [Tests].[Tests.Part037SqlClr].Rows"
                 + " Go Exec sp_addextendedproperty 'AutoDeployed', 'yes', 'SCHEMA', 'dbo', 'FUNCTION', 'Part037Rows'", Flat(rows.TSql4Create));
             Assert.StartsWith("Alter Function dbo.Part037Rows", rows.TSql4Alter);
+            // T-SQL has no Alter Aggregate, so an aggregate's alter form drops and creates it.
+            Assert.StartsWith("If Exists(Select * From sys.objects Where Name = 'Part037Sum' and SCHEMA_NAME(schema_id) = 'dbo') Drop Aggregate dbo.Part037Sum Go Create Aggregate [Part037Sum] (",
+                Flat(Analyzed("Part037Sum").TSql4Alter));
             Assert.Equal("Create Aggregate [Part037Sum] ( @value Integer ) Returns Integer External Name [Tests].[Tests.Part037Sum]"
                 + " Go Exec sp_addextendedproperty 'AutoDeployed', 'yes', 'SCHEMA', 'dbo', 'AGGREGATE', 'Part037Sum'", Flat(Analyzed("Part037Sum").TSql4Create));
         }

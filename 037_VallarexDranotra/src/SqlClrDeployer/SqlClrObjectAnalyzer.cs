@@ -257,7 +257,8 @@ namespace Vallarex.Dranotra.SqlClrDeployer {
 
             ret.Name = t.Name;
             ret.TSql4Create = b.ToString().Replace("<<Create>>", "Create");
-            ret.TSql4Alter = b.ToString().Replace("<<Create>>", "Alter");
+            // T-SQL has no Alter Aggregate: the alter form drops the aggregate if it exists and creates it anew.
+            ret.TSql4Alter = $"If Exists(Select * From sys.objects Where Name = '{t.Name}' and SCHEMA_NAME(schema_id) = 'dbo') Drop Aggregate dbo.{t.Name}\nGo\n" + ret.TSql4Create;
             ret.TSql4CreatePrn = $"Print '   Create Aggregate dbo.{t.Name}'";
             ret.TSql4AlterPrn = $"Print '   Alter Aggregate dbo.{t.Name}'";
             ret.TSql4Delete = $"Drop Aggregate dbo.{t.Name}";
