@@ -167,6 +167,21 @@ public class Part029Tests
 		Assert.Contains("\"Ud_CARicSezSez_P\":\"00000000-0000-0000-0000-000000000000\"", json);
 		Assert.Null(root.Ud_CARicSezSez_P);
 		Assert.Null(JsonConvert.DeserializeObject<CARicSezSez>(json).Ud_CARicSezSez_P);
+
+		var row = new CGMovR();
+		json = JsonConvert.SerializeObject(row);
+		Assert.Contains("\"ControPartitaIsCF\":null", json);
+		Assert.Equal((null, null), (row.ControPartitaIsCF, JsonConvert.DeserializeObject<CGMovR>(json).ControPartitaIsCF));
+		Assert.Null(JsonConvert.DeserializeObject<CGMovT>(JsonConvert.SerializeObject(new CGMovT())).IvaSospesa);
+
+		var split = new CATes();
+		json = JsonConvert.SerializeObject(split);
+		Assert.Equal((null, null), (split.DataRif, split.Id_CGMovR));
+		Assert.Null(JsonConvert.DeserializeObject<CATes>(json).DataRif);
+		var stock = new MGMov();
+		JsonConvert.SerializeObject(stock);
+		Assert.Null(stock.Id_DODB);
+		Assert.Null(JsonConvert.DeserializeObject<VBCliente>(JsonConvert.SerializeObject(new VBCliente())).DataNascita);
 	}
 
 	[Fact]

@@ -163,7 +163,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		/// <summary>
 		/// This mutates the live entity before JSON output. Nullable numbers become 0 and nullable
-		/// strings become "", so after serializing they no longer hold null.
+		/// strings become "", until OnJsonSerialized turns them back into null.
 		/// </summary>
 		[System.Runtime.Serialization.OnSerializing]
 		public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext context) {
@@ -177,7 +177,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		}
 
 		[System.Runtime.Serialization.OnSerialized]
-		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context) { }
+		public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context) { this.OnJsonDeserialized(context); }
 
 		[System.Runtime.Serialization.OnDeserializing]
 		public void OnJsonDeserializing(System.Runtime.Serialization.StreamingContext context) { }

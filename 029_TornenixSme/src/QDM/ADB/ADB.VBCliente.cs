@@ -186,6 +186,7 @@ namespace Tornenix.Sme.QDM.ADB
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]
@@ -228,6 +229,8 @@ namespace Tornenix.Sme.QDM.ADB
 			if (_Localita == string.Empty) _Localita = null;
 			if (_NoteVBCliente == string.Empty) _NoteVBCliente = null;
 			if (_Telefono == string.Empty) _Telefono = null;
+			if (_DataConsenso == default(DateTime)) _DataConsenso = null;
+			if (_DataNascita == default(DateTime)) _DataNascita = null;
  
 		}
 

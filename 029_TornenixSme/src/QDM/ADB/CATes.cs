@@ -118,8 +118,8 @@ namespace Tornenix.Sme.QDM.ADB
     /// <summary>
     /// Before JSON output, fields are written directly: nulls become empty strings or NullSafe
     /// values, and some strings are trimmed. The setters are bypassed, so no change events fire and
-    /// no foreign-key check runs. OnJsonSerialized is empty, so the entity keeps these values after
-    /// serializing.
+    /// no foreign-key check runs. OnJsonSerialized puts null back in DataRif and the Id_ columns;
+    /// the entity keeps the other values after serializing.
     /// </summary>
     [System.Runtime.Serialization.OnSerializingAttribute]
     public void OnJsonSerializing(StreamingContext context)
@@ -146,6 +146,11 @@ namespace Tornenix.Sme.QDM.ADB
     [System.Runtime.Serialization.OnSerializedAttribute]
     public void OnJsonSerialized(StreamingContext context)
     {
+      if (_DataRif == default(DateTime)) _DataRif = null;
+      if (_Id_CARig_P == 0) _Id_CARig_P = null;
+      if (_Id_CGMovR == 0) _Id_CGMovR = null;
+      if (_Id_DORig == 0) _Id_DORig = null;
+      if (_Id_DORigSpesa == 0) _Id_DORigSpesa = null;
     }
     [System.Runtime.Serialization.OnDeserializingAttribute]
     public void OnJsonDeserializing(StreamingContext context)
@@ -178,6 +183,7 @@ namespace Tornenix.Sme.QDM.ADB
       if (_ImportoE.NullSafe() == 0.000000M && _ImportoE.HasValue) _ImportoE = null;
       if (_Mese.NullSafe() == 0 && _Mese.HasValue) _Mese = null;
       if(_Note_CATes == string.Empty) _Note_CATes = null;
+      if (_DataRif == default(DateTime)) _DataRif = null;
     }
 		#region Keys
 

@@ -305,9 +305,9 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Json.NET calls this before writing the object. Each nullable member is replaced with an
 		/// empty string, 0 or default(DateTime), so the payload carries no nulls. The fields of
-		/// this live instance are overwritten, not a copy, and all but Vers_Data keep those values
-		/// after serialization ends. The writes go straight to the fields, so no change events fire and
-		/// the Cd_CGLiq foreign-key guard in its setter is not run.
+		/// this live instance are overwritten, not a copy, and all but Vers_Data and Id_CGLiqIva_P
+		/// keep those values after serialization ends. The writes go straight to the fields, so no
+		/// change events fire and the Cd_CGLiq foreign-key guard in its setter is not run.
 		/// </summary>
 		[OnSerializing]
         public void OnJsonSerializing(StreamingContext context) {
@@ -328,6 +328,7 @@ namespace Tornenix.Sme.QDM.ADB {
         public void OnJsonSerialized(StreamingContext context) {
             
             if (_Vers_Data == default(DateTime)) _Vers_Data = null;
+            _Id_CGLiqIva_P = _Id_CGLiqIva_P == 0 ? null : _Id_CGLiqIva_P;
         }
 
         [OnDeserializing]

@@ -424,9 +424,10 @@ namespace Tornenix.Sme.QDM.ADB
 		
 		/// <summary>
 		/// Before JSON is written, each nullable field is replaced by a placeholder: empty string,
-		/// 0, false, default(DateTime), or eight zero bytes for Ts. The JSON therefore carries no
-		/// nulls for these members. The fields are written directly, bypassing the setters, so no
-		/// change events fire; OnJsonSerialized maps the placeholders back to null afterwards.
+		/// 0, default(DateTime), or eight zero bytes for Ts. The JSON therefore carries no nulls
+		/// for these members, but for IvaSospesa, whose null no bool placeholder could carry. The
+		/// fields are written directly, bypassing the setters, so no change events fire;
+		/// OnJsonSerialized maps the placeholders back to null afterwards.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -459,7 +460,6 @@ namespace Tornenix.Sme.QDM.ADB
 				  _Id_CGLiqIva = _Id_CGLiqIva ?? 0;
 				  _Id_CGMovT_P = _Id_CGMovT_P ?? 0;
 				  _Id_DOTes = _Id_DOTes ?? 0;
-				  _IvaSospesa = _IvaSospesa ?? false;
 				  _Note_ = _Note_.NullSafeTrimEnd() ?? string.Empty;
 				  _NumProt = _NumProt.NullSafeTrimEnd() ?? string.Empty;
 				  _NumRif = _NumRif.NullSafeTrimEnd() ?? string.Empty;

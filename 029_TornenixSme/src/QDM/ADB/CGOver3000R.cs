@@ -185,7 +185,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// Runs before JSON output and changes this instance, not a copy. Null strings become empty
 		/// strings, null ids become 0 and null dates become DateTime.MinValue. Listed text fields
 		/// are trimmed before the null check. After serializing, the entity holds these values, but
-		/// for the dates, until deserialization or a setter replaces them.
+		/// for the dates and ids, until deserialization or a setter replaces them.
 		/// </summary>
 		[OnSerializing
 		]public void OnJsonSerializing(StreamingContext context) {
@@ -219,6 +219,10 @@ namespace Tornenix.Sme.QDM.ADB {
 		public void OnJsonSerialized(StreamingContext context) {
 			if (this._DataFattura == default(DateTime)) this._DataFattura = null;
 			if (this._DataNascita == default(DateTime)) this._DataNascita = null;
+			if (((_Id_CGMovR == 0	))) { this._Id_CGMovR = null; }
+			if (((_Id_CGMovT == 0	))) { this._Id_CGMovT = null; }
+			if (((_Id_CGMovT_Rif == 0	))) { this._Id_CGMovT_Rif = null; }
+			if (((_Id_VBSconT == 0	))) { this._Id_VBSconT = null; }
 		}
 		
 		[OnDeserializing

@@ -165,8 +165,8 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// Before writing JSON, every nullable column is filled in place with an empty string,
-        /// zero, a default DateTime or an 8-byte zero array. OnSerialized restores nothing, so
-        /// after serializing, this instance no longer holds nulls in those fields.
+        /// zero, a default DateTime or an 8-byte zero array. OnSerialized restores only the two
+        /// dates, so after serializing, this instance holds no other nulls in those fields.
         /// </summary>
         [global::System.Runtime.Serialization.OnSerializing()]
         public void OnJsonSerializing(StreamingContext context)
@@ -194,7 +194,8 @@ namespace Tornenix.Sme.QDM.ADB
         [global::System.Runtime.Serialization.OnSerialized()]
         public void OnJsonSerialized(StreamingContext context)
         {
-            
+            if(_F_DataNascita == new DateTime()) { _F_DataNascita = null; }
+            if(_Int_Data == new DateTime()) { _Int_Data = null; }
         }
 
         [global::System.Runtime.Serialization.OnDeserializing()]
@@ -205,8 +206,8 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// Strings are trimmed first and only then compared with empty, so a value that trims to
-        /// nothing also ends as null. Only strings and the two nullable ints are turned back to
-        /// null here; the dates, Ts and Comunicazione keep whatever value arrived in the JSON.
+        /// nothing also ends as null. Only strings, the two nullable ints and the two dates are
+        /// turned back to null here; Ts and Comunicazione keep whatever value arrived in the JSON.
         /// </summary>
         [global::System.Runtime.Serialization.OnDeserialized()]
         public void OnJsonDeserialized(StreamingContext context)
@@ -240,6 +241,8 @@ namespace Tornenix.Sme.QDM.ADB
             // with "0".
             if(_Protocollo_Telematico == string.Empty) { _Protocollo_Telematico = null; }
             if(_RagioneSociale == string.Empty) { _RagioneSociale = null; }
+            if(_F_DataNascita == new DateTime()) { _F_DataNascita = null; }
+            if(_Int_Data == new DateTime()) { _Int_Data = null; }
         }
 
         #endregion

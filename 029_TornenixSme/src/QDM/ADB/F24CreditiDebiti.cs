@@ -178,9 +178,8 @@ namespace Tornenix.Sme.QDM.ADB
         /// <summary>
         /// Json.NET calls this before writing. Nullable columns are sent as 0 or as an empty string
         /// instead of null, and the two text fields are trimmed. The assignments change this live
-        /// instance, not a copy. After serializing, a null Anno or Id_CGLiqIva reads as 0 and a
-        /// null code reads as an empty string. The originals come back only on an object rebuilt
-        /// through OnJsonDeserialized.
+        /// instance, not a copy. OnJsonSerialized then runs OnJsonDeserialized on it, so a null
+        /// Anno, Id_CGLiqIva or code reads as null again.
         /// </summary>
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
@@ -198,7 +197,7 @@ namespace Tornenix.Sme.QDM.ADB
 
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
-        {}
+        { this.OnJsonDeserialized(context); }
 
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context)

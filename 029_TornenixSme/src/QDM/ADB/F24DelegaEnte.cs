@@ -144,8 +144,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		public void OnJsonSerializing(StreamingContext context) {
 			// Workaround per non serializzarli come null.
 			this._Cd_CGConto=this._Cd_CGConto ?? string.Empty;
-			// This changes the instance being serialized, not a copy. After serialization the
-			// fields hold "" or 0 instead of null until the object is read back.
+			// This changes the instance being serialized, not a copy; OnJsonSerialized turns the ""
+			// and 0 back into null.
 			this._Id_F24CreditiDebiti= this._Id_F24CreditiDebiti ?? 0 ;
 			this._Note_F24DelegaEnte= this._Note_F24DelegaEnte.NullSafeTrimEnd() ?? string.Empty;
 			this._Posizione=this._Posizione ?? string.Empty;
@@ -155,6 +155,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		#region OnJsonSerialized
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 		#endregion OnJsonSerialized
 

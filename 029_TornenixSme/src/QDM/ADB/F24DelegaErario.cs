@@ -685,8 +685,8 @@ namespace Tornenix.Sme.QDM.ADB
 		}
 
 		/// <summary>
-		/// Runs before serialization and writes the instance's own fields, so the object keeps
-		/// these values afterwards. Nulls become "" and 0. The fields are set directly, so no
+		/// Runs before serialization and writes the instance's own fields, until OnJsonSerialized
+		/// turns them back. Nulls become "" and 0. The fields are set directly, so no
 		/// change events fire and the ChangeTracker is not touched.
 		/// </summary>
 		[OnSerializing]
@@ -709,6 +709,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

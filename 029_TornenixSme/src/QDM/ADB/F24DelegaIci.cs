@@ -192,8 +192,8 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// Json.NET calls this before writing, and it changes the live entity rather than a copy.
-        /// Null codes become "" and a null Id_F24CreditiDebiti becomes 0, so after serializing, the
-        /// in-memory object holds those values until OnJsonDeserialized or a setter changes them.
+        /// Null codes become "" and a null Id_F24CreditiDebiti becomes 0, until OnJsonSerialized
+        /// turns them back into null through OnJsonDeserialized.
         /// Example: Cd_Provincia null is written as "".
         /// </summary>
         [OnSerializing]
@@ -214,7 +214,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
-            //Non faccio nulla
+            this.OnJsonDeserialized(context);
         }
         ///<summary>Runs before an object is deserialized. Used for initialization prior to deserialization.
         ///</summary>

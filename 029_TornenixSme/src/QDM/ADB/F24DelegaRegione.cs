@@ -149,8 +149,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		#region [ JSON ] ************************************************************************************
 		/// <summary>
 		/// Nullable fields are written as placeholders: an empty string for the text fields and 0
-		/// for Id_F24CreditiDebiti. The instance keeps these placeholders after serialization,
-		/// because OnJsonSerialized does nothing. Only the deserialization hook turns them back
+		/// for Id_F24CreditiDebiti. OnJsonSerialized and the deserialization hook turn them back
 		/// into null.
 		/// </summary>
 		[OnSerializing()]
@@ -163,6 +162,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized()]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing()]

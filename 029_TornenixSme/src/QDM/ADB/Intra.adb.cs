@@ -154,8 +154,9 @@ namespace Tornenix.Sme.QDM.ADB
 		/// <summary>
 		/// Runs before writing and fills every nullable column with its type default, so the output
 		/// carries 0 or empty strings instead of nulls. It writes to this instance's own fields, so
-		/// the serialized object keeps these values afterwards, but for DataDoc; only the deserialized
-		/// copy gets its nulls back. Example: Anno null is written as 0 and read back as null.
+		/// the serialized object keeps these values afterwards, but for DataDoc and the two ids;
+		/// only the deserialized copy gets its nulls back. Example: Anno null is written as 0 and
+		/// read back as null.
 		/// </summary>
 		[OnSerializing()]
 		public void OnJsonSerializing(StreamingContext context)
@@ -203,6 +204,8 @@ namespace Tornenix.Sme.QDM.ADB
 		public void OnJsonSerialized(StreamingContext context)
 		{
 			if (_DataDoc == default(System.DateTime)) _DataDoc = null;
+			if (_Id_CGMovT == 0) _Id_CGMovT = null;
+			if (_Id_DOTes == 0) _Id_DOTes = null;
 		}
 		
 		[OnDeserializing()]

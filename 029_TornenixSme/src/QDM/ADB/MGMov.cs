@@ -218,9 +218,9 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
         {
-            // Runs on the live entity, not a copy. After serializing, this instance holds 0 in
-            // place of null ids and empty strings in place of null codes until OnJsonDeserialized
-            // runs on it. This makes every JSON member carry a value.
+            // Runs on the live entity, not a copy: null ids become 0 and null codes empty strings
+            // until OnJsonSerialized runs OnJsonDeserialized on it. This makes every JSON member
+            // carry a value.
             _Cd_AR = _Cd_AR.NullSafeTrimEnd() ?? String.Empty;
             _Cd_ARLotto = _Cd_ARLotto.NullSafeTrimEnd() ?? String.Empty;
             _Cd_DOSottoCommessa = _Cd_DOSottoCommessa.NullSafeTrimEnd() ?? String.Empty;
@@ -239,7 +239,7 @@ namespace Tornenix.Sme.QDM.ADB
         }
 
         [OnSerialized]
-        public void OnJsonSerialized(StreamingContext context) { }
+        public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
 
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context) { }

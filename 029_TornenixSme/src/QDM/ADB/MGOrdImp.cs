@@ -150,9 +150,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// Newtonsoft.Json calls these callbacks. Before writing, trailing blanks are trimmed and
 		/// nullable codes and ids are replaced by empty strings and 0, so the JSON never carries
-		/// null for them. The fields change on the object itself and OnJsonSerialized leaves them
-		/// as they are. Until deserialization or a setter runs, Cd_ARLotto reads "" rather than
-		/// null.
+		/// null for them. The fields change on the object itself until OnJsonSerialized turns them
+		/// back into null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
@@ -170,6 +169,7 @@ namespace Tornenix.Sme.QDM.ADB {
 
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context) {
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

@@ -186,7 +186,7 @@ namespace Tornenix.Sme.QDM.ADB {
 		/// <summary>
 		/// These fields are overwritten on this instance directly, bypassing the setters and their
 		/// change events. After serializing, the nulls here hold placeholders: an empty string or
-		/// 0. OnJsonSerialized sets the default DateTime back to null.
+		/// 0. OnJsonSerialized sets the default DateTime and the 0 ids back to null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context) {
@@ -204,6 +204,8 @@ namespace Tornenix.Sme.QDM.ADB {
 		public void OnJsonSerialized(StreamingContext context) {
 			if (this._DataPresuntaF == new DateTime()) { this._DataPresuntaF = null; }
 			if (this._DataPresuntaI == new DateTime()) { this._DataPresuntaI = null; }
+			if (this._Id_DORig_DDL == 0) { this._Id_DORig_DDL = null; }
+			if (this._Id_DOTes_Ddl == 0) { this._Id_DOTes_Ddl = null; }
 		}
 
 		[OnDeserializing]

@@ -177,9 +177,9 @@ namespace Tornenix.Sme.QDM.ADB {
     #region Json Serialize/Deserialize
     [OnSerializing]
     public void OnJsonSerializing(StreamingContext context) {
-      // This runs on the live instance and leaves it changed: after serializing, null codes and
-      // notes read as "" and a null Id_PROLAttivita reads as 0. Fields are written directly, so no
-      // change events are raised.
+      // This runs on the live instance: null codes and notes read as "" and a null
+      // Id_PROLAttivita as 0 until OnJsonSerialized turns them back into null. Fields are written
+      // directly, so no change events are raised.
       this._Cd_AR = this._Cd_AR.NullSafeTrimEnd() ?? string.Empty;
       this._Cd_ARLotto = this._Cd_ARLotto.NullSafeTrimEnd() ?? string.Empty;
       this._Cd_MG = this._Cd_MG ?? string.Empty;
@@ -192,6 +192,7 @@ namespace Tornenix.Sme.QDM.ADB {
     
     [OnSerialized]
     public void OnJsonSerialized(StreamingContext context) {
+      this.OnJsonDeserialized(context);
     }
     
     [OnDeserializing]

@@ -170,8 +170,9 @@ namespace Tornenix.Sme.QDM.ADB
 /// <summary>
 /// Runs before Json.NET writes the object and changes this instance in place, without change
 /// notifications. Trailing blanks are trimmed, and nulls become empty strings, 0 or new DateTime().
-/// After serializing, the live object shows those values instead of null, all but SospesaDa, which
-/// OnJsonSerialized turns back to null. Cd_PRCausaleFermo is only null-filled, not trimmed.
+/// After serializing, the live object shows those values instead of null, all but SospesaDa, Durata
+/// and the ids, which OnJsonSerialized turns back to null. Cd_PRCausaleFermo is only null-filled,
+/// not trimmed.
 /// </summary>
 [OnSerializing]
 public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext context) {
@@ -195,6 +196,10 @@ public void OnJsonSerializing(System.Runtime.Serialization.StreamingContext cont
 [OnSerialized]
 public void OnJsonSerialized(System.Runtime.Serialization.StreamingContext context) {
     if (this._SospesaDa == new DateTime()) this._SospesaDa = null;
+    if (this._Durata == 0) this._Durata = null;
+    if (this._Id_PRRLAttivita_Avanza == 0) this._Id_PRRLAttivita_Avanza = null;
+    if (this._Id_PRRLAttivita_Sibling == 0) this._Id_PRRLAttivita_Sibling = null;
+    if (this._Id_PRVRAttivita == 0) this._Id_PRVRAttivita = null;
 } // OnJsonSerialized
 
 [OnDeserializing]

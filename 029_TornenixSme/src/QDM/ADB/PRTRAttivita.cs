@@ -124,12 +124,12 @@ namespace Tornenix.Sme.QDM.ADB {
     {
       this._Cd_PRRisorsa = this._Cd_PRRisorsa.NullSafeTrimEnd() ?? string.Empty;
 			// Serializing changes this instance itself, not only the JSON: a null Id_DOTes_Ddt is
-			// written and kept as 0, and OnJsonDeserialized turns 0 back into null.
+			// written as 0, and OnJsonSerialized and OnJsonDeserialized turn 0 back into null.
 			this._Id_DOTes_Ddt = this._Id_DOTes_Ddt ?? 0;
       this._NotePRTRAttivita = this._NotePRTRAttivita.NullSafeTrimEnd() ?? string.Empty;
     }
     [OnSerialized]
-    public void OnJsonSerialized(StreamingContext context) { }
+    public void OnJsonSerialized(StreamingContext context) { this.OnJsonDeserialized(context); }
     [OnDeserializing]
     public void OnJsonDeserializing(StreamingContext context) { }
     [OnDeserialized]

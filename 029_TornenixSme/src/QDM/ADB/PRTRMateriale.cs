@@ -892,8 +892,8 @@ namespace Tornenix.Sme.QDM.ADB
 
 		/// <summary>
 		/// This rewrites the entity's own fields, not a copy: null codes and notes become empty
-		/// strings and a null Id_PROLAttivita becomes 0. OnJsonSerialized is empty, so the instance
-		/// keeps these values after serializing.
+		/// strings and a null Id_PROLAttivita becomes 0, until OnJsonSerialized turns them back into
+		/// null.
 		/// </summary>
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
@@ -909,6 +909,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 
 		[OnDeserializing]

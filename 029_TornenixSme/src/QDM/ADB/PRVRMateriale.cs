@@ -167,9 +167,9 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerializing]
 		public void OnJsonSerializing(StreamingContext context)
 		{
-            // These calls change this instance's own fields, not just the JSON output. After
-            // serializing, the object holds empty strings and 0 where it held null until it is
-            // loaded again.
+            // These calls change this instance's own fields, not just the JSON output: the object
+            // holds empty strings and 0 where it held null until OnJsonSerialized turns them back
+            // into null.
             _Cd_AR = _Cd_AR.NullSafeTrimEnd() ?? string.Empty;
             _Cd_ARLotto = _Cd_ARLotto.NullSafeTrimEnd() ?? string.Empty;
 			_Cd_MGUbicazione = _Cd_MGUbicazione.NullSafeTrimEnd() ?? string.Empty;
@@ -185,6 +185,7 @@ namespace Tornenix.Sme.QDM.ADB
 		[OnSerialized]
 		public void OnJsonSerialized(StreamingContext context)
 		{
+			this.OnJsonDeserialized(context);
 		}
 			
 		/// <summary>

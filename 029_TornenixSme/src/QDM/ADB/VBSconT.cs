@@ -75,9 +75,9 @@ namespace Tornenix.Sme.QDM.ADB
 
         /// <summary>
         /// Runs before the entity is written out and changes the entity's own fields. Nulls become
-        /// "", 0, new DateTime() or false, and text loses trailing spaces. These values stay after
-        /// serializing. Only OnJsonDeserialized reverses them, and only for the strings, ids and
-        /// ImportoSconto it lists.
+        /// "", 0, new DateTime() or false, and text loses trailing spaces. OnJsonSerialized and
+        /// OnJsonDeserialized reverse them, but only for the strings, ids, DataReg and
+        /// ImportoSconto that OnJsonDeserialized lists.
         /// </summary>
         [OnSerializing]
         public void OnJsonSerializing(StreamingContext context)
@@ -102,6 +102,7 @@ namespace Tornenix.Sme.QDM.ADB
         [OnSerialized]
         public void OnJsonSerialized(StreamingContext context)
         {
+            this.OnJsonDeserialized(context);
         }
         [OnDeserializing]
         public void OnJsonDeserializing(StreamingContext context)
@@ -126,6 +127,7 @@ namespace Tornenix.Sme.QDM.ADB
             if (_Id_DOTes == 0) _Id_DOTes = null;
             if (_Id_MGMovInt == 0) _Id_MGMovInt = null;
             if (_ImportoSconto == 0) _ImportoSconto = null;
+            if (_DataReg == new DateTime()) _DataReg = null;
         }
 
         #endregion

@@ -501,8 +501,10 @@ private EntitySet<CATes> _Set_CATes;
 		{
 
 			// Json.NET calls this before writing. Each nullable column gets a placeholder (0, "",
-			// the default date or an empty version) so the JSON holds no nulls. The fields of this
-			// instance are overwritten; OnJsonSerialized turns the placeholders back into null.
+			// the default date or an empty version) so the JSON holds no nulls, but for
+			// ControPartitaIsCF, whose null (empty or "Diversi") no bool placeholder could carry.
+			// The fields of this instance are overwritten; OnJsonSerialized turns the placeholders
+			// back into null.
 			_AnnoPlafond = _AnnoPlafond ?? default(short);
 			_Cd_Aliquota = _Cd_Aliquota ?? string.Empty;
 			// The varchar and text columns are trimmed at the end before the empty-string
@@ -524,7 +526,6 @@ private EntitySet<CATes> _Set_CATes;
 			_Cd_VL = _Cd_VL ?? string.Empty;
 			_ContoMerceSpesa = _ContoMerceSpesa ?? default(byte);
 			_ControPartita = _ControPartita.NullSafeTrimEnd() ?? string.Empty;
-			_ControPartitaIsCF = _ControPartitaIsCF ?? default(bool);
 			_DareAvere = _DareAvere ?? string.Empty;
 			_DataCompIva = _DataCompIva ?? default(DateTime);
 			_DtReg = _DtReg ?? default(DateTime);
