@@ -43,7 +43,7 @@ public class Part020Tests
 	/// restricted as given (the sizes ErpUser otherwise reads from the database once), with the
 	/// request's cached context (DC.Current) an offline one.
 	/// </summary>
-	private static OfflineDC requestOf(int idUser, OrsSize cfRows, OrsSize doRows)
+	internal static OfflineDC requestOf(int idUser, OrsSize cfRows, OrsSize doRows)
 	{
 		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
 		var user = new Tornenix.Web.ErpUser("tester", 0, 1, idUser) { LanguageLCID = 1040 };
@@ -892,6 +892,29 @@ public class Part020SiteTests : IClassFixture<Part020SiteTests.ErpSite>
 		string destination = "{\"Cd_CF\":\"C000001\",\"Cd_CFDest\":\"001\",\"$ChangeTracker\":{\"ChangeAction\":2}}";
 		edited.LoadJson("{\"CF\":[{\"Cd_CF\":\"C000001\",\"Set_CFDest\":[" + destination + "," + destination + "]}]}");
 		Assert.Throws<System.Data.Linq.DuplicateKeyException>(() => edited.Save(false));
+
+		// So does a process's, here adding an activity without its start date.
+		var process = new Tornenix.ERP.CDM.GPIstanza.Model();
+		process.LoadJson("{\"GPIstanza\":[{\"Id_GPIstanza\":4,\"Set_GPIstanzaAttivita\":[{\"Id_GPIstanza\":4,\"$ChangeTracker\":{\"ChangeAction\":2}}]}]}");
+		Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => process.Save(false));
+	}
+
+	[Fact]
+	public void DocumentTypesCommissionFlagsReadItsCommissionFormulas()
+	{
+		Part020Tests.requestOf(5, OrsSize.Full, OrsSize.Full);
+		using (var dc = new DC(site.ConnectionString))
+		{
+			HttpContext.Current.Items[typeof(DC)] = dc;
+			dc.ExecuteCommand("Create Table DO (Cd_DO Char(3) Not Null Primary Key, ScontoRiga VarChar(1000) Not Null, ProvvigioneRiga_1 VarChar(1000) Not Null, ProvvigioneRiga_2 VarChar(1000) Not Null); "
+				+ "Insert Into DO Values ('FVC', 'Sconto', 'Commessa', 'Provvigione1 + Sconto')");
+
+			var flags = new Tornenix.ERP.SCR.CrudDOTes.CrudDOTesController().CheckFormuleForGetScontiProvvigioniRemote("FVC");
+
+			Assert.Equal("{ FormulaScontoUseCommessa = False, FormulaProvvigione1UseCommessa = True, FormulaProvvigione1UseSconto = False, "
+				+ "FormulaProvvigione2UseCommessa = False, FormulaProvvigione2UseSconto = True, FormulaProvvigione2UseProvvigione1 = True }",
+				flags.GetType().GetProperty("Content").GetValue(flags).ToString());
+		}
 	}
 
 	[Fact]

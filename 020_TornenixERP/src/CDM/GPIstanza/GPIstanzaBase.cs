@@ -173,7 +173,7 @@ namespace Tornenix.ERP.CDM.GPIstanza
         {
             // The instance row is attached before its activities, so the parent is in the context
             // when the children are attached.
-            Entity.AttachToContext(rwDc);
+            Entity.AttachToContext(rwDc, false);
 
             foreach (var entitySet_GPIstanzaAttivita in Set_GPIstanzaAttivita)
                 entitySet_GPIstanzaAttivita.AttachToContext(rwDc, saveCtx);

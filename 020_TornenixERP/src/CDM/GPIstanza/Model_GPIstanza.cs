@@ -418,6 +418,8 @@ namespace Tornenix.ERP.CDM.GPIstanza
 			catch (Exception EEE)
 			{
 				Console.WriteLine(EEE.Message);
+				if (rwDc.Transaction != null) rwDc.TransactionRollback();
+				throw;
 			}
 			if (!string.IsNullOrEmpty(dmsError))
 				throw new Exception(dmsError);

@@ -16,16 +16,16 @@ namespace Tornenix.ERP.SCR.CrudDOTes
 		[SmartRwRouteAttribute()]
 		public IHttpActionResult CheckFormuleForGetScontiProvvigioniRemote (string cdDo)
 		{
-			// All flags test ScontoRiga only, so the commission flags mirror the discount ones; an
-			// unknown cdDo gives null.
+			// Each flag tests its own formula: the discount's ScontoRiga, the commissions'
+			// ProvvigioneRiga_1 and ProvvigioneRiga_2; an unknown cdDo gives null.
 			return Ok(DC.Current.DO.Where(tbldo => tbldo.Cd_DO == cdDo).Select(tbldo => new
 			{
 				FormulaScontoUseCommessa = tbldo.ScontoRiga.Contains("Commessa"),
-				FormulaProvvigione1UseCommessa = tbldo.ScontoRiga.Contains("Commessa"),
-				FormulaProvvigione1UseSconto = tbldo.ScontoRiga.Contains("Sconto"),
-				FormulaProvvigione2UseCommessa = tbldo.ScontoRiga.Contains("Commessa"),
-				FormulaProvvigione2UseSconto = tbldo.ScontoRiga.Contains("Sconto"),
-				FormulaProvvigione2UseProvvigione1 = tbldo.ScontoRiga.Contains("Provvigione1"),
+				FormulaProvvigione1UseCommessa = tbldo.ProvvigioneRiga_1.Contains("Commessa"),
+				FormulaProvvigione1UseSconto = tbldo.ProvvigioneRiga_1.Contains("Sconto"),
+				FormulaProvvigione2UseCommessa = tbldo.ProvvigioneRiga_2.Contains("Commessa"),
+				FormulaProvvigione2UseSconto = tbldo.ProvvigioneRiga_2.Contains("Sconto"),
+				FormulaProvvigione2UseProvvigione1 = tbldo.ProvvigioneRiga_2.Contains("Provvigione1"),
 			})
 			.FirstOrDefault());
 		}
